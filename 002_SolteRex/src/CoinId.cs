@@ -1,0 +1,168 @@
+using System;
+using Garvoria.Text;
+
+namespace SolteRex
+{
+    #region class CoinId
+    /// <summary>
+    /// コインのID
+    /// </summary>
+    public sealed class CoinId : ICloneable, IComparable<CoinId>, IEquatable<CoinId>
+    {
+        /// <summary>
+        /// Three parts are packed into Value: Upper in bits 24-31, Middle in bits 16-23, Lower in
+        /// bits 0-15. Ordering on Value therefore sorts by Upper, then Middle, then Lower.
+        /// </summary>
+        public uint Value { get; private set; }
+
+        public CoinId() { Value = 0; }
+
+        public CoinId(uint x) { Value = x; }
+
+        public object Clone() { return new CoinId(Value); }
+
+        /// <summary>
+        /// The parts are padded to three, three and five digits, so Value 0x01020003 prints as
+        /// "001_002_00003".
+        /// </summary>
+        public override string ToString() { return string.Format("{0:000}_{1:000}_{2:00000}", Upper, Middle, Lower); }
+
+        /// <summary>
+        /// Null sorts below every instance, so a null argument gives 1.
+        /// </summary>
+        public int CompareTo(CoinId o)
+        {
+            if (ReferenceEquals(o, null))
+            {
+                return 1;
+            }
+            return Value.CompareTo(o.Value);
+        }
+
+        /// <summary>
+        /// With two nulls, &lt; and &gt; are false, and &lt;= and &gt;= are true.
+        /// </summary>
+        public static bool operator <(CoinId x, CoinId y)
+        {
+            if (!ReferenceEquals(x, null))
+            {
+                return x.CompareTo(y) < 0;
+            }
+            return !ReferenceEquals(y, null);
+        }
+
+        public static bool operator <=(CoinId x, CoinId y)
+        {
+            if (ReferenceEquals(x, null))
+            {
+                return true;
+            }
+            return x.CompareTo(y) <= 0;
+        }
+
+        public static bool operator >(CoinId x, CoinId y)
+        {
+            if (!ReferenceEquals(y, null))
+            {
+                return y.CompareTo(x) < 0;
+            }
+            return !ReferenceEquals(x, null);
+        }
+
+        public static bool operator >=(CoinId x, CoinId y)
+        {
+            if (ReferenceEquals(y, null))
+            {
+                return true;
+            }
+            return y.CompareTo(x) <= 0;
+        }
+
+        public override int GetHashCode() { return Value.GetHashCode(); }
+
+        public override bool Equals(object o) { return Equals(o as CoinId); }
+
+        public bool Equals(CoinId o)
+        {
+            if (!ReferenceEquals(o, null))
+            {
+                return Value.Equals(o.Value);
+            }
+            return false;
+        }
+
+        public static bool operator ==(CoinId x, CoinId y) { return ReferenceEquals(x, y) || !ReferenceEquals(x, null) && !ReferenceEquals(y, null) && x.Value == y.Value; }
+
+        public static bool operator !=(CoinId x, CoinId y) { return !(x == y); }
+
+        public static explicit operator CoinId(uint x) { return new CoinId(x); }
+
+        public static explicit operator uint(CoinId x) { return x.Value; }
+
+        /// <summary>
+        /// Each part is masked rather than checked. Upper 300 keeps 300 &amp; 0xFF = 44, and lower
+        /// 70000 keeps 4464. The parts (1, 2, 3) give 16908291.
+        /// </summary>
+        public CoinId(uint upper, uint middle, uint lower) { Value = ((upper & 0xFF) << 24) | ((middle & 0xFF) << 16) | (lower & 0xFFFF); }
+
+        public static CoinId Parse(string id)
+        {
+            CoinId result;
+            if (!TryParse(id, out result))
+            {
+                throw new FormatException("too large values");
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// id must not be null, because Length is read first. The text must be exactly 13
+        /// characters, with '_' at indexes 3 and 7 and digit groups at 0, 4 and 8 of lengths 3, 3
+        /// and 5.
+        /// </summary>
+        public static bool TryParse(string id, out CoinId result)
+        {
+            result = null;
+            if (id.Length != 13)
+            {
+                return false;
+            }
+            if (id[3] != '_' || id[7] != '_')
+            {
+                return false;
+            }
+            uint upper, middle, lower;
+            if (!StringParser.TryParse(id, 0, 3, out upper))
+            {
+                return false;
+            }
+            if (!StringParser.TryParse(id, 4, 3, out middle))
+            {
+                return false;
+            }
+            if (!StringParser.TryParse(id, 8, 5, out lower))
+            {
+                return false;
+            }
+            // The constructor masks each group, so "300_000_00000" still parses, with Upper 44.
+            result = new CoinId(upper, middle, lower);
+            return true;
+        }
+
+        public uint Upper { get { return (Value >> 24) & 0xFF; } }
+
+        /// <summary>
+        /// The Set methods return a new id and leave this one unchanged.
+        /// </summary>
+        public CoinId SetUpper(uint value) { return new CoinId(value, Middle, Lower); }
+
+        public uint Middle { get { return (Value >> 16) & 0xFF; } }
+
+        public CoinId SetMiddle(uint value) { return new CoinId(Upper, value, Lower); }
+
+        public uint Lower { get { return (Value >> 0) & 0xFFFF; } }
+
+        public CoinId SetLower(uint value) { return new CoinId(Upper, Middle, value); }
+    }
+    #endregion
+}

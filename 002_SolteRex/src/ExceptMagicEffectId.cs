@@ -1,0 +1,165 @@
+using System;
+
+namespace SolteRex
+{
+	/// <remarks/>
+	public sealed class ExceptMagicEffectId : ICloneable, IComparable<ExceptMagicEffectId>, IEquatable<ExceptMagicEffectId>, IEquatable<UInt32>
+	{
+		/// <remarks/>
+		public UInt32 Value { get; private set; }
+
+		/// <remarks/>
+		public ExceptMagicEffectId()
+		{
+			// The default 0 prints as "000_000_00000".
+			Value = 0;
+		}
+
+		/// <remarks/>
+		public ExceptMagicEffectId(UInt32 x)
+		{
+			Value = x;
+		}
+
+		/// <remarks/>
+		public object Clone()
+		{
+			return new ExceptMagicEffectId(Value);
+		}
+
+		/// <remarks/>
+		public override string ToString()
+		{
+			// The parts fit 3, 3 and 5 digits, so the output is always 13 characters with '_' at 3
+			// and 7.
+			return $"{Upper:000}_{Middle:000}_{Lower:00000}";
+		}
+
+		/// <remarks/>
+		public int CompareTo(ExceptMagicEffectId o)
+		{
+			// A null argument sorts first. The < and <= operators treat a null left side the same
+			// way, so null <= null is true.
+			if (ReferenceEquals(o, null)) { return 1; }
+			// The parts sit in descending bit ranges, so this orders by Upper, then Middle, then
+			// Lower.
+			return Value.CompareTo(o.Value);
+		}
+
+		/// <remarks/>
+		public static bool operator <(ExceptMagicEffectId x, ExceptMagicEffectId y) { return (!ReferenceEquals(x, null) ? (x.CompareTo(y) < 0) : !ReferenceEquals(y, null)); }
+		/// <remarks/>
+		public static bool operator <=(ExceptMagicEffectId x, ExceptMagicEffectId y) { return ReferenceEquals(x, null) || (x.CompareTo(y) <= 0); }
+		/// <remarks/>
+		public static bool operator >(ExceptMagicEffectId x, ExceptMagicEffectId y) { return (!ReferenceEquals(y, null) ? (y.CompareTo(x) < 0) : !ReferenceEquals(x, null)); }
+		/// <remarks/>
+		public static bool operator >=(ExceptMagicEffectId x, ExceptMagicEffectId y) { return ReferenceEquals(y, null) || (y.CompareTo(x) <= 0); }
+
+		/// <remarks/>
+		public override int GetHashCode()
+		{
+			return Value.GetHashCode();
+		}
+
+		/// <remarks/>
+		public override bool Equals(object o)
+		{
+			return Equals(o as ExceptMagicEffectId);
+		}
+
+		/// <remarks/>
+		public bool Equals(ExceptMagicEffectId o)
+		{
+			if (!ReferenceEquals(o, null))
+			{
+				return Value.Equals(o.Value);
+			}
+			return false;
+		}
+
+		/// <remarks/>
+		public static bool operator ==(ExceptMagicEffectId x, ExceptMagicEffectId y) { return (ReferenceEquals(x, y) || (!ReferenceEquals(x, null) && !ReferenceEquals(y, null) && x.Value == y.Value)); }
+		/// <remarks/>
+		public static bool operator !=(ExceptMagicEffectId x, ExceptMagicEffectId y) { return !(x == y); }
+
+		/// <remarks/>
+		public bool Equals(UInt32 x)
+		{
+			// This compares the whole packed number, not one part: 001_002_00003 equals 16908291.
+			// A null id never equals any number, so null != 0 is true.
+			return Value.Equals(x);
+		}
+
+		/// <remarks/>
+		public static bool operator ==(ExceptMagicEffectId x, UInt32 y) { return (!ReferenceEquals(x, null) && x.Value == y); }
+		/// <remarks/>
+		public static bool operator !=(ExceptMagicEffectId x, UInt32 y) { return !(x == y); }
+		/// <remarks/>
+		public static bool operator ==(UInt32 x, ExceptMagicEffectId y) { return (!ReferenceEquals(y, null) && x == y.Value); }
+		/// <remarks/>
+		public static bool operator !=(UInt32 x, ExceptMagicEffectId y) { return !(x == y); }
+		/// <remarks/>
+		[global::System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Usage", "CA2225")]
+		public static explicit operator ExceptMagicEffectId(UInt32 x) { return new ExceptMagicEffectId(x); }
+		/// <remarks/>
+		[global::System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Usage", "CA2225")]
+		public static explicit operator UInt32(ExceptMagicEffectId x) { return x.Value; }
+
+		#region Extensions
+
+		/// <remarks/>
+		public ExceptMagicEffectId(UInt32 upper, UInt32 middle, UInt32 lower)
+		{
+			// Extra bits are masked off: upper and middle keep 8 bits and lower keeps 16. For
+			// example, (1, 2, 3) gives 0x01020003, and an upper of 300 is stored as 44.
+			Value = ((upper & 0xff) << 24) | ((middle & 0xff) << 16) | (lower & 0xffff);
+		}
+
+		/// <remarks/>
+		public static ExceptMagicEffectId Parse(string id)
+		{
+			ExceptMagicEffectId retval;
+			// Every rejection by TryParse surfaces as the same FormatException.
+			if (TryParse(id, out retval)) { return retval; }
+			else { throw new FormatException("too large values"); }
+		}
+
+		/// <remarks/>
+		public static bool TryParse(string id, out ExceptMagicEffectId result)
+		{
+			result = null;
+			// id must not be null, because Length is read before any other check. On every failure
+			// result stays null.
+			if (id.Length != 13) { return false; }
+			if (id[3] != '_' || id[7] != '_') { return false; }
+			UInt32 upper;
+			if (!StringParser.TryParse(id, 0, 3, out upper)) { return false; }
+			UInt32 middle;
+			if (!StringParser.TryParse(id, 4, 3, out middle)) { return false; }
+			UInt32 lower;
+			if (!StringParser.TryParse(id, 8, 5, out lower)) { return false; }
+			result = new ExceptMagicEffectId(upper, middle, lower);
+			return true;
+		}
+
+		/// <remarks/>
+		public UInt32 Upper { get { return (Value >> 24) & 0xff; } }
+
+		/// <remarks/>
+		public ExceptMagicEffectId SetUpper(UInt32 value) { return new ExceptMagicEffectId(value, Middle, Lower); }
+
+		/// <remarks/>
+		public UInt32 Middle { get { return (Value >> 16) & 0xff; } }
+
+		/// <remarks/>
+		public ExceptMagicEffectId SetMiddle(UInt32 value) { return new ExceptMagicEffectId(Upper, value, Lower); }
+
+		/// <remarks/>
+		public UInt32 Lower { get { return Value & 0xffff; } }
+
+		/// <remarks/>
+		public ExceptMagicEffectId SetLower(UInt32 value) { return new ExceptMagicEffectId(Upper, Middle, value); }
+
+		#endregion
+	}
+}

@@ -1,0 +1,10 @@
+namespace SolteRex
+{
+    /// <summary>
+    /// Has a single setting key, value 0.
+    /// </summary>
+    public enum GuildRankingSettingKind
+    {
+        UpperLimitShowingNewIcon,
+    }
+}

@@ -1,0 +1,11 @@
+namespace SolteRex
+{
+    public enum RaidFinalResultRequestor
+    {
+        /// <summary>
+        /// Names which screen asks for the final raid result.
+        /// </summary>
+        RaidMap,
+        BattleRecord,
+    }
+}

@@ -1,0 +1,11 @@
+namespace SolteRex
+{
+    public enum RaidResultRewardState
+    {
+        /// <summary>
+        /// Arrive 0, then Receive 1.
+        /// </summary>
+        Arrive,
+        Receive,
+    }
+}

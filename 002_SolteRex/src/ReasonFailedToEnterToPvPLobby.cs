@@ -1,0 +1,10 @@
+namespace SolteRex
+{
+    public enum ReasonFailedToEnterToPvPLobby
+    {
+        /// <summary>
+        /// Has a single reason, value 0.
+        /// </summary>
+        FinishedContest,
+    }
+}

@@ -1,0 +1,11 @@
+namespace SolteRex
+{
+    public enum RegisterUserBirthdayResult
+    {
+        /// <summary>
+        /// Has no success value; only failures are listed.
+        /// </summary>
+        InvalidValue,
+        Unknown,
+    }
+}

@@ -1,0 +1,11 @@
+namespace SolteRex
+{
+    public enum RunSynthesisKind
+    {
+        /// <summary>
+        /// NormalSuccess 0, GreatSuccess 1.
+        /// </summary>
+        NormalSuccess,
+        GreatSuccess,
+    }
+}

@@ -1,0 +1,11 @@
+namespace SolteRex
+{
+    public enum WarpCancelResult
+    {
+        /// <summary>
+        /// Success 0, Error 1.
+        /// </summary>
+        Success,
+        Error,
+    }
+}

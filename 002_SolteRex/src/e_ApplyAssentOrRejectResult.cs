@@ -1,0 +1,17 @@
+namespace SolteRex
+{
+    public enum e_ApplyAssentOrRejectResult
+    {
+        /// <summary>
+        /// Member name kept as written; ErroreApplyRunning is 6.
+        /// </summary>
+        Success,
+        ErrorGuildIsNotFound,
+        ErrorFirstGuild,
+        ErrorNotGuildMaster,
+        ErrorMemberMax,
+        ErrorNotFindApply,
+        ErroreApplyRunning,
+        ErrorOther,
+    }
+}

@@ -1,0 +1,12 @@
+namespace SolteRex
+{
+	/// <summary>
+	/// None is zero, the default for an unset category.
+	/// </summary>
+	public enum e_DropCategory
+	{
+		None,
+		Potion,
+		TreasureBox
+	}
+}

@@ -1,0 +1,12 @@
+namespace SolteRex
+{
+	/// <summary>
+	/// ToInvitation is zero.
+	/// </summary>
+	public enum e_GuideType
+	{
+		ToInvitation,
+		FromInvitation,
+		Greet
+	}
+}

@@ -1,0 +1,17 @@
+namespace SolteRex
+{
+	/// <summary>
+	/// Success is zero. UnknownError is last.
+	/// </summary>
+	public enum e_GuildChangeTextResult
+	{
+		Success,
+		NGWord,
+		NumberOnly,
+		CharacterLimit,
+		Overlap,
+		NotMaster,
+		ContainWhiteSpace,
+		UnknownError
+	}
+}

@@ -1,0 +1,12 @@
+namespace SolteRex
+{
+	/// <summary>
+	/// Success is zero.
+	/// </summary>
+	public enum e_GuildInfoRep
+	{
+		Success,
+		ErrorGuildIsNotFound,
+		ErrorNotMember
+	}
+}

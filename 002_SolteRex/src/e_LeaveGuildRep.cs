@@ -1,0 +1,14 @@
+namespace SolteRex
+{
+	/// <summary>
+	/// Success is zero.
+	/// </summary>
+	public enum e_LeaveGuildRep
+	{
+		Success,
+		ErrorGuildIsNotFound,
+		ErrorAloneGuild,
+		ErrorBeDistinctFromGuildID,
+		ErrorOther
+	}
+}

@@ -1,0 +1,13 @@
+namespace SolteRex
+{
+	/// <summary>
+	/// Success is zero.
+	/// </summary>
+	public enum e_LogoutResult
+	{
+		Success,
+		LogoutDoing,
+		DifferentCharacter,
+		OtherError
+	}
+}

@@ -1,0 +1,12 @@
+namespace SolteRex
+{
+    /// <summary>
+    /// Every member describes a failure; none indicates success.
+    /// </summary>
+    public enum e_PvPWatchResult
+    {
+        NoExistGame,
+        NotAvailable,
+        Error
+    }
+}

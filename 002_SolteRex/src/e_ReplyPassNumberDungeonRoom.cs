@@ -1,0 +1,15 @@
+namespace SolteRex
+{
+    /// <summary>
+    /// SUCCESS is 0, and the other members are errors.
+    /// </summary>
+    public enum e_ReplyPassNumberDungeonRoom
+    {
+        SUCCESS,
+        ERROR_NOT_ROOM,
+        ERROR_MEMBER_OBER,
+        ERROR_NOT_CAN_WARP,
+        ERROR_NOT_LIMIT_SETTING,
+        ERROR_UNKNOWN
+    }
+}

@@ -1,0 +1,12 @@
+namespace SolteRex
+{
+    /// <summary>
+    /// Success is 0, and the other members are errors.
+    /// </summary>
+    public enum e_SettingTagResult
+    {
+        Success,
+        ErrorGuildIsNotFound,
+        ErrorNotRequestorIsGuildMaster
+    }
+}

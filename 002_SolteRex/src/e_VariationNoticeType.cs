@@ -1,0 +1,13 @@
+namespace SolteRex
+{
+    /// <summary>
+    /// The first three members are increase kinds, and Decrease is last.
+    /// </summary>
+    public enum e_VariationNoticeType
+    {
+        IncreaseByApply,
+        IncreaseByInvitation,
+        IncreaseByAutomatic,
+        Decrease
+    }
+}

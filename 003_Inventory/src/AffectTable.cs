@@ -1,0 +1,203 @@
+using SolteRex;
+using System;
+using UnityEngine;
+
+/// <summary>
+/// Maps each character stat to the magic effects that can change it, in three tables: Pair for
+/// stats not tied to a hand, PairRight and PairLeft for per-hand stats. A stat can map to several
+/// effects, and one effect can map to several stats.
+/// </summary>
+public sealed class AffectTable
+{
+	public MultiMap<ValueWrapper<e_CharStatus>, e_MagicEffect> Pair { get; private set; }
+	public MultiMap<ValueWrapper<e_CharStatus>, e_MagicEffect> PairRight { get; private set; }
+	public MultiMap<ValueWrapper<e_CharStatus>, e_MagicEffect> PairLeft { get; private set; }
+
+	public AffectTable()
+	{
+		Pair = new MultiMap<ValueWrapper<e_CharStatus>, e_MagicEffect>();
+		PairRight = new MultiMap<ValueWrapper<e_CharStatus>, e_MagicEffect>();
+		PairLeft = new MultiMap<ValueWrapper<e_CharStatus>, e_MagicEffect>();
+		makeAffectTable();
+	}
+
+	/// <summary>
+	/// Rebuilds all three tables from scratch; the clears at the top make a second call give the
+	/// same contents rather than duplicate entries.
+	/// </summary>
+	private void makeAffectTable()
+	{
+		Pair.Clear();
+		PairRight.Clear();
+		PairLeft.Clear();
+		// Every helper below writes into whichever table worker points at when it runs, so worker
+		// must be set before each block of calls. Calling a helper while it is still null throws.
+		MultiMap<ValueWrapper<e_CharStatus>, e_MagicEffect> worker = null;
+		Action<e_CharStatus, e_MagicEffect> Add = delegate (e_CharStatus eStatus, e_MagicEffect eMagic)
+		{
+			worker.Add(eStatus, eMagic);
+		};
+		Action<e_CharStatus, e_MagicEffect> AffectStatus = delegate (e_CharStatus eStatus, e_MagicEffect eMagic)
+		{
+			Add(eStatus, eMagic);
+		};
+		// Pairs two enum ranges position by position, so both ranges must be contiguous and in the
+		// same order. For example, four stats from CSTAT_DEF_FIRE to CSTAT_DEF_WIND pair with four
+		// effects from CMAG_EFFIREDEF to CMAG_EFWINDDEF, first with first. If the range sizes
+		// differ, it logs an error and adds nothing.
+		Action<e_CharStatus, e_CharStatus, e_MagicEffect, e_MagicEffect> AffectStatusRange = delegate (e_CharStatus eStatusTop, e_CharStatus eStatusLast, e_MagicEffect eMagicTop, e_MagicEffect eMagicLast)
+		{
+			int statusTop = (int)eStatusTop;
+			int statusLast = (int)eStatusLast;
+			int magicTop = (int)eMagicTop;
+			int magicLast = (int)eMagicLast;
+			int count = statusLast - statusTop + 1;
+			if (count != magicLast - magicTop + 1)
+			{
+				Debug.LogError("e_CharStatus range size != e_MagicEffect range size");
+			}
+			else
+			{
+				for (int i = 0; i < count; i++)
+				{
+					Add((e_CharStatus)(statusTop + i), (e_MagicEffect)(magicTop + i));
+				}
+			}
+		};
+		// Maps one effect to every stat in the range except ignoreStatus. A null ignoreStatus
+		// means no stat is skipped.
+		Action<e_CharStatus, e_CharStatus, int?, e_MagicEffect> AffectStatusRangeExcept = delegate (e_CharStatus eStatusTop, e_CharStatus eStatusLast, int? ignoreStatus, e_MagicEffect eMagic)
+		{
+			int statusTop = (int)eStatusTop;
+			int statusLast = (int)eStatusLast;
+			int count = statusLast - statusTop + 1;
+			for (int j = 0; j < count; j++)
+			{
+				int status = statusTop + j;
+				if (!ignoreStatus.HasValue || status != ignoreStatus)
+				{
+					Add((e_CharStatus)status, eMagic);
+				}
+			}
+		};
+		Action<e_CharStatus, e_CharStatus, e_MagicEffect> AffectStatusRangeAll = delegate (e_CharStatus eStatusTop, e_CharStatus eStatusLast, e_MagicEffect eMagic)
+		{
+			AffectStatusRangeExcept(eStatusTop, eStatusLast, null, eMagic);
+		};
+		// For the i-th effect in the effect range, maps it to every stat in the range except the
+		// i-th stat. With four stats and four effects, this adds 4 × 3 = 12 pairs. Mismatched
+		// range sizes are logged, and nothing is added.
+		Action<e_CharStatus, e_CharStatus, e_MagicEffect, e_MagicEffect> AffectStatusRangeOthers = delegate (e_CharStatus eStatusTop, e_CharStatus eStatusLast, e_MagicEffect eMagicExceptTop, e_MagicEffect eMagicExceptLast)
+		{
+			int statusTop = (int)eStatusTop;
+			int statusLast = (int)eStatusLast;
+			int magicTop = (int)eMagicExceptTop;
+			int magicLast = (int)eMagicExceptLast;
+			int count = statusLast - statusTop + 1;
+			if (count != magicLast - magicTop + 1)
+			{
+				Debug.LogError("e_CharStatus range size != e_MagicEffect range size");
+			}
+			else
+			{
+				for (int i = 0; i < count; i++)
+				{
+					int status = statusTop + i;
+					int magic = magicTop + i;
+					AffectStatusRangeExcept(eStatusTop, eStatusLast, status, (e_MagicEffect)magic);
+				}
+			}
+		};
+		// Stats not tied to a hand. STR, DEX and INT each get both an up effect and a down effect.
+		worker = Pair;
+		AffectStatus(e_CharStatus.CSTAT_MAX_HP, e_MagicEffect.CMAG_EFUP_HP);
+		AffectStatus(e_CharStatus.CSTAT_MAX_MP, e_MagicEffect.CMAG_EFUP_MP);
+		AffectStatus(e_CharStatus.CSTAT_STR, e_MagicEffect.CMAG_EFUP_STR);
+		AffectStatus(e_CharStatus.CSTAT_DEX, e_MagicEffect.CMAG_EFUP_DEX);
+		AffectStatus(e_CharStatus.CSTAT_INT, e_MagicEffect.CMAG_EFUP_INT);
+		AffectStatus(e_CharStatus.CSTAT_STR, e_MagicEffect.CMAG_EFDN_STR);
+		AffectStatus(e_CharStatus.CSTAT_DEX, e_MagicEffect.CMAG_EFDN_DEX);
+		AffectStatus(e_CharStatus.CSTAT_INT, e_MagicEffect.CMAG_EFDN_INT);
+		AffectStatus(e_CharStatus.CSTAT_ARMOR, e_MagicEffect.CMAG_EFUP_DF);
+		AffectStatus(e_CharStatus.CSTAT_ARMOR, e_MagicEffect.CMAG_NEFUP_DF);
+		AffectStatus(e_CharStatus.CSTAT_BLOCK_RATE, e_MagicEffect.CMAG_EFANGEL);
+		AffectStatus(e_CharStatus.CSTAT_BLOCK_DAMAGE_REDUCE, e_MagicEffect.CMAG_EFDEVIL);
+		AffectStatus(e_CharStatus.CSTAT_RESIST_INT_CHAOS, e_MagicEffect.CMAG_EFBEHPALM);
+		AffectStatus(e_CharStatus.CSTAT_RESIST_INT_ATTRIBUTE, e_MagicEffect.CMAG_EFBEUNBALCE);
+		AffectStatus(e_CharStatus.CSTAT_RESIST_INT_FREESE, e_MagicEffect.CMAG_LIMIT_COLD);
+		AffectStatus(e_CharStatus.CSTAT_RESIST_INT_SILENCE, e_MagicEffect.CMAG_LIMIT_SILENCE);
+		AffectStatus(e_CharStatus.CSTAT_RESIST_INT_POISON, e_MagicEffect.CMAG_LIMIT_POISON);
+		AffectStatus(e_CharStatus.CSTAT_RESIST_INT_SEAL, e_MagicEffect.CMAG_LIMIT_SEAL);
+		AffectStatus(e_CharStatus.CSTAT_RESIST_INT_STONE, e_MagicEffect.CMAG_LIMIT_STONE);
+		AffectStatus(e_CharStatus.CSTAT_RESIST_INT_SLOWING, e_MagicEffect.CMAG_LIMIT_SLOW);
+		AffectStatus(e_CharStatus.CSTAT_WEIGHT, e_MagicEffect.CMAG_LIMIT_WEIGHT);
+		AffectStatus(e_CharStatus.CSTAT_ATT_LEFT_CURSE, e_MagicEffect.CMAG_EFHSTATUSUP);
+		AffectStatus(e_CharStatus.CSTAT_ATT_RIGHT_CURSE, e_MagicEffect.CMAG_EFHSTATUSUP);
+		AffectStatus(e_CharStatus.CSTAT_DEF_CURSE, e_MagicEffect.CMAG_EFHSTATUSUP);
+		AffectStatus(e_CharStatus.CSTAT_ATT_LEFT_SKILL_LEVEL, e_MagicEffect.CMAG_EFHSKILLUP);
+		AffectStatus(e_CharStatus.CSTAT_ATT_RIGHT_SKILL_LEVEL, e_MagicEffect.CMAG_EFHSKILLUP_RIGHT);
+		AffectStatus(e_CharStatus.CSTAT_MAGIC_SKILL_LEVEL, e_MagicEffect.CMAG_EFHSKILLUP_MAGIC);
+		AffectStatus(e_CharStatus.CSTAT_ATT_LEFT_MISS, e_MagicEffect.CMAG_LIMIT_MISS);
+		// Each element block is added three ways: Range pairs each stat with its own effect,
+		// Others adds effects that raise every stat except their own, and All adds one effect for
+		// the whole range.
+		AffectStatusRange(e_CharStatus.CSTAT_DEF_FIRE, e_CharStatus.CSTAT_DEF_WIND, e_MagicEffect.CMAG_EFFIREDEF, e_MagicEffect.CMAG_EFWINDDEF);
+		AffectStatusRangeOthers(e_CharStatus.CSTAT_DEF_FIRE, e_CharStatus.CSTAT_DEF_WIND, e_MagicEffect.CMAG_EFFIREDEF_OTHERS, e_MagicEffect.CMAG_EFWINDDEF_OTHERS);
+		AffectStatusRange(e_CharStatus.CSTAT_ATT_LEFT_CHAOS, e_CharStatus.CSTAT_ATT_LEFT_PETIFY, e_MagicEffect.CMAG_EFATT_LEFT_CHAOS, e_MagicEffect.CMAG_EFATT_LEFT_PETIFY);
+		AffectStatusRangeOthers(e_CharStatus.CSTAT_ATT_LEFT_CHAOS, e_CharStatus.CSTAT_ATT_LEFT_PETIFY, e_MagicEffect.CMAG_EFATT_LEFT_CHAOS_OTHERS, e_MagicEffect.CMAG_EFATT_LEFT_PETIFY_OTHERS);
+		AffectStatusRangeAll(e_CharStatus.CSTAT_ATT_LEFT_CHAOS, e_CharStatus.CSTAT_ATT_LEFT_PETIFY, e_MagicEffect.CMAG_EFATT_LEFT_ALL);
+		AffectStatusRange(e_CharStatus.CSTAT_ATT_RIGHT_CHAOS, e_CharStatus.CSTAT_ATT_RIGHT_PETIFY, e_MagicEffect.CMAG_EFATT_RIGHT_CHAOS, e_MagicEffect.CMAG_EFATT_RIGHT_PETIFY);
+		AffectStatusRangeOthers(e_CharStatus.CSTAT_ATT_RIGHT_CHAOS, e_CharStatus.CSTAT_ATT_RIGHT_PETIFY, e_MagicEffect.CMAG_EFATT_RIGHT_CHAOS_OTHERS, e_MagicEffect.CMAG_EFATT_RIGHT_PETIFY_OTHERS);
+		AffectStatusRangeAll(e_CharStatus.CSTAT_ATT_RIGHT_CHAOS, e_CharStatus.CSTAT_ATT_RIGHT_PETIFY, e_MagicEffect.CMAG_EFATT_RIGHT_ALL);
+		AffectStatusRange(e_CharStatus.CSTAT_RESIST_CHAOS, e_CharStatus.CSTAT_RESIST_PETIFY, e_MagicEffect.CMAG_EFRESIST_CHAOS, e_MagicEffect.CMAG_EFRESIST_PETIFY);
+		AffectStatusRangeOthers(e_CharStatus.CSTAT_RESIST_CHAOS, e_CharStatus.CSTAT_RESIST_PETIFY, e_MagicEffect.CMAG_EFRESIST_CHAOS_OTHERS, e_MagicEffect.CMAG_EFRESIST_PETIFY_OTHERS);
+		AffectStatusRangeAll(e_CharStatus.CSTAT_RESIST_CHAOS, e_CharStatus.CSTAT_RESIST_PETIFY, e_MagicEffect.CMAG_EFRESIST_ALL);
+		AffectStatusRange(e_CharStatus.CSTAT_RESIST_TIME_CHAOS, e_CharStatus.CSTAT_RESIST_TIME_PETIFY, e_MagicEffect.CMAG_EFRESIST_TIME_CHAOS, e_MagicEffect.CMAG_EFRESIST_TIME_PETIFY);
+		AffectStatusRangeOthers(e_CharStatus.CSTAT_RESIST_TIME_CHAOS, e_CharStatus.CSTAT_RESIST_TIME_PETIFY, e_MagicEffect.CMAG_EFRESIST_TIME_CHAOS_OTHERS, e_MagicEffect.CMAG_EFRESIST_TIME_PETIFY_OTHERS);
+		AffectStatusRangeAll(e_CharStatus.CSTAT_RESIST_TIME_CHAOS, e_CharStatus.CSTAT_RESIST_TIME_PETIFY, e_MagicEffect.CMAG_EFRESIST_TIME_ALL);
+		AffectStatusRange(e_CharStatus.CSTAT_ATT_RIGHT_FIRE_ATTACK, e_CharStatus.CSTAT_ATT_RIGHT_DARK_ATTACK, e_MagicEffect.CMAG_EFATTFIRE, e_MagicEffect.CMAG_EFATTDARK);
+		// Right-hand stats. The same attack effect ids are reused in PairLeft, so the table looked
+		// up decides which hand an effect changes.
+		worker = PairRight;
+		AffectStatus(e_CharStatus.CSTAT_ATT_RIGHT_MAX, e_MagicEffect.CMAG_EFUP_ATT);
+		AffectStatus(e_CharStatus.CSTAT_ATT_RIGHT_MAX, e_MagicEffect.CMAG_EFUP_ATT_MAX);
+		AffectStatus(e_CharStatus.CSTAT_ATT_RIGHT_MIN, e_MagicEffect.CMAG_EFUP_ATT);
+		AffectStatus(e_CharStatus.CSTAT_ATT_RIGHT_MIN, e_MagicEffect.CMAG_EFUP_ATT_MIN);
+		AffectStatus(e_CharStatus.CSTAT_ATT_RIGHT_MAX, e_MagicEffect.CMAG_NEFUP_ATT);
+		AffectStatus(e_CharStatus.CSTAT_ATT_RIGHT_MAX, e_MagicEffect.CMAG_NEFUP_ATT_MAX);
+		AffectStatus(e_CharStatus.CSTAT_ATT_RIGHT_MIN, e_MagicEffect.CMAG_NEFUP_ATT);
+		AffectStatus(e_CharStatus.CSTAT_ATT_RIGHT_MIN, e_MagicEffect.CMAG_NEFUP_ATT_MIN);
+		// On the right hand, the attribute max effect lands on CSTAT_ATT_RIGHT_WATER and the min
+		// effect on CSTAT_ATT_RIGHT_EARTH. This matches the PlayerStatus accessors.
+		AffectStatus(e_CharStatus.CSTAT_ATT_RIGHT_WATER, e_MagicEffect.CMAG_EFUP_ATTR_ATT);
+		AffectStatus(e_CharStatus.CSTAT_ATT_RIGHT_WATER, e_MagicEffect.CMAG_EFUP_ATTR_ATT_MAX);
+		AffectStatus(e_CharStatus.CSTAT_ATT_RIGHT_EARTH, e_MagicEffect.CMAG_EFUP_ATTR_ATT);
+		AffectStatus(e_CharStatus.CSTAT_ATT_RIGHT_EARTH, e_MagicEffect.CMAG_EFUP_ATTR_ATT_MIN);
+		AffectStatusRange(e_CharStatus.CSTAT_ATT_RIGHT_MAX_FIRE, e_CharStatus.CSTAT_ATT_RIGHT_MAX_WIND, e_MagicEffect.CMAG_EFUP_FIRE_ATT, e_MagicEffect.CMAG_EFUP_WIND_ATT);
+		AffectStatusRange(e_CharStatus.CSTAT_ATT_RIGHT_MAX_FIRE, e_CharStatus.CSTAT_ATT_RIGHT_MAX_WIND, e_MagicEffect.CMAG_EFUP_FIRE_ATT_MAX, e_MagicEffect.CMAG_EFUP_WIND_ATT_MAX);
+		AffectStatusRange(e_CharStatus.CSTAT_ATT_RIGHT_MIN_FIRE, e_CharStatus.CSTAT_ATT_RIGHT_MIN_WIND, e_MagicEffect.CMAG_EFUP_FIRE_ATT, e_MagicEffect.CMAG_EFUP_WIND_ATT);
+		AffectStatusRange(e_CharStatus.CSTAT_ATT_RIGHT_MIN_FIRE, e_CharStatus.CSTAT_ATT_RIGHT_MIN_WIND, e_MagicEffect.CMAG_EFUP_FIRE_ATT_MIN, e_MagicEffect.CMAG_EFUP_WIND_ATT_MIN);
+		AffectStatus(e_CharStatus.CSTAT_ATT_RIGHT_CRITICAL, e_MagicEffect.CMAG_EFCRIRATEUP);
+		// Left-hand stats. They mirror the right-hand block but use different attribute slots.
+		worker = PairLeft;
+		AffectStatus(e_CharStatus.CSTAT_ATT_LEFT_MAX, e_MagicEffect.CMAG_EFUP_ATT);
+		AffectStatus(e_CharStatus.CSTAT_ATT_LEFT_MAX, e_MagicEffect.CMAG_EFUP_ATT_MAX);
+		AffectStatus(e_CharStatus.CSTAT_ATT_LEFT_MIN, e_MagicEffect.CMAG_EFUP_ATT);
+		AffectStatus(e_CharStatus.CSTAT_ATT_LEFT_MIN, e_MagicEffect.CMAG_EFUP_ATT_MIN);
+		AffectStatus(e_CharStatus.CSTAT_ATT_LEFT_MAX, e_MagicEffect.CMAG_NEFUP_ATT);
+		AffectStatus(e_CharStatus.CSTAT_ATT_LEFT_MAX, e_MagicEffect.CMAG_NEFUP_ATT_MAX);
+		AffectStatus(e_CharStatus.CSTAT_ATT_LEFT_MIN, e_MagicEffect.CMAG_NEFUP_ATT);
+		AffectStatus(e_CharStatus.CSTAT_ATT_LEFT_MIN, e_MagicEffect.CMAG_NEFUP_ATT_MIN);
+		// On the left hand, the attribute max effect lands on CSTAT_ATT_LEFT_FIRE and the min
+		// effect on CSTAT_ATT_LEFT_WIND, unlike the right hand.
+		AffectStatus(e_CharStatus.CSTAT_ATT_LEFT_FIRE, e_MagicEffect.CMAG_EFUP_ATTR_ATT);
+		AffectStatus(e_CharStatus.CSTAT_ATT_LEFT_FIRE, e_MagicEffect.CMAG_EFUP_ATTR_ATT_MAX);
+		AffectStatus(e_CharStatus.CSTAT_ATT_LEFT_WIND, e_MagicEffect.CMAG_EFUP_ATTR_ATT);
+		AffectStatus(e_CharStatus.CSTAT_ATT_LEFT_WIND, e_MagicEffect.CMAG_EFUP_ATTR_ATT_MIN);
+		AffectStatusRange(e_CharStatus.CSTAT_ATT_LEFT_MAX_FIRE, e_CharStatus.CSTAT_ATT_LEFT_MAX_WIND, e_MagicEffect.CMAG_EFUP_FIRE_ATT, e_MagicEffect.CMAG_EFUP_WIND_ATT);
+		AffectStatusRange(e_CharStatus.CSTAT_ATT_LEFT_MAX_FIRE, e_CharStatus.CSTAT_ATT_LEFT_MAX_WIND, e_MagicEffect.CMAG_EFUP_FIRE_ATT_MAX, e_MagicEffect.CMAG_EFUP_WIND_ATT_MAX);
+		AffectStatusRange(e_CharStatus.CSTAT_ATT_LEFT_MIN_FIRE, e_CharStatus.CSTAT_ATT_LEFT_MIN_WIND, e_MagicEffect.CMAG_EFUP_FIRE_ATT, e_MagicEffect.CMAG_EFUP_WIND_ATT);
+		AffectStatusRange(e_CharStatus.CSTAT_ATT_LEFT_MIN_FIRE, e_CharStatus.CSTAT_ATT_LEFT_MIN_WIND, e_MagicEffect.CMAG_EFUP_FIRE_ATT_MIN, e_MagicEffect.CMAG_EFUP_WIND_ATT_MIN);
+		AffectStatus(e_CharStatus.CSTAT_ATT_LEFT_CRITICAL, e_MagicEffect.CMAG_EFCRIRATEUP);
+	}
+}

@@ -1,0 +1,48 @@
+using SolteRex;
+using UnityEngine;
+
+public static class EffectQualitySetting
+{
+	static e_EffectPlayLevel GetEffectQualityValue(uint setting, e_EffectOccuredBy character)
+	{
+		// Reads the level field at index character; it relies on the enum value being usable as a
+		// field index.
+		uint level = ((setting >> (((int)character) * EffectPlayQualitySetting.BitLengthForEffectPlayLevel)) & EffectPlayQualitySetting.BitMaskForEffectPlayLevel);
+		return (e_EffectPlayLevel)level;
+	}
+	
+	static EffectPlayDetail DebugChangePlayerSetting(EffectPlayDetail playDetail)
+	{
+		if(playDetail.UseCharacter == e_EffectOccuredBy.PLAYER)
+			playDetail.UseCharacter = CDebugCommandMgr.EffectPlayerSetting;
+		if(playDetail.HitCharacter == e_EffectOccuredBy.PLAYER)
+			playDetail.HitCharacter = CDebugCommandMgr.EffectPlayerSetting;
+
+		return playDetail;
+	}
+	
+	public static e_EffectPlayLevel GetEffectPlayLevel(EffectPlayQualitySetting qualitySetting, EffectPlayDetail playDetail)
+	{
+		var effectPlaySettingBits = qualitySetting.effectPlaySettingBits;
+		// Hit-side levels are stored in the upper part of the same bits.
+		var onDamagedSettingBits = qualitySetting.effectPlaySettingBits >> EffectPlayQualitySetting.OnDamagedSettingBitsOffset;
+
+		if(CDebugCommandMgr.DebugEffectPlayerSettingFlag)
+			playDetail = DebugChangePlayerSetting(playDetail);
+
+		e_EffectPlayLevel useType = GetEffectQualityValue(effectPlaySettingBits, playDetail.UseCharacter);
+		e_EffectPlayLevel hitType = GetEffectQualityValue(onDamagedSettingBits, playDetail.HitCharacter);
+
+		// NEVER_PLAY on either side blocks the effect. ALWAYS_PLAY on one side defers to the other
+		// side.
+		if(useType == e_EffectPlayLevel.NEVER_PLAY || hitType == e_EffectPlayLevel.NEVER_PLAY)
+			return e_EffectPlayLevel.NEVER_PLAY;
+		
+		if(useType == e_EffectPlayLevel.ALWAYS_PLAY)
+			return hitType;
+		if(hitType == e_EffectPlayLevel.ALWAYS_PLAY)
+			return useType;
+
+		return useType <= hitType ? hitType : useType; //優先度の減少順
+	}
+}

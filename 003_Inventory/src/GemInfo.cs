@@ -1,0 +1,45 @@
+using System;
+using SolteRex;
+using UnityEngine;
+
+public class GemInfo : MonoBehaviour
+{
+	[SerializeField]
+	private UISysFontLabel label;
+
+	[SerializeField]
+	private UISprite icon;
+
+	public void SetInformation(string iconSprite, string name)
+	{
+		this.IconName = iconSprite;
+		this.Name = name;
+	}
+
+	public string IconName
+	{
+		set
+		{
+			this.icon.spriteName = value;
+			// An empty name hides the icon; it is not enabled again afterwards.
+			if (value == string.Empty)
+			{
+				this.icon.enabled = false;
+			}
+		}
+	}
+
+	public string Name
+	{
+		set
+		{
+			this.label.Text = value;
+			// A name with a "?" in it is drawn in the guest colour, and its icon is greyed out.
+			if (value.IndexOf("?") != -1)
+			{
+				this.label.color = CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.COLOR_E_GUEST_CHAR_USER_MESSAGE);
+				this.icon.color = CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.COLOR_E_GRAY);
+			}
+		}
+	}
+}

@@ -1,0 +1,32 @@
+using UnityEngine;
+using SolteRex;
+
+/// <summary>
+/// アイコンのビルボードレンダラー
+/// </summary>
+public sealed class IconBillboardRenderer : BillboardRenderer
+{
+	/// <summary>
+	/// The icon's rect from the loader is passed as UV bounds in the order xMin, yMin, xMax, yMax,
+	/// and scale multiplies a unit size evenly on both axes.
+	/// </summary>
+	public static void DrawIcon(e_IconType type, MulId id, Vector3 pos, float scale)
+	{
+		IconBillboardRenderer renderer = IconDataLoader.Instance.GetBillboardRenderer(type, id);
+		Rect rect = IconDataLoader.Instance.GetUVFromIconId(type, id);
+		
+		renderer.Push(
+			e_BillboardOrigin.Center,
+			pos,
+			Color.white,
+			new Vector4(rect.xMin, rect.yMin, rect.xMax, rect.yMax),
+			0,
+			Vector2.one * scale);
+	}
+	
+	public static void DrawIcon(e_IconType type, MulId id, Vector3 pos)
+	{
+		// A scale of 1 draws the icon at the default unit size.
+		DrawIcon(type, id, pos, 1);
+	}
+}

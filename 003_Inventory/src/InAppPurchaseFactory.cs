@@ -1,0 +1,10 @@
+public static class InAppPurchaseFactory
+{
+    /// <summary>
+    /// Always returns the Android implementation. No platform check is made.
+    /// </summary>
+    public static InAppPurchaseBase Create()
+    {
+        return new AndroidInAppPurchase();
+    }
+}

@@ -1,0 +1,81 @@
+using SolteRex;
+using System.Collections.Generic;
+using UnityEngine;
+
+namespace Raid
+{
+	/// <summary>
+	/// Raid報酬リスト
+	/// </summary>
+	public class RaidAchievementRewardList : MonoBehaviour
+	{
+		[SerializeField]
+		private RaidAchievementItem achievementItemPrefab;
+
+		[SerializeField]
+		private ItemDetailWindow itemDetailWindow;
+		
+		private UIGrid grid;
+
+		private DarkenStack darken;
+
+		/// <summary>
+		/// Clears the grid before adding items, so calling this again replaces the list rather than
+		/// appending to it.
+		/// </summary>
+		public void SetAchievementModels(List<RaidAchievementModel> achievementModelList)
+		{
+			grid.transform.DestroyChildren();
+
+			foreach (var model in achievementModelList)
+			{
+				this.CreateAchievementItem(grid.gameObject, model);
+			}
+			grid.Reposition();
+		}
+		
+		public void AllClearItem()
+		{
+			grid.transform.DestroyChildren();
+			grid.Reposition();
+		}
+		
+		private void Awake()
+		{
+			grid = transform.GetComponentInChildren<UIGrid>();
+
+			darken = MainScene.Instance.Darken;
+		}
+		
+		private void CreateAchievementItem(GameObject parent, RaidAchievementModel model)
+		{
+			// Each item subscribes to the model's RefreshEvent and is never unsubscribed here, so
+			// the model keeps destroyed items in its invocation list.
+			var page = achievementItemPrefab.InstantiateAsChildOf(grid.gameObject);
+			model.RefreshEvent += page.Refresh;
+
+			page.OnClickIcon += OpenDetailWindow;
+
+			page.Refresh(model);
+
+			// Called after the first Refresh so the item's content is set before its panel is
+			// removed.
+			page.RemovePanel();
+		}
+		
+		private void OpenDetailWindow(t_Commodity commodity, e_ItemGrade grade)
+		{
+			var window = itemDetailWindow.InstantiateAsChildOf<ItemDetailWindow, UIAnchor>(MainScene.Instance.Anchor);
+
+			// Pulls the popup 50 units toward the camera so it draws in front of the list.
+			window.transform.localPosition = Vector3.back * 50f;
+
+			window.SetUI(commodity, grade);
+		}
+
+		private void OnSendReceiveRequest()
+		{
+			darken.Push();
+		}
+	}
+}
