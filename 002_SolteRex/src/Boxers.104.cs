@@ -1,6 +1,4 @@
-using Tehom1.TehLib.MessagePack;
 using System.Linq;
-using MirrorzLib;
 namespace SolteRex {
 	public static partial class Boxers {
 		/// <summary>

@@ -1,12 +1,4 @@
-using Function.Database;
 using System.Linq;
-using Function.Database.Tables;
-using Function.Net;
-using Cryptography.Suite;
-using Cryptography.Key;
-using Cryptography;
-using Cryptography.OPE;
-using Cryptography.SWHE;
 
 namespace SolteRex
 {

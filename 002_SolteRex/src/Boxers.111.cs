@@ -1,6 +1,4 @@
 using System.Linq;
-using BinaryIO;
-using PJLib.Common;
 namespace SolteRex
 {
     public static partial class Boxers

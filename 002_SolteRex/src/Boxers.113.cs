@@ -1,7 +1,5 @@
 using System.Linq;
-using Garvoria;
 using SolteRex;
-using Garvoria.Json;
 
 namespace SolteRex
 {

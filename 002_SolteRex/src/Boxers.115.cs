@@ -1,5 +1,4 @@
 using System.Linq;
-using GameFramework.Network;
 
 namespace SolteRex {
 	public static partial class Boxers {

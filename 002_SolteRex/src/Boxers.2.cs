@@ -1,11 +1,6 @@
 namespace SolteRex
 {
   using System.Linq;
-  using app;
-  using eanif.ex;
-  using eanif.io;
-  using eanif.iox;
-  using eanif.util;
   public static partial class Boxers
   {
     /// <summary>

@@ -1,6 +1,5 @@
 namespace SolteRex {
 	using System.Linq;
-	using Garvoria.Data;
 
 	public static partial class Boxers {
 

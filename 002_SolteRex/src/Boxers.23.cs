@@ -1,4 +1,3 @@
-using Garvoria;
 using System.Linq;
 namespace SolteRex {
 	public static partial class Boxers {

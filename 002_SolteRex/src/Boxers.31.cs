@@ -1,20 +1,18 @@
 using System.Linq;
-using NetExt;
-using Garvoria;
 
-using Mst_floor = Garvoria.t_DungeonMissionSrcDataOne;
-using Mst_wave = Garvoria.t_WaveDungeonWaveReward;
-using Mst_wdungeon = Garvoria.t_WaveDungeonMissionSrcDataOne;
-using Mst_mission = Garvoria.t_MissionSrcDataHeader;
-using Mst_msg_1 = Garvoria.t_MessageDataOne;
-using Mst_msg_sh = Garvoria.t_MessageDataSheet;
-using Mst_msg_loc = Garvoria.t_MessageData;
-using Mst_msg = Garvoria.t_MessageDataHeader;
-using Msc_ab = Garvoria.AssetBundleId;
-using Mst_snd = Garvoria.t_SoundParam;
-using Mst_snd_grp = Garvoria.t_SoundGroupParam;
-using Mst_snd_hdr = Garvoria.t_SoundParamHeader;
-using Mst_winprop = Garvoria.t_WinProperty;
+using Mst_floor = SolteRex.t_DungeonMissionSrcDataOne;
+using Mst_wave = SolteRex.t_WaveDungeonWaveReward;
+using Mst_wdungeon = SolteRex.t_WaveDungeonMissionSrcDataOne;
+using Mst_mission = SolteRex.t_MissionSrcDataHeader;
+using Mst_msg_1 = SolteRex.t_MessageDataOne;
+using Mst_msg_sh = SolteRex.t_MessageDataSheet;
+using Mst_msg_loc = SolteRex.t_MessageData;
+using Mst_msg = SolteRex.t_MessageDataHeader;
+using Msc_ab = SolteRex.AssetBundleId;
+using Mst_snd = SolteRex.t_SoundParam;
+using Mst_snd_grp = SolteRex.t_SoundGroupParam;
+using Mst_snd_hdr = SolteRex.t_SoundParamHeader;
+using Mst_winprop = SolteRex.t_WinProperty;
 
 namespace SolteRex {
     public static partial class Boxers

@@ -1,18 +1,6 @@
-using CsBasicNet;
-using FS_CSharp_Base;
-using Cyvato.Robust.BytesIndexerLib;
-using Cyvato.Robust.ModelReflection;
 using System;
 using System.Linq;
-using static CsBasicNet.Functions;
-using static CsBasicNet.LP;
-using static SolteRex.Boxer;
-using static FS_CSharp_Base.API;
-using static FS_CSharp_Base.FSharpConverter;
-using static FS_CSharp_Base.Monad;
-using Microsoft.FSharp.Core;
 using __ = System.Object;
-using Microsoft.FSharp.Collections;
 
 
 namespace SolteRex {

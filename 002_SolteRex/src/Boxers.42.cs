@@ -1,7 +1,5 @@
 namespace SolteRex {
 using System.Linq;
-using Monsoon;
-using Monsoon.Net;
 
 public static partial class Boxers {
         /// <summary>

@@ -1,10 +1,5 @@
 using System.Linq;
 using System.Runtime.CompilerServices;
-using Garvoria;
-using Garvoria._0001;
-using Garvoria.Serialization;
-using Garvoria.MirrorNet;
-using Protocols;
 
 namespace SolteRex
 {

@@ -16,7 +16,7 @@ namespace SolteRex
 		/// callers can pick either by overload resolution or by explicit name, and the two bodies
 		/// must stay identical.
 		/// </summary>
-		public static void Unbox(out GmsvIsPossibleToChangeToHigherClass x, global::RoomNetService.IDecoded o)
+		public static void Unbox(out GmsvIsPossibleToChangeToHigherClass x, IDecoded o)
 		{
 			x = new GmsvIsPossibleToChangeToHigherClass();
 			// The message has no fields, but the value is still read as an array so that the
@@ -28,7 +28,7 @@ namespace SolteRex
 		/// The outer value is an array of encoded messages. The result has exactly its length, and
 		/// each element is decoded through the named single overload.
 		/// </summary>
-		public static void Unbox(out GmsvIsPossibleToChangeToHigherClass[] x, global::RoomNetService.IDecoded o)
+		public static void Unbox(out GmsvIsPossibleToChangeToHigherClass[] x, IDecoded o)
 		{
 			var a = o.UnboxArray();
 			x = new GmsvIsPossibleToChangeToHigherClass[a.Length];
@@ -36,12 +36,12 @@ namespace SolteRex
 			// element aborts the whole call, and no partial array is returned.
 			for (int i = 0; i < a.Length; ++i) Unbox_GmsvIsPossibleToChangeToHigherClass(out x[i], a[i]);
 		}
-		public static void Unbox_GmsvIsPossibleToChangeToHigherClass(out GmsvIsPossibleToChangeToHigherClass x, global::RoomNetService.IDecoded o)
+		public static void Unbox_GmsvIsPossibleToChangeToHigherClass(out GmsvIsPossibleToChangeToHigherClass x, IDecoded o)
 		{
 			x = new GmsvIsPossibleToChangeToHigherClass();
 			o.UnboxArray();
 		}
-		public static void Unbox_GmsvIsPossibleToChangeToHigherClass(out GmsvIsPossibleToChangeToHigherClass[] x, global::RoomNetService.IDecoded o)
+		public static void Unbox_GmsvIsPossibleToChangeToHigherClass(out GmsvIsPossibleToChangeToHigherClass[] x, IDecoded o)
 		{
 			var a = o.UnboxArray();
 			x = new GmsvIsPossibleToChangeToHigherClass[a.Length];
@@ -63,25 +63,25 @@ namespace SolteRex
 		/// The one field sits at index 0. Any trailing elements in the decoded array are ignored,
 		/// and an empty array fails on the index.
 		/// </summary>
-		public static void Unbox(out GmsvTellPossibleToChangeToHigherClass x, global::RoomNetService.IDecoded o)
+		public static void Unbox(out GmsvTellPossibleToChangeToHigherClass x, IDecoded o)
 		{
 			x = new GmsvTellPossibleToChangeToHigherClass();
 			var a = o.UnboxArray();
 			Unbox_bool(out x.possible, a[0]);
 		}
-		public static void Unbox(out GmsvTellPossibleToChangeToHigherClass[] x, global::RoomNetService.IDecoded o)
+		public static void Unbox(out GmsvTellPossibleToChangeToHigherClass[] x, IDecoded o)
 		{
 			var a = o.UnboxArray();
 			x = new GmsvTellPossibleToChangeToHigherClass[a.Length];
 			for (int i = 0; i < a.Length; ++i) Unbox_GmsvTellPossibleToChangeToHigherClass(out x[i], a[i]);
 		}
-		public static void Unbox_GmsvTellPossibleToChangeToHigherClass(out GmsvTellPossibleToChangeToHigherClass x, global::RoomNetService.IDecoded o)
+		public static void Unbox_GmsvTellPossibleToChangeToHigherClass(out GmsvTellPossibleToChangeToHigherClass x, IDecoded o)
 		{
 			x = new GmsvTellPossibleToChangeToHigherClass();
 			var a = o.UnboxArray();
 			Unbox_bool(out x.possible, a[0]);
 		}
-		public static void Unbox_GmsvTellPossibleToChangeToHigherClass(out GmsvTellPossibleToChangeToHigherClass[] x, global::RoomNetService.IDecoded o)
+		public static void Unbox_GmsvTellPossibleToChangeToHigherClass(out GmsvTellPossibleToChangeToHigherClass[] x, IDecoded o)
 		{
 			var a = o.UnboxArray();
 			x = new GmsvTellPossibleToChangeToHigherClass[a.Length];
@@ -95,23 +95,23 @@ namespace SolteRex
 		public static object Box(GmsvTellPossibleToChangeToHigherClass[] x) { return x.Select((y) => Box_GmsvTellPossibleToChangeToHigherClass(y)).ToArray(); }
 		public static object Box_GmsvTellPossibleToChangeToHigherClass(GmsvTellPossibleToChangeToHigherClass x) { return new object[] {Box_bool(x.possible)}; }
 		public static object Box_GmsvTellPossibleToChangeToHigherClass(GmsvTellPossibleToChangeToHigherClass[] x) { return x.Select((y) => Box_GmsvTellPossibleToChangeToHigherClass(y)).ToArray(); }
-		public static void Unbox(out GmsvRequestChangeableHigherClasses x, global::RoomNetService.IDecoded o)
+		public static void Unbox(out GmsvRequestChangeableHigherClasses x, IDecoded o)
 		{
 			x = new GmsvRequestChangeableHigherClasses();
 			o.UnboxArray();
 		}
-		public static void Unbox(out GmsvRequestChangeableHigherClasses[] x, global::RoomNetService.IDecoded o)
+		public static void Unbox(out GmsvRequestChangeableHigherClasses[] x, IDecoded o)
 		{
 			var a = o.UnboxArray();
 			x = new GmsvRequestChangeableHigherClasses[a.Length];
 			for (int i = 0; i < a.Length; ++i) Unbox_GmsvRequestChangeableHigherClasses(out x[i], a[i]);
 		}
-		public static void Unbox_GmsvRequestChangeableHigherClasses(out GmsvRequestChangeableHigherClasses x, global::RoomNetService.IDecoded o)
+		public static void Unbox_GmsvRequestChangeableHigherClasses(out GmsvRequestChangeableHigherClasses x, IDecoded o)
 		{
 			x = new GmsvRequestChangeableHigherClasses();
 			o.UnboxArray();
 		}
-		public static void Unbox_GmsvRequestChangeableHigherClasses(out GmsvRequestChangeableHigherClasses[] x, global::RoomNetService.IDecoded o)
+		public static void Unbox_GmsvRequestChangeableHigherClasses(out GmsvRequestChangeableHigherClasses[] x, IDecoded o)
 		{
 			var a = o.UnboxArray();
 			x = new GmsvRequestChangeableHigherClasses[a.Length];
@@ -125,25 +125,25 @@ namespace SolteRex
 		/// The classes field is decoded from index 0 as one e_Class value, exactly as Box_e_Class
 		/// wrote it.
 		/// </summary>
-		public static void Unbox(out GmsvResponseChangeableHigherClasses x, global::RoomNetService.IDecoded o)
+		public static void Unbox(out GmsvResponseChangeableHigherClasses x, IDecoded o)
 		{
 			x = new GmsvResponseChangeableHigherClasses();
 			var a = o.UnboxArray();
 			Unbox_e_Class(out x.classes, a[0]);
 		}
-		public static void Unbox(out GmsvResponseChangeableHigherClasses[] x, global::RoomNetService.IDecoded o)
+		public static void Unbox(out GmsvResponseChangeableHigherClasses[] x, IDecoded o)
 		{
 			var a = o.UnboxArray();
 			x = new GmsvResponseChangeableHigherClasses[a.Length];
 			for (int i = 0; i < a.Length; ++i) Unbox_GmsvResponseChangeableHigherClasses(out x[i], a[i]);
 		}
-		public static void Unbox_GmsvResponseChangeableHigherClasses(out GmsvResponseChangeableHigherClasses x, global::RoomNetService.IDecoded o)
+		public static void Unbox_GmsvResponseChangeableHigherClasses(out GmsvResponseChangeableHigherClasses x, IDecoded o)
 		{
 			x = new GmsvResponseChangeableHigherClasses();
 			var a = o.UnboxArray();
 			Unbox_e_Class(out x.classes, a[0]);
 		}
-		public static void Unbox_GmsvResponseChangeableHigherClasses(out GmsvResponseChangeableHigherClasses[] x, global::RoomNetService.IDecoded o)
+		public static void Unbox_GmsvResponseChangeableHigherClasses(out GmsvResponseChangeableHigherClasses[] x, IDecoded o)
 		{
 			var a = o.UnboxArray();
 			x = new GmsvResponseChangeableHigherClasses[a.Length];
@@ -161,25 +161,25 @@ namespace SolteRex
 		/// Only the target class is sent, at index 0. The ticket and payment requests below share
 		/// this exact layout, so only the message type tells them apart.
 		/// </summary>
-		public static void Unbox(out GmsvSameClassChangeTicketRequest x, global::RoomNetService.IDecoded o)
+		public static void Unbox(out GmsvSameClassChangeTicketRequest x, IDecoded o)
 		{
 			x = new GmsvSameClassChangeTicketRequest();
 			var a = o.UnboxArray();
 			Unbox_e_Class(out x.targetClass, a[0]);
 		}
-		public static void Unbox(out GmsvSameClassChangeTicketRequest[] x, global::RoomNetService.IDecoded o)
+		public static void Unbox(out GmsvSameClassChangeTicketRequest[] x, IDecoded o)
 		{
 			var a = o.UnboxArray();
 			x = new GmsvSameClassChangeTicketRequest[a.Length];
 			for (int i = 0; i < a.Length; ++i) Unbox_GmsvSameClassChangeTicketRequest(out x[i], a[i]);
 		}
-		public static void Unbox_GmsvSameClassChangeTicketRequest(out GmsvSameClassChangeTicketRequest x, global::RoomNetService.IDecoded o)
+		public static void Unbox_GmsvSameClassChangeTicketRequest(out GmsvSameClassChangeTicketRequest x, IDecoded o)
 		{
 			x = new GmsvSameClassChangeTicketRequest();
 			var a = o.UnboxArray();
 			Unbox_e_Class(out x.targetClass, a[0]);
 		}
-		public static void Unbox_GmsvSameClassChangeTicketRequest(out GmsvSameClassChangeTicketRequest[] x, global::RoomNetService.IDecoded o)
+		public static void Unbox_GmsvSameClassChangeTicketRequest(out GmsvSameClassChangeTicketRequest[] x, IDecoded o)
 		{
 			var a = o.UnboxArray();
 			x = new GmsvSameClassChangeTicketRequest[a.Length];
@@ -194,25 +194,25 @@ namespace SolteRex
 		/// 0. Any change here that is not mirrored there makes the two request kinds diverge on the
 		/// wire.
 		/// </summary>
-		public static void Unbox(out GmsvSameClassChangePaymentRequest x, global::RoomNetService.IDecoded o)
+		public static void Unbox(out GmsvSameClassChangePaymentRequest x, IDecoded o)
 		{
 			x = new GmsvSameClassChangePaymentRequest();
 			var a = o.UnboxArray();
 			Unbox_e_Class(out x.targetClass, a[0]);
 		}
-		public static void Unbox(out GmsvSameClassChangePaymentRequest[] x, global::RoomNetService.IDecoded o)
+		public static void Unbox(out GmsvSameClassChangePaymentRequest[] x, IDecoded o)
 		{
 			var a = o.UnboxArray();
 			x = new GmsvSameClassChangePaymentRequest[a.Length];
 			for (int i = 0; i < a.Length; ++i) Unbox_GmsvSameClassChangePaymentRequest(out x[i], a[i]);
 		}
-		public static void Unbox_GmsvSameClassChangePaymentRequest(out GmsvSameClassChangePaymentRequest x, global::RoomNetService.IDecoded o)
+		public static void Unbox_GmsvSameClassChangePaymentRequest(out GmsvSameClassChangePaymentRequest x, IDecoded o)
 		{
 			x = new GmsvSameClassChangePaymentRequest();
 			var a = o.UnboxArray();
 			Unbox_e_Class(out x.targetClass, a[0]);
 		}
-		public static void Unbox_GmsvSameClassChangePaymentRequest(out GmsvSameClassChangePaymentRequest[] x, global::RoomNetService.IDecoded o)
+		public static void Unbox_GmsvSameClassChangePaymentRequest(out GmsvSameClassChangePaymentRequest[] x, IDecoded o)
 		{
 			var a = o.UnboxArray();
 			x = new GmsvSameClassChangePaymentRequest[a.Length];
@@ -227,7 +227,7 @@ namespace SolteRex
 		/// change. The order must match Box_GmsvResponseChangingSameClass, because the encoding
 		/// carries no field names.
 		/// </summary>
-		public static void Unbox(out GmsvResponseChangingSameClass x, global::RoomNetService.IDecoded o)
+		public static void Unbox(out GmsvResponseChangingSameClass x, IDecoded o)
 		{
 			x = new GmsvResponseChangingSameClass();
 			var a = o.UnboxArray();
@@ -236,20 +236,20 @@ namespace SolteRex
 			// result has already been set. The caller then gets no usable message.
 			Unbox_e_Class(out x.afterClass, a[1]);
 		}
-		public static void Unbox(out GmsvResponseChangingSameClass[] x, global::RoomNetService.IDecoded o)
+		public static void Unbox(out GmsvResponseChangingSameClass[] x, IDecoded o)
 		{
 			var a = o.UnboxArray();
 			x = new GmsvResponseChangingSameClass[a.Length];
 			for (int i = 0; i < a.Length; ++i) Unbox_GmsvResponseChangingSameClass(out x[i], a[i]);
 		}
-		public static void Unbox_GmsvResponseChangingSameClass(out GmsvResponseChangingSameClass x, global::RoomNetService.IDecoded o)
+		public static void Unbox_GmsvResponseChangingSameClass(out GmsvResponseChangingSameClass x, IDecoded o)
 		{
 			x = new GmsvResponseChangingSameClass();
 			var a = o.UnboxArray();
 			Unbox_ResultToChangingSameClass(out x.result, a[0]);
 			Unbox_e_Class(out x.afterClass, a[1]);
 		}
-		public static void Unbox_GmsvResponseChangingSameClass(out GmsvResponseChangingSameClass[] x, global::RoomNetService.IDecoded o)
+		public static void Unbox_GmsvResponseChangingSameClass(out GmsvResponseChangingSameClass[] x, IDecoded o)
 		{
 			var a = o.UnboxArray();
 			x = new GmsvResponseChangingSameClass[a.Length];
@@ -268,23 +268,23 @@ namespace SolteRex
 		/// This is a request with no fields. Decoding still consumes the value as an array, and
 		/// boxing yields an empty object[].
 		/// </summary>
-		public static void Unbox(out GmsvIsPossibleToChangingSameClass x, global::RoomNetService.IDecoded o)
+		public static void Unbox(out GmsvIsPossibleToChangingSameClass x, IDecoded o)
 		{
 			x = new GmsvIsPossibleToChangingSameClass();
 			o.UnboxArray();
 		}
-		public static void Unbox(out GmsvIsPossibleToChangingSameClass[] x, global::RoomNetService.IDecoded o)
+		public static void Unbox(out GmsvIsPossibleToChangingSameClass[] x, IDecoded o)
 		{
 			var a = o.UnboxArray();
 			x = new GmsvIsPossibleToChangingSameClass[a.Length];
 			for (int i = 0; i < a.Length; ++i) Unbox_GmsvIsPossibleToChangingSameClass(out x[i], a[i]);
 		}
-		public static void Unbox_GmsvIsPossibleToChangingSameClass(out GmsvIsPossibleToChangingSameClass x, global::RoomNetService.IDecoded o)
+		public static void Unbox_GmsvIsPossibleToChangingSameClass(out GmsvIsPossibleToChangingSameClass x, IDecoded o)
 		{
 			x = new GmsvIsPossibleToChangingSameClass();
 			o.UnboxArray();
 		}
-		public static void Unbox_GmsvIsPossibleToChangingSameClass(out GmsvIsPossibleToChangingSameClass[] x, global::RoomNetService.IDecoded o)
+		public static void Unbox_GmsvIsPossibleToChangingSameClass(out GmsvIsPossibleToChangingSameClass[] x, IDecoded o)
 		{
 			var a = o.UnboxArray();
 			x = new GmsvIsPossibleToChangingSameClass[a.Length];
@@ -297,25 +297,25 @@ namespace SolteRex
 		/// <summary>
 		/// The layout matches GmsvTellPossibleToChangeToHigherClass, a single bool at index 0.
 		/// </summary>
-		public static void Unbox(out GmsvTellPossibleToChangeClass x, global::RoomNetService.IDecoded o)
+		public static void Unbox(out GmsvTellPossibleToChangeClass x, IDecoded o)
 		{
 			x = new GmsvTellPossibleToChangeClass();
 			var a = o.UnboxArray();
 			Unbox_bool(out x.possible, a[0]);
 		}
-		public static void Unbox(out GmsvTellPossibleToChangeClass[] x, global::RoomNetService.IDecoded o)
+		public static void Unbox(out GmsvTellPossibleToChangeClass[] x, IDecoded o)
 		{
 			var a = o.UnboxArray();
 			x = new GmsvTellPossibleToChangeClass[a.Length];
 			for (int i = 0; i < a.Length; ++i) Unbox_GmsvTellPossibleToChangeClass(out x[i], a[i]);
 		}
-		public static void Unbox_GmsvTellPossibleToChangeClass(out GmsvTellPossibleToChangeClass x, global::RoomNetService.IDecoded o)
+		public static void Unbox_GmsvTellPossibleToChangeClass(out GmsvTellPossibleToChangeClass x, IDecoded o)
 		{
 			x = new GmsvTellPossibleToChangeClass();
 			var a = o.UnboxArray();
 			Unbox_bool(out x.possible, a[0]);
 		}
-		public static void Unbox_GmsvTellPossibleToChangeClass(out GmsvTellPossibleToChangeClass[] x, global::RoomNetService.IDecoded o)
+		public static void Unbox_GmsvTellPossibleToChangeClass(out GmsvTellPossibleToChangeClass[] x, IDecoded o)
 		{
 			var a = o.UnboxArray();
 			x = new GmsvTellPossibleToChangeClass[a.Length];
@@ -329,23 +329,23 @@ namespace SolteRex
 		/// This request carries no fields. The point amounts come back only in
 		/// GmsvResponseSameClassChangeByVLPoint.
 		/// </summary>
-		public static void Unbox(out GmsvTryToSameClassChangeByVLPoint x, global::RoomNetService.IDecoded o)
+		public static void Unbox(out GmsvTryToSameClassChangeByVLPoint x, IDecoded o)
 		{
 			x = new GmsvTryToSameClassChangeByVLPoint();
 			o.UnboxArray();
 		}
-		public static void Unbox(out GmsvTryToSameClassChangeByVLPoint[] x, global::RoomNetService.IDecoded o)
+		public static void Unbox(out GmsvTryToSameClassChangeByVLPoint[] x, IDecoded o)
 		{
 			var a = o.UnboxArray();
 			x = new GmsvTryToSameClassChangeByVLPoint[a.Length];
 			for (int i = 0; i < a.Length; ++i) Unbox_GmsvTryToSameClassChangeByVLPoint(out x[i], a[i]);
 		}
-		public static void Unbox_GmsvTryToSameClassChangeByVLPoint(out GmsvTryToSameClassChangeByVLPoint x, global::RoomNetService.IDecoded o)
+		public static void Unbox_GmsvTryToSameClassChangeByVLPoint(out GmsvTryToSameClassChangeByVLPoint x, IDecoded o)
 		{
 			x = new GmsvTryToSameClassChangeByVLPoint();
 			o.UnboxArray();
 		}
-		public static void Unbox_GmsvTryToSameClassChangeByVLPoint(out GmsvTryToSameClassChangeByVLPoint[] x, global::RoomNetService.IDecoded o)
+		public static void Unbox_GmsvTryToSameClassChangeByVLPoint(out GmsvTryToSameClassChangeByVLPoint[] x, IDecoded o)
 		{
 			var a = o.UnboxArray();
 			x = new GmsvTryToSameClassChangeByVLPoint[a.Length];
@@ -360,7 +360,7 @@ namespace SolteRex
 		/// requirePoint. Both VLPoint fields share one type, so swapping indices 1 and 2 would
 		/// still decode but would give the two values the wrong meaning.
 		/// </summary>
-		public static void Unbox(out GmsvResponseSameClassChangeByVLPoint x, global::RoomNetService.IDecoded o)
+		public static void Unbox(out GmsvResponseSameClassChangeByVLPoint x, IDecoded o)
 		{
 			x = new GmsvResponseSameClassChangeByVLPoint();
 			var a = o.UnboxArray();
@@ -370,13 +370,13 @@ namespace SolteRex
 			Unbox_VLPoint(out x.usablePoint, a[1]);
 			Unbox_VLPoint(out x.requirePoint, a[2]);
 		}
-		public static void Unbox(out GmsvResponseSameClassChangeByVLPoint[] x, global::RoomNetService.IDecoded o)
+		public static void Unbox(out GmsvResponseSameClassChangeByVLPoint[] x, IDecoded o)
 		{
 			var a = o.UnboxArray();
 			x = new GmsvResponseSameClassChangeByVLPoint[a.Length];
 			for (int i = 0; i < a.Length; ++i) Unbox_GmsvResponseSameClassChangeByVLPoint(out x[i], a[i]);
 		}
-		public static void Unbox_GmsvResponseSameClassChangeByVLPoint(out GmsvResponseSameClassChangeByVLPoint x, global::RoomNetService.IDecoded o)
+		public static void Unbox_GmsvResponseSameClassChangeByVLPoint(out GmsvResponseSameClassChangeByVLPoint x, IDecoded o)
 		{
 			x = new GmsvResponseSameClassChangeByVLPoint();
 			var a = o.UnboxArray();
@@ -384,7 +384,7 @@ namespace SolteRex
 			Unbox_VLPoint(out x.usablePoint, a[1]);
 			Unbox_VLPoint(out x.requirePoint, a[2]);
 		}
-		public static void Unbox_GmsvResponseSameClassChangeByVLPoint(out GmsvResponseSameClassChangeByVLPoint[] x, global::RoomNetService.IDecoded o)
+		public static void Unbox_GmsvResponseSameClassChangeByVLPoint(out GmsvResponseSameClassChangeByVLPoint[] x, IDecoded o)
 		{
 			var a = o.UnboxArray();
 			x = new GmsvResponseSameClassChangeByVLPoint[a.Length];
@@ -402,23 +402,23 @@ namespace SolteRex
 		/// This request has no fields. Its encoded form is an empty array, which is read and
 		/// discarded.
 		/// </summary>
-		public static void Unbox(out GmsvRequestChangeableSameClasses x, global::RoomNetService.IDecoded o)
+		public static void Unbox(out GmsvRequestChangeableSameClasses x, IDecoded o)
 		{
 			x = new GmsvRequestChangeableSameClasses();
 			o.UnboxArray();
 		}
-		public static void Unbox(out GmsvRequestChangeableSameClasses[] x, global::RoomNetService.IDecoded o)
+		public static void Unbox(out GmsvRequestChangeableSameClasses[] x, IDecoded o)
 		{
 			var a = o.UnboxArray();
 			x = new GmsvRequestChangeableSameClasses[a.Length];
 			for (int i = 0; i < a.Length; ++i) Unbox_GmsvRequestChangeableSameClasses(out x[i], a[i]);
 		}
-		public static void Unbox_GmsvRequestChangeableSameClasses(out GmsvRequestChangeableSameClasses x, global::RoomNetService.IDecoded o)
+		public static void Unbox_GmsvRequestChangeableSameClasses(out GmsvRequestChangeableSameClasses x, IDecoded o)
 		{
 			x = new GmsvRequestChangeableSameClasses();
 			o.UnboxArray();
 		}
-		public static void Unbox_GmsvRequestChangeableSameClasses(out GmsvRequestChangeableSameClasses[] x, global::RoomNetService.IDecoded o)
+		public static void Unbox_GmsvRequestChangeableSameClasses(out GmsvRequestChangeableSameClasses[] x, IDecoded o)
 		{
 			var a = o.UnboxArray();
 			x = new GmsvRequestChangeableSameClasses[a.Length];

@@ -1,13 +1,4 @@
 using System.Linq;
-using Ether;
-using Ether.Analysis;
-using Ether.Database;
-using Ether.Synthesis;
-using Ether.Network;
-using Ether.Network.Common;
-using Ether.Network.Packets;
-using Ether.Network.Server;
-using Ether.Physics;
 
 namespace SolteRex
 {

@@ -1,27 +1,4 @@
 using System.Linq;
-using Coffee.Garage;
-using Coffee.Judge;
-using Coffee.Meadow;
-using Coffee.Pollen;
-using Coffee.Store;
-using Coffee.Zoisite;
-using Gemstone.AI;
-using Gemstone.Arithmetic;
-using Gemstone.Common;
-using Gemstone.Meadow;
-using Gemstone.Meadow.Commonality;
-using Gemstone.Meadow.MapNodeLibrary;
-using Gemstone.Meadow.Pollen;
-using Gemstone.Meadow.Quest;
-using Gemstone.Meadow.Rss;
-using Gemstone.Meadow.Rule;
-using Gemstone.Meadow.SwingwingBattleData;
-using Gemstone.Meadow.TagTool;
-using Gemstone.Office;
-using Gemstone.Pollen;
-using Gemstone.Pollen.PlatformSystem;
-using Heart;
-using Garvoria.TypeData;
 
 namespace SolteRex {
 	public static partial class Boxers {

@@ -12,12 +12,12 @@ namespace SolteRex
         /// group. These positions must match the order used in Box and
         /// Box_GmsvBasicCharStatusChanged, or a round trip puts values into the wrong fields.
         /// </summary>
-        public static void Unbox_GmsvBasicCharStatusChanged(out Packet.GmsvBasicCharStatusChanged x, Decoded.IDecoded o)
+        public static void Unbox_GmsvBasicCharStatusChanged(out GmsvBasicCharStatusChanged x, IDecoded o)
         {
             // The message is created before any field is read, so each call below writes its field
             // in place through out. Any field that is not written keeps its default.
-            x = new Packet.GmsvBasicCharStatusChanged();
-            Decoded.IDecoded[] a0;
+            x = new GmsvBasicCharStatusChanged();
+            IDecoded[] a0;
             // If the decoded array has fewer than eight entries, the indexing below throws
             // IndexOutOfRangeException. Entries past index 7 are never read.
             a0 = o.UnboxArray();
@@ -38,13 +38,13 @@ namespace SolteRex
         /// to the single-message overload. An empty outer array gives an empty result array, not
         /// null.
         /// </summary>
-        public static void Unbox_GmsvBasicCharStatusChanged(out Packet.GmsvBasicCharStatusChanged[] x, Decoded.IDecoded o)
+        public static void Unbox_GmsvBasicCharStatusChanged(out GmsvBasicCharStatusChanged[] x, IDecoded o)
         {
-            Decoded.IDecoded[] a0;
+            IDecoded[] a0;
             a0 = o.UnboxArray();
             // The result is sized from the decoded count before filling, so it has exactly one
             // slot per decoded entry.
-            x = new Packet.GmsvBasicCharStatusChanged[a0.Length];
+            x = new GmsvBasicCharStatusChanged[a0.Length];
             for (int i = 0; (i < a0.Length); i = (i + 1))
             {
                 // If any element throws, the loop stops there, and the slots after it keep their
@@ -58,7 +58,7 @@ namespace SolteRex
         /// Box_GmsvBasicCharStatusChanged builds an identical array, so any field change must be
         /// made in both.
         /// </summary>
-        public static object Box(Packet.GmsvBasicCharStatusChanged x)
+        public static object Box(GmsvBasicCharStatusChanged x)
         {
             // For example, a message becomes an eight-element object array, running from the boxed
             // uid at index 0 to the boxed group at index 7.
@@ -73,7 +73,7 @@ namespace SolteRex
                     Box_byte(x.m_charGroup)};
         }
         
-        public static object Box(Packet.GmsvBasicCharStatusChanged[] x)
+        public static object Box(GmsvBasicCharStatusChanged[] x)
         {
             // ToArray runs the query at once, so the result is an object array of per-message
             // object arrays, not a lazy sequence over x. A null x makes Select throw
@@ -85,7 +85,7 @@ namespace SolteRex
         /// Produces the same output as Box for one message. The list overloads call this name, not
         /// Box.
         /// </summary>
-        public static object Box_GmsvBasicCharStatusChanged(Packet.GmsvBasicCharStatusChanged x)
+        public static object Box_GmsvBasicCharStatusChanged(GmsvBasicCharStatusChanged x)
         {
             return new object[] {
                     Box_CharacterUID(x.m_uid),
@@ -98,7 +98,7 @@ namespace SolteRex
                     Box_byte(x.m_charGroup)};
         }
         
-        public static object Box_GmsvBasicCharStatusChanged(Packet.GmsvBasicCharStatusChanged[] x)
+        public static object Box_GmsvBasicCharStatusChanged(GmsvBasicCharStatusChanged[] x)
         {
             return x.Select(y => Box_GmsvBasicCharStatusChanged(y)).ToArray();
         }
@@ -108,10 +108,10 @@ namespace SolteRex
         /// is the uid and index 1 the summoner. Both are CharacterUID, so swapping them is not
         /// caught by type.
         /// </summary>
-        public static void Unbox(out Packet.GmsvNpcStatusChanged x, Decoded.IDecoded o)
+        public static void Unbox(out GmsvNpcStatusChanged x, IDecoded o)
         {
-            x = new Packet.GmsvNpcStatusChanged();
-            Decoded.IDecoded[] a0;
+            x = new GmsvNpcStatusChanged();
+            IDecoded[] a0;
             a0 = o.UnboxArray();
             Unbox_CharacterUID(out x.m_uid, a0[0]);
             Unbox_CharacterUID(out x.m_summoner, a0[1]);
@@ -139,11 +139,11 @@ namespace SolteRex
         /// <summary>
         /// Each outer entry is one nested NPC array. An empty outer array gives an empty result.
         /// </summary>
-        public static void Unbox(out Packet.GmsvNpcStatusChanged[] x, Decoded.IDecoded o)
+        public static void Unbox(out GmsvNpcStatusChanged[] x, IDecoded o)
         {
-            Decoded.IDecoded[] a0;
+            IDecoded[] a0;
             a0 = o.UnboxArray();
-            x = new Packet.GmsvNpcStatusChanged[a0.Length];
+            x = new GmsvNpcStatusChanged[a0.Length];
             for (int i = 0; (i < a0.Length); i = (i + 1))
             {
                 Unbox_GmsvNpcStatusChanged(out x[i], a0[i]);
@@ -154,10 +154,10 @@ namespace SolteRex
         /// Repeats the Unbox overload for this message field for field. A field added, removed or
         /// moved must be changed in both.
         /// </summary>
-        public static void Unbox_GmsvNpcStatusChanged(out Packet.GmsvNpcStatusChanged x, Decoded.IDecoded o)
+        public static void Unbox_GmsvNpcStatusChanged(out GmsvNpcStatusChanged x, IDecoded o)
         {
-            x = new Packet.GmsvNpcStatusChanged();
-            Decoded.IDecoded[] a0;
+            x = new GmsvNpcStatusChanged();
+            IDecoded[] a0;
             a0 = o.UnboxArray();
             Unbox_CharacterUID(out x.m_uid, a0[0]);
             Unbox_CharacterUID(out x.m_summoner, a0[1]);
@@ -176,11 +176,11 @@ namespace SolteRex
             Unbox_bool(out x.m_isPopTime, a0[14]);
         }
         
-        public static void Unbox_GmsvNpcStatusChanged(out Packet.GmsvNpcStatusChanged[] x, Decoded.IDecoded o)
+        public static void Unbox_GmsvNpcStatusChanged(out GmsvNpcStatusChanged[] x, IDecoded o)
         {
-            Decoded.IDecoded[] a0;
+            IDecoded[] a0;
             a0 = o.UnboxArray();
-            x = new Packet.GmsvNpcStatusChanged[a0.Length];
+            x = new GmsvNpcStatusChanged[a0.Length];
             for (int i = 0; (i < a0.Length); i = (i + 1))
             {
                 Unbox_GmsvNpcStatusChanged(out x[i], a0[i]);
@@ -191,7 +191,7 @@ namespace SolteRex
         /// Boxes to a fifteen-element object array. Unbox reads index 13 as hate and index 14 as
         /// pop time, so this order must not change on one side only.
         /// </summary>
-        public static object Box(Packet.GmsvNpcStatusChanged x)
+        public static object Box(GmsvNpcStatusChanged x)
         {
             return new object[] {
                     Box_CharacterUID(x.m_uid),
@@ -211,7 +211,7 @@ namespace SolteRex
                     Box_bool(x.m_isPopTime)};
         }
         
-        public static object Box(Packet.GmsvNpcStatusChanged[] x)
+        public static object Box(GmsvNpcStatusChanged[] x)
         {
             return x.Select(y => Box_GmsvNpcStatusChanged(y)).ToArray();
         }
@@ -219,7 +219,7 @@ namespace SolteRex
         /// <summary>
         /// Same array as Box for one NPC message. Keep the two in step.
         /// </summary>
-        public static object Box_GmsvNpcStatusChanged(Packet.GmsvNpcStatusChanged x)
+        public static object Box_GmsvNpcStatusChanged(GmsvNpcStatusChanged x)
         {
             return new object[] {
                     Box_CharacterUID(x.m_uid),
@@ -239,7 +239,7 @@ namespace SolteRex
                     Box_bool(x.m_isPopTime)};
         }
         
-        public static object Box_GmsvNpcStatusChanged(Packet.GmsvNpcStatusChanged[] x)
+        public static object Box_GmsvNpcStatusChanged(GmsvNpcStatusChanged[] x)
         {
             return x.Select(y => Box_GmsvNpcStatusChanged(y)).ToArray();
         }
@@ -248,10 +248,10 @@ namespace SolteRex
         /// Volatile message with sixteen positions, 0 to 15. Indexes 1 to 4 hold now HP, now MP,
         /// max HP and max MP. In the basic message, max HP and max MP sit at 1 and 2 instead.
         /// </summary>
-        public static void Unbox(out Packet.GmsvVolatileCharStatusChanged x, Decoded.IDecoded o)
+        public static void Unbox(out GmsvVolatileCharStatusChanged x, IDecoded o)
         {
-            x = new Packet.GmsvVolatileCharStatusChanged();
-            Decoded.IDecoded[] a0;
+            x = new GmsvVolatileCharStatusChanged();
+            IDecoded[] a0;
             a0 = o.UnboxArray();
             Unbox_CharacterUID(out x.m_uid, a0[0]);
             Unbox_double(out x.m_nowHp, a0[1]);
@@ -278,11 +278,11 @@ namespace SolteRex
         /// <summary>
         /// One nested array per volatile message. The result length equals the outer array length.
         /// </summary>
-        public static void Unbox(out Packet.GmsvVolatileCharStatusChanged[] x, Decoded.IDecoded o)
+        public static void Unbox(out GmsvVolatileCharStatusChanged[] x, IDecoded o)
         {
-            Decoded.IDecoded[] a0;
+            IDecoded[] a0;
             a0 = o.UnboxArray();
-            x = new Packet.GmsvVolatileCharStatusChanged[a0.Length];
+            x = new GmsvVolatileCharStatusChanged[a0.Length];
             for (int i = 0; (i < a0.Length); i = (i + 1))
             {
                 Unbox_GmsvVolatileCharStatusChanged(out x[i], a0[i]);
@@ -293,10 +293,10 @@ namespace SolteRex
         /// Repeats the Unbox overload for the volatile message. Both must read the same sixteen
         /// positions.
         /// </summary>
-        public static void Unbox_GmsvVolatileCharStatusChanged(out Packet.GmsvVolatileCharStatusChanged x, Decoded.IDecoded o)
+        public static void Unbox_GmsvVolatileCharStatusChanged(out GmsvVolatileCharStatusChanged x, IDecoded o)
         {
-            x = new Packet.GmsvVolatileCharStatusChanged();
-            Decoded.IDecoded[] a0;
+            x = new GmsvVolatileCharStatusChanged();
+            IDecoded[] a0;
             a0 = o.UnboxArray();
             Unbox_CharacterUID(out x.m_uid, a0[0]);
             Unbox_double(out x.m_nowHp, a0[1]);
@@ -316,11 +316,11 @@ namespace SolteRex
             Unbox_bool(out x.m_hideAbnormal, a0[15]);
         }
         
-        public static void Unbox_GmsvVolatileCharStatusChanged(out Packet.GmsvVolatileCharStatusChanged[] x, Decoded.IDecoded o)
+        public static void Unbox_GmsvVolatileCharStatusChanged(out GmsvVolatileCharStatusChanged[] x, IDecoded o)
         {
-            Decoded.IDecoded[] a0;
+            IDecoded[] a0;
             a0 = o.UnboxArray();
-            x = new Packet.GmsvVolatileCharStatusChanged[a0.Length];
+            x = new GmsvVolatileCharStatusChanged[a0.Length];
             for (int i = 0; (i < a0.Length); i = (i + 1))
             {
                 Unbox_GmsvVolatileCharStatusChanged(out x[i], a0[i]);
@@ -330,7 +330,7 @@ namespace SolteRex
         /// <summary>
         /// Boxes to a sixteen-element object array, in the order the Unbox methods index.
         /// </summary>
-        public static object Box(Packet.GmsvVolatileCharStatusChanged x)
+        public static object Box(GmsvVolatileCharStatusChanged x)
         {
             return new object[] {
                     Box_CharacterUID(x.m_uid),
@@ -351,7 +351,7 @@ namespace SolteRex
                     Box_bool(x.m_hideAbnormal)};
         }
         
-        public static object Box(Packet.GmsvVolatileCharStatusChanged[] x)
+        public static object Box(GmsvVolatileCharStatusChanged[] x)
         {
             return x.Select(y => Box_GmsvVolatileCharStatusChanged(y)).ToArray();
         }
@@ -359,7 +359,7 @@ namespace SolteRex
         /// <summary>
         /// Same output as Box for one volatile message.
         /// </summary>
-        public static object Box_GmsvVolatileCharStatusChanged(Packet.GmsvVolatileCharStatusChanged x)
+        public static object Box_GmsvVolatileCharStatusChanged(GmsvVolatileCharStatusChanged x)
         {
             return new object[] {
                     Box_CharacterUID(x.m_uid),
@@ -380,7 +380,7 @@ namespace SolteRex
                     Box_bool(x.m_hideAbnormal)};
         }
         
-        public static object Box_GmsvVolatileCharStatusChanged(Packet.GmsvVolatileCharStatusChanged[] x)
+        public static object Box_GmsvVolatileCharStatusChanged(GmsvVolatileCharStatusChanged[] x)
         {
             return x.Select(y => Box_GmsvVolatileCharStatusChanged(y)).ToArray();
         }
@@ -389,10 +389,10 @@ namespace SolteRex
         /// Player status message with four positions: uid, class, exp and money. Exp and money are
         /// both uint at 2 and 3, so their order is held only by position.
         /// </summary>
-        public static void Unbox(out Packet.GmsvPlayerStatusChanged x, Decoded.IDecoded o)
+        public static void Unbox(out GmsvPlayerStatusChanged x, IDecoded o)
         {
-            x = new Packet.GmsvPlayerStatusChanged();
-            Decoded.IDecoded[] a0;
+            x = new GmsvPlayerStatusChanged();
+            IDecoded[] a0;
             a0 = o.UnboxArray();
             Unbox_CharacterUID(out x.m_uid, a0[0]);
             Unbox_e_Class(out x.m_class, a0[1]);
@@ -400,11 +400,11 @@ namespace SolteRex
             Unbox_uint(out x.m_money, a0[3]);
         }
         
-        public static void Unbox(out Packet.GmsvPlayerStatusChanged[] x, Decoded.IDecoded o)
+        public static void Unbox(out GmsvPlayerStatusChanged[] x, IDecoded o)
         {
-            Decoded.IDecoded[] a0;
+            IDecoded[] a0;
             a0 = o.UnboxArray();
-            x = new Packet.GmsvPlayerStatusChanged[a0.Length];
+            x = new GmsvPlayerStatusChanged[a0.Length];
             for (int i = 0; (i < a0.Length); i = (i + 1))
             {
                 Unbox_GmsvPlayerStatusChanged(out x[i], a0[i]);
@@ -414,10 +414,10 @@ namespace SolteRex
         /// <summary>
         /// Repeats the Unbox overload for this message. Change both together.
         /// </summary>
-        public static void Unbox_GmsvPlayerStatusChanged(out Packet.GmsvPlayerStatusChanged x, Decoded.IDecoded o)
+        public static void Unbox_GmsvPlayerStatusChanged(out GmsvPlayerStatusChanged x, IDecoded o)
         {
-            x = new Packet.GmsvPlayerStatusChanged();
-            Decoded.IDecoded[] a0;
+            x = new GmsvPlayerStatusChanged();
+            IDecoded[] a0;
             a0 = o.UnboxArray();
             Unbox_CharacterUID(out x.m_uid, a0[0]);
             Unbox_e_Class(out x.m_class, a0[1]);
@@ -425,11 +425,11 @@ namespace SolteRex
             Unbox_uint(out x.m_money, a0[3]);
         }
         
-        public static void Unbox_GmsvPlayerStatusChanged(out Packet.GmsvPlayerStatusChanged[] x, Decoded.IDecoded o)
+        public static void Unbox_GmsvPlayerStatusChanged(out GmsvPlayerStatusChanged[] x, IDecoded o)
         {
-            Decoded.IDecoded[] a0;
+            IDecoded[] a0;
             a0 = o.UnboxArray();
-            x = new Packet.GmsvPlayerStatusChanged[a0.Length];
+            x = new GmsvPlayerStatusChanged[a0.Length];
             for (int i = 0; (i < a0.Length); i = (i + 1))
             {
                 Unbox_GmsvPlayerStatusChanged(out x[i], a0[i]);
@@ -440,7 +440,7 @@ namespace SolteRex
         /// Example: the result is a four-element object array, with exp at index 2 and money at
         /// index 3.
         /// </summary>
-        public static object Box(Packet.GmsvPlayerStatusChanged x)
+        public static object Box(GmsvPlayerStatusChanged x)
         {
             return new object[] {
                     Box_CharacterUID(x.m_uid),
@@ -449,12 +449,12 @@ namespace SolteRex
                     Box_uint(x.m_money)};
         }
         
-        public static object Box(Packet.GmsvPlayerStatusChanged[] x)
+        public static object Box(GmsvPlayerStatusChanged[] x)
         {
             return x.Select(y => Box_GmsvPlayerStatusChanged(y)).ToArray();
         }
         
-        public static object Box_GmsvPlayerStatusChanged(Packet.GmsvPlayerStatusChanged x)
+        public static object Box_GmsvPlayerStatusChanged(GmsvPlayerStatusChanged x)
         {
             return new object[] {
                     Box_CharacterUID(x.m_uid),
@@ -463,7 +463,7 @@ namespace SolteRex
                     Box_uint(x.m_money)};
         }
         
-        public static object Box_GmsvPlayerStatusChanged(Packet.GmsvPlayerStatusChanged[] x)
+        public static object Box_GmsvPlayerStatusChanged(GmsvPlayerStatusChanged[] x)
         {
             return x.Select(y => Box_GmsvPlayerStatusChanged(y)).ToArray();
         }
@@ -471,10 +471,10 @@ namespace SolteRex
         /// <summary>
         /// Style message with two positions: uid at 0 and style at 1.
         /// </summary>
-        public static void Unbox(out Packet.GmsvPlayerStyleChanged x, Decoded.IDecoded o)
+        public static void Unbox(out GmsvPlayerStyleChanged x, IDecoded o)
         {
-            x = new Packet.GmsvPlayerStyleChanged();
-            Decoded.IDecoded[] a0;
+            x = new GmsvPlayerStyleChanged();
+            IDecoded[] a0;
             a0 = o.UnboxArray();
             Unbox_CharacterUID(out x.m_uid, a0[0]);
             Unbox_t_PlayerStyle(out x.m_style, a0[1]);
@@ -483,31 +483,31 @@ namespace SolteRex
         /// <summary>
         /// One nested two-entry array per style message.
         /// </summary>
-        public static void Unbox(out Packet.GmsvPlayerStyleChanged[] x, Decoded.IDecoded o)
+        public static void Unbox(out GmsvPlayerStyleChanged[] x, IDecoded o)
         {
-            Decoded.IDecoded[] a0;
+            IDecoded[] a0;
             a0 = o.UnboxArray();
-            x = new Packet.GmsvPlayerStyleChanged[a0.Length];
+            x = new GmsvPlayerStyleChanged[a0.Length];
             for (int i = 0; (i < a0.Length); i = (i + 1))
             {
                 Unbox_GmsvPlayerStyleChanged(out x[i], a0[i]);
             }
         }
         
-        public static void Unbox_GmsvPlayerStyleChanged(out Packet.GmsvPlayerStyleChanged x, Decoded.IDecoded o)
+        public static void Unbox_GmsvPlayerStyleChanged(out GmsvPlayerStyleChanged x, IDecoded o)
         {
-            x = new Packet.GmsvPlayerStyleChanged();
-            Decoded.IDecoded[] a0;
+            x = new GmsvPlayerStyleChanged();
+            IDecoded[] a0;
             a0 = o.UnboxArray();
             Unbox_CharacterUID(out x.m_uid, a0[0]);
             Unbox_t_PlayerStyle(out x.m_style, a0[1]);
         }
         
-        public static void Unbox_GmsvPlayerStyleChanged(out Packet.GmsvPlayerStyleChanged[] x, Decoded.IDecoded o)
+        public static void Unbox_GmsvPlayerStyleChanged(out GmsvPlayerStyleChanged[] x, IDecoded o)
         {
-            Decoded.IDecoded[] a0;
+            IDecoded[] a0;
             a0 = o.UnboxArray();
-            x = new Packet.GmsvPlayerStyleChanged[a0.Length];
+            x = new GmsvPlayerStyleChanged[a0.Length];
             for (int i = 0; (i < a0.Length); i = (i + 1))
             {
                 Unbox_GmsvPlayerStyleChanged(out x[i], a0[i]);
@@ -517,26 +517,26 @@ namespace SolteRex
         /// <summary>
         /// Boxes to a two-element object array that matches the positions Unbox reads.
         /// </summary>
-        public static object Box(Packet.GmsvPlayerStyleChanged x)
+        public static object Box(GmsvPlayerStyleChanged x)
         {
             return new object[] {
                     Box_CharacterUID(x.m_uid),
                     Box_t_PlayerStyle(x.m_style)};
         }
         
-        public static object Box(Packet.GmsvPlayerStyleChanged[] x)
+        public static object Box(GmsvPlayerStyleChanged[] x)
         {
             return x.Select(y => Box_GmsvPlayerStyleChanged(y)).ToArray();
         }
         
-        public static object Box_GmsvPlayerStyleChanged(Packet.GmsvPlayerStyleChanged x)
+        public static object Box_GmsvPlayerStyleChanged(GmsvPlayerStyleChanged x)
         {
             return new object[] {
                     Box_CharacterUID(x.m_uid),
                     Box_t_PlayerStyle(x.m_style)};
         }
         
-        public static object Box_GmsvPlayerStyleChanged(Packet.GmsvPlayerStyleChanged[] x)
+        public static object Box_GmsvPlayerStyleChanged(GmsvPlayerStyleChanged[] x)
         {
             return x.Select(y => Box_GmsvPlayerStyleChanged(y)).ToArray();
         }
@@ -545,10 +545,10 @@ namespace SolteRex
         /// Equipment message with three positions: uid, main equipment and showing equipment.
         /// Entries past index 2 are ignored.
         /// </summary>
-        public static void Unbox(out Packet.GmsvPlayerMainEquipmentsChanged x, Decoded.IDecoded o)
+        public static void Unbox(out GmsvPlayerMainEquipmentsChanged x, IDecoded o)
         {
-            x = new Packet.GmsvPlayerMainEquipmentsChanged();
-            Decoded.IDecoded[] a0;
+            x = new GmsvPlayerMainEquipmentsChanged();
+            IDecoded[] a0;
             a0 = o.UnboxArray();
             Unbox_CharacterUID(out x.m_uid, a0[0]);
             Unbox_t_PlayerMainEquipment(out x.m_equipments, a0[1]);
@@ -558,32 +558,32 @@ namespace SolteRex
         /// <summary>
         /// One nested three-entry array per equipment message.
         /// </summary>
-        public static void Unbox(out Packet.GmsvPlayerMainEquipmentsChanged[] x, Decoded.IDecoded o)
+        public static void Unbox(out GmsvPlayerMainEquipmentsChanged[] x, IDecoded o)
         {
-            Decoded.IDecoded[] a0;
+            IDecoded[] a0;
             a0 = o.UnboxArray();
-            x = new Packet.GmsvPlayerMainEquipmentsChanged[a0.Length];
+            x = new GmsvPlayerMainEquipmentsChanged[a0.Length];
             for (int i = 0; (i < a0.Length); i = (i + 1))
             {
                 Unbox_GmsvPlayerMainEquipmentsChanged(out x[i], a0[i]);
             }
         }
         
-        public static void Unbox_GmsvPlayerMainEquipmentsChanged(out Packet.GmsvPlayerMainEquipmentsChanged x, Decoded.IDecoded o)
+        public static void Unbox_GmsvPlayerMainEquipmentsChanged(out GmsvPlayerMainEquipmentsChanged x, IDecoded o)
         {
-            x = new Packet.GmsvPlayerMainEquipmentsChanged();
-            Decoded.IDecoded[] a0;
+            x = new GmsvPlayerMainEquipmentsChanged();
+            IDecoded[] a0;
             a0 = o.UnboxArray();
             Unbox_CharacterUID(out x.m_uid, a0[0]);
             Unbox_t_PlayerMainEquipment(out x.m_equipments, a0[1]);
             Unbox_t_PlayerShowingEquipment(out x.m_showingEquipments, a0[2]);
         }
         
-        public static void Unbox_GmsvPlayerMainEquipmentsChanged(out Packet.GmsvPlayerMainEquipmentsChanged[] x, Decoded.IDecoded o)
+        public static void Unbox_GmsvPlayerMainEquipmentsChanged(out GmsvPlayerMainEquipmentsChanged[] x, IDecoded o)
         {
-            Decoded.IDecoded[] a0;
+            IDecoded[] a0;
             a0 = o.UnboxArray();
-            x = new Packet.GmsvPlayerMainEquipmentsChanged[a0.Length];
+            x = new GmsvPlayerMainEquipmentsChanged[a0.Length];
             for (int i = 0; (i < a0.Length); i = (i + 1))
             {
                 Unbox_GmsvPlayerMainEquipmentsChanged(out x[i], a0[i]);
@@ -594,7 +594,7 @@ namespace SolteRex
         /// Boxes to a three-element object array. Index 1 is main equipment and index 2 is showing
         /// equipment, as Unbox expects.
         /// </summary>
-        public static object Box(Packet.GmsvPlayerMainEquipmentsChanged x)
+        public static object Box(GmsvPlayerMainEquipmentsChanged x)
         {
             return new object[] {
                     Box_CharacterUID(x.m_uid),
@@ -602,12 +602,12 @@ namespace SolteRex
                     Box_t_PlayerShowingEquipment(x.m_showingEquipments)};
         }
         
-        public static object Box(Packet.GmsvPlayerMainEquipmentsChanged[] x)
+        public static object Box(GmsvPlayerMainEquipmentsChanged[] x)
         {
             return x.Select(y => Box_GmsvPlayerMainEquipmentsChanged(y)).ToArray();
         }
         
-        public static object Box_GmsvPlayerMainEquipmentsChanged(Packet.GmsvPlayerMainEquipmentsChanged x)
+        public static object Box_GmsvPlayerMainEquipmentsChanged(GmsvPlayerMainEquipmentsChanged x)
         {
             return new object[] {
                     Box_CharacterUID(x.m_uid),
@@ -615,7 +615,7 @@ namespace SolteRex
                     Box_t_PlayerShowingEquipment(x.m_showingEquipments)};
         }
         
-        public static object Box_GmsvPlayerMainEquipmentsChanged(Packet.GmsvPlayerMainEquipmentsChanged[] x)
+        public static object Box_GmsvPlayerMainEquipmentsChanged(GmsvPlayerMainEquipmentsChanged[] x)
         {
             return x.Select(y => Box_GmsvPlayerMainEquipmentsChanged(y)).ToArray();
         }
@@ -623,10 +623,10 @@ namespace SolteRex
         /// <summary>
         /// Online state message with two positions: uid at 0 and disconnected time at 1.
         /// </summary>
-        public static void Unbox(out Packet.GmsvPlayerOnlineStateChanged x, Decoded.IDecoded o)
+        public static void Unbox(out GmsvPlayerOnlineStateChanged x, IDecoded o)
         {
-            x = new Packet.GmsvPlayerOnlineStateChanged();
-            Decoded.IDecoded[] a0;
+            x = new GmsvPlayerOnlineStateChanged();
+            IDecoded[] a0;
             a0 = o.UnboxArray();
             Unbox_CharacterUID(out x.m_uid, a0[0]);
             Unbox_FloorTime(out x.m_disconnectedTime, a0[1]);
@@ -635,31 +635,31 @@ namespace SolteRex
         /// <summary>
         /// One nested two-entry array per online state message.
         /// </summary>
-        public static void Unbox(out Packet.GmsvPlayerOnlineStateChanged[] x, Decoded.IDecoded o)
+        public static void Unbox(out GmsvPlayerOnlineStateChanged[] x, IDecoded o)
         {
-            Decoded.IDecoded[] a0;
+            IDecoded[] a0;
             a0 = o.UnboxArray();
-            x = new Packet.GmsvPlayerOnlineStateChanged[a0.Length];
+            x = new GmsvPlayerOnlineStateChanged[a0.Length];
             for (int i = 0; (i < a0.Length); i = (i + 1))
             {
                 Unbox_GmsvPlayerOnlineStateChanged(out x[i], a0[i]);
             }
         }
         
-        public static void Unbox_GmsvPlayerOnlineStateChanged(out Packet.GmsvPlayerOnlineStateChanged x, Decoded.IDecoded o)
+        public static void Unbox_GmsvPlayerOnlineStateChanged(out GmsvPlayerOnlineStateChanged x, IDecoded o)
         {
-            x = new Packet.GmsvPlayerOnlineStateChanged();
-            Decoded.IDecoded[] a0;
+            x = new GmsvPlayerOnlineStateChanged();
+            IDecoded[] a0;
             a0 = o.UnboxArray();
             Unbox_CharacterUID(out x.m_uid, a0[0]);
             Unbox_FloorTime(out x.m_disconnectedTime, a0[1]);
         }
         
-        public static void Unbox_GmsvPlayerOnlineStateChanged(out Packet.GmsvPlayerOnlineStateChanged[] x, Decoded.IDecoded o)
+        public static void Unbox_GmsvPlayerOnlineStateChanged(out GmsvPlayerOnlineStateChanged[] x, IDecoded o)
         {
-            Decoded.IDecoded[] a0;
+            IDecoded[] a0;
             a0 = o.UnboxArray();
-            x = new Packet.GmsvPlayerOnlineStateChanged[a0.Length];
+            x = new GmsvPlayerOnlineStateChanged[a0.Length];
             for (int i = 0; (i < a0.Length); i = (i + 1))
             {
                 Unbox_GmsvPlayerOnlineStateChanged(out x[i], a0[i]);
@@ -669,26 +669,26 @@ namespace SolteRex
         /// <summary>
         /// Boxes to a two-element object array. The disconnected time goes at index 1.
         /// </summary>
-        public static object Box(Packet.GmsvPlayerOnlineStateChanged x)
+        public static object Box(GmsvPlayerOnlineStateChanged x)
         {
             return new object[] {
                     Box_CharacterUID(x.m_uid),
                     Box_FloorTime(x.m_disconnectedTime)};
         }
         
-        public static object Box(Packet.GmsvPlayerOnlineStateChanged[] x)
+        public static object Box(GmsvPlayerOnlineStateChanged[] x)
         {
             return x.Select(y => Box_GmsvPlayerOnlineStateChanged(y)).ToArray();
         }
         
-        public static object Box_GmsvPlayerOnlineStateChanged(Packet.GmsvPlayerOnlineStateChanged x)
+        public static object Box_GmsvPlayerOnlineStateChanged(GmsvPlayerOnlineStateChanged x)
         {
             return new object[] {
                     Box_CharacterUID(x.m_uid),
                     Box_FloorTime(x.m_disconnectedTime)};
         }
         
-        public static object Box_GmsvPlayerOnlineStateChanged(Packet.GmsvPlayerOnlineStateChanged[] x)
+        public static object Box_GmsvPlayerOnlineStateChanged(GmsvPlayerOnlineStateChanged[] x)
         {
             return x.Select(y => Box_GmsvPlayerOnlineStateChanged(y)).ToArray();
         }
@@ -697,10 +697,10 @@ namespace SolteRex
         /// Group message with two positions. Here the group is read through Unbox_e_CharGroup,
         /// while the basic status message reads m_charGroup at index 7 with Unbox_byte.
         /// </summary>
-        public static void Unbox(out Packet.GmsvCharGroupChanged x, Decoded.IDecoded o)
+        public static void Unbox(out GmsvCharGroupChanged x, IDecoded o)
         {
-            x = new Packet.GmsvCharGroupChanged();
-            Decoded.IDecoded[] a0;
+            x = new GmsvCharGroupChanged();
+            IDecoded[] a0;
             a0 = o.UnboxArray();
             Unbox_CharacterUID(out x.m_uid, a0[0]);
             Unbox_e_CharGroup(out x.m_group, a0[1]);
@@ -709,31 +709,31 @@ namespace SolteRex
         /// <summary>
         /// One nested two-entry array per group message.
         /// </summary>
-        public static void Unbox(out Packet.GmsvCharGroupChanged[] x, Decoded.IDecoded o)
+        public static void Unbox(out GmsvCharGroupChanged[] x, IDecoded o)
         {
-            Decoded.IDecoded[] a0;
+            IDecoded[] a0;
             a0 = o.UnboxArray();
-            x = new Packet.GmsvCharGroupChanged[a0.Length];
+            x = new GmsvCharGroupChanged[a0.Length];
             for (int i = 0; (i < a0.Length); i = (i + 1))
             {
                 Unbox_GmsvCharGroupChanged(out x[i], a0[i]);
             }
         }
         
-        public static void Unbox_GmsvCharGroupChanged(out Packet.GmsvCharGroupChanged x, Decoded.IDecoded o)
+        public static void Unbox_GmsvCharGroupChanged(out GmsvCharGroupChanged x, IDecoded o)
         {
-            x = new Packet.GmsvCharGroupChanged();
-            Decoded.IDecoded[] a0;
+            x = new GmsvCharGroupChanged();
+            IDecoded[] a0;
             a0 = o.UnboxArray();
             Unbox_CharacterUID(out x.m_uid, a0[0]);
             Unbox_e_CharGroup(out x.m_group, a0[1]);
         }
         
-        public static void Unbox_GmsvCharGroupChanged(out Packet.GmsvCharGroupChanged[] x, Decoded.IDecoded o)
+        public static void Unbox_GmsvCharGroupChanged(out GmsvCharGroupChanged[] x, IDecoded o)
         {
-            Decoded.IDecoded[] a0;
+            IDecoded[] a0;
             a0 = o.UnboxArray();
-            x = new Packet.GmsvCharGroupChanged[a0.Length];
+            x = new GmsvCharGroupChanged[a0.Length];
             for (int i = 0; (i < a0.Length); i = (i + 1))
             {
                 Unbox_GmsvCharGroupChanged(out x[i], a0[i]);
@@ -743,26 +743,26 @@ namespace SolteRex
         /// <summary>
         /// Boxes the group with Box_e_CharGroup, to match the Unbox_e_CharGroup read.
         /// </summary>
-        public static object Box(Packet.GmsvCharGroupChanged x)
+        public static object Box(GmsvCharGroupChanged x)
         {
             return new object[] {
                     Box_CharacterUID(x.m_uid),
                     Box_e_CharGroup(x.m_group)};
         }
         
-        public static object Box(Packet.GmsvCharGroupChanged[] x)
+        public static object Box(GmsvCharGroupChanged[] x)
         {
             return x.Select(y => Box_GmsvCharGroupChanged(y)).ToArray();
         }
         
-        public static object Box_GmsvCharGroupChanged(Packet.GmsvCharGroupChanged x)
+        public static object Box_GmsvCharGroupChanged(GmsvCharGroupChanged x)
         {
             return new object[] {
                     Box_CharacterUID(x.m_uid),
                     Box_e_CharGroup(x.m_group)};
         }
         
-        public static object Box_GmsvCharGroupChanged(Packet.GmsvCharGroupChanged[] x)
+        public static object Box_GmsvCharGroupChanged(GmsvCharGroupChanged[] x)
         {
             return x.Select(y => Box_GmsvCharGroupChanged(y)).ToArray();
         }
@@ -770,10 +770,10 @@ namespace SolteRex
         /// <summary>
         /// Hate message with two positions: uid at 0 and the hate flag at 1.
         /// </summary>
-        public static void Unbox(out Packet.GmsvNpcHateChanged x, Decoded.IDecoded o)
+        public static void Unbox(out GmsvNpcHateChanged x, IDecoded o)
         {
-            x = new Packet.GmsvNpcHateChanged();
-            Decoded.IDecoded[] a0;
+            x = new GmsvNpcHateChanged();
+            IDecoded[] a0;
             a0 = o.UnboxArray();
             Unbox_CharacterUID(out x.m_uid, a0[0]);
             Unbox_bool(out x.m_haveHate, a0[1]);
@@ -782,31 +782,31 @@ namespace SolteRex
         /// <summary>
         /// One nested two-entry array per hate message.
         /// </summary>
-        public static void Unbox(out Packet.GmsvNpcHateChanged[] x, Decoded.IDecoded o)
+        public static void Unbox(out GmsvNpcHateChanged[] x, IDecoded o)
         {
-            Decoded.IDecoded[] a0;
+            IDecoded[] a0;
             a0 = o.UnboxArray();
-            x = new Packet.GmsvNpcHateChanged[a0.Length];
+            x = new GmsvNpcHateChanged[a0.Length];
             for (int i = 0; (i < a0.Length); i = (i + 1))
             {
                 Unbox_GmsvNpcHateChanged(out x[i], a0[i]);
             }
         }
         
-        public static void Unbox_GmsvNpcHateChanged(out Packet.GmsvNpcHateChanged x, Decoded.IDecoded o)
+        public static void Unbox_GmsvNpcHateChanged(out GmsvNpcHateChanged x, IDecoded o)
         {
-            x = new Packet.GmsvNpcHateChanged();
-            Decoded.IDecoded[] a0;
+            x = new GmsvNpcHateChanged();
+            IDecoded[] a0;
             a0 = o.UnboxArray();
             Unbox_CharacterUID(out x.m_uid, a0[0]);
             Unbox_bool(out x.m_haveHate, a0[1]);
         }
         
-        public static void Unbox_GmsvNpcHateChanged(out Packet.GmsvNpcHateChanged[] x, Decoded.IDecoded o)
+        public static void Unbox_GmsvNpcHateChanged(out GmsvNpcHateChanged[] x, IDecoded o)
         {
-            Decoded.IDecoded[] a0;
+            IDecoded[] a0;
             a0 = o.UnboxArray();
-            x = new Packet.GmsvNpcHateChanged[a0.Length];
+            x = new GmsvNpcHateChanged[a0.Length];
             for (int i = 0; (i < a0.Length); i = (i + 1))
             {
                 Unbox_GmsvNpcHateChanged(out x[i], a0[i]);
@@ -816,26 +816,26 @@ namespace SolteRex
         /// <summary>
         /// Boxes to a two-element object array: uid, then the hate flag.
         /// </summary>
-        public static object Box(Packet.GmsvNpcHateChanged x)
+        public static object Box(GmsvNpcHateChanged x)
         {
             return new object[] {
                     Box_CharacterUID(x.m_uid),
                     Box_bool(x.m_haveHate)};
         }
         
-        public static object Box(Packet.GmsvNpcHateChanged[] x)
+        public static object Box(GmsvNpcHateChanged[] x)
         {
             return x.Select(y => Box_GmsvNpcHateChanged(y)).ToArray();
         }
         
-        public static object Box_GmsvNpcHateChanged(Packet.GmsvNpcHateChanged x)
+        public static object Box_GmsvNpcHateChanged(GmsvNpcHateChanged x)
         {
             return new object[] {
                     Box_CharacterUID(x.m_uid),
                     Box_bool(x.m_haveHate)};
         }
         
-        public static object Box_GmsvNpcHateChanged(Packet.GmsvNpcHateChanged[] x)
+        public static object Box_GmsvNpcHateChanged(GmsvNpcHateChanged[] x)
         {
             return x.Select(y => Box_GmsvNpcHateChanged(y)).ToArray();
         }
@@ -844,9 +844,9 @@ namespace SolteRex
         /// This message has no fields. The message is created empty whatever the decoded input
         /// holds.
         /// </summary>
-        public static void Unbox(out Packet.GmsvRequestStaminaNotify x, Decoded.IDecoded o)
+        public static void Unbox(out GmsvRequestStaminaNotify x, IDecoded o)
         {
-            x = new Packet.GmsvRequestStaminaNotify();
+            x = new GmsvRequestStaminaNotify();
             // The call is still made so the input is read as an array like every other message.
             // Its result is discarded, and any entries it holds are ignored.
             o.UnboxArray();
@@ -856,11 +856,11 @@ namespace SolteRex
         /// Each outer entry is decoded by Unbox_GmsvRequestStaminaNotify. The result has one empty
         /// message per entry, and an empty outer array gives an empty result.
         /// </summary>
-        public static void Unbox(out Packet.GmsvRequestStaminaNotify[] x, Decoded.IDecoded o)
+        public static void Unbox(out GmsvRequestStaminaNotify[] x, IDecoded o)
         {
-            Decoded.IDecoded[] a0;
+            IDecoded[] a0;
             a0 = o.UnboxArray();
-            x = new Packet.GmsvRequestStaminaNotify[a0.Length];
+            x = new GmsvRequestStaminaNotify[a0.Length];
             for (int i = 0; (i < a0.Length); i = (i + 1))
             {
                 Unbox_GmsvRequestStaminaNotify(out x[i], a0[i]);

@@ -1,8 +1,4 @@
 using System.Linq;
-using Garvoria.Primitive;
-using Garvoria.Primitive.Layer;
-using Garvoria.Serial;
-using Garvoria.Serial.Format;
 
 namespace SolteRex
 {

@@ -1,4 +1,3 @@
-using Garvoria.Cs;
 using System.Linq;
 namespace SolteRex {
 public static partial class Boxers {

@@ -1,9 +1,5 @@
-using Nevod;
-using Nevod.IdlBoxers;
 using System.Linq;
 using System.Collections.Concurrent;
-using Nevod.Transport;
-using Garvoria;
 
 namespace SolteRex {
   /// <summary>

@@ -1,7 +1,5 @@
 using System;
 using System.Linq;
-using ServerTime = System.Int64;
-using GuildID = System.Int32;
 
 namespace SolteRex
 {

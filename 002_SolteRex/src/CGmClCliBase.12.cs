@@ -1,4 +1,3 @@
-using Garvoria.Core;
 
 namespace SolteRex
 {

@@ -1,5 +1,3 @@
-using GarvoriaBase;
-using GarvoriaCodec;
 using SolteRex;
 
 namespace SolteRex

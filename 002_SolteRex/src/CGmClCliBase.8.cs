@@ -1,4 +1,3 @@
-using Garvoria.Graph;
 
 namespace SolteRex {
 public partial class CGmClCliBase : CTcpClientMgr

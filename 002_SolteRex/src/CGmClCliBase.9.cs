@@ -1,4 +1,3 @@
-using msgpack;
 
 namespace SolteRex
 {

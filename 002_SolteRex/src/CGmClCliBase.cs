@@ -1,5 +1,3 @@
-using Garvoria.Common.Network;
-using Garvoria.Common.Network.Dto.GmSv.GmCl;
 
 
 namespace SolteRex

@@ -1,4 +1,3 @@
-using Garvoria.MsgPack;
 
 
 
@@ -457,6 +456,7 @@ namespace SolteRex
 		public t_DungeonData[] dungeons = new t_DungeonData[0];
 		public t_DungeonGroupData[] dungeon_groups = new t_DungeonGroupData[0];
 		public t_DungeonSchedule[] dungeon_schedule = new t_DungeonSchedule[0];
+		public t_AreaMapData[] register_datas(t_MapInfoConfigDataCli data) { return data.areas; }
 
 		public void clear()
 		{

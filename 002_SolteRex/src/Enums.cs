@@ -255,6 +255,15 @@ namespace SolteRex
 
         /// <summary>ギルド</summary>
         Guild = 2,
+        CH_ALL,
+        KIND_SYSTEM,
+        NORMAL,
+        OrgGroup,
+        PARTY,
+        System,
+        SYSTEM_AREA,
+        TOWN,
+        World,
     }
 
     /// <summary>
@@ -289,6 +298,7 @@ namespace SolteRex
         /// The player is already joining a guild, so the tutorial is not started.
         /// </summary>
         AlreadyJoining = 1,
+        TUTORIAL_SELECT_GUILD,
     }
 
     /// <summary>
@@ -302,6 +312,8 @@ namespace SolteRex
 
         /// <summary>取り消し</summary>
         Cancel = 1,
+        NOT_ALLOW,
+        REJECT_REQUEST,
     }
 
     /// <summary>
@@ -371,6 +383,7 @@ namespace SolteRex
         /// This is the highest value and covers failures that fit no other case.
         /// </summary>
         Unknown = 5,
+        target_story_id_notfound,
     }
 
     /// <summary>入室プレイヤーメッセージ種別</summary>
@@ -435,6 +448,8 @@ namespace SolteRex
 
         /// <summary>終了した</summary>
         Finished = 5,
+        Failure_Corrupted,
+        Failure_OverFriendlyRaidEntryingLimit,
     }
 
     /// <summary>常時発動効果種別</summary>
@@ -571,6 +586,15 @@ namespace SolteRex
 
         /// <summary>チュートリアル時の支払い</summary>
         Tutorial = 6,
+        Free,
+        Money,
+        Point,
+        ticket,
+        TutorialMoney,
+        grade_a_ticket,
+        grade_b_ticket,
+        grade_c_ticket,
+        none,
     }
 
     /// <summary>ガチャの景品の排出確率種別</summary>
@@ -618,6 +642,13 @@ namespace SolteRex
 
         /// <summary>原因不明</summary>
         UnknownError = 10,
+        ExchangeMessage,
+        failedToSpendOwnedCommodities,
+        inventoryOverflow,
+        notEnoughFreeContinueCount,
+        playerFlagError,
+        stockNotFound,
+        tutorialComplete,
     }
 
     /// <summary>

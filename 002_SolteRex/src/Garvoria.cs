@@ -1,6 +1,4 @@
 using SolteRex;
-using SolteRex.Extensions;
-using SolteRex.Serialize;
 
 namespace SolteRex {
     public class t_WinPropertyArray

@@ -8,5 +8,6 @@ namespace SolteRex
     {
         WeaponGem,
         ArmorGem,
+        Wearing,
     }
 }

@@ -16,7 +16,7 @@ namespace SolteRex
 
         public static GmsvAcceptToReview Unpack(byte[] bin)
         {
-            MsgPackValue boxed = MsgPackDecoder.Decode(bin);
+            IDecoded boxed = MsgPackDecoder.Decode(bin);
             GmsvAcceptToReview unboxed;
             Boxers.Unbox_GmsvAcceptToReview(out unboxed, boxed);
             return unboxed;

@@ -20,7 +20,7 @@ namespace SolteRex
 
         public static GmsvCheckInvitationCodeRequest Unpack(byte[] bin)
         {
-            MsgPackValue boxed = MsgPackDecoder.Decode(bin);
+            IDecoded boxed = MsgPackDecoder.Decode(bin);
             GmsvCheckInvitationCodeRequest unboxed;
             Boxers.Unbox_GmsvCheckInvitationCodeRequest(out unboxed, boxed);
             return unboxed;

@@ -23,7 +23,7 @@ namespace SolteRex
 
         public static GmsvCheckInvitationCodeResult Unpack(byte[] bin)
         {
-            MsgPackValue boxed = MsgPackDecoder.Decode(bin);
+            IDecoded boxed = MsgPackDecoder.Decode(bin);
             GmsvCheckInvitationCodeResult unboxed;
             Boxers.Unbox_GmsvCheckInvitationCodeResult(out unboxed, boxed);
             return unboxed;

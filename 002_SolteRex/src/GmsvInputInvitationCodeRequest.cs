@@ -19,7 +19,7 @@ namespace SolteRex
 
         public static GmsvInputInvitationCodeRequest Unpack(byte[] bin)
         {
-            MsgPackValue boxed = MsgPackDecoder.Decode(bin);
+            IDecoded boxed = MsgPackDecoder.Decode(bin);
             GmsvInputInvitationCodeRequest unboxed;
             Boxers.Unbox_GmsvInputInvitationCodeRequest(out unboxed, boxed);
             return unboxed;

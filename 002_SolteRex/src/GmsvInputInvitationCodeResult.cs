@@ -23,7 +23,7 @@ namespace SolteRex
 
         public static GmsvInputInvitationCodeResult Unpack(byte[] bin)
         {
-            MsgPackValue boxed = MsgPackDecoder.Decode(bin);
+            IDecoded boxed = MsgPackDecoder.Decode(bin);
             GmsvInputInvitationCodeResult unboxed;
             Boxers.Unbox_GmsvInputInvitationCodeResult(out unboxed, boxed);
             return unboxed;

@@ -1,4 +1,3 @@
-using MessagePack;
 
 namespace SolteRex
 {
@@ -27,6 +26,7 @@ namespace SolteRex
     /// null check.
     /// </summary>
     public ulong[] playerFlag = new ulong[0];
+    public PlayerFlag[] m_flags { get { return System.Array.ConvertAll(playerFlag, f => (PlayerFlag)f); } set { playerFlag = System.Array.ConvertAll(value, f => (ulong)f); } }
   };
 
 } // namespace SolteRex

@@ -11,7 +11,7 @@ namespace SolteRex
         }
         public byte[] Pack()
         {
-            return Garvoria.MsgPackEncoder.Encode(Boxers.Box_GmsvRequestVisitableCharacterStorage(this));
+            return MsgPackEncoder.Encode(Boxers.Box_GmsvRequestVisitableCharacterStorage(this));
         }
         /// <summary>
         /// Decodes the MessagePack bytes, then the unbox routine fills v.
@@ -19,7 +19,7 @@ namespace SolteRex
         public static GmsvRequestVisitableCharacterStorage Unpack(byte[] bin)
         {
             GmsvRequestVisitableCharacterStorage v;
-            Boxers.Unbox_GmsvRequestVisitableCharacterStorage(out v, Garvoria.MsgPackDecoder.Decode(bin));
+            Boxers.Unbox_GmsvRequestVisitableCharacterStorage(out v, MsgPackDecoder.Decode(bin));
             return v;
         }
     }

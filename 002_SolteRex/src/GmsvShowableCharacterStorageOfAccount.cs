@@ -16,12 +16,12 @@ namespace SolteRex
         }
         public byte[] Pack()
         {
-            return Garvoria.MsgPackEncoder.Encode(Boxers.Box_GmsvShowableCharacterStorageOfAccount(this));
+            return MsgPackEncoder.Encode(Boxers.Box_GmsvShowableCharacterStorageOfAccount(this));
         }
         public static GmsvShowableCharacterStorageOfAccount Unpack(byte[] bin)
         {
             GmsvShowableCharacterStorageOfAccount v;
-            Boxers.Unbox_GmsvShowableCharacterStorageOfAccount(out v, Garvoria.MsgPackDecoder.Decode(bin));
+            Boxers.Unbox_GmsvShowableCharacterStorageOfAccount(out v, MsgPackDecoder.Decode(bin));
             return v;
         }
     }

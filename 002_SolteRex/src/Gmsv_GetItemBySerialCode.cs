@@ -25,7 +25,7 @@ namespace SolteRex
 
         public static UsedUniqueSerialCode Unpack(byte[] bin)
         {
-            MsgPackValue boxed = MsgPackDecoder.Decode(bin);
+            IDecoded boxed = MsgPackDecoder.Decode(bin);
             UsedUniqueSerialCode unboxed;
             Boxers.Unbox_UsedUniqueSerialCode(out unboxed, boxed);
             return unboxed;
@@ -53,7 +53,7 @@ namespace SolteRex
 
         public static UsedCommonSerialCode Unpack(byte[] bin)
         {
-            MsgPackValue boxed = MsgPackDecoder.Decode(bin);
+            IDecoded boxed = MsgPackDecoder.Decode(bin);
             UsedCommonSerialCode unboxed;
             Boxers.Unbox_UsedCommonSerialCode(out unboxed, boxed);
             return unboxed;
@@ -80,7 +80,7 @@ namespace SolteRex
 
         public static SerialCodeKind Unpack(byte[] bin)
         {
-            MsgPackValue boxed = MsgPackDecoder.Decode(bin);
+            IDecoded boxed = MsgPackDecoder.Decode(bin);
             SerialCodeKind unboxed;
             Boxers.Unbox_SerialCodeKind(out unboxed, boxed);
             return unboxed;

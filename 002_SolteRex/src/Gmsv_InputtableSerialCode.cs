@@ -16,7 +16,7 @@ namespace SolteRex
 
         public static GmsvTellEnabledToInputSerialCode Unpack(byte[] bin)
         {
-            MsgPackValue boxed = MsgPackDecoder.Decode(bin);
+            IDecoded boxed = MsgPackDecoder.Decode(bin);
             GmsvTellEnabledToInputSerialCode unboxed;
             Boxers.Unbox_GmsvTellEnabledToInputSerialCode(out unboxed, boxed);
             return unboxed;
@@ -42,7 +42,7 @@ namespace SolteRex
 
         public static GmsvEnabledToInputSerialCode Unpack(byte[] bin)
         {
-            MsgPackValue boxed = MsgPackDecoder.Decode(bin);
+            IDecoded boxed = MsgPackDecoder.Decode(bin);
             GmsvEnabledToInputSerialCode unboxed;
             Boxers.Unbox_GmsvEnabledToInputSerialCode(out unboxed, boxed);
             return unboxed;

@@ -16,7 +16,7 @@ namespace SolteRex
 
         public static GmsvTakeLoginBonus Unpack(byte[] bin)
         {
-            MsgPackValue boxed = MsgPackDecoder.Decode(bin);
+            IDecoded boxed = MsgPackDecoder.Decode(bin);
             GmsvTakeLoginBonus unboxed;
             Boxers.Unbox_GmsvTakeLoginBonus(out unboxed, boxed);
             return unboxed;
@@ -49,7 +49,7 @@ namespace SolteRex
 
         public static GmsvShowLoginBonusCondition Unpack(byte[] bin)
         {
-            MsgPackValue boxed = MsgPackDecoder.Decode(bin);
+            IDecoded boxed = MsgPackDecoder.Decode(bin);
             GmsvShowLoginBonusCondition unboxed;
             Boxers.Unbox_GmsvShowLoginBonusCondition(out unboxed, boxed);
             return unboxed;

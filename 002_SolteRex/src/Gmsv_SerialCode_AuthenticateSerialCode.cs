@@ -16,7 +16,7 @@ namespace SolteRex
 
         public static GmsvRequestToAuthenticateSerialCode Unpack(byte[] bin)
         {
-            MsgPackValue boxed = MsgPackDecoder.Decode(bin);
+            IDecoded boxed = MsgPackDecoder.Decode(bin);
             GmsvRequestToAuthenticateSerialCode unboxed;
             Boxers.Unbox_GmsvRequestToAuthenticateSerialCode(out unboxed, boxed);
             return unboxed;
@@ -49,7 +49,7 @@ namespace SolteRex
 
         public static GmsvResultToAuthenticateSerialCode Unpack(byte[] bin)
         {
-            MsgPackValue boxed = MsgPackDecoder.Decode(bin);
+            IDecoded boxed = MsgPackDecoder.Decode(bin);
             GmsvResultToAuthenticateSerialCode unboxed;
             Boxers.Unbox_GmsvResultToAuthenticateSerialCode(out unboxed, boxed);
             return unboxed;

@@ -7,5 +7,6 @@ namespace SolteRex
     {
         Normal,
         Event,
+        Tactics,
     }
 }

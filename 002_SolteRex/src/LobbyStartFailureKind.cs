@@ -15,5 +15,9 @@ namespace SolteRex
         NotSittingDungeon,
         SupportOnly,
         NoProblem,
+        LobbyStartFailureKind_ExclusiveControl,
+        LobbyStartFailureKind_InvalidPass,
+        LobbyStartFailureKind_InvalidPvP,
+        LobbyStartFailureKind_PartialTutorialClear,
     }
 }

@@ -21,7 +21,7 @@ namespace SolteRex
 
         public static LoginBonusGroupName Unpack(byte[] bin)
         {
-            MsgPackValue boxed = MsgPackDecoder.Decode(bin);
+            IDecoded boxed = MsgPackDecoder.Decode(bin);
             LoginBonusGroupName unboxed;
             Boxers.Unbox_LoginBonusGroupName(out unboxed, boxed);
             return unboxed;
@@ -65,7 +65,7 @@ namespace SolteRex
 
         public static LoginBonusRawData Unpack(byte[] bin)
         {
-            MsgPackValue boxed = MsgPackDecoder.Decode(bin);
+            IDecoded boxed = MsgPackDecoder.Decode(bin);
             LoginBonusRawData unboxed;
             Boxers.Unbox_LoginBonusRawData(out unboxed, boxed);
             return unboxed;
@@ -91,7 +91,7 @@ namespace SolteRex
 
         public static LoginBonusDataTable Unpack(byte[] bin)
         {
-            MsgPackValue boxed = MsgPackDecoder.Decode(bin);
+            IDecoded boxed = MsgPackDecoder.Decode(bin);
             LoginBonusDataTable unboxed;
             Boxers.Unbox_LoginBonusDataTable(out unboxed, boxed);
             return unboxed;
@@ -119,7 +119,7 @@ namespace SolteRex
 
         public static LoginBonusCondition Unpack(byte[] bin)
         {
-            MsgPackValue boxed = MsgPackDecoder.Decode(bin);
+            IDecoded boxed = MsgPackDecoder.Decode(bin);
             LoginBonusCondition unboxed;
             Boxers.Unbox_LoginBonusCondition(out unboxed, boxed);
             return unboxed;

@@ -1,5 +1,4 @@
 using System;
-using Ijws;
 
 using MagicCircleId = System.UInt32;
 

@@ -1,5 +1,4 @@
 using System;
-using Ijws;
 
 using t_Slot = System.Int32;
 using t_GldData = System.Int32;

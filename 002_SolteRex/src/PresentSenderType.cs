@@ -166,7 +166,7 @@ namespace SolteRex {
         /// </summary>
         /// <param name="x"></param>
         /// <returns></returns>
-        public static explicit operator PresentSenderType(string x)
+        public static implicit operator PresentSenderType(string x)
         {
             return new PresentSenderType(x);
         }

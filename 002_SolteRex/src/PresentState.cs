@@ -167,7 +167,7 @@ namespace SolteRex {
         /// </summary>
         /// <param name="x"></param>
         /// <returns></returns>
-        public static explicit operator PresentState(string x)
+        public static implicit operator PresentState(string x)
         {
             return new PresentState(x);
         }

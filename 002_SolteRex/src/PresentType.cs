@@ -166,7 +166,7 @@ namespace SolteRex {
         /// </summary>
         /// <param name="x"></param>
         /// <returns></returns>
-        public static explicit operator PresentType(string x)
+        public static implicit operator PresentType(string x)
         {
             return new PresentType(x);
         }

@@ -8,5 +8,8 @@ namespace SolteRex
         Green,
         Red,
         Blue,
+        MONTHLY,
+        NORMAL,
+        REMAKE,
     }
 }

@@ -8,5 +8,6 @@ namespace SolteRex
         /// </summary>
         rating,
         battle_power,
+        UC,
     }
 }

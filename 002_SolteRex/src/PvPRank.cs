@@ -13,5 +13,7 @@ namespace SolteRex
         DRank,
         ORank,
         NoneRank = 999,
+        Max,
+        PVP_RANK_G,
     }
 }

@@ -21,7 +21,7 @@ namespace SolteRex
 
         public static PvPContestPointData Unpack(byte[] bin)
         {
-            MsgPackValue boxed = MsgPackDecoder.Decode(bin);
+            IDecoded boxed = MsgPackDecoder.Decode(bin);
             PvPContestPointData unboxed;
             Boxers.Unbox_PvPContestPointData(out unboxed, boxed);
             return unboxed;
@@ -53,7 +53,7 @@ namespace SolteRex
 
         public static PvPContestPointRankData Unpack(byte[] bin)
         {
-            MsgPackValue boxed = MsgPackDecoder.Decode(bin);
+            IDecoded boxed = MsgPackDecoder.Decode(bin);
             PvPContestPointRankData unboxed;
             Boxers.Unbox_PvPContestPointRankData(out unboxed, boxed);
             return unboxed;
@@ -80,7 +80,7 @@ namespace SolteRex
 
         public static GmsvRequestPvPCurrentContestPoint Unpack(byte[] bin)
         {
-            MsgPackValue boxed = MsgPackDecoder.Decode(bin);
+            IDecoded boxed = MsgPackDecoder.Decode(bin);
             GmsvRequestPvPCurrentContestPoint unboxed;
             Boxers.Unbox_GmsvRequestPvPCurrentContestPoint(out unboxed, boxed);
             return unboxed;
@@ -108,7 +108,7 @@ namespace SolteRex
 
         public static GmsvPvPCurrentContestPoint Unpack(byte[] bin)
         {
-            MsgPackValue boxed = MsgPackDecoder.Decode(bin);
+            IDecoded boxed = MsgPackDecoder.Decode(bin);
             GmsvPvPCurrentContestPoint unboxed;
             Boxers.Unbox_GmsvPvPCurrentContestPoint(out unboxed, boxed);
             return unboxed;
@@ -149,7 +149,7 @@ namespace SolteRex
 
         public static PvPContestPointRanker Unpack(byte[] bin)
         {
-            MsgPackValue boxed = MsgPackDecoder.Decode(bin);
+            IDecoded boxed = MsgPackDecoder.Decode(bin);
             PvPContestPointRanker unboxed;
             Boxers.Unbox_PvPContestPointRanker(out unboxed, boxed);
             return unboxed;
@@ -177,7 +177,7 @@ namespace SolteRex
 
         public static GmsvRequestPvPContestRankingRankers Unpack(byte[] bin)
         {
-            MsgPackValue boxed = MsgPackDecoder.Decode(bin);
+            IDecoded boxed = MsgPackDecoder.Decode(bin);
             GmsvRequestPvPContestRankingRankers unboxed;
             Boxers.Unbox_GmsvRequestPvPContestRankingRankers(out unboxed, boxed);
             return unboxed;
@@ -218,7 +218,7 @@ namespace SolteRex
 
         public static GmsvPvPContestRankingRankers Unpack(byte[] bin)
         {
-            MsgPackValue boxed = MsgPackDecoder.Decode(bin);
+            IDecoded boxed = MsgPackDecoder.Decode(bin);
             GmsvPvPContestRankingRankers unboxed;
             Boxers.Unbox_GmsvPvPContestRankingRankers(out unboxed, boxed);
             return unboxed;
@@ -248,7 +248,7 @@ namespace SolteRex
 
         public static PvPRequiredRankData Unpack(byte[] bin)
         {
-            MsgPackValue boxed = MsgPackDecoder.Decode(bin);
+            IDecoded boxed = MsgPackDecoder.Decode(bin);
             PvPRequiredRankData unboxed;
             Boxers.Unbox_PvPRequiredRankData(out unboxed, boxed);
             return unboxed;
@@ -278,7 +278,7 @@ namespace SolteRex
 
         public static ChangeRankNotification Unpack(byte[] bin)
         {
-            MsgPackValue boxed = MsgPackDecoder.Decode(bin);
+            IDecoded boxed = MsgPackDecoder.Decode(bin);
             ChangeRankNotification unboxed;
             Boxers.Unbox_ChangeRankNotification(out unboxed, boxed);
             return unboxed;
@@ -311,7 +311,7 @@ namespace SolteRex
 
         public static PvPRatingData Unpack(byte[] bin)
         {
-            MsgPackValue boxed = MsgPackDecoder.Decode(bin);
+            IDecoded boxed = MsgPackDecoder.Decode(bin);
             PvPRatingData unboxed;
             Boxers.Unbox_PvPRatingData(out unboxed, boxed);
             return unboxed;
@@ -337,7 +337,7 @@ namespace SolteRex
 
         public static GmsvRequestPvPRatingPoints Unpack(byte[] bin)
         {
-            MsgPackValue boxed = MsgPackDecoder.Decode(bin);
+            IDecoded boxed = MsgPackDecoder.Decode(bin);
             GmsvRequestPvPRatingPoints unboxed;
             Boxers.Unbox_GmsvRequestPvPRatingPoints(out unboxed, boxed);
             return unboxed;
@@ -365,7 +365,7 @@ namespace SolteRex
 
         public static GmsvPvPRatingPoints Unpack(byte[] bin)
         {
-            MsgPackValue boxed = MsgPackDecoder.Decode(bin);
+            IDecoded boxed = MsgPackDecoder.Decode(bin);
             GmsvPvPRatingPoints unboxed;
             Boxers.Unbox_GmsvPvPRatingPoints(out unboxed, boxed);
             return unboxed;
@@ -393,7 +393,7 @@ namespace SolteRex
 
         public static GmsvAverageRankOfParty Unpack(byte[] bin)
         {
-            MsgPackValue boxed = MsgPackDecoder.Decode(bin);
+            IDecoded boxed = MsgPackDecoder.Decode(bin);
             GmsvAverageRankOfParty unboxed;
             Boxers.Unbox_GmsvAverageRankOfParty(out unboxed, boxed);
             return unboxed;
@@ -416,7 +416,7 @@ namespace SolteRex
 
         public static GmsvHideRankIcon Unpack(byte[] bin)
         {
-            MsgPackValue boxed = MsgPackDecoder.Decode(bin);
+            IDecoded boxed = MsgPackDecoder.Decode(bin);
             GmsvHideRankIcon unboxed;
             Boxers.Unbox_GmsvHideRankIcon(out unboxed, boxed);
             return unboxed;
@@ -446,7 +446,7 @@ namespace SolteRex
 
         public static PvPScheduleTime Unpack(byte[] bin)
         {
-            MsgPackValue boxed = MsgPackDecoder.Decode(bin);
+            IDecoded boxed = MsgPackDecoder.Decode(bin);
             PvPScheduleTime unboxed;
             Boxers.Unbox_PvPScheduleTime(out unboxed, boxed);
             return unboxed;
@@ -502,7 +502,7 @@ namespace SolteRex
 
         public static PvPScheduleMap Unpack(byte[] bin)
         {
-            MsgPackValue boxed = MsgPackDecoder.Decode(bin);
+            IDecoded boxed = MsgPackDecoder.Decode(bin);
             PvPScheduleMap unboxed;
             Boxers.Unbox_PvPScheduleMap(out unboxed, boxed);
             return unboxed;
@@ -540,7 +540,7 @@ namespace SolteRex
 
         public static PvPScheduleContest Unpack(byte[] bin)
         {
-            MsgPackValue boxed = MsgPackDecoder.Decode(bin);
+            IDecoded boxed = MsgPackDecoder.Decode(bin);
             PvPScheduleContest unboxed;
             Boxers.Unbox_PvPScheduleContest(out unboxed, boxed);
             return unboxed;
@@ -566,7 +566,7 @@ namespace SolteRex
 
         public static PvPScheduleData Unpack(byte[] bin)
         {
-            MsgPackValue boxed = MsgPackDecoder.Decode(bin);
+            IDecoded boxed = MsgPackDecoder.Decode(bin);
             PvPScheduleData unboxed;
             Boxers.Unbox_PvPScheduleData(out unboxed, boxed);
             return unboxed;
@@ -604,7 +604,7 @@ namespace SolteRex
 
         public static PvPScheduleMapSetCli Unpack(byte[] bin)
         {
-            MsgPackValue boxed = MsgPackDecoder.Decode(bin);
+            IDecoded boxed = MsgPackDecoder.Decode(bin);
             PvPScheduleMapSetCli unboxed;
             Boxers.Unbox_PvPScheduleMapSetCli(out unboxed, boxed);
             return unboxed;
@@ -639,7 +639,7 @@ namespace SolteRex
 
         public static PvPScheduleContestCli Unpack(byte[] bin)
         {
-            MsgPackValue boxed = MsgPackDecoder.Decode(bin);
+            IDecoded boxed = MsgPackDecoder.Decode(bin);
             PvPScheduleContestCli unboxed;
             Boxers.Unbox_PvPScheduleContestCli(out unboxed, boxed);
             return unboxed;
@@ -665,7 +665,7 @@ namespace SolteRex
 
         public static PvPScheduleDataCli Unpack(byte[] bin)
         {
-            MsgPackValue boxed = MsgPackDecoder.Decode(bin);
+            IDecoded boxed = MsgPackDecoder.Decode(bin);
             PvPScheduleDataCli unboxed;
             Boxers.Unbox_PvPScheduleDataCli(out unboxed, boxed);
             return unboxed;
@@ -693,7 +693,7 @@ namespace SolteRex
 
         public static WatchingPvPFloorData Unpack(byte[] bin)
         {
-            MsgPackValue boxed = MsgPackDecoder.Decode(bin);
+            IDecoded boxed = MsgPackDecoder.Decode(bin);
             WatchingPvPFloorData unboxed;
             Boxers.Unbox_WatchingPvPFloorData(out unboxed, boxed);
             return unboxed;
@@ -719,7 +719,7 @@ namespace SolteRex
 
         public static UserReviewData Unpack(byte[] bin)
         {
-            MsgPackValue boxed = MsgPackDecoder.Decode(bin);
+            IDecoded boxed = MsgPackDecoder.Decode(bin);
             UserReviewData unboxed;
             Boxers.Unbox_UserReviewData(out unboxed, boxed);
             return unboxed;

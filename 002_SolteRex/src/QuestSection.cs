@@ -9,5 +9,6 @@ namespace SolteRex
         Tutorial,
         Event,
         Daily,
+        Main,
     }
 }

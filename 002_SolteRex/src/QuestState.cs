@@ -9,5 +9,13 @@ namespace SolteRex
         Accepted,
         QuestCleared,
         Ended,
+        COMPLETED,
+        none,
+        Off,
+        On,
+        Possesion,
+        ok,
+        ok_disappear,
+        progress,
     }
 }

@@ -7,5 +7,6 @@ namespace SolteRex
         /// </summary>
         Success,
         AlreadyFull,
+        Failed,
     }
 }

@@ -8,5 +8,6 @@ namespace SolteRex
         Success,
         Failed,
         Failed_OutSeason,
+        RaidReceiveRewardResult_TurnSeason,
     }
 }

@@ -8,5 +8,13 @@ namespace SolteRex
         Close,
         Enable,
         GoForReward,
+        Active,
+        Between,
+        InPreparation,
+        InSeason,
+        NonActive,
+        Open,
+        ResultSending,
+        RewardReceiving,
     }
 }

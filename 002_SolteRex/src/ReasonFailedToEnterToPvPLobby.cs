@@ -6,5 +6,6 @@ namespace SolteRex
         /// Has a single reason, value 0.
         /// </summary>
         FinishedContest,
+        MATCO_NGID_NOT_FOUND,
     }
 }

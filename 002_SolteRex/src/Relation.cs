@@ -8,5 +8,16 @@ namespace SolteRex
         notFriend,
         friendship,
         sendingRequest,
+        ASKED,
+        ASKING,
+        KBN_RELATION_WAITING_FOR_ACCEPTANCE,
+        None,
+        NOT,
+        OutgoingAccepted,
+        Stranger,
+        Unknown,
+        Unrelated,
+        NoneRelation,
+        MyslefRelation,
     }
 }

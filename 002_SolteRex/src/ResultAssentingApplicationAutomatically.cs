@@ -10,5 +10,6 @@ namespace SolteRex
         FirstGuild,
         MemberMax,
         Unknown,
+        RET_MY_GUILD,
     }
 }

@@ -8,5 +8,7 @@ namespace SolteRex
         Success,
         ContainsNGWord,
         UnknownError,
+        Conflict,
+        InvalidCharacter,
     }
 }

@@ -16,12 +16,12 @@ namespace SolteRex
         }
         public byte[] Pack()
         {
-            return Garvoria.MsgPackEncoder.Encode(Boxers.Box_SlotKind(this));
+            return MsgPackEncoder.Encode(Boxers.Box_SlotKind(this));
         }
         public static SlotKind Unpack(byte[] bin)
         {
             SlotKind v;
-            Boxers.Unbox_SlotKind(out v, Garvoria.MsgPackDecoder.Decode(bin));
+            Boxers.Unbox_SlotKind(out v, MsgPackDecoder.Decode(bin));
             return v;
         }
     }

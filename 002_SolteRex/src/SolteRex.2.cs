@@ -1,4 +1,3 @@
-using msgpack;
 using System.Net.Sockets;
 
 namespace SolteRex {

@@ -175,7 +175,7 @@ namespace SolteRex
         /// </summary>
         private static int recvAuthRedirectExternalAuthority(CMgClCliBase self, IDecoded v)
         {
-            Boxers.Unbox_AuthRedirectExternalAuthority(out var param, v);
+            Boxers.Unbox_AuthRedirectExternalAuthority(out AuthRedirectExternalAuthority param, v);
             if (self.OnRecvAuthRedirectExternalAuthority != null)
             {
                 self.OnRecvAuthRedirectExternalAuthority(param);
@@ -184,7 +184,7 @@ namespace SolteRex
         }
         private static int recvAuthExternalAuthenticationFailed(CMgClCliBase self, IDecoded v)
         {
-            Boxers.Unbox_AuthExternalAuthenticationFailed(out var param, v);
+            Boxers.Unbox_AuthExternalAuthenticationFailed(out AuthExternalAuthenticationFailed param, v);
             if (self.OnRecvAuthExternalAuthenticationFailed != null)
             {
                 self.OnRecvAuthExternalAuthenticationFailed(param);
@@ -193,7 +193,7 @@ namespace SolteRex
         }
         private static int recvAuthNewToken(CMgClCliBase self, IDecoded v)
         {
-            Boxers.Unbox_AuthNewToken(out var param, v);
+            Boxers.Unbox_AuthNewToken(out AuthNewToken param, v);
             if (self.OnRecvAuthNewToken != null)
             {
                 self.OnRecvAuthNewToken(param);
@@ -202,7 +202,7 @@ namespace SolteRex
         }
         private static int recvAuthIssueVolatileTokenFailed(CMgClCliBase self, IDecoded v)
         {
-            Boxers.Unbox_AuthIssueVolatileTokenFailed(out var param, v);
+            Boxers.Unbox_AuthIssueVolatileTokenFailed(out AuthIssueVolatileTokenFailed param, v);
             if (self.OnRecvAuthIssueVolatileTokenFailed != null)
             {
                 self.OnRecvAuthIssueVolatileTokenFailed(param);
@@ -211,7 +211,7 @@ namespace SolteRex
         }
         private static int recvAuthResponseVolatileToken(CMgClCliBase self, IDecoded v)
         {
-            Boxers.Unbox_AuthResponseVolatileToken(out var param, v);
+            Boxers.Unbox_AuthResponseVolatileToken(out AuthResponseVolatileToken param, v);
             if (self.OnRecvAuthResponseVolatileToken != null)
             {
                 self.OnRecvAuthResponseVolatileToken(param);

@@ -24,7 +24,7 @@ namespace SolteRex
 
         public static DeviceInformation Unpack(byte[] bin)
         {
-            Boxers.Unbox_DeviceInformation(out var value, MsgPackDecoder.Decode(bin));
+            Boxers.Unbox_DeviceInformation(out DeviceInformation value, MsgPackDecoder.Decode(bin));
             return value;
         }
         public string deviceModel = "";
@@ -57,7 +57,7 @@ namespace SolteRex
 
         public static AuthCreateAccount Unpack(byte[] bin)
         {
-            Boxers.Unbox_AuthCreateAccount(out var value, MsgPackDecoder.Decode(bin));
+            Boxers.Unbox_AuthCreateAccount(out AuthCreateAccount value, MsgPackDecoder.Decode(bin));
             return value;
         }
         /// <summary>
@@ -83,7 +83,7 @@ namespace SolteRex
 
         public static AuthRefreshToken Unpack(byte[] bin)
         {
-            Boxers.Unbox_AuthRefreshToken(out var value, MsgPackDecoder.Decode(bin));
+            Boxers.Unbox_AuthRefreshToken(out AuthRefreshToken value, MsgPackDecoder.Decode(bin));
             return value;
         }
         public string persistentToken = "";
@@ -110,7 +110,7 @@ namespace SolteRex
 
         public static AuthSalvageAccount Unpack(byte[] bin)
         {
-            Boxers.Unbox_AuthSalvageAccount(out var value, MsgPackDecoder.Decode(bin));
+            Boxers.Unbox_AuthSalvageAccount(out AuthSalvageAccount value, MsgPackDecoder.Decode(bin));
             return value;
         }
         public e_PortalCode portal;
@@ -139,7 +139,7 @@ namespace SolteRex
 
         public static AuthRebindAccount Unpack(byte[] bin)
         {
-            Boxers.Unbox_AuthRebindAccount(out var value, MsgPackDecoder.Decode(bin));
+            Boxers.Unbox_AuthRebindAccount(out AuthRebindAccount value, MsgPackDecoder.Decode(bin));
             return value;
         }
         public e_PortalCode portal;
@@ -167,7 +167,7 @@ namespace SolteRex
 
         public static AuthRedirectExternalAuthority Unpack(byte[] bin)
         {
-            Boxers.Unbox_AuthRedirectExternalAuthority(out var value, MsgPackDecoder.Decode(bin));
+            Boxers.Unbox_AuthRedirectExternalAuthority(out AuthRedirectExternalAuthority value, MsgPackDecoder.Decode(bin));
             return value;
         }
         public string uri = "";
@@ -190,7 +190,7 @@ namespace SolteRex
 
         public static AuthExternalAuthorityResponse Unpack(byte[] bin)
         {
-            Boxers.Unbox_AuthExternalAuthorityResponse(out var value, MsgPackDecoder.Decode(bin));
+            Boxers.Unbox_AuthExternalAuthorityResponse(out AuthExternalAuthorityResponse value, MsgPackDecoder.Decode(bin));
             return value;
         }
         public string sessionKey = "";
@@ -215,7 +215,7 @@ namespace SolteRex
 
         public static AuthExternalAuthenticationFailed Unpack(byte[] bin)
         {
-            Boxers.Unbox_AuthExternalAuthenticationFailed(out var value, MsgPackDecoder.Decode(bin));
+            Boxers.Unbox_AuthExternalAuthenticationFailed(out AuthExternalAuthenticationFailed value, MsgPackDecoder.Decode(bin));
             return value;
         }
         public ExternalAuthenticationErrorCode why;
@@ -240,7 +240,7 @@ namespace SolteRex
 
         public static AuthNewToken Unpack(byte[] bin)
         {
-            Boxers.Unbox_AuthNewToken(out var value, MsgPackDecoder.Decode(bin));
+            Boxers.Unbox_AuthNewToken(out AuthNewToken value, MsgPackDecoder.Decode(bin));
             return value;
         }
         public NewTokenRequestTypeKind type;
@@ -275,7 +275,7 @@ namespace SolteRex
 
         public static AuthRequestVolatileToken Unpack(byte[] bin)
         {
-            Boxers.Unbox_AuthRequestVolatileToken(out var value, MsgPackDecoder.Decode(bin));
+            Boxers.Unbox_AuthRequestVolatileToken(out AuthRequestVolatileToken value, MsgPackDecoder.Decode(bin));
             return value;
         }
         public string persistentToken = "";
@@ -306,7 +306,7 @@ namespace SolteRex
 
         public static AuthIssueVolatileTokenFailed Unpack(byte[] bin)
         {
-            Boxers.Unbox_AuthIssueVolatileTokenFailed(out var value, MsgPackDecoder.Decode(bin));
+            Boxers.Unbox_AuthIssueVolatileTokenFailed(out AuthIssueVolatileTokenFailed value, MsgPackDecoder.Decode(bin));
             return value;
         }
         public SelectAccountErrorCode why;
@@ -334,7 +334,7 @@ namespace SolteRex
 
         public static AuthResponseVolatileToken Unpack(byte[] bin)
         {
-            Boxers.Unbox_AuthResponseVolatileToken(out var value, MsgPackDecoder.Decode(bin));
+            Boxers.Unbox_AuthResponseVolatileToken(out AuthResponseVolatileToken value, MsgPackDecoder.Decode(bin));
             return value;
         }
         public string volatileToken = "";

@@ -22,12 +22,12 @@ namespace SolteRex
         }
         public byte[] Pack()
         {
-            return Garvoria.MsgPackEncoder.Encode(Boxers.Box_StorageOwner(this));
+            return MsgPackEncoder.Encode(Boxers.Box_StorageOwner(this));
         }
         public static StorageOwner Unpack(byte[] bin)
         {
             StorageOwner v;
-            Boxers.Unbox_StorageOwner(out v, Garvoria.MsgPackDecoder.Decode(bin));
+            Boxers.Unbox_StorageOwner(out v, MsgPackDecoder.Decode(bin));
             return v;
         }
     }

@@ -1,6 +1,6 @@
 namespace SolteRex
 {
-    internal static class StringParser
+    public static class StringParser
     {
         public static bool TryParse(string source, out uint value)
         {
@@ -53,6 +53,14 @@ namespace SolteRex
                 return false;
             }
             return true;
+        }
+
+        /// <summary>
+        /// Parses an enum member name (or number); ignoreCase as Enum.TryParse takes it.
+        /// </summary>
+        public static bool TryParseEnum<E>(string source, out E value, bool ignoreCase) where E : struct
+        {
+            return System.Enum.TryParse(source, ignoreCase, out value);
         }
     }
 }

@@ -21,7 +21,7 @@ namespace SolteRex
 
         public static t_TipsConditionParam Unpack(byte[] bin)
         {
-            MsgPackValue boxed = MsgPackDecoder.Decode(bin);
+            IDecoded boxed = MsgPackDecoder.Decode(bin);
             t_TipsConditionParam unboxed;
             Boxers.Unbox_t_TipsConditionParam(out unboxed, boxed);
             return unboxed;
@@ -49,7 +49,7 @@ namespace SolteRex
 
         public static t_TipsData Unpack(byte[] bin)
         {
-            MsgPackValue boxed = MsgPackDecoder.Decode(bin);
+            IDecoded boxed = MsgPackDecoder.Decode(bin);
             t_TipsData unboxed;
             Boxers.Unbox_t_TipsData(out unboxed, boxed);
             return unboxed;
@@ -76,7 +76,7 @@ namespace SolteRex
 
         public static t_TipsDataHeaderCli Unpack(byte[] bin)
         {
-            MsgPackValue boxed = MsgPackDecoder.Decode(bin);
+            IDecoded boxed = MsgPackDecoder.Decode(bin);
             t_TipsDataHeaderCli unboxed;
             Boxers.Unbox_t_TipsDataHeaderCli(out unboxed, boxed);
             return unboxed;

@@ -9,5 +9,10 @@ namespace SolteRex
         OnLogin,
         FirstGameStart,
         UnRegisteredSmartict,
+        CS,
+        None,
+        PlayerLevel,
+        TIPS_CONDITION_ALL,
+        TYPE_INVALID,
     }
 }

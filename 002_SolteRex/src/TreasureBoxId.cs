@@ -9,6 +9,8 @@ namespace SolteRex
 		public UInt32 Value { get; private set; }
 
 		/// <remarks/>
+		public static readonly TreasureBoxId NoDropID = new TreasureBoxId();
+
 		public TreasureBoxId()
 		{
 			// The default value 0 prints as "000_000_00000".

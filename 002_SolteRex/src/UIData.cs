@@ -21,7 +21,7 @@ namespace SolteRex
         public void clear()
         {
             id = new BattleUIWidgetId();
-            widgetType = e_BattleUIWidgetType.Anchor;
+            widgetType = e_BattleUIWidgetType.ANCHOR;
             anchorType = e_BattleUIAnchorType.Center;
             pivotType = e_BattleUIAnchorType.Center;
             parentId = new BattleUIWidgetId();

@@ -10,5 +10,7 @@ namespace SolteRex
         Failed_Not_Contain_Key,
         Failed_Already_Generated,
         Failed_UnclearMap_Wild,
+        Full,
+        NoOccurrence,
     }
 }

@@ -18,5 +18,14 @@ namespace SolteRex
         Revive,
         DirectId,
         Num,
+        Death,
+        Death_Idle,
+        EQUIP_ORDER,
+        KnockSignBack,
+        KnockUpStand,
+        SpecificMotion,
+        StartUp,
+        standby,
+        Wait,
     }
 }

@@ -13,5 +13,8 @@ namespace SolteRex
         ErrorNotFindApply,
         ErroreApplyRunning,
         ErrorOther,
+        ALREADY_APPLY,
+        ALREADY_JOIN_GUILD,
+        MASTER_ALREADY_DETHOED,
     }
 }

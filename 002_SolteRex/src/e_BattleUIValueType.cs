@@ -10,5 +10,6 @@ namespace SolteRex
         String,
         MulID,
         Bool,
+        TEXT_ALPHA,
     }
 }

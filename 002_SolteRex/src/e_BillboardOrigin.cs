@@ -8,5 +8,6 @@ namespace SolteRex
         Center,
         Top,
         Bottom,
+        Forward,
     }
 }

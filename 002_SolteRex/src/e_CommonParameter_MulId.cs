@@ -86,6 +86,20 @@ namespace SolteRex
 		GACHA_DEFAULT_ICON,
 		SECOND_DIE_LIMIT_STAGE,
 		NORMAL_MAP_TREASUREBOX_GROUP_ID,
-		END
+		END,
+		DummyHeadModel,
+		LIST_MULID_0,
+		LIST_MULID_1,
+		WeaponAtWhoKnowAxe,
+		WeaponAtWhoKnowDaggers,
+		WeaponAtWhoKnowGun,
+		WeaponAtWhoKnowKatana,
+		WeaponAtWhoKnowLance,
+		WeaponAtWhoKnowMagicBookLight,
+		WeaponAtWhoKnowMagicCircleLight,
+		WeaponAtWhoKnowScythe,
+		WeaponAtWhoKnowShortSwords,
+		WeaponAtWhoKnowStaffLight,
+		WeaponAtWhoKnowSword,
 	}
 }

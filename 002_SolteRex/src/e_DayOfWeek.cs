@@ -13,6 +13,8 @@ namespace SolteRex
 		Thursday,
 		Friday,
 		Saturday,
-		Allday = 999
+		Allday = 999,
+		UNDEFINED,
+		none,
 	}
 }

@@ -10,6 +10,15 @@ namespace SolteRex
 		EPIC,
 		HELL,
 		HELL1,
-		HELL2
+		HELL2,
+		Dungeon1_1,
+		Dungeon1_2,
+		Dungeon1_3,
+		Dungeon2_3,
+		Dungeon3_3,
+		Easy,
+		Explosion,
+		Inferno,
+		Unimaginable,
 	}
 }

@@ -6,6 +6,7 @@ namespace SolteRex
 	public enum e_DungeonMode
 	{
 		NORMAL,
-		WAVE
+		WAVE,
+		DUNGEON_1_OF_1_WAVE,
 	}
 }

@@ -12,6 +12,8 @@ namespace SolteRex
 		HELL,
 		HELL1,
 		HELL2,
-		ALL
+		ALL,
+		Difficulty_NULL,
+		MAX,
 	}
 }

@@ -10,6 +10,17 @@ namespace SolteRex
 		Enemy,
 		OwnPlayer,
 		PartyPlayer,
-		Environment
+		Environment,
+		All,
+		Animation,
+		CHARA,
+		EnemyCamp,
+		Friend,
+		Mine,
+		MyCharacter,
+		PLAYER,
+		Self,
+		YourCamp,
+		Equipment,
 	}
 }

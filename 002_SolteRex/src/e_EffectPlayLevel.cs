@@ -12,6 +12,10 @@ namespace SolteRex
 		Medium,
 		High,
 		Maximum,
-		EffectOff = 7
+		EffectOff = 7,
+		AllRange,
+		InValid,
+		Mid0,
+		SelfOnly,
 	}
 }

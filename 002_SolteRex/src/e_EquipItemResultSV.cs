@@ -13,6 +13,11 @@ namespace SolteRex
 		TwoHandedWithSield,
 		TwoHandedWithLeftHanded,
 		DifferentTypeWeaponEquipment,
-		UnknownErr
+		UnknownErr,
+		EQUIPITEM_RESULT_NOHANDED_EQUIP,
+		EQUIPITEM_RESULT_NONE,
+		EQUIPITEM_RESULT_NOT_TWOHANDED,
+		EQUIPITEM_RESULT_NOT_TWOHANDED_EQUIP_FROM_RIGHT_FREE,
+		EQUIPITEM_RESULT_TWOHANDED_EQUIP,
 	}
 }

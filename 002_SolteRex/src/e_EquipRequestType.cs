@@ -7,6 +7,9 @@ namespace SolteRex
 	{
 		Equip,
 		Remove,
-		Swap
+		Swap,
+		AUTO,
+		EQUIP_REQUEST_TYPE_NONE,
+		eEQUIP_REQ_TYPE_CHANGE_ARM,
 	}
 }

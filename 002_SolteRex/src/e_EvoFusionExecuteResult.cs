@@ -9,6 +9,7 @@ namespace SolteRex
 		Failed_LevelNotEnough,
 		Failed_MaxEvoLevel,
 		Failed_NotEnoughMoney,
-		Error
+		Error,
+		UNSUPPORTED,
 	}
 }

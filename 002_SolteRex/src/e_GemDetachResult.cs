@@ -6,6 +6,7 @@ namespace SolteRex
 	public enum e_GemDetachResult
 	{
 		Success,
-		CostOver
+		CostOver,
+		WriteError,
 	}
 }

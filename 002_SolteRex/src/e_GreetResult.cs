@@ -9,6 +9,9 @@ namespace SolteRex
 		OverLimitCharacters,
 		ZeroCharacter,
 		DeletedReceiver,
-		ContainsNGWord
+		ContainsNGWord,
+		NoMoyaiResidence,
+		TooManyTargets,
+		Unknown,
 	}
 }

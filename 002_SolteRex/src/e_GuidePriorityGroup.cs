@@ -6,6 +6,7 @@ namespace SolteRex
 	public enum e_GuidePriorityGroup
 	{
 		PriorityFirst,
-		PrioritySecond
+		PrioritySecond,
+		Event,
 	}
 }

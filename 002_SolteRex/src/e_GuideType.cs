@@ -7,6 +7,11 @@ namespace SolteRex
 	{
 		ToInvitation,
 		FromInvitation,
-		Greet
+		Greet,
+		BeFound,
+		CheckMyPage,
+		CheckMyPageGreetingLog,
+		Found,
+		MyPageSignatureEdit,
 	}
 }

@@ -12,6 +12,7 @@ namespace SolteRex
 		Overlap,
 		NotMaster,
 		ContainWhiteSpace,
-		UnknownError
+		UnknownError,
+		RET_ERROR_RENAME_ONLY_SIGN,
 	}
 }

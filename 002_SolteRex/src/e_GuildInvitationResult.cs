@@ -14,6 +14,7 @@ namespace SolteRex
 		ErrorAlreadyGuildMember,
 		ErrorAlreadyInvitation,
 		ErrorMemberMaxNum,
-		ErrorOther
+		ErrorOther,
+		DoGuildOrBeGuildMember,
 	}
 }

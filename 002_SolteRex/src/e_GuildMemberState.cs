@@ -9,6 +9,10 @@ namespace SolteRex
 		NoData,
 		GuildMember,
 		NotGuildMember,
-		Deleted
+		Deleted,
+		GuildAdministratorMember,
+		JOINED,
+		LEFT_FORCED,
+		RemovedGuild,
 	}
 }

@@ -19,6 +19,9 @@ namespace SolteRex
 		AffectBoundingBox,
 		Always,
 		Icicle,
-		Num
+		Num,
+		AroundHit,
+		CrossHit,
+		SelfHit,
 	}
 }

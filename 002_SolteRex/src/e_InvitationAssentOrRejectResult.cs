@@ -11,6 +11,7 @@ namespace SolteRex
 		ErrorMemberMax,
 		ErrorNotFindInvitation,
 		ErrorInvitationRunning,
-		ErrorOther
+		ErrorOther,
+		SelfGuildSpecified,
 	}
 }

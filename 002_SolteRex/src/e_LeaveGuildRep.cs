@@ -9,6 +9,7 @@ namespace SolteRex
 		ErrorGuildIsNotFound,
 		ErrorAloneGuild,
 		ErrorBeDistinctFromGuildID,
-		ErrorOther
+		ErrorOther,
+		NOT_BELONG_TO_ANY_GUILD,
 	}
 }

@@ -7,6 +7,8 @@ namespace SolteRex
 	{
 		NotReady,
 		Ready,
-		Disconnect
+		Disconnect,
+		NORMAL,
+		WARPING,
 	}
 }

@@ -26,6 +26,21 @@ namespace SolteRex
         MaceX,
         DaggerX,
         WandX,
-        Num
+        Num,
+        ARMOR,
+        BOTH,
+        CONFIG,
+        ClothArmor,
+        FIST,
+        FORCE,
+        GUN,
+        HERO_KNIFE,
+        HIDDEN_ARMOR,
+        HUNT_BOW,
+        KATANA,
+        KNIFE,
+        MAGI_ARMOR,
+        NINJA_SPEER,
+        UNARMED,
     }
 }

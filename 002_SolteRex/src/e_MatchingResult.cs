@@ -11,6 +11,10 @@ namespace SolteRex
         Kicked,
         MatchingClosed,
         Failed_IssuedPassNumber,
-        Unknown
+        Unknown,
+        HAS_NOT_RESTING_TIME,
+        MISSING,
+        NOT_HAS_GUILD,
+        PARTY_LOBBY_OR_TRAINING_KW,
     }
 }

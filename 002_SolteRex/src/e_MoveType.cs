@@ -12,6 +12,9 @@ namespace SolteRex
         Knockback,
         Warp,
         Blow,
-        Num
+        Num,
+        GRID,
+        NOTFIND,
+        StepBack,
     }
 }

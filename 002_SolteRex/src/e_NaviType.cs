@@ -6,6 +6,7 @@ namespace SolteRex
     public enum e_NaviType
     {
         Window,
-        Arrow
+        Arrow,
+        TUTORIAL,
     }
 }

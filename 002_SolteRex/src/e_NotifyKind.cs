@@ -7,6 +7,8 @@ namespace SolteRex
     {
         NotNotify,
         AutomaticKickout,
-        ChangeGuildMaster
+        ChangeGuildMaster,
+        e_NotifyKind_DropOut,
+        e_NotifyKind_Reject,
     }
 }

@@ -8,6 +8,7 @@ namespace SolteRex
         Normal,
         Boss,
         Unique,
-        RaidBoss
+        RaidBoss,
+        TREASUREBOX,
     }
 }

@@ -9,6 +9,7 @@ namespace SolteRex
         Twitter,
         Facebook,
         AimingSmartict,
-        Google
+        Google,
+        EDEN,
     }
 }

@@ -24,6 +24,7 @@ namespace SolteRex
         InvalidLoginStatus,
         GenerateRoutineFailure,
         InsertFailure,
-        ChargeFailure
+        ChargeFailure,
+        ERROR_INVALID_PARAMETER_VALUE,
     }
 }

@@ -7,6 +7,7 @@ namespace SolteRex
     {
         Timeout,
         MemberExit,
-        IExit
+        IExit,
+        DenyCommandReq,
     }
 }

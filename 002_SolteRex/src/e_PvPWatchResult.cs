@@ -7,6 +7,9 @@ namespace SolteRex
     {
         NoExistGame,
         NotAvailable,
-        Error
+        Error,
+        WATCH_RESULT_ERROR_UNKNOWN,
+        WATCH_RESULT_NG_END_SESSION,
+        WATCH_RESULT_OK,
     }
 }

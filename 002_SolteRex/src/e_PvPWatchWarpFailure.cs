@@ -6,6 +6,7 @@ namespace SolteRex
     public enum e_PvPWatchWarpFailure
     {
         NoExistFloor,
-        Error
+        Error,
+        CANDIDATE_NOT_FOUND,
     }
 }

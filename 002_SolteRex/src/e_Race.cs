@@ -18,6 +18,14 @@ namespace SolteRex
         Tower,
         Mechanical,
         Demon,
-        Num
+        Num,
+        A_POPORI_RACE_HUMAN,
+        POPORI_RACE_BIRD,
+        POPORI_RACE_BUG,
+        POPORI_RACE_ELF,
+        POPORI_RACE_FEA,
+        POPORI_RACE_HUMAN,
+        POPORI_RACE_PLANT,
+        POPORI_RACE_SPECIALREACE,
     }
 }

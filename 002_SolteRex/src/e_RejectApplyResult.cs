@@ -7,6 +7,7 @@ namespace SolteRex
     {
         Success,
         ErrorNotReject,
-        ErrorOther
+        ErrorOther,
+        RET_ERROR,
     }
 }

@@ -12,6 +12,11 @@ namespace SolteRex
         ERROR_NOT_EMIT_PASSNOMBER,
         ERROR_NOT_STAMINA,
         ERROR_NG_WORD,
-        ERROR_UNKNOWN
+        ERROR_UNKNOWN,
+        FailureLevel,
+        FailureParam,
+        FailureParty,
+        FailureParty2,
+        FailureRecord,
     }
 }

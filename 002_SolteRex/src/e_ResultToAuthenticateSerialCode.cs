@@ -10,6 +10,8 @@ namespace SolteRex
         AlreadyUsed,
         Invalid,
         ThirdFailure,
-        ExpiringFailure
+        ExpiringFailure,
+        ERROR_LIMIT,
+        ERROR_OVER,
     }
 }

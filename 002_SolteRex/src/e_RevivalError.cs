@@ -13,6 +13,9 @@ namespace SolteRex
         InvalidKind,
         BPShortage,
         InvalidServer,
-        RaidlimitTimeOver
+        RaidlimitTimeOver,
+        DONT_TUTORIAL_COMPLETE,
+        DontRevivalAlreadyTutorial,
+        Other,
     }
 }

@@ -7,6 +7,8 @@ namespace SolteRex
     {
         Left,
         Right,
-        Num
+        Num,
+        None,
+        SELF,
     }
 }

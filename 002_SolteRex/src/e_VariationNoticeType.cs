@@ -8,6 +8,9 @@ namespace SolteRex
         IncreaseByApply,
         IncreaseByInvitation,
         IncreaseByAutomatic,
-        Decrease
+        Decrease,
+        VariaType_Join,
+        VariaType_MoveEnd,
+        VariaType_MoveStart,
     }
 }

@@ -94,7 +94,7 @@ namespace SolteRex
 			return !(x == y);
 		}
 
-		public static explicit operator PaymentItemType(string x)
+		public static implicit operator PaymentItemType(string x)
 		{
 			return new PaymentItemType(x);
 		}

@@ -1,4 +1,3 @@
-using Garvoria;
 using MsgPack;
 
 namespace   SolteRex

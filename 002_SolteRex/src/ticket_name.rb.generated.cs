@@ -134,7 +134,7 @@ namespace SolteRex
 			return !(x == y);
 		}
 
-		public static explicit operator TicketName(string x)
+		public static implicit operator TicketName(string x)
 		{
 			return new TicketName(x);
 		}

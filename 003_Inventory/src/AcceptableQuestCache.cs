@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using UnityEngine;
 using SolteRex;
-using Aiming.Debug;
-using Aiming.Net;
 using System;
 using Aiming.IteratorTasks;
 using Iteration = Aiming.IteratorTasks.Task;

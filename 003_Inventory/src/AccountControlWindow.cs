@@ -1,4 +1,4 @@
-using Mirrorz.Compatibility.Tuple;
+using System;
 using SolteRex;
 using UnityEngine;
 

@@ -110,18 +110,18 @@ public sealed class AffectTable
 		};
 		// Stats not tied to a hand. STR, DEX and INT each get both an up effect and a down effect.
 		worker = Pair;
-		AffectStatus(e_CharStatus.CSTAT_MAX_HP, e_MagicEffect.CMAG_EFUP_HP);
-		AffectStatus(e_CharStatus.CSTAT_MAX_MP, e_MagicEffect.CMAG_EFUP_MP);
-		AffectStatus(e_CharStatus.CSTAT_STR, e_MagicEffect.CMAG_EFUP_STR);
-		AffectStatus(e_CharStatus.CSTAT_DEX, e_MagicEffect.CMAG_EFUP_DEX);
-		AffectStatus(e_CharStatus.CSTAT_INT, e_MagicEffect.CMAG_EFUP_INT);
-		AffectStatus(e_CharStatus.CSTAT_STR, e_MagicEffect.CMAG_EFDN_STR);
-		AffectStatus(e_CharStatus.CSTAT_DEX, e_MagicEffect.CMAG_EFDN_DEX);
-		AffectStatus(e_CharStatus.CSTAT_INT, e_MagicEffect.CMAG_EFDN_INT);
-		AffectStatus(e_CharStatus.CSTAT_ARMOR, e_MagicEffect.CMAG_EFUP_DF);
-		AffectStatus(e_CharStatus.CSTAT_ARMOR, e_MagicEffect.CMAG_NEFUP_DF);
-		AffectStatus(e_CharStatus.CSTAT_BLOCK_RATE, e_MagicEffect.CMAG_EFANGEL);
-		AffectStatus(e_CharStatus.CSTAT_BLOCK_DAMAGE_REDUCE, e_MagicEffect.CMAG_EFDEVIL);
+		AffectStatus(e_CharStatus.MaxHP, e_MagicEffect.MaxHP);
+		AffectStatus(e_CharStatus.MaxMP, e_MagicEffect.MaxMP);
+		AffectStatus(e_CharStatus.Str, e_MagicEffect.Str);
+		AffectStatus(e_CharStatus.Dex, e_MagicEffect.Dex);
+		AffectStatus(e_CharStatus.Int, e_MagicEffect.Int);
+		AffectStatus(e_CharStatus.Str, e_MagicEffect.CMAG_EFDN_STR);
+		AffectStatus(e_CharStatus.Dex, e_MagicEffect.CMAG_EFDN_DEX);
+		AffectStatus(e_CharStatus.Int, e_MagicEffect.CMAG_EFDN_INT);
+		AffectStatus(e_CharStatus.Def, e_MagicEffect.Def);
+		AffectStatus(e_CharStatus.Def, e_MagicEffect.CMAG_NEFUP_DF);
+		AffectStatus(e_CharStatus.BlockRate, e_MagicEffect.BlockRate);
+		AffectStatus(e_CharStatus.BlockDamageReduce, e_MagicEffect.BlockReduceDamage);
 		AffectStatus(e_CharStatus.CSTAT_RESIST_INT_CHAOS, e_MagicEffect.CMAG_EFBEHPALM);
 		AffectStatus(e_CharStatus.CSTAT_RESIST_INT_ATTRIBUTE, e_MagicEffect.CMAG_EFBEUNBALCE);
 		AffectStatus(e_CharStatus.CSTAT_RESIST_INT_FREESE, e_MagicEffect.CMAG_LIMIT_COLD);
@@ -130,7 +130,7 @@ public sealed class AffectTable
 		AffectStatus(e_CharStatus.CSTAT_RESIST_INT_SEAL, e_MagicEffect.CMAG_LIMIT_SEAL);
 		AffectStatus(e_CharStatus.CSTAT_RESIST_INT_STONE, e_MagicEffect.CMAG_LIMIT_STONE);
 		AffectStatus(e_CharStatus.CSTAT_RESIST_INT_SLOWING, e_MagicEffect.CMAG_LIMIT_SLOW);
-		AffectStatus(e_CharStatus.CSTAT_WEIGHT, e_MagicEffect.CMAG_LIMIT_WEIGHT);
+		AffectStatus(e_CharStatus.Weight, e_MagicEffect.Weight);
 		AffectStatus(e_CharStatus.CSTAT_ATT_LEFT_CURSE, e_MagicEffect.CMAG_EFHSTATUSUP);
 		AffectStatus(e_CharStatus.CSTAT_ATT_RIGHT_CURSE, e_MagicEffect.CMAG_EFHSTATUSUP);
 		AffectStatus(e_CharStatus.CSTAT_DEF_CURSE, e_MagicEffect.CMAG_EFHSTATUSUP);
@@ -141,8 +141,8 @@ public sealed class AffectTable
 		// Each element block is added three ways: Range pairs each stat with its own effect,
 		// Others adds effects that raise every stat except their own, and All adds one effect for
 		// the whole range.
-		AffectStatusRange(e_CharStatus.CSTAT_DEF_FIRE, e_CharStatus.CSTAT_DEF_WIND, e_MagicEffect.CMAG_EFFIREDEF, e_MagicEffect.CMAG_EFWINDDEF);
-		AffectStatusRangeOthers(e_CharStatus.CSTAT_DEF_FIRE, e_CharStatus.CSTAT_DEF_WIND, e_MagicEffect.CMAG_EFFIREDEF_OTHERS, e_MagicEffect.CMAG_EFWINDDEF_OTHERS);
+		AffectStatusRange(e_CharStatus.AttrDefSum_Fire, e_CharStatus.AttrDefSum_Wind, e_MagicEffect.AttrDef_Fire, e_MagicEffect.AttrDef_Wind);
+		AffectStatusRangeOthers(e_CharStatus.AttrDefSum_Fire, e_CharStatus.AttrDefSum_Wind, e_MagicEffect.AttrDefExcept_Fire, e_MagicEffect.AttrDefExcept_Wind);
 		AffectStatusRange(e_CharStatus.CSTAT_ATT_LEFT_CHAOS, e_CharStatus.CSTAT_ATT_LEFT_PETIFY, e_MagicEffect.CMAG_EFATT_LEFT_CHAOS, e_MagicEffect.CMAG_EFATT_LEFT_PETIFY);
 		AffectStatusRangeOthers(e_CharStatus.CSTAT_ATT_LEFT_CHAOS, e_CharStatus.CSTAT_ATT_LEFT_PETIFY, e_MagicEffect.CMAG_EFATT_LEFT_CHAOS_OTHERS, e_MagicEffect.CMAG_EFATT_LEFT_PETIFY_OTHERS);
 		AffectStatusRangeAll(e_CharStatus.CSTAT_ATT_LEFT_CHAOS, e_CharStatus.CSTAT_ATT_LEFT_PETIFY, e_MagicEffect.CMAG_EFATT_LEFT_ALL);
@@ -159,45 +159,45 @@ public sealed class AffectTable
 		// Right-hand stats. The same attack effect ids are reused in PairLeft, so the table looked
 		// up decides which hand an effect changes.
 		worker = PairRight;
-		AffectStatus(e_CharStatus.CSTAT_ATT_RIGHT_MAX, e_MagicEffect.CMAG_EFUP_ATT);
-		AffectStatus(e_CharStatus.CSTAT_ATT_RIGHT_MAX, e_MagicEffect.CMAG_EFUP_ATT_MAX);
-		AffectStatus(e_CharStatus.CSTAT_ATT_RIGHT_MIN, e_MagicEffect.CMAG_EFUP_ATT);
-		AffectStatus(e_CharStatus.CSTAT_ATT_RIGHT_MIN, e_MagicEffect.CMAG_EFUP_ATT_MIN);
-		AffectStatus(e_CharStatus.CSTAT_ATT_RIGHT_MAX, e_MagicEffect.CMAG_NEFUP_ATT);
-		AffectStatus(e_CharStatus.CSTAT_ATT_RIGHT_MAX, e_MagicEffect.CMAG_NEFUP_ATT_MAX);
-		AffectStatus(e_CharStatus.CSTAT_ATT_RIGHT_MIN, e_MagicEffect.CMAG_NEFUP_ATT);
-		AffectStatus(e_CharStatus.CSTAT_ATT_RIGHT_MIN, e_MagicEffect.CMAG_NEFUP_ATT_MIN);
+		AffectStatus(e_CharStatus.AtkMaxRight, e_MagicEffect.Atk);
+		AffectStatus(e_CharStatus.AtkMaxRight, e_MagicEffect.AtkMax);
+		AffectStatus(e_CharStatus.AtkMinRight, e_MagicEffect.Atk);
+		AffectStatus(e_CharStatus.AtkMinRight, e_MagicEffect.AtkMin);
+		AffectStatus(e_CharStatus.AtkMaxRight, e_MagicEffect.CMAG_NEFUP_ATT);
+		AffectStatus(e_CharStatus.AtkMaxRight, e_MagicEffect.CMAG_NEFUP_ATT_MAX);
+		AffectStatus(e_CharStatus.AtkMinRight, e_MagicEffect.CMAG_NEFUP_ATT);
+		AffectStatus(e_CharStatus.AtkMinRight, e_MagicEffect.CMAG_NEFUP_ATT_MIN);
 		// On the right hand, the attribute max effect lands on CSTAT_ATT_RIGHT_WATER and the min
 		// effect on CSTAT_ATT_RIGHT_EARTH. This matches the PlayerStatus accessors.
-		AffectStatus(e_CharStatus.CSTAT_ATT_RIGHT_WATER, e_MagicEffect.CMAG_EFUP_ATTR_ATT);
-		AffectStatus(e_CharStatus.CSTAT_ATT_RIGHT_WATER, e_MagicEffect.CMAG_EFUP_ATTR_ATT_MAX);
-		AffectStatus(e_CharStatus.CSTAT_ATT_RIGHT_EARTH, e_MagicEffect.CMAG_EFUP_ATTR_ATT);
-		AffectStatus(e_CharStatus.CSTAT_ATT_RIGHT_EARTH, e_MagicEffect.CMAG_EFUP_ATTR_ATT_MIN);
-		AffectStatusRange(e_CharStatus.CSTAT_ATT_RIGHT_MAX_FIRE, e_CharStatus.CSTAT_ATT_RIGHT_MAX_WIND, e_MagicEffect.CMAG_EFUP_FIRE_ATT, e_MagicEffect.CMAG_EFUP_WIND_ATT);
-		AffectStatusRange(e_CharStatus.CSTAT_ATT_RIGHT_MAX_FIRE, e_CharStatus.CSTAT_ATT_RIGHT_MAX_WIND, e_MagicEffect.CMAG_EFUP_FIRE_ATT_MAX, e_MagicEffect.CMAG_EFUP_WIND_ATT_MAX);
-		AffectStatusRange(e_CharStatus.CSTAT_ATT_RIGHT_MIN_FIRE, e_CharStatus.CSTAT_ATT_RIGHT_MIN_WIND, e_MagicEffect.CMAG_EFUP_FIRE_ATT, e_MagicEffect.CMAG_EFUP_WIND_ATT);
-		AffectStatusRange(e_CharStatus.CSTAT_ATT_RIGHT_MIN_FIRE, e_CharStatus.CSTAT_ATT_RIGHT_MIN_WIND, e_MagicEffect.CMAG_EFUP_FIRE_ATT_MIN, e_MagicEffect.CMAG_EFUP_WIND_ATT_MIN);
-		AffectStatus(e_CharStatus.CSTAT_ATT_RIGHT_CRITICAL, e_MagicEffect.CMAG_EFCRIRATEUP);
+		AffectStatus(e_CharStatus.AttrAtkMaxRight, e_MagicEffect.AttrAtk);
+		AffectStatus(e_CharStatus.AttrAtkMaxRight, e_MagicEffect.AttrAtkMax);
+		AffectStatus(e_CharStatus.AttrAtkMinRight, e_MagicEffect.AttrAtk);
+		AffectStatus(e_CharStatus.AttrAtkMinRight, e_MagicEffect.AttrAtkMin);
+		AffectStatusRange(e_CharStatus.AttrAtkMaxRight_Fire, e_CharStatus.AttrAtkMaxRight_Wind, e_MagicEffect.AttrAtk_Fire, e_MagicEffect.AttrAtk_Wind);
+		AffectStatusRange(e_CharStatus.AttrAtkMaxRight_Fire, e_CharStatus.AttrAtkMaxRight_Wind, e_MagicEffect.AttrAtkMax_Fire, e_MagicEffect.AttrAtkMax_Wind);
+		AffectStatusRange(e_CharStatus.AttrAtkMinRight_Fire, e_CharStatus.AttrAtkMinRight_Wind, e_MagicEffect.AttrAtk_Fire, e_MagicEffect.AttrAtk_Wind);
+		AffectStatusRange(e_CharStatus.AttrAtkMinRight_Fire, e_CharStatus.AttrAtkMinRight_Wind, e_MagicEffect.AttrAtkMin_Fire, e_MagicEffect.AttrAtkMin_Wind);
+		AffectStatus(e_CharStatus.CriticalRight, e_MagicEffect.CriticalRate);
 		// Left-hand stats. They mirror the right-hand block but use different attribute slots.
 		worker = PairLeft;
-		AffectStatus(e_CharStatus.CSTAT_ATT_LEFT_MAX, e_MagicEffect.CMAG_EFUP_ATT);
-		AffectStatus(e_CharStatus.CSTAT_ATT_LEFT_MAX, e_MagicEffect.CMAG_EFUP_ATT_MAX);
-		AffectStatus(e_CharStatus.CSTAT_ATT_LEFT_MIN, e_MagicEffect.CMAG_EFUP_ATT);
-		AffectStatus(e_CharStatus.CSTAT_ATT_LEFT_MIN, e_MagicEffect.CMAG_EFUP_ATT_MIN);
-		AffectStatus(e_CharStatus.CSTAT_ATT_LEFT_MAX, e_MagicEffect.CMAG_NEFUP_ATT);
-		AffectStatus(e_CharStatus.CSTAT_ATT_LEFT_MAX, e_MagicEffect.CMAG_NEFUP_ATT_MAX);
-		AffectStatus(e_CharStatus.CSTAT_ATT_LEFT_MIN, e_MagicEffect.CMAG_NEFUP_ATT);
-		AffectStatus(e_CharStatus.CSTAT_ATT_LEFT_MIN, e_MagicEffect.CMAG_NEFUP_ATT_MIN);
+		AffectStatus(e_CharStatus.AtkMaxLeft, e_MagicEffect.Atk);
+		AffectStatus(e_CharStatus.AtkMaxLeft, e_MagicEffect.AtkMax);
+		AffectStatus(e_CharStatus.AtkMinLeft, e_MagicEffect.Atk);
+		AffectStatus(e_CharStatus.AtkMinLeft, e_MagicEffect.AtkMin);
+		AffectStatus(e_CharStatus.AtkMaxLeft, e_MagicEffect.CMAG_NEFUP_ATT);
+		AffectStatus(e_CharStatus.AtkMaxLeft, e_MagicEffect.CMAG_NEFUP_ATT_MAX);
+		AffectStatus(e_CharStatus.AtkMinLeft, e_MagicEffect.CMAG_NEFUP_ATT);
+		AffectStatus(e_CharStatus.AtkMinLeft, e_MagicEffect.CMAG_NEFUP_ATT_MIN);
 		// On the left hand, the attribute max effect lands on CSTAT_ATT_LEFT_FIRE and the min
 		// effect on CSTAT_ATT_LEFT_WIND, unlike the right hand.
-		AffectStatus(e_CharStatus.CSTAT_ATT_LEFT_FIRE, e_MagicEffect.CMAG_EFUP_ATTR_ATT);
-		AffectStatus(e_CharStatus.CSTAT_ATT_LEFT_FIRE, e_MagicEffect.CMAG_EFUP_ATTR_ATT_MAX);
-		AffectStatus(e_CharStatus.CSTAT_ATT_LEFT_WIND, e_MagicEffect.CMAG_EFUP_ATTR_ATT);
-		AffectStatus(e_CharStatus.CSTAT_ATT_LEFT_WIND, e_MagicEffect.CMAG_EFUP_ATTR_ATT_MIN);
-		AffectStatusRange(e_CharStatus.CSTAT_ATT_LEFT_MAX_FIRE, e_CharStatus.CSTAT_ATT_LEFT_MAX_WIND, e_MagicEffect.CMAG_EFUP_FIRE_ATT, e_MagicEffect.CMAG_EFUP_WIND_ATT);
-		AffectStatusRange(e_CharStatus.CSTAT_ATT_LEFT_MAX_FIRE, e_CharStatus.CSTAT_ATT_LEFT_MAX_WIND, e_MagicEffect.CMAG_EFUP_FIRE_ATT_MAX, e_MagicEffect.CMAG_EFUP_WIND_ATT_MAX);
-		AffectStatusRange(e_CharStatus.CSTAT_ATT_LEFT_MIN_FIRE, e_CharStatus.CSTAT_ATT_LEFT_MIN_WIND, e_MagicEffect.CMAG_EFUP_FIRE_ATT, e_MagicEffect.CMAG_EFUP_WIND_ATT);
-		AffectStatusRange(e_CharStatus.CSTAT_ATT_LEFT_MIN_FIRE, e_CharStatus.CSTAT_ATT_LEFT_MIN_WIND, e_MagicEffect.CMAG_EFUP_FIRE_ATT_MIN, e_MagicEffect.CMAG_EFUP_WIND_ATT_MIN);
-		AffectStatus(e_CharStatus.CSTAT_ATT_LEFT_CRITICAL, e_MagicEffect.CMAG_EFCRIRATEUP);
+		AffectStatus(e_CharStatus.AttrAtkMaxLeft, e_MagicEffect.AttrAtk);
+		AffectStatus(e_CharStatus.AttrAtkMaxLeft, e_MagicEffect.AttrAtkMax);
+		AffectStatus(e_CharStatus.AttrAtkMinLeft, e_MagicEffect.AttrAtk);
+		AffectStatus(e_CharStatus.AttrAtkMinLeft, e_MagicEffect.AttrAtkMin);
+		AffectStatusRange(e_CharStatus.AttrAtkMaxLeft_Fire, e_CharStatus.AttrAtkMaxLeft_Wind, e_MagicEffect.AttrAtk_Fire, e_MagicEffect.AttrAtk_Wind);
+		AffectStatusRange(e_CharStatus.AttrAtkMaxLeft_Fire, e_CharStatus.AttrAtkMaxLeft_Wind, e_MagicEffect.AttrAtkMax_Fire, e_MagicEffect.AttrAtkMax_Wind);
+		AffectStatusRange(e_CharStatus.AttrAtkMinLeft_Fire, e_CharStatus.AttrAtkMinLeft_Wind, e_MagicEffect.AttrAtk_Fire, e_MagicEffect.AttrAtk_Wind);
+		AffectStatusRange(e_CharStatus.AttrAtkMinLeft_Fire, e_CharStatus.AttrAtkMinLeft_Wind, e_MagicEffect.AttrAtkMin_Fire, e_MagicEffect.AttrAtkMin_Wind);
+		AffectStatus(e_CharStatus.CriticalLeft, e_MagicEffect.CriticalRate);
 	}
 }

@@ -1,4 +1,3 @@
-using Aiming.UnityLibrary;
 using Aiming.IteratorTasks;
 using Aiming.IteratorTasks.UnityLibrary;
 using SolteRex;
@@ -6,7 +5,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
-using Mirrorz.Compatibility.Tuple;
+using System;
 
 /// <summary>
 /// Singleton that fills the area, map, dungeon and schedule tables once, just before the first

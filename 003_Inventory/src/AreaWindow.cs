@@ -1,4 +1,3 @@
-using Aiming.UnityUtility;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;

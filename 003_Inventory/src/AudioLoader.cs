@@ -5,7 +5,6 @@ using System.Linq;
 using UnityEngine;
 using Aiming.IteratorTasks;
 using Garvoria;
-using Mirrorz.IO;
 using SolteRex;
 using Garvoria.EffectX;
 

@@ -47,7 +47,7 @@ public class PurchaseCliBase : CPuClCliBase
 		} 
 	}
 	
-	protected static string[] CertificationFingerPrints
+	protected internal static string[] CertificationFingerPrints
 	{
 		get
 		{
@@ -66,7 +66,7 @@ public class PurchaseCliBase : CPuClCliBase
 		}
 	}
 
-    protected static string RedirectScheme
+    protected internal static string RedirectScheme
     {
         get
         {
@@ -311,4 +311,251 @@ public sealed class PurchaseChargeVLPointForGooglePlayCli : PurchaseCliBase
         sendPurchaseChargeVLPointForGooglePlay(purchase);
 	}
 	#endregion
+}
+
+/// <summary>
+/// 認証サーバクライアント
+/// 接続が受理されたら OnAccepted が呼ばれ、各クライアントが要求を送る
+/// </summary>
+public class AuthCliBase : CMgClCliBase
+{
+	#region vars
+
+	private string _nonce;
+
+	protected event Action OnAccepted = () => { };
+
+	#endregion
+
+	#region properties
+
+	public ExternalAuthenticationErrorCode? ExternalAuthError { get; protected set; }
+	public SelectAccountErrorCode? GameAuthError { get; protected set; }
+
+	/// <summary>
+	/// この接続で使う乱数(一度作ったら変わらない)
+	/// </summary>
+	protected string Nonce
+	{
+		get
+		{
+			if (_nonce == null) {
+				var buf = new byte[24];
+				RandomNumberGenerator.Fill(buf);
+				_nonce = Convert.ToBase64String(buf);
+			}
+			return _nonce;
+		}
+	}
+
+	/// <summary>
+	/// 認証サーバの証明書の指紋(課金サーバと同じもの)
+	/// </summary>
+	protected internal static string[] CertificationFingerPrints
+	{
+		get { return PurchaseCliBase.CertificationFingerPrints; }
+	}
+
+	/// <summary>
+	/// 外部認証の後でアプリに戻るためのスキーム
+	/// </summary>
+	protected static string RedirectScheme
+	{
+		get { return PurchaseCliBase.RedirectScheme; }
+	}
+
+	#endregion
+
+	#region constructors
+
+	protected AuthCliBase()
+	{
+		OnError += DumpError;
+		OnDisconnected += Cleanup;
+		OnRecvPacket += DoDispatch;
+		MainSystem.Instance.OnUpdate += base.Update;
+		MainSystem.Instance.OnDestroyed += OnClose;
+	}
+
+	#endregion
+
+	#region methods
+
+	private void OnClose()
+	{
+		CloseImmediate(null);
+	}
+
+	private void Cleanup()
+	{
+		var p = MainSystem.Instance;
+		if (p != null) {
+			p.OnUpdate -= base.Update;
+			p.OnDestroyed -= OnClose;
+		}
+		Debug.Log("auth connection closed");
+	}
+
+	private void DumpError(Exception e)
+	{
+		Debug.LogError(e);
+	}
+
+	/// <summary>
+	/// 0 は接続受理、1 はハートビート、それ以外は生成された基底の振り分けへ
+	/// </summary>
+	private void DoDispatch(int messageId, byte[] buf)
+	{
+		switch (messageId)
+		{
+		case (int)ProtocolId.Accept:
+			OnAccepted();
+			break;
+
+		case (int)ProtocolId.HeartBeat:
+			SendRaw((int)ProtocolId.HeartBeat, new byte[]{});
+			break;
+
+		default:
+			base.Dispatch(messageId, buf);
+			break;
+		}
+	}
+
+	protected override int recvAuthIssueVolatileTokenFailed(AuthIssueVolatileTokenFailed param)
+	{
+		Debug.LogError("issue volatile token failed: " + param.why);
+		GameAuthError = param.why;
+		CloseAtNextUpdate(null);
+		return 0;
+	}
+
+	protected override int recvAuthExternalAuthenticationFailed(AuthExternalAuthenticationFailed param)
+	{
+		Debug.LogError("external authentication failed: " + param.why);
+		ExternalAuthError = param.why;
+		CloseAtNextUpdate(null);
+		return 0;
+	}
+
+	#endregion
+}
+
+/// <summary>
+/// 外部(ポータル)認証を使うクライアントの共通部分
+/// サーバが示した URI をブラウザで開き、アプリに戻ってきたときの結果(起動パラメータ "result")を返す。
+/// 新しいトークンを受け取ったら保存してタイトルへ戻る。
+/// </summary>
+public abstract class AuthExternalCliBase : AuthCliBase
+{
+	#region properties
+	public e_PortalCode Portal { get; private set; }
+	public string SessionKey { get; private set; }
+	public bool HasConnected { get; private set; }
+	/// <summary>新しいトークンを受け取ったか</summary>
+	public bool Completed { get; private set; }
+	#endregion
+
+	protected AuthExternalCliBase(string hostname, int port, e_PortalCode portal)
+	{
+		Portal = portal;
+		OnAccepted += SendRequest;
+		MainSystem.Instance.OnUpdate += WatchLaunchParameter;
+		OnDisconnected += () => {
+			if (MainSystem.Instance != null) {
+				MainSystem.Instance.OnUpdate -= WatchLaunchParameter;
+			}
+		};
+		BeginSecureConnect(hostname, port, CertificationFingerPrints, (c, e) => {
+			if (e != null) {
+				Debug.LogError(e);
+			}
+			HasConnected = true;
+		});
+	}
+
+	protected abstract void SendRequest();
+
+	protected override int recvAuthRedirectExternalAuthority(AuthRedirectExternalAuthority param)
+	{
+		SessionKey = param.sessionKey;
+		Application.OpenURL(param.uri);
+		return 0;
+	}
+
+	/// <summary>
+	/// 外部認証からアプリに戻ったとき(起動パラメータが届いたとき)、その結果を認証サーバに返す
+	/// </summary>
+	private void WatchLaunchParameter()
+	{
+		if (SessionKey == null || string.IsNullOrEmpty(PlayerPrefs.GetString("ExecParameter"))) {
+			return;
+		}
+		string result;
+		if (!new IntentReader().Parameters.TryGetValue("result", out result)) {
+			result = string.Empty;
+		}
+		sendAuthExternalAuthorityResponse(new AuthExternalAuthorityResponse { sessionKey = SessionKey, result = result });
+		SessionKey = null;
+	}
+
+	protected override int recvAuthNewToken(AuthNewToken param)
+	{
+		LoginToken.Write(param.persistentToken);
+		Completed = true;
+		CloseAtNextUpdate(null);
+		MainSystem.Instance.LoadLevel("Title", TitleScene.LastUsedAddress);
+		return 0;
+	}
+
+	protected override int recvAuthExternalAuthenticationFailed(AuthExternalAuthenticationFailed param)
+	{
+		base.recvAuthExternalAuthenticationFailed(param);
+		MainSystem.Instance.Fader.StartFadeIn();
+		return 0;
+	}
+}
+
+/// <summary>
+/// 今のアカウントを外部(ポータル)アカウントに登録する
+/// </summary>
+public sealed class AuthRebindCli : AuthExternalCliBase
+{
+	public string PersistentToken { get; private set; }
+
+	public AuthRebindCli(string hostname, int port, e_PortalCode portal, string persistentToken)
+		: base(hostname, port, portal)
+	{
+		PersistentToken = persistentToken ?? string.Empty;
+	}
+
+	protected override void SendRequest()
+	{
+		sendAuthRebindAccount(new AuthRebindAccount {
+			portal = Portal,
+			persistentToken = PersistentToken,
+			nonce = Nonce,
+			redirectScheme = RedirectScheme,
+		});
+	}
+}
+
+/// <summary>
+/// 外部(ポータル)アカウントに登録したアカウントを引き継ぐ
+/// </summary>
+public sealed class AuthSalvageCli : AuthExternalCliBase
+{
+	public AuthSalvageCli(string hostname, int port, e_PortalCode portal)
+		: base(hostname, port, portal)
+	{
+	}
+
+	protected override void SendRequest()
+	{
+		sendAuthSalvageAccount(new AuthSalvageAccount {
+			portal = Portal,
+			nonce = Nonce,
+			redirectScheme = RedirectScheme,
+		});
+	}
 }

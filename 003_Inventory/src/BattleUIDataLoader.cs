@@ -1,6 +1,5 @@
 using Aiming.IteratorTasks;
 using Garvoria;
-using Mirrorz.IO;
 using SolteRex;
 using System.Collections;
 using System.Collections.Generic;

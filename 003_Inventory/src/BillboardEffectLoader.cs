@@ -4,7 +4,6 @@ using System.Linq;
 using UnityEngine;
 using Aiming.IteratorTasks;
 using Garvoria;
-using Mirrorz.IO;
 using SolteRex;
 
 /// <summary>

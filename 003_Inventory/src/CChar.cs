@@ -110,7 +110,7 @@ public abstract class CChar
         // random.
         if (deathMotions.Any() == false) 
         {
-            aniIds = new List<e_Animation>() { e_Animation.Dead0, e_Animation.Dead1 };
+            aniIds = new List<e_Animation>() { e_Animation.Dead, e_Animation.Dead1 };
             Model.SetPredefinedAnimation(aniIds[UnityEngine.Random.Range(0, aniIds.Count)], 1f, 0f, true);
         }
         else 
@@ -519,8 +519,8 @@ public abstract class CChar
 
     protected virtual void DoKnockbackMove(GmsvDamage param, e_DamageType type) {
         switch (type) {
-            case e_DamageType.KnockBack:
-                CurrentMoveType = e_MoveType.KnockBack;
+            case e_DamageType.Knockback:
+                CurrentMoveType = e_MoveType.Knockback;
                 break;
             case e_DamageType.KnockSignBackUndead:
             case e_DamageType.KnockSignBack:
@@ -547,7 +547,7 @@ public abstract class CChar
         case e_DamageType.CounterFromAttacker:
         case e_DamageType.FreeDamage:
         case e_DamageType.AllyAttack:
-            return e_Animation.Damage0;
+            return e_Animation.Damage;
 
         case e_DamageType.Continuous:
         case e_DamageType.ContinuousFromAttacker:
@@ -556,22 +556,22 @@ public abstract class CChar
             return (e_Animation)(-1);
 
         case e_DamageType.Critical:
-            return e_Animation.Damage0;
+            return e_Animation.Damage;
 
         case e_DamageType.CriticalWithOutMotion:
             return e_Animation.KnockUpStand;
 
         case e_DamageType.ExtraSkill:
-            return e_Animation.Damage0;
+            return e_Animation.Damage;
 
-        case e_DamageType.KnockBack:
+        case e_DamageType.Knockback:
         case e_DamageType.KnockSignBack:
             return e_Animation.KnockSignBack;
 
         case e_DamageType.KnockSignBackUndead:
-            return e_Animation.Damage0;
+            return e_Animation.Damage;
         default:
-            return e_Animation.Damage0;
+            return e_Animation.Damage;
         }
     }
 
@@ -820,7 +820,7 @@ public abstract class CChar
             }
             
             break;
-        case e_MoveType.KnockBack:
+        case e_MoveType.Knockback:
         case e_MoveType.StepBack:
             break;
         case e_MoveType.Walk:

@@ -217,7 +217,7 @@ public sealed class CCharStatus
 		// The MP damage types carry the new MP in m_hp, so the same field writes to MP here.
 		switch (param.m_damageType)
 		{
-		case e_DamageType.DAMAGE_TYPE_MP:
+		case e_DamageType.MP:
 		case e_DamageType.DAMAGE_TYPE_MP_ABSORB:
 		case e_DamageType.DAMAGE_TYPE_INSTANT_MP:
 		case e_DamageType.DAMAGE_TYPE_INSTANT_WITH_HEALING_MP:

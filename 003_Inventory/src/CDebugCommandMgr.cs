@@ -1,6 +1,5 @@
 using Aiming.IteratorTasks;
 using SolteRex;
-using Millions;
 using Raid;
 using System;
 using System.Collections.Generic;
@@ -163,10 +162,10 @@ public static class CDebugCommandMgr
     static void Command_ChatMode(List<string> param, ref string result)
     {
         // Defaults to PARTY; any argument other than "guild" also gives PARTY.
-        e_ChatTypeKind chatType = e_ChatTypeKind.PARTY;
+        e_ChatTypeKind chatType = e_ChatTypeKind.Party;
         if (param.Count > 1)
         {
-            if (param[1] == "guild") { chatType = e_ChatTypeKind.GUILD; }
+            if (param[1] == "guild") { chatType = e_ChatTypeKind.Guild; }
         }
         else
         {

@@ -171,7 +171,7 @@ public sealed class CGmClCli : CGmClCliBase
 
         {
             COwnPlayerData.CreateInstance(param.character, param.invitationCode);
-            MainSystem.Instance.LoadLevel("Main", param, SolteRex.TipsConditionType.LOGIN);
+            MainSystem.Instance.LoadLevel("Main", param, SolteRex.TipsConditionType.OnLogin);
         }
         return 0;
     }
@@ -351,7 +351,7 @@ public sealed class CGmClCli : CGmClCliBase
     }
     protected override int recvGmsvWarp(GmsvWarp param)
     {
-        MainSystem.Instance.LoadLevel("Main", param, SolteRex.TipsConditionType.NONE);
+        MainSystem.Instance.LoadLevel("Main", param, SolteRex.TipsConditionType.None);
         return 0;
     }
     protected override int recvGmsvServerCommandListResult(GmsvServerCommandListResult param)
@@ -361,20 +361,20 @@ public sealed class CGmClCli : CGmClCliBase
     }
     protected override int recvGmsvReturnToTown(GmsvReturnToTown param)
     {
-        MainSystem.Instance.LoadLevel("Main", param.warpParameter, SolteRex.TipsConditionType.NONE);
+        MainSystem.Instance.LoadLevel("Main", param.warpParameter, SolteRex.TipsConditionType.None);
         return 0;
     }
 
     protected override int recvGmsvReturnToGuildTop(GmsvReturnToGuildTop param)
     {
-        MainSystem.Instance.LoadLevel("Main", param.warpParameter, SolteRex.TipsConditionType.NONE);
+        MainSystem.Instance.LoadLevel("Main", param.warpParameter, SolteRex.TipsConditionType.None);
 
         return 0;
     }
 
     protected override int recvGmsvGuildLobbyKicked(GmsvGuildLobbyKicked param)
     {
-        MainSystem.Instance.LoadLevel("Main", param.warpParameter, SolteRex.TipsConditionType.NONE);
+        MainSystem.Instance.LoadLevel("Main", param.warpParameter, SolteRex.TipsConditionType.None);
 
         return 0;
     }
@@ -419,7 +419,7 @@ public sealed class CGmClCli : CGmClCliBase
     {
         switch (param.error)
         {
-            case e_RevivalError.NONE:
+            case e_RevivalError.None:
                 {
                     Debug.Log("revival errpr is none.");
                 }
@@ -439,7 +439,7 @@ public sealed class CGmClCli : CGmClCliBase
                     Debug.LogError("not died.");
                 }
                 break;
-            case e_RevivalError.AlreadyDoneTutorial:
+            case e_RevivalError.DoneTutorial:
                 {
                     Debug.LogError("I've already done the tutorial.");
                 }
@@ -642,14 +642,14 @@ public sealed class CGmClCli : CGmClCliBase
         var message = "Login Failed";
         switch (param.reason)
         {
-            case e_LoginFailedReason.AccountBanned:
+            case e_LoginFailedReason.Banned:
                 {
                     message = BeginMessageDataLoader.Instance.GetMessage("AccountBanned");
 
                     AccountLoginResult = LoginType.AccountBanned;
                 }
                 break;
-            case e_LoginFailedReason.AccountNotFound:
+            case e_LoginFailedReason.NotFoundAccount:
                 {
                     message = BeginMessageDataLoader.Instance.GetMessage("AccountNotFound");
 
@@ -717,7 +717,7 @@ public sealed class CGmClCli : CGmClCliBase
 
     protected override int recvGmsvResponseChangingToHigherClass(GmsvResponseChangingToHigherClass param)
     {
-        if (param.resultToResetSkills == ResultToResetSkills.SUCCESS)
+        if (param.resultToResetSkills == ResultToResetSkills.Success)
         {
             var main = MainScene.Instance;
             if (null != main)

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using SolteRex;
-using Solleren.IteratorTasks;
 
 public sealed partial class CMagicEffectBuffer
 {
@@ -39,10 +38,10 @@ public sealed partial class CMagicEffectBuffer
 		public void AddTerm(e_MagicEffectTerm term, double value)
 		{
 			switch (term) {
-				case e_MagicEffectTerm.k0: this.k0 += value; break;
-				case e_MagicEffectTerm.f0: this.f0 += value; break;
-				case e_MagicEffectTerm.k1: this.k1 += value; break;
-				case e_MagicEffectTerm.f1: this.f1 += value; break;
+				case e_MagicEffectTerm.K0: this.k0 += value; break;
+				case e_MagicEffectTerm.F0: this.f0 += value; break;
+				case e_MagicEffectTerm.K1: this.k1 += value; break;
+				case e_MagicEffectTerm.F1: this.f1 += value; break;
 			}
 		}
 
@@ -57,10 +56,10 @@ public sealed partial class CMagicEffectBuffer
 		public void SubTerm(e_MagicEffectTerm term, double value)
 		{
 			switch (term) {
-				case e_MagicEffectTerm.k0: this.k0 -= value; break;
-				case e_MagicEffectTerm.f0: this.f0 -= value; break;
-				case e_MagicEffectTerm.k1: this.k1 -= value; break;
-				case e_MagicEffectTerm.f1: this.f1 -= value; break;
+				case e_MagicEffectTerm.K0: this.k0 -= value; break;
+				case e_MagicEffectTerm.F0: this.f0 -= value; break;
+				case e_MagicEffectTerm.K1: this.k1 -= value; break;
+				case e_MagicEffectTerm.F1: this.f1 -= value; break;
 			}
 		}
 

@@ -1,10 +1,7 @@
 using SolteRex;
-using SolteRex.TsGame;
 using System.Collections.Generic;
 using System.Linq;
 using System.Collections.ObjectModel;
-using Solleren.IteratorTasks;
-using Solleren.Mirrorz;
 
 
 public sealed class Effect

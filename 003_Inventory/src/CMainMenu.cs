@@ -1,6 +1,4 @@
 using UnityEngine;
-using Aiming.ViewAccess;
-using Aiming.ViewAccess.Events;
 using SolteRex;
 using System.Linq;
 using Aiming.IteratorTasks;
@@ -387,7 +385,7 @@ public class CMainMenu : MonoBehaviour
             {
                 MenuCloseOrApplicationQuit();
             }
-            else if (chatWindow.CurrentWindowSize == Chat.ChatWindow.WindowSize.NORMAL)
+            else if (chatWindow.CurrentWindowSize == Chat.ChatWindow.WindowSize.Normal)
             {
                 MainScene.Instance.Anchor.gameObject.GetComponentInChildren<Chat.ChatSystem>().OpenOrCloseChatWindow();
             }
@@ -507,7 +505,7 @@ public class CMainMenu : MonoBehaviour
 
             Hide();
 
-            var raidMenu = NGUIExtensions.InstantiateAsChildOf(raidMenuWindowPrefab, MainScene.Instance.Anchor);
+            var raidMenu = UnityExtensions.InstantiateAsChildOf(raidMenuWindowPrefab, MainScene.Instance.Anchor);
             // z -10 puts the raid window in front of the anchor's other children.
             raidMenu.transform.localPosition = new Vector3(0, 0, -10);
             
@@ -698,7 +696,7 @@ public class CMainMenu : MonoBehaviour
         if (MainSystem.Instance.IsFirstLogin && MainScene.IsTown() && TutorialFactory.IsPlayerFlag(PlayerFlag.Mission))
         {
             MainSystem.Instance.IsFirstLogin = false;
-            var bannerWindow = NGUIExtensions.InstantiateAsChildOf(bannerWindowPrefab, MainScene.Instance.Anchor.gameObject);
+            var bannerWindow = UnityExtensions.InstantiateAsChildOf(bannerWindowPrefab, MainScene.Instance.Anchor.gameObject);
             // Keeps the prefab's x and y but sets z to -600, putting it in front of the windows
             // added at -200.
             bannerWindow.transform.localPosition = new Vector3(bannerWindowPrefab.transform.localPosition.x,bannerWindowPrefab.transform.localPosition.y, -600);

@@ -1,7 +1,5 @@
 using System;
 
-using miscs;
-using miscs.NGUIExtention;
 
 using UnityEngine;
 

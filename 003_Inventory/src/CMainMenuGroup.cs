@@ -2,7 +2,6 @@ using UnityEngine;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Mirrorz.Compatibility.Tuple;
 
 /// <summary>
 /// A fold-out menu group. Its items are children whose names start with a two-digit number, and

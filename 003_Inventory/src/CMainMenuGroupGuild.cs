@@ -1,6 +1,5 @@
 using UnityEngine;
 
-using miscs.NGUIExtention;
 
 
 /// <summary>

@@ -77,7 +77,7 @@ public class CNpc : CChar
 			CChar summoner = CharManager.Instance.Find( SummonerUid );
 			if( summoner != null )
 			{
-				if( summoner.CharType == e_CharType.PLAYER )
+				if( summoner.CharType == e_CharType.Player )
 				{
 					if( summoner.IsEnemyForOwnPlayer() )
 					{

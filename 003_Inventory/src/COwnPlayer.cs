@@ -126,7 +126,7 @@ public class COwnPlayer : CPlayer
 
 		if (MoveVector == Vector3.zero)
 		{
-			BeginMove(e_MoveType.IDLE, PositionXZ, RotationTo);
+			BeginMove(e_MoveType.Stop, PositionXZ, RotationTo);
 			return;
 		}
 
@@ -134,7 +134,7 @@ public class COwnPlayer : CPlayer
 		// position.
 		if (!IsEnterablePos(PositionFrom))
 		{
-			MoveTo(e_MoveType.IDLE, LastValidPosition, LastValidPosition, RotationTo);
+			MoveTo(e_MoveType.Stop, LastValidPosition, LastValidPosition, RotationTo);
 			knockbackState = null;
 		}
 
@@ -147,7 +147,7 @@ public class COwnPlayer : CPlayer
 		}
 		else
 		{
-			BeginMove(e_MoveType.IDLE, PositionXZ, RotationTo);
+			BeginMove(e_MoveType.Stop, PositionXZ, RotationTo);
 		}
 	}
 
@@ -211,7 +211,7 @@ public class COwnPlayer : CPlayer
 		// from the target.
 		if (type == CurrentMoveType)
 		{
-			if (type == e_MoveType.IDLE && Quaternion.Angle(rotationTo, RotationTo) < 1f)
+			if (type == e_MoveType.Stop && Quaternion.Angle(rotationTo, RotationTo) < 1f)
 			{
 				return;
 			}
@@ -225,7 +225,7 @@ public class COwnPlayer : CPlayer
 			}
 		}
 		// From idle, grid moves shorter than 1 unit are not sent.
-		if (CurrentMoveType == e_MoveType.IDLE && type == e_MoveType.GRID)
+		if (CurrentMoveType == e_MoveType.Stop && type == e_MoveType.GRID)
 		{
 			var linearMove = positionTo - from;
 			if (linearMove.sqrMagnitude < 1f)
@@ -361,7 +361,7 @@ public class COwnPlayer : CPlayer
 	{
 		skillQueue.UseResult(param);
 
-		if (param.m_result != e_UseSkillResult.OK)
+		if (param.m_result != e_UseSkillResult.Success)
 			Debug.Log(string.Format(SkillFailureMessage, param.m_result));
 	}
 
@@ -605,7 +605,7 @@ public class COwnPlayer : CPlayer
 			}
 			foreach (SkillHitData hitData in currentSkill.HitData)
 			{
-				if (hitData.Bound.Type == e_HitBoundType.BREAKAWAY)
+				if (hitData.Bound.Type == e_HitBoundType.Breakaway)
 				{
 					return true;
 				}
@@ -761,7 +761,7 @@ public class COwnPlayer : CPlayer
 			cancelTime = now.AddSeconds(skill.CancelTiming);
 			motionEndTime = now.AddSeconds(skill.StiffTime);
 
-			SkillHitData breakaway = skill.HitData.FirstOrDefault(h => h.Bound.Type == e_HitBoundType.BREAKAWAY);
+			SkillHitData breakaway = skill.HitData.FirstOrDefault(h => h.Bound.Type == e_HitBoundType.Breakaway);
 			if (breakaway != null)
 			{
 				// A positive fourth bound parameter means a normal step followed by a breakaway
@@ -854,7 +854,7 @@ public class COwnPlayer : CPlayer
 			}
 
 			var sync = MainSystem.Instance.ClockSynchronizer;
-			if (param.m_result == e_UseSkillResult.OK)
+			if (param.m_result == e_UseSkillResult.Success)
 			{
 				requestingSkills.Remove((ValueWrapper<uint>)param.m_skillSequence);
 				// A zero or negative cool time from the server keeps the cool time set when the
@@ -879,7 +879,7 @@ public class COwnPlayer : CPlayer
 				// On failure the cool time goes back to what it was before UseSkill set the
 				// predicted one, and the pose returns to idle.
 				SetCooltime(skill.Id, previous.CoolStart, previous.CoolEnd, true);
-				self.Model.SetPredefinedAnimation(e_Animation.IDLE, 1f, -1f, false, e_AttributeKind.NONE);
+				self.Model.SetPredefinedAnimation(e_Animation.Idle, 1f, -1f, false, e_AttributeKind.NONE);
 			}
 		}
 
@@ -1279,7 +1279,7 @@ public class COwnPlayer : CPlayer
 	{
 		var left = ItemSrcDataLoader.Instance.Find(Equip.m_leftHandItemSrcId);
 		if (left != null)
-			IsEquippingShield = left.Category == e_ItemCategory.SHIELD;
+			IsEquippingShield = left.Category == e_ItemCategory.Shield;
 		else
 			IsEquippingShield = false;
 	}

@@ -336,7 +336,7 @@ public sealed class COwnPlayerData
     public void OnRecvGmsvUseableSkillList(IEnumerable<LearnedSkillInstance> skills)
     {
         // Only skills of type PARM are kept; all others in the message are dropped.
-        this.passiveSkills = skills.Where(x => x.Type == e_SkillType.PARM).ToList();
+        this.passiveSkills = skills.Where(x => x.Type == e_SkillType.Passive).ToList();
         this.OnChangedPassiveSkill(this.passiveSkills);
     }
 

@@ -60,8 +60,8 @@ public class CPlayer : CChar
             if (IsDead)
             {
                 List<e_Animation> deathMotions = new List<e_Animation>();
-                deathMotions.Add(e_Animation.ded0);
-                deathMotions.Add(e_Animation.ded1);
+                deathMotions.Add(e_Animation.Dead);
+                deathMotions.Add(e_Animation.Dead1);
 
                 Model.SetPredefinedAnimation(
                     deathMotions[UnityEngine.Random.Range(0, deathMotions.Count)],
@@ -194,7 +194,7 @@ public class CPlayer : CChar
         base.OnRevival(param);
 
         Model.SetPredefinedAnimation(
-            e_Animation.revi,
+            e_Animation.Revive,
             1.0f, -1.0f, false, e_AttributeKind.Null);
 
         if (CharType == e_CharType.Player)

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using SolteRex;
-using Mirrorz.Compatibility.Tuple;
+using System;
 
 /// <summary>
 /// Box counts and confirmed flags keyed by box id, replaced wholly on each server sync.

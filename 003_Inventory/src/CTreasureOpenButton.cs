@@ -1,5 +1,4 @@
 using UnityEngine;
-using Ncs;
 using System.Linq;
 using Garvoria;
 using SolteRex;

@@ -212,17 +212,17 @@ public class CalcedEquipmentStatus
             {
                 switch(e.Src.Effect)
                 {
-                    case e_MagicEffect.EquipWeaponAtkBonus:
+                    case e_MagicEffect.EquipAtk:
                         AddEffectToEquipWeapon( e_CharStatus.AtkMax, e );
                         AddEffectToEquipWeapon( e_CharStatus.AtkMin, e );
                         break;
-                    case e_MagicEffect.EquipWeaponAtkMaxBonus:
+                    case e_MagicEffect.EquipAtkMax:
                         AddEffectToEquipWeapon( e_CharStatus.AtkMax, e );
                         break;
-                    case e_MagicEffect.EquipWeaponAtkMinBonus:
+                    case e_MagicEffect.EquipAtkMin:
                         AddEffectToEquipWeapon( e_CharStatus.AtkMin, e );
                         break;
-                    case e_MagicEffect.EquipWeaponAtkToAttrAtkBonus:
+                    case e_MagicEffect.EquipAtkToAttrAtk:
                         AddAtkToAttrAtk( e );
                         break;
 
@@ -287,7 +287,7 @@ public class CalcedEquipmentStatus
                 var effect = e.Src.Effect;
                 switch( effect )
                 {
-                    case e_MagicEffect.EquipArmorDefBonus:
+                    case e_MagicEffect.EquipDef:
                         AddEffectToEquipArmor( e_CharStatus.Def, e );
                         break;
                     default:

@@ -3,7 +3,6 @@ using System.Collections;
 using UnityEngine;
 using SolteRex;
 using Aiming.IteratorTasks;
-using Garvoria.Compatibility.Tuple;
 
 /// <summary>
 /// Two-step delete dialog. Stage 1 OK asks the server whether deletion is allowed; on success a

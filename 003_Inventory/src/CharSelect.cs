@@ -1,13 +1,10 @@
-using Aiming.Mirrorz;
 using Aiming.IteratorTasks;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using Mirrorz.Compatibility.Tuple;
 using Garvoria.EffectX;
 using SolteRex;
-using Mirrorz.Unity.UI;
 using UnityEngine;
 
 using FlagUint = System.UInt32;
@@ -474,7 +471,7 @@ public sealed class CharSelect : MonoBehaviour
 				ch.associatedButton.FindChildAs<UISysFontLabel>(NameLabelStr).Text = m.m_name;
 				r.Add(model.SetShapeAsync(CharShapeDataLoader.Instance.GenerateCharShape(
 					m.m_style, m.m_showingEquipments)));
-				r.Add(model.SetPredefinedAnimationAsync(e_Animation.IDLE, 1, -1, false, e_AttributeKind.E_ATTRIBUTE_KIND_NONE));
+				r.Add(model.SetPredefinedAnimationAsync(e_Animation.Idle, 1, -1, false, e_AttributeKind.E_ATTRIBUTE_KIND_NONE));
 			}
 		}
 		//先頭キャラボタンの処理

@@ -1,7 +1,5 @@
 using Aiming.IteratorTasks;
-using Mirrorz.Compatibility.Tuple;
 using SolteRex;
-using SolteRex.CommonParameters;
 using System;
 using System.Collections;
 using System.Collections.Generic;

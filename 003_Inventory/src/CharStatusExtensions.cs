@@ -9,9 +9,9 @@ public static class CharStatusExtensions
 {
 	public static Dictionary<ValueWrapper<SolteRex.e_Class>,int> classIconNo = new Dictionary<ValueWrapper<SolteRex.e_Class>,int>()
 	{
-		{SolteRex.e_Class.CLASS_FIGHTER,0},
-		{SolteRex.e_Class.CLASS_BERSERKER,1},
-		{SolteRex.e_Class.CLASS_KNIGHT,2},
+		{SolteRex.e_Class.Fighter,0},
+		{SolteRex.e_Class.Berserk,1},
+		{SolteRex.e_Class.Knight,2},
 		{SolteRex.e_Class.CLASS_MAGICIAN,3},
 		{SolteRex.e_Class.CLASS_WIZARD,4},
 		{SolteRex.e_Class.CLASS_BISHOP,5},
@@ -26,9 +26,9 @@ public static class CharStatusExtensions
 	/// </summary>
 	public static Dictionary<ValueWrapper<SolteRex.e_Class>,Color> classColor = new Dictionary<ValueWrapper<SolteRex.e_Class>,Color>()
 	{
-		{SolteRex.e_Class.CLASS_FIGHTER,new Color(1f,0,0,1)},
-		{SolteRex.e_Class.CLASS_BERSERKER,new Color(1f,0,0,1)},
-		{SolteRex.e_Class.CLASS_KNIGHT,new Color(1f,0,0,1)},
+		{SolteRex.e_Class.Fighter,new Color(1f,0,0,1)},
+		{SolteRex.e_Class.Berserk,new Color(1f,0,0,1)},
+		{SolteRex.e_Class.Knight,new Color(1f,0,0,1)},
 
 		{SolteRex.e_Class.CLASS_MAGICIAN,new Color(0,0.2f,1,1)},
 		{SolteRex.e_Class.CLASS_WIZARD,new Color(0,0.2f,1,1)},
@@ -54,7 +54,7 @@ public static class CharStatusExtensions
 		else
 		{
 			int charStatusNumber = (int)attr - (int)SolteRex.e_AttributeKind.FIRE;
-			return (SolteRex.e_CharStatus)((int)SolteRex.e_CharStatus.DEF_FIRE + charStatusNumber);
+			return (SolteRex.e_CharStatus)((int)SolteRex.e_CharStatus.AttrDefSum_Fire + charStatusNumber);
 		}
 	}
 	

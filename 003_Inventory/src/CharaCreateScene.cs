@@ -1,5 +1,4 @@
 using Aiming.IteratorTasks;
-using Garvoria.Compatibility.Tuple;
 using Garvoria.EffectX;
 using SolteRex;
 using System;
@@ -124,12 +123,12 @@ public class CharaCreateScene : MonoBehaviour
 
     private void SetSelectGenderSexMale(GameObject obj)
     {
-        this.SelectGender(e_Sex.SEX_MALE);
+        this.SelectGender(e_Sex.Male);
     }
 
     private void SetSelectGenderSexFemale(GameObject obj)
     {
-        this.SelectGender(e_Sex.SEX_FEMALE);
+        this.SelectGender(e_Sex.Female);
     }
 
     private void SetInvitationCode(InvitationCode code)
@@ -294,7 +293,7 @@ public class CharaCreateScene : MonoBehaviour
     private void InitializeEditPanel()
     {
         this._editPanel.SetActive(true);
-        this.SelectGender(e_Sex.SEX_MALE);
+        this.SelectGender(e_Sex.Male);
         this.SetupScene(SceneState.Edit);
     }
 
@@ -419,7 +418,7 @@ public class CharaCreateScene : MonoBehaviour
     {
         // The male and female sprites always take opposite states, 0 for the chosen one and 1 for
         // the other.
-        bool isMale = (type == e_Sex.SEX_MALE) ? true : false;
+        bool isMale = (type == e_Sex.Male) ? true : false;
         this._genderMale.State = isMale ? 0 : 1;
         this._genderFemale.State = isMale ? 1 : 0;
         this._classView.ChangeGender(type);
@@ -510,17 +509,17 @@ public class CharaCreateScene : MonoBehaviour
         // shown.
         switch (result.validation)
         {
-            case CharacterNameValidation.TYPE_VALID:
+            case CharacterNameValidation.Success:
                 this._confirmView.SetParam(this._inputLabel.text, this._classView.CurrentSelectedGender, this._classView.CurrentSelectedClass);
                 this.SetupScene(SceneState.Confirm);
                 break;
-            case CharacterNameValidation.TYPE_OUT_OF_LIMIT_LENGTH:
+            case CharacterNameValidation.OutOfLimitLength:
                 this.ErrorDialogWindow(MessageDataLoader.Instance.GetString(messageIds[Message.ErrorOutOfLimitLength]));
                 break;
-            case CharacterNameValidation.TYPE_NGWORD:
+            case CharacterNameValidation.ContainNGWord:
                 this.ErrorDialogWindow(MessageDataLoader.Instance.GetString(messageIds[Message.ErrorNGWord]));
                 break;
-            case CharacterNameValidation.TYPE_ONLY_WHITE_SPACES:
+            case CharacterNameValidation.OnlyWhiteSpaces:
                 this.ErrorDialogWindow(MessageDataLoader.Instance.GetString(messageIds[Message.ErrorOnlyWhiteSpaces]));
                 break;
         }
@@ -584,7 +583,7 @@ public class CharaCreateScene : MonoBehaviour
 
         switch (this._classView.CurrentSelectedClass)
         {
-            case e_Class.CLASS_FIGHTER:
+            case e_Class.Fighter:
                 style.m_hairStyleIndex = 3;
                 style.m_hairColorIndex = 3;
                 style.m_skinColorIndex = (byte)(isMale ? 2 : 1);

@@ -3,9 +3,7 @@ using System.Linq;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using Solleren.IteratorTasks;
 using SolteRex;
-using Solleren.Mirrorz;
 
 public class CharaScreenController : MonoBehaviour
 {

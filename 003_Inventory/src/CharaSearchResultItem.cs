@@ -132,7 +132,7 @@ public class CharaSearchResultItem : MonoBehaviour {
 						Color color = Color.white;
 						// A character missing from the relations map falls back to the default
 						// Relation and stays white.
-						if (r.Result.GetOr(characterUID, default(Relation)) == Relation.FRIEND)
+						if (r.Result.GetOr(characterUID, default(Relation)) == Relation.friendship)
 						{
 							color = FriendColor;
 						}

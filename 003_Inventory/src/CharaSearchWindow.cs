@@ -1,13 +1,11 @@
 using System.Collections.Generic;
 using UnityEngine;
 using Aiming.IteratorTasks;
-using NGUIWrapperHelper;
 using System.Linq;
 using SolteRex;
-using Mirrorz.Compatibility.Tuple;
+using System;
 using System.Text.RegularExpressions;
 using System.Globalization;
-using Tuple = Mirrorz.Compatibility.Tuple.Tuple;
 
 /// <summary>
 /// Character search screen. Awake sends one search over the full level range, and results arrive
@@ -159,7 +157,7 @@ public sealed class CharaSearchWindow : Window
         set
         {
             selectedClass = value;
-            if (selectedClass == e_Class.ALL)
+            if (selectedClass == e_Class.All)
             {
                 classSelectButtonText.Text = GetMessage(MessageID.SelectAllClass);
             }
@@ -297,7 +295,7 @@ public sealed class CharaSearchWindow : Window
 
         nodataText.enabled = false;
 
-        SelectedClass = e_Class.ALL;
+        SelectedClass = e_Class.All;
 
         inputNameTextBox.validator += NameInputCheck;
         inputIdTextBox.validator += IdInputCheck;
@@ -437,7 +435,7 @@ public sealed class CharaSearchWindow : Window
     /// </summary>
     public void SearchButtonCheck()
     {
-        if (SelectedClass != e_Class.ALL
+        if (SelectedClass != e_Class.All
         || inputNameTextBox.text != string.Empty
         || inputIdTextBox.text != string.Empty
         || inputLevelStartTextBox.text != string.Empty
@@ -575,7 +573,7 @@ public sealed class CharaSearchWindow : Window
                 
                 // A friend gets the relation color. The guild check below runs after it and
                 // overrides it, so a guild member who is also a friend shows the guild color.
-                if (r.Result.GetOr(characterUID, Relation.NONE) == Relation.FRIEND)
+                if (r.Result.GetOr(characterUID, Relation.None) == Relation.friendship)
                 {
                     color = relationColor;
                 }

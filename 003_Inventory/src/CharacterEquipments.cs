@@ -39,13 +39,13 @@ public sealed class CharacterEquipments {
   /// </summary>
   public Dictionary<UInt64, ItemInstance> GetItems(e_ItemBoxType type) {
     switch (type) {
-      case e_ItemBoxType.E_WEAPON:
+      case e_ItemBoxType.BagWeapon:
         return Weapons;
-      case e_ItemBoxType.E_ARMOR:
+      case e_ItemBoxType.BagArmor:
         return Armors;
-      case e_ItemBoxType.E_ACCESSORY:
+      case e_ItemBoxType.BagAccessory:
         return Accessories;
-      case e_ItemBoxType.E_MATERIAL:
+      case e_ItemBoxType.BagMaterial:
         return Materials;
     }
     return null;
@@ -53,16 +53,16 @@ public sealed class CharacterEquipments {
 
   public void SetItems(e_ItemBoxType type, Dictionary<UInt64, ItemInstance> items) {
     switch (type) {
-      case e_ItemBoxType.E_WEAPON:
+      case e_ItemBoxType.BagWeapon:
         Weapons = items;
         return;
-      case e_ItemBoxType.E_ARMOR:
+      case e_ItemBoxType.BagArmor:
         Armors = items;
         return;
-      case e_ItemBoxType.E_ACCESSORY:
+      case e_ItemBoxType.BagAccessory:
         Accessories = items;
         return;
-      case e_ItemBoxType.E_MATERIAL:
+      case e_ItemBoxType.BagMaterial:
         Materials = items;
         return;
     }

@@ -14,7 +14,7 @@ public class ChatBlockedUserListButton : MonoBehaviour
 	{
 		UIClickListener.Get(gameObject).onClick += delegate(GameObject x)
 		{
-			GameObject obj = NGUIExtensions.InstantiateAsChildOf(this.blockedListPrefab, base.transform.parent);
+			GameObject obj = UnityExtensions.InstantiateAsChildOf(this.blockedListPrefab, base.transform.parent);
 			// Moves the window 20 units toward the camera so it draws above its siblings.
 			obj.transform.localPosition = Vector3.back * 20;
 		};

@@ -65,10 +65,10 @@ public static class ChatTypeExtensions
         switch (type)
         {
             // 接続時
-            case EntryPlayerMessageType.EConnectionLogin:
+            case EntryPlayerMessageType.Exist:
                 return sheet.GetString(
                     messageIdEntryPlayerMessageTypeExist);
-            case EntryPlayerMessageType.EConnectionNewComer:
+            case EntryPlayerMessageType.Newcomer:
                 return sheet.GetString(
                     messageIdEntryPlayerMessageTypeNewComer);
         }
@@ -83,10 +83,10 @@ public static class ChatTypeExtensions
         var sheet = MessageDataLoader.Instance.FindSheet(MessageDataSheetNames.FORM);
         switch (type)
         {
-            case LeavePlayerMessageType.ETown:
+            case LeavePlayerMessageType.Town:
                 return sheet.GetString(
                     messageIdLeavePlayerMessageTypeTown);
-            case LeavePlayerMessageType.EOther:
+            case LeavePlayerMessageType.Other:
                 return sheet.GetString(
                     messageIdLeavePlayerMessageTypeOther);
         }

@@ -1,5 +1,4 @@
 using Aiming.IteratorTasks;
-using darken;
 using SolteRex;
 using UnityEngine;
 

@@ -1,9 +1,6 @@
 using UnityEngine;
 using System;
 using Garvoria;
-using Garvoria.Compatibility.Tuple;
-using Garvoria.Log;
-using SolteRex.Data;
 using SolteRex;
 
 public class ClassSelectWindow : MonoBehaviour {
@@ -73,15 +70,15 @@ public class ClassSelectWindow : MonoBehaviour {
         title.Text = title_;
 
         CreateItem( n++, selected, e_Class.WARRIOR );
-        CreateItem( n++, selected, e_Class.ROGUE );
+        CreateItem( n++, selected, e_Class.Rogue );
         CreateItem( n++, selected, e_Class.PRIEST );
         CreateItem( n++, selected, e_Class.WIZARD );
-        CreateItem( n++, selected, e_Class.FIGHTER );
+        CreateItem( n++, selected, e_Class.Fighter );
         CreateItem( n++, selected, e_Class.THIEF );
         CreateItem( n++, selected, e_Class.MONK );
-        CreateItem( n++, selected, e_Class.MAGE );
+        CreateItem( n++, selected, e_Class.Mage );
         CreateItem( n++, selected, e_Class.ADEPT );
-        CreateItem( n++, selected, e_Class.ALL );
+        CreateItem( n++, selected, e_Class.All );
 
         // Resetting after all items exist scrolls the list back to its start for the new contents.
         scrollList.ResetPosition();
@@ -108,7 +105,7 @@ public class ClassSelectWindow : MonoBehaviour {
         // sorts its children by name.
         newButton.gameObject.name = string.Format( "{0}_item", no );
 
-        if( _class == e_Class.ALL ) {
+        if( _class == e_Class.All ) {
             label.Text = GetAllClassMessage();
         } else {
             label.Text = _class.ToDisplayName();

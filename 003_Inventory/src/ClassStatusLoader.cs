@@ -85,10 +85,10 @@ public sealed class ClassStatusLoader : Loader
 			// Waits for the bundle before reading the component's buffer.
 			yield return task;
 
-			var BinData = cData.GetComponent<CSerializableScript>();
+			var BinData = cData;
 			var stdHead = t_ClassStatusSrcDataHeader.Unpack(BinData.m_buffer);
 			// A duplicate class type in the data makes ToDictionary throw.
-			this.table = stdHead.m_list.ToDictionary(x => ((e_Class)x.m_classType).AsReferenceType(), x => new ClassStatusSrc(x));
+			this.table = stdHead.m_aData.ToDictionary(x => ((e_Class)x.m_classType).AsReferenceType(), x => new ClassStatusSrc(x));
 			
 			Debug.Log("<color=#AA44FF>" + "Finish ClassStatus Load" + "</color>");
 		}

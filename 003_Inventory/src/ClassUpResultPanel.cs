@@ -37,7 +37,7 @@ public class ClassUpResultPanel : MonoBehaviour
 	{
 		var afterClasss		= result.afterClass;
 		// Any result other than eResetSkill counts as no reset.
-		var isResetSkills	= result.resultToResetSkills == ResultToResetSkills.eResetSkill;
+		var isResetSkills	= result.resultToResetSkills == ResultToResetSkills.Success;
 		
 		var sheet1 = MessageDataLoader.Instance.FindSheet(MessageDataSheetNames.SHAP);
 		var contents = new System.Collections.Generic.List<string>

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using Mirrorz.Storage;
 using UnityEngine;
 
 public class ClientConfigReader
@@ -12,6 +11,17 @@ public class ClientConfigReader
 		"setup.def",
 		"setup.local.def",
 	};
+
+	/// <summary>
+	/// 設定ファイルのうち在るものを順に読む(後のファイルの値が優先される)
+	/// </summary>
+	public ClientConfigReader()
+	{
+		foreach (var path in configFilePathes)
+			if (File.Exists(path))
+				foreach (var pair in LoadFrom(path))
+					cache[pair.Key] = pair.Value;
+	}
 
 	public string Get(string key, string defaultValue)
 	{

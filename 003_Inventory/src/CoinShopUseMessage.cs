@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using Mirrorz.Compatibility.Tuple;
+using System;
 using SolteRex;
 
 /// <summary>
@@ -23,15 +23,15 @@ public class CoinShopUseMessage
 	private static readonly Dictionary<ValueWrapper<e_CoinPrizeTradeResult>, Tuple<MessageDataSheetName, MessageDataId>> resultMessageIds =
 		new Dictionary<ValueWrapper<e_CoinPrizeTradeResult>, Tuple<MessageDataSheetName, MessageDataId>>()
 	{
-		{ new ValueWrapper<e_CoinPrizeTradeResult>(e_CoinPrizeTradeResult.OK),					Tuple.Create(sheetSYS2, new MessageDataId(26, 3,  4)) },
+		{ new ValueWrapper<e_CoinPrizeTradeResult>(e_CoinPrizeTradeResult.Success),					Tuple.Create(sheetSYS2, new MessageDataId(26, 3,  4)) },
 		{ new ValueWrapper<e_CoinPrizeTradeResult>(e_CoinPrizeTradeResult.OVER_LIMIT),			Tuple.Create(sheetSYS2, new MessageDataId(26, 3,  5)) },
-		{ new ValueWrapper<e_CoinPrizeTradeResult>(e_CoinPrizeTradeResult.LOW_COIN),			Tuple.Create(sheetSYS2, new MessageDataId(26, 3,  6)) },
+		{ new ValueWrapper<e_CoinPrizeTradeResult>(e_CoinPrizeTradeResult.FailureCoinLack),			Tuple.Create(sheetSYS2, new MessageDataId(26, 3,  6)) },
 		{ new ValueWrapper<e_CoinPrizeTradeResult>(e_CoinPrizeTradeResult.RESULT_NG),			Tuple.Create(sheetSYS2, new MessageDataId(26, 3,  7)) },
-		{ new ValueWrapper<e_CoinPrizeTradeResult>(e_CoinPrizeTradeResult.BAG_FULL),			Tuple.Create(sheetSYS2, new MessageDataId(26, 3,  8)) },
+		{ new ValueWrapper<e_CoinPrizeTradeResult>(e_CoinPrizeTradeResult.FailureItemFull),			Tuple.Create(sheetSYS2, new MessageDataId(26, 3,  8)) },
 		{ new ValueWrapper<e_CoinPrizeTradeResult>(e_CoinPrizeTradeResult.STOCK_OUT),			Tuple.Create(sheetSYS2, new MessageDataId(26, 3,  9)) },
-		{ new ValueWrapper<e_CoinPrizeTradeResult>(e_CoinPrizeTradeResult.OVER_TIME_LIMIT),		Tuple.Create(sheetSYS2, new MessageDataId(26, 3, 10)) },
+		{ new ValueWrapper<e_CoinPrizeTradeResult>(e_CoinPrizeTradeResult.FailureTimeLimit),		Tuple.Create(sheetSYS2, new MessageDataId(26, 3, 10)) },
 		{ new ValueWrapper<e_CoinPrizeTradeResult>(e_CoinPrizeTradeResult.RESULT_SOLD_OUT),		Tuple.Create(sheetSYS2, new MessageDataId(26, 3, 11)) },
-		{ new ValueWrapper<e_CoinPrizeTradeResult>(e_CoinPrizeTradeResult.OTHER_ERR),			Tuple.Create(sheetSYS2, new MessageDataId(26, 3, 12)) },
+		{ new ValueWrapper<e_CoinPrizeTradeResult>(e_CoinPrizeTradeResult.Error),			Tuple.Create(sheetSYS2, new MessageDataId(26, 3, 12)) },
 	};
 
 	public enum MessageID

@@ -97,19 +97,19 @@ public class CoinShopWindow : Window
 	private void OnEnableGuildTab()
 	{
 		pagescroll.ToFirstPage();
-		SendRequestCoinShopList(e_CoinType.GUILD);
+		SendRequestCoinShopList(e_CoinType.Guild);
 	}
 
 	private void OnEnableRaidTab()
 	{
 		pagescroll.ToFirstPage();
-		SendRequestCoinShopList(e_CoinType.RAID);
+		SendRequestCoinShopList(e_CoinType.Raid);
 	}
 
 	private void OnEnableEventTab()
 	{
 		pagescroll.ToFirstPage();
-		SendRequestCoinShopList(e_CoinType.NORMAL);
+		SendRequestCoinShopList(e_CoinType.Event);
 	}
 
 	private void SendRequestCoinShopList(e_CoinType type)
@@ -168,9 +168,9 @@ public class CoinShopWindow : Window
 			tabsRoot.gameObject.SetActive(true);
 		}
 
-		ShowTab(e_CoinType.GUILD, result.guildCoin);
-		ShowTab(e_CoinType.RAID, result.raidCoin);
-		ShowTab(e_CoinType.NORMAL, result.eventCoin);
+		ShowTab(e_CoinType.Guild, result.guildCoin);
+		ShowTab(e_CoinType.Raid, result.raidCoin);
+		ShowTab(e_CoinType.Event, result.eventCoin);
 		m_coinIcon.SetIcon(e_IconType.Shop, ShopIconId);
 		SetShopItem(result.dataList.ToList());
 		darken.Pop();
@@ -240,7 +240,7 @@ public class CoinShopWindow : Window
 	private void OnRecvGmsvTradePrizeResult(GmsvTradePrizeResult param)
 	{
 		string resultText;
-		if (param.result == e_CoinPrizeTradeResult.OK)
+		if (param.result == e_CoinPrizeTradeResult.Success)
 		{
 			resultText = string.Format(CoinShopUseMessage.GetMessage(param.result), TradeItemName);
 			TradeItemName = string.Empty;

@@ -163,7 +163,7 @@ public class CombatText : MonoBehaviour
 		case e_DamageType.HealPhysic:
 		case e_DamageType.HealPhysic_Critical:
 			return CommonParameterLoader.Instance.getColorData( e_CommonParameter_Color.DANM_COLOR_HEAL_PHYS );
-		case e_DamageType.InstantDeath:
+		case e_DamageType.Deathtouch:
 		case e_DamageType.InstantDeath_Critical:
 			return CommonParameterLoader.Instance.getColorData( e_CommonParameter_Color.DANM_COLOR_INSTANT_DEATH );
 		default:

@@ -12,7 +12,7 @@ internal static class CombinationAttackApplier
 
         // K is a weighted sum of attributes; for example StrK 0.5, DexK 0.2, IntK 0 with STR 40
         // and DEX 30 gives K = 26, added to both ends of a damage range.
-        var K = foundAttack.StrK * status[e_CharStatus.STR] + foundAttack.DexK * status[e_CharStatus.DEX] + foundAttack.IntK * status[e_CharStatus.INT];
+        var K = foundAttack.StrK * status[e_CharStatus.Str] + foundAttack.DexK * status[e_CharStatus.Dex] + foundAttack.IntK * status[e_CharStatus.Int];
 
         var bRightWeapon = (rightWeapon != null && rightWeapon.SrcData.IsWeapon);
         if (bRightWeapon)

@@ -5,7 +5,6 @@ using System.Linq;
 using Aiming.IteratorTasks;
 using SolteRex;
 using UnityEngine;
-using UnityUtilCollection;
 
 /// <summary>
 /// Immutable view of one combo row; the skill list is copied into a read-only list so callers

@@ -4,7 +4,6 @@ using System.Linq;
 using Aiming.IteratorTasks;
 using SolteRex;
 using UnityEngine;
-using UnityUtilCollection;
 
 /// <summary>
 ///     アイコンの情報のLoader

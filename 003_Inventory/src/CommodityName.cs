@@ -20,7 +20,7 @@ public static class CommodityName
     {
         // Each branch that finds nothing falls through to the warning and returns an empty string,
         // but raid_key uses First and throws on an unknown id.
-        if (category == e_CommodityCategory.items)
+        if (category == e_CommodityCategory.Item)
         {
             var m = ItemSrcDataLoader.Instance.Find(new ItemSrcId(commodityId));
             if (m != null)
@@ -28,7 +28,7 @@ public static class CommodityName
                 return m.Name;
             }
         }
-        else if (category == e_CommodityCategory.treasure_box)
+        else if (category == e_CommodityCategory.TreasureBox)
         {
             var m = TreasureBoxDataLoader.Instance.Find(new TreasureBoxId(commodityId));
             if (m != null)
@@ -39,7 +39,7 @@ public static class CommodityName
                     return name.Value;
             }
         }
-        else if (category == e_CommodityCategory.gem)
+        else if (category == e_CommodityCategory.Gem)
         {
             // The gem format string comes from the COMD sheet row keyed by the category value. It
             // takes {0} kind name, {1} gem level and {2} num.
@@ -60,7 +60,7 @@ public static class CommodityName
                 MessageDataLoader.Instance.GetString(MessageDataSheetNames.COIN, new MessageDataId(commodityId)),
                 num);
         }
-        else if (category == e_CommodityCategory.raid_key)
+        else if (category == e_CommodityCategory.RaidKey)
         {
             // First throws when no raid key matches, so this branch never reaches the warning
             // below.
@@ -74,7 +74,7 @@ public static class CommodityName
         {
             // These categories share item ids, so they resolve through the items branch and its
             // not-found handling.
-            return GetName(e_CommodityCategory.items, commodityId, num);
+            return GetName(e_CommodityCategory.Item, commodityId, num);
         }
         else if (category == e_CommodityCategory.series_point)
         {
@@ -102,7 +102,7 @@ public static class CommodityName
     /// </summary>
     public static string GetTrueName(e_CommodityCategory category, uint commodityId)
     {
-        if (category == e_CommodityCategory.items)
+        if (category == e_CommodityCategory.Item)
         {
             var m = ItemSrcDataLoader.Instance.Find(new ItemSrcId(commodityId));
             if (m != null)
@@ -110,7 +110,7 @@ public static class CommodityName
                 return m.Name;
             }
         }
-        else if (category == e_CommodityCategory.treasure_box)
+        else if (category == e_CommodityCategory.TreasureBox)
         {
             var m = TreasureBoxDataLoader.Instance.Find(new TreasureBoxId(commodityId));
             if (m != null)
@@ -121,7 +121,7 @@ public static class CommodityName
                     return name.Value;
             }
         }
-        else if (category == e_CommodityCategory.gem)
+        else if (category == e_CommodityCategory.Gem)
         {
             var source = GemSourceLoader.Instance.Sources.FirstOrDefault(x => commodityId == x.Key.Value);
             if (source.Value != null)
@@ -138,7 +138,7 @@ public static class CommodityName
             var name = s.Split(' ');
             return name.Any() ? name[0] : string.Empty;
         }
-        else if (category == e_CommodityCategory.raid_key)
+        else if (category == e_CommodityCategory.RaidKey)
         {
             var key = RaidSourceLoader.Instance.RaidKeySources.First(y => (RaidKeyId)commodityId == y.Key);
             return string.Format(
@@ -148,7 +148,7 @@ public static class CommodityName
         }
         else if (category == e_CommodityCategory.items_for_strengthen || category == e_CommodityCategory.aih)
         {
-            return GetTrueName(e_CommodityCategory.items, commodityId);
+            return GetTrueName(e_CommodityCategory.Item, commodityId);
         }
         else if (category == e_CommodityCategory.series_point)
         {

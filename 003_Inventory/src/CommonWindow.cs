@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
 using Aiming.IteratorTasks;
-using Mirrorz.Compatibility.Tuple;
 using UnityEngine;
 using UnityToolbag;
 

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq.Expressions;
-using Mirrorz.Compatibility.Tuple;
 using UnityEngine;
 using Aiming.IteratorTasks;
 

@@ -21,8 +21,8 @@ public sealed class DressingHolder
 	{
 		// Hand entries are captured before the dictionary is replaced, so the old and new states
 		// can be compared afterwards.
-		var prevRightHand = dressings.GetOr(e_EquipType.RightHand, null);
-		var prevLeftHand  = dressings.GetOr(e_EquipType.LeftHand, null);
+		var prevRightHand = dressings.GetOr(e_EquipType.RHand, null);
+		var prevLeftHand  = dressings.GetOr(e_EquipType.LHand, null);
 
 		// A fresh dictionary is built on every call; a duplicate type in dressingData makes Add
 		// throw.
@@ -36,8 +36,8 @@ public sealed class DressingHolder
 		// Listeners get the new dictionary before the hand check runs and before onUpdate fires.
 		onUpdateWithDressings(dressings);
 
-		var newRightHand = dressings.GetOr(e_EquipType.RightHand, null);
-		var newLeftHand  = dressings.GetOr(e_EquipType.LeftHand, null);
+		var newRightHand = dressings.GetOr(e_EquipType.RHand, null);
+		var newLeftHand  = dressings.GetOr(e_EquipType.LHand, null);
 
 		CheckToChangeUneffectively(prevRightHand, prevLeftHand, newRightHand, newLeftHand);
 

@@ -104,11 +104,11 @@ public class DressingSlotList : MonoBehaviour
         // other slot-to-slot drop is ignored.
         if (isDraggedObjectDressingSlot)
         {
-            if ((draggedDressingSlot.EquipType == e_EquipType.RightHand && dressingSlot.EquipType == e_EquipType.LeftHand) ||
-                (draggedDressingSlot.EquipType == e_EquipType.LeftHand && dressingSlot.EquipType == e_EquipType.RightHand))
+            if ((draggedDressingSlot.EquipType == e_EquipType.RHand && dressingSlot.EquipType == e_EquipType.LHand) ||
+                (draggedDressingSlot.EquipType == e_EquipType.LHand && dressingSlot.EquipType == e_EquipType.RHand))
             {
                 //二刀流防具の場合は左右持ち替えする
-                if (draggedDressingSlot.EquipType == e_EquipType.RightHand && draggedDressingSlot.Item.SrcData.Category == e_ItemCategory.Shield)
+                if (draggedDressingSlot.EquipType == e_EquipType.RHand && draggedDressingSlot.Item.SrcData.Category == e_ItemCategory.Shield)
                 {
                     //盾を右手から左手で持ち替えはサーバー側で拒否される
                     return;
@@ -142,11 +142,11 @@ public class DressingSlotList : MonoBehaviour
         if (dressingSlot.EquipType != (e_EquipType)itemSlot.Item.EquipType)
         {
             //二刀流防具の場合のみ、右手装備スロットにドラッグドロップしたら左手装備を入れ替える
-            if (dressingSlot.EquipType == e_EquipType.RightHand && itemSlot.Item.EquipType == (int)(e_EquipType.RightHand | e_EquipType.LeftHand))
+            if (dressingSlot.EquipType == e_EquipType.RHand && itemSlot.Item.EquipType == (int)(e_EquipType.RHand | e_EquipType.LHand))
             {
                 //入れ替え
             }
-            else if (dressingSlot.EquipType == e_EquipType.LeftHand && (itemSlot.Item.SrcData.Category == e_ItemCategory.Claw || itemSlot.Item.SrcData.Category == e_ItemCategory.Craft))
+            else if (dressingSlot.EquipType == e_EquipType.LHand && (itemSlot.Item.SrcData.Category == e_ItemCategory.Claw || itemSlot.Item.SrcData.Category == e_ItemCategory.Craft))
             {
                 //入れ替え
             }
@@ -167,8 +167,8 @@ public class DressingSlotList : MonoBehaviour
             {
                 // A hand-to-hand drop sends a swap with no item id, so the server swaps both hands
                 // as a whole.
-                if ((dressingSlot.EquipType == e_EquipType.LeftHand && draggedDressingSlot.EquipType == e_EquipType.RightHand) ||
-                    (dressingSlot.EquipType == e_EquipType.RightHand && draggedDressingSlot.EquipType == e_EquipType.LeftHand))
+                if ((dressingSlot.EquipType == e_EquipType.LHand && draggedDressingSlot.EquipType == e_EquipType.RHand) ||
+                    (dressingSlot.EquipType == e_EquipType.RHand && draggedDressingSlot.EquipType == e_EquipType.LHand))
                 {
                     client.sendGmsvRequestToSwapBothHandDressings(new GmsvRequestToSwapBothHandDressings());
                     DarkenStack.Push();
@@ -217,7 +217,7 @@ public class DressingSlotList : MonoBehaviour
         switch (itemSlot.Item.SrcData.Category)
         {
             case e_ItemCategory.All:
-            case e_ItemCategory.Helmet:
+            case e_ItemCategory.Helm:
             case e_ItemCategory.Armor:
             case e_ItemCategory.Craft:
             case e_ItemCategory.Shield:
@@ -304,19 +304,19 @@ public class DressingSlotList : MonoBehaviour
                     headSlot.Item = equipment.Value.Item;
                     headSlot.Effectively = equipment.Value.Effectively;
                     break;
-                case e_EquipType.RightHand:
+                case e_EquipType.RHand:
                     rightHandSlot.Item = equipment.Value.Item;
                     rightHandSlot.Effectively = equipment.Value.Effectively;
                     break;
-                case e_EquipType.LeftHand:
+                case e_EquipType.LHand:
                     leftHandSlot.Item = equipment.Value.Item;
                     leftHandSlot.Effectively = equipment.Value.Effectively;
                     break;
-                case e_EquipType.Body:
+                case e_EquipType.BODY:
                     topsSlot.Item = equipment.Value.Item;
                     topsSlot.Effectively = equipment.Value.Effectively;
                     break;
-                case e_EquipType.Bottom:
+                case e_EquipType.BOTTOM:
                     bottomsSlot.Item = equipment.Value.Item;
                     bottomsSlot.Effectively = equipment.Value.Effectively;
                     break;
@@ -325,10 +325,10 @@ public class DressingSlotList : MonoBehaviour
 
         var types = new System.Collections.Generic.List<ValueWrapper<e_EquipType>>();
         types.Add(e_EquipType.Head);
-        types.Add(e_EquipType.RightHand);
-        types.Add(e_EquipType.LeftHand);
-        types.Add(e_EquipType.Body);
-        types.Add(e_EquipType.Bottom);
+        types.Add(e_EquipType.RHand);
+        types.Add(e_EquipType.LHand);
+        types.Add(e_EquipType.BODY);
+        types.Add(e_EquipType.BOTTOM);
         types.ForEach(type =>
         {
             // A slot whose type is missing from the server data is cleared and marked not
@@ -341,19 +341,19 @@ public class DressingSlotList : MonoBehaviour
                         headSlot.Item = null;
                         headSlot.Effectively = false;
                         break;
-                    case e_EquipType.RightHand:
+                    case e_EquipType.RHand:
                         rightHandSlot.Item = null;
                         rightHandSlot.Effectively = false;
                         break;
-                    case e_EquipType.LeftHand:
+                    case e_EquipType.LHand:
                         leftHandSlot.Item = null;
                         leftHandSlot.Effectively = false;
                         break;
-                    case e_EquipType.Body:
+                    case e_EquipType.BODY:
                         topsSlot.Item = null;
                         topsSlot.Effectively = false;
                         break;
-                    case e_EquipType.Bottom:
+                    case e_EquipType.BOTTOM:
                         bottomsSlot.Item = null;
                         bottomsSlot.Effectively = false;
                         break;

@@ -566,18 +566,18 @@ public class DungeonList : Window
                 continue;
             }
 
-            if (srcData.Value.Type == e_DungeonType.DUNGEON_TYPE_EVENT)
+            if (srcData.Value.Type == e_DungeonType.EVENT)
             {
                 this.typeEvent.Add(srcData.Key, groups[srcData.Key]);
             }
 
 
-            if (srcData.Value.Type == e_DungeonType.DUNGEON_TYPE_NORMAL)
+            if (srcData.Value.Type == e_DungeonType.NORMAL)
             {
                 this.typeNormal.Add(srcData.Key, groups[srcData.Key]);
             }
 
-			if (srcData.Value.Type == e_DungeonType.DUNGEON_TYPE_CHALLENGE)
+			if (srcData.Value.Type == e_DungeonType.CHALLENGE)
 			{
 				this.typeChallenge.Add(srcData.Key, groups[srcData.Key]);
 			}

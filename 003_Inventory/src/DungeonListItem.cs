@@ -112,25 +112,25 @@ public class DungeonListItem : MonoBehaviour
         {
             case e_DayOfWeek.UNDEFINED:
                 return str;
-            case e_DayOfWeek.MONDAY:
+            case e_DayOfWeek.Monday:
                 str = DungeonMessageId.GetMessage(DungeonMessageId.MessageID.DayOfWeekLabel_Monday);
                 break;
-            case e_DayOfWeek.TUESDAY:
+            case e_DayOfWeek.Tuesday:
                 str = DungeonMessageId.GetMessage(DungeonMessageId.MessageID.DayOfWeekLabel_Tuesday);
                 break;
-            case e_DayOfWeek.WEDNESDAY:
+            case e_DayOfWeek.Wednesday:
                 str = DungeonMessageId.GetMessage(DungeonMessageId.MessageID.DayOfWeekLabel_Wednesday);
                 break;
-            case e_DayOfWeek.THURSDAY:
+            case e_DayOfWeek.Thursday:
                 str = DungeonMessageId.GetMessage(DungeonMessageId.MessageID.DayOfWeekLabel_Thursday);
                 break;
-            case e_DayOfWeek.FRIDAY:
+            case e_DayOfWeek.Friday:
                 str = DungeonMessageId.GetMessage(DungeonMessageId.MessageID.DayOfWeekLabel_Friday);
                 break;
-            case e_DayOfWeek.SATURDAY:
+            case e_DayOfWeek.Saturday:
                 str = DungeonMessageId.GetMessage(DungeonMessageId.MessageID.DayOfWeekLabel_Saturday);
                 break;
-            case e_DayOfWeek.SUNDAY:
+            case e_DayOfWeek.Sunday:
                 str = DungeonMessageId.GetMessage(DungeonMessageId.MessageID.DayOfWeekLabel_Sunday);
                 break;
             default:

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using SolteRex;
-using Garvoria.Compatibility.Tuple;
+using System;
 
 /// <summary>
 /// Maps the dungeon screens' message keys to a sheet and id in the localized message tables.

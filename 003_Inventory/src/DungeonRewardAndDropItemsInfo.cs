@@ -120,7 +120,7 @@ public class DungeonRewardAndDropItemsInfo : MonoBehaviour
                 moneyIcon.name = string.Format(tableItemNameFormat, cnt++);
                 SolteRex.t_Commodity item = new SolteRex.t_Commodity()
                 {
-                    category = e_CommodityCategory.GOLD,
+                    category = e_CommodityCategory.Money,
                     num = (int)(reward ?? 0),
                     iconType = new SolteRex.CommodityIconType(1)
                 };
@@ -143,7 +143,7 @@ public class DungeonRewardAndDropItemsInfo : MonoBehaviour
             itemIcon.name = string.Format(tableItemNameFormat, cnt++);
             // Only equipment gets a computed grade; every other category is reset to grade 0.
             e_ItemGrade grade = 0;
-            if (item.category == e_CommodityCategory.ITEM_EQUIP)
+            if (item.category == e_CommodityCategory.Equip)
             {
                 grade = ItemRarityUtility.calcItemGrade(item);
             }
@@ -179,7 +179,7 @@ public class DungeonRewardAndDropItemsInfo : MonoBehaviour
             icon.Rarity = i.m_Commodity.grade;
             icon.SetCollider(true);
             icon.name = string.Format(tableItemNameFormat, cnt++);
-            if (i.m_Commodity.category == e_CommodityCategory.ITEM_EQUIP)
+            if (i.m_Commodity.category == e_CommodityCategory.Equip)
             {
                 ItemSrcId id = new ItemSrcId(i.m_Commodity.commodityId);
                 icon.ItemSrcId = id;

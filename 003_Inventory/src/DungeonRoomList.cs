@@ -406,10 +406,10 @@ public class DungeonRoomList : Window
 		case e_ReplyEntryDungeonRoom.WRONG_PARAMETER:
 			CreateBasicDialog(DungeonRoomMessageId.GetMessage(DungeonRoomMessageId.MessageID.NoExistRoom));
 			break;
-		case e_ReplyEntryDungeonRoom.NO_EXIST_ROOM:
+		case e_ReplyEntryDungeonRoom.ERROR_NOT_ROOM:
 			CreateBasicDialog(DungeonRoomMessageId.GetMessage(DungeonRoomMessageId.MessageID.NoExistRoomError));
 			break;
-		case e_ReplyEntryDungeonRoom.NO_MATCH_PASSWORD:
+		case e_ReplyEntryDungeonRoom.ERROR_DISAGREEMENT_PASSNUMBER:
 			CreateBasicDialog(DungeonRoomMessageId.GetMessage(DungeonRoomMessageId.MessageID.NoMatchPasswordError));
 			break;
 		case e_ReplyEntryDungeonRoom.CLOSING_TAILSKIP:
@@ -421,7 +421,7 @@ public class DungeonRoomList : Window
 			break;
 		case e_ReplyEntryDungeonRoom.DIRTY_DATA:
 		case e_ReplyEntryDungeonRoom.HAVE_NOT_AUTHORITY:
-		case e_ReplyEntryDungeonRoom.UNKNOWN:
+		case e_ReplyEntryDungeonRoom.ERROR_UNKNOWN:
 			CreateBasicDialog(DungeonRoomMessageId.GetMessage(DungeonRoomMessageId.MessageID.UnknownError));
 			break;
 		}

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Aiming.IteratorTasks;
-using Mirrorz.ExcellTable;
 using SolteRex;
 using UnityEngine;
 
@@ -118,7 +117,7 @@ public class DungeonRoomListItem : MonoBehaviour
             // A uid missing from the result counts as Relation.NOT, which falls through to the
             // guild check.
             var relation = r.Result.GetOr(uid, Relation.NOT);
-            if (relation == Relation.FRIEND)
+            if (relation == Relation.friendship)
             {
                 leaderName.color = FriendColor;
                 // A friend's color wins over guild membership, so the guild check is skipped.
@@ -339,7 +338,7 @@ public class DungeonRoomListItem : MonoBehaviour
                 });
                 break;
 
-            case e_ReplyEntryDungeonRoom.ERROR_PASSNUMBER_NOT_MATCH:
+            case e_ReplyEntryDungeonRoom.ERROR_DISAGREEMENT_PASSNUMBER:
                 CreateBasicDialog(DungeonRoomMessageId.GetMessage(DungeonRoomMessageId.MessageID.NoMatchPasswordError));
                 break;
 
@@ -348,17 +347,17 @@ public class DungeonRoomListItem : MonoBehaviour
                 CreateBasicDialog(DungeonRoomMessageId.GetMessage(DungeonRoomMessageId.MessageID.UnqualifiedJoinError));
                 break;
 
-            case e_ReplyEntryDungeonRoom.ERROR_ROOM_FULL:
+            case e_ReplyEntryDungeonRoom.ERROR_MEMBER_OVER:
                 CreateBasicDialog(DungeonRoomMessageId.GetMessage(DungeonRoomMessageId.MessageID.FillRoomError));
                 break;
 
-            case e_ReplyEntryDungeonRoom.ERROR_NOT_EXIST_ROOM:
+            case e_ReplyEntryDungeonRoom.ERROR_NOT_ROOM:
                 CreateBasicDialog(DungeonRoomMessageId.GetMessage(DungeonRoomMessageId.MessageID.NoExistRoomError));
                 break;
 
             case e_ReplyEntryDungeonRoom.ERROR_ERASED_MATCHING:
-            case e_ReplyEntryDungeonRoom.ERROR_UNKNWON:
-            case e_ReplyEntryDungeonRoom.ERROR_BAD_LEVEL:
+            case e_ReplyEntryDungeonRoom.ERROR_UNKNOWN:
+            case e_ReplyEntryDungeonRoom.ERROR_LIMIT_LEVEL:
             case e_ReplyEntryDungeonRoom.ERROR_QUEST_CENTER_CONDITION:
                 CreateBasicDialog(DungeonRoomMessageId.GetMessage(DungeonRoomMessageId.MessageID.UnknownError));
                 break;
@@ -380,7 +379,7 @@ public class DungeonRoomListItem : MonoBehaviour
             case e_ReplyEntryDungeonRoom.SUCCESS:
                 break;
 
-            case e_ReplyEntryDungeonRoom.ERROR_PASSNUMBER_NOT_MATCH:
+            case e_ReplyEntryDungeonRoom.ERROR_DISAGREEMENT_PASSNUMBER:
                 break;
 
             case e_ReplyEntryDungeonRoom.ERROR_QUALIFICATION_NOT_REACHED_STATUS:
@@ -389,16 +388,16 @@ public class DungeonRoomListItem : MonoBehaviour
             case e_ReplyEntryDungeonRoom.ERROR_QUALIFICATION_NOT_REACHED_LIGHT_LUCK:
                 break;
 
-            case e_ReplyEntryDungeonRoom.ERROR_ROOM_FULL:
+            case e_ReplyEntryDungeonRoom.ERROR_MEMBER_OVER:
                 break;
 
-            case e_ReplyEntryDungeonRoom.ERROR_NOT_EXIST_ROOM:
+            case e_ReplyEntryDungeonRoom.ERROR_NOT_ROOM:
                 break;
 
             case e_ReplyEntryDungeonRoom.ERROR_ERASED_MATCHING:
                 break;
 
-            case e_ReplyEntryDungeonRoom.ERROR_BAD_LEVEL:
+            case e_ReplyEntryDungeonRoom.ERROR_LIMIT_LEVEL:
                 break;
         }
     }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 
-using Mirrorz.Compatibility.Tuple;
 using SolteRex;
 
 public class DungeonRoomMessageId
@@ -302,19 +301,19 @@ public class DungeonRoomMessageId
         MessageID? messageId;
         switch (eDifficulty)
         {
-            case e_DungeonRoomListDifficulty.eRoomDifficulty_Norm:
+            case e_DungeonRoomListDifficulty.NORMAL:
                 messageId = MessageID.Difficulty_Normal;
                 break;
-            case e_DungeonRoomListDifficulty.eRoomDifficulty_Hard:
+            case e_DungeonRoomListDifficulty.HARD:
                 messageId = MessageID.Difficulty_Hard;
                 break;
-            case e_DungeonRoomListDifficulty.eRoomDifficulty_Epic:
+            case e_DungeonRoomListDifficulty.EPIC:
                 messageId = MessageID.Difficulty_Epic;
                 break;
-            case e_DungeonRoomListDifficulty.eRoomDifficulty_Hell:
+            case e_DungeonRoomListDifficulty.HELL:
                 messageId = MessageID.Difficulty_Hell;
                 break;
-            case e_DungeonRoomListDifficulty.eRoomDifficulty_Hell1:
+            case e_DungeonRoomListDifficulty.HELL1:
                 messageId = MessageID.Difficulty_Hell1;
                 break;
             // MAX here stands for "no difficulty filter", so it reuses the all button's text

@@ -44,7 +44,7 @@ public static class EffectEnumParser
 		// Both "enemy" and "npc" map to ENEMY.
 		if(strLower == "enemy" || strLower == "npc")
 		{
-			occuredBy = e_EffectOccuredBy.ENEMY;
+			occuredBy = e_EffectOccuredBy.Enemy;
 			return true;
 		}
 		else if(strLower == "player")
@@ -54,12 +54,12 @@ public static class EffectEnumParser
 		}
 		else if(strLower == "party")
 		{
-			occuredBy = e_EffectOccuredBy.PARTY_MEMBER;
+			occuredBy = e_EffectOccuredBy.PartyPlayer;
 			return true;
 		}
 		else if(strLower == "environment" || strLower == "env" || strLower == "other")
 		{
-			occuredBy = e_EffectOccuredBy.ENVIRONMENT;
+			occuredBy = e_EffectOccuredBy.Environment;
 			return true;
 		}
 
@@ -75,12 +75,12 @@ public static class EffectEnumParser
 		var strLower = str.ToLower();
 		if(strLower == "on")
 		{
-			level = e_EffectPlayLevel.ALWAYS_PLAY;
+			level = e_EffectPlayLevel.Always;
 			return true;
 		}
 		else if(strLower == "off")
 		{
-			level = e_EffectPlayLevel.NEVER_PLAY;
+			level = e_EffectPlayLevel.EffectOff;
 			return true;
 		}
 

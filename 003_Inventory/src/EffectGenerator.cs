@@ -13,7 +13,7 @@ public sealed class EffectGenerator : MonoBehaviour
 
 		e_EffectPlayLevel IEffectGenerator.GetEffectPlayLevelLowerBound (EffectId id, EffectPlayDetail playDetail)
 		{
-			return e_EffectPlayLevel.NEVER_PLAY;
+			return e_EffectPlayLevel.EffectOff;
 		}
 
 		public IEffectPlayer Play (EffectId id, EffectPlayPosition position, EffectPlayDetail playDetail)
@@ -77,8 +77,8 @@ public sealed class EffectGenerator : MonoBehaviour
 	bool CheckSkillEffectLevelIsPlayable(EffectId id, EffectPlayDetail playDetail)
 	{
 		var lowerbound = GetGenerator(id).GetEffectPlayLevelLowerBound(id, playDetail);
-		if(lowerbound == e_EffectPlayLevel.NEVER_PLAY ) return false;
-		if(lowerbound == e_EffectPlayLevel.ALWAYS_PLAY) return true;
+		if(lowerbound == e_EffectPlayLevel.EffectOff ) return false;
+		if(lowerbound == e_EffectPlayLevel.Always) return true;
 		var raidLevel = (e_EffectPlayLevel)CommonParameterLoader.Instance.getIntData(e_CommonParameter_Int.Raid_EffectPlayLevel);
 		var displayLevel = EffectLevelSettingManager.Instance.DisplayLevel;
 		// In raid maps, the lower of the raid cap and the display level is used.

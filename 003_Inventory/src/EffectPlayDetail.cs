@@ -7,7 +7,7 @@ public struct EffectPlayDetail
 	public e_EffectOccuredBy UseCharacter;
 	public e_EffectOccuredBy HitCharacter;
 
-	public EffectPlayDetail(e_AttributeKind attributeKind, e_EffectOccuredBy useCharacter = e_EffectOccuredBy.ENVIRONMENT, e_EffectOccuredBy hitCharacter = e_EffectOccuredBy.ENVIRONMENT)
+	public EffectPlayDetail(e_AttributeKind attributeKind, e_EffectOccuredBy useCharacter = e_EffectOccuredBy.Environment, e_EffectOccuredBy hitCharacter = e_EffectOccuredBy.Environment)
 	{
 		AttributeKind = attributeKind;
 		UseCharacter = useCharacter;
@@ -19,7 +19,7 @@ public struct EffectPlayDetail
 	/// </summary>
 	public static EffectPlayDetail DefaultSetting = new EffectPlayDetail(
 		e_AttributeKind.Neutral,
-		e_EffectOccuredBy.ENVIRONMENT,
-		e_EffectOccuredBy.ENVIRONMENT
+		e_EffectOccuredBy.Environment,
+		e_EffectOccuredBy.Environment
 		);
 }

@@ -35,12 +35,12 @@ public static class EffectQualitySetting
 
 		// NEVER_PLAY on either side blocks the effect. ALWAYS_PLAY on one side defers to the other
 		// side.
-		if(useType == e_EffectPlayLevel.NEVER_PLAY || hitType == e_EffectPlayLevel.NEVER_PLAY)
-			return e_EffectPlayLevel.NEVER_PLAY;
+		if(useType == e_EffectPlayLevel.EffectOff || hitType == e_EffectPlayLevel.EffectOff)
+			return e_EffectPlayLevel.EffectOff;
 		
-		if(useType == e_EffectPlayLevel.ALWAYS_PLAY)
+		if(useType == e_EffectPlayLevel.Always)
 			return hitType;
-		if(hitType == e_EffectPlayLevel.ALWAYS_PLAY)
+		if(hitType == e_EffectPlayLevel.Always)
 			return useType;
 
 		return useType <= hitType ? hitType : useType; //優先度の減少順

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 
-using Mirrorz.Compatibility.Tuple;
 
 /// <summary>
 /// 列挙型拡張.

@@ -41,13 +41,13 @@ class EquipItemView : MonoBehaviour
         { 6, e_EquipType.Accessory2 },
         { 7, e_EquipType.DEF },
         { 10, e_EquipType.Helm },
-        { 11, e_EquipType.Gloves },
+        { 11, e_EquipType.GLOVES },
         { 12, e_EquipType.Shoes },
         { 13, e_EquipType.Cape }
     };
     private List<List<e_EquipType>> subTypes = new List<List<e_EquipType>>() {
         new List<e_EquipType>() { e_EquipType.Weapon, e_EquipType.SubKari, e_EquipType.Helm },
-        new List<e_EquipType>() { e_EquipType.Gloves, e_EquipType.Shoes, e_EquipType.Cape },
+        new List<e_EquipType>() { e_EquipType.GLOVES, e_EquipType.Shoes, e_EquipType.Cape },
         new List<e_EquipType>() { e_EquipType.Accessory, e_EquipType.Accessory2, e_EquipType.DEF },
     };
     private UnlockedSlotList unlockedSlots;

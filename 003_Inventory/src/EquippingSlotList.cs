@@ -27,8 +27,8 @@ public sealed class EquippingSlotList : MonoBehaviour {
     /// SlotNo, so the flag values and slot numbers must match.
     /// </summary>
     private static readonly List<e_EquipType> equipTypes = new List<e_EquipType> {
-        e_EquipType.EQUIP_TYPE_HEAD,
-        e_EquipType.EQUIP_TYPE_NECK,
+        e_EquipType.Head,
+        e_EquipType.Necklace,
         e_EquipType.EQUIP_TYPE_SECONDARY_WEAPON,
         e_EquipType.EQUIP_TYPE_PRIMARY_WEAPON,
         e_EquipType.EQUIP_TYPE_ARMOR,
@@ -106,7 +106,7 @@ public sealed class EquippingSlotList : MonoBehaviour {
                 var equipRequestType = e_EquipRequestType.EQUIP_REQUEST_TYPE_NONE;
                 if (equippingItem.Slot.Item != null) {
                     if (CheckSwapHaveWeaponToHands(equippingItem.Slot.Item, droppedSlot.Item) == true) {
-                        equipRequestType = e_EquipRequestType.EQUIP_REQUEST_TYPE_SWAP_IF_HAVE_WEAPON_TO_HANDS;
+                        equipRequestType = e_EquipRequestType.Swap;
                     } else {
                         equipRequestType = e_EquipRequestType.EQUIP_REQUEST_TYPE_NONE;
                     }
@@ -119,7 +119,7 @@ public sealed class EquippingSlotList : MonoBehaviour {
                     // complete. The request is still sent below, and a hand swap never warns
                     // because it moves items already counted.
                     if (!CheckCostLessThanCapacity(droppedSlot.Item, equippingItem.Slot.SlotNo)
-                        && equipRequestType != e_EquipRequestType.EQUIP_REQUEST_TYPE_SWAP_IF_HAVE_WEAPON_TO_HANDS
+                        && equipRequestType != e_EquipRequestType.Swap
                         && !CheckTutorialCostOver()) {
                         tutorialCostOver = true;
                         CGmClCli.Instance.sendGmsvTutorialCompletionReport(new GmsvTutorialCompletionReport { TutorialCompletionReportID = TutorialCompletionReport.EXCEED_EQUIPMENT_COST });
@@ -422,9 +422,9 @@ public sealed class EquippingSlotList : MonoBehaviour {
     /// </summary>
     private void OnResponseEquipItemResult(GmsvResponseEquipItemResult result) {
         switch ((e_EquipItemResultSV)result.m_lResult) {
-            case e_EquipItemResultSV.EQUIPITEM_RESULT_SUCCESS:
+            case e_EquipItemResultSV.Success:
                 break;
-            case e_EquipItemResultSV.EQUIPITEM_RESULT_NO_FREE_SLOT:
+            case e_EquipItemResultSV.NoFreeSlot:
                 RemoveEquipmentWithNoFreeSlot();
                 break;
             case e_EquipItemResultSV.EQUIPITEM_RESULT_NOT_TWOHANDED:
@@ -438,7 +438,7 @@ public sealed class EquippingSlotList : MonoBehaviour {
             case e_EquipItemResultSV.EQUIPITEM_RESULT_NOHANDED_EQUIP:
                 EquipWithTwoHandedWithLeftHanded();
                 break;
-            case e_EquipItemResultSV.EQUIPITEM_RESULT_INVALID_UID:
+            case e_EquipItemResultSV.IncorrectUID:
                 EquipWithIncorrectUID();
                 break;
             case e_EquipItemResultSV.EQUIPITEM_RESULT_NONE:

@@ -9,7 +9,6 @@ using UnityEngine;
 using Garvoria;
 using SolteRex;
 
-using Aiming;
 using Aiming.IteratorTasks;
 
 public sealed class GachaConfirmDialog : MonoBehaviour
@@ -32,7 +31,7 @@ public sealed class GachaConfirmDialog : MonoBehaviour
 
 	public static readonly Dictionary<ValueWrapper<GachaPaymentType>, string> paymentTypeToPaymentIconSpriteName = new Dictionary<ValueWrapper<GachaPaymentType>, string>
 	{
-		{ (ValueWrapper<GachaPaymentType>)GachaPaymentType.Ticket, "icon_greeting" },
+		{ (ValueWrapper<GachaPaymentType>)GachaPaymentType.ticket, "icon_greeting" },
 		{ (ValueWrapper<GachaPaymentType>)GachaPaymentType.Money, "icon_money" },
 		{ (ValueWrapper<GachaPaymentType>)GachaPaymentType.TutorialMoney, "icon_money" },
 		{ (ValueWrapper<GachaPaymentType>)GachaPaymentType.GoldTicket, "icon_ticket_gold" },
@@ -244,11 +243,11 @@ public sealed class GachaConfirmDialog : MonoBehaviour
 		{
 			// A reported success that carries no prizes is treated as a failure and shows the
 			// generic error dialog.
-			if (param.validation != GachaValidation.success || param.prizes.Any() == false)
+			if (param.validation != GachaValidation.Success || param.prizes.Any() == false)
 			{
 				// An expired draw gets its own dialog and returns early, so the generic error
 				// dialog never shows timeLimitOver.
-				if (param.validation == GachaValidation.timeLimitOver)
+				if (param.validation == GachaValidation.OutOfSeason)
 				{
 					CommonWindow.BasicDialogCreateParam param2 = new CommonWindow.BasicDialogCreateParam
 					{
@@ -376,9 +375,9 @@ internal static class GachaWindowExtension
 			return sheet.GetString(new MessageDataId(160, 0, 2));
 		case GachaValidation.notEnoughFreeContinueCount:
 			return sheet.GetString(new MessageDataId(160, 0, 3));
-		case GachaValidation.priceNotFound:
+		case GachaValidation.PriceNotFound:
 			return sheet.GetString(new MessageDataId(160, 0, 4));
-		case GachaValidation.timeLimitOver:
+		case GachaValidation.OutOfSeason:
 			return sheet.GetString(new MessageDataId(160, 0, 5));
 		case GachaValidation.playerFlagError:
 			return sheet.GetString(new MessageDataId(160, 0, 6));
@@ -433,15 +432,15 @@ public class GachaRecordList : MonoBehaviour
 		//[0:C, 1:UC, 2:UC+, 3:R, 4:R+, 5:SR, 6:SR+, 7:UR, 8:UR+, 9:GR, 10:GR+]
 		private static readonly Dictionary<e_ItemGrade, string> rarityTexts = new Dictionary<e_ItemGrade, string>()
 		{
-			{ e_ItemGrade.COMMON, "C" },
-			{ e_ItemGrade.UNCOMMON, "UC" },
-			{ e_ItemGrade.UNCOMMON_PLUS, "UC+" },
-			{ e_ItemGrade.RARE, "R" },
-			{ e_ItemGrade.RARE_PLUS, "R+" },
-			{ e_ItemGrade.SUPER_RARE, "SR" },
-			{ e_ItemGrade.SUPER_RARE_PLUS, "SR+" },
-			{ e_ItemGrade.ULTRA_RARE, "UR" },
-			{ e_ItemGrade.ULTRA_RARE_PLUS, "UR+" },
+			{ e_ItemGrade.Common, "C" },
+			{ e_ItemGrade.UnCommon, "UC" },
+			{ e_ItemGrade.UnCommonPlus, "UC+" },
+			{ e_ItemGrade.Rare, "R" },
+			{ e_ItemGrade.RarePlus, "R+" },
+			{ e_ItemGrade.SuperRare, "SR" },
+			{ e_ItemGrade.SuperRarePlus, "SR+" },
+			{ e_ItemGrade.UltraRare, "UR" },
+			{ e_ItemGrade.UltraRarePlus, "UR+" },
 			{ e_ItemGrade.GOLD_RARE, "GR" },
 			{ e_ItemGrade.GOLD_RARE_PLUS, "GR+" },
 		};

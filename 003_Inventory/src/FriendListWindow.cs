@@ -93,7 +93,7 @@ public class FriendListWindow : ListWindow
 
     // Only accepted friends count toward the number shown; sent requests still waiting are left
     // out.
-    var currentFriendNumber = param.friends.Where(x => x.relation == Relation.KBN_RELATION_FRIEND).Count();
+    var currentFriendNumber = param.friends.Where(x => x.relation == Relation.friendship).Count();
     var friendNumberLabel = gameObject.FindChildAs<UISysFontLabel>("FriendNumber", "NumberLabel");
     friendNumberLabel.Text = string.Format(MessageData.RecentNumber, currentFriendNumber);
 
@@ -130,11 +130,11 @@ public class FriendListWindow : ListWindow
     checker.Check(members.Keys.ToList()).OnComplete(checking =>
     {
       // オンライン
-      foreach (var x in members.Where(x => relations[x.Key].relation == Relation.KBN_RELATION_FRIEND && relations[x.Key].isOnline))
+      foreach (var x in members.Where(x => relations[x.Key].relation == Relation.friendship && relations[x.Key].isOnline))
         addItem(pagescroll, x.Key, x.Value, checking.Result.SameGuildPlayers.Any(cuid => cuid == x.Key), hilights);
 
       // オフライン
-      foreach (var x in members.Where(x => relations[x.Key].relation == Relation.KBN_RELATION_FRIEND && !relations[x.Key].isOnline).OrderByDescending(x => relations[x.Key].lastOnlineTime.Value))
+      foreach (var x in members.Where(x => relations[x.Key].relation == Relation.friendship && !relations[x.Key].isOnline).OrderByDescending(x => relations[x.Key].lastOnlineTime.Value))
         addItem(pagescroll, x.Key, x.Value, checking.Result.SameGuildPlayers.Any(cuid => cuid == x.Key), hilights);
 
       // 依頼中
@@ -200,7 +200,7 @@ public class FriendListWindow : ListWindow
     var requestingButtonLabelColor = new Color(0.12f, 0.56f, 1f);
     // Friends take the guild colour for their name, or the own-guild colour when in the same
     // guild. Rows for sent requests use a fixed blue.
-    var isFriend = relations[cuid].relation == Relation.KBN_RELATION_FRIEND;
+    var isFriend = relations[cuid].relation == Relation.friendship;
     var buttonPlayerNameColor = Color.white;
 
     if (isFriend)
@@ -241,7 +241,7 @@ public class FriendListWindow : ListWindow
     UIClickListener.Get(allyButton).onClick += _ => onClickGreetButton(m);
 
     // オンライン状態　オンラインになった日時表示
-    var isFriendRelation = (relations[cuid].relation == Relation.KBN_RELATION_FRIEND);
+    var isFriendRelation = (relations[cuid].relation == Relation.friendship);
 
     // Online friends show only the word Online. Offline friends show a label plus time since last
     // login, and sent requests show time since the request was sent.
@@ -273,7 +273,7 @@ public class FriendListWindow : ListWindow
     // 画面表示はこの状態を画像表示とテキスト切り替えで表現しています。
     switch (relations[cuid].relation)
     {
-      case Relation.KBN_RELATION_FRIEND:
+      case Relation.friendship:
         {
           rejectButton.FindChildAs<UISysFontLabel>("Label").Text = MessageData.FriendButton.RemoveFriend;
           // Removing a friend or withdrawing a request triggers a full Reload afterwards, so the
@@ -286,7 +286,7 @@ public class FriendListWindow : ListWindow
           rejectButton.FindChildAs<UISysFontLabel>("Label").Text = MessageData.FriendButton.DeclineRequest;
           // Withdrawing a sent request uses the CANCEL reason; refusing an incoming request in the
           // request window uses DECLINE.
-          UIClickListener.Get(rejectButton.gameObject).onClick = _ => Friend.DeclineFriendRequest(cuid, m.m_name, DeclineFriendRequestReason.CANCEL, () => Reload());
+          UIClickListener.Get(rejectButton.gameObject).onClick = _ => Friend.DeclineFriendRequest(cuid, m.m_name, DeclineFriendRequestReason.Cancel, () => Reload());
           break;
         }
     }

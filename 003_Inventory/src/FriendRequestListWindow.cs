@@ -166,7 +166,7 @@ public class FriendRequestListWindow : Window
   /// <summary>拒否した</summary>
   private void goReject(CharacterUID playerUID, string motionName)
   {
-    Friend.DeclineFriendRequest(playerUID, motionName, DeclineFriendRequestReason.DECLINE, ReloadList);
+    Friend.DeclineFriendRequest(playerUID, motionName, DeclineFriendRequestReason.Decline, ReloadList);
   }
 
   private static class MessageData

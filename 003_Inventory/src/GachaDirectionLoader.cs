@@ -75,17 +75,17 @@ public sealed class GachaDirectionLoader : Loader
 				gr =>
 					gr switch
 					{ 
-						e_ItemGrade.COMMON           => x => x.LotteryCommon       , 
-						e_ItemGrade.UNCOMMON         => x => x.LotteryUnCommon       , 
-						e_ItemGrade.UNCOMMON_PLUS    => x => x.LotteryUnCommonPlus , 
-						e_ItemGrade.RARE             => x => x.LotteryRare         , 
-						e_ItemGrade.RARE_PLUS        => x => x.LotteryRarePlus     , 
-						e_ItemGrade.SUPER_RARE       => x => x.LotterySuperRare    , 
-						e_ItemGrade.SUPER_RARE_PLUS  => x => x.LotterySuperRarePlus, 
-						e_ItemGrade.ULTRA_RARE       => x => x.LotteryUltraRare    , 
-						e_ItemGrade.ULTRA_RARE_PLUS  => x => x.LotteryUltraRarePlus, 
-						e_ItemGrade.GOD_RARE         => x => x.LotteryGodRare      , 
-						e_ItemGrade.GOD_RARE_PLUS    => x => x.LotteryGodRarePlus  , 
+						e_ItemGrade.Common           => x => x.LotteryCommon       , 
+						e_ItemGrade.UnCommon         => x => x.LotteryUnCommon       , 
+						e_ItemGrade.UnCommonPlus    => x => x.LotteryUnCommonPlus , 
+						e_ItemGrade.Rare             => x => x.LotteryRare         , 
+						e_ItemGrade.RarePlus        => x => x.LotteryRarePlus     , 
+						e_ItemGrade.SuperRare       => x => x.LotterySuperRare    , 
+						e_ItemGrade.SuperRarePlus  => x => x.LotterySuperRarePlus, 
+						e_ItemGrade.UltraRare       => x => x.LotteryUltraRare    , 
+						e_ItemGrade.UltraRarePlus  => x => x.LotteryUltraRarePlus, 
+						e_ItemGrade.GodRare         => x => x.LotteryGodRare      , 
+						e_ItemGrade.GodRarePlus    => x => x.LotteryGodRarePlus  , 
 						_ => x => 0
 					}
 				);

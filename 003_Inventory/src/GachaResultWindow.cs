@@ -1,4 +1,3 @@
-using Garvoria.Compatibility.Tuple;
 using SolteRex;
 using System;
 using System.Collections.Generic;
@@ -71,7 +70,7 @@ public class GachaResultWindow : MonoBehaviour
     {
         // Only master equipment with a nonzero item UID asks the server for details. Every other
         // prize opens its detail window straight from the commodity data.
-        if ( ( commodity.category == e_CommodityCategory.MASTER_EQUIPMENT ) &&
+        if ( ( commodity.category == e_CommodityCategory.Equip ) &&
              ( requestItemID != 0 ) )
         {
             // The darken pushed here is popped in OnRecvGmsvEquipmentDetailResult, so each request

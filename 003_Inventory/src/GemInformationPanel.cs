@@ -116,10 +116,10 @@ public class GemInformationPanel : MonoBehaviour
 
         switch(this.Gem.gemKind.category)
         {
-            case GemCategory.Weapon:
+            case GemCategory.WeaponGem:
                 gemStatusLabel.Text = GemMessageData.WeaponGem + System.Environment.NewLine;
                 break;
-            case GemCategory.Armor:
+            case GemCategory.ArmorGem:
                 gemStatusLabel.Text = GemMessageData.ArmorGem + System.Environment.NewLine;
                 break;
         }

@@ -45,7 +45,7 @@ public class GemKindName : MonoBehaviour
 		// they were.
 		switch (this.currentCategory)
 		{
-		case GemCategory.Weapon:
+		case GemCategory.WeaponGem:
 			this.weaponGemIconBack.enabled = true;
 			this.armorGemIconBack.enabled = false;
 			break;
@@ -98,7 +98,7 @@ public class GemKindName : MonoBehaviour
 		}
 		switch (this.currentCategory)
 		{
-		case GemCategory.Weapon:
+		case GemCategory.WeaponGem:
 			this.weaponGemIconBack.gameObject.GetComponent<GemIconBack>().Glow(enabled);
 			break;
 		case GemCategory.Wearing:

@@ -79,7 +79,7 @@ public class GemListPage : MonoBehaviour
         {
             UIClickListener.Get(weaponCategoryButton.gameObject).onClick += (g) =>
             {
-                ChangeCategory(GemCategory.Weapon);
+                ChangeCategory(GemCategory.WeaponGem);
                 // The chosen button's collider is turned off so it can't be re-clicked, and the
                 // other button is made clickable again.
                 g.GetComponent<Collider>().enabled = false;
@@ -94,7 +94,7 @@ public class GemListPage : MonoBehaviour
         {
             UIClickListener.Get(armorCategoryButton.gameObject).onClick += (g) =>
             {
-                ChangeCategory(GemCategory.Armor);
+                ChangeCategory(GemCategory.ArmorGem);
                 g.GetComponent<Collider>().enabled = false;
                 g.GetComponent<LabelColor>().enabled = true;
 
@@ -205,11 +205,11 @@ public class GemListPage : MonoBehaviour
 
         noneLabel.gameObject.SetActive(true);
 
-        if(currentCategory == GemCategory.Weapon)
+        if(currentCategory == GemCategory.WeaponGem)
         {
             noneLabel.Text = GemMessageData.NoneWeaponGem;
         }
-        else if(currentCategory == GemCategory.Armor)
+        else if(currentCategory == GemCategory.ArmorGem)
         {
             noneLabel.Text = GemMessageData.NoneArmorGem;
         }
@@ -218,7 +218,7 @@ public class GemListPage : MonoBehaviour
     public void Clear()
     {
         // Resets to the weapon category and page 1 for the next opening.
-        currentCategory = GemCategory.Weapon;
+        currentCategory = GemCategory.WeaponGem;
         weaponCategoryButton.Set(true);
         weaponCategoryButton.gameObject.GetComponent<BoxCollider>().enabled = false;
         armorCategoryButton.gameObject.GetComponent<BoxCollider>().enabled = true;

@@ -68,7 +68,7 @@ internal sealed class GemSourceLoader : Loader
 	private IEnumerator DoLoad()
 	{
 		AssetBundleLoader assetBundleLoader = AssetBundleLoader.Instance;
-		Task<AssetBundle> task = assetBundleLoader.LoadGlobalAssetBundleAsync(ABN.ASSET_GEM);
+		var task = assetBundleLoader.LoadGlobalAssetBundleAsync(ABN.ASSET_GEM);
 		try
 		{
 			while (task.MoveNext())
@@ -77,7 +77,7 @@ internal sealed class GemSourceLoader : Loader
 			}
 			CeDebug.Assert(task.Current.IsSucceeded);
 			AssetBundle abr = task.Current.Result;
-			ValueWrapper<GemSourceTable> srcTable = abr.LoadAsset<CSerializableScript>("gem_source_table").ReturnWithAssetUnload(abr).Select((CSerializableScript bin) => GemSourceTable.Unpack(bin.m_buffer));
+			var srcTable = abr.LoadAsset<CSerializableScript>("gem_source_table").ReturnWithAssetUnload(abr).Select((CSerializableScript bin) => GemSourceTable.Unpack(bin.m_buffer));
 			// ToDictionary throws on a duplicate gem id, which leaves sources null while the
 			// finally block still runs.
 			this.sources = srcTable.Reading.gems.ToDictionary((GemSource source) => source.gem.gemId, (GemSource source) => source);

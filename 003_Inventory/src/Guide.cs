@@ -3,10 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using SolteRex;
-using Mirrorz.Compatibility.Tuple;
-using Aiming.LibSourceCommon;
+using System;
 using Aiming.IteratorTasks;
-using Aiming.UIStateController;
 
 public class Guide : MonoBehaviour
 {
@@ -65,13 +63,13 @@ public class Guide : MonoBehaviour
 
 	public void NotifyWeaponsFull()
 	{
-		RemoveItem(e_GuideKind.InventoryWeaponMax);
+		RemoveItem(e_GuideKind.WeaponsFull);
 		WeaponsFullNotified = true;
 	}
 
 	public void NotifyArmorsFull()
 	{
-		RemoveItem(e_GuideKind.InventoryArmorMax);
+		RemoveItem(e_GuideKind.ArmorsFull);
 		ArmorsFullNotified = true;
 	}
 
@@ -446,7 +444,7 @@ public class Guide : MonoBehaviour
 		message guidekind;
 		switch (kind)
 		{
-			case e_GuideKind.ChangeClass:
+			case e_GuideKind.ClassUp:
 				guidekind = message.ClassUp;
 				break;
 			case e_GuideKind.FriendRequest:
@@ -458,10 +456,10 @@ public class Guide : MonoBehaviour
 			case e_GuideKind.GuildMotion:
 				guidekind = message.GuildMotion;
 				break;
-			case e_GuideKind.GuildInvite:
+			case e_GuideKind.GuideInvitaion:
 				guidekind = message.GuideInvitation;
 				break;
-			case e_GuideKind.GuildModeChange:
+			case e_GuideKind.GuildVariation:
 				guidekind = message.GuildVariation;
 				break;
 			case e_GuideKind.Present:
@@ -473,22 +471,22 @@ public class Guide : MonoBehaviour
 			case e_GuideKind.OpenNewArea:
 				guidekind = message.OpenNewArea;
 				break;
-			case e_GuideKind.UnusedSkillPoint:
+			case e_GuideKind.SpareSkillPoint:
 				guidekind = message.SpareSkillPoint;
 				break;
 			case e_GuideKind.APMax:
 				guidekind = message.APMax;
 				break;
-			case e_GuideKind.RemainTreasure:
+			case e_GuideKind.NewTreasureBox:
 				guidekind = message.NewTreasureBox;
 				break;
 			case e_GuideKind.ClearedQuest:
 				guidekind = message.ClearedQuest;
 				break;
-			case e_GuideKind.InventoryWeaponMax:
+			case e_GuideKind.WeaponsFull:
 				guidekind = message.WeaponsFull;
 				break;
-			case e_GuideKind.InventoryArmorMax:
+			case e_GuideKind.ArmorsFull:
 				guidekind = message.ArmorsFull;
 				break;
 			case e_GuideKind.GreetingPoint:
@@ -497,22 +495,22 @@ public class Guide : MonoBehaviour
 			case e_GuideKind.Invite:
 				guidekind = message.Invite;
 				break;
-			case e_GuideKind.DisbandedGuildLogon:
+			case e_GuideKind.AloneGuildLogin:
 				guidekind = message.AloneGuildLogon;
 				break;
 			case e_GuideKind.OpenNewDungeon:
 				guidekind = message.OpenNewDungeon;
 				break;
-			case e_GuideKind.GreetingStart:
+			case e_GuideKind.Greet:
 				guidekind = message.Greet;
 				break;
-			case e_GuideKind.GuildRankingOpenEvent:
+			case e_GuideKind.EventGuildRanking:
 				guidekind = message.EventGuildRanking;
 				break;
-			case e_GuideKind.GuildRankingOpenNewNormalGuild:
+			case e_GuideKind.NewNormalGuildRanking:
 				guidekind = message.NewNormalGuildRanking;
 				break;
-			case e_GuideKind.GuildMessageBoardUpdate:
+			case e_GuideKind.UpdateGuildMessageBoard:
 				guidekind = message.UpdateGuildMessageBoard;
 				break;
 			// Kinds without a message mapping, such as Init, log an error and produce an empty
@@ -542,7 +540,7 @@ public class Guide : MonoBehaviour
 				TryAddOrRemoveItem(e_GuideKind.FromInvitationCode, param.ret);
 				break;
 			case e_GuideType.Greet:
-				TryAddOrRemoveItem(e_GuideKind.GreetingStart, param.ret);
+				TryAddOrRemoveItem(e_GuideKind.Greet, param.ret);
 				break;
 		}
 	}
@@ -562,7 +560,7 @@ public class Guide : MonoBehaviour
 	// ギルドに誘われた場合に来ます。
 	private void OnRecvGmsvInvitationToMe(GmsvInvitationToMe param)
 	{
-		TryAddOrRemoveItem(e_GuideKind.GuildInvite, (0 < param.invitations.Length));
+		TryAddOrRemoveItem(e_GuideKind.GuideInvitaion, (0 < param.invitations.Length));
 	}
 
 	// 所持アイテムに変更があった場合に来ます。
@@ -576,12 +574,12 @@ public class Guide : MonoBehaviour
 		// The count is compared against the same InventoryCapacity for weapons and armour. For
 		// example, 50 weapons against a capacity of 50 adds the entry, and 49 removes it.
 		var inventoryWeaponsAreFull = havingItems.WeaponsAsList.Count() >= havingItems.InventoryCapacity;
-		TryAddOrRemoveItem(e_GuideKind.InventoryWeaponMax, WeaponsFullNotified ? false : inventoryWeaponsAreFull);
+		TryAddOrRemoveItem(e_GuideKind.WeaponsFull, WeaponsFullNotified ? false : inventoryWeaponsAreFull);
 	}
 
 	private void CheckArmorsFull(){
 		var inventoryArmorsAreFull = havingItems.ArmorsAsList.Count() >= havingItems.InventoryCapacity;
-		TryAddOrRemoveItem(e_GuideKind.InventoryArmorMax, ArmorsFullNotified ? false : inventoryArmorsAreFull);
+		TryAddOrRemoveItem(e_GuideKind.ArmorsFull, ArmorsFullNotified ? false : inventoryArmorsAreFull);
 	}
 
 	// 新しいフレンド申請が来たら来ます。
@@ -629,7 +627,7 @@ public class Guide : MonoBehaviour
 	// クラスチェンジ可能時来ます。
 	private void OnRecvGmsvTellPossibleToChangeToHigherClass(GmsvTellPossibleToChangeToHigherClass param)
 	{
-		TryAddOrRemoveItem(e_GuideKind.ChangeClass, param.possible);
+		TryAddOrRemoveItem(e_GuideKind.ClassUp, param.possible);
 	}
 
 	// 新規プレゼントを受け取った時に通知されます。
@@ -643,8 +641,8 @@ public class Guide : MonoBehaviour
 	{
 		// Both ranking kinds are evaluated from one message, so each can be added or removed
 		// independently.
-		TryAddOrRemoveItem(e_GuideKind.GuildRankingOpenEvent, param.notification.isOpenEvent);
-		TryAddOrRemoveItem(e_GuideKind.GuildRankingOpenNewNormalGuild, param.notification.isOpenNewNormal);
+		TryAddOrRemoveItem(e_GuideKind.EventGuildRanking, param.notification.isOpenEvent);
+		TryAddOrRemoveItem(e_GuideKind.NewNormalGuildRanking, param.notification.isOpenNewNormal);
 	}
 
 	// ギルド掲示板ガイドの通知を受け取ったら来ます。
@@ -652,7 +650,7 @@ public class Guide : MonoBehaviour
 	{
 		// This notification always adds the entry. Nothing in this class removes the board entry
 		// except an explicit RemoveItem call.
-		TryAddOrRemoveItem(e_GuideKind.GuildMessageBoardUpdate, true);
+		TryAddOrRemoveItem(e_GuideKind.UpdateGuildMessageBoard, true);
 	}
 
 	public void GuideCheck(e_GuideKind kind, bool animationFlag = false)
@@ -666,7 +664,7 @@ public class Guide : MonoBehaviour
 		// Init runs every checker. Any other kind runs only the checkers whose Kinds list contains
 		// it. Outside the town no checker runs, but the animation check may still hide the button.
 		if (MainScene.IsTown() && guideCommands != null) {
-			if (kind == e_GuideKind.Init) {
+			if (kind == e_GuideKind.All) {
 				guideCommands.ForEach(task =>
 					{
 						task.Check(kind, this);
@@ -699,7 +697,7 @@ public class Guide : MonoBehaviour
 	{
 		public List<e_GuideKind> Kinds() {
 			var list = new List<e_GuideKind>();
-			list.Add(e_GuideKind.ChangeClass);
+			list.Add(e_GuideKind.ClassUp);
 			return list;
 		}
 
@@ -715,8 +713,8 @@ public class Guide : MonoBehaviour
 		public List<e_GuideKind> Kinds() {
 			var list = new List<e_GuideKind>();
 			list.Add(e_GuideKind.GuildMotion);
-			list.Add(e_GuideKind.GuildModeChange);
-			list.Add(e_GuideKind.GuildInvite);
+			list.Add(e_GuideKind.GuildVariation);
+			list.Add(e_GuideKind.GuideInvitaion);
 			return list;
 		}
 
@@ -725,14 +723,14 @@ public class Guide : MonoBehaviour
 			// For Init all three guild kinds are collected, and otherwise only the requested one.
 			// The cache is loaded once and only the collected checks are run.
 			var kinds = new HashSet<e_GuideKind>();
-			if (kind == e_GuideKind.Init || kind == e_GuideKind.GuildMotion){
+			if (kind == e_GuideKind.All || kind == e_GuideKind.GuildMotion){
 				kinds.Add(e_GuideKind.GuildMotion);
 			}
-			if (kind == e_GuideKind.Init || kind == e_GuideKind.GuildInvite){
-				kinds.Add(e_GuideKind.GuildInvite);
+			if (kind == e_GuideKind.All || kind == e_GuideKind.GuideInvitaion){
+				kinds.Add(e_GuideKind.GuideInvitaion);
 			}
-			if (kind == e_GuideKind.Init || kind == e_GuideKind.GuildModeChange){
-				kinds.Add(e_GuideKind.GuildModeChange);
+			if (kind == e_GuideKind.All || kind == e_GuideKind.GuildVariation){
+				kinds.Add(e_GuideKind.GuildVariation);
 			}
 
 			if (kinds.Count > 0) {
@@ -741,10 +739,10 @@ public class Guide : MonoBehaviour
 						if (kinds.Contains(e_GuideKind.GuildMotion)) {
 							x.Result.CheckApply();
 						}
-						if (kinds.Contains(e_GuideKind.GuildInvite)) {
+						if (kinds.Contains(e_GuideKind.GuideInvitaion)) {
 							x.Result.CheckInvitation();
 						}
-						if (kinds.Contains(e_GuideKind.GuildModeChange)) {
+						if (kinds.Contains(e_GuideKind.GuildVariation)) {
 							x.Result.CheckVariation();
 						}
 					}).Start(new CoroutineRunner(parent));
@@ -786,7 +784,7 @@ public class Guide : MonoBehaviour
 	{
 		public List<e_GuideKind> Kinds() {
 			var list = new List<e_GuideKind>();
-			list.Add(e_GuideKind.GreetingStart);
+			list.Add(e_GuideKind.Greet);
 			return list;
 		}
 
@@ -856,7 +854,7 @@ public class Guide : MonoBehaviour
 	{
 		public List<e_GuideKind> Kinds() {
 			var list = new List<e_GuideKind>();
-			list.Add(e_GuideKind.UnusedSkillPoint);
+			list.Add(e_GuideKind.SpareSkillPoint);
 			return list;
 		}
 	
@@ -865,7 +863,7 @@ public class Guide : MonoBehaviour
 			SkillCache.Load().OnComplete(x =>{
 				// The threshold is inclusive. With the default of 3, three unspent points add the
 				// entry and two remove it.
-				parent.TryAddOrRemoveItem(e_GuideKind.UnusedSkillPoint, x.Result.CurrentSkillPoint >= parent.SkillPointNotifyThreshold);
+				parent.TryAddOrRemoveItem(e_GuideKind.SpareSkillPoint, x.Result.CurrentSkillPoint >= parent.SkillPointNotifyThreshold);
 			}).Start(new CoroutineRunner(parent));
 		}
 	}
@@ -897,7 +895,7 @@ public class Guide : MonoBehaviour
 
 		public void Check(e_GuideKind kind, Guide parent)
 		{
-			if(kind == e_GuideKind.Init || kind == e_GuideKind.Present){
+			if(kind == e_GuideKind.All || kind == e_GuideKind.Present){
 				CGmClCli.Instance.sendGmsvCheckNewPresent(new GmsvCheckNewPresent());
 			}
 		}
@@ -908,7 +906,7 @@ public class Guide : MonoBehaviour
 	{
 		public List<e_GuideKind> Kinds() {
 			var list = new List<e_GuideKind>();
-			list.Add(e_GuideKind.RemainTreasure);
+			list.Add(e_GuideKind.NewTreasureBox);
 			return list;
 		}
 
@@ -917,10 +915,10 @@ public class Guide : MonoBehaviour
 			HavingTreasureBoxCache.Load().OnComplete(cache =>
 				{
 					if (cache.Result.havingTreasureBoxes.GetTreasureBoxes().Count() > 0) {
-						parent.TryAddItem(e_GuideKind.RemainTreasure);
+						parent.TryAddItem(e_GuideKind.NewTreasureBox);
 						MainScene.Instance.MainMenu.TreasureOpenButton.SetNewIcon(true);
 					} else {
-						parent.RemoveItem(e_GuideKind.RemainTreasure);
+						parent.RemoveItem(e_GuideKind.NewTreasureBox);
 					}
 				}).Start(new CoroutineRunner(parent));
 		}
@@ -941,7 +939,7 @@ public class Guide : MonoBehaviour
 				{
 					var instance = cache.Result;
 					parent.TryAddOrRemoveItem(e_GuideKind.ClearedQuest,
-						instance.AcceptedQuestList.Any(no => instance.GetQuestConditionIndex(no) == QuestState.Cleared));
+						instance.AcceptedQuestList.Any(no => instance.GetQuestConditionIndex(no) == QuestState.QuestCleared));
 				}).Start(new CoroutineRunner(parent));
 		}
 	}
@@ -950,17 +948,17 @@ public class Guide : MonoBehaviour
 	{
 		public List<e_GuideKind> Kinds() {
 			var list = new List<e_GuideKind>();
-			list.Add(e_GuideKind.InventoryWeaponMax);
-			list.Add(e_GuideKind.InventoryArmorMax);
+			list.Add(e_GuideKind.WeaponsFull);
+			list.Add(e_GuideKind.ArmorsFull);
 			return list;
 		}
 
 		public void Check(e_GuideKind kind, Guide parent)
 		{
-			if (kind == e_GuideKind.Init || kind == e_GuideKind.InventoryWeaponMax) {
+			if (kind == e_GuideKind.All || kind == e_GuideKind.WeaponsFull) {
 				parent.CheckWeaponsFull();
 			}
-			if (kind == e_GuideKind.Init || kind == e_GuideKind.InventoryArmorMax) {
+			if (kind == e_GuideKind.All || kind == e_GuideKind.ArmorsFull) {
 				parent.CheckArmorsFull();
 			}
 		}
@@ -1002,7 +1000,7 @@ public class Guide : MonoBehaviour
 	{
 		public List<e_GuideKind> Kinds() {
 			var list = new List<e_GuideKind>();
-			list.Add(e_GuideKind.DisbandedGuildLogon);
+			list.Add(e_GuideKind.AloneGuildLogin);
 			return list;
 		}
 
@@ -1034,8 +1032,8 @@ public class Guide : MonoBehaviour
 	{
 		public List<e_GuideKind> Kinds() {
 			var list = new List<e_GuideKind>();
-			list.Add(e_GuideKind.GuildRankingOpenEvent);
-			list.Add(e_GuideKind.GuildRankingOpenNewNormalGuild);
+			list.Add(e_GuideKind.EventGuildRanking);
+			list.Add(e_GuideKind.NewNormalGuildRanking);
 			return list;
 		}
 
@@ -1049,7 +1047,7 @@ public class Guide : MonoBehaviour
 	{
 		public List<e_GuideKind> Kinds() {
 			var list = new List<e_GuideKind>();
-			list.Add(e_GuideKind.GuildMessageBoardUpdate);
+			list.Add(e_GuideKind.UpdateGuildMessageBoard);
 			return list;
 		}
 

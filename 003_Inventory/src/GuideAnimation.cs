@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using System.Collections;
 using System;
-using Mirrorz.Compatibility.Tuple;
 using SolteRex;
 
 /// <summary>

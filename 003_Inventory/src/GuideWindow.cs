@@ -1,10 +1,8 @@
 using Aiming.IteratorTasks;
-using Mirrorz.Compatibility.Tuple;
 using SolteRex;
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using UnityExtensions = Mirrorz.UnityExtensions;
 
 /// <summary>
 /// Lists guide notices as buttons; each button opens the matching screen and then closes this
@@ -66,19 +64,19 @@ public class GuideWindow : MonoBehaviour
 
             switch (t.Value.Item1)
             {
-                case e_GuideKind.PresentBox:
+                case e_GuideKind.Present:
                     OnPresentButton(button, label);
                     break;
                 case e_GuideKind.ClassUp:
                     OnClassUpButton(button, label);
                     break;
-                case e_GuideKind.ChangeGuild:
+                case e_GuideKind.GuildMotion:
                     OnGuildMotionButton(button, label);
                     break;
-                case e_GuideKind.GuildPermission:
+                case e_GuideKind.GuideInvitaion:
                     OnGuildInvitationButton(button, label);
                     break;
-                case e_GuideKind.NewGuildEvent:
+                case e_GuideKind.GuildVariation:
                     OnGuildVariationButton(button, label);
                     break;
                 case e_GuideKind.ToInvitationCode:
@@ -87,10 +85,10 @@ public class GuideWindow : MonoBehaviour
                 case e_GuideKind.FromInvitationCode:
                     OnFromInvitationCodeButton(button, label);
                     break;
-                case e_GuideKind.ReceivedGreet:
+                case e_GuideKind.Greet:
                     OnGreetButton(button, label);
                     break;
-                case e_GuideKind.NewFriendRequest:
+                case e_GuideKind.FriendRequest:
                     OnFriendRequestButton(button, label);
                     break;
                 case e_GuideKind.OpenNewArea:
@@ -105,10 +103,10 @@ public class GuideWindow : MonoBehaviour
                 case e_GuideKind.NewNormalGuildRanking:
                     OnNewNormalGuildRankingButton(button, label);
                     break;
-                case e_GuideKind.OpenSkillWindow:
+                case e_GuideKind.SpareSkillPoint:
                     OnOpenSkillWindow(button, label);
                     break;
-                case e_GuideKind.APMaximum:
+                case e_GuideKind.APMax:
                     OnAPMaxEvent(button, label, guide);
                     break;
                 case e_GuideKind.NewTreasureBox:
@@ -123,16 +121,16 @@ public class GuideWindow : MonoBehaviour
                 case e_GuideKind.ArmorsFull:
                     OpenItemInventory(button, label, guide, t.Value.Item1);
                     break;
-                case e_GuideKind.GreetingPointMax:
+                case e_GuideKind.GreetingPoint:
                     OnGreetingPointEvent(button, label, guide);
                     break;
-                case e_GuideKind.Invited:
+                case e_GuideKind.Invite:
                     OnInviteEvent(button, label);
                     break;
                 case e_GuideKind.AloneGuildLogin:
                     OnAloneGuildLogin(button, label);
                     break;
-                case e_GuideKind.GuildMessageBoard:
+                case e_GuideKind.UpdateGuildMessageBoard:
                     OnGuildMessageBoard(button, label);
                     break;
                 default:
@@ -241,7 +239,7 @@ public class GuideWindow : MonoBehaviour
     {
         label.Text = Guide.GetMessage(Guide.message.Greet);
         MainScene.Instance.MainMenu.OpenMyPage(button);
-        OpenMessageWindow(button, e_GuideKind.ReceivedGreet);
+        OpenMessageWindow(button, e_GuideKind.Greet);
     }
     /// <summary>
     /// kind is not used; all three invitation and greet kinds open the same message window.
@@ -294,7 +292,7 @@ public class GuideWindow : MonoBehaviour
 
     private void OnOpenSkillWindow(GameObject button, UISysFontLabel label)
     {
-        label.Text = Guide.GetMessage(e_GuideKind.OpenSkillWindow);
+        label.Text = Guide.GetMessage(e_GuideKind.SpareSkillPoint);
         UIClickListener.Get(button).onClick += _ =>
         {
             MainScene.Instance.OpenSkillWindow();
@@ -304,7 +302,7 @@ public class GuideWindow : MonoBehaviour
 
     private void OnAPMaxEvent(GameObject button, UISysFontLabel label, Guide guide)
     {
-        label.Text = Guide.GetMessage(e_GuideKind.APMaximum);
+        label.Text = Guide.GetMessage(e_GuideKind.APMax);
         UIClickListener.Get(button).onClick += _ =>
         {
             MainScene.Instance.MainMenu.Show();
@@ -314,7 +312,7 @@ public class GuideWindow : MonoBehaviour
             // unsaved, as the comment below says.
             guide.NotifyAPMax();
             // 保存していない状態を保存済にしてしまうので、ボタンタッチ時に未保存にする
-            MainScene.Instance.MainMenu.GetGuide().GuideCheck(e_GuideKind.APMaximum);
+            MainScene.Instance.MainMenu.GetGuide().GuideCheck(e_GuideKind.APMax);
             Close();
         };
     }
@@ -357,20 +355,20 @@ public class GuideWindow : MonoBehaviour
 
     private void OnGreetingPointEvent(GameObject button, UISysFontLabel label, Guide guide)
     {
-        label.Text = Guide.GetMessage(e_GuideKind.GreetingPointMax);
+        label.Text = Guide.GetMessage(e_GuideKind.GreetingPoint);
         UIClickListener.Get(button).onClick += _ =>
         {
             MainScene.Instance.OpenGachaWindow();
             guide.NotifyGreetingPoint();
             // 保存していない状態を保存済にしてしまうので、ボタンタッチ時に未保存にする
-            MainScene.Instance.MainMenu.GetGuide().GuideCheck(e_GuideKind.GreetingPointMax);
+            MainScene.Instance.MainMenu.GetGuide().GuideCheck(e_GuideKind.GreetingPoint);
             Close();
         };
     }
 
     private void OnInviteEvent(GameObject button, UISysFontLabel label)
     {
-        label.Text = Guide.GetMessage(e_GuideKind.Invited);
+        label.Text = Guide.GetMessage(e_GuideKind.Invite);
         UIClickListener.Get(button).onClick += _ =>
         {
             MainScene.Instance.OpenPartyInvitationListWindow();
@@ -393,11 +391,11 @@ public class GuideWindow : MonoBehaviour
 
     private void OnGuildMessageBoard(GameObject button, UISysFontLabel label)
     {
-        label.Text = Guide.GetMessage(e_GuideKind.GuildMessageBoard);
+        label.Text = Guide.GetMessage(e_GuideKind.UpdateGuildMessageBoard);
         UIEventListener.Get(button).onClick += _ =>
         {
             MainScene.Instance.ShowMessageBoardWindow();
-            MainScene.Instance.MainMenu.GetGuide().RemoveItem(e_GuideKind.GuildMessageBoard);
+            MainScene.Instance.MainMenu.GetGuide().RemoveItem(e_GuideKind.UpdateGuildMessageBoard);
             Close();
         };
     }

@@ -135,7 +135,7 @@ public class GuildApplyWindow
         // An unlisted result code leaves the message empty, and an empty notice is still shown.
         switch (param.ret)
         {
-            case e_AppendApplyRep.RET_SUCCESS:
+            case e_AppendApplyRep.Success:
                 {
                     if (this.RecvGmsvApplyGuildResultAction != null)
                     {
@@ -149,49 +149,49 @@ public class GuildApplyWindow
                 }
                 break;
 
-            case e_AppendApplyRep.RET_NOTFOUND_GUILD:
+            case e_AppendApplyRep.ErrorGuildIsNotFound:
                 {
                     // 対象ギルドが見つからない
                     message = gcpbc.GetMessage(GuildUseMessageId.MessageID.ErrorNotFoundGuild);
                 }
                 break;
 
-            case e_AppendApplyRep.RET_NOT_VACANCY:
+            case e_AppendApplyRep.ErrorMemberMax:
                 {
                     // ギルドメンバーが既に人数いっぱい
                     message = gcpbc.GetMessage(GuildUseMessageId.MessageID.ErrorApplyMemberMax);
                 }
                 break;
 
-            case e_AppendApplyRep.RET_ALREADY_APPLY:
+            case e_AppendApplyRep.ErrorAlreadyApply:
                 {
                     // 既に申請している
                     message = gcpbc.GetMessage(GuildUseMessageId.MessageID.ErrorAlreadyApply);
                 }
                 break;
 
-            case e_AppendApplyRep.RET_I_ALREADY_JOIN:
+            case e_AppendApplyRep.ErrorNotAloneGuild:
                 {
                     // 自分が既にギルドに加入している
                     message = gcpbc.GetMessage(GuildUseMessageId.MessageID.ErrorNotAloneGuild);
                 }
                 break;
 
-            case e_AppendApplyRep.RET_NG_WORD:
+            case e_AppendApplyRep.ErrorContainsNGWord:
                 {
                     // 禁止ワードが含まれていた
                     message = gcpbc.GetMessage(GuildUseMessageId.MessageID.ErrorNGWord);
                 }
                 break;
 
-            case e_AppendApplyRep.RET_UNKNOWN:
+            case e_AppendApplyRep.ErrorOther:
                 {
                     // エラー
                     message = gcpbc.GetMessage(GuildUseMessageId.MessageID.ErrorUnknown);
                 }
                 break;
 
-            case e_AppendApplyRep.RET_MY_GUILD_APPLY:
+            case e_AppendApplyRep.ErrorMyGuildApply:
                 {
                     // 属している自ギルドに申請した
                     message = gcpbc.GetMessage(GuildUseMessageId.MessageID.ErrorMyGuildApply);
@@ -218,7 +218,7 @@ public class GuildApplyWindow
         string message = string.Empty;
         switch (param.result)
         {
-            case ResultAssentingApplicationAutomatically.RET_SUCCESS:
+            case ResultAssentingApplicationAutomatically.Success:
                 {
                     if (this.RecvGmsvApplyGuildResultAction != null)
                     {
@@ -229,15 +229,15 @@ public class GuildApplyWindow
                 }
                 break;
 
-            case ResultAssentingApplicationAutomatically.RET_NOTFOUND_GUILD:
+            case ResultAssentingApplicationAutomatically.NotFoundGuild:
                 message = MessageDataLoader.Instance.GetString(MessageDataSheetNames.GILD, notFoundGuildToAssentingApplicationId);
                 break;
 
-            case ResultAssentingApplicationAutomatically.RET_NOT_VACANCY:
+            case ResultAssentingApplicationAutomatically.MemberMax:
                 message = MessageDataLoader.Instance.GetString(MessageDataSheetNames.GILD, memberMaxToAssentingApplicationId);
                 break;
 
-            case ResultAssentingApplicationAutomatically.RET_UNKNOWN:
+            case ResultAssentingApplicationAutomatically.Unknown:
             // Applying to one's own guild is shown as the generic unknown error here, unlike the
             // plain apply reply, which has its own message for it.
             case ResultAssentingApplicationAutomatically.RET_MY_GUILD:
@@ -325,7 +325,7 @@ public class GuildApplyWindow
         string message = string.Empty;
         switch (param.ret)
         {
-            case e_RejectApplyResult.RET_SUCCESS:
+            case e_RejectApplyResult.Success:
                 {
                     //正常キャンセル終了
                     message = gcpbc.GetMessage(GuildUseMessageId.MessageID.ApplyCancelSuccess);

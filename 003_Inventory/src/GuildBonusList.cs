@@ -107,7 +107,7 @@ public class GuildBonusList : Window {
 		// Adds rows to the grid without removing existing ones, so each reply appends a full set.
 		foreach (SolteRex.t_GuildSettingBonusData i in bonusList) {
 			//インスタンスを作る
-			var t = NGUIExtensions.InstantiateAsChildOf(bonusListItemPrefab, grid.gameObject);
+			var t = UnityExtensions.InstantiateAsChildOf(bonusListItemPrefab, grid.gameObject);
 			//データをセットする
 			var g = t.GetComponent<GuildBonusListItem>();
 			g.SetUI(i,guildLevel);

@@ -46,11 +46,11 @@ public class GuildBonusListItem : MonoBehaviour {
 	public void SetUI(t_GuildSettingBonusData data,GuildLevel guildLevel){
 		//要素ごとに内容設定
 		switch((e_GuildSettingKind)data.kind) {
-		case e_GuildSettingKind.StaminaIncreaserUp:
+		case e_GuildSettingKind.StaminaRestitutionSpeedUP:
 			this.commentLabel.Text = string.Format(common.GetMessage(GuildUseMessageId.MessageID.BonusListItemStaminaRestitutionSpeedUP), data.valueint);
 			this.bonusLevelLabel.Text = string.Format(common.GetMessage(GuildUseMessageId.MessageID.BonusListItemStaminaLevel),data.effectlevel.ToString());
 			break;
-		case e_GuildSettingKind.SynthesizeCostDown:
+		case e_GuildSettingKind.SynthesizeDiscount:
 			// Shown as a percentage, so a valuefloat of 0.15 is formatted as 15.
 			this.commentLabel.Text = string.Format(common.GetMessage(GuildUseMessageId.MessageID.BonusListItemSynthesizeDiscount), data.valuefloat * 100);
 			this.bonusLevelLabel.Text = string.Format(common.GetMessage(GuildUseMessageId.MessageID.BonusListItemSynthesizeLevel),data.effectlevel);

@@ -112,7 +112,7 @@ public sealed class GuildCache : MonoBehaviour
         // チェック
         e_GuildInfoRep ret = param.ret;
 
-        if (param.ret != e_GuildInfoRep.GIR_NoGuild)
+        if (param.ret != e_GuildInfoRep.ErrorGuildIsNotFound)
         {
             // ギルドに加入している
         }
@@ -137,7 +137,7 @@ public sealed class GuildCache : MonoBehaviour
         if (guildData.getGuildMemberList().Count > 1)
         {
             guideAloneGuildFlag = false;
-            MainScene.Instance.MainMenu.GetGuide().RemoveItem(e_GuideKind.GUIDE_ALONE_GUILD_OPEN);
+            MainScene.Instance.MainMenu.GetGuide().RemoveItem(e_GuideKind.AloneGuild);
         }
 
         // 参照を持つ全てにイベントを送信
@@ -180,21 +180,21 @@ public sealed class GuildCache : MonoBehaviour
     {
         switch (param.ret)
         {
-            case e_AddExpTimeByFirstLoginResult.AETBFLR_Succ:
+            case e_AddExpTimeByFirstLoginResult.Success:
                 // The lone-member guide is added only when the first-login award succeeds. An
                 // Already result leaves it as it is.
                 if (guildData.getGuildMemberList().Count <= 1)
                 {
                     guideAloneGuildFlag = true;
-                    MainScene.Instance.MainMenu.GetGuide().TryAddItem(e_GuideKind.GUIDE_ALONE_GUILD_OPEN);
+                    MainScene.Instance.MainMenu.GetGuide().TryAddItem(e_GuideKind.AloneGuild);
                 }
                 break;
-            case e_AddExpTimeByFirstLoginResult.AETBFLR_Already:
+            case e_AddExpTimeByFirstLoginResult.AlreadyGetExp:
                 break;
-            case e_AddExpTimeByFirstLoginResult.AETBFLR_GuildNotExist:
+            case e_AddExpTimeByFirstLoginResult.ErrorGuildIsNotFound:
                 Debug.LogError("guild is null");
                 break;
-            case e_AddExpTimeByFirstLoginResult.AETBFLR_GuildMemberNotExist:
+            case e_AddExpTimeByFirstLoginResult.ErrorMemberIsNotFound:
                 Debug.LogError("guild member is null");
                 break;
             default:
@@ -242,23 +242,23 @@ public sealed class GuildCache : MonoBehaviour
     {
         switch (param.ret)
         {
-            case e_InquiryApplyRep.IAR_OK:
+            case e_InquiryApplyRep.ApplyTrue:
                 // 赤い点 
-                MainScene.Instance.MainMenu.GetGuide().TryAddItem(e_GuideKind.GUIDE_GUILD_APPLY);
+                MainScene.Instance.MainMenu.GetGuide().TryAddItem(e_GuideKind.GuildMotion);
                 break;
-            case e_InquiryApplyRep.IAR_NoApply:
-                MainScene.Instance.MainMenu.GetGuide().RemoveItem(e_GuideKind.GUIDE_GUILD_APPLY);
+            case e_InquiryApplyRep.ApplyFalse:
+                MainScene.Instance.MainMenu.GetGuide().RemoveItem(e_GuideKind.GuildMotion);
                 break;
-            case e_InquiryApplyRep.IAR_NoGuild:
-                MainScene.Instance.MainMenu.GetGuide().RemoveItem(e_GuideKind.GUIDE_GUILD_APPLY);
+            case e_InquiryApplyRep.ErrorGuildIsNotFound:
+                MainScene.Instance.MainMenu.GetGuide().RemoveItem(e_GuideKind.GuildMotion);
                 Debug.LogError("error : guild is null");
                 break;
-            case e_InquiryApplyRep.IAR_NoMaster:
-                MainScene.Instance.MainMenu.GetGuide().RemoveItem(e_GuideKind.GUIDE_GUILD_APPLY);
+            case e_InquiryApplyRep.ErrorGuildMaster:
+                MainScene.Instance.MainMenu.GetGuide().RemoveItem(e_GuideKind.GuildMotion);
                 Debug.LogWarning("guild master is not access to apply window");
                 break;
-            case e_InquiryApplyRep.IAR_ErrInq:
-                MainScene.Instance.MainMenu.GetGuide().RemoveItem(e_GuideKind.GUIDE_GUILD_APPLY);
+            case e_InquiryApplyRep.ErrorOther:
+                MainScene.Instance.MainMenu.GetGuide().RemoveItem(e_GuideKind.GuildMotion);
                 Debug.LogError("error : apply inquiry");
                 break;
             default:
@@ -270,19 +270,19 @@ public sealed class GuildCache : MonoBehaviour
     {
         switch (param.ret)
         {
-            case e_InquiryInvitationRep.IIR_OK:
+            case e_InquiryInvitationRep.InvitationTrue:
                 // 赤い点 
-                MainScene.Instance.MainMenu.GetGuide().TryAddItem(e_GuideKind.GUIDE_GUILD_INVITATION);
+                MainScene.Instance.MainMenu.GetGuide().TryAddItem(e_GuideKind.GuideInvitaion);
                 break;
-            case e_InquiryInvitationRep.IIR_NoInvitation:
-                MainScene.Instance.MainMenu.GetGuide().RemoveItem(e_GuideKind.GUIDE_GUILD_INVITATION);
+            case e_InquiryInvitationRep.InvitationFalse:
+                MainScene.Instance.MainMenu.GetGuide().RemoveItem(e_GuideKind.GuideInvitaion);
                 break;
-            case e_InquiryInvitationRep.IIR_NoGuild:
-                MainScene.Instance.MainMenu.GetGuide().RemoveItem(e_GuideKind.GUIDE_GUILD_INVITATION);
+            case e_InquiryInvitationRep.ErrorGuildIsNotFound:
+                MainScene.Instance.MainMenu.GetGuide().RemoveItem(e_GuideKind.GuideInvitaion);
                 Debug.LogError("error : guild is null");
                 break;
-            case e_InquiryInvitationRep.IIR_ErrInq:
-                MainScene.Instance.MainMenu.GetGuide().RemoveItem(e_GuideKind.GUIDE_GUILD_INVITATION);
+            case e_InquiryInvitationRep.ErrorOther:
+                MainScene.Instance.MainMenu.GetGuide().RemoveItem(e_GuideKind.GuideInvitaion);
                 Debug.LogError("error : invitation inquiry");
                 break;
             default:
@@ -300,19 +300,19 @@ public sealed class GuildCache : MonoBehaviour
 
         switch (param.ret)
         {
-            case e_InquiryVariationRep.IVR_OK:
+            case e_InquiryVariationRep.VariationTrue:
                 // 赤い点 
-                MainScene.Instance.MainMenu.GetGuide().TryAddItem(e_GuideKind.GUIDE_GUILD_VARIATION);
+                MainScene.Instance.MainMenu.GetGuide().TryAddItem(e_GuideKind.GuildVariation);
                 break;
-            case e_InquiryVariationRep.IVR_NoVariation:
-                MainScene.Instance.MainMenu.GetGuide().RemoveItem(e_GuideKind.GUIDE_GUILD_VARIATION);
+            case e_InquiryVariationRep.VariationFalse:
+                MainScene.Instance.MainMenu.GetGuide().RemoveItem(e_GuideKind.GuildVariation);
                 break;
-            case e_InquiryVariationRep.IVR_NoGuild:
-                MainScene.Instance.MainMenu.GetGuide().RemoveItem(e_GuideKind.GUIDE_GUILD_VARIATION);
+            case e_InquiryVariationRep.ErrorGuildIsNotFound:
+                MainScene.Instance.MainMenu.GetGuide().RemoveItem(e_GuideKind.GuildVariation);
                 Debug.LogError("error : guild is null");
                 break;
-            case e_InquiryVariationRep.IVR_ErrInq:
-                MainScene.Instance.MainMenu.GetGuide().RemoveItem(e_GuideKind.GUIDE_GUILD_VARIATION);
+            case e_InquiryVariationRep.ErrorOther:
+                MainScene.Instance.MainMenu.GetGuide().RemoveItem(e_GuideKind.GuildVariation);
                 Debug.LogError("error : Variation inquiry");
                 break;
             default:

@@ -2,9 +2,7 @@ using System.Collections;
 using System.Linq;
 using UnityEngine;
 using Aiming.IteratorTasks;
-using Aiming.UnityHelpers;
-using Aiming.NGUIExtension;
-using Mirrorz.Compatibility.Tuple;
+using System;
 using SolteRex;
 
 public class GuildDetail : Window
@@ -229,7 +227,7 @@ public class GuildDetail : Window
 	// event handler
 	public void RecvGmsvGuildDetailedInfoResultForMember( SolteRex.GmsvGuildDetailedInfoResultForMember param )
 	{
-		if ( param.result != SolteRex.e_GuildInfoRep.eGuildInfoRep_Success )
+		if ( param.result != SolteRex.e_GuildInfoRep.Success )
 		{
 			Debug.LogError("error guild detail");
 			return;
@@ -310,7 +308,7 @@ public class GuildDetail : Window
 		newsUI.setTitle( MessageDataLoader.Instance.GetString(messageIds[message.TrendTitle]) );
 		// A state of NotRecognized means there is no recent action to show, so the no-data text is
 		// shown instead of a name and date.
-		if( actionHistory.characterState == SolteRex.e_GuildMemberState.eGuildMemberStatus_NotRecognized ) {
+		if( actionHistory.characterState == SolteRex.e_GuildMemberState.Unknown ) {
 			// 最近の動きがない場合は「未記入」を表示
 			newsUI.noData( MessageDataLoader.Instance.GetString( messageIds[ message.TrendNoData ] ) );
 		} else {
@@ -432,13 +430,13 @@ public class GuildDetail : Window
 		// Items are named "1_tagItem" through "4_tagItem", in the order timing, style, pvp, age.
 		// The numeric prefix makes the table's name-based ordering keep that order.
 		string baseItemName = "{0}_tagItem";
-		this.setTagItem( table, SolteRex.e_GuildSettingKind.setting_timing, param.timing
+		this.setTagItem( table, SolteRex.e_GuildSettingKind.Timing, param.timing
 			, string.Format( baseItemName, ++index ) );
-		this.setTagItem( table, SolteRex.e_GuildSettingKind.setting_style, param.style
+		this.setTagItem( table, SolteRex.e_GuildSettingKind.Style, param.style
 			, string.Format( baseItemName, ++index ) );
-		this.setTagItem( table, SolteRex.e_GuildSettingKind.setting_pvp, param.pvp
+		this.setTagItem( table, SolteRex.e_GuildSettingKind.Pvp, param.pvp
 			, string.Format( baseItemName, ++index ) );
-		this.setTagItem( table, SolteRex.e_GuildSettingKind.setting_age, param.age
+		this.setTagItem( table, SolteRex.e_GuildSettingKind.Age, param.age
 			, string.Format( baseItemName, ++index ) );
 
 		table.Reposition();
@@ -462,7 +460,7 @@ public class GuildDetail : Window
 		// Only event-quest entries count toward the guild point; other ranking types are ignored.
 		// For example, event entries of 120 and 30 plus one other entry of 500 show "150". No data
 		// or no event entries show "0".
-		foreach( SolteRex.GuildRankingPointData data in param.data.Where( x => x.type == GuildRankingType.GRT_EVENT_QUEST ) ) {
+		foreach( SolteRex.GuildRankingPointData data in param.data.Where( x => x.type == GuildRankingType.Event ) ) {
 			guildPoint = guildPoint + data.points.Value;
 		}
 
@@ -583,7 +581,7 @@ public class GuildDetail : Window
 	{
 		// remove hook
 		CGmClCli.Instance.OnRecvGmsvChangeGuildNameResult -= this.RecvGmsvChangeGuildNameResult;
-		if( param.ret != SolteRex.e_GuildChangeTextResult.GUILD_CHANGETEXT_OK ) {
+		if( param.ret != SolteRex.e_GuildChangeTextResult.Success ) {
 			this.ErrorDialogWindow( param.ret );
 			return;
 		}
@@ -604,25 +602,25 @@ public class GuildDetail : Window
 		// is logged.
 		switch( result )
 		{
-			case SolteRex.e_GuildChangeTextResult.GUILD_CHANGETEXT_ERROR_WHITE_SPACE:
+			case SolteRex.e_GuildChangeTextResult.ContainWhiteSpace:
 				this.ErrorDialogWindow(
 					MessageDataLoader.Instance.GetString( messageIds[ message.ErrorContainWhiteSpace ] )
 				);
 			break;
 			
-			case SolteRex.e_GuildChangeTextResult.GUILD_CHANGETEXT_ERROR_NG_WORD:
+			case SolteRex.e_GuildChangeTextResult.NGWord:
 				this.ErrorDialogWindow(
 					MessageDataLoader.Instance.GetString( messageIds[ message.ErrorNGWord ] )
 				);
 			break;
 			
-			case SolteRex.e_GuildChangeTextResult.GUILD_CHANGETEXT_ERROR_OVERLAP_NAME:
+			case SolteRex.e_GuildChangeTextResult.Overlap:
 				this.ErrorDialogWindow(
 					MessageDataLoader.Instance.GetString( messageIds[ message.ErrorOverlap ] )
 				);
 			break;
 			
-			case SolteRex.e_GuildChangeTextResult.GUILD_CHANGETEXT_ERROR_NUMBER_ONLY:
+			case SolteRex.e_GuildChangeTextResult.NumberOnly:
 				this.ErrorDialogWindow(
 					MessageDataLoader.Instance.GetString( messageIds[ message.ErrorNumberOnly ] )
 				);

@@ -107,7 +107,7 @@ class GuildDetailCreator
         client.OnRecvGmsvGuildDetailedInfoResultForNonMember -= RecvGmsvGuildDetailedInfoResultForNonMember;
 
         // ギルド情報取得失敗
-        if (param.result == SolteRex.e_GuildInfoRep.E_GUILD_INFO_FAILED)
+        if (param.result == SolteRex.e_GuildInfoRep.ErrorGuildIsNotFound)
         {
             // On failure no window is instantiated and Close is never called, so the caller gets
             // no window reference.
@@ -147,7 +147,7 @@ class GuildDetailCreator
         client.OnRecvGmsvGuildDetailedInfoResultForNonMember -= RecvGmsvGuildDetailedInfoResultForNonMember;
 
         // ギルド情報取得失敗
-        if (param.result == SolteRex.e_GuildInfoRep.E_GUILD_INFO_FAILED)
+        if (param.result == SolteRex.e_GuildInfoRep.ErrorGuildIsNotFound)
         {
             GuildCommonParameterByClient common = GuildCommonParameterByClient.Instance;
             common.ErrorDialogWindow(common.GetMessage(GuildUseMessageId.MessageID.ErrorNotFoundGuild));

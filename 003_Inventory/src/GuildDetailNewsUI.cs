@@ -1,3 +1,4 @@
+using System;
 using UnityEngine;
 using SolteRex;
 
@@ -41,11 +42,11 @@ public class GuildDetailNewsUI : MonoBehaviour {
     /// (GILD and SYSM). The lookups below pass the enum value directly, which relies on
     /// ValueWrapper converting from messageIds.
     /// </summary>
-    private readonly System.Collections.Generic.Dictionary<ValueWrapper<messageIds>,Garvoria.Compatibility.Tuple.Tuple<SolteRex.MessageDataSheetName,SolteRex.MessageDataId>> messageInfos =
-        new System.Collections.Generic.Dictionary<ValueWrapper<messageIds>, Garvoria.Compatibility.Tuple.Tuple<MessageDataSheetName, MessageDataId>> {
-        { new ValueWrapper<messageIds>(messageIds.moreButton), Garvoria.Compatibility.Tuple.Tuple.Create<MessageDataSheetName,MessageDataId>(MessageDataSheetNames.GILD, new MessageDataId(0, 4, 10)) },
-        { new ValueWrapper<messageIds>(messageIds.DeletedCharacter), Garvoria.Compatibility.Tuple.Tuple.Create<MessageDataSheetName,MessageDataId>(MessageDataSheetNames.SYSM, new MessageDataId(70, 0, 11)) },
-        { new ValueWrapper<messageIds>(messageIds.RemovedCharacter), Garvoria.Compatibility.Tuple.Tuple.Create<MessageDataSheetName,MessageDataId>(MessageDataSheetNames.GILD, new MessageDataId(1, 4, 204)) },
+    private readonly System.Collections.Generic.Dictionary<ValueWrapper<messageIds>,Tuple<SolteRex.MessageDataSheetName,SolteRex.MessageDataId>> messageInfos =
+        new System.Collections.Generic.Dictionary<ValueWrapper<messageIds>, Tuple<MessageDataSheetName, MessageDataId>> {
+        { new ValueWrapper<messageIds>(messageIds.moreButton), Tuple.Create<MessageDataSheetName,MessageDataId>(MessageDataSheetNames.GILD, new MessageDataId(0, 4, 10)) },
+        { new ValueWrapper<messageIds>(messageIds.DeletedCharacter), Tuple.Create<MessageDataSheetName,MessageDataId>(MessageDataSheetNames.SYSM, new MessageDataId(70, 0, 11)) },
+        { new ValueWrapper<messageIds>(messageIds.RemovedCharacter), Tuple.Create<MessageDataSheetName,MessageDataId>(MessageDataSheetNames.GILD, new MessageDataId(1, 4, 204)) },
     };
     //! Constructor
     private void Awake() {
@@ -112,7 +113,7 @@ public class GuildDetailNewsUI : MonoBehaviour {
             case e_GuildMemberState.LEFT_FORCED:
                 nameLabel.Text = MessageDataLoader.Instance.GetString(this.messageInfos[messageIds.RemovedCharacter]);
                 break;
-            case e_GuildMemberState.DELETED:
+            case e_GuildMemberState.Deleted:
                 nameLabel.Text = MessageDataLoader.Instance.GetString(this.messageInfos[messageIds.DeletedCharacter]);
                 break;
             }

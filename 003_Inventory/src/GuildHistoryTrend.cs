@@ -3,7 +3,6 @@ using System.Linq;
 using System.Collections.Generic;
 using Aiming.IteratorTasks;
 using UnityEngine;
-using Mirrorz.Compatibility.Tuple;
 using SolteRex;
 
 using GuildDisplayData = System.Collections.Generic.KeyValuePair<UnityEngine.GameObject, GuildHistoryOneUI>;
@@ -178,7 +177,7 @@ public class GuildHistoryTrend: Window
             }
             else{
                 switch (info.characterState){
-                    case e_GuildMemberState.CharacterDeleted:
+                    case e_GuildMemberState.Deleted:
                         name = MessageDataLoader.Instance.GetString(messageInfos[message.DeletedCharacter]);
                         break;
                     case e_GuildMemberState.RemovedGuild:

@@ -98,7 +98,7 @@ public class GuildIntroductionWindow
         string message = string.Empty;
         switch (param.ret)
         {
-            case e_GuildChangeTextResult.RET_SUCCESS:
+            case e_GuildChangeTextResult.Success:
                 {
                     if (this.RecvGmsvChangeGuildIntroductionResultAction != null)
                     {
@@ -112,19 +112,19 @@ public class GuildIntroductionWindow
                     return;
                 }
 
-            case e_GuildChangeTextResult.RET_ERROR_RENAME_CONTAIN_WHITE_SPACE:
+            case e_GuildChangeTextResult.ContainWhiteSpace:
                 {
                     message = gcpbc.GetMessage(GuildUseMessageId.MessageID.ErrorContainWhiteSpace);
                 }
                 break;
 
-            case e_GuildChangeTextResult.RET_ERROR_RENAME_NG_WORD:
+            case e_GuildChangeTextResult.NGWord:
                 {
                     message = gcpbc.GetMessage(GuildUseMessageId.MessageID.ErrorNGWord);
                 }
                 break;
 
-            case e_GuildChangeTextResult.RET_ERROR_RENAME_ONLY_NUMBER:
+            case e_GuildChangeTextResult.NumberOnly:
                 {
                     // The message IDs used for only-numbers and only-symbols do not follow the
                     // result names. Each code keeps its own mapping.
@@ -138,7 +138,7 @@ public class GuildIntroductionWindow
                 }
                 break;
 
-            case e_GuildChangeTextResult.RET_ERROR_RENAME_COUNT:
+            case e_GuildChangeTextResult.CharacterLimit:
                 {
                     // This text has a {0} placeholder that is left unformatted here, unlike the
                     // client-side length check.

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using Solleren.UnityPackage.Guild;
 using SolteRex;
 using UnityEngine;
 using MirrorzExtensions = Solleren.UnityPackage.Guild.MirrorzExtensions;
@@ -97,7 +96,7 @@ public class GuildInvitationWindow
                             mr.Result.m_name));
                     }).Start(new CoroutineRunner(common));
                 return;
-            case e_GuildInvitationResult.AlreadyGuildMember:
+            case e_GuildInvitationResult.ErrorAlreadyGuildMember:
                 GuildCache.Load(false)
                     .OnComplete(x =>
                     {
@@ -106,25 +105,25 @@ public class GuildInvitationWindow
                     })
                     .Start(new CoroutineRunner(common));
                 return;
-            case e_GuildInvitationResult.CharacterNotFound:
+            case e_GuildInvitationResult.ErrorCharacterDeleted:
                 text = common.GetMessage(GuildUseMessageId.MessageID.ErrorInvitationCharacterDeleted);
                 break;
             case e_GuildInvitationResult.DoGuildOrBeGuildMember:
                 text = common.GetMessage(GuildUseMessageId.MessageID.ErrorInvitationAlreadyGuildMember);
                 break;
-            case e_GuildInvitationResult.MessageTooLong:
+            case e_GuildInvitationResult.ErrorCharacterLimit:
                 text = common.GetMessage(GuildUseMessageId.MessageID.ErrorCharacterLimit);
                 break;
-            case e_GuildInvitationResult.GuildMembersFull:
+            case e_GuildInvitationResult.ErrorMemberMaxNum:
                 text = common.GetMessage(GuildUseMessageId.MessageID.ErrorInvitationMemberMax);
                 break;
-            case e_GuildInvitationResult.NgWordContained:
+            case e_GuildInvitationResult.ErrorNGWord:
                 text = common.GetMessage(GuildUseMessageId.MessageID.ErrorNGWord);
                 break;
-            case e_GuildInvitationResult.SelfCharacterSpecified:
+            case e_GuildInvitationResult.ErrorOneself:
                 text = common.GetMessage(GuildUseMessageId.MessageID.ErrorInvitationOneself);
                 break;
-            case e_GuildInvitationResult.ErrorUnknown:
+            case e_GuildInvitationResult.ErrorOther:
                 text = common.GetMessage(GuildUseMessageId.MessageID.ErrorUnknown);
                 Debug.LogError("Error : GmsvGuildInvitationResult ret = unknown");
                 break;
@@ -220,17 +219,17 @@ public class GuildInvitationWindow
                                 mr.Result.m_name));
                     }).Start(new CoroutineRunner(common));
                 return;
-            case e_GuildInvitationCancelResult.NotFoundGuild:
+            case e_GuildInvitationCancelResult.ErrorGuildIsNotFound:
                 text = common.GetMessage(GuildUseMessageId.MessageID.ErrorNotFoundGuild);
                 break;
-            case e_GuildInvitationCancelResult.InvitationNotFound:
+            case e_GuildInvitationCancelResult.ErrorInvitationIsNotFound:
                 text = common.GetMessage(GuildUseMessageId.MessageID.ErrorInvitationIsNotFound);
                 break;
-            case e_GuildInvitationCancelResult.NotFromMe:
+            case e_GuildInvitationCancelResult.ErrorInvitationNotYou:
                 text = common.GetMessage(GuildUseMessageId.MessageID.ErrorInvitationNotYou);
                 // 招待しているユーザー以外がキャンセル処理を実行 : エラー
                 break;
-            case e_GuildInvitationCancelResult.ErrorUnkonw:
+            case e_GuildInvitationCancelResult.ErrorOther:
                 text = common.GetMessage(GuildUseMessageId.MessageID.ErrorUnknown);
                 break;
             default:
@@ -327,26 +326,26 @@ public class GuildInvitationWindow
                                 mr.Result.m_name, param.fromGuildName));
                     }).Start(new CoroutineRunner(common));
                 return;
-            case e_InvitationAssentOrRejectResult.NotFoundGuild:
+            case e_InvitationAssentOrRejectResult.ErrorGuildIsNotFound:
                 text = common.GetMessage(GuildUseMessageId.MessageID.ErrorNotFoundGuild);
                 break;
             case e_InvitationAssentOrRejectResult.SelfGuildSpecified:
                 Debug.LogError("error : first guild invitation rep");
                 break;
-            case e_InvitationAssentOrRejectResult.GuildMembersFull:
+            case e_InvitationAssentOrRejectResult.ErrorMemberMax:
                 text = common.GetMessage(GuildUseMessageId.MessageID.ErrorInvitationMemberMaxNot);
                 break;
-            case e_InvitationAssentOrRejectResult.RequestNotFound:
+            case e_InvitationAssentOrRejectResult.ErrorNotFindInvitation:
                 text = common.GetMessage(GuildUseMessageId.MessageID.ErrorInvitationNotFind);
                 if (RecvGmsvInvitationAssentResultAction != null)
                 {
                     RecvGmsvInvitationAssentResultAction.Invoke();
                 }
                 break;
-            case e_InvitationAssentOrRejectResult.DifferentOperation:
+            case e_InvitationAssentOrRejectResult.ErrorInvitationRunning:
                 text = common.GetMessage(GuildUseMessageId.MessageID.ErrorInvitationRunning);
                 break;
-            case e_InvitationAssentOrRejectResult.ErrorUnkonw:
+            case e_InvitationAssentOrRejectResult.ErrorOther:
                 text = common.GetMessage(GuildUseMessageId.MessageID.ErrorUnknown);
                 break;
             default:
@@ -429,7 +428,7 @@ public class GuildInvitationWindow
         {
             case e_InvitationAssentOrRejectResult.Success:
             // すでに拒否処理済み。即終了してよし multi端末を考慮して呼び出す
-            case e_InvitationAssentOrRejectResult.RequestNotFound:
+            case e_InvitationAssentOrRejectResult.ErrorNotFindInvitation:
                 if (RecvGmsvInvitationRejectResultAction != null)
                 {
                     RecvGmsvInvitationRejectResultAction.Invoke();
@@ -443,17 +442,17 @@ public class GuildInvitationWindow
                     })
                     .Start(new CoroutineRunner(common));
                 return;
-            case e_InvitationAssentOrRejectResult.NotFoundGuild:
+            case e_InvitationAssentOrRejectResult.ErrorGuildIsNotFound:
                 text = common.GetMessage(GuildUseMessageId.MessageID.ErrorNotFoundGuild);
                 break;
             case e_InvitationAssentOrRejectResult.SelfGuildSpecified:
                 Debug.LogError("error : first guild invitation rep");
                 break;
-            case e_InvitationAssentOrRejectResult.GuildMembersFull:
+            case e_InvitationAssentOrRejectResult.ErrorMemberMax:
                 Debug.LogError("error : guild max member num invitation rep");
                 text = common.GetMessage(GuildUseMessageId.MessageID.ErrorUnknown);
                 break;
-            case e_InvitationAssentOrRejectResult.ErrorUnkonw:
+            case e_InvitationAssentOrRejectResult.ErrorOther:
                 text = common.GetMessage(GuildUseMessageId.MessageID.ErrorUnknown);
                 break;
             default:

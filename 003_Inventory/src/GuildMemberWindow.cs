@@ -196,7 +196,7 @@ public sealed class GuildMemberWindow : ListWindow
     {
         switch (param.ret)
         {
-            case e_BanishGuildMemberResult.ERROR_NONE:
+            case e_BanishGuildMemberResult.Success:
                 // Looks up the removed member's profile only to put their name in the result
                 // message; the list refresh happens after this lookup completes.
                 this._mypageData.FetchMypageDataAsync(param.characterUID)
@@ -215,17 +215,17 @@ public sealed class GuildMemberWindow : ListWindow
                     .Start(new CoroutineRunner(this));
                 break;
             //ギルドが見つからなかった
-            case e_BanishGuildMemberResult.ERROR_GUILD_IS_NOT_FOUND:
+            case e_BanishGuildMemberResult.ErrorGuildIsNotFound:
                 TimeDialogWindow(MessageDataLoader.Instance.GetString(MessageDataSheetNames.GILD,
                     messageIds[message.ErrorBanishGuildMemberGuildIsNotFound]), 2.0f);
                 break;
             //対象がギルドメンバーではない(元々いない)
-            case e_BanishGuildMemberResult.ERROR_NOT_GUILD_MEMBER:
+            case e_BanishGuildMemberResult.ErrorNotGuildMember:
                 TimeDialogWindow(MessageDataLoader.Instance.GetString(MessageDataSheetNames.GILD,
                     messageIds[message.ErrorBanishGuildMemberNotGuildMember]), 2.0f);
                 break;
             //実施者がギルドマスターではない
-            case e_BanishGuildMemberResult.ERROR_NOT_REQUESTOR_IS_GUILD_MASTER:
+            case e_BanishGuildMemberResult.ErrorNotRequestorIsGuildMaster:
                 TimeDialogWindow(MessageDataLoader.Instance.GetString(MessageDataSheetNames.GILD,
                     messageIds[message.ErrorBanishGuildMemberNotRequestorIsGuildMaster]), 2.0f);
                 break;
@@ -323,7 +323,7 @@ public sealed class GuildMemberWindow : ListWindow
     {
         switch (param.ret)
         {
-            case e_ChangeMasterResult.ERROR_NONE:
+            case e_ChangeMasterResult.Success:
                 // Fetches the new master's profile only to put their name in the success message.
                 this._mypageData.FetchMypageDataAsync(param.newGuildMaster)
                     .OnComplete(mr =>
@@ -340,17 +340,17 @@ public sealed class GuildMemberWindow : ListWindow
                     .Start(new CoroutineRunner(this));
                 break;
             //ギルドが見つからなかった
-            case e_ChangeMasterResult.ERROR_GUILD_IS_NOT_FOUND:
+            case e_ChangeMasterResult.ErrorGuildIsNotFound:
                 TimeDialogWindow(MessageDataLoader.Instance.GetString(MessageDataSheetNames.GILD,
                     messageIds[message.ErrorChangeGuildMasterGuildIsNotFound]), 2.0f);
                 break;
             //対象がギルドメンバーではない(元々いない)
-            case e_ChangeMasterResult.ERROR_NOT_GUILD_MEMBER:
+            case e_ChangeMasterResult.ErrorNotGuildMember:
                 TimeDialogWindow(MessageDataLoader.Instance.GetString(MessageDataSheetNames.GILD,
                     messageIds[message.ErrorChangeGuildMasterNotGuildMember]), 2.0f);
                 break;
             //実施者がギルドマスターではない
-            case e_ChangeMasterResult.ERROR_NOT_REQUESTOR_IS_GUILD_MASTER:
+            case e_ChangeMasterResult.ErrorNotRequestorIsGuildMaster:
                 TimeDialogWindow(MessageDataLoader.Instance.GetString(MessageDataSheetNames.GILD,
                     messageIds[message.ErrorChangeGuildMasterNotRequestorIsGuildMaster]), 2.0f);
                 break;

@@ -406,7 +406,7 @@ public class GuildMessageBoard : Window
 
         // The server-side limit comes from a common parameter and is checked apart from the text
         // box's maxChars of 120.
-        if (message.Length > CommonParameterLoader.Instance.getIntData(e_CommonParameter_Int.c_GuildMessageBoardStoryMessageMaxLength))
+        if (message.Length > CommonParameterLoader.Instance.getIntData(e_CommonParameter_Int.GUILD_MESSAGEBOARD_MESSAGE_LEN_MAX))
         {
             CreateErrorDialog(MessageDataLoader.Instance.GetString(MessageDataSheetNames.GILD, messageLengthCheckDialogMessageId));
             return false;
@@ -420,20 +420,20 @@ public class GuildMessageBoard : Window
         var text = string.Empty;
         switch (result)
         {
-            case PostGuildMessageBoardResult.visitor_user:
+            case PostGuildMessageBoardResult.VisitorUser:
                 text = MessageDataLoader.Instance.GetString(MessageDataSheetNames.GILD, errorVisitorUserMessageId);
                 break;
-            case PostGuildMessageBoardResult.over_message_length:
+            case PostGuildMessageBoardResult.OverMessageLength:
                 text = MessageDataLoader.Instance.GetString(MessageDataSheetNames.GILD, errorOverMessageLengthMessageId);
                 break;
-            case PostGuildMessageBoardResult.using_invalid_charactors:
+            case PostGuildMessageBoardResult.UsingInvalidCharactors:
                 text = MessageDataLoader.Instance.GetString(MessageDataSheetNames.GILD, errorUsingInvalidCharactorsMessageId);
                 break;
             // An unknown result is only logged; no dialog is shown.
-            case PostGuildMessageBoardResult.unknown:
+            case PostGuildMessageBoardResult.Unknown:
                 Debug.LogError("PostGuildMessageBoardResult [Unknown]");
                 return;
-            case PostGuildMessageBoardResult.success:
+            case PostGuildMessageBoardResult.Success:
                 text = MessageDataLoader.Instance.GetString(MessageDataSheetNames.GILD, successPostMessageId);
                 CreateSuccessDialog(text);
                 return;
@@ -458,10 +458,10 @@ public class GuildMessageBoard : Window
                     text = MessageDataLoader.Instance.GetString(MessageDataSheetNames.GILD, outDatedStoryNotDeletedMessageId);
                 }
                 break;
-            case EditGuildMessageBoardStoryResult.over_message_length:
+            case EditGuildMessageBoardStoryResult.OverMessageLength:
                 text = MessageDataLoader.Instance.GetString(MessageDataSheetNames.GILD, overMessageLengthMessageId);
                 break;
-            case EditGuildMessageBoardStoryResult.unauthorized:
+            case EditGuildMessageBoardStoryResult.UnAuthorizedOperation:
                 if (isDeleted)
                 {
                     text = MessageDataLoader.Instance.GetString(MessageDataSheetNames.GILD, unauthorizedOpearationDeletedMessageId);
@@ -471,14 +471,14 @@ public class GuildMessageBoard : Window
                     text = MessageDataLoader.Instance.GetString(MessageDataSheetNames.GILD, unauthorizedOpearationNotDeletedMessageId);
                 }
                 break;
-            case EditGuildMessageBoardStoryResult.using_invalid_charactors:
+            case EditGuildMessageBoardStoryResult.UsingInvalidCharactors:
                 text = MessageDataLoader.Instance.GetString(MessageDataSheetNames.GILD, usingInvalidCharactorsMessageId);
                 break;
             // As with posting, an unknown result only logs and shows nothing.
-            case EditGuildMessageBoardStoryResult.unknown:
+            case EditGuildMessageBoardStoryResult.Unknown:
                 Debug.LogError("EditGuildMessageBoardStoryResult [Unknown]");
                 return;
-            case EditGuildMessageBoardStoryResult.success:
+            case EditGuildMessageBoardStoryResult.Success:
                 if (isDeleted)
                 {
                     text = MessageDataLoader.Instance.GetString(MessageDataSheetNames.GILD, successToEditDeletedMessageId);

@@ -1,5 +1,4 @@
 using Aiming.IteratorTasks;
-using Mirrorz.Compatibility.Tuple;
 using SolteRex;
 using System;
 using UnityEngine;

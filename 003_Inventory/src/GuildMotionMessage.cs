@@ -123,7 +123,7 @@ public class GuildMotionMessage : Window
 	{
 		// The handlers are removed so the client singleton no longer calls into this window after
 		// it is destroyed.
-		MainScene.Instance.MainMenu.GetGuide().GuideCheck(e_GuideKind.NewGuildApply, false);
+		MainScene.Instance.MainMenu.GetGuide().GuideCheck(e_GuideKind.GuildMotion, false);
 		if (null != CGmClCli.Instance)
 		{
 			CGmClCli.Instance.OnRecvGmsvApplyListResult -= recvGmsvApplyListResult;
@@ -209,7 +209,7 @@ public class GuildMotionMessage : Window
 
 					// A player with no known relation counts as NONE, so only confirmed friends
 					// get the friend color.
-					if (t.Result.GetOr(one.characterUID, Relation.NONE) == Relation.FRIEND)
+					if (t.Result.GetOr(one.characterUID, Relation.None) == Relation.friendship)
 					{
 						col = color;
 					}
@@ -313,7 +313,7 @@ public class GuildMotionMessage : Window
 		var mainText ="";
 		switch(param.ret)
 		{
-			case e_ApplyAssentOrRejectResult.SUCCESSED:
+			case e_ApplyAssentOrRejectResult.Success:
 				//加入成功
 				_mypageData.FetchMypageDataAsync(param.toCharacterUID)
 					.OnComplete(mr => {
@@ -340,15 +340,15 @@ public class GuildMotionMessage : Window
 				//申請が存在しなかった
 				mainText = MessageDataLoader.Instance.GetString(MessageDataSheetNames.GILD, messageIds[message.Error]);
 			break;
-			case e_ApplyAssentOrRejectResult.GUILD_MEMBER_OVER:
+			case e_ApplyAssentOrRejectResult.ErrorMemberMax:
 				//ギルドの人数オーバー
 				mainText = MessageDataLoader.Instance.GetString(MessageDataSheetNames.GILD, messageIds[message.MemberMax]);
 			break;
-			case e_ApplyAssentOrRejectResult.NOT_APPLY:
+			case e_ApplyAssentOrRejectResult.ErrorNotFindApply:
 				//申請がない
 				mainText = MessageDataLoader.Instance.GetString(MessageDataSheetNames.GILD, messageIds[message.NotApply]);
 			break;
-			case e_ApplyAssentOrRejectResult.UNKNOWN_ERROR:
+			case e_ApplyAssentOrRejectResult.ErrorOther:
 				//その他エラー
 				mainText = MessageDataLoader.Instance.GetString(MessageDataSheetNames.GILD, messageIds[message.Error]);
 			break;
@@ -356,7 +356,7 @@ public class GuildMotionMessage : Window
 				//ギルドマスターはすでに脱退済み
 				mainText = MessageDataLoader.Instance.GetString(MessageDataSheetNames.GILD, messageIds[message.Error]);
 			break;
-			case e_ApplyAssentOrRejectResult.NOW_UPDATING:
+			case e_ApplyAssentOrRejectResult.ErroreApplyRunning:
 				//ギルド更新中
 				mainText = MessageDataLoader.Instance.GetString(MessageDataSheetNames.GILD, messageIds[message.ApplyRunning]);
 			break;
@@ -371,7 +371,7 @@ public class GuildMotionMessage : Window
 		var mainText ="";
 		switch(param.ret)
 		{
-			case e_ApplyAssentOrRejectResult.SUCCESSED:
+			case e_ApplyAssentOrRejectResult.Success:
 				//成功
 				_mypageData.FetchMypageDataAsync(param.toCharacterUID)
 					.OnComplete(mr => {
@@ -391,14 +391,14 @@ public class GuildMotionMessage : Window
 				//申請が存在しなかった
 				mainText = MessageDataLoader.Instance.GetString(MessageDataSheetNames.GILD, messageIds[message.Error]);
 			break;
-			case e_ApplyAssentOrRejectResult.GUILD_MEMBER_OVER:
+			case e_ApplyAssentOrRejectResult.ErrorMemberMax:
 				//ギルドの人数オーバー
 			break;
-			case e_ApplyAssentOrRejectResult.NOT_APPLY:
+			case e_ApplyAssentOrRejectResult.ErrorNotFindApply:
 				//申請がない
 				mainText = MessageDataLoader.Instance.GetString(MessageDataSheetNames.GILD, messageIds[message.NotApply]);
 			break;
-			case e_ApplyAssentOrRejectResult.UNKNOWN_ERROR:
+			case e_ApplyAssentOrRejectResult.ErrorOther:
 				//その他エラー
 				mainText = MessageDataLoader.Instance.GetString(MessageDataSheetNames.GILD, messageIds[message.Error]);
 			break;
@@ -406,7 +406,7 @@ public class GuildMotionMessage : Window
 				//ギルドマスターはすでに脱退済み
 				mainText = MessageDataLoader.Instance.GetString(MessageDataSheetNames.GILD, messageIds[message.Error]);
 			break;
-			case e_ApplyAssentOrRejectResult.NOW_UPDATING:
+			case e_ApplyAssentOrRejectResult.ErroreApplyRunning:
 				//ギルド更新中
 				return;
 		}

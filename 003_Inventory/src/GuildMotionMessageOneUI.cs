@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using SolteRex;
-using NGUI.Extensions;
 using UnityEngine;
 
 /// <summary>

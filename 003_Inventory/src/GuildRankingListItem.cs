@@ -140,7 +140,7 @@ public class GuildRankingListItem : MonoBehaviour
 
     GuildRankingType RankingType
     {
-        get { return _RankingType ?? GuildRankingType.GuildRankingNormal; }
+        get { return _RankingType ?? GuildRankingType.Normal; }
         set
         {
             _RankingType = value;
@@ -188,11 +188,11 @@ public class GuildRankingListItem : MonoBehaviour
     {
         switch (RankingType)
         {
-            case GuildRankingType.GuildRankingNormal:
+            case GuildRankingType.Normal:
                 backgroundSprite.spriteName = NormalBGSpriteName;
                 break;
 
-            case GuildRankingType.GuildRankingEvent:
+            case GuildRankingType.Event:
                 backgroundSprite.spriteName = EventBGSpriteName;
                 break;
 
@@ -213,11 +213,11 @@ public class GuildRankingListItem : MonoBehaviour
 
         switch (RankingType)
         {
-            case GuildRankingType.GuildRankingNormal:
+            case GuildRankingType.Normal:
                 notifyIcon.enabled = IsNew ? true : false;
                 break;
 
-            case GuildRankingType.GuildRankingEvent:
+            case GuildRankingType.Event:
                 // Event rankings always show the marker, whatever the new flag says.
                 notifyIcon.enabled = true;
                 break;

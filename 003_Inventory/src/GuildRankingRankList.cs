@@ -1,6 +1,5 @@
 using UnityEngine;
 using SolteRex;
-using Mirrorz.Core;
 using Aiming.IteratorTasks;
 
 /// <summary>

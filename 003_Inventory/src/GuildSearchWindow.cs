@@ -261,10 +261,10 @@ public sealed class GuildSearchWindow : Window
     {
         var tagItem = new t_SettingTag
         {
-            timing = GetTagItem(e_GuildSettingKind.TIMING),
-            style = GetTagItem(e_GuildSettingKind.STYLE),
-            pvp = GetTagItem(e_GuildSettingKind.PVP),
-            age = GetTagItem(e_GuildSettingKind.AGE)
+            timing = GetTagItem(e_GuildSettingKind.Timing),
+            style = GetTagItem(e_GuildSettingKind.Style),
+            pvp = GetTagItem(e_GuildSettingKind.Pvp),
+            age = GetTagItem(e_GuildSettingKind.Age)
         };
         CGmClCli.Instance.sendGmsvSearchGuildRequest(new GmsvSearchGuildRequest
         {
@@ -498,10 +498,10 @@ public sealed class GuildSearchWindow : Window
     // タグのセットアップ
     void SetTag(){
         var grid = tagscroll.FindChildAs<UIGrid>("Grid");
-        SetTagItem(e_GuildSettingKind.TIMING);
-        SetTagItem(e_GuildSettingKind.STYLE);
-        SetTagItem(e_GuildSettingKind.PVP);
-        SetTagItem(e_GuildSettingKind.AGE);
+        SetTagItem(e_GuildSettingKind.Timing);
+        SetTagItem(e_GuildSettingKind.Style);
+        SetTagItem(e_GuildSettingKind.Pvp);
+        SetTagItem(e_GuildSettingKind.Age);
         // Reposition runs once, after all four kinds have been added, so the layout accounts for
         // every tag.
         grid.Reposition();

@@ -240,10 +240,10 @@ public class GuildSetting : MonoBehaviour
 		var scrollList = _tag.FindChildAs<UIDraggablePanel>(GameObjectName.ScrollList);
 		var table = scrollList.FindChildAs<UITable>(GameObjectName.Table);
 		//ギルドタグ設定部分
-		SetTagItem(SolteRex.e_GuildSettingKind.TIMING, param.timing);
-		SetTagItem(SolteRex.e_GuildSettingKind.STYLE, param.style);
-		SetTagItem(SolteRex.e_GuildSettingKind.PVP, param.pvp);
-		SetTagItem(SolteRex.e_GuildSettingKind.AGE, param.age);
+		SetTagItem(SolteRex.e_GuildSettingKind.Timing, param.timing);
+		SetTagItem(SolteRex.e_GuildSettingKind.Style, param.style);
+		SetTagItem(SolteRex.e_GuildSettingKind.Pvp, param.pvp);
+		SetTagItem(SolteRex.e_GuildSettingKind.Age, param.age);
 		scrollList.ResetPosition();
 		table.Reposition();
 		//on/off
@@ -398,20 +398,20 @@ public class GuildSetting : MonoBehaviour
 	private void RecvGmsvGuildSettingSearchFlagSaveResult(SolteRex.GmsvGuildSettingSearchFlagSaveResult param){
 		switch(param.ret){
 		//成功
-		case SolteRex.e_SettingTagResult.ERROR_NONE:
+		case SolteRex.e_SettingTagResult.Success:
 			GuildUseMessageId.MessageID msgID = 
-				(GetSearchOnOffFlag() == true) ? GuildUseMessageId.MessageID.TrunningSearchOn : GuildUseMessageId.MessageID.TurningSearchOff;
+				(GetSearchOnOffFlag() == true) ? GuildUseMessageId.MessageID.ChangedSearchFlagToOn : GuildUseMessageId.MessageID.ChangedSearchFlagToOff;
 			common.DialogWindow(common.GetMessage(msgID));
 			break;
 		//ERROR_NOT_GUILD_MASTER
-		case SolteRex.e_SettingTagResult.ERROR_NOT_GUILD_MASTER:
+		case SolteRex.e_SettingTagResult.ErrorNotRequestorIsGuildMaster:
 			common.TimeDialogWindow(common.GetMessage(GuildUseMessageId.MessageID.ErrorSearchFlagSaveGuildMasterOnly));
 			// The server refused the change, so the local toggle is flipped back to the saved
 			// value.
 			SwitchSearchOnOff();
 			break;
 		//ERROR_NOT_FOUND
-		case SolteRex.e_SettingTagResult.ERROR_NOT_FOUND:
+		case SolteRex.e_SettingTagResult.ErrorGuildIsNotFound:
 			common.TimeDialogWindow(common.GetMessage(GuildUseMessageId.MessageID.ErrorNotFoundGuild));
 			SwitchSearchOnOff();
 			break;
@@ -430,7 +430,7 @@ public class GuildSetting : MonoBehaviour
 	private void RecvGmsvGuildSettingJoinableSaveResult(SolteRex.GmsvGuildSettingJoinableSaveResult param){
 		switch(param.result){
 		//成功
-		case SolteRex.JoinableSaveResult.ERROR_NONE:
+		case SolteRex.JoinableSaveResult.Success:
 			// The server's joinable value is used for both the message and the new state, not the
 			// requested one.
 			common.DialogWindow(param.joinable ? Messages.TurningJoinable : Messages.TurningNotJoinable );
@@ -440,11 +440,11 @@ public class GuildSetting : MonoBehaviour
 			SetExposition( GetSearchOnOffFlag(), Joinable );
 			break;
 		//ERROR_NOT_GUILD_MASTER
-		case SolteRex.JoinableSaveResult.ERROR_NOT_GUILD_MASTER:
+		case SolteRex.JoinableSaveResult.ErrorNotRequestorIsGuildMaster:
 			common.TimeDialogWindow(common.GetMessage(GuildUseMessageId.MessageID.ErrorSearchFlagSaveGuildMasterOnly));
 			break;
 		//ERROR_NOT_FOUND
-		case SolteRex.JoinableSaveResult.ERROR_NOT_FOUND:
+		case SolteRex.JoinableSaveResult.ErrorGuildIsNotFound:
 			common.TimeDialogWindow(common.GetMessage(GuildUseMessageId.MessageID.ErrorNotFoundGuild));
 			break;
 		}
@@ -463,17 +463,17 @@ public class GuildSetting : MonoBehaviour
 	private void RecvGmsvGuildSettingTagSaveResult(SolteRex.GmsvGuildSettingTagSaveResult param){
 		switch(param.ret){
 		//成功
-		case SolteRex.e_SettingTagResult.ERROR_NONE:
+		case SolteRex.e_SettingTagResult.Success:
 			common.DialogWindow(common.GetMessage(GuildUseMessageId.MessageID.TagSaveOk));
 			// The saved date shown is the server's reply time for this save.
 			SettingTagSaveTimeUpdate(param.date);
 			break;
 		//ERROR_NOT_GUILD_MASTER
-		case SolteRex.e_SettingTagResult.ERROR_NOT_GUILD_MASTER:
+		case SolteRex.e_SettingTagResult.ErrorNotRequestorIsGuildMaster:
 			common.TimeDialogWindow(common.GetMessage(GuildUseMessageId.MessageID.ErrorTagSaveGuildMasterOnly));
 			break;
 		//ERROR_NOT_FOUND
-		case SolteRex.e_SettingTagResult.ERROR_NOT_FOUND:
+		case SolteRex.e_SettingTagResult.ErrorGuildIsNotFound:
 			common.TimeDialogWindow(common.GetMessage(GuildUseMessageId.MessageID.ErrorNotFoundGuild));
 			break;
 		}
@@ -622,10 +622,10 @@ public class GuildSetting : MonoBehaviour
 		// tag window.
 		req.guildID = cache.guildData.guildUID;
 		req.requesterCUID = COwnPlayerData.Instance.Uid;
-		req.timing = GetSettingTagMessageID(SolteRex.e_GuildSettingKind.TIMING);
-		req.style = GetSettingTagMessageID(SolteRex.e_GuildSettingKind.STYLE);
-		req.pvp = GetSettingTagMessageID(SolteRex.e_GuildSettingKind.PVP);
-		req.age = GetSettingTagMessageID(SolteRex.e_GuildSettingKind.AGE);
+		req.timing = GetSettingTagMessageID(SolteRex.e_GuildSettingKind.Timing);
+		req.style = GetSettingTagMessageID(SolteRex.e_GuildSettingKind.Style);
+		req.pvp = GetSettingTagMessageID(SolteRex.e_GuildSettingKind.Pvp);
+		req.age = GetSettingTagMessageID(SolteRex.e_GuildSettingKind.Age);
 		
 		cli2.sendGmsvGuildSettingTagSaveRequest(req);
 		//通信画面.表示

@@ -22,19 +22,19 @@ public class GuildSettingTagItem : MonoBehaviour {
 
         // Kinds without a case leave _name showing its previous text.
         switch (kind) {
-            case e_GuildSettingKind.TIMING:
+            case e_GuildSettingKind.Timing:
                 _name.Text = paramInstance.GetMessage(GuildUseMessageId.MessageID.TagTiming);
             break;
 
-            case e_GuildSettingKind.STYLE:
+            case e_GuildSettingKind.Style:
                 _name.Text = paramInstance.GetMessage(GuildUseMessageId.MessageID.TagStyle);
             break;
 
-            case e_GuildSettingKind.PVP:
+            case e_GuildSettingKind.Pvp:
                 _name.Text = paramInstance.GetMessage(GuildUseMessageId.MessageID.TagPvp);
             break;
 
-            case e_GuildSettingKind.AGE:
+            case e_GuildSettingKind.Age:
                 _name.Text = paramInstance.GetMessage(GuildUseMessageId.MessageID.TagAge);
             break;
         }

@@ -85,10 +85,10 @@ public class GuildSettingTagItemBySetting : MonoBehaviour
 
 		//タイトル文言
 		switch(kind){
-		case e_GuildSettingKind.TIMING: title.Text = common.GetMessage(GuildUseMessageId.MessageID.TagTiming); break;
-		case e_GuildSettingKind.STYLE: title.Text = common.GetMessage(GuildUseMessageId.MessageID.TagStyle); break;
-		case e_GuildSettingKind.PVP: title.Text = common.GetMessage(GuildUseMessageId.MessageID.TagPvp); break;
-		case e_GuildSettingKind.AGE: title.Text = common.GetMessage(GuildUseMessageId.MessageID.TagAge); break;
+		case e_GuildSettingKind.Timing: title.Text = common.GetMessage(GuildUseMessageId.MessageID.TagTiming); break;
+		case e_GuildSettingKind.Style: title.Text = common.GetMessage(GuildUseMessageId.MessageID.TagStyle); break;
+		case e_GuildSettingKind.Pvp: title.Text = common.GetMessage(GuildUseMessageId.MessageID.TagPvp); break;
+		case e_GuildSettingKind.Age: title.Text = common.GetMessage(GuildUseMessageId.MessageID.TagAge); break;
 		}
 
 		//イベント

@@ -42,11 +42,11 @@ public sealed class HavingItemData : MonoBehaviour
     {
         switch (type)
         {
-            case e_ItemBoxType.ITEMBOX_WEAPON: return Weapons;
-            case e_ItemBoxType.ITEMBOX_ARMOR: return Armors;
-            case e_ItemBoxType.ITEMBOX_GEM: return Gems;
-            case e_ItemBoxType.ITEMBOX_ACCESSORY: return Accessories;
-            case e_ItemBoxType.ITEMBOX_MATERIAL: return Materials;
+            case e_ItemBoxType.BagWeapon: return Weapons;
+            case e_ItemBoxType.BagArmor: return Armors;
+            case e_ItemBoxType.BagGem: return Gems;
+            case e_ItemBoxType.BagAccessory: return Accessories;
+            case e_ItemBoxType.BagMaterial: return Materials;
         }
 
         return null;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Mirrorz.Compatibility.Tuple;
 using UnityEngine;
 
 // In the prefab, by SlotPrefab as a slotPrefab

@@ -40,14 +40,14 @@ public sealed class IconIdData
 	/// </summary>
 	static Dictionary<ValueWrapper<int>, MulId> blankIconIdsForEquippingSlot = new Dictionary<ValueWrapper<int>, MulId>
 	{
-		{ new ValueWrapper<int>(e_EquipType.HEAD.SlotNo()),				new MulId(100,255,0) },
+		{ new ValueWrapper<int>(e_EquipType.Head.SlotNo()),				new MulId(100,255,0) },
 		{ new ValueWrapper<int>(e_EquipType.SHOULDER.SlotNo()),			new MulId(100,255,1) },
 		{ new ValueWrapper<int>(e_EquipType.CHEST.SlotNo()),			new MulId(100,255,2) },
-		{ new ValueWrapper<int>(e_EquipType.WAIST.SlotNo()),			new MulId(100,255,3) },
+		{ new ValueWrapper<int>(e_EquipType.Belt.SlotNo()),			new MulId(100,255,3) },
 		{ new ValueWrapper<int>(e_EquipType.LEG.SlotNo()),				new MulId(100,255,4) },
 		{ new ValueWrapper<int>(e_EquipType.FEET.SlotNo()),				new MulId(100,255,5) },
 		{ new ValueWrapper<int>(e_EquipType.ACCESSORY_1.SlotNo()),		new MulId(100,255,6) },
-		{ new ValueWrapper<int>(e_EquipType.ACCESSORY_2.SlotNo()),		new MulId(100,255,7) },
+		{ new ValueWrapper<int>(e_EquipType.Accessory2.SlotNo()),		new MulId(100,255,7) },
 		{ new ValueWrapper<int>(e_EquipType.ARMOR.SlotNo()),			new MulId(100,255,8) },
 	};
 

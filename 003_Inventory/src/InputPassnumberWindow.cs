@@ -1,4 +1,3 @@
-using Mirrorz.ExcellTable;
 using SolteRex;
 using UnityEngine;
 
@@ -96,7 +95,7 @@ public class InputPassnumberWindow : MonoBehaviour
         switch (param.result)
         {
             case e_ReplyPassNumberDungeonRoom.SUCCESS:
-                var roomList = NGUIExtensions.InstantiateAsChildOf(dungeonRoomListPrefab, gameObject.transform.parent);
+                var roomList = UnityExtensions.InstantiateAsChildOf(dungeonRoomListPrefab, gameObject.transform.parent);
                 // The z offset of -300 keeps the new list in front of the window it replaces.
                 roomList.transform.localPosition = gameObject.transform.position + new Vector3(0f, 0f, -300f);
                 var dungeonRoomList = roomList.GetComponent<DungeonRoomList>();
@@ -114,11 +113,11 @@ public class InputPassnumberWindow : MonoBehaviour
                 CreateBasicDialog(DungeonRoomMessageId.GetMessage(DungeonRoomMessageId.MessageID.UnqualifiedJoinError));
                 break;
 
-            case e_ReplyPassNumberDungeonRoom.ERROR_ROOM_FULL:
+            case e_ReplyPassNumberDungeonRoom.ERROR_MEMBER_OBER:
                 CreateBasicDialog(DungeonRoomMessageId.GetMessage(DungeonRoomMessageId.MessageID.FillRoomError));
                 break;
 
-            case e_ReplyPassNumberDungeonRoom.ERROR: // なんかよくわからない状態
+            case e_ReplyPassNumberDungeonRoom.ERROR_UNKNOWN: // なんかよくわからない状態
                 CreateBasicDialog(DungeonRoomMessageId.GetMessage(DungeonRoomMessageId.MessageID.UnknownError));
                 break;
         }

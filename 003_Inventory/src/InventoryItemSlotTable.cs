@@ -54,19 +54,19 @@ public sealed class InventoryItemSlotTable : ItemSlotTableBase
         // A type outside the four cases leaves the icons unchanged but still raises OnRefresh.
         switch(CurrentType)
         {
-            case e_ItemBoxType.WEAPON:
+            case e_ItemBoxType.BagWeapon:
                 RefreshIcons(this.havingItems.Weapons);
                 break;
 
-            case e_ItemBoxType.ARMOR:
+            case e_ItemBoxType.BagArmor:
                 RefreshIcons(this.havingItems.Armors);
                 break;
 
-            case e_ItemBoxType.GEM:
+            case e_ItemBoxType.BagGem:
                 RefreshIcons(this.havingItems.Gems);
                 break;
         
-            case e_ItemBoxType.EQUIP:
+            case e_ItemBoxType.Equip:
                 RefreshIcons(this.equippingItems.Equipments);
                 break;
         }
@@ -93,22 +93,22 @@ public sealed class InventoryItemSlotTable : ItemSlotTableBase
     /// </summary>
     public bool IsExistAttributeItem()
     {
-        return IsExistAttributeItem(e_ItemBoxType.WEAPON) || IsExistAttributeItem(e_ItemBoxType.ARMOR) || IsExistAttributeItem(e_ItemBoxType.GEM);
+        return IsExistAttributeItem(e_ItemBoxType.BagWeapon) || IsExistAttributeItem(e_ItemBoxType.BagArmor) || IsExistAttributeItem(e_ItemBoxType.BagGem);
     }
     public bool IsExistAttributeItem(e_ItemBoxType Type)
     {
         switch (Type)
         {
-            case e_ItemBoxType.WEAPON:
+            case e_ItemBoxType.BagWeapon:
                 return IsExistAttributeItem(this.havingItems.Weapons);
 
-            case e_ItemBoxType.ARMOR:
+            case e_ItemBoxType.BagArmor:
                 return IsExistAttributeItem(this.havingItems.Armors);
 
-            case e_ItemBoxType.GEM:
+            case e_ItemBoxType.BagGem:
                 return IsExistAttributeItem(this.havingItems.Gems);
 
-            case e_ItemBoxType.EQUIP:
+            case e_ItemBoxType.Equip:
                 return IsExistAttributeItem(this.equippingItems.Equipments);
         }
         return false;
@@ -117,35 +117,35 @@ public sealed class InventoryItemSlotTable : ItemSlotTableBase
     private bool IsExistAttributeItem(Dictionary<ValueWrapper<int>, ItemInstance> Items)
     {
         // An item counts when it has an attack attribute or any slot bonus whose effect lies in
-        // the enum range from DEFENSE_FIRE to DEFENSE_WATER inclusive, so that enum order must be
+        // the enum range from AttrDef_Fire to AttrDef_Wind inclusive, so that enum order must be
         // kept.
         return Items.Values.Any(item => 
                                 item.SrcData.AttributeAtkKind != e_AttributeKind.NONE ||
-                                item.EquipmentSlots.Any(s => s.BonusEffect.Effects.Any(e => e_Effect.DEFENSE_FIRE <= e.Src.Effect && e.Src.Effect <= e_Effect.DEFENSE_WATER))
+                                item.EquipmentSlots.Any(s => s.BonusEffect.Effects.Any(e => e_MagicEffect.AttrDef_Fire <= e.Src.Effect && e.Src.Effect <= e_MagicEffect.AttrDef_Wind))
                 );
     }
 
     public bool IsFullItemBag()
     {
-        return IsFullItemBag(e_ItemBoxType.WEAPON) || IsFullItemBag(e_ItemBoxType.ARMOR) || IsFullItemBag(e_ItemBoxType.GEM);
+        return IsFullItemBag(e_ItemBoxType.BagWeapon) || IsFullItemBag(e_ItemBoxType.BagArmor) || IsFullItemBag(e_ItemBoxType.BagGem);
     }
 
     public bool IsFullItemBag(e_ItemBoxType Type)
     {
         switch (Type)
         {
-            case e_ItemBoxType.WEAPON:
+            case e_ItemBoxType.BagWeapon:
                 // A bag counts as full once it holds at least as many items as there are slots;
                 // for example 20 slots and 20 weapons is full.
                 return this.slots.Count <= this.havingItems.Weapons.Count;
 
-            case e_ItemBoxType.ARMOR:
+            case e_ItemBoxType.BagArmor:
                 return this.slots.Count <= this.havingItems.Armors.Count;
 
-            case e_ItemBoxType.GEM:
+            case e_ItemBoxType.BagGem:
                 return this.slots.Count <= this.havingItems.Gems.Count;
 
-            case e_ItemBoxType.EQUIP:
+            case e_ItemBoxType.Equip:
                 return this.slots.Count <= this.equippingItems.Equipments.Count; 
         }
         return false;

@@ -33,20 +33,20 @@ public sealed class InventorySlotTableInSynthesis : IItemSlotTableBase<Synthesis
 		new List<e_EquipType>(),
 		new List<e_EquipType>
 		{
-			e_EquipType.Equip_Head,
+			e_EquipType.Head,
 			e_EquipType.Equip_Bust,
-			e_EquipType.Equip_Waist
+			e_EquipType.Belt
 		},
 		new List<e_EquipType>
 		{
 			e_EquipType.Equip_Foot,
 			e_EquipType.Equip_Arm,
-			e_EquipType.Equip_Both_Hands
+			e_EquipType.TwoHand
 		},
 		new List<e_EquipType>
 		{
-			e_EquipType.Equip_Right_Hand,
-			e_EquipType.Equip_Left_Hand,
+			e_EquipType.RHand,
+			e_EquipType.LHand,
 			e_EquipType.Equip_Glove
 		}
 	};
@@ -61,15 +61,15 @@ public sealed class InventorySlotTableInSynthesis : IItemSlotTableBase<Synthesis
 
 	private Dictionary<ValueWrapper<int>, e_EquipType> slotType = new Dictionary<ValueWrapper<int>, e_EquipType>
 	{
-		{ (ValueWrapper<int>)5, e_EquipType.Equip_Head },
+		{ (ValueWrapper<int>)5, e_EquipType.Head },
 		{ (ValueWrapper<int>)6, e_EquipType.Equip_Bust },
-		{ (ValueWrapper<int>)10, e_EquipType.Equip_Right_Hand },
-		{ (ValueWrapper<int>)11, e_EquipType.Equip_Left_Hand },
+		{ (ValueWrapper<int>)10, e_EquipType.RHand },
+		{ (ValueWrapper<int>)11, e_EquipType.LHand },
 		{ (ValueWrapper<int>)12, e_EquipType.Equip_Glove },
-		{ (ValueWrapper<int>)15, e_EquipType.Equip_Waist },
+		{ (ValueWrapper<int>)15, e_EquipType.Belt },
 		{ (ValueWrapper<int>)16, e_EquipType.Equip_Foot },
 		{ (ValueWrapper<int>)17, e_EquipType.Equip_Arm },
-		{ (ValueWrapper<int>)18, e_EquipType.Equip_Both_Hands }
+		{ (ValueWrapper<int>)18, e_EquipType.TwoHand }
 	};
 
 	private bool isSorted;
@@ -220,15 +220,15 @@ public sealed class InventorySlotTableInSynthesis : IItemSlotTableBase<Synthesis
 	{
 		switch (CurrentType)
 		{
-		case e_ItemBoxType.ItemBox_Weapon:
+		case e_ItemBoxType.BagWeapon:
 			DisableLockIcon();
 			RefreshIcons(havingItems.Weapons);
 			break;
-		case e_ItemBoxType.ItemBox_Armor:
+		case e_ItemBoxType.BagArmor:
 			DisableLockIcon();
 			RefreshIcons(havingItems.Armors);
 			break;
-		case e_ItemBoxType.ItemBox_Gem:
+		case e_ItemBoxType.BagGem:
 			DisableLockIcon();
 			RefreshIcons(havingItems.Gems);
 			break;
@@ -369,7 +369,7 @@ public sealed class InventorySlotTableInSynthesis : IItemSlotTableBase<Synthesis
 			// share the item, the select state and the draggability.
 			if (value.SrcData.IsTwoHandedWeapon)
 			{
-				ValueWrapper<int> key = slotType.FirstOrDefault((KeyValuePair<ValueWrapper<int>, e_EquipType> x) => x.Value == e_EquipType.Equip_Head).Key;
+				ValueWrapper<int> key = slotType.FirstOrDefault((KeyValuePair<ValueWrapper<int>, e_EquipType> x) => x.Value == e_EquipType.Head).Key;
 				SynthesisItemSlot pairedSlot = slots[(int)key];
 				pairedSlot.Item = value;
 				pairedSlot.Active = true;

@@ -81,7 +81,7 @@ public class InventoryWindow : Window
 	private ItemSale itemSalePrefab;
 	
 	[SerializeField]
-	private ItemSaleConfirmDialog itemSaleConfirmPrefab;
+	private Inventory.ItemSaleConfirmDialog itemSaleConfirmPrefab;
 	
 	
 	private ItemSale itemSale;
@@ -544,7 +544,7 @@ public class InventoryWindow : Window
 		Task.Empty()
 			.OnComplete(_ => { model.RendererEnabled = false; })
 			.ContinueWithTask(() => model.SetShapeAsync(newShape))
-			.ContinueWithTask(() => model.SetPredefinedAnimationAsync(e_Animation.STAND,1.0f,-1.0f,false,0))
+			.ContinueWithTask(() => model.SetPredefinedAnimationAsync(e_Animation.Stand,1.0f,-1.0f,false,0))
 			.OnComplete(_ => { model.RendererEnabled = true; })
 			.Start(new CoroutineRunner(model));
 	}
@@ -813,7 +813,7 @@ public class InventoryWindow : Window
 		
 		var selectedItems = new List<ItemInstance>();
 		
-		if (itemSlotTable.CurrentType == e_ItemBoxType.Weapon && selectedItems.Count < maxNum)
+		if (itemSlotTable.CurrentType == e_ItemBoxType.BagWeapon && selectedItems.Count < maxNum)
 		{
 			// Only items of the current category that fall in the auto-select range and are not
 			// already in the sale table are picked.
@@ -825,7 +825,7 @@ public class InventoryWindow : Window
 			}
 		}
 		
-		if (itemSlotTable.CurrentType == e_ItemBoxType.Armor && selectedItems.Count < maxNum)
+		if (itemSlotTable.CurrentType == e_ItemBoxType.BagArmor && selectedItems.Count < maxNum)
 		{
 			foreach (var item in havingItems.Armors.Values.Where(item => AutoSelectRangeManager.Instance.IsIncludedAutoSelectRange(item) && !itemSaleExistSlots.Any(slot => slot.Item.UniqueId == item.UniqueId)))
 			{

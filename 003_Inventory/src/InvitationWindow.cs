@@ -1,6 +1,4 @@
 using Garvoria;
-using Mirrorz.Compatibility;
-using Mirrorz.Compatibility.Tuple;
 using SolteRex;
 using System;
 using System.Collections.Generic;
@@ -286,15 +284,15 @@ public class InvitationWindow
 
     void OpenErrorWindow(e_InvitationCodeOperationResult r, InvitationCode code)
     {
-        if (r == e_InvitationCodeOperationResult.AlreadyRegistered)
+        if (r == e_InvitationCodeOperationResult.Registered)
         {
             OpenRegisteredWindow(code);
         }
-        else if (r == e_InvitationCodeOperationResult.NoMoreInvitation)
+        else if (r == e_InvitationCodeOperationResult.Limited)
         {
             OpenLimitedWindow(code);
         }
-        else if (r == e_InvitationCodeOperationResult.WrongInvitationCode)
+        else if (r == e_InvitationCodeOperationResult.WrongCode)
         {
             OpenWrongCodeWindow(code);
         }

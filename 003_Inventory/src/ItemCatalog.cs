@@ -52,11 +52,11 @@ public class ItemCatalog : MonoBehaviour
 		// 右ツールバー
 		UIClickListener.Get(m_WeaponTab).onClick += _ => {
 			this.isDebugItem = false;
-			this.ChangeBoxType(SolteRex.e_ItemBoxType.WEAPON);
+			this.ChangeBoxType(SolteRex.e_ItemBoxType.BagWeapon);
 		};
 		UIClickListener.Get(m_ArmorTab).onClick += _ => {
 			this.isDebugItem = false;
-			this.ChangeBoxType(SolteRex.e_ItemBoxType.ARMOR);
+			this.ChangeBoxType(SolteRex.e_ItemBoxType.BagArmor);
 		};
 		UIClickListener.Get(m_AccesaryTab).onClick += _ => {
 			this.isDebugItem = false;
@@ -64,19 +64,19 @@ public class ItemCatalog : MonoBehaviour
 		};
 		UIClickListener.Get(m_MaterialTab).onClick += _ => {
 			this.isDebugItem = false;
-			this.ChangeBoxType(SolteRex.e_ItemBoxType.MATERIAL);
+			this.ChangeBoxType(SolteRex.e_ItemBoxType.BagMaterial);
 		};
 		UIClickListener.Get(m_DebugArmorTab).onClick += _ => {
 			this.isDebugItem = true;
-			this.ChangeBoxType(SolteRex.e_ItemBoxType.ARMOR);
+			this.ChangeBoxType(SolteRex.e_ItemBoxType.BagArmor);
 		};
 		UIClickListener.Get(m_GemTab).onClick += _ => {
 			this.isDebugItem = false;
-			this.ChangeBoxType(SolteRex.e_ItemBoxType.GEM);
+			this.ChangeBoxType(SolteRex.e_ItemBoxType.BagGem);
 		};
 		UIClickListener.Get(m_DebugWeaponTab).onClick += _ => {
 			this.isDebugItem = true;
-			this.ChangeBoxType(SolteRex.e_ItemBoxType.WEAPON);
+			this.ChangeBoxType(SolteRex.e_ItemBoxType.BagWeapon);
 		};
 
 		// ページ送りボタン、ページ戻しボタン
@@ -138,10 +138,10 @@ public class ItemCatalog : MonoBehaviour
 			}
 			else
 			{
-				if (m_CurrentItemCategory != SolteRex.e_ItemCategory.None && itemSrc.Id.Category != m_CurrentItemCategory)
+				if (m_CurrentItemCategory != SolteRex.e_ItemCategory.None && itemSrc.Category != m_CurrentItemCategory)
 					continue;
 
-				if (m_CurrentMasteryType != SolteRex.e_MasteryType.None && !itemSrc.Id.UseMastery_List.Contains((int)m_CurrentMasteryType))
+				if (m_CurrentMasteryType != SolteRex.e_MasteryType.None && itemSrc.MasteryType != m_CurrentMasteryType)
 					continue;
 
 				if (!string.IsNullOrEmpty(m_SearchKeyWord))

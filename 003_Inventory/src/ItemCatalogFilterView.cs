@@ -64,23 +64,23 @@ public class ItemCatalogFilterView : MonoBehaviour
 		switch (boxType)
 		{
 			//武器
-			case SolteRex.e_ItemBoxType.WEAPON:
+			case SolteRex.e_ItemBoxType.BagWeapon:
 				// The range includes both ends: first 5 and last 8 gives a count of 4 and the
 				// values 5, 6, 7, 8.
 				var num = SolteRex.e_MasteryType.BOTH - SolteRex.e_MasteryType.UNARMED + 1;
 				list_category = Enumerable.Range((int)SolteRex.e_MasteryType.UNARMED, (int)num).ToList();
 				break;
 			// 防具、装飾品
-			case SolteRex.e_ItemBoxType.ARMOR:
-				var numA = SolteRex.e_ItemCategory.BOOTS - SolteRex.e_ItemCategory.HELM + 1;
-				list_category = Enumerable.Range((int)SolteRex.e_ItemCategory.HELM, (int)numA).ToList();
+			case SolteRex.e_ItemBoxType.BagArmor:
+				var numA = SolteRex.e_ItemCategory.BOOTS - SolteRex.e_ItemCategory.Helm + 1;
+				list_category = Enumerable.Range((int)SolteRex.e_ItemCategory.Helm, (int)numA).ToList();
 				// Two enum ranges are joined, so values between BOOTS and DECO_HEAD are not
 				// offered.
-				var numB = SolteRex.e_ItemCategory.DECO_WRIST - SolteRex.e_ItemCategory.DECO_HEAD + 1;
+				var numB = SolteRex.e_ItemCategory.Wrist - SolteRex.e_ItemCategory.DECO_HEAD + 1;
 				list_category.AddRange(Enumerable.Range((int)SolteRex.e_ItemCategory.DECO_HEAD, (int)numB));
 				break;
 			// 宝石
-			case SolteRex.e_ItemBoxType.GEM:
+			case SolteRex.e_ItemBoxType.BagGem:
 				var numC = SolteRex.e_ItemCategory.SCROLL - SolteRex.e_ItemCategory.PRECIOUS + 1;
 				list_category = Enumerable.Range((int)SolteRex.e_ItemCategory.PRECIOUS, (int)numC).ToList();
 				break;

@@ -99,11 +99,11 @@ public sealed class ItemConstSrcDataLoader : Loader
 
 			// ToDictionary throws on duplicate keys, so each attribute kind, category and mastery
 			// must appear only once in the data.
-			attributeKindIconIds = header.m_attributeKind.ToDictionary(data => new ValueWrapper<e_AttributeKind>((e_AttributeKind)data.m_attributeKind), data => new MulId(data.m_attributeKindIconId));
+			attributeKindIconIds = header.m_aAttrData.ToDictionary(data => new ValueWrapper<e_AttributeKind>((e_AttributeKind)data.m_attributeKind), data => new MulId(data.m_attributeKindIconId));
 			
-			categoryNameIds = header.m_category.ToDictionary(data => new ValueWrapper<e_ItemCategory>((e_ItemCategory)data.m_category), data => data.m_categoryNameId);
+			categoryNameIds = header.m_aCategoryData.ToDictionary(data => new ValueWrapper<e_ItemCategory>((e_ItemCategory)data.m_category), data => data.m_categoryNameId);
 			
-			masteryTypeNameIds = header.m_mastery.ToDictionary(data => new ValueWrapper<e_MasteryType>((e_MasteryType)data.m_mastery), data => data.m_masteryNameId);
+			masteryTypeNameIds = header.m_aMasteryData.ToDictionary(data => new ValueWrapper<e_MasteryType>((e_MasteryType)data.m_mastery), data => data.m_masteryNameId);
 		}
 		finally
 		{

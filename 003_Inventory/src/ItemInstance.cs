@@ -110,6 +110,12 @@ public sealed class ItemInstance
     }
 
 
+    /// <summary>種別ソート順</summary>
+    public Storage.SortGroup SortGroup
+    {
+        get { return Storage.SortGroupSelector.GetSortGroup( SrcId ); }
+    }
+
     public ValueWrapper<e_ItemGrade> Grade
     {
         get
@@ -169,11 +175,11 @@ public sealed class ItemInstance
                 return 19;
             case e_ItemCategory.e_ItemCategory_WeaponRing:
                 return 4;
-            case e_ItemCategory.e_ItemCategory_Shield: 
+            case e_ItemCategory.Shield: 
                 return 8;            
             case e_ItemCategory.e_ItemCategory_Accessory:    
                 return 12;
-            case e_ItemCategory.e_ItemCategory_ArmorHelm:     
+            case e_ItemCategory.Helm:     
                 return 32;            
             case e_ItemCategory.e_ItemCategory_ArmorInner: 
                 return 64;            

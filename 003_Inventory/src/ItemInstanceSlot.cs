@@ -62,7 +62,7 @@ public class ItemInstanceSlot : ItemIconSlot
     protected override void Awake()
     {
         // The slot's own panel is removed here, before any listeners are attached.
-        NGUIExtensions.RemovePanel(gameObject);
+        UnityExtensions.RemovePanel(gameObject);
 
         clickNotice = GetComponent<ClickNotification>();
         clickNotice.OnClick += OnClickIcon;

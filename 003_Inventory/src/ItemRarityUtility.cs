@@ -33,7 +33,7 @@ public static class ItemRarityUtility
 
     public static e_ItemGrade calcItemGrade(t_Commodity commodity)
     {
-        if(commodity.category != e_CommodityCategory.e_CommodityCategory_Item)
+        if(commodity.category != e_CommodityCategory.Item)
             return e_ItemGrade.e_ItemGrade_WW;
 
         var src = ItemSrcDataLoader.Instance.Find( new ItemSrcId( commodity.commodityId ));

@@ -139,12 +139,12 @@ public class ItemSort
                 return e_Class.CGH_Warrior;
             case e_Class.CGH_Rouge:
             case e_Class.CGH_Ninja:
-            case e_Class.CGH_Hunter:
+            case e_Class.Hunter:
                 return e_Class.CGH_Rouge;
-            case e_Class.CGH_Mage:
+            case e_Class.Mage:
             case e_Class.CGH_Sage:
             case e_Class.CGH_Duelist:
-                return e_Class.CGH_Mage;
+                return e_Class.Mage;
         }
 
         return now;
@@ -162,7 +162,7 @@ public class ItemSort
                 return FighterWeaponSortNo(item.SrcData.MasteryType);
             case e_Class.CGH_Rouge:
                 return RogueWeaponSortNo(item.SrcData.MasteryType);
-            case e_Class.CGH_Mage:
+            case e_Class.Mage:
                 return MageWeaponSortNo(item.SrcData.MasteryType);
         }
         return 20;
@@ -180,7 +180,7 @@ public class ItemSort
                 return FighterArmorSortNo(item.SrcData.MasteryType, item.SrcData.Category);
             case e_Class.CGH_Rouge:
                 return RogueArmorSortNo(item.SrcData.MasteryType, item.SrcData.Category);
-            case e_Class.CGH_Mage:
+            case e_Class.Mage:
                 return MageArmorSortNo(item.SrcData.MasteryType, item.SrcData.Category);
         }
         return 20;
@@ -191,13 +191,13 @@ public class ItemSort
     {
         switch (type)
         {
-            case e_MasteryType.AX:            return 1;
-            case e_MasteryType.SWORD:         return 2;
+            case e_MasteryType.Axe:            return 1;
+            case e_MasteryType.Sword:         return 2;
             case e_MasteryType.KNIFE:         return 3;
             case e_MasteryType.GUN:           return 4;
             case e_MasteryType.FORCE:         return 5;
             case e_MasteryType.HERO_KNIFE:    return 6;
-            case e_MasteryType.STAFF:         return 7;
+            case e_MasteryType.Staff:         return 7;
             case e_MasteryType.NINJA_SPEER:   return 8;
             case e_MasteryType.KATANA:        return 9;
             case e_MasteryType.HUNT_BOW:      return 10;
@@ -214,13 +214,13 @@ public class ItemSort
             case e_MasteryType.KATANA:        return 1;
             case e_MasteryType.NINJA_SPEER:   return 2;
             case e_MasteryType.HERO_KNIFE:    return 3;
-            case e_MasteryType.SWORD:         return 4;
-            case e_MasteryType.AX:            return 5;
+            case e_MasteryType.Sword:         return 4;
+            case e_MasteryType.Axe:            return 5;
             case e_MasteryType.HUNT_BOW:      return 6;
             case e_MasteryType.GUN:           return 7;
             case e_MasteryType.KNIFE:         return 8;
             case e_MasteryType.FORCE:         return 9;
-            case e_MasteryType.STAFF:         return 10;
+            case e_MasteryType.Staff:         return 10;
             case e_MasteryType.FIST:          return 11;
         }
         return 20;
@@ -233,15 +233,15 @@ public class ItemSort
         {
             case e_MasteryType.FIST:          return 1;
             case e_MasteryType.HUNT_BOW:      return 2;
-            case e_MasteryType.STAFF:         return 3;
+            case e_MasteryType.Staff:         return 3;
             case e_MasteryType.KATANA:        return 4;
             case e_MasteryType.NINJA_SPEER:   return 5;
-            case e_MasteryType.SWORD:         return 6;
+            case e_MasteryType.Sword:         return 6;
             case e_MasteryType.HERO_KNIFE:    return 7;
             case e_MasteryType.GUN:           return 8;
             case e_MasteryType.KNIFE:         return 9;
             case e_MasteryType.FORCE:         return 10;
-            case e_MasteryType.AX:            return 11;
+            case e_MasteryType.Axe:            return 11;
         }
 
         return 20;

@@ -68,7 +68,7 @@ public sealed class ItemSrc
             switch( WeaponType )
             {
                 case e_WeaponType.SHORT:    return e_WeaponType.SHORT_x2;
-                case e_WeaponType.SWORD:    return e_WeaponType.SWORD_x2;
+                case e_WeaponType.Sword:    return e_WeaponType.SWORD_x2;
                 case e_WeaponType.LARGE:    return e_WeaponType.LARGE_x2;
                 case e_WeaponType.CHAIN:    return e_WeaponType.CHAIN_x2;
                 case e_WeaponType.POLE:     return e_WeaponType.POLE_x2;
@@ -119,21 +119,21 @@ public sealed class ItemSrc
     /// Bows and crossbows are two-handed weapons placed on the left; every other two-handed weapon
     /// goes on the right.
     /// </summary>
-    public bool IsTwoHandedOnLeft { get { return Category == e_ItemCategory.WEAPON_TWOHANDED && (WeaponType == e_WeaponType.BOW || WeaponType == e_WeaponType.CROSSBOW); } }
-    public bool IsTwoHandedOnRight { get { return Category == e_ItemCategory.WEAPON_TWOHANDED && !IsTwoHandedOnLeft; } }
+    public bool IsTwoHandedOnLeft { get { return Category == e_ItemCategory.TwoHandWeapon && (WeaponType == e_WeaponType.Bow || WeaponType == e_WeaponType.Crossbow); } }
+    public bool IsTwoHandedOnRight { get { return Category == e_ItemCategory.TwoHandWeapon && !IsTwoHandedOnLeft; } }
 
     /// <summary>
     /// 片手武器であるか
     /// </summary>
-    public bool IsOneHandedWeapon { get { return Category == e_ItemCategory.WEAPON_ONEHANDED; } }
+    public bool IsOneHandedWeapon { get { return Category == e_ItemCategory.OneHandWeapon; } }
     /// <summary>
     /// 両手武器であるか
     /// </summary>
-    public bool IsTwoHandedWeapon { get { return Category == e_ItemCategory.WEAPON_TWOHANDED; } }
+    public bool IsTwoHandedWeapon { get { return Category == e_ItemCategory.TwoHandWeapon; } }
     /// <summary>
     /// 盾であるか
     /// </summary>
-    public bool IsShield { get { return Category == e_ItemCategory.SHIELD; } }
+    public bool IsShield { get { return Category == e_ItemCategory.Shield; } }
 
     public string Name
     {
@@ -144,24 +144,24 @@ public sealed class ItemSrc
         }
     }
 
-    public bool IsWeapon { get { return Category == e_ItemCategory.WEAPON_ONEHANDED || Category == e_ItemCategory.WEAPON_TWOHANDED; } }
+    public bool IsWeapon { get { return Category == e_ItemCategory.OneHandWeapon || Category == e_ItemCategory.TwoHandWeapon; } }
     /// <summary>
     /// These range checks depend on the declaration order of e_ItemCategory; reordering the enum
     /// changes which categories match.
     /// </summary>
-    public bool IsArmor { get { return e_ItemCategory.HEADPIECE <= Category && Category <= e_ItemCategory.SHIELD; } }
+    public bool IsArmor { get { return e_ItemCategory.HEADPIECE <= Category && Category <= e_ItemCategory.Shield; } }
     public bool UsesDifferentModelByGender
     {
         get
         {
-            return IsArmor && Category != e_ItemCategory.SHIELD;
+            return IsArmor && Category != e_ItemCategory.Shield;
         }
     }
-    public bool IsAccessory { get { return e_ItemCategory.EARRING <= Category && Category <= e_ItemCategory.NECKLACE; } }
-    public bool IsMaterial { get { return e_ItemCategory.MATERIAL_EVOLUTION <= Category && Category <= e_ItemCategory.MATERIAL_FUSION; } }
+    public bool IsAccessory { get { return e_ItemCategory.EARRING <= Category && Category <= e_ItemCategory.Necklace; } }
+    public bool IsMaterial { get { return e_ItemCategory.EvoFusionMaterial <= Category && Category <= e_ItemCategory.MATERIAL_FUSION; } }
     public bool IsGem { get { return Category == e_ItemCategory.GEM || Category == e_ItemCategory.GEM_COMPOSITE; } }
     public bool IsUsedInInventory { get { return e_ItemCategory.CONSUMABLE <= Category && Category <= e_ItemCategory.IMPORTANT; } }
-    public bool IsUsedWhenPickedUp { get { return e_ItemCategory.MONEY <= Category && Category <= e_ItemCategory.TICKET; } }
+    public bool IsUsedWhenPickedUp { get { return e_ItemCategory.Money <= Category && Category <= e_ItemCategory.TICKET; } }
     public bool IsEquipmentItem { get { return IsWeapon | IsArmor | IsAccessory; } }
 
     public bool EnableToEquip(e_Class c)
@@ -175,10 +175,10 @@ public sealed class ItemSrc
         {
             // Armor is checked first, and anything not armor, weapon, accessory or material falls
             // into Spice.
-            if (IsArmor) return e_ItemBoxType.Armor;
-            if (IsWeapon) return e_ItemBoxType.Weapon;
-            if (IsAccessory) return e_ItemBoxType.Accessory;
-            if (IsMaterial) return e_ItemBoxType.Material;
+            if (IsArmor) return e_ItemBoxType.BagArmor;
+            if (IsWeapon) return e_ItemBoxType.BagWeapon;
+            if (IsAccessory) return e_ItemBoxType.BagAccessory;
+            if (IsMaterial) return e_ItemBoxType.BagMaterial;
             return e_ItemBoxType.Spice;
         }
     }

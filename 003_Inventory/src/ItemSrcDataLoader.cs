@@ -101,7 +101,7 @@ public sealed class ItemSrcDataLoader : Loader
 			t_ItemSrcDataHeader header = t_ItemSrcDataHeader.Unpack(((CSerializableScript)loadTask.Result.mainAsset).m_buffer);
 
 			// Duplicate item ids make ToDictionary throw.
-			table = header.m_itemSrc.ToDictionary(x => x.m_id, x => new ItemSrc(x));
+			table = header.m_aISD.ToDictionary(x => x.m_id, x => new ItemSrc(x));
 		}
 		finally
 		{

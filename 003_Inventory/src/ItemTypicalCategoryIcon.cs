@@ -67,11 +67,11 @@ public sealed class ItemTypicalCategoryIcon : MonoBehaviour
     {
         // Commodities other than treasure boxes and items leave the sprite unchanged, as does an
         // item whose source is not found.
-        if (commodity.category == e_CommodityCategory.TREASURE_BOX)
+        if (commodity.category == e_CommodityCategory.TreasureBox)
         {
             sprite.spriteName = treasureBoxIconSpriteName;
         }
-        else if (commodity.category == e_CommodityCategory.ITEM)
+        else if (commodity.category == e_CommodityCategory.Item)
         {
             var itemSrc = ItemSrcDataLoader.Instance.Find(new ItemSrcId(commodity.commodityId));
 

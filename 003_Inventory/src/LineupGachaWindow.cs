@@ -5,8 +5,6 @@ using System.Linq;
 using Aiming.IteratorTasks;
 using UnityEngine;
 using SolteRex;
-using Mirrorz.Compatibility.Tuple;
-using Mirrorz.Extensions;
 
 public class LineupGachaWindow : Window {
     [SerializeField] private WebWindow webWindowPrefab;
@@ -221,7 +219,7 @@ public class LineupGachaWindow : Window {
                 // Paid and free points are added together, so the shown balance is their sum.
                 haveNumLabel.Text = (VLPoint + GratisVLPoint).Value.ToString("#,0");
                 break;
-            case GachaPaymentType.Greeting:
+            case GachaPaymentType.GreetingPoint:
                 haveNumState.State = 1;
                 haveNumLabel.Text = GreetingPoint.Value.ToString("#,0");
                 break;
@@ -258,7 +256,7 @@ public class LineupGachaWindow : Window {
         {
             case GachaPaymentType.Point:
                 return (VLPoint + GratisVLPoint).Value;
-            case GachaPaymentType.Greeting:
+            case GachaPaymentType.GreetingPoint:
                 return GreetingPoint.Value;
             case GachaPaymentType.GoldTicket:
                 return GoldTicketCount;
@@ -499,8 +497,8 @@ public class LineupGachaWindow : Window {
             {
                 // Greeting points use the exchange message, and every ticket type shares the
                 // ticket shortage message.
-                ticketName = type == GachaPaymentType.Greeting ? 
-                    GachaWindowExtension.ToDisplayName(GachaValidation.ExchangeMessage) : GachaWindowExtension.ToDisplayName(GachaValidation.GachaTicketShortage);
+                ticketName = type == GachaPaymentType.GreetingPoint ? 
+                    GachaWindowExtension.ToDisplayName(GachaValidation.ExchangeMessage) : GachaWindowExtension.ToDisplayName(GachaValidation.TicketShortage);
             }
             var dialog = BasicDialog.Instantiate(500.0f);
             dialog.Setup(

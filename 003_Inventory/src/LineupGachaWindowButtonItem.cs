@@ -25,6 +25,7 @@ public class LineupGachaWindowButtonItem : MonoBehaviour
     {
         Orange,
         Red,
+        Toggle,
     }
 
     enum PaymentType
@@ -184,7 +185,7 @@ public class LineupGachaWindowButtonItem : MonoBehaviour
         if (Price.drawLimit.drawLimitNum > 0u)
         {
             limitWord.SetActive(true);
-            if (Price.drawLimit.drawLimitResetType == GachaDrawLimitResetType.daily)
+            if (Price.drawLimit.drawLimitResetType == GachaDrawLimitResetType.Daily)
             {
                 // Unsigned subtraction: if drawCount ever exceeded drawLimitNum this would wrap to
                 // a huge number.
@@ -212,7 +213,7 @@ public class LineupGachaWindowButtonItem : MonoBehaviour
                     limitLabel.Text = string.Format(GachaUseMessage.GetMessage(GachaUseMessage.MessageID.DrawLimitResetDaily), Price.drawLimit.drawLimitNum);
                 }
             }
-            else if (Price.drawLimit.drawLimitResetType == GachaDrawLimitResetType.none)
+            else if (Price.drawLimit.drawLimitResetType == GachaDrawLimitResetType.None)
             {
                 limitLabel.Text = string.Format(GachaUseMessage.GetMessage(GachaUseMessage.MessageID.DrawLimitResetNone), Price.drawLimit.drawLimitNum);
                 if (Price.drawLimit.drawCount == Price.drawLimit.drawLimitNum)
@@ -239,7 +240,7 @@ public class LineupGachaWindowButtonItem : MonoBehaviour
     {
         switch (Price.paymentType)
         {
-            case GachaPaymentType.vlpoint:
+            case GachaPaymentType.VLPoint:
                 {
                 beforePriceIcon.State = (int)PaymentType.VLPoint;
                 afterPriceIcon.State = (int)PaymentType.VLPoint;
@@ -269,7 +270,7 @@ public class LineupGachaWindowButtonItem : MonoBehaviour
                 afterPriceIcon.State = (int)PaymentType.BronzeTicket;
                 break;
                 }
-            case GachaPaymentType.event_ticket:
+            case GachaPaymentType.EventTicket:
                 {
                 beforePriceIcon.State = (int)PaymentType.EventTicket;
                 afterPriceIcon.State = (int)PaymentType.EventTicket;
@@ -291,7 +292,7 @@ public class LineupGachaWindowButtonItem : MonoBehaviour
     {
         switch (Price.paymentType)
         {
-            case GachaPaymentType.vlpoint:
+            case GachaPaymentType.VLPoint:
                 {
                 buttonPriceIcon.State = (int)PaymentType.VLPoint;
                 break;
@@ -316,7 +317,7 @@ public class LineupGachaWindowButtonItem : MonoBehaviour
                 buttonPriceIcon.State = (int)PaymentType.BronzeTicket;
                 break;
                 }
-            case GachaPaymentType.event_ticket:
+            case GachaPaymentType.EventTicket:
                 {
                 buttonPriceIcon.State = (int)PaymentType.EventTicket;
                 break;

@@ -84,7 +84,7 @@ class LineupItem : MonoBehaviour {
 
 	private void SetAttribute() {
 		// Only equipment has attribute data; every other category hides the mark.
-		if (this.commodity.category == e_CommodityCategory.Equipment) {
+		if (this.commodity.category == e_CommodityCategory.Equip) {
 			ItemSrc data = ItemSrcDataLoader.Instance.Find(new ItemSrcId(this.commodity.commodityId));
 			this.attributeMark.Display(data);
 		} else {

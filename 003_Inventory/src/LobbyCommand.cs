@@ -587,7 +587,7 @@ public class LobbyCommand : MonoBehaviour {
 			return;
 		}
 
-		ShowConfirmDestinationDialog( new Garvoria.Compatibility.Tuple.Tuple<string, uint>(MessageDataLoader.Instance.GetString (MessageDataSheetNames.AREA, new MessageDataId( param.m_mapId.Value )), schedule.FindByMapID( param.m_mapId ).Stamina), () => {
+		ShowConfirmDestinationDialog( new Tuple<string, uint>(MessageDataLoader.Instance.GetString (MessageDataSheetNames.AREA, new MessageDataId( param.m_mapId.Value )), schedule.FindByMapID( param.m_mapId ).Stamina), () => {
 				CGmClCli.Instance.sendGmsvGuildLobbyDestinationSelectPvP( new GmsvGuildLobbyDestinationSelectPvP() {
 					m_uid = param.m_uid,
 					m_id = param.m_id,
@@ -602,7 +602,7 @@ public class LobbyCommand : MonoBehaviour {
 	/// yes/no dialog must be accepted before OnOK runs; after OnOK, any pending selection window is
 	/// closed.
 	/// </summary>
-	void ShowConfirmDestinationDialog( Garvoria.Compatibility.Tuple.Tuple<string, uint> nameAndStamina, Action OnOK, bool showCautionDialog )
+	void ShowConfirmDestinationDialog( Tuple<string, uint> nameAndStamina, Action OnOK, bool showCautionDialog )
 	{
 		Action onConfirm = 
 			() => {
@@ -690,23 +690,23 @@ public class LobbyCommand : MonoBehaviour {
 	}
 
 
-	Garvoria.Compatibility.Tuple.Tuple<string, uint> getNameAndStamina (MapId mapId)
+	Tuple<string, uint> getNameAndStamina (MapId mapId)
 	{
 		// Indexes the table directly, so an id missing from the table fails here instead of
 		// returning a default.
 		var name = AreaMapDataLoader.Instance.Maps[mapId].Name;
 		var stamina = AreaMapDataLoader.Instance.Maps[mapId].Stamina;
 
-		return new Garvoria.Compatibility.Tuple.Tuple<string, uint> (name, stamina);
+		return new Tuple<string, uint> (name, stamina);
 	}
 
 
-	Garvoria.Compatibility.Tuple.Tuple<string, uint> getNameAndStamina (DungeonId dungeonId)
+	Tuple<string, uint> getNameAndStamina (DungeonId dungeonId)
 	{
 		var name = AreaMapDataLoader.Instance.Dungeons[dungeonId].Name;
 		var stamina = AreaMapDataLoader.Instance.Dungeons[dungeonId].Stamina;
 
-		return new Garvoria.Compatibility.Tuple.Tuple<string, uint> (name, stamina);
+		return new Tuple<string, uint> (name, stamina);
 	}
 
 	/// <summary>
@@ -949,7 +949,7 @@ public class LobbyCommand : MonoBehaviour {
 		
 		// Uses First, so the update must include this player; otherwise this throws.
 		var meList = members.First(x => x.m_cuid == COwnPlayerData.Instance.Uid);
-		stoodBy = meList.m_status == e_LobbyMemberStatus.e_LobbyMemberStatus_Ready;
+		stoodBy = meList.m_status == e_LobbyMemberStatus.Ready;
 		// 行先の変更はリーダーだけ
 		destinationButton.GetComponent<UILabelButton>().isEnabled = IsPartyLobby && meList.leader;
 		
@@ -1017,7 +1017,7 @@ public class LobbyCommand : MonoBehaviour {
 					x => {
 						if( x.m_cuid != me.m_cuid ) {
 							CreateItem( grid, x, me,
-							           sameGuild.Result.Any( cuid => x.m_cuid == cuid), relations.Result.ContainsKey(x.m_cuid) && relations.Result[x.m_cuid].HasFlag(Relation.Friend));
+							           sameGuild.Result.Any( cuid => x.m_cuid == cuid), relations.Result.ContainsKey(x.m_cuid) && relations.Result[x.m_cuid].HasFlag(Relation.friendship));
 						}
 					})
 				).RunInGlobalContext();
@@ -1052,7 +1052,7 @@ public class LobbyCommand : MonoBehaviour {
 		item.SetState( member_status );
 		item.SetLastMapName (lastMapName);
 		// Kicking is turned off once every member is ready.
-		var isAllReady = members.All(mem => mem.m_status == e_LobbyMemberStatus.e_LobbyMemberStatus_Ready);
+		var isAllReady = members.All(mem => mem.m_status == e_LobbyMemberStatus.Ready);
 
 		item.SetKickButtonEnable( member.m_cuid != 0 && me.leader && member.m_cuid != me.m_cuid && !isAllReady);
 
@@ -1265,15 +1265,15 @@ public class LobbyCommand : MonoBehaviour {
 	private void ReceiveResultToInviteToParty( GmsvResultToInviteToParty param )
 	{
 		switch ( param.result ) {
-		case InvitingToPartyLobbyResult.InvitingToPartyLobbyResult_NeedlessText:
+		case InvitingToPartyLobbyResult.NGWord:
 			ShowWarningDialog( MessageSheet.IncludedNGWordDialog.Body() );
 			break;
 			
-		case InvitingToPartyLobbyResult.InvitingToPartyLobbyResult_NoInvitedPlayer:
+		case InvitingToPartyLobbyResult.Nobody:
 			ShowConfirmationDialog( MessageSheet.NoInvitedPlayerDialog.Body() );
 			break;
 			
-		case InvitingToPartyLobbyResult.InvitingToPartyLobbyResult_Success:
+		case InvitingToPartyLobbyResult.Success:
 			var p = new CommonWindow.CustomDialogCreateParam () {
 				parent = gameObject.transform.parent.gameObject,
 				minimumSize = new Vector2(360, 200),
@@ -1381,7 +1381,7 @@ public class LobbyCommand : MonoBehaviour {
 		default:
 			var text = param.ToString();
 			var frameText = string.Empty;
-			if( param.m_kind == LobbyStartFailureKind.LobbyStartFailureKind_NotArrived ) {
+			if( param.m_kind == LobbyStartFailureKind.NotArrivedMembers ) {
 				text = string.Format(SheetSYSM.GetString(new MessageDataId (120, 0, 11)), FindMapName( param.m_destination ) );
 				// Aggregate without a seed throws on an empty list, so these kinds need at least
 				// one listed member.
@@ -1494,7 +1494,7 @@ public class LobbyCommand : MonoBehaviour {
 			return;
 		}
 
-		if(schedule.Kind == PvPContestKind.Normal)
+		if(schedule.Kind == PvPContestKind.Usual)
 		{
 			normalRankIcon.SetRank(param.rank);
 			eventRankIcon.SetRank(null);

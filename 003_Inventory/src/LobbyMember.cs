@@ -114,7 +114,7 @@ public sealed class LobbyMember
 		Color friend = CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.MYPAGE_NAME_DISPLAY_FRIEND);
 		Color sameGuild = CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.MYPAGE_NAME_DISPLAY_SAME_GUILD);
 
-		if (status == e_LobbyMemberStatus.DISCONNECTED)
+		if (status == e_LobbyMemberStatus.Disconnect)
 		{
 			this.SetLabelColor(Color.red);
 		}
@@ -139,7 +139,7 @@ public sealed class LobbyMember
 			_spriteState.color = Color.white;
 			break;
 
-		case e_LobbyMemberStatus.DISCONNECTED:
+		case e_LobbyMemberStatus.Disconnect:
 			_spriteState.spriteName = MemberStateSprite.normal;
 			_spriteState.color = Color.red;
 			break;

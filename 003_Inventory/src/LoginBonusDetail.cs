@@ -54,7 +54,7 @@ class LoginBonusDetail : MonoBehaviour {
 		// The grade comes from the commodity as LineupItem left it, with grade already calculated.
 		this._frame.Grade = (e_ItemGrade?)(this.commodity.grade);
 		// アイテムの場合の分岐
-		if (this.commodity.category == e_CommodityCategory.Equipment) {
+		if (this.commodity.category == e_CommodityCategory.Equip) {
 			textLabel.Display(ItemSrcDataLoader.Instance.Find(new ItemSrcId(this.commodity.commodityId)));
 			// レア度を表示する
 			RarityIcon rarity = this._framePivot.FindChildAs<RarityIcon>("Rarity", "Background");

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using Aiming.IteratorTasks;
-using Mirrorz.Compatibility.Tuple;
 using UnityEngine;
 
 /// <summary>
@@ -244,7 +243,7 @@ public sealed class EffectSrc
     /// </summary>
     public static bool IsReactAbnormalState(e_MagicEffect effect)
     {
-        return effect == e_MagicEffect.REACT_ABNORMAL_STATE;
+        return effect == e_MagicEffect.ReactAbnormalState;
     }
 
     /// <summary>
@@ -271,8 +270,8 @@ public sealed class EffectSrc
         // coefficient one (KEI_PER_LV or KEI_PER_GEM), or it is a MASTERY_TARGET whose target is
         // marked Percentage.
         return MagicEffectLoader.Instance.FindShowPercentByMagicEffect(effect) ||
-            term == e_MagicEffectTerm.KEI_PER_LV ||
-            term == e_MagicEffectTerm.KEI_PER_GEM ||
+            term == e_MagicEffectTerm.K0 ||
+            term == e_MagicEffectTerm.K1 ||
             (effect == e_MagicEffect.MASTERY_TARGET &&
             masteryTarget != null &&
             masteryTarget.Percentage);
@@ -513,7 +512,7 @@ public sealed partial class MagicEffectLoader : Loader
     {
         return subEquipEffectRangeTable.GetOr(e, SubEquipMagicEffectRangeSrc.Empty, () =>
         {
-            if (e != e_MagicEffect.NONE)
+            if (e != e_MagicEffect.None)
             {
                 Debug.LogWarning("can't find SubEquipMagicEffectRangeSrc:" + e);
             }
@@ -638,10 +637,10 @@ public static class MagicEffectLoaderExtensions
         {
             // The k fields hold the coefficient-term bounds and the f fields the fixed-term
             // bounds. Suffix 0 is per level and suffix 1 is per gem.
-            case e_MagicEffectTerm.KEI_PER_LV: return ret(rv.lower_k0, rv.upper_k0);
-            case e_MagicEffectTerm.FIX_PER_LV: return ret(rv.lower_f0, rv.upper_f0);
-            case e_MagicEffectTerm.KEI_PER_GEM: return ret(rv.lower_k1, rv.upper_k1);
-            case e_MagicEffectTerm.FIX_PER_GEM: return ret(rv.lower_f1, rv.upper_f1);
+            case e_MagicEffectTerm.K0: return ret(rv.lower_k0, rv.upper_k0);
+            case e_MagicEffectTerm.F0: return ret(rv.lower_f0, rv.upper_f0);
+            case e_MagicEffectTerm.K1: return ret(rv.lower_k1, rv.upper_k1);
+            case e_MagicEffectTerm.F1: return ret(rv.lower_f1, rv.upper_f1);
             default:
                 {
                     Debug.LogError("term is illegal:" + t);

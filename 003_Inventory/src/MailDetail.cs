@@ -140,7 +140,7 @@ public class MailDetail : MonoBehaviour
 	/// </summary>
 	private void CopyMailTextToClipBoard(GameObject go)
 	{
-		Garvoria.Clipboard.text = this.TextLabel.Text;
+		Clipboard.text = this.TextLabel.Text;
 		this.CopyMailTextToClipBoardConfirm();
 	}
 

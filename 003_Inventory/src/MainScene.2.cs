@@ -176,7 +176,7 @@ public sealed partial class MainScene : MonoBehaviour
             if (warpInfo.m_dungeonId != 0)
             {
                 var dungeon = AreaMapDataLoader.Instance.Dungeons.GetOrDefault(warpInfo.m_dungeonId);
-                if (dungeon != null && dungeon.DungeonMode == e_DungeonMode.WaveDungeon)
+                if (dungeon != null && dungeon.DungeonMode == e_DungeonMode.WAVE)
                 {
                     var waveDungeonController = waveDungeonControllerPrefab.InstantiateAsChildOf(gameObject);
                     waveDungeonController.SetDungeonData(dungeon);

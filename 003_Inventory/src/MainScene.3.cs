@@ -284,7 +284,7 @@ public sealed partial class MainScene : MonoBehaviour {
 	{
 		switch(param.ret)
 		{
-		case e_LeaveGuildRep.SUCCEEDED_IN_LEAVING:
+		case e_LeaveGuildRep.Success:
 			TimeDialogWindow(string.Format(MessageDataLoader.Instance.GetString(MessageDataSheetNames.GILD, new MessageDataId(1U, 4U, 1160U)), param.guildName),2.0f);
 
 			// Reloads the guild cache with true after a successful leave, so later reads no longer
@@ -306,7 +306,7 @@ public sealed partial class MainScene : MonoBehaviour {
 			break;
 
 		// A guild ID mismatch is only logged; the player gets no dialog in this case.
-		case e_LeaveGuildRep.DIFFERENT_GUILD :
+		case e_LeaveGuildRep.ErrorBeDistinctFromGuildID :
 			Debug.LogError("be distinct from guildID");
 			break;
 
@@ -358,7 +358,7 @@ public sealed partial class MainScene : MonoBehaviour {
 
 		// None shows nothing and queues nothing; any other value not listed falls through with
 		// empty title and text and still queues a dialog.
-		case e_NotifyKind.e_NotifyKind_None :
+		case e_NotifyKind.NotNotify :
 			return;
 		}
 		// Waits until no other common window is shown, so this notice never stacks on an open

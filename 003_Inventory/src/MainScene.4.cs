@@ -5,13 +5,9 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using BattleUI;
-using Mirrorz.ArenaPVPBattle;
-using UI;
-using UIAPGauge;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
-using Logger = Aiming.Logger;
 
 public sealed partial class MainScene : MonoBehaviour
 {

@@ -399,7 +399,7 @@ public sealed partial class MainScene : MonoBehaviour
 				// occurrence names it.
 				bool isDestroyed = (src.m_eBarricadeStatus != 0);
 				bool isOccurred = MainSystem.Instance.OccursWhenContinue != null
-						&& MainSystem.Instance.OccursWhenContinue.Any(o => o.BarricadeId.Value == src.m_barricade.m_id);
+						&& MainSystem.Instance.OccursWhenContinue.Any(o => o.m_occuredId == src.m_barricade.m_occuredId);
 
 				var info = new { IsDestroyed = isDestroyed || isOccurred, BarricadeId = src.m_barricade.m_id };
 
@@ -427,10 +427,10 @@ public sealed partial class MainScene : MonoBehaviour
 	
 	private void ReceiveAcceptQuestReply(GmsvAcceptQuestReply param) {
 		if (param.result == AcceptQuestResult.SUCCESS) {
-			ShowQuestStartEffect(param.questNo, QuestState.ACCEPTED);
+			ShowQuestStartEffect(param.questNo, QuestState.Accepted);
 			// A quest already cleared on accept also gets the clear effect, after the accept
 			// effect.
-			if (param.questInfo.questState == QuestState.CLEARED) {
+			if (param.questInfo.questState == QuestState.QuestCleared) {
 				ShowQuestStartEffect(param.questNo, param.questInfo.questState);
 			}
 			GlobalTaskRunnerContextExtensions.RunInGlobalContext(CreateQuestMessage(param.questNo, TutorialFactory.QuestTutorialTiming.Accept));
@@ -467,13 +467,13 @@ public sealed partial class MainScene : MonoBehaviour
 	public void ShowQuestStartEffect(QuestNo questNo, QuestState state) {
 		var data = QuestDataLoader.Instance.Find(questNo);
 		// Tutorial quests get no sprite effect; their flow is driven by the tutorial itself.
-		if (data.section == QuestSection.TUTORIAL) {
+		if (data.section == QuestSection.Tutorial) {
 			return;
 		}
 		
 		var filenames = new Dictionary<QuestState, string> {
-			{ QuestState.ACCEPTED , "Prefab/QuestAccepted" },
-			{ QuestState.CLEARED, "Prefab/QuestClear" },
+			{ QuestState.Accepted , "Prefab/QuestAccepted" },
+			{ QuestState.QuestCleared, "Prefab/QuestClear" },
 			{ QuestState.COMPLETED, "Prefab/QuestCompleted" },
 		};
 
@@ -536,7 +536,7 @@ public sealed partial class MainScene : MonoBehaviour
 	public static Task CreateQuestMessage(CQuestDataCli Data, TutorialFactory.QuestTutorialTiming Timing, MessageDataId MessageID)
 	{
 		// Tutorial quests hand off to the tutorial, even without a message id.
-		if (Data.section == QuestSection.TUTORIAL)	//チュートリアルはチュートリアルに任せましょう
+		if (Data.section == QuestSection.Tutorial)	//チュートリアルはチュートリアルに任せましょう
 		{
 			return TutorialFactory.QuestTutorial(new MulId(Data.questId.Value), MessageID, Timing);
 		}
@@ -616,7 +616,7 @@ public sealed partial class MainScene : MonoBehaviour
 				return;
 			}
 		}
-		ShowQuestStartEffect(param.questNo, QuestState.CLEARED);
+		ShowQuestStartEffect(param.questNo, QuestState.QuestCleared);
 	}
 
 	/// <summary>クエストのエフェクトを表示する</summary>
@@ -625,7 +625,7 @@ public sealed partial class MainScene : MonoBehaviour
 		if (ShowQuestEffectQuestNo.Value == 0) {
 			return;
 		}
-		ShowQuestStartEffect(ShowQuestEffectQuestNo, QuestState.CLEARED);
+		ShowQuestStartEffect(ShowQuestEffectQuestNo, QuestState.QuestCleared);
 		// Reset so the deferred effect plays only once.
 		ShowQuestEffectQuestNo = new QuestNo(0);
 	}

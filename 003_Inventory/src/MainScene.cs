@@ -2,19 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
-using IXLAVIA;
-using IXLAVIA.Client;
-using IXLAVIA.Log;
-using AccountText = IXLAVIA.SystemText;
 
 using DungeonId = SolteRex.DungeonId;
 using Aiming.IteratorTasks;
 
-using Item = SolteRex.t_ItemAppear;
-using ResultWindow = DungeonResultWindow.NormalDungeonResultWindow;
 using ItemSrcId = SolteRex.ItemSrcId;
-using Npc = SolteRex.t_EventNpc;
-using ChestId = SolteRex.ChestId;
 
 
 public sealed partial class MainScene : MonoBehaviour
@@ -129,7 +121,7 @@ public sealed partial class MainScene : MonoBehaviour
 	private OpenResultWindow _resultButtonPrefab;
 
 	[SerializeField]
-	private ResultWindow normalDungeonResultWindowPrefab;
+	private DungeonResultWindow.NormalDungeonResultWindow normalDungeonResultWindowPrefab;
 
 	[SerializeField]
 	private DungeonList _dungeonListPrefab;
@@ -187,7 +179,7 @@ public sealed partial class MainScene : MonoBehaviour
 	/// </summary>
 	public Task<MapViewController> CreateMapViewControllerAsync()
 	{
-		var mapView = IXLAVIA.UnityExtensions.InstantiateAsChildOf(_mapViewPrefab, Anchor.gameObject);
+		var mapView = UnityExtensions.InstantiateAsChildOf(_mapViewPrefab, Anchor.gameObject);
 		mapView.transform.localPosition += UnityEngine.Vector3.back * 100;
 		return mapView.InitAsync();
 	}
@@ -436,7 +428,7 @@ public sealed partial class MainScene : MonoBehaviour
 		this._OverheadPanelPool = new GameObjectPool(
 			() =>
 			{
-				var result = IXLAVIA.UnityExtensions.Instantiate(Instance.OverheadPanelPrefab);
+				var result = UnityExtensions.Instantiate(Instance.OverheadPanelPrefab);
 				// Pooled panels start fully transparent. The second delegate resets alpha to 0
 				// again, so a reused panel does not reappear with the alpha it had before.
 				result.GetOrAddComponent<UIPanelAlpha>().alpha = 0;

@@ -1,12 +1,9 @@
 using System.Collections;
 using System.Collections.Generic;
 using Aiming.IteratorTasks;
-using DarkTonic.MasterAudio;
-using Mirrorz.Code;
 using SolteRex;
 using UnityEngine;
 using System.Linq;
-using TileMap;
 
 public sealed partial class MainScene : MonoBehaviour {
   public BackTownDialog InstantiateBackTownDialog()
@@ -367,10 +364,10 @@ public sealed partial class MainScene : MonoBehaviour {
     // throw.
     var watchResultMessages = new Dictionary<e_PvPWatchWarpFailure, MessageDataId> {
       {e_PvPWatchWarpFailure.CANDIDATE_NOT_FOUND, new MessageDataId(3, 3, 2) },
-      {e_PvPWatchWarpFailure.UNKNOWN, new MessageDataId(3, 3, 4) },
+      {e_PvPWatchWarpFailure.Error, new MessageDataId(3, 3, 4) },
     };
     var result = param.result;
-    if (!watchResultMessages.ContainsKey(result)) result = e_PvPWatchWarpFailure.UNKNOWN; 
+    if (!watchResultMessages.ContainsKey(result)) result = e_PvPWatchWarpFailure.Error; 
 
     var sysmSheet = MessageDataLoader.Instance.FindSheet(MessageDataSheetNames.SYSM);
     var pvpSheet = MessageDataLoader.Instance.FindSheet(MessageDataSheetNames.PVP_);

@@ -239,7 +239,7 @@ public sealed partial class MainScene : UnityEngine.MonoBehaviour
     /// </summary>
     private void ShowMissionClear()
     {
-        UnityEngine.GameObject go = NGUIExtensions.InstantiateAsChildOf(UnityEngine.Resources.Load("Prefab/MissionClear") as UnityEngine.GameObject, this.Anchor.gameObject);
+        UnityEngine.GameObject go = UnityExtensions.InstantiateAsChildOf(UnityEngine.Resources.Load("Prefab/MissionClear") as UnityEngine.GameObject, this.Anchor.gameObject);
         // At z -200 the effect sits in front of the result and reward windows.
         go.transform.localPosition += -UnityEngine.Vector3.forward * 200f;
         UISpriteAnimationEventHandler eventHandler = go.GetComponent<UISpriteAnimationEventHandler>();
@@ -256,7 +256,7 @@ public sealed partial class MainScene : UnityEngine.MonoBehaviour
     /// </summary>
     private void OnMissionClear()
     {
-        UnityEngine.GameObject go = NGUIExtensions.InstantiateAsChildOf(UnityEngine.Resources.Load("Prefab/MissionClear") as UnityEngine.GameObject, this.Anchor.gameObject);
+        UnityEngine.GameObject go = UnityExtensions.InstantiateAsChildOf(UnityEngine.Resources.Load("Prefab/MissionClear") as UnityEngine.GameObject, this.Anchor.gameObject);
         go.transform.localPosition += -UnityEngine.Vector3.forward * 200f;
         UISpriteAnimationEventHandler eventHandler = go.GetComponent<UISpriteAnimationEventHandler>();
         eventHandler.OnAnimationEnd += delegate (UIBaseAnimationEventHandler obj)
@@ -275,7 +275,7 @@ public sealed partial class MainScene : UnityEngine.MonoBehaviour
     /// </summary>
     private void OnMissionFailed()
     {
-        UnityEngine.GameObject go = NGUIExtensions.InstantiateAsChildOf(UnityEngine.Resources.Load("Prefab/Raid/MissionFailed") as UnityEngine.GameObject, this.Anchor.gameObject);
+        UnityEngine.GameObject go = UnityExtensions.InstantiateAsChildOf(UnityEngine.Resources.Load("Prefab/Raid/MissionFailed") as UnityEngine.GameObject, this.Anchor.gameObject);
         go.transform.localPosition += -UnityEngine.Vector3.forward * 200f;
         UISpriteAnimationEventHandler eventHandler = go.GetComponent<UISpriteAnimationEventHandler>();
         eventHandler.OnAnimationEnd += delegate (UIBaseAnimationEventHandler obj)

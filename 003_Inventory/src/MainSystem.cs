@@ -6,7 +6,6 @@ using Aiming.IteratorTasks;
 using UnityEngine;
 using Debug = UnityEngine.Debug;
 using SolteRex;
-using Mirrorz.Compatibility;
 
 /// <summary>
 /// 　処理に関するインターフェース提供
@@ -861,7 +860,7 @@ public sealed class MainSystem : MonoBehaviour
         {
             // The tuple pairs the last used address with true and goes through the
             // DestroyMainSystem scene.
-            Garvoria.Compatibility.Tuple.Tuple<ServerAddress, bool> param = new Garvoria.Compatibility.Tuple.Tuple<ServerAddress, bool>(TitleScene.LastUsedAddress, true);
+            Tuple<ServerAddress, bool> param = new Tuple<ServerAddress, bool>(TitleScene.LastUsedAddress, true);
             if (param == null)
             {
                 LoadLevel(StartSceneName);

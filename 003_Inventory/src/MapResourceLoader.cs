@@ -1,7 +1,6 @@
 using Aiming.IteratorTasks;
 using System;
 using SolteRex;
-using Mirrorz.Compatibility;
 using UnityEngine;
 
 // Loaderを継承しているImplementationは、すべてAssetBundleLoaderをGameObjectに持っていないといけないとする

@@ -152,7 +152,7 @@ public class MapSelectButton : MonoBehaviour
 	/// </summary>
 	private void OnClick_Button(GameObject go)
 	{
-		var newWindow = NGUIExtensions.InstantiateAsChildOf(m_DetailWindowPrefab, m_AreaWindow.gameObject);
+		var newWindow = UnityExtensions.InstantiateAsChildOf(m_DetailWindowPrefab, m_AreaWindow.gameObject);
 		// Moves the window toward the camera, in front of the area map.
 		newWindow.transform.localPosition = Vector3.back * 10;
 

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
-using Mirrorz.Compatibility;
-using Mirrorz.Compatibility.Tuple;
+using System;
 using SolteRex;
 using Aiming.IteratorTasks;
 using UnityEngine;
@@ -68,7 +67,7 @@ public sealed partial class MessageDataLoader : Loader
 
     // テーブル //
     // 配列からのルックアップ監査を削減するためにDictionaryを使用
-    Dictionary<MessageDataSheetName, MessageDataSheet> table;
+    Dictionary<MessageDataSheetName, MessageDataSheet> table = new Dictionary<MessageDataSheetName, MessageDataSheet>();
 
     bool loading;
 

@@ -4,10 +4,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using Aiming.IteratorTasks;
 using SolteRex;
-using Mirrorz.Compatibility;
-using Mirrorz.Compatibility.General;
-using Mirrorz.Compatibility.Tuple;
-using ExpTable = SolteRex.StaticData;
 
 public static class MirrorzExtensions
 {
@@ -150,15 +146,15 @@ public static class MirrorzExtensions
   {
     switch (type)
     {
-      case e_ItemBoxType.Armor:
+      case e_ItemBoxType.BagArmor:
         return "Armor";
-      case e_ItemBoxType.Gem:
+      case e_ItemBoxType.BagGem:
         return "Gem";
       case e_ItemBoxType.Item:
         return "Accessory";
-      case e_ItemBoxType.Material:
+      case e_ItemBoxType.BagMaterial:
         return "Material";
-      case e_ItemBoxType.Weapon:
+      case e_ItemBoxType.BagWeapon:
         return "Weapon";
       case e_ItemBoxType.Equip:
         return "Equip";
@@ -176,17 +172,17 @@ public static class MirrorzExtensions
         return "Belt";
       case e_EquipType.Head:
         return "Head";
-      case e_EquipType.LowerBody:
+      case e_EquipType.LBody:
         return "LowerBody";
-      case e_EquipType.LeftHand:
+      case e_EquipType.LHand:
         return "LeftHand";
       case e_EquipType.Necklace:
         return "Necklace";
-      case e_EquipType.RightHand:
+      case e_EquipType.RHand:
         return "RightHand";
       case e_EquipType.Ring:
         return "Ring";
-      case e_EquipType.UpperBody:
+      case e_EquipType.UBody:
         return "UpperBody";
       case e_EquipType.Wrist:
         return "Wrist";

@@ -42,7 +42,7 @@ public sealed class MissileGenerator : MonoBehaviour
 
 	private void UpdateInstanceIdTable(GmsvUseSkillResult param)
 	{
-		if(param.m_result == e_UseSkillResult.success)
+		if(param.m_result == e_UseSkillResult.Success)
 		{
 			// On success, the server's instance id is mapped to the client's skill sequence, so a
 			// later cancel that names the instance id can find missiles that were registered under

@@ -3,7 +3,6 @@ using System;
 using System.Collections;
 using System.Linq;
 using System.Collections.Generic;
-using Mirrorz.Compatibility;
 using SolteRex;
 using UnityEngine;
 

@@ -17,7 +17,7 @@ public sealed class ModelEffectGenerator : IEffectGenerator
 		if(effect == null)
 		{
 			// An unknown id is never played.
-			return e_EffectPlayLevel.Never;
+			return e_EffectPlayLevel.EffectOff;
 		}
 		
 		return EffectQualitySetting.GetEffectPlayLevel(effect.QualitySetting, playDetail);

@@ -90,7 +90,7 @@ public sealed class MyPageData : MonoBehaviour
             yield return null;
         }
 
-        callback(m_friends.Values.Count(f => f == Relation.Friend));
+        callback(m_friends.Values.Count(f => f == Relation.friendship));
     }
 
     private void OnDestroy()

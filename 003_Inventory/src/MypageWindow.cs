@@ -115,7 +115,7 @@ public sealed class MypageWindow : Window
             sheet = MessageDataLoader.Instance.FindSheet(MessageDataSheetNames.SYSM);
             switch(param.m_status)
             {
-                case SelfIntroductionRegistrationStatus.Valid :
+                case SelfIntroductionRegistrationStatus.Success :
                 {
                     darken.PopAsync().ContinueWithTask(() => CreateBasicDialogAsync(MessageDataLoader.Instance.GetString(MessageDataSheetNames.SYSM, new MessageDataId(70, 0, 4))))
                     .DelayTask(3f).ContinueWithTask(b => b.CloseDestroyDialogAsync()).Start(new CoroutineRunner(this));
@@ -586,7 +586,7 @@ public sealed class MypageWindow : Window
             if (!this.allowedGuildDetail)
             {
                 guildButton.isEnabled = false;
-                var disableColor = CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.ButtonDisable);
+                var disableColor = CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.Button_Disable);
                 guildNameLabel.color = disableColor;
                 guildNameLabel.Text = MessageData.TutorialGuild.Name;
             }
@@ -689,7 +689,7 @@ public sealed class MypageWindow : Window
         {
             var inviteButton = _profilePanel.FindChildAs<UILabelButton>("InviteButton");
             inviteButton.isEnabled = false;
-            Color disableColor = CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.ButtonDisable);
+            Color disableColor = CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.Button_Disable);
             _profilePanel.FindChildAs<UISysFontLabel>("InviteButton", "UISysFontLabel").color = disableColor;
         }
 
@@ -815,29 +815,29 @@ public sealed class MypageWindow : Window
         var friendButtonLabel = friendButton.label.GetComponent<UISysFontLabel>();
         switch(relation)
         {
-            case Relation.NOT_FRIEND:
+            case Relation.notFriend:
                 friendButtonLabel.Text = MessageData.FriendButton.FriendRequest;
                 UIClickListener.Get(friendButton.gameObject).onClick = delegate(GameObject _){
                     Friend.SendFriendRequest(cuid,name,()=>{
                         // On success the new relation is stored in the cache and the button is
                         // rebuilt for it.
-                        this.UpdateRelation(Relation.SEND_FRIEND_REQUEST,cuid,name);
+                        this.UpdateRelation(Relation.sendingRequest,cuid,name);
                     });
                 };
                 break;
-            case Relation.FRIEND:
+            case Relation.friendship:
                 friendButtonLabel.Text = MessageData.FriendButton.RemoveFriend;
                 UIClickListener.Get(friendButton.gameObject).onClick = delegate(GameObject _){
                     Friend.RemoveFriend(cuid,name,()=>{
-                        this.UpdateRelation(Relation.NOT_FRIEND,cuid,name);
+                        this.UpdateRelation(Relation.notFriend,cuid,name);
                     });
                 };
                 break;
-            case Relation.SEND_FRIEND_REQUEST:
+            case Relation.sendingRequest:
                 friendButtonLabel.Text = MessageData.FriendButton.DeclineRequest;
                 UIClickListener.Get(friendButton.gameObject).onClick = delegate(GameObject _){
                     Friend.DeclineFriendRequest(cuid,name,DeclineFriendRequestReason.REJECT_REQUEST,()=>{
-                        this.UpdateRelation(Relation.NOT_FRIEND,cuid,name);
+                        this.UpdateRelation(Relation.notFriend,cuid,name);
                     });
                 };
                 break;
@@ -946,7 +946,7 @@ public sealed class MypageWindow : Window
         if (param.cuid != this.currentTargetUid) return;
         CGmClCli.Instance.OnRecvGmsvPvPRatingPoints -= ReceivePvPRatingPoints;
 
-        this.pvpNormalRating = new PvPRatingReport(PvPContestKind.Normal, this.pvpNormalRankIcon, param.ratings);
+        this.pvpNormalRating = new PvPRatingReport(PvPContestKind.Usual, this.pvpNormalRankIcon, param.ratings);
         this.pvpEventRating = new PvPRatingReport(PvPContestKind.Event, this.pvpEventRankIcon, param.ratings);
         
         GameObject collider = gameObject.FindChildObject("RatingCollider");

@@ -88,7 +88,7 @@ public class NewGachaWindowItem : MonoBehaviour
 		// Only gachas paid with a ticket (gold, silver, bronze, event) show an owned-ticket count.
 		bool flag = false;
 		GachaPaymentType gachaPaymentType = NewGachaWindow.GetGachaPaymentType(this.Data);
-		if (gachaPaymentType == GachaPaymentType.Gold || gachaPaymentType == GachaPaymentType.Silver || gachaPaymentType == GachaPaymentType.Bronze || gachaPaymentType == GachaPaymentType.Event)
+		if (gachaPaymentType == GachaPaymentType.GoldTicket || gachaPaymentType == GachaPaymentType.SilverTicket || gachaPaymentType == GachaPaymentType.BronzeTicket || gachaPaymentType == GachaPaymentType.EventTicket)
 		{
 			flag = true;
 		}
@@ -132,19 +132,19 @@ public class NewGachaWindowItem : MonoBehaviour
 		{
 		// Each payment type maps to a fixed icon state (2 to 5) and to its own ticket kind; a
 		// missing ticket counts as 0.
-		case GachaPaymentType.Gold:
+		case GachaPaymentType.GoldTicket:
 			icon.State = 2;
 			label.Text = ((int)dictionary.GetOr(TicketKind.GoldGacha, 0)).ToString("0");
 			break;
-		case GachaPaymentType.Silver:
+		case GachaPaymentType.SilverTicket:
 			icon.State = 3;
 			label.Text = ((int)dictionary.GetOr(TicketKind.SilverGacha, 0)).ToString("0");
 			break;
-		case GachaPaymentType.Bronze:
+		case GachaPaymentType.BronzeTicket:
 			icon.State = 4;
 			label.Text = ((int)dictionary.GetOr(TicketKind.BronzeGacha, 0)).ToString("0");
 			break;
-		case GachaPaymentType.Event:
+		case GachaPaymentType.EventTicket:
 			icon.State = 5;
 			label.Text = ((int)dictionary.GetOr(TicketKind.EventGacha, 0)).ToString("0");
 			break;

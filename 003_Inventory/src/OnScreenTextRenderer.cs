@@ -1,5 +1,4 @@
 using System;
-using Aiming.Mirrorz;
 using UnityEngine;
 
 /// <summary>

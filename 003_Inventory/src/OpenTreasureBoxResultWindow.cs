@@ -1,4 +1,3 @@
-using HyperZ2;
 using SolteRex;
 using System;
 using System.Collections.Generic;
@@ -287,7 +286,7 @@ class OpenTreasureBoxResultWindow : Window
     void OnClick_SellAndCloseButton(GameObject obj)
     {
         // 売却限度ランクの設定されていた値。もしオフになっていたら売って良いアイテムの限度を白に設定。
-        var grade = !AutoSelectRangeManager.Instance.DoNotTreasureResultAutoSelect ? AutoSelectRangeManager.Instance.TreasureRarityLimit : e_ItemGrade.COMMON;
+        var grade = !AutoSelectRangeManager.Instance.DoNotTreasureResultAutoSelect ? AutoSelectRangeManager.Instance.TreasureRarityLimit : e_ItemGrade.Common;
 
         // A confirmation is needed only when a selected item's grade is above the limit; otherwise
         // the sale goes ahead right away.

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Mirrorz.Compatibility.Tuple;
 using SolteRex;
 using UnityEngine;
 
@@ -17,11 +16,11 @@ public class OtherPlayerDressingEquipPanel : MonoBehaviour
     private ItemSlot _selectedItemSlot;
 
     private Dictionary<ValueWrapper<int>, e_EquipType> slotType = new Dictionary<ValueWrapper<int>, e_EquipType>() {
-        { 0, e_EquipType.HEAD        },
-        { 1, e_EquipType.R_HAND      },
-        { 2, e_EquipType.L_HAND      },
-        { 3, e_EquipType.UPPER_BODY  },
-        { 4, e_EquipType.LOWER_BODY  },
+        { 0, e_EquipType.Head        },
+        { 1, e_EquipType.RHand      },
+        { 2, e_EquipType.LHand      },
+        { 3, e_EquipType.UBody  },
+        { 4, e_EquipType.LBody  },
     };
 
     public event Action<ItemSlot> OnClickItemSlot = s => { };
@@ -91,8 +90,8 @@ public class OtherPlayerDressingEquipPanel : MonoBehaviour
     /// </summary>
     private void FadeNoEffectivelyDressingEquipmentIcon(EquippingItems equippingItems)
     {
-        var mainRightHand = equippingItems.FindByEquippedPosition(e_EquipType.R_HAND);
-        var mainLeftHand = equippingItems.FindByEquippedPosition(e_EquipType.L_HAND);
+        var mainRightHand = equippingItems.FindByEquippedPosition(e_EquipType.RHand);
+        var mainLeftHand = equippingItems.FindByEquippedPosition(e_EquipType.LHand);
 
         FadeNoEffectivelyDressingRightHandIcon(mainRightHand);
         FadeNoEffectivelyDressingLeftHandIcon(mainLeftHand);

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Mirrorz.Compatibility.Tuple;
 using SolteRex;
 using UnityEngine;
 
@@ -11,15 +10,15 @@ public class OtherPlayerEquipmentPanel : IItemSlotTableBase<ItemSlot> {
     private List<ValueWrapper<int>> slotNoList = new List<ValueWrapper<int>>();
 
     private Dictionary<ValueWrapper<int>, e_EquipType> slotType = new Dictionary<ValueWrapper<int>, e_EquipType>() {
-        { 5,  e_EquipType.R_HAND      },
-        { 6,  e_EquipType.L_HAND      },
-        { 10, e_EquipType.HEAD        },
-        { 11, e_EquipType.UPPER_BODY  },
-        { 12, e_EquipType.LOWER_BODY  },
+        { 5,  e_EquipType.RHand      },
+        { 6,  e_EquipType.LHand      },
+        { 10, e_EquipType.Head        },
+        { 11, e_EquipType.UBody  },
+        { 12, e_EquipType.LBody  },
         { 15, e_EquipType.ARMOR       },
-        { 16, e_EquipType.SHOES       },
+        { 16, e_EquipType.Shoes       },
         { 17, e_EquipType.BREASTPLATE },
-        { 18, e_EquipType.BELT        }
+        { 18, e_EquipType.Belt        }
     };
 
     public event Action<ItemSlot> OnClickItemSlot = s => { };
@@ -69,7 +68,7 @@ public class OtherPlayerEquipmentPanel : IItemSlotTableBase<ItemSlot> {
             // A two-handed weapon is also shown in the right-hand slot, replacing whatever was
             // placed there.
             if (pair.Value.SrcData.IsTwoHandedWeapon) {
-                var weaponKey = slotType.FirstOrDefault(x => x.Value == e_EquipType.R_HAND).Key;
+                var weaponKey = slotType.FirstOrDefault(x => x.Value == e_EquipType.RHand).Key;
 
                 var weaponSlot = slots[weaponKey];
                 weaponSlot.Item = pair.Value;

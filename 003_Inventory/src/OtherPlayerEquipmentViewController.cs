@@ -253,7 +253,7 @@ public class OtherPlayerEquipmentViewController : MonoBehaviour
     {
         // On a failed reply the previous status data is kept, but OnRefreshEnd still fires so
         // listeners waiting since OnRefreshStart are released.
-        if (param.result == RequestOtherPlayerLearnedSkillsResult.OK)
+        if (param.result == RequestOtherPlayerLearnedSkillsResult.Success)
         {
             _statusSeed.LearnedSkills = OtherPlayerEquipmentPassiveSkills.LearnedPassiveSkills(param.learnts, _statusSeed, _otherPlayerEquipments);
             // Equipment and sub-equipment are captured only here, so the status view reflects what
@@ -269,7 +269,7 @@ public class OtherPlayerEquipmentViewController : MonoBehaviour
         _categoryButtons.Add(
             (ValueWrapper<OtherPlayerEquipmentPanelToggleKind>)OtherPlayerEquipmentPanelToggleKind.Dressing,
             new OtherPlayerEquipmentPanelToggleButton(
-                e_ItemBoxType.CharacterDressing, _toggleDressingButton, _dressingEquipmentPanel.gameObject));
+                e_ItemBoxType.Dressing, _toggleDressingButton, _dressingEquipmentPanel.gameObject));
 
         _categoryButtons.Add(
             (ValueWrapper<OtherPlayerEquipmentPanelToggleKind>)OtherPlayerEquipmentPanelToggleKind.SubEquip,
@@ -279,7 +279,7 @@ public class OtherPlayerEquipmentViewController : MonoBehaviour
         _categoryButtons.Add(
             (ValueWrapper<OtherPlayerEquipmentPanelToggleKind>)OtherPlayerEquipmentPanelToggleKind.Equipment,
             new OtherPlayerEquipmentPanelToggleButton(
-                e_ItemBoxType.Equipment, _toggleEquipButton, _equipmentPanel.gameObject));
+                e_ItemBoxType.Equip, _toggleEquipButton, _equipmentPanel.gameObject));
 
         UIClickListener.Get(_toggleEquipButton).onClick += obj => ShowEquipmentView();
         UIClickListener.Get(_toggleSubEquipButton).onClick += obj => ShowSubEquipmentView();

@@ -28,7 +28,7 @@ static class OverheadPanelExtension
         {
             case e_Race.POPORI_RACE_HUMAN: return v.getColorData(e_CommonParameter_Color.eNPC_Race_Human);
             case e_Race.POPORI_RACE_ELF: return v.getColorData(e_CommonParameter_Color.eNPC_Race_Elf);
-            case e_Race.POPORI_RACE_DEVIL: return v.getColorData(e_CommonParameter_Color.eNPC_Race_Devil);
+            case e_Race.Devil: return v.getColorData(e_CommonParameter_Color.eNPC_Race_Devil);
             case e_Race.POPORI_RACE_FEA: return v.getColorData(e_CommonParameter_Color.eNPC_Race_Lilty);
             case e_Race.POPORI_RACE_SPECIALREACE: return v.getColorData(e_CommonParameter_Color.eNPC_Race_Special);
             case e_Race.POPORI_RACE_PLANT: return v.getColorData(e_CommonParameter_Color.eNPC_Race_Plant);
@@ -36,7 +36,7 @@ static class OverheadPanelExtension
             // Each race maps to its own table entry. The pairings stand as written, so check here
             // before renaming either side.
             case e_Race.POPORI_RACE_BUG: return v.getColorData(e_CommonParameter_Color.eNPC_Race_Child);
-            case e_Race.POPORI_RACE_DRAGON: return v.getColorData(e_CommonParameter_Color.eNPC_Race_Dragon);
+            case e_Race.Dragon: return v.getColorData(e_CommonParameter_Color.eNPC_Race_Dragon);
             case e_Race.A_POPORI_RACE_HUMAN: return v.getColorData(e_CommonParameter_Color.eNPC_Race_Undead);
             default:
                 Debug.LogWarning("unknown Race:" + type);

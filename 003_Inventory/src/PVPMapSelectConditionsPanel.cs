@@ -21,11 +21,11 @@ public class PVPMapSelectConditionsPanel : MonoBehaviour
 	/// </summary>
 	private static readonly List<PvPRank> displayRanks = new List<PvPRank>
 	{
-		PvPRank.PVP_RANK_S,
-		PvPRank.PVP_RANK_A,
-		PvPRank.PVP_RANK_B,
-		PvPRank.PVP_RANK_C,
-		PvPRank.PVP_RANK_D
+		PvPRank.SRank,
+		PvPRank.ARank,
+		PvPRank.BRank,
+		PvPRank.CRank,
+		PvPRank.DRank
 	};
 
 	private void ClearGridItems()

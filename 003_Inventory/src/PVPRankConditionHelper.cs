@@ -8,7 +8,7 @@ public static class PVPRankConditionHelper
 	/// </summary>
 	public static bool IsAllwaysEnterable(PvPRank max, PvPRank min)
 	{
-		return min == PvPRank.PVP_RANK_G && max == PvPRank.PVP_RANK_S;
+		return min == PvPRank.PVP_RANK_G && max == PvPRank.SRank;
 	}
 
 	/// <summary>

@@ -146,12 +146,12 @@ public class PartyInvitationListWindow : Window
         
         switch (param.result)
             {
-            case AcceptingInvitationResult.Full:
+            case AcceptingInvitationResult.FullMember:
                 title = MessageSheet.WarningWindow.Title();
                 mainText = MessageSheet.FullLobbyWarningDialog.Body(param.invitingPlayer.name);
                 btns.Add(MessageSheet.WarningWindow.Button.Confirmation());
                 break;
-            case AcceptingInvitationResult.Invalidated:
+            case AcceptingInvitationResult.Invalid:
                 title = MessageSheet.WarningWindow.Title();
                 mainText = MessageSheet.InvalidInvitationWarningDialog.Body();
                 btns.Add(MessageSheet.WarningWindow.Button.Confirmation());

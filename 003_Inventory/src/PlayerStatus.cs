@@ -26,7 +26,7 @@ public sealed class PlayerStatus
 	{
 		get
 		{
-			return this[e_CharStatus.CSTAT_MAX_HP];
+			return this[e_CharStatus.MaxHP];
 		}
 	}
 
@@ -34,7 +34,7 @@ public sealed class PlayerStatus
 	{
 		get
 		{
-			return this[e_CharStatus.CSTAT_MAX_MP];
+			return this[e_CharStatus.MaxMP];
 		}
 	}
 
@@ -42,7 +42,7 @@ public sealed class PlayerStatus
 	{
 		get
 		{
-			return this[e_CharStatus.CSTAT_STR];
+			return this[e_CharStatus.Str];
 		}
 	}
 
@@ -50,7 +50,7 @@ public sealed class PlayerStatus
 	{
 		get
 		{
-			return this[e_CharStatus.CSTAT_DEX];
+			return this[e_CharStatus.Dex];
 		}
 	}
 
@@ -58,7 +58,7 @@ public sealed class PlayerStatus
 	{
 		get
 		{
-			return this[e_CharStatus.CSTAT_INT];
+			return this[e_CharStatus.Int];
 		}
 	}
 
@@ -66,7 +66,7 @@ public sealed class PlayerStatus
 	{
 		get
 		{
-			return this[e_CharStatus.CSTAT_ATT_LEFT_MAX];
+			return this[e_CharStatus.AtkMaxLeft];
 		}
 	}
 
@@ -74,7 +74,7 @@ public sealed class PlayerStatus
 	{
 		get
 		{
-			return this[e_CharStatus.CSTAT_ATT_LEFT_MIN];
+			return this[e_CharStatus.AtkMinLeft];
 		}
 	}
 
@@ -82,7 +82,7 @@ public sealed class PlayerStatus
 	{
 		get
 		{
-			return this[e_CharStatus.CSTAT_ATT_RIGHT_MAX];
+			return this[e_CharStatus.AtkMaxRight];
 		}
 	}
 
@@ -90,7 +90,7 @@ public sealed class PlayerStatus
 	{
 		get
 		{
-			return this[e_CharStatus.CSTAT_ATT_RIGHT_MIN];
+			return this[e_CharStatus.AtkMinRight];
 		}
 	}
 
@@ -102,7 +102,7 @@ public sealed class PlayerStatus
 	{
 		get
 		{
-			return this[e_CharStatus.CSTAT_ATT_LEFT_WIND];
+			return this[e_CharStatus.AttrAtkMinLeft];
 		}
 	}
 
@@ -110,7 +110,7 @@ public sealed class PlayerStatus
 	{
 		get
 		{
-			return this[e_CharStatus.CSTAT_ATT_LEFT_FIRE];
+			return this[e_CharStatus.AttrAtkMaxLeft];
 		}
 	}
 
@@ -122,7 +122,7 @@ public sealed class PlayerStatus
 	{
 		get
 		{
-			return this[e_CharStatus.CSTAT_ATT_RIGHT_EARTH];
+			return this[e_CharStatus.AttrAtkMinRight];
 		}
 	}
 
@@ -130,7 +130,7 @@ public sealed class PlayerStatus
 	{
 		get
 		{
-			return this[e_CharStatus.CSTAT_ATT_RIGHT_WATER];
+			return this[e_CharStatus.AttrAtkMaxRight];
 		}
 	}
 
@@ -138,7 +138,7 @@ public sealed class PlayerStatus
 	{
 		get
 		{
-			return this[e_CharStatus.CSTAT_ATT_LEFT_CRITICAL];
+			return this[e_CharStatus.CriticalLeft];
 		}
 	}
 
@@ -146,7 +146,7 @@ public sealed class PlayerStatus
 	{
 		get
 		{
-			return this[e_CharStatus.CSTAT_ATT_RIGHT_CRITICAL];
+			return this[e_CharStatus.CriticalRight];
 		}
 	}
 
@@ -154,7 +154,7 @@ public sealed class PlayerStatus
 	{
 		get
 		{
-			return this[e_CharStatus.CSTAT_ARMOR];
+			return this[e_CharStatus.Def];
 		}
 	}
 
@@ -162,7 +162,7 @@ public sealed class PlayerStatus
 	{
 		get
 		{
-			return this[e_CharStatus.CSTAT_WEIGHT];
+			return this[e_CharStatus.Weight];
 		}
 	}
 
@@ -170,7 +170,7 @@ public sealed class PlayerStatus
 	{
 		get
 		{
-			return this[e_CharStatus.CSTAT_BLOCK_RATE];
+			return this[e_CharStatus.BlockRate];
 		}
 	}
 
@@ -178,7 +178,7 @@ public sealed class PlayerStatus
 	{
 		get
 		{
-			return this[e_CharStatus.CSTAT_BLOCK_DAMAGE_REDUCE];
+			return this[e_CharStatus.BlockDamageReduce];
 		}
 	}
 
@@ -186,7 +186,7 @@ public sealed class PlayerStatus
 	{
 		get
 		{
-			return this[e_CharStatus.CSTAT_DEF_FIRE];
+			return this[e_CharStatus.AttrDefSum_Fire];
 		}
 	}
 
@@ -194,7 +194,7 @@ public sealed class PlayerStatus
 	{
 		get
 		{
-			return this[e_CharStatus.CSTAT_DEF_WIND];
+			return this[e_CharStatus.AttrDefSum_Wind];
 		}
 	}
 
@@ -202,7 +202,7 @@ public sealed class PlayerStatus
 	{
 		get
 		{
-			return this[e_CharStatus.CSTAT_DEF_WATER];
+			return this[e_CharStatus.AttrDefSum_Water];
 		}
 	}
 
@@ -210,7 +210,7 @@ public sealed class PlayerStatus
 	{
 		get
 		{
-			return this[e_CharStatus.CSTAT_DEF_EARTH];
+			return this[e_CharStatus.AttrDefSum_Earth];
 		}
 	}
 

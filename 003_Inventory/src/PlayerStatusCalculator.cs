@@ -1,4 +1,3 @@
-using Mirrorz.Compatibility.Tuple;
 using SolteRex;
 using System;
 using System.Collections.Generic;

@@ -11,13 +11,13 @@ public static class PlayerStatusExtensions
     /// </summary>
     private static readonly e_CharStatus[] zeroMins = new e_CharStatus[]
     {
-        e_CharStatus.STR,
-        e_CharStatus.DEX,
-        e_CharStatus.INT,
+        e_CharStatus.Str,
+        e_CharStatus.Dex,
+        e_CharStatus.Int,
         e_CharStatus.MTR_CRITICAL_MAX,
         e_CharStatus.MTR_CRITICAL_MIN,
-        e_CharStatus.OTHER_BLOCK_RATE,
-        e_CharStatus.OTHER_WEIGHT,
+        e_CharStatus.BlockRate,
+        e_CharStatus.Weight,
         e_CharStatus.OTHER_CRITICAL_DAMAGERATE,
         e_CharStatus.OTHER_CRITICAL_BONUSRATE,
         e_CharStatus.OTHER_CRITICAL_ITEMDAMAGERATE,
@@ -33,9 +33,9 @@ public static class PlayerStatusExtensions
     {
         ownStatus[e_CharStatus.HP] = playerStatus.HP;
         ownStatus[e_CharStatus.MP] = playerStatus.MP;
-        ownStatus[e_CharStatus.STR] = playerStatus.Str;
-        ownStatus[e_CharStatus.DEX] = playerStatus.Dex;
-        ownStatus[e_CharStatus.INT] = playerStatus.Int;
+        ownStatus[e_CharStatus.Str] = playerStatus.Str;
+        ownStatus[e_CharStatus.Dex] = playerStatus.Dex;
+        ownStatus[e_CharStatus.Int] = playerStatus.Int;
         ownStatus[e_CharStatus.OTHER_MIN_DAMAGE_COEF] = 1;
     }
 
@@ -302,20 +302,20 @@ public static class PlayerStatusExtensions
             status[e_CharStatus.MAGIC_BLOW_DAMAGE_MAX] += calcedStatus.AttrAtkMax;
             status[e_CharStatus.MAGIC_BLOW_DAMAGE_MIN] += calcedStatus.AttrAtkMin;
         }
-        status[e_CharStatus.OTHER_ARMOR_CAPACITY] += calcedStatus.Def;
+        status[e_CharStatus.Def] += calcedStatus.Def;
         // Relies on the four attribute defence stats and attribute kinds being consecutive and in
         // the same order starting from FIRE.
         for (int i = 0; i < 4; ++i)
         {
-            var attrType = e_CharStatus.ATTRIBUTE_FIRE_DEFENCE + i;
+            var attrType = e_CharStatus.AttrDefSum_Fire + i;
             var attrKind = e_AttributeKind.FIRE + i;
             status[attrType] += calcedStatus.AttrDefs[attrKind];
         }
 
         // Armor Physics
-        status[e_CharStatus.OTHER_BLOCK_RATE] += calcedStatus.BlockRate;
-        status[e_CharStatus.OTHER_BLOCK_DAMAGE_MINUS] += calcedStatus.BlockDamageReduce;
-        status[e_CharStatus.OTHER_WEIGHT] += calcedStatus.Weight;
+        status[e_CharStatus.BlockRate] += calcedStatus.BlockRate;
+        status[e_CharStatus.BlockDamageReduce] += calcedStatus.BlockDamageReduce;
+        status[e_CharStatus.Weight] += calcedStatus.Weight;
     }
 
     /// <summary>
@@ -332,7 +332,7 @@ public static class PlayerStatusExtensions
         StatusLimitMax(e_CharStatus.MTR_CRITICAL_MAX, limitCriticalRate);
 
         var limitBlockRate = CommonParameterLoader.Instance.getFloatData(e_CommonParameter_Float.RATE_BLOCK);
-        StatusLimitMax(e_CharStatus.OTHER_BLOCK_RATE, limitBlockRate);
+        StatusLimitMax(e_CharStatus.BlockRate, limitBlockRate);
 
         // A minimum damage above its maximum is lowered to the maximum; for example min 120 with
         // max 100 becomes 100.

@@ -47,16 +47,16 @@ public sealed class PlayerStatusLoader
     private Dictionary<FourCC, ValueWrapper<SolteRex.e_Class>> sheetNameToClass
         = new Dictionary<FourCC, ValueWrapper<SolteRex.e_Class>>()
         {
-            {new FourCC("FIGH"), (ValueWrapper<SolteRex.e_Class>)SolteRex.e_Class.FIGH},
-            {new FourCC("ROGU"), (ValueWrapper<SolteRex.e_Class>)SolteRex.e_Class.ROGU},
-            {new FourCC("MAGE"), (ValueWrapper<SolteRex.e_Class>)SolteRex.e_Class.MAGE},
-            {new FourCC("BERS"), (ValueWrapper<SolteRex.e_Class>)SolteRex.e_Class.BERS},
-            {new FourCC("HUNT"), (ValueWrapper<SolteRex.e_Class>)SolteRex.e_Class.HUNT},
-            {new FourCC("ARCH"), (ValueWrapper<SolteRex.e_Class>)SolteRex.e_Class.ARCH},
-            {new FourCC("KNIG"), (ValueWrapper<SolteRex.e_Class>)SolteRex.e_Class.KNIG},
-            {new FourCC("ASSA"), (ValueWrapper<SolteRex.e_Class>)SolteRex.e_Class.ASSA},
-            {new FourCC("SUMM"), (ValueWrapper<SolteRex.e_Class>)SolteRex.e_Class.SUMM},
-            {new FourCC("OPEN"), (ValueWrapper<SolteRex.e_Class>)SolteRex.e_Class.OPEN},
+            {new FourCC("FIGH"), (ValueWrapper<SolteRex.e_Class>)SolteRex.e_Class.Fighter},
+            {new FourCC("ROGU"), (ValueWrapper<SolteRex.e_Class>)SolteRex.e_Class.Rogue},
+            {new FourCC("MAGE"), (ValueWrapper<SolteRex.e_Class>)SolteRex.e_Class.Mage},
+            {new FourCC("BERS"), (ValueWrapper<SolteRex.e_Class>)SolteRex.e_Class.Berserk},
+            {new FourCC("HUNT"), (ValueWrapper<SolteRex.e_Class>)SolteRex.e_Class.Hunter},
+            {new FourCC("ARCH"), (ValueWrapper<SolteRex.e_Class>)SolteRex.e_Class.Archmage},
+            {new FourCC("KNIG"), (ValueWrapper<SolteRex.e_Class>)SolteRex.e_Class.Knight},
+            {new FourCC("ASSA"), (ValueWrapper<SolteRex.e_Class>)SolteRex.e_Class.Assassin},
+            {new FourCC("SUMM"), (ValueWrapper<SolteRex.e_Class>)SolteRex.e_Class.Summoner},
+            {new FourCC("OPEN"), (ValueWrapper<SolteRex.e_Class>)SolteRex.e_Class.Opening},
         };
 
     private Dictionary<ValueWrapper<SolteRex.e_Class>, PlayerStatusTable>
@@ -118,7 +118,7 @@ public sealed class PlayerStatusLoader
 
         try
         {
-            Task<AssetBundle> bundleTask = Task<AssetBundle>.Empty;
+            Task<AssetBundle> bundleTask = null;
 
 
             // When GetBundle returns false the task is treated as already finished and its Result
@@ -136,12 +136,12 @@ public sealed class PlayerStatusLoader
                 // single packed table.
                 TextAsset txt = (TextAsset)bundle.LoadAsset(bundleTask.Result.GetAllAssetNames()[0]);
 
-                scriptHeader = t_PlayerStatusTableHeader_Accessor.Unpack(txt.bytes);
+                scriptHeader = t_PlayerStatusTableHeader.Unpack(txt.bytes);
             }
 
             lock (this)
             {
-                this.table = scriptHeader.SheetStatusCollectioun.ToDictionary(
+                this.table = scriptHeader.m_aData.ToDictionary(
                     x => sheetNameToClass[new FourCC(x.m_type)],
                     x => new PlayerStatusTable(x));
             }

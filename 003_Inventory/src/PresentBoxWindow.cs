@@ -60,10 +60,10 @@ public class PresentBoxWindow : MonoBehaviour
     private static readonly Dictionary<PresentReceiveResult, MessageDataId> m_ReceiveFullPresentInPageResultMessageList =
         new Dictionary<PresentReceiveResult, MessageDataId>()
     {
-        { PresentReceiveResult.E_PRESENT_RECEIVE_FULL_ITEM, new MessageDataId(190, 1, 6) },
-        { PresentReceiveResult.E_PRESENT_RECEIVE_FULL_PT, new MessageDataId(190, 1, 7) },
-        { PresentReceiveResult.E_PRESENT_RECEIVE_FULL_TICKET, new MessageDataId(190, 1, 8) },
-        { PresentReceiveResult.E_PRESENT_RECEIVE_DUPLICATED_RAID, new MessageDataId(1, 0, 10) },
+        { PresentReceiveResult.FilledItemBox, new MessageDataId(190, 1, 6) },
+        { PresentReceiveResult.UpperLimitOnPoint, new MessageDataId(190, 1, 7) },
+        { PresentReceiveResult.UpperLimitOnTicket, new MessageDataId(190, 1, 8) },
+        { PresentReceiveResult.AlreadyHaveRaidKey, new MessageDataId(1, 0, 10) },
     };
     /// <summary>
     /// At most two notices are shown above the received-item list; more would be dropped.
@@ -78,7 +78,7 @@ public class PresentBoxWindow : MonoBehaviour
             if (m_Darken == null || m_Darken.Count > 0) {
                 return;
             }
-            MainScene.Instance.MainMenu.GetGuide().GuideCheck(SolteRex.e_GuideKind.E_GUIDEKIND_PRESENTBOX, false);
+            MainScene.Instance.MainMenu.GetGuide().GuideCheck(SolteRex.e_GuideKind.Present, false);
             Destroy (gameObject);
         });
     }
@@ -210,16 +210,16 @@ public class PresentBoxWindow : MonoBehaviour
         string message = string.Empty;
         switch (param.result)
         {
-            case PresentReceiveResult.E_PRESENT_RECEIVE_FULL_ITEM:
+            case PresentReceiveResult.FilledItemBox:
                 message = sysm.GetString(m_PresentBoxUILabel[PresentBoxUILabelType.FilledItemBox]);
                 break;
-            case PresentReceiveResult.E_PRESENT_RECEIVE_FULL_PT:
+            case PresentReceiveResult.UpperLimitOnPoint:
                 message = sysm.GetString(m_PresentBoxUILabel[PresentBoxUILabelType.UpperLimitOnPoint]);
                 break;
-            case PresentReceiveResult.E_PRESENT_RECEIVE_FULL_TICKET:
+            case PresentReceiveResult.UpperLimitOnTicket:
                 message = sysm.GetString(m_PresentBoxUILabel[PresentBoxUILabelType.UpperLimitOnTicket]);
                 break;
-            case PresentReceiveResult.E_PRESENT_RECEIVE_DUPLICATED_RAID:
+            case PresentReceiveResult.AlreadyHaveRaidKey:
                 var raidMessage = raid.GetString(m_PresentBoxUILabel[PresentBoxUILabelType.AlreadyHaveRaidKey]);
                 message = string.Format(raidMessage, CommodityName.GetName(param.commodity));
                 break;
@@ -258,7 +258,7 @@ public class PresentBoxWindow : MonoBehaviour
                 {
                     message += "\n";
                 }
-                if (result.Key == PresentReceiveResult.E_PRESENT_RECEIVE_DUPLICATED_RAID)
+                if (result.Key == PresentReceiveResult.AlreadyHaveRaidKey)
                 {
                     message += raid.GetString(result.Value);
                 }

@@ -1,4 +1,3 @@
-using Aiming.Mirrorz;
 using SolteRex;
 using System;
 using System.Collections.Generic;

@@ -53,9 +53,9 @@ public sealed class PvPController
 	/// </summary>
 	static readonly Dictionary<ValueWrapper<e_CharGroup>,Color> TeamColorTable = new Dictionary<ValueWrapper<e_CharGroup>,Color>()
 	{
-		{e_CharGroup.MONSTER, CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.PVP_TEAM_A)},
-		{e_CharGroup.PLAYER, CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.PVP_TEAM_A)},
-		{e_CharGroup.NPC, CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.PVP_TEAM_B)},
+		{e_CharGroup.MONSTER, CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.PvP_TeamA)},
+		{e_CharGroup.NormalPlayer, CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.PvP_TeamA)},
+		{e_CharGroup.NormalNpc, CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.PvP_TeamB)},
 		{e_CharGroup.NPC_SHOP, CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.PVP_TEAM_C)},
 		{e_CharGroup.DROP_ITEM, Color.yellow},
 		{e_CharGroup.OTHER, Color.black},

@@ -52,7 +52,7 @@ public class PVPMapSelectItem : MonoBehaviour
 
     public void SetRank(PvPContestKind contestType, PvPRank min, PvPRank max)
     {
-        if (contestType == PvPContestKind.Normal)
+        if (contestType == PvPContestKind.Usual)
         {
             conditionPanel.SetNormalRank(min, max);
         }

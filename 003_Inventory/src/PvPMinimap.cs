@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Aiming;
-using Aiming.Assert;
 using SolteRex;
 using UniRx;
 using UnityEngine;
@@ -182,7 +180,7 @@ public class PvPMinimap : MonoBehaviour
 		// colour, then all others take their team colour.
 		Color c2 = (!c.IsDead) ? ((ownPlayer != c) ? PvPController.GetTeamColor(c.CharGroup) : CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.MINIMAP_MARKER_OWN)) : CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.MINIMAP_MARKER_DEAD);
 		bool isMap = MainScene.IsWatchMap();
-		bool flag = (c.CharGroup != ownPlayer.CharGroup && c.CharType == e_CharType.PLAYER) || c.CheckInvisibleForHide();
+		bool flag = (c.CharGroup != ownPlayer.CharGroup && c.CharType == e_CharType.Player) || c.CheckInvisibleForHide();
 		bool flag2 = c == ownPlayer;
 		// On the watch map only the own player is hidden. Otherwise enemy players, and characters
 		// whose CheckInvisibleForHide is true, are hidden. Hiding sets alpha to 0, not
@@ -216,18 +214,18 @@ public class PvPMinimap : MonoBehaviour
 		UISprite uISprite = (Resources.Load("Prefab/PvPMinimapIcon") as GameObject).GetComponent<UISprite>().InstantiateAsChildOf(m_IconsTransform.gameObject);
 		switch (minimapIcon)
 		{
-		case e_MinimapIcon.PLAYER:
+		case e_MinimapIcon.Player:
 			uISprite.spriteName = "minimap_pc_marker";
 			break;
-		case e_MinimapIcon.TOWER:
+		case e_MinimapIcon.Tower:
 			uISprite.spriteName = "minimap_tower_marker";
 			uISprite.color = PvPController.GetTeamColor(Char.CharGroup);
 			break;
-		case e_MinimapIcon.BIGTOWER:
+		case e_MinimapIcon.BigTower:
 			uISprite.spriteName = "minimap_bigtower_marker";
 			uISprite.color = PvPController.GetTeamColor(Char.CharGroup);
 			break;
-		case e_MinimapIcon.MINITOWER:
+		case e_MinimapIcon.MiniTower:
 			uISprite.spriteName = "minimap_minitower_marker";
 			uISprite.color = PvPController.GetTeamColor(Char.CharGroup);
 			break;

@@ -75,11 +75,11 @@ public class PvPRankIcon : MonoBehaviour
         // effect.
         rankToSpriteNames = new Dictionary<ValueWrapper<PvPRank>, string>
         {
-            {new ValueWrapper<PvPRank>(PvPRank.PvPRank_S), sRankSpriteName},
-            {new ValueWrapper<PvPRank>(PvPRank.PvPRank_A), aRankSpriteName},
-            {new ValueWrapper<PvPRank>(PvPRank.PvPRank_B), bRankSpriteName},
-            {new ValueWrapper<PvPRank>(PvPRank.PvPRank_C), cRankSpriteName},
-            {new ValueWrapper<PvPRank>(PvPRank.PvPRank_D), dRankSpriteName},
+            {new ValueWrapper<PvPRank>(PvPRank.SRank), sRankSpriteName},
+            {new ValueWrapper<PvPRank>(PvPRank.ARank), aRankSpriteName},
+            {new ValueWrapper<PvPRank>(PvPRank.BRank), bRankSpriteName},
+            {new ValueWrapper<PvPRank>(PvPRank.CRank), cRankSpriteName},
+            {new ValueWrapper<PvPRank>(PvPRank.DRank), dRankSpriteName},
         };
     }
 

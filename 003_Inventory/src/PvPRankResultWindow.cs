@@ -49,14 +49,14 @@ public class PvPRankResultWindow : MonoBehaviour
         // Any other kind sets no icons, so the icons keep their existing state.
         switch (kind)
         {
-            case PvPContestKind.PvPContestKind_Normal:
+            case PvPContestKind.Usual:
             {
                 previousNormalIcon.SetRank(previousRank);
                 posteriorNormalIcon.SetRank(posteriorRank);
                 break;
             }
 
-            case PvPContestKind.PvPContestKind_Event:
+            case PvPContestKind.Event:
             {
                 previousEventIcon.SetRank(previousRank);
                 posteriorEventIcon.SetRank(posteriorRank);

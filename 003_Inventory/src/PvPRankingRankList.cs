@@ -268,7 +268,7 @@ public class PvPRankingRankList : Window
         cacheScheduleData = PvPScheduleLoader.Instance.Find(param.scheduleId);
         // If the schedule is not found, the contest is treated as Normal, which decides the normal
         // rank icon set.
-        PvPContestKind kind = this.cacheScheduleData != null ? this.cacheScheduleData.Kind : PvPContestKind.PvPContestKind_Normal;
+        PvPContestKind kind = this.cacheScheduleData != null ? this.cacheScheduleData.Kind : PvPContestKind.Usual;
         // The viewer's own row is found by viewCharacterUID from the reply, while
         // defaultSelectIndex above uses the UID stored at InstantiateShow.
         var ownRanker = param.aroundMine.FirstOrDefault(y => y.characterUID == param.viewCharacterUID);
@@ -307,7 +307,7 @@ public class PvPRankingRankList : Window
         element.RemovePanel();
         // Same Normal fallback as in the reply handler, so rows and the own row use the same icon
         // set.
-        PvPContestKind kind = this.cacheScheduleData != null ? this.cacheScheduleData.Kind : PvPContestKind.PvPContestKind_Normal;
+        PvPContestKind kind = this.cacheScheduleData != null ? this.cacheScheduleData.Kind : PvPContestKind.Usual;
         switch (listType)
         {
             case UIRanking.ListType.TopRankers:

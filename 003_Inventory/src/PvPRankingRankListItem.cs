@@ -154,7 +154,7 @@ public class PvPRankingRankListItem : MonoBehaviour
             .Start(new CoroutineRunner(this));
         ContestPoints = new PvPContestPoint(0);
         RatingPoints = new PvPRatingPoint(0);
-        rankIcon.spriteName = GetRankIconName(PvPRank.PvPRank_D, kind);
+        rankIcon.spriteName = GetRankIconName(PvPRank.DRank, kind);
     }
 
     private PvPContestPointRankData RankData
@@ -286,27 +286,27 @@ public class PvPRankingRankListItem : MonoBehaviour
     /// </summary>
     private string GetRankIconName(PvPRank rank, PvPContestKind kind)
     {
-        if (kind == PvPContestKind.PvPContestKind_Normal)
+        if (kind == PvPContestKind.Usual)
         {
             switch (rank)
             {
-                case PvPRank.PvPRank_S: return "pvp_rank_ico_normal_s";
-                case PvPRank.PvPRank_A: return "pvp_rank_ico_normal_a";
-                case PvPRank.PvPRank_B: return "pvp_rank_ico_normal_b";
-                case PvPRank.PvPRank_C: return "pvp_rank_ico_normal_c";
-                case PvPRank.PvPRank_D: return "pvp_rank_ico_normal_d";
+                case PvPRank.SRank: return "pvp_rank_ico_normal_s";
+                case PvPRank.ARank: return "pvp_rank_ico_normal_a";
+                case PvPRank.BRank: return "pvp_rank_ico_normal_b";
+                case PvPRank.CRank: return "pvp_rank_ico_normal_c";
+                case PvPRank.DRank: return "pvp_rank_ico_normal_d";
                 default: return string.Empty;
             }
         }
-        if (kind == PvPContestKind.PvPContestKind_Event)
+        if (kind == PvPContestKind.Event)
         {
             switch (rank)
             {
-                case PvPRank.PvPRank_S: return "pvp_rank_ico_event_s";
-                case PvPRank.PvPRank_A: return "pvp_rank_ico_event_a";
-                case PvPRank.PvPRank_B: return "pvp_rank_ico_event_b";
-                case PvPRank.PvPRank_C: return "pvp_rank_ico_event_c";
-                case PvPRank.PvPRank_D: return "pvp_rank_ico_event_d";
+                case PvPRank.SRank: return "pvp_rank_ico_event_s";
+                case PvPRank.ARank: return "pvp_rank_ico_event_a";
+                case PvPRank.BRank: return "pvp_rank_ico_event_b";
+                case PvPRank.CRank: return "pvp_rank_ico_event_c";
+                case PvPRank.DRank: return "pvp_rank_ico_event_d";
                 default: return string.Empty;
             }
         }

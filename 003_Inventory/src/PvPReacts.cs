@@ -9,7 +9,7 @@ public static class PvPReacts
 	/// </summary>
 	static Dictionary<ValueWrapper<e_PvPMatchCancelKind>, SolteRex.MessageDataId> MatchingCancelMessages = new Dictionary<ValueWrapper<e_PvPMatchCancelKind>, SolteRex.MessageDataId>()
 	{
-		{e_PvPMatchCancelKind.ReadyTimeOut,    new SolteRex.MessageDataId(0, 3, 1)},
+		{e_PvPMatchCancelKind.Timeout,    new SolteRex.MessageDataId(0, 3, 1)},
 		{e_PvPMatchCancelKind.DenyCommandReq,  new SolteRex.MessageDataId(0, 3, 2)},
 	};
 

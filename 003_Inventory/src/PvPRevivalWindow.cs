@@ -366,19 +366,19 @@ public class PvPRevivalWindow : MonoBehaviour
 		darken.Pop();
 		switch (param.error)
 		{
-		case e_RevivalError.NONE:
+		case e_RevivalError.None:
 			break;
-		case e_RevivalError.SHORTAGE_TICKET:
+		case e_RevivalError.RevivalTicketShortage:
 			FailedWindow(MessageData.WNDW.TicketShortage);
 			break;
-		case e_RevivalError.SHORTAGE_BP:
+		case e_RevivalError.BPShortage:
 			FailedWindow(MessageData.WNDW.BPShortage);
 			break;
 		// A missing tutorial shows the InvalidKind text, as do unknown errors.
 		case e_RevivalError.DONT_TUTORIAL_COMPLETE:
 			FailedWindow(MessageData.WNDW.InvalidKind);
 			break;
-		case e_RevivalError.INVALID_KIND:
+		case e_RevivalError.InvalidKind:
 			FailedWindow(MessageData.WNDW.InvalidKind);
 			break;
 		default:
@@ -437,7 +437,7 @@ public class PvPRevivalWindow : MonoBehaviour
 
 	private void onClickRevivalTicket()
 	{
-		sendGmsvPvPRevivalRequest(e_RevivalKind.TICKET);
+		sendGmsvPvPRevivalRequest(e_RevivalKind.RevivalTicket);
 	}
 
 	private void onClickAccountPoint()
@@ -447,7 +447,7 @@ public class PvPRevivalWindow : MonoBehaviour
 
 	private void onClickBP()
 	{
-		sendGmsvPvPRevivalRequest(e_RevivalKind.BP);
+		sendGmsvPvPRevivalRequest(e_RevivalKind.PvPBP);
 	}
 
 	private void sendGmsvPvPRevivalRequest(e_RevivalKind kind)

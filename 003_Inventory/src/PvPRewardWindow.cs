@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Aiming;
 using Aiming.IteratorTasks;
 using SolteRex;
 using UnityEngine;
@@ -74,7 +73,7 @@ public class PvPRewardWindow : MonoBehaviour
 			m_RewardMoney.Text = value.ToString();
 			t_Commodity commodity = new t_Commodity
 			{
-				category = e_CommodityCategory.MONEY,
+				category = e_CommodityCategory.Money,
 				num = (int)value,
 				iconType = new CommodityIconType(1)
 			};

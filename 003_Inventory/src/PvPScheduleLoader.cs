@@ -94,7 +94,7 @@ public class PvPScheduleLoader
             lock(this)
             {
                 // Duplicate schedule IDs make ToDictionary throw and leave the table unset.
-                this._Table = scheduleData.List.ToDictionary(d => d.ID, d => d);
+                this._Table = scheduleData.Contests.ToDictionary(d => d.ID, d => d);
             }
         }
         finally

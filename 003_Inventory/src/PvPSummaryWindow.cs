@@ -1,5 +1,3 @@
-using Mirrorz.Compatibility.Extensions;
-using Mirrorz.Compatibility.Tuple;
 using System;
 using System.Collections.Generic;
 using UnityEngine;

@@ -32,20 +32,20 @@ public class PvPUIGauge : MonoBehaviour
         Vector3 tmp;
 
         tmp = m_GaugeA.transform.localScale;
-        tmp.x = CalcSizeX(Param, e_CharGroup.TEAM_A);
+        tmp.x = CalcSizeX(Param, e_CharGroup.PvP_Team_A);
         m_GaugeA.transform.localScale = tmp;
 
-        tmp.x = CalcSizeX(Param, e_CharGroup.TEAM_B);
+        tmp.x = CalcSizeX(Param, e_CharGroup.PvP_Team_B);
         m_GaugeB.transform.localScale = tmp;
 
-        m_TextA.Text = GetBPTextString(Param, e_CharGroup.TEAM_A);
-        m_TextB.Text = GetBPTextString(Param, e_CharGroup.TEAM_B);
+        m_TextA.Text = GetBPTextString(Param, e_CharGroup.PvP_Team_A);
+        m_TextB.Text = GetBPTextString(Param, e_CharGroup.PvP_Team_B);
     }
 
     float CalcSizeX(GmsvPvPUpdateInfo Param, e_CharGroup Group)
     {
         // Teams index m_bp from TEAM_A, so TEAM_A is 0 and TEAM_B is 1.
-        float size = Param.m_bp[(int)Group - (int)e_CharGroup.TEAM_A];
+        float size = Param.m_bp[(int)Group - (int)e_CharGroup.PvP_Team_A];
         size /= CommonParameterLoader.Instance.getIntData(e_CommonParameter_Int.BASEPOINT);
         // Capped at full, so points above BASEPOINT still draw a full gauge.
         size = Mathf.Min(size, 1.0f);
@@ -56,7 +56,7 @@ public class PvPUIGauge : MonoBehaviour
 
     string GetBPTextString(GmsvPvPUpdateInfo Param, e_CharGroup Group)
     {
-        return GetBPTextString(Param.m_bp[(int)Group - (int)e_CharGroup.TEAM_A]);
+        return GetBPTextString(Param.m_bp[(int)Group - (int)e_CharGroup.PvP_Team_A]);
     }
 
     string GetBPTextString(uint BP)

@@ -13,10 +13,10 @@ public class PvPUITower : MonoBehaviour
         // update messages.
         m_TowerSprites = new Dictionary<ValueWrapper<e_PvPSwitchPosition>, UISprite>
         {
-            {e_PvPSwitchPosition.RIGHTTOP,      m_TowerTopRight},
-            {e_PvPSwitchPosition.LEFTTOP,       m_TowerTopLeft},
-            {e_PvPSwitchPosition.RIGHTBOTTOM,   m_TowerBottomRight},
-            {e_PvPSwitchPosition.LEFTBOTTOM,    m_TowerBottomLeft},
+            {e_PvPSwitchPosition.TopRight,      m_TowerTopRight},
+            {e_PvPSwitchPosition.TopLeft,       m_TowerTopLeft},
+            {e_PvPSwitchPosition.BottomRight,   m_TowerBottomRight},
+            {e_PvPSwitchPosition.BottomLeft,    m_TowerBottomLeft},
         };
 
         CGmClCli.Instance.OnRecvGmsvPvPBeginGame += OnRecvGmsvPvPBeginGame;
@@ -37,7 +37,7 @@ public class PvPUITower : MonoBehaviour
     /// </summary>
     void OnRecvGmsvPvPBeginGame(GmsvPvPBeginGame param)
     {
-        if (param.m_group == e_CharGroup.TEAM_B)
+        if (param.m_group == e_CharGroup.PvP_Team_B)
         {
             Quaternion reverse = Quaternion.AngleAxis(180, Vector3.forward);
             foreach (var sprite in m_TowerSprites.Values)
@@ -64,22 +64,22 @@ public class PvPUITower : MonoBehaviour
 
         // Starts at RIGHTTOP's value, so entries below it are skipped and each index is read as a
         // tower position.
-        for (int i = (int)e_PvPSwitchPosition.RIGHTTOP; i < Param.m_switchGroup.Length; i++)
+        for (int i = (int)e_PvPSwitchPosition.TopRight; i < Param.m_switchGroup.Length; i++)
         {
             UISprite sprite = m_TowerSprites[(e_PvPSwitchPosition)i];
             switch (Param.m_switchGroup[i])
             {
-                case e_CharGroup.TEAM_A:
+                case e_CharGroup.PvP_Team_A:
                     {
                         sprite.enabled = true;
-                        sprite.spriteName = m_TowerSpriteNames[e_CharGroup.TEAM_A];
+                        sprite.spriteName = m_TowerSpriteNames[e_CharGroup.PvP_Team_A];
                     }
                     break;
 
-                case e_CharGroup.TEAM_B:
+                case e_CharGroup.PvP_Team_B:
                     {
                         sprite.enabled = true;
-                        sprite.spriteName = m_TowerSpriteNames[e_CharGroup.TEAM_B];
+                        sprite.spriteName = m_TowerSpriteNames[e_CharGroup.PvP_Team_B];
                     }
                     break;
 
@@ -105,7 +105,7 @@ public class PvPUITower : MonoBehaviour
     /// </summary>
     readonly Dictionary<ValueWrapper<e_CharGroup>, string> m_TowerSpriteNames = new Dictionary<ValueWrapper<e_CharGroup>, string>()
     {
-        {e_CharGroup.TEAM_A, "mark_blue"},
-        {e_CharGroup.TEAM_B, "mark_red"},
+        {e_CharGroup.PvP_Team_A, "mark_blue"},
+        {e_CharGroup.PvP_Team_B, "mark_red"},
     };
 }

@@ -83,7 +83,7 @@ public sealed class QuestDataLoader : Loader
         switch (state)
         {
             // 開封済みの場合 所持を取得する
-            case SolteRex.QuestState.None:
+            case SolteRex.QuestState.none:
             case SolteRex.QuestState.On:
                 conditionState = SolteRex.QuestState.Possesion;
                 break;
@@ -137,7 +137,7 @@ public sealed class QuestDataLoader : Loader
 
         try
         {
-            Task<AssetBundle> bundleTask = Task<AssetBundle>.Empty;
+            Task<AssetBundle> bundleTask = null;
 
 
             if (AssetBundleLoader.Instance.GetBundle(loadTaskKey, out bundleTask, true))
@@ -152,14 +152,14 @@ public sealed class QuestDataLoader : Loader
             {
                 TextAsset txt = (TextAsset)bundle.LoadAsset(bundleTask.Result.GetAllAssetNames()[0]);
 
-                scriptHeader = CQuestDataHeaderCli_Accessor.Unpack(txt.bytes);
+                scriptHeader = CQuestDataHeaderCli.Unpack(txt.bytes);
             }
 
 
             lock (this)
             {
                 // Duplicate questIds make ToDictionary throw and leave the table unset.
-                this.m_QuestDataTable = scriptHeader.m_Datas.ToDictionary(x => x.questId, x => x);
+                this.m_QuestDataTable = scriptHeader.questData.ToDictionary(x => x.questId, x => x);
             }
 
 

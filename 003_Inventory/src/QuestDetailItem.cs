@@ -1,4 +1,3 @@
-using Aiming.UIControl;
 using SolteRex;
 using UnityEngine;
 

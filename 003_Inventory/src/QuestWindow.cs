@@ -1032,7 +1032,7 @@ public sealed class QuestWindow : Window {
         var basicData = Data.BasicData;
         if (basicData.rewardMoney != 0) {
             m_QuestDetailItem.RewardMoneyText = CommodityName.GetName(
-                e_CommodityCategory.Gold, 0, (int)basicData.rewardMoney);
+                e_CommodityCategory.Money, 0, (int)basicData.rewardMoney);
         }
 
         if(basicData.rewardCommodity.Length > 0) {

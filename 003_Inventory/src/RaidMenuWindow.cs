@@ -2,7 +2,6 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using SolteRex;
-using Mirrorz.ExtentionsM;
 using Raid;
 
 public partial class RaidMenuWindow : Window

@@ -3,7 +3,6 @@ using UnityEngine;
 using System;
 using System.Linq;
 using SolteRex;
-using Aiming.UnityExtension;
 using Aiming.IteratorTasks;
 
 /// <summary>
@@ -183,7 +182,7 @@ public class RaidMenuWindowKeys : MonoBehaviour
                 continue;
             }
 
-            GameObject prefab = NGUIExtensions.InstantiateAsChildOf(keysItemPrefab, grid.gameObject);
+            GameObject prefab = UnityExtensions.InstantiateAsChildOf(keysItemPrefab, grid.gameObject);
 
             // A failed instantiate or missing item component stops the loop, leaving the grid
             // partly filled and skipping reposition.
@@ -273,17 +272,17 @@ public class RaidMenuWindowKeys : MonoBehaviour
 
         switch (param.ret)
         {
-            case UseRaidKeyResult.RaidError:
+            case UseRaidKeyResult.Error:
                 Debug.LogError("GmsvUseRaidKeyResult is error");
                 ErrorWindow(Raid.RaidMessages.GetMessage(Raid.RaidMessages.MessageID.ErrorWindowText_For_Information));
                 break;
-            case UseRaidKeyResult.OK:
+            case UseRaidKeyResult.Success:
                 Parent.UpdateCache();
                 break;
             case UseRaidKeyResult.Full:
                 // Full leaves the list unchanged and shows no dialog.
                 break;
-            case UseRaidKeyResult.AlreadyGenerated:
+            case UseRaidKeyResult.Failed_Already_Generated:
                 ErrorWindow(Raid.RaidMessages.GetMessage(Raid.RaidMessages.MessageID.ErrorWindowText_Already_Generated));
                 break;
             case UseRaidKeyResult.NoOccurrence:

@@ -1,7 +1,6 @@
 using UnityEngine;
 using SolteRex;
 using System;
-using Aiming.UnityExtension;
 using Aiming.IteratorTasks;
 
 /// <summary>
@@ -82,7 +81,7 @@ public class RaidMenuWindowKeysItem : MonoBehaviour
         Parent = parent;
         this.keyData = keyData;
 
-        nameLabel.Text = CommodityName.GetName(SolteRex.e_CommodityCategory.felidra_key, (uint)keyData.keyId, 1);
+        nameLabel.Text = CommodityName.GetName(SolteRex.e_CommodityCategory.RaidKey, (uint)keyData.keyId, 1);
 
         icon.FallbackAtlas = IconDataLoader.Instance.GetAtlas(e_IconType.Item, new MulId(keyData.iconId.ToString()));
         icon.FallbackSpriteName = keyData.iconId.ToString();

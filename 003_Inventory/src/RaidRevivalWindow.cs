@@ -640,19 +640,19 @@ public class RaidRevivalWindow : MonoBehaviour
 
         switch (param.error)
         {
-            case e_RevivalError.NONE://成功
+            case e_RevivalError.None://成功
                 Close();
             break;
-            case e_RevivalError.INVALID_KIND://無効な復活方法
+            case e_RevivalError.InvalidKind://無効な復活方法
                 RevivalRetry(RaidMessages.GetMessage( RaidMessages.MessageID.RevivailWindow_RevivailInvalidKind ));
             break;
-            case e_RevivalError.TICKET_SHORTAGE://チケットが足りない
+            case e_RevivalError.RevivalTicketShortage://チケットが足りない
                 RevivalRetry(RaidMessages.GetMessage( RaidMessages.MessageID.RevivailWindow_RevivailTicketShortage ));
             break;
-            case e_RevivalError.ACCOUNT_POINT_SHORTAGE://アカウントポイントが足りない
+            case e_RevivalError.AccountPointShortage://アカウントポイントが足りない
                 RevivalRetry(RaidMessages.GetMessage( RaidMessages.MessageID.RevivailWindow_RevivailAccountPointShortage ));
             break;
-            case e_RevivalError.DONE_TUTORIAL://すでにチュートリアルを完了した
+            case e_RevivalError.DoneTutorial://すでにチュートリアルを完了した
                 RevivalRetry(RaidMessages.GetMessage( RaidMessages.MessageID.RevivailWindow_RevivailDoneTutorial ));
             break;
             // An unknown error code is logged and handled like an invalid revival method.

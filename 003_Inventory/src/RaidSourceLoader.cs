@@ -1,6 +1,5 @@
 using Aiming.IteratorTasks;
 using SolteRex;
-using Mirrorz.Utils;
 using System;
 using System.Collections;
 using System.Collections.Generic;

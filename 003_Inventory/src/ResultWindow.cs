@@ -341,7 +341,7 @@ public class ResultWindow : MonoBehaviour {
         var item = AddRewardItem();
         var icon = item.GetComponentInChildren<ItemIcon>();
         icon.SetByCommodity(reward);
-        if(reward.category == e_CommodityCategory.CC_ITEM)
+        if(reward.category == e_CommodityCategory.Item)
         {
             ItemSrc attribute = ItemSrcDataLoader.Instance.Find(new ItemSrcId(reward.commodityId));
             if (!attribute.IsEquipmentItem)

@@ -403,7 +403,7 @@ public class RevivalWindow : MonoBehaviour
         var param = new GmsvRequestRevival();
 
         // アカウントポイントを使用する
-        param.m_eRevivalKind = e_RevivalKind.AccountPointUse;
+        param.m_eRevivalKind = e_RevivalKind.AccountPoint;
         CGmClCli.Instance.sendGmsvRequestRevival(param);
 
         // 復活リクエストの通信中待ち
@@ -465,11 +465,11 @@ public class RevivalWindow : MonoBehaviour
                 // エラーが無いので正常に復活する
                 closeWindow();
                 break;
-            case e_RevivalError.DontHaveTickets:
+            case e_RevivalError.RevivalTicketShortage:
                 // チケットが存在しない
                 RetryOrGoTown(MessageDataLoader.Instance.GetString(sheet, messageIdTicketShortage));
                 break;
-            case e_RevivalError.DontHaveAccumulatePoint:
+            case e_RevivalError.AccountPointShortage:
                 // 累積ポイントが足りない
                 RetryOrGoTown(MessageDataLoader.Instance.GetString(sheet, messageIdAccountPointShortage));
                 break;
@@ -477,7 +477,7 @@ public class RevivalWindow : MonoBehaviour
                 // チュートリアル受注済み
                 RetryOrGoTown(MessageDataLoader.Instance.GetString(sheet, messageIdDoneTutorial));
                 break;
-            case e_RevivalError.InvalidRevivalKind:
+            case e_RevivalError.InvalidKind:
                 // 復活種別が不正
                 RetryOrGoTown(MessageDataLoader.Instance.GetString(sheet, messageIdInvalidKind));
                 break;

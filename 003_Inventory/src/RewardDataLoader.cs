@@ -58,7 +58,7 @@ public sealed class RewardDataLoader : Loader
 
         switch (playerClass) {
         case e_Class.Fighter: return rewards.m_ItemFighter;
-        case e_Class.Rouge: return rewards.m_ItemRouge;
+        case e_Class.Rogue: return rewards.m_ItemRouge;
         case e_Class.Mage: return rewards.m_ItemMage;
         case e_Class.Berserk: return rewards.m_ItemBerserk;
         case e_Class.Hunter: return rewards.m_ItemHunter;

@@ -325,18 +325,18 @@ public class RoomCreateWindow : MonoBehaviour
 
         switch (result)
         {
-            case e_ReplyCreateDungeonRoom.Success:
+            case e_ReplyCreateDungeonRoom.SUCCESS:
                 break;
 
             case e_ReplyCreateDungeonRoom.FailureLevel:
                 CreateBasicDialog(DungeonRoomMessageId.GetMessage(DungeonRoomMessageId.MessageID.UnknownError));
                 break;
 
-            case e_ReplyCreateDungeonRoom.FailureNgWord:
+            case e_ReplyCreateDungeonRoom.ERROR_NG_WORD:
                 CreateBasicDialog(DungeonRoomMessageId.GetMessage(DungeonRoomMessageId.MessageID.NGWordError));
                 break;
 
-            case e_ReplyCreateDungeonRoom.FailureOther:
+            case e_ReplyCreateDungeonRoom.ERROR_UNKNOWN:
                 CreateBasicDialog(DungeonRoomMessageId.GetMessage(DungeonRoomMessageId.MessageID.UnknownError));
                 break;
 

@@ -71,8 +71,8 @@ public class RoomCreateWindowItem : MonoBehaviour
         switch (srcData.Difficulty)
         {
             case SolteRex.e_DungeonDifficulty.Easy:
-            case SolteRex.e_DungeonDifficulty.Normal:
-            case SolteRex.e_DungeonDifficulty.Hard:
+            case SolteRex.e_DungeonDifficulty.NORMAL:
+            case SolteRex.e_DungeonDifficulty.HARD:
             case SolteRex.e_DungeonDifficulty.Inferno:
             case SolteRex.e_DungeonDifficulty.Unimaginable:
             case SolteRex.e_DungeonDifficulty.Explosion:

@@ -10,7 +10,7 @@ using UnityEngine;
 public class SelectDifficulty : MonoBehaviour
 {
     private DungeonRoomList dungeonRoomList;
-    private e_DungeonRoomListDifficulty difficulty = e_DungeonRoomListDifficulty.Both;
+    private e_DungeonRoomListDifficulty difficulty = e_DungeonRoomListDifficulty.ALL;
 
     [SerializeField]
     private GameObject difficultyItemPrefab;
@@ -75,14 +75,14 @@ public class SelectDifficulty : MonoBehaviour
         // The "all" button is always enabled, since it does not depend on any locked dungeon.
         btnAll.isEnabled = true;
         UISysFontLabel labelAll = itemAll.GetComponentInChildren<UISysFontLabel>();
-        labelAll.Text = DungeonRoomMessageId.GetMessage(e_DungeonRoomListDifficulty.Both);
+        labelAll.Text = DungeonRoomMessageId.GetMessage(e_DungeonRoomListDifficulty.ALL);
         UIClickListener.Get(btnAll.gameObject).onClick += delegate(GameObject a)
         {
-            this.difficulty = e_DungeonRoomListDifficulty.Both;
+            this.difficulty = e_DungeonRoomListDifficulty.ALL;
             ResetAllButtonTexture();
             SetButtonSelectedTecture(btnAll);
         };
-        this.btnList.Add(e_DungeonRoomListDifficulty.Both, btnAll);
+        this.btnList.Add(e_DungeonRoomListDifficulty.ALL, btnAll);
         // If selectedDifficulty matches no key, no button starts highlighted.
         foreach (KeyValuePair<e_DungeonRoomListDifficulty, UIImageLabelButton> current in this.btnList)
         {

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Aiming.IteratorTasks;
 using SolteRex;
-using SolteRex.ActionSchemas;
 using UnityEngine;
 
 /// <summary>
@@ -53,7 +52,7 @@ public sealed class SendGreetingDialog : MonoBehaviour
                         var highlightColor = CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.FriendHighlightColor);
                         var sameGuildColor = CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.GuildNameColor);
                         var isSameGuildPlayer = sameGuildPlayers.Any(cuid => cuid == m.m_cuid);
-                        var isFriend = t.Result.GetOr(m.m_cuid) == Relation.Friend;
+                        var isFriend = t.Result.GetOr(m.m_cuid) == Relation.friendship;
                         var item = _greetTargetPlayerPrefab.InstantiateAsChildOf(grid).RemovePanel();
                         var nameLabel = item.FindChildAs<UISysFontLabel>("NameLabel");
                         nameLabel.Text = m.m_name;
@@ -112,7 +111,7 @@ public sealed class SendGreetingDialog : MonoBehaviour
         var strings = MessageDataLoader.Instance.FindSheet(MessageDataSheetNames.SYSM);
         // Each result code maps to its own SYSM message, and a code not checked here shows no
         // window at all.
-        if (r.m_results == e_GreetResult.Succeeded) {
+        if (r.m_results == e_GreetResult.GreetWithSuccess) {
             ShowGreetingResultWindow(strings.GetString(new MessageDataId(110, 1, 6)));
             return;
         }
@@ -120,7 +119,7 @@ public sealed class SendGreetingDialog : MonoBehaviour
             ShowGreetingResultWindow(strings.GetString(new MessageDataId(110, 1, 7)));
             return;
         }
-        if (r.m_results == e_GreetResult.TooLongMessage) {
+        if (r.m_results == e_GreetResult.OverLimitCharacters) {
             // The message text gets the character count of the echoed message, counted by LINQ
             // over the string's chars.
             ShowGreetingResultWindow(string.Format(strings.GetString(new MessageDataId(110, 1, 4)), r.m_message.Count()));

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Collections.Generic;
 using UnityEngine;
 using SolteRex;
-using Garvoria.Compatibility.Tuple;
 
 public class SerialCodeWindow
 {
@@ -181,11 +180,11 @@ public class SerialCodeWindow
             OpenAlreadyUsedCodeWindow(code);
         else if (r == e_ResultToAuthenticateSerialCode.ERROR_LIMIT)
             OpenThirdFailureWindow();
-        else if (r == e_ResultToAuthenticateSerialCode.ERROR_ILLEGAL)
+        else if (r == e_ResultToAuthenticateSerialCode.Invalid)
             OpenInvalidCodeWindow();
-        else if (r == e_ResultToAuthenticateSerialCode.ERROR_NO_EXIST)
+        else if (r == e_ResultToAuthenticateSerialCode.NoExistence)
             OpenNoExistenceCodeWindow(code);
-        else if (r == e_ResultToAuthenticateSerialCode.ERROR_TERM)
+        else if (r == e_ResultToAuthenticateSerialCode.ExpiringFailure)
             OpenExpiringFailureWindow(code, expiringTime);
     }
 
@@ -418,7 +417,7 @@ public class SerialCodeWindow
         // Unsubscribe first, so one request gets at most one result dialog even if the event fires
         // again later.
         CGmClCli.Instance.OnRecvGmsvResultToAuthenticateSerialCode -= OpenWindowWithResultToInput;
-        if(r.result == e_ResultToAuthenticateSerialCode.SUCCESS)
+        if(r.result == e_ResultToAuthenticateSerialCode.Success)
             OpenSuccessWindow();
         else
             OpenErrorWindow(r.result, r.serialCode, r.expiringTime);

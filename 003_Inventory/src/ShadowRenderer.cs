@@ -42,9 +42,9 @@ public class ShadowRenderer : MonoBehaviour
             s.baseRenderer.getUVOffset = origin=>{
                 switch(origin)
                 {
-                    case e_BillboardOrigin.Origin_Top:
+                    case e_BillboardOrigin.Top:
                         return new Vector4(-0.5f,0.2f,0.5f,-0.8f);
-                    case e_BillboardOrigin.Origin_Bottom:
+                    case e_BillboardOrigin.Bottom:
                         return new Vector4(-0.5f,0.8f,0.5f,0.2f);
                 }
                 return new Vector4(-0.5f,0.5f,0.5f,-0.5f);

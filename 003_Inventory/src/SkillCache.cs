@@ -110,8 +110,8 @@ public sealed class SkillCache : MonoBehaviour
         BonusEffectLearnedSkills = bonusEffectLearned.AsReadOnly();
         AllLearnableSkills = all.AsReadOnly();
 
-        var actives = LearnedSkills.Where(l => l.Type == e_SkillType.eType_Active).ToDictionaryIgnoringDuplicatedKey(l => l.Id);
-        foreach (var k in BonusEffectLearnedSkills.Where(l => l.Type == e_SkillType.eType_Active).ToDictionaryIgnoringDuplicatedKey(l => l.Id))
+        var actives = LearnedSkills.Where(l => l.Type == e_SkillType.Active).ToDictionaryIgnoringDuplicatedKey(l => l.Id);
+        foreach (var k in BonusEffectLearnedSkills.Where(l => l.Type == e_SkillType.Active).ToDictionaryIgnoringDuplicatedKey(l => l.Id))
         {
             // Add throws if a bonus-effect active skill shares an id with a class active skill;
             // duplicates are only dropped within each list.

@@ -129,7 +129,7 @@ public partial class SkillInformationView : MonoBehaviour
                 HasAnyDifferencesFromOriginSkill ?
                 differenceColor : levelNameColor;
             MakeSkillLevelText(++index, learn, newtable.gameObject, levelNameColor, levelValueColor);
-            if (learn.IsLearned && e_SkillType.ACTIVE_SKILL == learn.Type)
+            if (learn.IsLearned && e_SkillType.Active == learn.Type)
             {
                 // Cooldown is shown as unaffected only when it matches both the value without
                 // bonus and the value with only the level-up bonus.
@@ -145,7 +145,7 @@ public partial class SkillInformationView : MonoBehaviour
                     differenceColor : mpNameColor;
                 MakeSkillMpText(++index, current, newtable.gameObject, mpNameColor, mpValueColor);
             }
-            if (learn.Type == e_SkillType.ACTIVE_SKILL)
+            if (learn.Type == e_SkillType.Active)
             {
                 // An unlearned skill may have no current data, so the next level's data stands in
                 // for the weapon list.
@@ -175,7 +175,7 @@ public partial class SkillInformationView : MonoBehaviour
                 {
                     MakeSkillNextLevelText(++index, learn, newtable.gameObject, nextLevelColor);
                 }
-                if (learn.Type == e_SkillType.ACTIVE_SKILL)
+                if (learn.Type == e_SkillType.Active)
                 {
                     MakeSkillCoolTimeText(++index, next, newtable.gameObject, nextLevelColor, nextLevelColor);
                     MakeSkillMpText(++index, next, newtable.gameObject, nextLevelColor, nextLevelColor);
@@ -259,7 +259,7 @@ public partial class SkillInformationView : MonoBehaviour
         var msgLabel = obj.FindChildAs<SysFontLabelMessageDataReader>("SkillTypeLabel");
         // Passive and active skills use different type captions, chosen by the last part of the
         // message ID.
-        msgLabel.TextId = learn.Type == e_SkillType.PASSIVE_SKILL ?
+        msgLabel.TextId = learn.Type == e_SkillType.Passive ?
             new MessageDataId(20u, 102u, 0u) :
             new MessageDataId(20u, 102u, 1u);
 
@@ -322,17 +322,17 @@ public partial class SkillInformationView : MonoBehaviour
         {
         case e_MagicEffect.BIT_EFFECT_MASTERY_POLE:
             return "use_weapon01";
-        case e_MagicEffect.BIT_EFFECT_MASTERY_SPEAR:
+        case e_MagicEffect.MasterySpear:
             return "use_weapon02";
-        case e_MagicEffect.BIT_EFFECT_MASTERY_DAGGER:
+        case e_MagicEffect.MasteryDagger:
             return "use_weapon03";
         case e_MagicEffect.BIT_EFFECT_MASTERY_ARMS:
             return "use_weapon04";
-        case e_MagicEffect.BIT_EFFECT_MASTERY_SWORD:
+        case e_MagicEffect.MasterySword:
             return "use_weapon05";
-        case e_MagicEffect.BIT_EFFECT_MASTERY_AX:
+        case e_MagicEffect.MasteryAxe:
             return "use_weapon06";
-        case e_MagicEffect.BIT_EFFECT_MASTERY_HAMMER:
+        case e_MagicEffect.MasteryHammer:
             return "use_weapon07";
         case e_MagicEffect.BIT_EFFECT_MASTERY_BOW:
             return "use_weapon08";

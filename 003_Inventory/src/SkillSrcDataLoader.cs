@@ -76,7 +76,7 @@ public sealed class SkillSrcDataLoader : Loader
                 , "SkillSrcDataTable"
                 );
             // Skill ids must be unique; a duplicate makes ToDictionary throw.
-            this.skillTable = h.m_Data.ToDictionary(x=>x.m_id, x=>new SkillSrc (x) );
+            this.skillTable = h.m_aData.ToDictionary(x=>x.m_id, x=>new SkillSrc (x) );
 
             var centerBundle = AssetBundleLoader.Instance.LoadAsync ("AssetBundle/SkillTreeTables.unity3d");
 
@@ -97,7 +97,7 @@ public sealed class SkillSrcDataLoader : Loader
                 // Each class tier reads its tree asset under its own tag. A class outside these
                 // nine aborts the whole load.
                 switch (t) {
-                case e_Class.Fighter: case e_Class.Rouge: case e_Class.Mage:
+                case e_Class.Fighter: case e_Class.Rogue: case e_Class.Mage:
                     tag = "VanilaClassTable"; break;
                 case e_Class.Berserk: case e_Class.Hunter: case e_Class.Archmage:
                     tag = "AdvanceClassTable"; break;

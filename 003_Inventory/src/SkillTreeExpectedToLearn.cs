@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
-using Garvoria.Compatibility.Tuple;
+using System;
 using SolteRex;
 
 public class SkillTreeExpectedToLearn

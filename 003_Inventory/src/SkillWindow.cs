@@ -2,14 +2,10 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using Garvoria.Compatibility.Tuple;
 using SolteRex;
 using Aiming.IteratorTasks;
 using UnityEngine;
 using Task = Aiming.IteratorTasks.Task;
-using static GarvoriaExtensions;
-using static UnityExtensions;
-using static NGUIExtensions;
 
 public sealed class SkillWindow : Window
 {
@@ -76,30 +72,30 @@ public sealed class SkillWindow : Window
 
 		tree = SkillSrcDataLoader.Instance.GetTree(COwnPlayerData.Instance.PlayerClass);
 
-		learnPanel = FindChildAs<UIPanel>(this, "LearnPanel");
-		slotPanel = FindChildAs<UIPanel>(this, "SlotPanel");
+		learnPanel = this.FindChildAs<UIPanel>("LearnPanel");
+		slotPanel = this.FindChildAs<UIPanel>("SlotPanel");
 
-		waiter = FindChildAs<SuspendForLoadScreen>(this, "Waiter");
+		waiter = this.FindChildAs<SuspendForLoadScreen>("Waiter");
 
 		currentPanel = learnPanel;
 
-		UIClickListener.Get(FindChildObject(learnPanel, "SwitchToSlotButton")).onClick = SwitchToSlotButton;
-		UIClickListener.Get(FindChildObject(learnPanel, "AddButton")).onClick = _ => AddButtonClicked();
-		UIClickListener.Get(FindChildObject(learnPanel, "SubButton")).onClick = _ => SubButtonClicked();
-		UIClickListener.Get(FindChildObject(learnPanel, "ResetButton")).onClick = _ => ResetSkill();
-		UIClickListener.Get(FindChildObject(learnPanel, "CommitButton")).onClick = _ => OnCommitButtonClicked();
-		UIClickListener.Get(FindChildObject(learnPanel, "ClearButton")).onClick = _ => ClearSkillTreeExpectedToLearn();
+		UIClickListener.Get(learnPanel.FindChildObject("SwitchToSlotButton")).onClick = SwitchToSlotButton;
+		UIClickListener.Get(learnPanel.FindChildObject("AddButton")).onClick = _ => AddButtonClicked();
+		UIClickListener.Get(learnPanel.FindChildObject("SubButton")).onClick = _ => SubButtonClicked();
+		UIClickListener.Get(learnPanel.FindChildObject("ResetButton")).onClick = _ => ResetSkill();
+		UIClickListener.Get(learnPanel.FindChildObject("CommitButton")).onClick = _ => OnCommitButtonClicked();
+		UIClickListener.Get(learnPanel.FindChildObject("ClearButton")).onClick = _ => ClearSkillTreeExpectedToLearn();
 
-		UIClickListener.Get(FindChildObject(slotPanel, "SwitchToLearnButton")).onClick = SwitchToLearnButton;
+		UIClickListener.Get(slotPanel.FindChildObject("SwitchToLearnButton")).onClick = SwitchToLearnButton;
 
-		palettePageLeftButton = FindChildAs<UIButton>(slotPanel, "PalettePageLeftButton");
-		palettePageRightButton = FindChildAs<UIButton>(slotPanel, "PalettePageRightButton");
+		palettePageLeftButton = slotPanel.FindChildAs<UIButton>("PalettePageLeftButton");
+		palettePageRightButton = slotPanel.FindChildAs<UIButton>("PalettePageRightButton");
 		UIClickListener.Get(palettePageLeftButton.gameObject).onClick = PalettePageLeft;
 		UIClickListener.Get(palettePageRightButton.gameObject).onClick = PalettePageRight;
-		pageDots = FindChildAs<UIPageDots>(slotPanel, "PageDots");
+		pageDots = slotPanel.FindChildAs<UIPageDots>("PageDots");
 
-		UIClickListener.Get(FindChildObject(gameObject, "Collider")).onClick = _ => InputBlockerClicked = true;
-		CloseButtonListener = UIMixedEventListener.Get(FindChildObject(this, "CloseButton"));
+		UIClickListener.Get(gameObject.FindChildObject("Collider")).onClick = _ => InputBlockerClicked = true;
+		CloseButtonListener = UIMixedEventListener.Get(this.FindChildObject("CloseButton"));
 		CloseButtonListener.SetClickOrAndroidback(OnCloseButtonClicked);
 
 		CGmClCli.Instance.OnRecvGmsvLearnSkillResult += OnRecvSkillLearnResult;
@@ -123,9 +119,9 @@ public sealed class SkillWindow : Window
 
 		if( !TutorialFactory.IsPlayerFlag( SolteRex.PlayerFlag.Tutorial )){
 			// スクロールバーが有効だとタップによる誤動作が目立つので無効にする
-			FindChildAs<UIDraggablePanel>(gameObject, "LearnPanel", "LearnScroll").enabled = false;
-			FindChildAs<BoxCollider>(gameObject, "LearnPanel", "ScrollBarLearn", "Foreground").enabled = false;
-			FindChildAs<BoxCollider>(gameObject, "LearnPanel", "ScrollBarLearn", "Background").enabled = false;
+			gameObject.FindChildAs<UIDraggablePanel>("LearnPanel", "LearnScroll").enabled = false;
+			gameObject.FindChildAs<BoxCollider>("LearnPanel", "ScrollBarLearn", "Foreground").enabled = false;
+			gameObject.FindChildAs<BoxCollider>("LearnPanel", "ScrollBarLearn", "Background").enabled = false;
 		}
 	}
 
@@ -144,7 +140,7 @@ public sealed class SkillWindow : Window
 		ClearButtonCollider( flg && UsableClearButton );
 		SwitchToSlotCollider( flg );
 		InputBlockerClicked = false;
-		FindChildObject(gameObject, "Collider").GetComponent<BoxCollider>().enabled = !flg;
+		gameObject.FindChildObject("Collider").GetComponent<BoxCollider>().enabled = !flg;
 	}
 	
 	bool isTutorialMode = false;
@@ -152,7 +148,7 @@ public sealed class SkillWindow : Window
 	
 	void SkillResetCollider(bool flg)
 	{
-		var button = FindChildAs<UIButton>(currentPanel, "ResetButton");
+		var button = currentPanel.FindChildAs<UIButton>("ResetButton");
 		button.isEnabled = flg;
 	}
 
@@ -204,7 +200,7 @@ public sealed class SkillWindow : Window
 	}
 
 	void AddButtonCollider(bool flg){
-		UIButton btn = FindChildAs<UIButton>(currentPanel, "AddButton");
+		UIButton btn = currentPanel.FindChildAs<UIButton>("AddButton");
 		if(null != btn){
 			btn.isEnabled = flg;
 		}
@@ -226,7 +222,7 @@ public sealed class SkillWindow : Window
 	}
 
 	void SubButtonCollider(bool flg){
-		UIButton btn = FindChildAs<UIButton>(currentPanel, "SubButton");
+		UIButton btn = currentPanel.FindChildAs<UIButton>("SubButton");
 		if(null != btn){
 			btn.isEnabled = flg;
 		}
@@ -246,7 +242,7 @@ public sealed class SkillWindow : Window
 	}
 
 	void CommitButtonCollider(bool flg){
-		UIButton btn = FindChildAs<UIButton>(currentPanel, "CommitButton");
+		UIButton btn = currentPanel.FindChildAs<UIButton>("CommitButton");
 		if(null != btn){
 			btn.isEnabled = flg;
 		}
@@ -266,7 +262,7 @@ public sealed class SkillWindow : Window
 	}
 
 	void ClearButtonCollider(bool flg){
-		UIButton clearResetButton = FindChildAs<UIButton>(currentPanel, "ClearButton");
+		UIButton clearResetButton = currentPanel.FindChildAs<UIButton>("ClearButton");
 		if(null != clearResetButton){
 			clearResetButton.isEnabled = flg;
 		}
@@ -281,7 +277,7 @@ public sealed class SkillWindow : Window
 			return;
 		}
 
-		UIButton btn = FindChildAs<UIButton>(currentPanel, "SwitchToSlotButton");
+		UIButton btn = currentPanel.FindChildAs<UIButton>("SwitchToSlotButton");
 		if(btn != null){
 			btn.isEnabled = flg;
 		}
@@ -297,7 +293,7 @@ public sealed class SkillWindow : Window
 				SwitchToSlotCollider(false);
 				// 無効化時は協調性を持たせるため、似た色に変更する
 				Color color = CommonParameterLoader.Instance.getColorData( (e_CommonParameter_Color)BALANCE_COLOR_KIND_NO_DIS_INTERACTABLE_BUTTONS );
-				var label = FindChildAs<UISysFontLabel>( currentPanel, "SwitchToSlotButton","UISysFontLabel" );
+				var label = currentPanel.FindChildAs<UISysFontLabel>("SwitchToSlotButton","UISysFontLabel" );
 				label.color = color;
 			}
 		}
@@ -420,8 +416,8 @@ public sealed class SkillWindow : Window
 				generatedIcons.GroupBy(x => x.Learn.RequiredPointsToUnlock).Select(x => x.First()))
 		{
 			var bg = icon.transform.parent.parent;
-			var lockIcon = FindChildObject(bg.gameObject.transform.parent.gameObject, "BackgroundLocked");
-			var bar = FindChildObject(FindChildObject(bg.gameObject.transform.parent.gameObject, "BackgroundReleased"), "Sprite (skill_point_gauge)").GetComponent<TweenGage>();
+			var lockIcon = bg.gameObject.transform.parent.gameObject.FindChildObject("BackgroundLocked");
+			var bar = (FindChildObject(bg.gameObject.transform.parent.gameObject, "BackgroundReleased")).FindChildObject("Sprite (skill_point_gauge)").GetComponent<TweenGage>();
 
 			int nowRequired = icon.Learn.RequiredPointsToUnlock.Value;
 
@@ -489,7 +485,7 @@ public sealed class SkillWindow : Window
 		foreach(var icon in generatedIcons)
 		{
 			var bg = icon.transform.parent.parent;
-			var bar = FindChildObject(FindChildObject(bg.gameObject.transform.parent.gameObject, "BackgroundReleased"), "Sprite (skill_point_gauge)").GetComponent<TweenGage>();
+			var bar = (FindChildObject(bg.gameObject.transform.parent.gameObject, "BackgroundReleased")).FindChildObject("Sprite (skill_point_gauge)").GetComponent<TweenGage>();
 
 			bar.ResetGage();
 		}
@@ -533,14 +529,14 @@ public sealed class SkillWindow : Window
 
 	GameObject InstantiateIcon(LearnedSkillInstance learn, GameObject parent, bool allowDrag)
 	{
-		var icon = InstantiateAsChildOf(skillIconPrefab, parent);
+		var icon = skillIconPrefab.InstantiateAsChildOf(parent);
 
 		icon.gameObject.name = (learn.CurrentSkill ?? learn.NextSkill).Name;
 
-		var skillIcon = FindChildAs<UISkillIcon>(icon, "Foreground","Icon");
+		var skillIcon = icon.FindChildAs<UISkillIcon>("Foreground","Icon");
 		skillIcon.Learn = learn;
 
-		var slotIcon = FindChildAs<UISkillIcon>(icon, "Background","Slot");
+		var slotIcon = icon.FindChildAs<UISkillIcon>("Background","Slot");
 		slotIcon.Learn = learn;
 
 		UIClickListener.Get(skillIcon.gameObject).onClick = ClickSkillIcon;
@@ -588,28 +584,28 @@ public sealed class SkillWindow : Window
 			// An icon whose lock state flips on this refresh is queued in unlockedLearns for
 			// BreakLockAnimationAsync.
 			var requiredPointsIsNotSatisfied = learn.RequiredPointsToUnlock > assignedSkillPoint.Value;
-			var oldState = FindChildAs<UISprite>(parent, "Foreground", "Lock").enabled;
+			var oldState = parent.FindChildAs<UISprite>("Foreground", "Lock").enabled;
 
 			if(requiredPointsIsNotSatisfied)
 			{
-				FindChildAs<UISprite>(parent, "Foreground", "Lock").enabled = true;
-				FindChildAs<UISysFontLabel>(parent, "Foreground", "Level").enabled = false;
-				FindChildAs<UISprite>(parent, "Foreground", "LevelBg").enabled = false;
+				parent.FindChildAs<UISprite>("Foreground", "Lock").enabled = true;
+				parent.FindChildAs<UISysFontLabel>("Foreground", "Level").enabled = false;
+				parent.FindChildAs<UISprite>("Foreground", "LevelBg").enabled = false;
 			}
 
-			FindChildAs<UISprite>(parent, "Foreground", "ActiveSkillMarker").color = requiredPointsIsNotSatisfied ? ColorEx.darkGray : Color.white;
-			FindChildAs<UISprite>(parent, "Foreground", "PassiveSkillMarker").color = requiredPointsIsNotSatisfied ? ColorEx.darkGray : Color.white;
+			parent.FindChildAs<UISprite>("Foreground", "ActiveSkillMarker").color = requiredPointsIsNotSatisfied ? ColorEx.darkGray : Color.white;
+			parent.FindChildAs<UISprite>("Foreground", "PassiveSkillMarker").color = requiredPointsIsNotSatisfied ? ColorEx.darkGray : Color.white;
 
-			var levelLabel = FindChildAs<UISysFontLabel>(parent, "Foreground", "Level");
+			var levelLabel = parent.FindChildAs<UISysFontLabel>("Foreground", "Level");
 			levelLabel.Text = (learn.IsLearned ? learn.CurrentLevel.ToString() : "0") + "/" + learn.MaxLevel.ToString();
 			levelLabel.color = ((learn.CurrentLevel < learn.MaxLevel) ?
 			                    ((skillTreeExpected.SkillLevelDifferenceFromOrigin(learn.Group.Id) > 0) ?
 			                     Color.yellow : Color.white) : Color.magenta);
 
-			FindChildAs<UISprite>(parent, "Foreground", "ActiveSkillMarker").color = requiredPointsIsNotSatisfied ? ColorEx.darkGray : Color.white;
-			FindChildAs<UISprite>(parent, "Foreground", "PassiveSkillMarker").color = requiredPointsIsNotSatisfied ? ColorEx.darkGray : Color.white;
-			FindChildAs<UISprite>(parent, "Foreground", "Icon").color = learn.IsLearned ? Color.white : ColorEx.darkGray;
-			FindChildAs<UISprite>(parent, "Foreground", "Max").enabled = learn.CurrentLevel >= learn.MaxLevel;
+			parent.FindChildAs<UISprite>("Foreground", "ActiveSkillMarker").color = requiredPointsIsNotSatisfied ? ColorEx.darkGray : Color.white;
+			parent.FindChildAs<UISprite>("Foreground", "PassiveSkillMarker").color = requiredPointsIsNotSatisfied ? ColorEx.darkGray : Color.white;
+			parent.FindChildAs<UISprite>("Foreground", "Icon").color = learn.IsLearned ? Color.white : ColorEx.darkGray;
+			parent.FindChildAs<UISprite>("Foreground", "Max").enabled = learn.CurrentLevel >= learn.MaxLevel;
 
 			if(oldState != requiredPointsIsNotSatisfied)
 			{
@@ -644,11 +640,11 @@ public sealed class SkillWindow : Window
 		bool count = true;
 		var SetCenterMove = Task.Empty();
 		foreach(var l in unlockedLearns) {
-			var lockIcon = FindChildAs<UISprite>(l, "Foreground", "Lock");
-			var levelBg = FindChildAs<UISprite>(l, "Foreground", "LevelBg");
-			var levelLabel = FindChildAs<UISysFontLabel>(l, "Foreground", "Level");
-			var learn = FindChildAs<UISkillIcon>(l, "Foreground", "Icon").Learn;
-			var bar = FindChildObject(FindChildObject(l.gameObject.transform.parent.gameObject, "BackgroundReleased"), "Sprite (skill_point_gauge)");
+			var lockIcon = l.FindChildAs<UISprite>("Foreground", "Lock");
+			var levelBg = l.FindChildAs<UISprite>("Foreground", "LevelBg");
+			var levelLabel = l.FindChildAs<UISysFontLabel>("Foreground", "Level");
+			var learn = l.FindChildAs<UISkillIcon>("Foreground", "Icon").Learn;
+			var bar = (FindChildObject(l.gameObject.transform.parent.gameObject, "BackgroundReleased")).FindChildObject("Sprite (skill_point_gauge)");
 
 			var nowCenterMove = l.transform.parent.gameObject.GetComponent<UICenterOnChild>();
 
@@ -673,8 +669,8 @@ public sealed class SkillWindow : Window
 					lockIcon.enabled = false;
 					return PlayAnimationOrEffectAsync(lockIcon.transform, SkillLearnKind.BreakLock);
 				}).OnComplete(_ => {
-					FindChildAs<UISprite>(l, "Foreground", "ActiveSkillMarker").color = Color.white;
-					FindChildAs<UISprite>(l, "Foreground", "PassiveSkillMarker").color = Color.white;
+					l.FindChildAs<UISprite>("Foreground", "ActiveSkillMarker").color = Color.white;
+					l.FindChildAs<UISprite>("Foreground", "PassiveSkillMarker").color = Color.white;
 					levelBg.enabled = true;
 					levelLabel.enabled = true;
 				});
@@ -739,7 +735,7 @@ public sealed class SkillWindow : Window
 		{
 			case SkillWindow.SkillLearnKind.BreakLock:
 				SoundEffect.Play2dSound( PlaySeType.UnlockSkills );
-				var animationObject = InstantiateAsChildOf(skillBreakLockAnimation, anchor.parent.gameObject);
+				var animationObject = skillBreakLockAnimation.InstantiateAsChildOf(anchor.parent.gameObject);
 				var task = new Task(PlayAnimation(anchor.localPosition, animationObject));
 				return task.OnComplete(x => { Destroy(animationObject); });
 			case SkillWindow.SkillLearnKind.Growed:
@@ -756,8 +752,8 @@ public sealed class SkillWindow : Window
 		if(InputBlockerClicked)
 			yield break;
 
-		var animation = FindChildAs<UISpriteAnimation>(animationObject, "Animation");
-		var sprite = FindChildAs<UISprite>(animationObject, "Animation");
+		var animation = animationObject.FindChildAs<UISpriteAnimation>("Animation");
+		var sprite = animationObject.FindChildAs<UISprite>("Animation");
 
 		if(null == animation)
 			yield break;
@@ -807,8 +803,8 @@ public sealed class SkillWindow : Window
 
 		var taskList = new List<Task>();
 
-		var panel = FindChildAs<UIPanel>(learnPanel, "LearnScroll");
-		var grid = FindChildAs<UIGrid>(panel, "Grid");
+		var panel = learnPanel.FindChildAs<UIPanel>("LearnScroll");
+		var grid = panel.FindChildAs<UIGrid>("Grid");
 		float cellWidth = grid.cellWidth;
 
 		var clip = panel.clipRange;
@@ -871,8 +867,8 @@ public sealed class SkillWindow : Window
 		
 		ClearButtonCollider(UsableClearButton);
 		
-		var scroll = FindChildAs<UIDraggablePanel>(learnPanel, "LearnScroll");
-		var grid = FindChildAs<UIGrid>(learnPanel, "LearnScroll", "Grid");
+		var scroll = learnPanel.FindChildAs<UIDraggablePanel>("LearnScroll");
+		var grid = learnPanel.FindChildAs<UIGrid>("LearnScroll", "Grid");
 
 		foreach(Transform t in grid.transform)
 			Destroy(t.gameObject);
@@ -891,7 +887,7 @@ public sealed class SkillWindow : Window
 			.OrderBy(x=>x.Key)
 			.SelectMany((col,i) => 
 			{
-				var uicol = InstantiateAsChildOf<UIGrid>(skillColumnPrefab, grid);
+				var uicol = skillColumnPrefab.InstantiateAsChildOf<UIGrid>(grid);
 				// The column prefab's own UIPanel is removed, and its drag events are forwarded to
 				// this window so OnDrag can clear prevCenterMove.
 				DestroyImmediate(uicol.GetComponent<UIPanel>());
@@ -900,7 +896,7 @@ public sealed class SkillWindow : Window
 				fwd.onDrag = true;
 				uicol.name = "column" + i;
 
-				FindChildAs<UISysFontLabel>(uicol, "RequiredPointLabel").Text = col.Key.ToString();
+				uicol.FindChildAs<UISysFontLabel>("RequiredPointLabel").Text = col.Key.ToString();
 
 				// 非リアルタイムデータ取得時にNullReferenceExceptionが出ていたが
 				// 多重管制対策及び本関数の呼び出し部分の多重起動対策を施したので問題なし
@@ -915,25 +911,25 @@ public sealed class SkillWindow : Window
 					}
 
 					var icon = InstantiateIcon(l, uicol, false);
-					Destroy(FindChildAs<UISprite>(icon, "Foreground", "Equip").gameObject);
-					Destroy(FindChildAs<UISprite>(icon, "Foreground", "New").gameObject);
-					FindChildAs<UISprite>(icon, "Background", "Cursor").enabled = false;
-					FindChildAs<UISprite>(icon, "Foreground", "Lock").enabled = skill_lock;
+					Destroy(icon.FindChildAs<UISprite>("Foreground", "Equip").gameObject);
+					Destroy(icon.FindChildAs<UISprite>("Foreground", "New").gameObject);
+					icon.FindChildAs<UISprite>("Background", "Cursor").enabled = false;
+					icon.FindChildAs<UISprite>("Foreground", "Lock").enabled = skill_lock;
 
-					FindChildAs<UISprite>(icon, "Foreground", "Icon").color = (l.IsLearned ? Color.white : ColorEx.darkGray);
-					FindChildAs<UISprite>(icon, "Foreground", "ActiveSkillMarker").color = skill_lock ? ColorEx.darkGray : Color.white;
-					FindChildAs<UISprite>(icon, "Foreground", "PassiveSkillMarker").color = skill_lock ? ColorEx.darkGray : Color.white;
-					FindChildAs<UISprite>(icon, "Foreground", "Max").enabled = l.CurrentLevel >= l.MaxLevel;
+					icon.FindChildAs<UISprite>("Foreground", "Icon").color = (l.IsLearned ? Color.white : ColorEx.darkGray);
+					icon.FindChildAs<UISprite>("Foreground", "ActiveSkillMarker").color = skill_lock ? ColorEx.darkGray : Color.white;
+					icon.FindChildAs<UISprite>("Foreground", "PassiveSkillMarker").color = skill_lock ? ColorEx.darkGray : Color.white;
+					icon.FindChildAs<UISprite>("Foreground", "Max").enabled = l.CurrentLevel >= l.MaxLevel;
 
-					FindChildAs<UISprite>(icon, "Foreground", "LevelBg").enabled = !skill_lock;
-					FindChildAs<UISprite>(icon, "Foreground", "ActiveSkillMarker").enabled = l.Type == e_SkillType.ACTIVE;
-					FindChildAs<UISprite>(icon, "Foreground", "PassiveSkillMarker").enabled = !(l.Type == e_SkillType.ACTIVE);
+					icon.FindChildAs<UISprite>("Foreground", "LevelBg").enabled = !skill_lock;
+					icon.FindChildAs<UISprite>("Foreground", "ActiveSkillMarker").enabled = l.Type == e_SkillType.Active;
+					icon.FindChildAs<UISprite>("Foreground", "PassiveSkillMarker").enabled = !(l.Type == e_SkillType.Active);
 
-					FindChildAs<UISysFontLabel>(icon, "Foreground", "Level").enabled = !skill_lock;
-					FindChildAs<UISysFontLabel>(icon, "Foreground", "Level").Text = (l.IsLearned ? l.CurrentLevel.ToString() : "0") + "/" + l.MaxLevel.ToString();
+					icon.FindChildAs<UISysFontLabel>("Foreground", "Level").enabled = !skill_lock;
+					icon.FindChildAs<UISysFontLabel>("Foreground", "Level").Text = (l.IsLearned ? l.CurrentLevel.ToString() : "0") + "/" + l.MaxLevel.ToString();
 					icon.transform.localPosition = new Vector3(0f, ((col.Count() - 1) * iconPlaceSpanY / 2) - (j * iconPlaceSpanY), 0);
 
-					return FindChildAs<UISkillIcon>(icon, "Foreground", "Icon");
+					return icon.FindChildAs<UISkillIcon>("Foreground", "Icon");
 				});
 			}).ToList();
 
@@ -965,11 +961,11 @@ public sealed class SkillWindow : Window
 	IEnumerator ShowSkillSlotWindow(SkillCache skillCache)
 	{
 		var activeLearns = skillCache.ActiveSkills
-				.Where(learn => learn.Type == e_SkillType.ACTIVE)
+				.Where(learn => learn.Type == e_SkillType.Active)
 				.OrderBy(learn => learn.Group.RequiredPointsToUnlock)
 				.ThenBy(learn => learn.Group.DisplayOrder.AsReferenceType())
 				.ToList();
-		var paletteGrid = FindChildAs<UIGrid>(slotPanel, "Palette", "Grid");
+		var paletteGrid = slotPanel.FindChildAs<UIGrid>("Palette", "Grid");
 
 		foreach(Transform t in paletteGrid.transform) {
 			if(t.name != "BaseSlot"){
@@ -983,25 +979,25 @@ public sealed class SkillWindow : Window
 		selectedLearn = null;
 
 		var bonusLearns = skillCache.BonusEffectLearnedSkills
-				.Where(learn => learn.Type == e_SkillType.ACTIVE)
+				.Where(learn => learn.Type == e_SkillType.Active)
 				.ToList();
 		// This is ceiling division, so a partly filled page still gets a page. For example, 9
 		// active plus 1 bonus skill with 8 per page gives (10 + 7) / 8 = 2 pages. Zero skills give
 		// zero pages.
 		int pageCount = (activeLearns.Count + bonusLearns.Count + CountPerSlotPage - 1) / CountPerSlotPage;
 
-		List<UISkillIcon> slotIcons = FindChildObject(slotPanel, "Slot").transform.Cast<Transform>()
+		List<UISkillIcon> slotIcons = slotPanel.FindChildObject("Slot").transform.Cast<Transform>()
 				.Select(t => t.GetComponent<UISkillIcon>())
 				.DropNull()
 				.ToList();
 
 		paletts = Enumerable.Range(0, pageCount).Select(i =>
 			{
-				var page = InstantiateAsChildOf<UIGrid>(skillPalettePagePrefab, paletteGrid);
+				var page = skillPalettePagePrefab.InstantiateAsChildOf<UIGrid>(paletteGrid);
 				page.name = i.ToString() + "_Palette";
 				UIEventListener.Get(page).onDrop += DropIcon;
 
-				return FindChildAs<UIGrid>(page, "Grid");
+				return page.FindChildAs<UIGrid>("Grid");
 			}).ToList();
 
 		activeLearns.Select((learn, i) => InstantiatePaletteIcon(learn, i, slotIcons))
@@ -1027,17 +1023,17 @@ public sealed class SkillWindow : Window
 		var icon = InstantiateIcon(learn, paletts[index / CountPerSlotPage].gameObject, true);
 		icon.name = index.ToString() + "_" + icon.name;
 
-		FindChildAs<UISprite>(icon, "Foreground", "Equip").enabled = slotIcons.Any(x => x.Learn != null && x.Learn.Id == learn.Id);
-		FindChildAs<UISprite>(icon, "Foreground", "New").enabled = modifiedLearns.Any(x => x == learn.Id);
-		Destroy(FindChildAs<UISprite>(icon, "Foreground", "Lock").gameObject);
-		Destroy(FindChildAs<UISprite>(icon, "Foreground", "Max").gameObject);
-		FindChildAs<UISprite>(icon, "Background", "Cursor").enabled = false;
-		Destroy(FindChildAs<UISprite>(icon, "Foreground", "ActiveSkillMarker").gameObject);
-		Destroy(FindChildAs<UISprite>(icon, "Foreground", "PassiveSkillMarker").gameObject);
+		icon.FindChildAs<UISprite>("Foreground", "Equip").enabled = slotIcons.Any(x => x.Learn != null && x.Learn.Id == learn.Id);
+		icon.FindChildAs<UISprite>("Foreground", "New").enabled = modifiedLearns.Any(x => x == learn.Id);
+		Destroy(icon.FindChildAs<UISprite>("Foreground", "Lock").gameObject);
+		Destroy(icon.FindChildAs<UISprite>("Foreground", "Max").gameObject);
+		icon.FindChildAs<UISprite>("Background", "Cursor").enabled = false;
+		Destroy(icon.FindChildAs<UISprite>("Foreground", "ActiveSkillMarker").gameObject);
+		Destroy(icon.FindChildAs<UISprite>("Foreground", "PassiveSkillMarker").gameObject);
 
-		FindChildAs<UISysFontLabel>(icon, "Foreground", "Level").Text = (learn.IsLearned ? learn.CurrentLevel.ToString() : "0") + "/" + learn.MaxLevel.ToString();
+		icon.FindChildAs<UISysFontLabel>("Foreground", "Level").Text = (learn.IsLearned ? learn.CurrentLevel.ToString() : "0") + "/" + learn.MaxLevel.ToString();
 
-		return FindChildAs<UISkillIcon>(icon, "Foreground", "Icon");
+		return icon.FindChildAs<UISkillIcon>("Foreground", "Icon");
 	}
 
 	void InitializeSlot(SkillCache skillCache)
@@ -1048,7 +1044,7 @@ public sealed class SkillWindow : Window
 
 		// Slots are ordered by name so that they line up with the order of
 		// skillCache.ActiveSkills; Zip stops at the shorter of the two lists.
-		List<UISkillIcon> activeSlotIcons = FindChildObject(slotPanel, "Slot").transform.Cast<Transform>().Select(t => t.GetComponent<UISkillIcon>()).DropNull().ToList().OrderBy(i => i.name).ToList();
+		List<UISkillIcon> activeSlotIcons = slotPanel.FindChildObject("Slot").transform.Cast<Transform>().Select(t => t.GetComponent<UISkillIcon>()).DropNull().ToList().OrderBy(i => i.name).ToList();
 		foreach(var t in activeSlotIcons.Zip(skillCache.ActiveSkills))
 		{
 			t.Item1.Learn = t.Item2;
@@ -1067,7 +1063,7 @@ public sealed class SkillWindow : Window
 			}
 		}
 
-		var passiveSlotIcons = FindChildObject(slotPanel, "Slot", "bg").transform.Cast<Transform>().Select(t => t.GetComponent<UISkillIcon>()).DropNull();
+		var passiveSlotIcons = slotPanel.FindChildObject("Slot", "bg").transform.Cast<Transform>().Select(t => t.GetComponent<UISkillIcon>()).DropNull();
 
 		foreach(var t in passiveSlotIcons.OrderBy(i => i.name).Zip(skillCache.ActiveSkills))
 		{
@@ -1082,7 +1078,7 @@ public sealed class SkillWindow : Window
 		}
 
 		// The bonus slots are hidden and emptied only when no bonus active skill exists at all.
-		if(skillCache.BonusEffectLearnedSkills.Count(learn => learn.Type == e_SkillType.ACTIVE) <= 0)
+		if(skillCache.BonusEffectLearnedSkills.Count(learn => learn.Type == e_SkillType.Active) <= 0)
 		{
 			if(null != bonusActive)
 			{
@@ -1121,13 +1117,13 @@ public sealed class SkillWindow : Window
 
 		if(currentPanel == learnPanel)
 		{
-			var requiredPointLabel = FindChildAs<UISysFontLabel>(currentPanel, "RequiredPointLabel");
+			var requiredPointLabel = currentPanel.FindChildAs<UISysFontLabel>("RequiredPointLabel");
 			if(requiredPointLabel != null)
 			{
 				requiredPointLabel.Text = learn != null ? learn.RequiredPointsToLearnOrLevelUp.ToString() : string.Empty;
 			}
 
-			var currentPointLabel = FindChildAs<UISysFontLabel>(currentPanel, "CurrentPointLabel");
+			var currentPointLabel = currentPanel.FindChildAs<UISysFontLabel>("CurrentPointLabel");
 			if(currentPointLabel != null)
 			{
 				currentPointLabel.Text = currentSkillPoint.Value.ToString();
@@ -1154,7 +1150,7 @@ public sealed class SkillWindow : Window
 		UISprite prevcursol;
 		if(selectedIcon != null)
 		{
-			prevcursol = FindChildAs<UISprite>(selectedIcon.transform.parent.parent, "Background", "Cursor");
+			prevcursol = selectedIcon.transform.parent.parent.FindChildAs<UISprite>("Background", "Cursor");
 
 			if(prevcursol != null)
 			{
@@ -1167,7 +1163,7 @@ public sealed class SkillWindow : Window
 		selectedIcon = item;
 		selectedLearn = learn;
 
-		var cursor = FindChildAs<UISprite>(item.transform.parent.parent, "Background", "Cursor");
+		var cursor = item.transform.parent.parent.FindChildAs<UISprite>("Background", "Cursor");
 		if(cursor != null)
 		{
 			cursor.enabled = true;
@@ -1258,7 +1254,7 @@ public sealed class SkillWindow : Window
 			// position in the array matches a slot. OnClose sends the same request.
 			CGmClCli.Instance.sendGmsvAssignSkillSlotRequest(new GmsvAssignSkillSlotRequest
 					{
-						skills = FindChildAs<Transform>(slotPanel, "Slot")
+						skills = slotPanel.FindChildAs<Transform>("Slot")
 								.Select(x=>x.GetComponent<UISkillIcon>())
 								.DropNull()
 								.OrderBy(s=>s.name)
@@ -1314,7 +1310,7 @@ public sealed class SkillWindow : Window
 			palettePageRightButton.isEnabled = true;
 		}
 
-		var paletteGrid = FindChildAs<UIGrid>(slotPanel, "Palette", "Grid");
+		var paletteGrid = slotPanel.FindChildAs<UIGrid>("Palette", "Grid");
 		// Pages are laid out one cell width apart, so page n sits at -cellWidth * n. For example,
 		// page 2 with a cell width of 600 springs to x = -1200.
 		SpringPosition.Begin(paletteGrid.gameObject, new Vector3(-paletteGrid.cellWidth * index, 0, 0), 10f);
@@ -1407,7 +1403,7 @@ public sealed class SkillWindow : Window
 				dropped.GetComponent<UISkillIcon>().Learn = learn;
 				// Each slot has a twin under "bg" with the same name, and both must always carry
 				// the same Learn.
-				FindChildAs<UISkillIcon>(dropped.transform.parent, "bg", dropped.name).Learn = learn;
+				dropped.transform.parent.FindChildAs<UISkillIcon>("bg", dropped.name).Learn = learn;
 				slotChanged = true;
 			}
 		}
@@ -1419,7 +1415,7 @@ public sealed class SkillWindow : Window
 			{
 				var learn = dropped.GetComponent<UISkillIcon>().Learn;
 				dragged.GetComponent<UISkillIcon>().Learn = learn;
-				FindChildAs<UISkillIcon>(dragged.transform.parent, "bg", dragged.name).Learn = learn;
+				dragged.transform.parent.FindChildAs<UISkillIcon>("bg", dragged.name).Learn = learn;
 			}
 			else if(dropped.GetComponent<UISkillIcon>() != null)
 			{
@@ -1428,29 +1424,29 @@ public sealed class SkillWindow : Window
 				var learnDropped = dropped.GetComponent<UISkillIcon>().Learn;
 
 				dragged.GetComponent<UISkillIcon>().Learn = learnDropped;
-				FindChildAs<UISkillIcon>(dragged.transform.parent, "bg", dragged.name).Learn = learnDropped;
+				dragged.transform.parent.FindChildAs<UISkillIcon>("bg", dragged.name).Learn = learnDropped;
 
 				dropped.GetComponent<UISkillIcon>().Learn = learnDragged;
-				FindChildAs<UISkillIcon>(dropped.transform.parent, "bg", dropped.name).Learn = learnDragged;
+				dropped.transform.parent.FindChildAs<UISkillIcon>("bg", dropped.name).Learn = learnDragged;
 			}
 			else
 			{
 				// Dropping a slot onto anything that is not an icon empties that slot.
 				dragged.GetComponent<UISkillIcon>().Learn = null;
-				FindChildAs<UISkillIcon>(dragged.transform.parent, "bg", dragged.name).Learn = null;
+				dragged.transform.parent.FindChildAs<UISkillIcon>("bg", dragged.name).Learn = null;
 			}
 
 			slotChanged = true;
 		}
 
-		var slotIcons = FindChildObject(slotPanel, "Slot").transform.Cast<Transform>().Select(t => t.GetComponent<UISkillIcon>()).DropNull().ToList();
-		var learnedIcons = FindChildObject(slotPanel, "Palette", "Grid").transform.SelectMany(
+		var slotIcons = slotPanel.FindChildObject("Slot").transform.Cast<Transform>().Select(t => t.GetComponent<UISkillIcon>()).DropNull().ToList();
+		var learnedIcons = slotPanel.FindChildObject("Palette", "Grid").transform.SelectMany(
 								a => a.GetComponentsInChildren<UISkillIcon>().Where(b => b.name == "Icon")).ToList();
 		foreach(var icon in learnedIcons)
 		{
 			// Equip markers are rebuilt for every palette entry after each drop, so a skill taken
 			// out of its last slot loses its marker straight away.
-			FindChildAs<UISprite>(icon.transform.parent.parent, "Foreground", "Equip").enabled = icon.Learn != null && slotIcons.Any(i => i.Learn != null && i.Learn.Id == icon.Learn.Id);
+			icon.transform.parent.parent.FindChildAs<UISprite>("Foreground", "Equip").enabled = icon.Learn != null && slotIcons.Any(i => i.Learn != null && i.Learn.Id == icon.Learn.Id);
 		}
 
 		if(!isAutoSet)
@@ -1670,7 +1666,7 @@ public sealed class SkillWindow : Window
 		{
 			SkillCache.Load( true ).OnComplete(x => {
 				// A successful reset empties every slot, because no learned skills are left.
-				foreach(Transform t in FindChildObject(slotPanel, "Slot").transform)
+				foreach(Transform t in slotPanel.FindChildObject("Slot").transform)
 				{
 					var icon = t.GetComponent<UISkillIcon>();
 
@@ -1678,7 +1674,7 @@ public sealed class SkillWindow : Window
 						continue;
 
 					icon.Learn = null;
-					FindChildAs<UISkillIcon>(icon.transform.parent, "bg", icon.name).Learn = null;
+					icon.transform.parent.FindChildAs<UISkillIcon>("bg", icon.name).Learn = null;
 				}
 
 				currentSkillPoint = x.Result.CurrentSkillPoint;
@@ -1700,7 +1696,7 @@ public sealed class SkillWindow : Window
 
 		CommonWindow.CreateAsync(new CommonWindow.BasicDialogCreateParam
 		{
-			parent = FindChildObject(transform, "DialogAnchor"),
+			parent = transform.FindChildObject("DialogAnchor"),
 			mainText = sysm.GetString(new SolteRex.MessageDataId(20, 100, isSuccess ? 27u : 20u)),
 			buttons = new[] {
 				new CommonWindow.ButtonCreateParam
@@ -1730,7 +1726,7 @@ public sealed class SkillWindow : Window
 		if(!isTutorialMode && currentPanel == learnPanel && skillTreeExpected.AreThereAnyDifferencesFromOriginalSkillCache)
 		{
 			var createParam = new CommonWindow.BasicDialogCreateParam ();
-			createParam.parent = FindChildObject(transform, "DialogAnchor");
+			createParam.parent = transform.FindChildObject("DialogAnchor");
 			createParam.title = MessageDataLoader.Instance.GetString(MessageDataSheetNames.SYSM, new MessageDataId( 20, 105, 0 ));
 			createParam.mainText = MessageDataLoader.Instance.GetString(MessageDataSheetNames.SYSM, new MessageDataId( 20, 105, 1 ));
 			createParam.textAreaSizeMax = new Vector2(600, 530);
@@ -1768,7 +1764,7 @@ public sealed class SkillWindow : Window
 		{
 			CGmClCli.Instance.sendGmsvAssignSkillSlotRequest(new GmsvAssignSkillSlotRequest
 					{
-						skills = FindChildAs<Transform>(slotPanel, "Slot")
+						skills = slotPanel.FindChildAs<Transform>("Slot")
 								.Select(x=>x.GetComponent<UISkillIcon>())
 								.DropNull()
 								.OrderBy(s=>s.name)
@@ -1784,11 +1780,11 @@ public sealed class SkillWindow : Window
 	
 	private void OnRecvGmsvSkillResetTicketResult( GmsvSkillResetTicketResult param )
 	{
-		DoResetSkill( param.result == SkillResetResult.SUCCESS ); // スキルリセット成功or失敗
+		DoResetSkill( param.result == SkillResetResult.Success ); // スキルリセット成功or失敗
 	}
 	private void OnRecvGmsvSkillResetPaymentRequestReply( GmsvSkillResetPaymentRequestReply param )
 	{
-		DoResetSkill( param.result == SkillResetResult.SUCCESS ); // スキルリセット成功or失敗
+		DoResetSkill( param.result == SkillResetResult.Success ); // スキルリセット成功or失敗
 	}
 	
 	//課金ポイント不足でもリセット出来る様にダイアログを表示する
@@ -1832,6 +1828,6 @@ public sealed class SkillWindow : Window
 		
 		// チャージ画面を出さないといけないのでOpenWindowAsyncを使用
 		// 戻った時にサーバーにメッセージ送る
-		StartCoroutine(GarvoriaExtensions.OpenWindowAsync(view, -100));
+		StartCoroutine(MirrorzExtensions.OpenWindowAsync(view, -100));
 	}
 }

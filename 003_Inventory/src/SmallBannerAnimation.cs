@@ -1,4 +1,3 @@
-using Aiming.UI;
 using SolteRex;
 using System;
 using System.Collections;

@@ -1,4 +1,3 @@
-using Aiming.UI;
 using System;
 using UnityEngine;
 

@@ -1,4 +1,3 @@
-using SolteRex.Master;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -75,7 +75,7 @@ public sealed class SocketRateLoader : Loader
                 );
 
             // Keyed by level; two rows with the same level make ToDictionary throw.
-            this.Table = rw.Datas.ToDictionary (x=>new ValueWrapper<byte> (x.level), x=>x);
+            this.Table = rw.rates.ToDictionary (x=>new ValueWrapper<byte> (x.level), x=>x);
         } finally {
             // Runs even if loading or deserializing throws, so the global load task count is
             // released and Loading turns false.

@@ -34,9 +34,9 @@ public class SpriteBase : MonoBehaviour
             {
                 switch(origin)
                 {
-                    case SolteRex.e_BillboardOrigin.Origin_Top:
+                    case SolteRex.e_BillboardOrigin.Top:
                         return uvTop;
-                    case SolteRex.e_BillboardOrigin.Origin_Bottom:
+                    case SolteRex.e_BillboardOrigin.Bottom:
                         return uvBottom;
                 }
                 return uvCenter;

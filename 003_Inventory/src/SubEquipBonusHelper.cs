@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
-using Mirrorz.Compatibility.Tuple;
+using System;
 using SolteRex;
 
 /// <summary>

@@ -11,7 +11,7 @@ public static class SubEquipmentBonusEffectComponentsExtensions
     /// <para>上限を超えたエフェクトがあるか、発揮されないエフェクトがあるかを返します</para>
     /// </summary>
     /// <param name="c"></param>
-    public static Garvoria.Compatibility.Tuple.Tuple<bool, bool> Setup(this SubEquipmentBonusEffectComponents c, EquippingItems equips, SubEquipmentHolder subEquipHolder)
+    public static Tuple<bool, bool> Setup(this SubEquipmentBonusEffectComponents c, EquippingItems equips, SubEquipmentHolder subEquipHolder)
     {
         c.ClearTable();
         var effects = SubEquipBonusHelper.ToEffectsTuple(equips, subEquipHolder);
@@ -191,7 +191,7 @@ public static class SubEquipmentBonusEffectComponentsExtensions
                 // clipped.
                 c.AddLeftRightLabel(rowIndex++,
                     MessageDataLoader.Instance.GetString(
-                        MessageDataSheetNames.SYS2, new MessageDataId(5, 1, 9)), // 5,1,9 発揮されない効果
+                        MessageDataSheetNames.SYS2, new SolteRex.MessageDataId(5, 1, 9)), // 5,1,9 発揮されない効果
                     "", true, true);
 
                 var totalEffects = SubEquipBonusHelper.CalcTotalEffectList(ineffectiveEffects);
@@ -207,7 +207,7 @@ public static class SubEquipmentBonusEffectComponentsExtensions
             c.Reposition();
             // Item1 is whether any total is over its limit; Item2 is whether any effect had no
             // effect.
-            return Garvoria.Compatibility.Tuple.Tuple.Create(didSetup, ineffectiveEffects.Any());
+            return Tuple.Create(didSetup, ineffectiveEffects.Any());
         }
     }
 
@@ -245,11 +245,11 @@ public static class SubEquipmentBonusEffectComponentsExtensions
 
         public static string RightHand
         {
-            get { return SYS2Sheet.GetString(new MessageDataId(5, 4, 2)); }
+            get { return SYS2Sheet.GetString(new SolteRex.MessageDataId(5, 4, 2)); }
         }
         public static string LeftHand
         {
-            get { return SYS2Sheet.GetString(new MessageDataId(5, 4, 3)); }
+            get { return SYS2Sheet.GetString(new SolteRex.MessageDataId(5, 4, 3)); }
         }
         public static string ZenkakuSpace
         {

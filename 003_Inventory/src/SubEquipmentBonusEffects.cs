@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Mirrorz.Compatibility.Tuple;
 
 /// <summary>
 /// 装備中のポークロップボーナス効果一覧を管理しているコンポーネント

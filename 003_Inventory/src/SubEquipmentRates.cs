@@ -33,22 +33,22 @@ public class SubEquipmentRates : MonoBehaviour
             case 0:
                 // Disabled slots get an empty label rather than a hidden object.
                 firstSlotRate.Text = enabled ? string.Format(formatText,
-                    (int)CommonParameterLoader.Instance.getIntData(e_CommonParameter_Int.SubSlotRate1)) : string.Empty;
+                    (int)CommonParameterLoader.Instance.getIntData(e_CommonParameter_Int.FIRST_SUB_EQUIPMENT_EFFECTIVE_RATE)) : string.Empty;
                 break;
 
             case 1:
                 secondSlotRate.Text = enabled ? string.Format(formatText,
-                    (int)CommonParameterLoader.Instance.getIntData(e_CommonParameter_Int.SubSlotRate2)) : string.Empty;
+                    (int)CommonParameterLoader.Instance.getIntData(e_CommonParameter_Int.SECOND_SUB_EQUIPMENT_EFFECTIVE_RATE)) : string.Empty;
                 break;
 
             case 2:
                 thirdSlotRate.Text = enabled ? string.Format(formatText,
-                    (int)CommonParameterLoader.Instance.getIntData(e_CommonParameter_Int.SubSlotRate3)) : string.Empty;
+                    (int)CommonParameterLoader.Instance.getIntData(e_CommonParameter_Int.THIRD_SUB_EQUIPMENT_EFFECTIVE_RATE)) : string.Empty;
                 break;
 
             case 3:
                 fourthSlotRate.Text = enabled ? string.Format(formatText,
-                    (int)CommonParameterLoader.Instance.getIntData(e_CommonParameter_Int.SubSlotRate4)) : string.Empty;
+                    (int)CommonParameterLoader.Instance.getIntData(e_CommonParameter_Int.FOURTH_SUB_EQUIPMENT_EFFECTIVE_RATE)) : string.Empty;
                 break;
 
             default:

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using Aiming.IteratorTasks;
-using Mirrorz.Compatibility.Tuple;
 using SolteRex;
 using UnityEngine;
 

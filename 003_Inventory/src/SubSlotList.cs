@@ -31,10 +31,10 @@ public class SubSlotList : MonoBehaviour
         // AssignEquipment or Clear.
         slots = new Dictionary<ValueWrapper<SubSlotPlace>, ItemSlot>
         {
-            {new ValueWrapper<SubSlotPlace>(SubSlotPlace.FIRST), firstSlot},
-            {new ValueWrapper<SubSlotPlace>(SubSlotPlace.SECOND), secondSlot},
-            {new ValueWrapper<SubSlotPlace>(SubSlotPlace.THIRD), thirdSlot},
-            {new ValueWrapper<SubSlotPlace>(SubSlotPlace.FOURTH), fourthSlot}
+            {new ValueWrapper<SubSlotPlace>(SubSlotPlace.First), firstSlot},
+            {new ValueWrapper<SubSlotPlace>(SubSlotPlace.Second), secondSlot},
+            {new ValueWrapper<SubSlotPlace>(SubSlotPlace.Third), thirdSlot},
+            {new ValueWrapper<SubSlotPlace>(SubSlotPlace.Fourth), fourthSlot}
         };
     }
 

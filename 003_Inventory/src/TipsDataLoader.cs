@@ -104,7 +104,7 @@ public sealed class TipsDataLoader : Loader
             );
 
             // Holds the deserialized list as-is; all Get overloads throw until this is set.
-            this.m_tipsData = rd.datas;
+            this.m_tipsData = rd.data.ToList();
         } finally {
             // Runs even if loading or deserializing throws, so the global load task count is
             // released and Loading turns false.

@@ -101,7 +101,7 @@ public class TreasureBoxContentsListWindow : MonoBehaviour
 		// Items split by whether they are materials: materials go to the other tab and everything
 		// else to equipment. Unknown item or gem ids are dropped.
 		result.m_contentsItems.ForEach(x => {
-			if (x.category == e_CommodityCategory.eItem)
+			if (x.category == e_CommodityCategory.Item)
 			{
 				var itm = ItemSrcDataLoader.Instance.Find(new ItemSrcId(x.commodityId));
 				if (itm == null) return;
@@ -115,7 +115,7 @@ public class TreasureBoxContentsListWindow : MonoBehaviour
 					equipmentList.Add(itm);
 				}
 			}
-			else if(x.category == e_CommodityCategory.eGem)
+			else if(x.category == e_CommodityCategory.Gem)
 			{
 				// A gem is looked up by matching the commodity id against the gem source keys; a
 				// missing match gives a default pair whose Value is null.

@@ -80,8 +80,8 @@ public sealed class TreasureBoxDataLoader : Loader
 
             // ToDictionary throws on a duplicate box id, so ids in the balance data must be
             // unique.
-            m_TreasureBoxData = it.m_DropTreasureBoxList.ToDictionary(x => x.m_TreasureBoxId, x => x);
-            m_CategorySetting = it.m_CategorySetting.ToDictionary(x => x.ID);
+            m_TreasureBoxData = it.m_DropTreasureBoxes.ToDictionary(x => x.m_TreasureBoxId, x => x);
+            m_CategorySetting = it.m_CategorySettings.ToDictionary(x => x.ID);
         }
         finally
         {

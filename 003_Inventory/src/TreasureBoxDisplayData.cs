@@ -88,7 +88,7 @@ public class TreasureBoxDisplayData
 	{
 		if (TreasureBoxDisplayData.displayUppperLimit == 0)
 		{
-			displayUppperLimit = CommonParameterLoader.Instance.getIntData(e_CommonParameter_Int.TreasureBoxDisplayMaxNum);
+			displayUppperLimit = CommonParameterLoader.Instance.getIntData(e_CommonParameter_Int.TREASURE_BOX_DISPLAY_UPPER_LIMIT);
 		}
 		var data = TreasureBoxDataLoader.Instance.Find(id);
 		// Returns null for an id that has no master data, so callers must check the result.

@@ -5,7 +5,6 @@ using System.Text;
 using UnityEngine;
 using Aiming.IteratorTasks;
 using SolteRex;
-using Mirrorz.Compatibility.Tuple;
 
 /// <summary>
 /// 宝箱ウィンドウ

@@ -266,7 +266,7 @@ public class UIBaseAnimationEventHandler : MonoBehaviour
         var args = root.OnGetAnimationArgs(handler);
         var argsEnumerable = args.Split(',').Select(s => s.Trim());
         // A missing first argument gives a null name; a missing second gives speed 1.
-        var name = argsEnumerable.ElementAtOrDefault(0) == null ? null : new SolteRex.FourCC(argsEnumerable.ElementAtOrDefault(0));
+        var name = argsEnumerable.ElementAtOrDefault(0) == null ? null : new FourCC(argsEnumerable.ElementAtOrDefault(0));
         var speed = argsEnumerable.ElementAtOrDefault(1) == null ? 1 : float.Parse(argsEnumerable.ElementAtOrDefault(1));
 
         handler.Model.SetAnimationAsync(new CharShape.AnimationSetting(name, speed))

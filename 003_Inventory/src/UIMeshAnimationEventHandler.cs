@@ -1,6 +1,5 @@
 using UnityEngine;
 using Aiming.IteratorTasks;
-using Draveria.Resources;
 
 /// <summary>
 /// アニメーションのイベントハンドラ

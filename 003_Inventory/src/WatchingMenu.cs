@@ -86,7 +86,7 @@ public sealed class WatchingMenu : MonoBehaviour
 						// The return request and darkening happen before the dialog closes; the
 						// other button only closes it.
 						run();
-						GarvoriaExtensions.CloseDestroyDialogBackground(w);
+						MirrorzExtensions.CloseDestroyDialogBackground(w);
 					}
 				},
 				new CommonWindow.ButtonCreateParam
@@ -94,7 +94,7 @@ public sealed class WatchingMenu : MonoBehaviour
 					text = MessageDataLoader.Instance.GetString(MessageDataSheetNames.SYSM, new MessageDataId(1u, 0u, 1u)),
 					onButtonClicked = delegate(CommonWindow w)
                     {
-						GarvoriaExtensions.CloseDestroyDialogBackground(w);
+						MirrorzExtensions.CloseDestroyDialogBackground(w);
 					}
 				}
 			}

@@ -44,7 +44,7 @@ class WaveBanner : MonoBehaviour
             {
                 var commodity = new t_Commodity
                 {
-                    category = e_CommodityCategory.MONEY,
+                    category = e_CommodityCategory.Money,
                     num = (int)rewardData.m_Money,
                     iconType = new CommodityIconType(1),
                 };
@@ -70,7 +70,7 @@ class WaveBanner : MonoBehaviour
         var itemGrade = reward.grade;
 
         // 達成報酬が装備品の場合はレアリティ計算を行う。
-        if (reward.category == e_CommodityCategory.ITEM)
+        if (reward.category == e_CommodityCategory.Item)
         {
             itemGrade = ItemRarityUtility.calcItemGrade(reward);
 

@@ -164,13 +164,13 @@ public sealed class WaveDungeonResurrectionWindow : MonoBehaviour
 	private void OnClick_UseTicketButton(GameObject go)
 	{
 		// 復活券を消費して復活
-		this.SendResurrectionRequest(e_RevivalKind.RevivalKind_ticket);
+		this.SendResurrectionRequest(e_RevivalKind.RevivalTicket);
 	}
 
 	private void OnClick_UseVLPointButton(GameObject go)
 	{
 		// VLポイントを消費して復活
-		this.SendResurrectionRequest(e_RevivalKind.RevivalKind_Point);
+		this.SendResurrectionRequest(e_RevivalKind.AccountPoint);
 	}
 
 	private void SendResurrectionRequest(e_RevivalKind kind)

@@ -196,7 +196,7 @@ public sealed class WorldMapView : MonoBehaviour
                     labelGrayBackground.enabled = !labelBackground.enabled;
                 }
 
-                return Garvoria.Compatibility.Tuple.Tuple.Create(go, areaInfo);
+                return Tuple.Create(go, areaInfo);
             });
 
         var lines = from x in m_Areas select new

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 
 using SolteRex;
-using Mirrorz.Ext;
 
 namespace BattleUI
 {
@@ -44,12 +43,12 @@ namespace BattleUI
                     if (widget == null)
                     {
                         UnityEngine.Debug.LogError(bindSetting.widgetId.ToString() + ": widget is not found");
-                        return Enumerable.Empty<Garvoria.Compatibility.Tuple.Tuple<BattleUIValueId, IBattleUIBind>>();
+                        return Enumerable.Empty<Tuple<BattleUIValueId, IBattleUIBind>>();
                     }
 
                     // The slot index is the value's position in the bind's list, e.g. values [A,
                     // B] map A to slot 0 and B to slot 1.
-                    return bindSetting.values.Select((BattleUIValueId valueId, int index) => { return Garvoria.Compatibility.Tuple.Tuple.Create(valueId, (IBattleUIBind)new Bind(index, widget)); });
+                    return bindSetting.values.Select((BattleUIValueId valueId, int index) => { return Tuple.Create(valueId, (IBattleUIBind)new Bind(index, widget)); });
                 })
                 .GroupBy((x) => x.Item1, (x) => x.Item2)
                 .ToDictionary((x) => x.Key, (x) => x.ToList());

@@ -1,7 +1,6 @@
 using UnityEngine;
 
 using SolteRex;
-using Mirrorz.Ext;
 
 namespace BattleUI
 {

@@ -242,7 +242,7 @@ namespace Chat
 
 		private void RecvGmsvVariationNotice(GmsvVariationNotice param)
 		{
-			if (param.type == e_VariationNoticeType.GuildDecreaseMember) {
+			if (param.type == e_VariationNoticeType.Decrease) {
 				Debug.Log("Guild Decrease Member System Message is not implemented");
 				return;
 			}

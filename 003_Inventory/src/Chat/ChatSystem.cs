@@ -7,7 +7,6 @@ using UnityEngine;
 
 namespace Chat {
 
-using Mirrorz.Compatibility.Tuple;
 
 // チャット窓関連
 public class ChatSystem : MonoBehaviour {
@@ -175,7 +174,7 @@ public class ChatSystem : MonoBehaviour {
             SetButtonEnabled(false);
         }
         else {
-            CurrentChatGroup = MainScene.IsTown() ? ChatGroup.TOWN : ChatGroup.GUILD;
+            CurrentChatGroup = MainScene.IsTown() ? ChatGroup.TOWN : ChatGroup.Guild;
             // Reuses a global ChatMessageManager object when one exists, so messages survive
             // across chat panels.
             MessageManager = UnityExtensions.FindOrCreateGlobalGameObject(MessageManager, CHAT_MESSAGE_MANAGER_STR);

@@ -74,10 +74,10 @@ namespace Chat
         {
             switch (group)
             {
-                case ChatGroup.SYSTEM:
+                case ChatGroup.System:
                     return ColorWhite;
 
-                case ChatGroup.AREA:
+                case ChatGroup.Area:
                     return ColorCyan;
 
                 case ChatGroup.PARTY:

@@ -24,7 +24,7 @@ namespace Chat
 
             var chatGroupColor = MessageUtility.ColorToChatGroup(playerLog.Group);
             // Team colours replace the group colour only for area chat in PvP.
-            if (playerLog.isPvP && playerLog.Group == ChatGroup.AREA)
+            if (playerLog.isPvP && playerLog.Group == ChatGroup.Area)
             {
                 chatGroupColor = MessageUtility.ColorToPvPGroup(playerLog.CharGroup);
             }

@@ -146,7 +146,7 @@ namespace DungeonResultWindow
 						&& mostKillKing.m_cuid != COwnPlayerData.Instance.Uid
 						&& mostKillKing.m_guildId == guild.Result.guildData.guildInfo.guildID;
 
-					var friendNameColor = CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.Friend);
+					var friendNameColor = CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.FRIEND);
 					var guildMemberNameColor = CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.GuildMember);
 
 					// 取得した各プレイヤとフレンドかどうかをチェックしてフレンドなら色を替える
@@ -159,7 +159,7 @@ namespace DungeonResultWindow
 							// 同じギルドに所属している場合
 							this.mostDamagePlayer.SetNameColor(guildMemberNameColor);
 						}
-						else if (dKing.Result.GetOr(mostDamageKing.m_cuid, Relation.None) == Relation.Friend)
+						else if (dKing.Result.GetOr(mostDamageKing.m_cuid, Relation.None) == Relation.friendship)
 						{
 							this.mostDamagePlayer.SetNameColor(friendNameColor);
 						}
@@ -172,7 +172,7 @@ namespace DungeonResultWindow
 							// 同じギルドに所属している場合
 							this.mostKillPlayer.SetNameColor(guildMemberNameColor);
 						}
-						else if (kKing.Result.GetOr(mostKillKing.m_cuid, Relation.None) == Relation.Friend)
+						else if (kKing.Result.GetOr(mostKillKing.m_cuid, Relation.None) == Relation.friendship)
 						{
 							this.mostKillPlayer.SetNameColor(friendNameColor);
 						}

@@ -302,7 +302,7 @@ namespace EvoFusion
             }
 
             var result = EvoFusionHelper.CheckBaseEquipmentQualification(item);
-            if (result != EvoFusionHelper.BaseEquipmentSetResult.Valid)
+            if (result != EvoFusionHelper.BaseEquipmentSetResult.Success)
             {
                 return result;
             }

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Aiming.UnityLibrary;
 using System.Linq;
 using System.Collections.Generic;
 using Aiming.IteratorTasks;
@@ -214,7 +213,7 @@ namespace EvoFusion
 		{
 			MainScene.Instance.Darken.Pop ();
 
-			if (param.result == e_EvoFusionExecuteResult.SUCCESS) {
+			if (param.result == e_EvoFusionExecuteResult.Success) {
 				// On success the result view is built from the controller's base equipment, which
 				// must still be set here. The window is reset only when the result view closes,
 				// not now.

@@ -88,10 +88,10 @@ namespace EvoFusion
 				/// same wording.
 				/// </summary>
 				private static readonly Dictionary<e_EvoFusionExecuteResult, KeyValuePair<MessageDataId, MessageDataId>> ErrorMessageFromServerList = new Dictionary<e_EvoFusionExecuteResult, KeyValuePair<MessageDataId, MessageDataId>> {
-						{e_EvoFusionExecuteResult.NotEnoughLevel, new KeyValuePair<MessageDataId, MessageDataId>(notEnoughLevelTitle, notEnoughLevelMessage)},
-						{e_EvoFusionExecuteResult.MaxEvoLevel, new KeyValuePair<MessageDataId, MessageDataId>(maxEvoLevelTitle, maxEvoLevelMessage)},
-						{e_EvoFusionExecuteResult.NotEnoughMoney, new KeyValuePair<MessageDataId, MessageDataId>(notEnoughMoneyTitle, notEnoughMoneyMessage)},
-						{e_EvoFusionExecuteResult.InternalError, new KeyValuePair<MessageDataId, MessageDataId>(unknownErrorTitle, unknownErrorMessage)},
+						{e_EvoFusionExecuteResult.Failed_LevelNotEnough, new KeyValuePair<MessageDataId, MessageDataId>(notEnoughLevelTitle, notEnoughLevelMessage)},
+						{e_EvoFusionExecuteResult.Failed_MaxEvoLevel, new KeyValuePair<MessageDataId, MessageDataId>(maxEvoLevelTitle, maxEvoLevelMessage)},
+						{e_EvoFusionExecuteResult.Failed_NotEnoughMoney, new KeyValuePair<MessageDataId, MessageDataId>(notEnoughMoneyTitle, notEnoughMoneyMessage)},
+						{e_EvoFusionExecuteResult.Error, new KeyValuePair<MessageDataId, MessageDataId>(unknownErrorTitle, unknownErrorMessage)},
 				};
 
 				/// <summary>

@@ -107,7 +107,7 @@ namespace Inventory
 			this.expandbleTimes = expandbleTimes;
 			// Static, so every open dialog shares the value last loaded; it is only used to format
 			// the description.
-			ExpandBagCapacityStep = (uint)CommonParameterLoader.Instance.getIntData(e_CommonParameter_Int.ExpandBagCapacityStep);
+			ExpandBagCapacityStep = (uint)CommonParameterLoader.Instance.getIntData(e_CommonParameter_Int.EXPAND_BAG_CAPACITY_STEP);
 
 			//持ち物初めて時と自分の意思で開いた時でメッセージが変わる
 			var messageId = isEntry ? new MessageDataId(5, 0, 500) : new MessageDataId(5, 0, 503);
@@ -225,7 +225,7 @@ namespace Inventory
 		{
 			// With no listener attached, a successful result leaves the confirm view showing
 			// instead of the success view.
-			if (OnRecvSuccessExpandCapacity != null && param.state == ExpandBagCapacityState.SUCCESS)
+			if (OnRecvSuccessExpandCapacity != null && param.state == ExpandBagCapacityState.Success)
 			{
 				DisplaySuccessDialog(param.capacity);
 				OnRecvSuccessExpandCapacity(param.capacity);

@@ -47,7 +47,7 @@ namespace Inventory
             darken = MainScene.Instance.Darken;
             dressingMap = new Dictionary<e_EquipType, ItemInstanceSlot>
             {
-                { e_EquipType.HEAD, iconRootObject.FindChildAs<ItemInstanceSlot>("0_Head") },
+                { e_EquipType.Head, iconRootObject.FindChildAs<ItemInstanceSlot>("0_Head") },
                 { e_EquipType.BODY, iconRootObject.FindChildAs<ItemInstanceSlot>("1_Body") },
                 { e_EquipType.LEFT_EQUIP, iconRootObject.FindChildAs<ItemInstanceSlot>("2_LeftEquip") },
                 { e_EquipType.RIGHT_EQUIP, iconRootObject.FindChildAs<ItemInstanceSlot>("3_RightEquip") },
@@ -245,8 +245,8 @@ namespace Inventory
                         return;
                     }
                     break;
-                case e_EquipType.HEAD:
-                    if (item.EquipType != (int)e_EquipType.HEAD) return;
+                case e_EquipType.Head:
+                    if (item.EquipType != (int)e_EquipType.Head) return;
                     break;
                 case e_EquipType.BOTTOM:
                     if (item.EquipType != (int)e_EquipType.BOTTOM) return;
@@ -272,7 +272,7 @@ namespace Inventory
             var category = item.SrcData.Category;
             switch (category)
             {
-                case e_ItemCategory.ITEM_CATEGORY_WEAPON_1HAND:
+                case e_ItemCategory.OneHandWeapon:
                     // One-handed weapons open a left/right choice; nothing is sent until a side is
                     // picked, and cancel sends nothing.
                     var dialog = dualWieldingDialog.InstantiateAsChildOf<DualWieldingConfirmDialog, Transform>(transform.parent);
@@ -287,11 +287,11 @@ namespace Inventory
                         SendEquipRequest(item, e_EquipType.RIGHT_EQUIP);
                     });
                     break;
-                case e_ItemCategory.ITEM_CATEGORY_WEAPON_2HAND:
+                case e_ItemCategory.TwoHandWeapon:
                     SendEquipRequest(item, e_EquipType.RIGHT_EQUIP);
                     break;
-                case e_ItemCategory.ITEM_CATEGORY_HELMET:
-                case e_ItemCategory.ITEM_CATEGORY_ARMOR:
+                case e_ItemCategory.Helm:
+                case e_ItemCategory.Armor:
                 case e_ItemCategory.ITEM_CATEGORY_GUARDS:
                 case e_ItemCategory.ITEM_CATEGORY_AMULET:
                     // Armour categories map straight to the item's own equip type value.

@@ -168,7 +168,7 @@ namespace Inventory {
                 // drag.
                 var slot = holder.PopDraggingSlot();
                 if (slot.Item == null) { return; }
-                EquipRequest(slot.Item, e_EquipRequestType.EQUIP);
+                EquipRequest(slot.Item, e_EquipRequestType.Equip);
             };
             equipmentTable.Initialize();
 
@@ -322,7 +322,7 @@ namespace Inventory {
         void OnDoubleClickBagIcon(ItemInstanceSlot slot) {
             if (slot.Item == null) { return; }
             if (isEquipTutorial) { return; }
-            EquipRequest(slot.Item, e_EquipRequestType.EQUIP);
+            EquipRequest(slot.Item, e_EquipRequestType.Equip);
             UpdateSelectCursor(null);
         }
         /// <summary>
@@ -349,7 +349,7 @@ namespace Inventory {
                     break;
                 default: break;
             }
-            EquipRequest(dragging.Item, e_EquipRequestType.REMOVE);
+            EquipRequest(dragging.Item, e_EquipRequestType.Remove);
         }
 
         void OnClickMainEquipmentIcon(ItemInstanceSlot slot) {
@@ -365,7 +365,7 @@ namespace Inventory {
         }
         void OnDoubleClickEquipmentIcon(ItemInstanceSlot slot) {
             if (slot.Item == null) { return; }
-            EquipRequest(slot.Item, e_EquipRequestType.REMOVE);
+            EquipRequest(slot.Item, e_EquipRequestType.Remove);
             UpdateSelectCursor(null);
         }
 
@@ -373,9 +373,9 @@ namespace Inventory {
             // Items still in the bag are equipped; any other item is treated as already equipped
             // and removed.
             if (bagTable.GetHavingItem().FirstOrDefault(x => { return x.UniqueId == item.UniqueId; }) != null) {
-                EquipRequest(item, e_EquipRequestType.EQUIP);
+                EquipRequest(item, e_EquipRequestType.Equip);
             } else {
-                EquipRequest(item, e_EquipRequestType.REMOVE);
+                EquipRequest(item, e_EquipRequestType.Remove);
             }
         }
         
@@ -383,7 +383,7 @@ namespace Inventory {
             UpdateSelectCursor(null);
         }
         protected override void LeftDetailOnClickExecutable(ItemInstance item) {
-            EquipRequest(item, e_EquipRequestType.REMOVE);
+            EquipRequest(item, e_EquipRequestType.Remove);
         }
         
         protected override void LeftDetailOnClickClose() {
@@ -448,7 +448,7 @@ namespace Inventory {
             e_EquipRequestType requestType,
             e_EquipType? equipType = null) {
 
-            if (requestType == e_EquipRequestType.REMOVE) {
+            if (requestType == e_EquipRequestType.Remove) {
                 // Removal is refused when the bag has no free space, since the removed item has to
                 // go back into it.
                 if (!bagTable.IsEnter()) {
@@ -476,7 +476,7 @@ namespace Inventory {
         }
 
         void SubEquipItem(ItemInstance item, e_EquipRequestType requestType) {
-            if (requestType == e_EquipRequestType.REMOVE) {
+            if (requestType == e_EquipRequestType.Remove) {
                 if (!bagTable.IsEnter()) {
                     OpenFilledInventoryMessageWindow();
                     return;
@@ -498,7 +498,7 @@ namespace Inventory {
             RightEquipDetailDestroy();
         }
         void DressingEquipItem(ItemInstance item, e_EquipRequestType requestType) {
-            if (requestType == e_EquipRequestType.REMOVE) {
+            if (requestType == e_EquipRequestType.Remove) {
                 if (!bagTable.IsEnter()) {
                     OpenFilledInventoryMessageWindow();
                     return;

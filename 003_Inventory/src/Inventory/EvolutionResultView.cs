@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Aiming.IteratorTasks;
 using SolteRex;
-using UnitySlotIcon;
 using UnityEngine;
 
 namespace Inventory

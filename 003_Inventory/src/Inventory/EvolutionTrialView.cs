@@ -1,7 +1,5 @@
-using Inventory.Detail;
 using UnityEngine;
 using UnityEngine.Rendering;
-using UnitySlotIcon;
 using EvoFusion;
 using SolteRex;
 using System;

@@ -1,10 +1,10 @@
-using Aiming.BitSerializer;
 using Aiming.IteratorTasks;
 using EvoFusion;
 using SolteRex;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
+using ShowingType = Storage.SlotTable.ShowingType;
 using UnityEngine;
 
 namespace Inventory
@@ -727,7 +727,7 @@ namespace Inventory
 
             darken.Pop();
 
-            if (param.result == e_EvoFusionExecuteResult.SUCCESS)
+            if (param.result == e_EvoFusionExecuteResult.Success)
             {
                 resultViewPrefab.InstantiateShowAsync(gameObject, baseItem.Icon.Item, param.addedBonusEffects, param.isEffectiveBonusEffect)
                     .OnComplete((t) =>
@@ -746,7 +746,7 @@ namespace Inventory
                     })
                     .Start(new CoroutineRunner(this));
             }
-            else if (param.result == e_EvoFusionExecuteResult.UNKNOW_ERROR)
+            else if (param.result == e_EvoFusionExecuteResult.Error)
             {
                 ShowUnknowErrorDialog();
             }

@@ -326,7 +326,7 @@ namespace Inventory
                 var profile = socketProfiles[i];
                 profile.SetSelect(false);
                 profile.Refresh();
-                profile.Slot.SetCategory(equipment.SrcData.IsWeapon ? GemCategory.Weapon : GemCategory.Armor);
+                profile.Slot.SetCategory(equipment.SrcData.IsWeapon ? GemCategory.WeaponGem : GemCategory.ArmorGem);
                 // Matched by socket number, not by list index, so the server's socket order does
                 // not matter.
                 var socket = equipment.GemSockets.Find(x => x.socketNo == profile.SocketNo);
@@ -403,13 +403,13 @@ namespace Inventory
             }
             switch (src.Value.gemKind.category)
             {
-                case GemCategory.Weapon:
+                case GemCategory.WeaponGem:
                     if (baseItem.Item.SrcData.IsWeapon)
                     {
                         return true;
                     }
                     break;
-                case GemCategory.Armor:
+                case GemCategory.ArmorGem:
                     if (baseItem.Item.SrcData.IsArmor)
                     {
                         return true;
@@ -431,7 +431,7 @@ namespace Inventory
         {
             // On a write error the cost-over window opens, but processing still continues with the
             // returned socket.
-            if (param.result == e_GemAttachResult.WriteError)
+            if (param.result == e_GemAttachResult.CostOver)
             {
                 darken.Pop();
                 OpenCostOverMessageWindow();
@@ -482,7 +482,7 @@ namespace Inventory
                 // WriteError falls through and is handled like success.
                 case e_GemDetachResult.WriteError:
                     break;
-                case e_GemDetachResult.WriteCost:
+                case e_GemDetachResult.CostOver:
                     darken.Pop();
                     OpenDetachCostOverWindow();
                     return;
@@ -526,9 +526,9 @@ namespace Inventory
             }
             switch (param.result)
             {
-                case e_GemSalvageResult.WriteError:
+                case e_GemSalvageResult.Error:
                     break;
-                case e_GemSalvageResult.WriteCost:
+                case e_GemSalvageResult.CostOver:
                     {
                         darken.Pop();
                         OpenDetachCostOverWindow();
@@ -536,7 +536,7 @@ namespace Inventory
                     }
                 // The salvage would push a stack over its limit; choosing Yes sends the salvage
                 // again and pushes darken for that new reply.
-                case e_GemSalvageResult.WriteMax:
+                case e_GemSalvageResult.StockFull:
                     {
                         darken.Pop();
                         var dialog = Basic2ButtonDialog.Instantiate(300);

@@ -14,7 +14,7 @@ namespace Inventory {
         [SerializeField] private UISysFontLabel noneLabel = default; // 宝石なし!
         private static readonly int MaxGemOfPage = 4; // 1ページの最大数
         private List<GemKindName> gemKinds;
-        private GemCategory currentCategory = GemCategory.Weapon; // 現在選択しているカテゴリー
+        private GemCategory currentCategory = GemCategory.WeaponGem; // 現在選択しているカテゴリー
         private SortedDictionary<PriorityGemKindId, List<Gem>> gems;
         public Action onMovePage;
 
@@ -73,20 +73,20 @@ namespace Inventory {
 
         private void OnEnableWeaponTab()
         {
-            if (currentCategory == GemCategory.Weapon)
+            if (currentCategory == GemCategory.WeaponGem)
             {
                 return;
             }
-            ChangeCategory(GemCategory.Weapon);
+            ChangeCategory(GemCategory.WeaponGem);
         }
 
         private void OnEnableArmorTab()
         {
-            if (currentCategory == GemCategory.Armor)
+            if (currentCategory == GemCategory.ArmorGem)
             {
                 return;
             }
-            ChangeCategory(GemCategory.Armor);
+            ChangeCategory(GemCategory.ArmorGem);
         }
 
         // 武器防具の状態をここにもセット
@@ -201,11 +201,11 @@ namespace Inventory {
             noneLabel.gameObject.SetActive(true);
 
             // Any category other than weapon or armour keeps the label's previous text.
-            if (currentCategory == GemCategory.Weapon)
+            if (currentCategory == GemCategory.WeaponGem)
             {
                 noneLabel.Text = GemMessageData.NoneWeaponGem;
             }
-            else if (currentCategory == GemCategory.Armor)
+            else if (currentCategory == GemCategory.ArmorGem)
             {
                 noneLabel.Text = GemMessageData.NoneArmorGem;
             }
@@ -217,7 +217,7 @@ namespace Inventory {
         public void Clear()
         {
             // カテゴリーを初期化し、武器ページの一番初めを表示する
-            currentCategory = GemCategory.Weapon;
+            currentCategory = GemCategory.WeaponGem;
             // Sets the weapon tab directly because currentCategory is already Weapon, which would
             // make ChangeCategory return early.
             weaponCategoryButton.startEnable = true;

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using SolteRex;
+using ShowingType = Storage.SlotTable.ShowingType;
 using UnityEngine;
 
 namespace Inventory

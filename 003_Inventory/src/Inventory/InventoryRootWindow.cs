@@ -1,6 +1,7 @@
 using System.Linq;
 using System.Collections;
 using System.Collections.Generic;
+using ShowingType = Storage.SlotTable.ShowingType;
 using UnityEngine;
 using EvoFusion;
 
@@ -728,7 +729,7 @@ namespace Inventory
 
         /// <summary>
         /// True when any item has an attack attribute, or any of its slot bonus effects falls in
-        /// the enum range from EE_INCREASE_FORCE_FIRE to EE_INCREASE_FORCE_AIR, which relies on
+        /// the enum range from AttrAtk_Fire to AttrAtk_Wind, which relies on
         /// those values being declared next to each other.
         /// </summary>
         public bool IsExistAttributeItem(Dictionary<ValueWrapper<int>, ItemInstance> items)
@@ -737,8 +738,8 @@ namespace Inventory
             {
                 if (item.SrcData.AttributeAtkKind != SolteRex.e_AttributeKind.None) return true;
 
-                return item.EquipmentSlots.Any(s => s.BonusEffect.Effects.Any(e => e.Src.Effect >= SolteRex.e_Effect.EE_INCREASE_FORCE_FIRE
-                    && e.Src.Effect <= SolteRex.e_Effect.EE_INCREASE_FORCE_AIR));
+                return item.EquipmentSlots.Any(s => s.BonusEffect.Effects.Any(e => e.Src.Effect >= SolteRex.e_MagicEffect.AttrAtk_Fire
+                    && e.Src.Effect <= SolteRex.e_MagicEffect.AttrAtk_Wind));
             });
         }
     }

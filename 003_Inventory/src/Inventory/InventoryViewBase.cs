@@ -170,7 +170,13 @@ namespace Inventory
 			Remove,
 			Select,
 			Release,
-			Move
+			Move,
+			Confirm,
+			GoUse,
+			MaterialDisable,
+			Reselect,
+			Select_Edit,
+			Select_Selected,
 		}
 	}
 }

@@ -4,6 +4,7 @@ namespace Inventory
     using System;
     using System.Collections.Generic;
     using System.Linq;
+    using ShowingType = Storage.SlotTable.ShowingType;
     using UnityEngine;
     
     
@@ -449,7 +450,7 @@ namespace Inventory
         
         private void UpdateSalePrice()
         {
-            MoneyMax = CommonParameterLoader.Instance.getIntData(SolteRex.e_CommonParameter_Int.MONEY_MAX);
+            MoneyMax = CommonParameterLoader.Instance.getIntData(SolteRex.e_CommonParameter_Int.MONEY_UPPER_LIMIT);
             uint totalPrice = this.CalcSalePrice();
             this.totalSaleLabel.Text = totalPrice.ToString("#,0");
             // Money is unsigned and the sum is cast to int, so the figure is unsigned and
@@ -569,11 +570,11 @@ namespace Inventory
                 requests.Add(this.ConvertSellEquipments(e_ItemBoxType.BAG_EQUIP, items2));
             }
             var items3 = this.usedItemList
-                    .Where(x => x.Item != null && x.Item.SrcData.BoxType == e_ItemBoxType.BAG_MATERIAL)
+                    .Where(x => x.Item != null && x.Item.SrcData.BoxType == e_ItemBoxType.BagMaterial)
                     .Select(x => x.Item);
             if (items3.Any())
             {
-                requests.Add(this.ConvertSellEquipments(e_ItemBoxType.BAG_MATERIAL, items3));
+                requests.Add(this.ConvertSellEquipments(e_ItemBoxType.BagMaterial, items3));
             }
             var items4 = this.usedItemList
                     .Where(x => x.Item != null && x.Item.SrcData.BoxType == e_ItemBoxType.BAG_OUTGAME)

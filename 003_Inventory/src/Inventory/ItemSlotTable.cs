@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Collections;
 using System.Linq;
+using ShowingType = Storage.SlotTable.ShowingType;
 using UnityEngine;
 using Inventory;
 

@@ -217,14 +217,14 @@ namespace Inventory
         {
             // 武器が素手の場合、透明武器が剥げなくなる様に制御する
             // 特殊装備品
-            if (item.SrcData.Category == e_ItemCategory.eITEM_CATEGORY_DEPUTY_WEAPON || EquippintItemData.FindByEquippedPosition(e_EquipType.eEQUIP_LEFTHAND) == item)
+            if (item.SrcData.Category == e_ItemCategory.eITEM_CATEGORY_DEPUTY_WEAPON || EquippintItemData.FindByEquippedPosition(e_EquipType.LHand) == item)
             {
                 RemoveEquipmentWithEmptyRightHanded();
                 return false;
             }
 
             // Passing -1 leaves the position to the server.
-            Equip(item, e_EquipRequestType.eEQUIP_REQ_TYPE_UNEQUIP, -1);
+            Equip(item, e_EquipRequestType.Remove, -1);
             return true;
         }
 
@@ -274,8 +274,8 @@ namespace Inventory
             }
             // The code below reads leftHandItem.SrcData without a null check, so it expects the
             // left hand to always hold an item.
-            ItemInstance leftHandItem = EquippintItemData.FindByEquippedPosition(e_EquipType.eEQUIP_LEFTHAND);
-            if (droppedEquipType == e_EquipType.eEQUIP_RIGHTHAND && dragging.SrcData.IsWeapon)
+            ItemInstance leftHandItem = EquippintItemData.FindByEquippedPosition(e_EquipType.LHand);
+            if (droppedEquipType == e_EquipType.RHand && dragging.SrcData.IsWeapon)
             {
                 //両方ヒトイチ武器ならちゅるっと交換
                 if (dragging.SrcData.IsTwoHandedWeapon || leftHandItem.SrcData.IsTwoHandedWeapon)
@@ -299,15 +299,15 @@ namespace Inventory
                     return;
                 }
                 //左→右に外す
-                if (droppedEquipType == e_EquipType.eEQUIP_LEFTHAND && dragging.SrcData.IsTwoHandedWeapon)
+                if (droppedEquipType == e_EquipType.LHand && dragging.SrcData.IsTwoHandedWeapon)
                 {
-                    EquipRequest(dragging, e_EquipRequestType.eEQUIP_REQ_TYPE_EQUIP, isBagEnter, null); // アイテムのタイプによって決める
+                    EquipRequest(dragging, e_EquipRequestType.Equip, isBagEnter, null); // アイテムのタイプによって決める
                     return;
                 }
                 //下記には適用させない
                 if ((dragging.EquipType != (int)droppedEquipType.Value) || !droppedEquipType.HasValue) return;
             }
-            EquipRequest(dragging, e_EquipRequestType.eEQUIP_REQ_TYPE_EQUIP, isBagEnter, droppedEquipType);
+            EquipRequest(dragging, e_EquipRequestType.Equip, isBagEnter, droppedEquipType);
         }
 
         public void EquipRequest(ItemInstance item, e_EquipRequestType requestType, bool isBagEnter, e_EquipType? equipType)
@@ -329,7 +329,7 @@ namespace Inventory
                 EquipWithTwoHandedWithSield();
                 return;
             }
-            var leftHand = EquippintItemData.FindByEquippedPosition(e_EquipType.eEQUIP_LEFTHAND);
+            var leftHand = EquippintItemData.FindByEquippedPosition(e_EquipType.LHand);
             // Non-weapons, a deputy weapon in the left hand, or a current two-handed weapon: the
             // server picks the position.
             if (!isWeapon || leftHand.SrcData.Category == e_ItemCategory.eITEM_CATEGORY_DEPUTY_WEAPON || isHaveTwoHanded)
@@ -341,7 +341,7 @@ namespace Inventory
                 // Inventory-side checks are skipped when the item comes from the bag.
                 if (!isBagEnter)
                 {
-                    var otherHand = EquippintItemData.FindByEquippedPosition(e_EquipType.eEQUIP_RIGHTHAND);
+                    var otherHand = EquippintItemData.FindByEquippedPosition(e_EquipType.RHand);
                     var isShield = otherHand != null ? otherHand.SrcData.IsShield : false;
                     var isTwoHanded = item.SrcData.IsTwoHandedWeapon;
                     // && binds tighter than ||. The test reads: (dual wielding and (two-handed or
@@ -372,8 +372,8 @@ namespace Inventory
                     var dialog = dualWieldingDialog.InstantiateAsChildOf(transform.parent);
                     dialog.transform.localPosition = Vector3.back * 30;
                     dialog.SetUp(
-                        () => Equip(item, requestType, (short)e_EquipType.eEQUIP_RIGHTHAND),
-                        () => Equip(item, requestType, (short)e_EquipType.eEQUIP_LEFTHAND));
+                        () => Equip(item, requestType, (short)e_EquipType.RHand),
+                        () => Equip(item, requestType, (short)e_EquipType.LHand));
                 }
             }
         }

@@ -150,7 +150,7 @@ namespace Inventory
         {
             // With no OnRecvSuccessExpandCapacity listener, even a successful expansion shows no
             // success view.
-            if (OnRecvSuccessExpandCapacity != null && param.state == ExpandStorageCapacityState.SUCCESS)
+            if (OnRecvSuccessExpandCapacity != null && param.state == ExpandStorageCapacityState.Success)
             {
                 DisplaySuccessDialog(param.capacity);
                 OnRecvSuccessExpandCapacity(param.capacity);

@@ -2,6 +2,7 @@ using SolteRex;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using ShowingType = Storage.SlotTable.ShowingType;
 using UnityEngine;
 
 namespace Inventory
@@ -37,8 +38,8 @@ namespace Inventory
 		{
 			base.Awake();
 			darken = MainScene.Instance.Darken;
-			StorageCapacityLimit = (uint)CommonParameterLoader.Instance.getIntData(e_CommonParameter_Int.倉庫容量_最大数);
-			ExpandStorageCapacityStep = (uint)CommonParameterLoader.Instance.getIntData(e_CommonParameter_Int.倉庫容量_拡張数);
+			StorageCapacityLimit = (uint)CommonParameterLoader.Instance.getIntData(e_CommonParameter_Int.EXPAND_STORAGE_CAPACITY_LIMIT);
+			ExpandStorageCapacityStep = (uint)CommonParameterLoader.Instance.getIntData(e_CommonParameter_Int.EXPAND_STORAGE_CAPACITY_STEP);
 
 			UIClickListener.Get(expandButton.gameObject).onClick += _ => SendExpandStorageRequest();
 			UIClickListener.Get(sortButton.gameObject).onClick += _ => OpenSortDialog(sort.SelectSorType, sort.NowAscending, sort.NowPrevailLockItem, ReflectSort);

@@ -2,6 +2,7 @@ using SolteRex;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using ShowingType = Storage.SlotTable.ShowingType;
 using UnityEngine;
 
 namespace Inventory

@@ -2,10 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using SolteRex;
-using ResourcesExtensions;
-using UISpriteWithCoroutine;
 using UnityEngine;
-using UnityExtensions;
 
 namespace Inventory
 {

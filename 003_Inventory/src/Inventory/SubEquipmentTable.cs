@@ -2,7 +2,6 @@ using System.Linq;
 using System.Text;
 using SolteRex;
 using UnityEngine;
-using UnityExtensions;
 
 namespace Inventory
 {
@@ -103,7 +102,7 @@ namespace Inventory
                 case e_EquipRequestType.AUTO:
                     SendEquipRequest(item);
                     break;
-                case e_EquipRequestType.REMOVE:
+                case e_EquipRequestType.Remove:
                     SendRemoveRequest(item);
                     break;
             }
@@ -126,7 +125,7 @@ namespace Inventory
             // Weapons map to WEAPON whatever their EquipType; the drop is ignored unless the
             // item's type matches the page of the target slot.
             var typeFromMaterial = dragging.Item.SrcData.IsWeapon
-                ? e_EquipType.WEAPON
+                ? e_EquipType.Weapon
                 : (e_EquipType) dragging.Item.EquipType;
             if (typeFromMaterial != typeFromViewPage) return;
 

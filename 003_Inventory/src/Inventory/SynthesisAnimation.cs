@@ -153,7 +153,7 @@ namespace Inventory
 				// Each handler joins the first group whose clip it owns, checked in this order. A
 				// great result prefers "synthesis_great" over the generic "synthesis"; a normal
 				// one prefers "synthesis_normal".
-				var normalSynths = new[]{ this.kind != RunSynthesisKind.Normal ? "synthesis_great" : "synthesis_normal", "synthesis" };
+				var normalSynths = new[]{ this.kind != RunSynthesisKind.NormalSuccess ? "synthesis_great" : "synthesis_normal", "synthesis" };
 				var animGroups = items
 					.Where( stg => normalSynths.Any( name => itemAnims[stg].Contains( name ) ) )
 					.ToMultiMap( stg => normalSynths.First( name => itemAnims[stg].Contains( name ) ) );
@@ -198,7 +198,7 @@ namespace Inventory
 				// Only objects named with "Player" get an argument, which depends on the result
 				// kind; all other objects get an empty string.
 				return handler.gameObject.name.Contains( "Player" )
-					? this.kind == RunSynthesisKind.Normal ? "smA1" : "smA2"
+					? this.kind == RunSynthesisKind.NormalSuccess ? "smA1" : "smA2"
 					: string.Empty;
 			}
 

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Aiming.IteratorTasks;
 using SolteRex;
+using ShowingType = Storage.SlotTable.ShowingType;
 using UnityEngine;
 
 namespace Inventory

@@ -82,7 +82,7 @@ namespace JoiningGuildTutorial
                 }
                 this.waitingResult = false;
             }
-            else if (this.result == CheckingJoiningGuildTutorialResult.TUTORIAL_START)
+            else if (this.result == CheckingJoiningGuildTutorialResult.Starting)
             {
                 // This flag should still be unset at the start; if it is set, only a warning is
                 // logged and the tutorial continues.

@@ -72,13 +72,13 @@ namespace JoiningGuildTutorial
 
             switch(param.result)
             {
-                case ResultOfJoiningGuildForTutorial.REMOVING_GUILD:
+                case ResultOfJoiningGuildForTutorial.RemovingGuild:
                     ShowFailure(Messages.RemovingGuild);
                     break;
-                case ResultOfJoiningGuildForTutorial.NOT_ALLOWING:
+                case ResultOfJoiningGuildForTutorial.NotAllowingToJoin:
                     ShowFailure(Messages.NotAllowing);
                     break;
-                case ResultOfJoiningGuildForTutorial.MAX_MEMBER:
+                case ResultOfJoiningGuildForTutorial.MaxNumGuild:
                     ShowFailure(Messages.MaxMember);
                     break;
             }
@@ -121,7 +121,7 @@ namespace JoiningGuildTutorial
             // The refresh ends on any reply, but the list is replaced only on SUCCEEDED; otherwise
             // the old list stays.
             waitingToUpdate = false;
-            if (param.result == JoinableGuildListResult.SUCCEEDED)
+            if (param.result == JoinableGuildListResult.Success)
             {
                 Data.JoinableGuildList = param.joinableGuilds.ToList();
                 window.SetJoinableGuilds(Data.JoinableGuildList);

@@ -83,7 +83,7 @@ namespace Raid
 			
 			// 参加人数
 			this.participantCountLabel.Text = string.Format(RaidMessage.ParticipantCount,
-				model.entryNum + "/" + RaidSettingsLoader.Instance.Settings.GetOrDefault(RaidSettingIntegerValueKind.RAID_LIMIT_ENTRY));
+				model.entryNum + "/" + RaidSettingsLoader.Instance.Settings.GetOrDefault(RaidSettingIntegerValueKind.RaidMaxPlayerNum));
 
 			// 開始時間
 			this.beginTimeLabel.Text = string.Format(RaidMessage.BeginTime,
@@ -107,7 +107,7 @@ namespace Raid
 			sendDetailButton.onClick = SendOpenDetail;
 
 			// NEWマークの表示(報酬受け取りを行っていない)
-			this.newIcon.gameObject.SetActive(model.rewardState == RaidResultRewardState.NotReceived);
+			this.newIcon.gameObject.SetActive(model.rewardState == RaidResultRewardState.Arrive);
 		}
 
 		/// <summary>
@@ -138,10 +138,10 @@ namespace Raid
 			switch (finalResult)
 			{
 				// 勝利
-				case RaidBattleFinalResult.Success:
+				case RaidBattleFinalResult.Win:
 					return "raid_win_frame";
 				// 敗北
-				case RaidBattleFinalResult.Failure:
+				case RaidBattleFinalResult.Lose:
 					return "raid_lose_frame";
 				// それ以外は勝利
 				default:

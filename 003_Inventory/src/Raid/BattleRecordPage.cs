@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Mirrorz.Compatibility.Tuple;
 using SolteRex;
 using Garvoria.UI;
 using UnityEngine;
@@ -121,7 +120,7 @@ namespace Raid
             {
                 ShowCommodityList(param);
             }
-            else if (param.result == RaidRewardReceiveResult.OutSeason)
+            else if (param.result == RaidRewardReceiveResult.Failed_OutSeason)
             {
                 ShowOutSeasonErrorDialog();
             }

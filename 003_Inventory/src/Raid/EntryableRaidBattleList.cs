@@ -65,7 +65,7 @@ namespace Raid
 
         void Awake()
         {
-            maxListItemCount = RaidSettingsLoader.Instance.Settings.GetOr(RaidSettingIntegerValueKind.EntryableListItemCountMax, 0);
+            maxListItemCount = RaidSettingsLoader.Instance.Settings.GetOr(RaidSettingIntegerValueKind.EntryableListMaxNum, 0);
             scrollBar = GetComponentInChildren<UIScrollBar>();
         }
 
@@ -224,7 +224,7 @@ namespace Raid
             // other result values show nothing, and the row's darken has already been popped.
             switch (result)
             {
-                case EntryingRaidBattleResult.Failure_RaidUIDDoesNotExist:
+                case EntryingRaidBattleResult.NotFoundRaidBattle:
                 case EntryingRaidBattleResult.Failure_Corrupted:
                 case EntryingRaidBattleResult.Failure_OverFriendlyRaidEntryingLimit:
                     CreateDialog(SystemMessage.Warning, RaidMessage.ErrorMessage, new List<CommonWindow.ButtonCreateParam>
@@ -240,7 +240,7 @@ namespace Raid
                     },
                 });
                     break;
-                case EntryingRaidBattleResult.Failure_OverEntryingLimit:
+                case EntryingRaidBattleResult.MaxEntryingCount:
                     CreateDialog(SystemMessage.Warning, RaidMessage.MaxEntryingCount, new List<CommonWindow.ButtonCreateParam>
                 {
                     new CommonWindow.ButtonCreateParam
@@ -254,7 +254,7 @@ namespace Raid
                     },
                 });
                     break;
-                case EntryingRaidBattleResult.Failure_AlreadyFinished:
+                case EntryingRaidBattleResult.Finished:
                     CreateDialog(SystemMessage.Warning, RaidMessage.Finished, new List<CommonWindow.ButtonCreateParam>
                 {
                     new CommonWindow.ButtonCreateParam

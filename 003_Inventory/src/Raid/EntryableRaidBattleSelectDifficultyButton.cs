@@ -52,7 +52,7 @@ namespace Raid
 
             // Runs through the setter, so the label shows the Choice text from the start and the
             // no-op callback receives Choice.
-            Difficulty = EntryableRaidDifficulty.Choice;
+            Difficulty = EntryableRaidDifficulty.Unspecified;
         }
 
         /// <summary>
@@ -72,7 +72,7 @@ namespace Raid
         {
             switch(d)
             {
-                case EntryableRaidDifficulty.Choice:
+                case EntryableRaidDifficulty.Unspecified:
                     return RaidMessage.Choice;
                 case EntryableRaidDifficulty.Normal:
                     return RaidMessage.Normal;
@@ -94,7 +94,7 @@ namespace Raid
         {
             switch (d)
             {
-                case EntryableRaidDifficulty.Choice:
+                case EntryableRaidDifficulty.Unspecified:
                     return RaidMessage.DefaultMessage;
                 case EntryableRaidDifficulty.Normal:
                     return RaidMessage.Normal;
@@ -130,7 +130,7 @@ namespace Raid
                 EntryableRaidDifficulty.Hard,
                 EntryableRaidDifficulty.Epic,
                 EntryableRaidDifficulty.Hell,
-                EntryableRaidDifficulty.Choice
+                EntryableRaidDifficulty.Unspecified
             };
             for(int i=0;i<allDifficulties.Length;i++)
             {

@@ -12,10 +12,10 @@ namespace Raid
         {
 			switch(param.reason)
 			{
-                case EntryingRaidBattleFailureReasonForWarp.AlreadyFinishedDispatchStart:
+                case EntryingRaidBattleFailureReasonForWarp.AlreadyFinished:
                     ShowMessage(RaidMessage.AlreadyFinished);
                     break;
-                case EntryingRaidBattleFailureReasonForWarp.MaxPlayerNumExceeded:
+                case EntryingRaidBattleFailureReasonForWarp.MaxPlayerNum:
                     ShowMessage(RaidMessage.MaxPlayerNum);
                     break;
                 case EntryingRaidBattleFailureReasonForWarp.Error:

@@ -232,7 +232,7 @@ namespace Raid
                         CreateDialog(dialogTitle, resultText, alignment, buttons);
                     }
                     break;
-                case RaidPointPaymentResult.Failed:
+                case RaidPointPaymentResult.AlreadyFull:
                     {
                         string dialogTitle = SystemMessage.WarningTitle;
                         string resultText = RaidMessage.AlreadyMaxRP;
@@ -251,7 +251,7 @@ namespace Raid
                     break;
                 // Only logged; no dialog is shown, so the player is left with no prompt for this
                 // round, but the darken is still popped below.
-                case RaidPointPaymentResult.AirshipError:
+                case RaidPointPaymentResult.Error:
                     Debug.LogError("Error occured with RaidPointPayment");
                     break;
                 default:

@@ -1,7 +1,7 @@
 using System.Linq;
 using Aiming.IteratorTasks;
 using Garvoria;
-using Mirrorz.Compatibility.Tuple;
+using System;
 using SolteRex;
 using Garvoria.UI;
 using UnityEngine;

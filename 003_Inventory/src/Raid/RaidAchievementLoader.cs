@@ -71,7 +71,7 @@ namespace Raid
             // unpacking throws.
             try
             {
-                var binTask = Task.Create(AssetBundleLoader.Instance.LoadSystemSeBundle());
+                var binTask = AssetBundleLoader.Instance.LoadSystemSeBundle();
                 yield return binTask;
 
                 var achievementSourceTable = RaidAchievementSourceTable.Unpack(binTask.Result.m_buffer);

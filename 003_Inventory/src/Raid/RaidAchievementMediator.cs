@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Garvoria;
-using Mirrorz.Compatibility.Tuple;
 using SolteRex;
 using Garvoria.UI;
 using UnityEngine;

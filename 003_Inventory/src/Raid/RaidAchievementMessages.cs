@@ -1,3 +1,4 @@
+using System;
 using SolteRex;
 using System.Collections.Generic;
 
@@ -57,18 +58,18 @@ namespace Raid
 		/// directly; ReceiveRewardAttention maps to 109 and NotingAchievement to 108, so the enum
 		/// order and the id order differ.
 		/// </summary>
-		private static readonly Dictionary<MessageID, Garvoria.Compatibility.Tuple.Tuple<MessageDataSheetName, MessageDataId>> messages
-		 = new Dictionary<MessageID, Garvoria.Compatibility.Tuple.Tuple<MessageDataSheetName, MessageDataId>>
+		private static readonly Dictionary<MessageID, Tuple<MessageDataSheetName, MessageDataId>> messages
+		 = new Dictionary<MessageID, Tuple<MessageDataSheetName, MessageDataId>>
 			{
-				{ MessageID.ReceivableTimeLimit, new Garvoria.Compatibility.Tuple.Tuple<MessageDataSheetName, MessageDataId>(MessageDataSheetNames.RAID, new MessageDataId(1, 1, 100)) },
-				{ MessageID.KillCount, new Garvoria.Compatibility.Tuple.Tuple<MessageDataSheetName, MessageDataId>(MessageDataSheetNames.RAID, new MessageDataId(1, 1, 101)) },
-				{ MessageID.Achievement, new Garvoria.Compatibility.Tuple.Tuple<MessageDataSheetName, MessageDataId>(MessageDataSheetNames.RAID, new MessageDataId(1, 1, 103)) },
-				{ MessageID.RewardDetail1, new Garvoria.Compatibility.Tuple.Tuple<MessageDataSheetName, MessageDataId>(MessageDataSheetNames.RAID, new MessageDataId(1, 1, 104)) },
-				{ MessageID.RewardDetail2, new Garvoria.Compatibility.Tuple.Tuple<MessageDataSheetName, MessageDataId>(MessageDataSheetNames.RAID, new MessageDataId(1, 1, 105)) },
-				{ MessageID.DetailWindowTitle, new Garvoria.Compatibility.Tuple.Tuple<MessageDataSheetName, MessageDataId>(MessageDataSheetNames.RAID, new MessageDataId(1, 1, 106)) },
-				{ MessageID.NotingAchievement, new Garvoria.Compatibility.Tuple.Tuple<MessageDataSheetName, MessageDataId>(MessageDataSheetNames.RAID, new MessageDataId(1, 1, 108)) },
-				{ MessageID.ReceiveRewardAttention, new Garvoria.Compatibility.Tuple.Tuple<MessageDataSheetName, MessageDataId>(MessageDataSheetNames.RAID, new MessageDataId(1, 1, 109)) },
-				{ MessageID.AchievementError, new Garvoria.Compatibility.Tuple.Tuple<MessageDataSheetName, MessageDataId>(MessageDataSheetNames.RAID, new MessageDataId(1, 1, 112)) }
+				{ MessageID.ReceivableTimeLimit, new Tuple<MessageDataSheetName, MessageDataId>(MessageDataSheetNames.RAID, new MessageDataId(1, 1, 100)) },
+				{ MessageID.KillCount, new Tuple<MessageDataSheetName, MessageDataId>(MessageDataSheetNames.RAID, new MessageDataId(1, 1, 101)) },
+				{ MessageID.Achievement, new Tuple<MessageDataSheetName, MessageDataId>(MessageDataSheetNames.RAID, new MessageDataId(1, 1, 103)) },
+				{ MessageID.RewardDetail1, new Tuple<MessageDataSheetName, MessageDataId>(MessageDataSheetNames.RAID, new MessageDataId(1, 1, 104)) },
+				{ MessageID.RewardDetail2, new Tuple<MessageDataSheetName, MessageDataId>(MessageDataSheetNames.RAID, new MessageDataId(1, 1, 105)) },
+				{ MessageID.DetailWindowTitle, new Tuple<MessageDataSheetName, MessageDataId>(MessageDataSheetNames.RAID, new MessageDataId(1, 1, 106)) },
+				{ MessageID.NotingAchievement, new Tuple<MessageDataSheetName, MessageDataId>(MessageDataSheetNames.RAID, new MessageDataId(1, 1, 108)) },
+				{ MessageID.ReceiveRewardAttention, new Tuple<MessageDataSheetName, MessageDataId>(MessageDataSheetNames.RAID, new MessageDataId(1, 1, 109)) },
+				{ MessageID.AchievementError, new Tuple<MessageDataSheetName, MessageDataId>(MessageDataSheetNames.RAID, new MessageDataId(1, 1, 112)) }
 			};
 
 		public static string GetMessage(MessageID messageId)

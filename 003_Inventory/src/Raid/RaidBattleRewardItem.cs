@@ -57,10 +57,10 @@ namespace Raid
                 case e_RaidRewardKind.Success:
                     rewardKindLabel.Text = RaidMessages.GetMessage(RaidMessages.MessageID.Result_Success);
                     break;
-                case e_RaidRewardKind.Leader:
+                case e_RaidRewardKind.Creator:
                     rewardKindLabel.Text = RaidMessages.GetMessage(RaidMessages.MessageID.Result_Creator);
                     break;
-                case e_RaidRewardKind.Member:
+                case e_RaidRewardKind.Entrant:
                     rewardKindLabel.Text = RaidMessages.GetMessage(RaidMessages.MessageID.Result_Entrant);
                     break;
                 case e_RaidRewardKind.LastHit:
@@ -69,7 +69,7 @@ namespace Raid
                 case e_RaidRewardKind.Damage:
                     rewardKindLabel.Text = RaidMessages.GetMessage(RaidMessages.MessageID.Result_Damage);
                     break;
-                case e_RaidRewardKind.GuildPoint:
+                case e_RaidRewardKind.Contribution:
                     rewardKindLabel.Text = RaidMessages.GetMessage(RaidMessages.MessageID.Result_Contribution);
                     break;
             }

@@ -90,7 +90,7 @@ namespace Raid
                 else
                 {
                     // 以下の報酬はバラバラに扱う
-                    if (commodity.category == e_CommodityCategory.Card || commodity.category == e_CommodityCategory.Treasure)
+                    if (commodity.category == e_CommodityCategory.Card || commodity.category == e_CommodityCategory.TreasureBox)
                     {
                         list.Add(commodity);
                         continue;

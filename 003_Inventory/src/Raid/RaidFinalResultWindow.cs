@@ -4,7 +4,6 @@ using Garvoria.UI;
 using UnityEngine;
 using System;
 using System.Linq;
-using Mirrorz.Compatibility.Tuple;
 using Aiming.IteratorTasks;
 using Raid.BattleRecord;
 
@@ -85,7 +84,7 @@ namespace Raid
 
 			// The button either claims the reward or just closes, depending on whether it was
 			// already received.
-			if (param.rewardState == RaidResultRewardState.RaidResultRewardState_NotReceived) {
+			if (param.rewardState == RaidResultRewardState.Arrive) {
 				rewardReceiveButton.label.Text = RaidMessage.ReceiveReward;
 				UIClickListener.Get(rewardReceiveButton.gameObject).onClick += SendReceiveRewardRequest;
 			}
@@ -150,10 +149,10 @@ namespace Raid
 		{
 			// Any other result value leaves the sprite unchanged.
 			switch (result) {
-			case RaidBattleFinalResult.MissionClear:
+			case RaidBattleFinalResult.Win:
 				resultImage.spriteName = MissionClear_SpriteName;
 				break;
-			case RaidBattleFinalResult.MissionFailed:
+			case RaidBattleFinalResult.Lose:
 				resultImage.spriteName = MissionFailed_SpriteName;
 				break;
 			}
@@ -179,10 +178,10 @@ namespace Raid
 			// The handler is picked by requestor; any other requestor subscribes nothing, and the
 			// darken pushed above is then never popped here.
 			switch (requestor) {
-				case RaidFinalResultRequestor.RaidFinalResultRequestor_RaidMap:
+				case RaidFinalResultRequestor.RaidMap:
 					CGmClCli.Instance.OnRecvGmsvReceiveOneRaidRewardResult += this.OnReceiveRaidRewardResult;
 					break;
-				case RaidFinalResultRequestor.RaidFinalResultRequestor_BattleRecord:
+				case RaidFinalResultRequestor.BattleRecord:
 					CGmClCli.Instance.OnRecvGmsvReceiveRaidRewardResultForBattleRecord += this.OnRecvRaidRewardResultForBattleRecord;
 					break;
 			}
@@ -205,7 +204,7 @@ namespace Raid
 		{
 			// Results other than success and season turnover show nothing but still close the
 			// window.
-			if (param.result == RaidRewardReceiveResult.RaidReceiveRewardResult_Success) {
+			if (param.result == RaidRewardReceiveResult.Success) {
 				ShowCommodityList(param.reward, param.bossId);
 			}
 			else if (param.result == RaidRewardReceiveResult.RaidReceiveRewardResult_TurnSeason) {
@@ -230,7 +229,7 @@ namespace Raid
 			// previous item's name.
 			string typeName = string.Empty;
 			foreach (var r in reward.commodities) {
-				if (e_CommodityCategory.e_Category_TreasureBox == r.category) {
+				if (e_CommodityCategory.TreasureBox == r.category) {
 					// Convert.ToUInt32 throws on a negative or too large count.
 					var display = TreasureBoxDisplayData.GenerateTreasureBoxDisplayData(new TreasureBoxId(r.commodityId), Convert.ToUInt32(r.num));
 					if (display != null) {

@@ -120,10 +120,10 @@ namespace Raid
 		{
 			string path = string.Empty;
 			switch (param.result) {
-			case RaidBattleFinalResult.MissionClear:
+			case RaidBattleFinalResult.Win:
 				path = "Prefab/Raid/MissionClear";
 				break;
-			case RaidBattleFinalResult.MissionFailed:
+			case RaidBattleFinalResult.Lose:
 				path = "Prefab/Raid/MissionFailed";
 				break;
 			}

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 
 using SolteRex;
-using Mirrorz.Compatibility.Tuple;
 
 namespace Raid
 {
@@ -269,13 +268,13 @@ public class RaidMessages
 	public static string GetRaidDifficulty(e_RaidDifficulty difficulty)
 	{
 		switch (difficulty) {
-		case e_RaidDifficulty.Normal:
+		case e_RaidDifficulty.NORMAL:
 			return GetMessage(MessageID.Difficulty_Normal);
-		case e_RaidDifficulty.Hard:
+		case e_RaidDifficulty.HARD:
 			return GetMessage(MessageID.Difficulty_Hard);
-		case e_RaidDifficulty.Epic:
+		case e_RaidDifficulty.EPIC:
 			return GetMessage(MessageID.Difficulty_Epic);
-		case e_RaidDifficulty.Hell:
+		case e_RaidDifficulty.HELL:
 			return GetMessage(MessageID.Difficulty_Hell);
 		}
 		// Reached by any difficulty not named in the switch. It returns the text for RAID entry

@@ -29,7 +29,7 @@ namespace Raid
 		{
 			string commodityName = string.Empty;
 			switch (commodity.category) {
-				case e_CommodityCategory.e_Category_TreasureBox:
+				case e_CommodityCategory.TreasureBox:
 					// Convert.ToUInt32 throws on a negative or too large count; a box with no
 					// display data keeps an empty name.
 					var display = TreasureBoxDisplayData.GenerateTreasureBoxDisplayData(new TreasureBoxId(commodity.commodityId), Convert.ToUInt32(commodity.num));

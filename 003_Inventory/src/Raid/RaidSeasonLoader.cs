@@ -1,5 +1,4 @@
 using SolteRex;
-using Mirrorz.Utils;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -1,5 +1,4 @@
 using SolteRex;
-using Mirrorz.Utils;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -68,7 +67,7 @@ namespace Raid
                 }
 
                 // A repeated kind throws, and Settings is then never set.
-                Settings = table.Values.ToDictionary(x => x.kind, x => x.value);
+                Settings = table.integerValues.ToDictionary(x => x.kind, x => x.value);
             }
             finally
             {

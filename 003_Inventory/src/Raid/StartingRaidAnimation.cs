@@ -257,7 +257,7 @@ namespace Raid
             if (CharacterShape == null) { return; }
 
             Speed = DefaultMoveSpeed.Walk;
-            CharacterShape.SetPredefinedAnimation(e_Animation.d_Animation_Walk);
+            CharacterShape.SetPredefinedAnimation(e_Animation.Walk);
         }
 
         public void StartIdling()
@@ -265,7 +265,7 @@ namespace Raid
             if (CharacterShape == null) { return; }
 
             Speed = DefaultMoveSpeed.Stop;
-            CharacterShape.SetPredefinedAnimation(e_Animation.d_Animation_Idle);
+            CharacterShape.SetPredefinedAnimation(e_Animation.Idle);
         }
     }
 

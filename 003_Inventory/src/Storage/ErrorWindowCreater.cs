@@ -58,7 +58,7 @@ namespace Storage
                     text = StorageWindow.MessageData.Confirmation,
                     onButtonClicked = (w) => {
                         // Confirming both closes the dialog and destroys its background.
-                        GarvoriaExtensions.CloseDestroyDialogBackground(w);
+                        MirrorzExtensions.CloseDestroyDialogBackground(w);
                     }
                 }
             }.ToList();

@@ -11,7 +11,7 @@ namespace Storage
         {
             var src = ItemSrcDataLoader.Instance.Find(id);
 
-            if (src == null || src.GlobalCategory != ItemGlobalCategory.Equip)
+            if (src == null || src.GlobalCategory != ItemGlobalCategory.Equipment)
             {
                 return SortGroup.Unknown;
             }
@@ -73,7 +73,7 @@ namespace Storage
             // another mastery type, or another category under a known mastery, ends as Unknown.
             switch (src.MasteryType)
             {
-                case e_MasteryType.HeavyArmor:
+                case e_MasteryType.Heavy:
                     switch (src.Category)
                     {
                         case e_ItemCategory.Helm: return SortGroup.HeavyHelm;
@@ -82,7 +82,7 @@ namespace Storage
                     }
                     break;
 
-                case e_MasteryType.LightArmor:
+                case e_MasteryType.Light:
                     switch (src.Category)
                     {
                         case e_ItemCategory.Helm: return SortGroup.LightHelm;

@@ -21,14 +21,14 @@ namespace BattleUI.Widget
         {
             if (slot == 0)
             {
-                if (type == e_BattleUIValueType.FLOAT && sliders.Count > nowSliderNo)
+                if (type == e_BattleUIValueType.Float && sliders.Count > nowSliderNo)
                 {
                     sliders[nowSliderNo].sliderValue = float.Parse(value);
                 }
             }
             else if (slot == 1)
             {
-                if (type == e_BattleUIValueType.INT && sliders.Count > int.Parse(value))
+                if (type == e_BattleUIValueType.Int && sliders.Count > int.Parse(value))
                 {
                     nowSliderNo = int.Parse(value);
                 }

@@ -18,12 +18,12 @@ namespace BattleUI.Widget
         /// </summary>
         public override void ChangeValue(int slot, e_BattleUIValueType type, string value)
         {
-            if(type == e_BattleUIValueType.INT)
+            if(type == e_BattleUIValueType.Int)
             {
                 sprite.color = colors[int.Parse(value)].ConvertColor();
                 sprite.TextureId = new MulId(textureIds[int.Parse(value)].Value);
             }
-            else if(type == e_BattleUIValueType.FLOAT)
+            else if(type == e_BattleUIValueType.Float)
             {
                 sprite.color = new Color(sprite.color.r, sprite.color.g, sprite.color.b, float.Parse(value));                
             }

@@ -22,14 +22,14 @@ namespace BattleUI.Widget
             label.enabled = true;
             switch (type)
             {
-                case e_BattleUIValueType.INT:
+                case e_BattleUIValueType.Int:
                     // Slot indexes the argument array, so it must be below NumberOfValues.
                     texts[slot] = int.Parse(value);
                     break;
-                case e_BattleUIValueType.FLOAT:
+                case e_BattleUIValueType.Float:
                     texts[slot] = float.Parse(value);
                     break;
-                case e_BattleUIValueType.STRING:
+                case e_BattleUIValueType.String:
                     texts[slot] = value;
                     break;
                 case e_BattleUIValueType.TEXT_ALPHA:

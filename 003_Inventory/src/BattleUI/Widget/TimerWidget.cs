@@ -20,7 +20,7 @@ namespace BattleUI.Widget
         {
             if(slot ==0)
             {
-                if(type == e_BattleUIValueType.INT)
+                if(type == e_BattleUIValueType.Int)
                 {
                     m_BeginTime = MainSystem.Instance.ClockSynchronizer.GetServerTime(new FloorTime(int.Parse(value)));
                 }
@@ -33,7 +33,7 @@ namespace BattleUI.Widget
             }
             else if(slot==1)
             {
-                if( type == e_BattleUIValueType.INT)
+                if( type == e_BattleUIValueType.Int)
                 {
                     label.color = colors[int.Parse(value)].ConvertColor();
                 }

@@ -1,0 +1,9 @@
+/// <summary>
+/// ボタン専用SE (None はアプリケーション任せ)
+/// </summary>
+public enum ButtonSoundSeKind
+{
+    None,
+    Confirm,
+    Close,
+}

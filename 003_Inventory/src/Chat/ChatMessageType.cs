@@ -1,0 +1,9 @@
+/// <summary>
+/// チャットメッセージの種類
+/// </summary>
+public enum ChatMessageType
+{
+	Player,
+	Item,
+	System,
+}
