@@ -462,6 +462,15 @@ namespace SolteRex
 
 	public class MapDataGridInfo
 	{
+		// Bits of one grid cell: the map grid data is one byte a cell (t_RawGridData.grids,
+		// t_ServerData.m_aGridData), and the callers test a bit with (cell & IsX) != 0.
+		public const byte IsEnter = 0x01;
+		public const byte IsEnterMissile = 0x02;
+		public const byte IsBarricade = 0x04;
+		public const byte IsEvent = 0x08;
+		public const byte IsOccur = 0x10;
+		public const byte IsTeamSpecific = 0x20;
+
 		public void clear() { }
 		public byte[] Pack() { return MsgPackEncoder.Encode(Boxers.Box_MapDataGridInfo(this)); }
 		public static MapDataGridInfo Unpack(byte[] bin) { MapDataGridInfo self; Boxers.Unbox_MapDataGridInfo(out self, MsgPackDecoder.Decode(bin)); return self; }

@@ -133,7 +133,7 @@ public sealed class AcceptableQuestCache : MonoBehaviour
 
     void ReceiveAcceptQuestReply(GmsvAcceptQuestReply param)
     {
-        if (param.result == AcceptQuestResult.Success)
+        if (param.result == AcceptQuestResult.Accepted)
         {
             // Accepted quests leave the list at once without asking the server again.
             m_AcceptableQuestList.Remove ( param.questNo );
@@ -144,7 +144,7 @@ public sealed class AcceptableQuestCache : MonoBehaviour
 
     void ReceiveAbandonQuestReply(GmsvAbandonQuestReply param)
     {
-        if(param.result == AbandonQuestResult.Success)
+        if(param.result == AbandonQuestResult.Accepted)
         {
             //キャッシュ更新のため、受注可クエストリストを再取得リクエスト
             CGmClCli.Instance.sendGmsvAcceptableQuestListRequestForCache(new GmsvAcceptableQuestListRequestForCache());

@@ -146,7 +146,7 @@ public sealed class AcceptedQuestCache : MonoBehaviour
     /// <param name="param">受注応答情報</param>
     private void ReceiveAcceptQuestReply(GmsvAcceptQuestReply param)
     {
-        if (param.result == AcceptQuestResult.SUCCEESS)
+        if (param.result == AcceptQuestResult.Accepted)
         {
             // Add throws if the quest is already in the list, unlike the indexer used for the
             // basic data.
@@ -162,7 +162,7 @@ public sealed class AcceptedQuestCache : MonoBehaviour
     /// <param name="param">破棄応答情報</param>
     private void ReceiveAbandonQuestReply(GmsvAbandonQuestReply param)
     {
-        if (param.result == AbandonQuestResult.SUCCEESS)
+        if (param.result == AbandonQuestResult.Accepted)
         {
             m_AcceptedQuestList.Remove(param.questNo);
             QuestBasicDataList.Remove(param.questNo);

@@ -1,5 +1,4 @@
 using Aiming.IteratorTasks;
-using Aiming.IteratorTasks.UnityLibrary;
 using SolteRex;
 using System.Collections;
 using System.Collections.Generic;

@@ -10,10 +10,10 @@ public class AttributeMark : MonoBehaviour
 {
     static readonly Dictionary<ValueWrapper<e_AttributeKind>, int> IconNo = new Dictionary<ValueWrapper<e_AttributeKind>, int>
     {
-        { e_AttributeKind.kAttributeKind_Fire, 0 },
-        { e_AttributeKind.kAttributeKind_Earth, 1 },
-        { e_AttributeKind.kAttributeKind_Water, 2 },
-        { e_AttributeKind.kAttributeKind_Wind, 3 },
+        { e_AttributeKind.Fire, 0 },
+        { e_AttributeKind.Earth, 1 },
+        { e_AttributeKind.Water, 2 },
+        { e_AttributeKind.Wind, 3 },
     };
 
     public void Display(ItemSrc src)

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System;
-using UnityEngine.Rendering;
 
 public class CMainMenuPulldownController : MonoBehaviour
 {

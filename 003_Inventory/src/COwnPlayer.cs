@@ -879,7 +879,7 @@ public class COwnPlayer : CPlayer
 				// On failure the cool time goes back to what it was before UseSkill set the
 				// predicted one, and the pose returns to idle.
 				SetCooltime(skill.Id, previous.CoolStart, previous.CoolEnd, true);
-				self.Model.SetPredefinedAnimation(e_Animation.Idle, 1f, -1f, false, e_AttributeKind.NONE);
+				self.Model.SetPredefinedAnimation(e_Animation.Idle, 1f, -1f, false, e_AttributeKind.None);
 			}
 		}
 

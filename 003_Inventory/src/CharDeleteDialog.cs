@@ -185,7 +185,7 @@ public sealed class CharDeleteDialog : MonoBehaviour
 
         switch (param.result)
         {
-            case CheckingToAllowCharDeleteResult.SUCCESS:
+            case CheckingToAllowCharDeleteResult.Success:
                 SwitchToStage2();
                 break;
             case CheckingToAllowCharDeleteResult.FAILED:

@@ -471,7 +471,7 @@ public sealed class CharSelect : MonoBehaviour
 				ch.associatedButton.FindChildAs<UISysFontLabel>(NameLabelStr).Text = m.m_name;
 				r.Add(model.SetShapeAsync(CharShapeDataLoader.Instance.GenerateCharShape(
 					m.m_style, m.m_showingEquipments)));
-				r.Add(model.SetPredefinedAnimationAsync(e_Animation.Idle, 1, -1, false, e_AttributeKind.E_ATTRIBUTE_KIND_NONE));
+				r.Add(model.SetPredefinedAnimationAsync(e_Animation.Idle, 1, -1, false, e_AttributeKind.None));
 			}
 		}
 		//先頭キャラボタンの処理

@@ -104,95 +104,95 @@ public sealed partial class CharShape: MonoBehaviour
 	{
 		{
 			"Root_T",
-			e_CharBone.Root_T
+			e_CharBone.ROOT_T
 		},
 		{
 			"Root_S",
-			e_CharBone.Root_S
+			e_CharBone.ROOT_S
 		},
 		{
 			"Hip",
-			e_CharBone.Hip
+			e_CharBone.HIP
 		},
 		{
 			"Wast",
-			e_CharBone.Wast
+			e_CharBone.WAST
 		},
 		{
 			"Chst",
-			e_CharBone.Chst
+			e_CharBone.CHST
 		},
 		{
 			"Neck",
-			e_CharBone.Neck
+			e_CharBone.NECK
 		},
 		{
 			"Head",
-			e_CharBone.Head
+			e_CharBone.HEAD
 		},
 		{
 			"L_Shol",
-			e_CharBone.L_Shol
+			e_CharBone.L_SHOL
 		},
 		{
 			"L_Uarm",
-			e_CharBone.L_Uarm
+			e_CharBone.L_UARM
 		},
 		{
 			"L_Darm",
-			e_CharBone.L_Darm
+			e_CharBone.L_DARM
 		},
 		{
 			"L_Hand",
-			e_CharBone.L_Hand
+			e_CharBone.L_HAND
 		},
 		{
 			"L_Wep",
-			e_CharBone.L_Wep
+			e_CharBone.L_WEP
 		},
 		{
 			"R_Shol",
-			e_CharBone.R_Shol
+			e_CharBone.R_SHOL
 		},
 		{
 			"R_Uarm",
-			e_CharBone.R_Uarm
+			e_CharBone.R_UARM
 		},
 		{
 			"R_Darm",
-			e_CharBone.R_Darm
+			e_CharBone.R_DARM
 		},
 		{
 			"R_Hand",
-			e_CharBone.R_Hand
+			e_CharBone.R_HAND
 		},
 		{
 			"R_Wep",
-			e_CharBone.R_Wep
+			e_CharBone.R_WEP
 		},
 		{
 			"L_Uleg",
-			e_CharBone.L_Uleg
+			e_CharBone.L_ULEG
 		},
 		{
 			"L_Dleg",
-			e_CharBone.L_Dleg
+			e_CharBone.L_DLEG
 		},
 		{
 			"L_Foot",
-			e_CharBone.L_Foot
+			e_CharBone.L_FOOT
 		},
 		{
 			"R_Uleg",
-			e_CharBone.R_Uleg
+			e_CharBone.R_ULEG
 		},
 		{
 			"R_Dleg",
-			e_CharBone.R_Dleg
+			e_CharBone.R_DLEG
 		},
 		{
 			"R_Foot",
-			e_CharBone.R_Foot
+			e_CharBone.R_FOOT
 		}
 	};
 

@@ -49,11 +49,11 @@ public static class CharStatusExtensions
 	{
 		// NONE and SOIL have no defence slot and both yield status 0, so callers cannot tell them
 		// apart from a real status with value 0.
-		if(attr == SolteRex.e_AttributeKind.NONE) return (SolteRex.e_CharStatus)0;
+		if(attr == SolteRex.e_AttributeKind.None) return (SolteRex.e_CharStatus)0;
 		if(attr == SolteRex.e_AttributeKind.SOIL) return (SolteRex.e_CharStatus)0;
 		else
 		{
-			int charStatusNumber = (int)attr - (int)SolteRex.e_AttributeKind.FIRE;
+			int charStatusNumber = (int)attr - (int)SolteRex.e_AttributeKind.Fire;
 			return (SolteRex.e_CharStatus)((int)SolteRex.e_CharStatus.AttrDefSum_Fire + charStatusNumber);
 		}
 	}
@@ -64,11 +64,11 @@ public static class CharStatusExtensions
 	/// </summary>
 	public static SolteRex.e_CharStatus ToCharStatusAttrAtk(this SolteRex.e_AttributeKind attr, SolteRex.e_CharStatus top)
 	{
-		if(attr == SolteRex.e_AttributeKind.NONE) return (SolteRex.e_CharStatus)0;
+		if(attr == SolteRex.e_AttributeKind.None) return (SolteRex.e_CharStatus)0;
 		if(attr == SolteRex.e_AttributeKind.SOIL) return (SolteRex.e_CharStatus)0;
 		else
 		{
-			int charStatusNumber = (int)attr - (int)SolteRex.e_AttributeKind.FIRE;
+			int charStatusNumber = (int)attr - (int)SolteRex.e_AttributeKind.Fire;
 			// Offset of the attribute from FIRE added to top; FIRE itself returns top unchanged.
 			return top + (int)charStatusNumber;
 		}

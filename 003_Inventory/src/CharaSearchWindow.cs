@@ -394,9 +394,9 @@ public sealed class CharaSearchWindow : Window
 
     private void Tutorial()
     {
-        // The tutorial is created only when the TutorialFinished player flag is set. That flag is
+        // The tutorial is created only when the TUTORIAL_FINISH player flag is set. That flag is
         // tested as shown, not inverted.
-        if (TutorialFactory.IsPlayerFlag(PlayerFlag.TutorialFinished))
+        if (TutorialFactory.IsPlayerFlag(PlayerFlag.TUTORIAL_FINISH))
         {
             TutorialFactory.Create(
                 TutorialFactory.TutorialID.CHARACTER_SEARCH_WINDOW

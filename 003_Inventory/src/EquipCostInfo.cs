@@ -43,12 +43,12 @@ public class EquipCostInfo : MonoBehaviour
 			// red
 			costInfoLabel.color = Color.red;
 
-			// The report goes out and the dialog opens only until the COSTOVER flag is set, so the
+			// The report goes out and the dialog opens only until the COST_OVER_COMPLETION_REPORT flag is set, so the
 			// tutorial shows once.
-			if ( !TutorialFactory.IsPlayerFlag(PlayerFlag.COSTOVER) )
+			if ( !TutorialFactory.IsPlayerFlag(PlayerFlag.COST_OVER_COMPLETION_REPORT) )
 			{
 				var gmTutor = new SolteRex.GmsvTutorialCompletionReport();
-				gmTutor.TutorialCompletionReportID = TutorialCompletionReport.COSTOVER;
+				gmTutor.TutorialCompletionReportID = TutorialCompletionReport.EXCEED_EQUIPMENT_COST;
 				CGmClCli.Instance.sendGmsvTutorialCompletionReport(gmTutor);
 				CreateCostOverTutorialDialog(MessageDataLoader.Instance.GetString(MessageDataSheetNames.SYS2, new MessageDataId(5,0,4)));
 			}

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using SolteRex;
 using UnityEngine;
-using MirrorzExtensions = Solleren.UnityPackage.Guild.MirrorzExtensions;
 
 public class GuildInvitationWindow
 {

@@ -120,7 +120,7 @@ public sealed class InventoryItemSlotTable : ItemSlotTableBase
         // the enum range from AttrDef_Fire to AttrDef_Wind inclusive, so that enum order must be
         // kept.
         return Items.Values.Any(item => 
-                                item.SrcData.AttributeAtkKind != e_AttributeKind.NONE ||
+                                item.SrcData.AttributeAtkKind != e_AttributeKind.None ||
                                 item.EquipmentSlots.Any(s => s.BonusEffect.Effects.Any(e => e_MagicEffect.AttrDef_Fire <= e.Src.Effect && e.Src.Effect <= e_MagicEffect.AttrDef_Wind))
                 );
     }

@@ -1225,7 +1225,7 @@ public class InventoryWindow : Window
 				// On the first visit the tutorial for the lowest unlocked slot runs, and the
 				// window tutorials of the other unlocked slots and all plaza tutorials up to the
 				// highest unlocked slot are reported as done.
-				if (!COwnPlayerData.Instance.PlayerFlagMemorizer[PlayerFlag.UNLOCKED_SUB_EQUIPMENT_WINDOW])
+				if (!COwnPlayerData.Instance.PlayerFlagMemorizer[PlayerFlag.PF_EQUIPMENT_WINDOW_TUTORIAL])
 				{
 					var min = unlockedSlotList.Min();
 					var tutorialId = subEquipmentTutorial.GetOrDefault(min);
@@ -1233,7 +1233,7 @@ public class InventoryWindow : Window
 					
 					unlockedSlotList.Where(x => x != min).ForEach(x => TutorialFactory.sendGmsvTutorialCompletionReport(SubEquipmentTutorial.WindowTutorial[x]));
 					
-					TutorialFactory.sendGmsvTutorialCompletionReport(TutorialCompletionReport.PLAZA1_END_COMMON_REPORT_1USER);
+					TutorialFactory.sendGmsvTutorialCompletionReport(TutorialCompletionReport.SUB_EQUIPMENT_WINDOW_TUTORIAL);
 					
 					foreach (var key in SubEquipmentTutorial.PlazaTutorial.Keys)
 					{

@@ -5,8 +5,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Garvoria;
 using SolteRex;
-using UniRx;
-using UniRx.Diagnostics;
 
 /// <summary>
 /// The window shows guild members page by page. It can greet everyone on the current page or open

@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.Assertions;
 
 /// <summary>
 /// Shows a gauge and percentage that move toward LoadProgressCounter.Value by at most one point per

@@ -4,7 +4,6 @@ using UnityEngine;
 using Aiming.IteratorTasks;
 using SolteRex;
 using Inventory;
-using UnityEngine.Assertions;
 
 public sealed partial class MainScene : MonoBehaviour {
 

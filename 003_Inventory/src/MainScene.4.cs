@@ -6,8 +6,6 @@ using System.Collections.Generic;
 using System.Linq;
 using BattleUI;
 using UnityEngine;
-using UnityEngine.SceneManagement;
-using UnityEngine.UI;
 
 public sealed partial class MainScene : MonoBehaviour
 {

@@ -109,7 +109,7 @@ public sealed partial class MainScene : MonoBehaviour
 			StartCoroutine(AcceptableQuestCache.Load(false));
 			StartCoroutine(AcceptedQuestCache.Load(false));
 			StartCoroutine(CompletedQuestCache.Load(false));
-			DroppedTreasureBoxCache.Load(false).OnComplete(emf).Start(new CoroutineRunner(this));
+			DroppedTreasureBoxCache.Load(false).Start(new CoroutineRunner(this));
 
 			//フェード終了時のウィンドウ処理を全部ここに入れちゃお
 			Task fadeCallback;
@@ -426,7 +426,7 @@ public sealed partial class MainScene : MonoBehaviour
 	}
 	
 	private void ReceiveAcceptQuestReply(GmsvAcceptQuestReply param) {
-		if (param.result == AcceptQuestResult.SUCCESS) {
+		if (param.result == AcceptQuestResult.Accepted) {
 			ShowQuestStartEffect(param.questNo, QuestState.Accepted);
 			// A quest already cleared on accept also gets the clear effect, after the accept
 			// effect.

@@ -1,7 +1,6 @@
 using SolteRex;
 using System;
 using UnityEngine;
-using UnityEngine.Assertions;
 
 /// <summary>
 /// One row in the treasure result list. Only Item-category rewards can be selected for sale; other

@@ -23,10 +23,10 @@ public class OtherPlayerStatusInfoOneUI : MonoBehaviour
     /// </summary>
     private static Dictionary<ValueWrapper<e_AttributeKind>, int> AttributeIconNo = new Dictionary<ValueWrapper<e_AttributeKind>, int>
     {
-        { e_AttributeKind.kAttributeKind_Fire, 0 },
-        { e_AttributeKind.kAttributeKind_Earth, 1 },
-        { e_AttributeKind.kAttributeKind_Water, 2 },
-        { e_AttributeKind.kAttributeKind_Wind, 3 },
+        { e_AttributeKind.Fire, 0 },
+        { e_AttributeKind.Earth, 1 },
+        { e_AttributeKind.Water, 2 },
+        { e_AttributeKind.Wind, 3 },
     };
 
     private class StatusLabel

@@ -49,10 +49,10 @@ static class OverheadPanelExtension
         switch (type)
         {
             case e_AttributeKind.eAK_NORMAL: return v.getColorData(e_CommonParameter_Color.eNPC_Attribute_Normal);
-            case e_AttributeKind.eAK_FIRE: return v.getColorData(e_CommonParameter_Color.eNPC_Attribute_Fire);
-            case e_AttributeKind.eAK_WATER: return v.getColorData(e_CommonParameter_Color.eNPC_Attribute_Water);
-            case e_AttributeKind.eAK_EARTH: return v.getColorData(e_CommonParameter_Color.eNPC_Attribute_Earth);
-            case e_AttributeKind.eAK_WIND: return v.getColorData(e_CommonParameter_Color.eNPC_Attribute_Wind);
+            case e_AttributeKind.Fire: return v.getColorData(e_CommonParameter_Color.eNPC_Attribute_Fire);
+            case e_AttributeKind.Water: return v.getColorData(e_CommonParameter_Color.eNPC_Attribute_Water);
+            case e_AttributeKind.Earth: return v.getColorData(e_CommonParameter_Color.eNPC_Attribute_Earth);
+            case e_AttributeKind.Wind: return v.getColorData(e_CommonParameter_Color.eNPC_Attribute_Wind);
             // Unknown attribute kinds log a warning and fall back to white, matching the other
             // lookups.
             default:

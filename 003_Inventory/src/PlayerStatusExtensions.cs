@@ -308,7 +308,7 @@ public static class PlayerStatusExtensions
         for (int i = 0; i < 4; ++i)
         {
             var attrType = e_CharStatus.AttrDefSum_Fire + i;
-            var attrKind = e_AttributeKind.FIRE + i;
+            var attrKind = e_AttributeKind.Fire + i;
             status[attrType] += calcedStatus.AttrDefs[attrKind];
         }
 

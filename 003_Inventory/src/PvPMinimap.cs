@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using SolteRex;
-using UniRx;
 using UnityEngine;
 
 /// <summary>

@@ -521,7 +521,7 @@ public sealed class QuestWindow : Window {
                 OpenNotQuestErrorNotifyWindow();
                 break;
 
-            case AcceptQuestResult.success:
+            case AcceptQuestResult.Accepted:
                 //受注中のクエスト表示ならすぐに表示を変更する
                 if ((m_ShowQuestListKind & ShowQuestListKind.AcceptedQuest) != 0) {
                     var questList = m_QuestScrollList.ScrollListItems;
@@ -638,7 +638,7 @@ public sealed class QuestWindow : Window {
                 ReceiveAcceptQuestReply(acceptQuest, questNo);
                 // Refresh runs only for these two results. The acceptableMaxNum dialog leaves the
                 // list as it is until the reload started above finishes.
-                if (result == (int)AcceptQuestResult.success || result == (int)AcceptQuestResult.countLimitOverDay) {
+                if (result == (int)AcceptQuestResult.Accepted || result == (int)AcceptQuestResult.countLimitOverDay) {
                     Refresh();
                 }
                 break;

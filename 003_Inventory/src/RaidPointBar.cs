@@ -3,7 +3,6 @@ using Garvoria;
 using SolteRex;
 using Raid;
 using UnityEngine;
-using UnityEngine.Assertions;
 
 /// <summary>
 /// Shows current and maximum points on a gauge, with a countdown to the next point while not full.

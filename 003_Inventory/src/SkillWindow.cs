@@ -117,7 +117,7 @@ public sealed class SkillWindow : Window
 
 		SetControllable(true);
 
-		if( !TutorialFactory.IsPlayerFlag( SolteRex.PlayerFlag.Tutorial )){
+		if( !TutorialFactory.IsPlayerFlag( SolteRex.PlayerFlag.TUTORIAL )){
 			// スクロールバーが有効だとタップによる誤動作が目立つので無効にする
 			gameObject.FindChildAs<UIDraggablePanel>("LearnPanel", "LearnScroll").enabled = false;
 			gameObject.FindChildAs<BoxCollider>("LearnPanel", "ScrollBarLearn", "Foreground").enabled = false;
@@ -417,7 +417,7 @@ public sealed class SkillWindow : Window
 		{
 			var bg = icon.transform.parent.parent;
 			var lockIcon = bg.gameObject.transform.parent.gameObject.FindChildObject("BackgroundLocked");
-			var bar = (FindChildObject(bg.gameObject.transform.parent.gameObject, "BackgroundReleased")).FindChildObject("Sprite (skill_point_gauge)").GetComponent<TweenGage>();
+			var bar = bg.gameObject.transform.parent.gameObject.FindChildObject("BackgroundReleased").FindChildObject("Sprite (skill_point_gauge)").GetComponent<TweenGage>();
 
 			int nowRequired = icon.Learn.RequiredPointsToUnlock.Value;
 
@@ -485,7 +485,7 @@ public sealed class SkillWindow : Window
 		foreach(var icon in generatedIcons)
 		{
 			var bg = icon.transform.parent.parent;
-			var bar = (FindChildObject(bg.gameObject.transform.parent.gameObject, "BackgroundReleased")).FindChildObject("Sprite (skill_point_gauge)").GetComponent<TweenGage>();
+			var bar = bg.gameObject.transform.parent.gameObject.FindChildObject("BackgroundReleased").FindChildObject("Sprite (skill_point_gauge)").GetComponent<TweenGage>();
 
 			bar.ResetGage();
 		}
@@ -644,7 +644,7 @@ public sealed class SkillWindow : Window
 			var levelBg = l.FindChildAs<UISprite>("Foreground", "LevelBg");
 			var levelLabel = l.FindChildAs<UISysFontLabel>("Foreground", "Level");
 			var learn = l.FindChildAs<UISkillIcon>("Foreground", "Icon").Learn;
-			var bar = (FindChildObject(l.gameObject.transform.parent.gameObject, "BackgroundReleased")).FindChildObject("Sprite (skill_point_gauge)");
+			var bar = l.gameObject.transform.parent.gameObject.FindChildObject("BackgroundReleased").FindChildObject("Sprite (skill_point_gauge)");
 
 			var nowCenterMove = l.transform.parent.gameObject.GetComponent<UICenterOnChild>();
 

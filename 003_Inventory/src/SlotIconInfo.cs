@@ -11,7 +11,7 @@ public class SlotIconInfo
     public SlotIconInfo()
     {
         IconId = MulId.Zero;
-        Attribute = e_AttributeKind.NONE;
+        Attribute = e_AttributeKind.None;
         Grade = null;
         IconType = null;
         NewIcon = false;
@@ -63,7 +63,7 @@ public class SlotIconInfo
     {
         IconType = null;
         IconId = id;
-        Attribute = e_AttributeKind.NONE;
+        Attribute = e_AttributeKind.None;
         Grade = null;
         NewIcon = false;
         ItemLockIcon = false;

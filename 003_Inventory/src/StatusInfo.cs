@@ -410,7 +410,7 @@ public class StatusInfo : MonoBehaviour {
         }
         switch (attr)
         {
-            case e_AttributeKind.FIRE:
+            case e_AttributeKind.Fire:
                 return common.getColorData(e_CommonParameter_Color.FIRE);
             case e_AttributeKind.ICE:
                 return common.getColorData(e_CommonParameter_Color.ICE);
@@ -433,7 +433,7 @@ public class StatusInfo : MonoBehaviour {
         MessageDataSheet sheet = MessageDataLoader.Instance.FindSheet(MessageDataSheetNames.SYS2);
         switch (attr)
         {
-            case e_AttributeKind.FIRE:
+            case e_AttributeKind.Fire:
                  return sheet.GetString(new MessageDataId(5, 0, 112));
             case e_AttributeKind.ICE:
                  return sheet.GetString(new MessageDataId(5, 0, 113));

@@ -174,6 +174,11 @@ public static class UnityExtensions
 		return prefab.InstantiateAsChildOf(parent == null ? null : parent.gameObject);
 	}
 
+	public static T InstantiateAsChildOf<T, TParent>(this T prefab, TParent parent) where T : Object where TParent : Component
+	{
+		return prefab.InstantiateAsChildOf(parent == null ? null : parent.gameObject);
+	}
+
 	/// <summary>
 	/// GameObject の prefab を複製して parent の子にし、その T コンポーネントを返す。
 	/// </summary>

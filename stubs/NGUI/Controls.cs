@@ -167,7 +167,7 @@ public class UIImageButton : MonoBehaviour
 	void SetSprite(string name) { if (target != null && !string.IsNullOrEmpty(name)) target.spriteName = name; }
 	protected virtual void OnEnable() { UpdateImage(); }
 	protected virtual void OnHover(bool isOver) { if (isEnabled) SetSprite(isOver ? hoverSprite : normalSprite); }
-	protected virtual void OnPress(bool pressed) { if (pressed) SetSprite(pressedSprite); else UpdateImage(); }
+	protected virtual void OnPress(bool pressed) { if (isEnabled) { if (pressed) SetSprite(pressedSprite); else UpdateImage(); } }
 }
 
 // Holds what would be played on click; nothing is heard.

@@ -21,9 +21,10 @@ public class UIGrid : MonoBehaviour
 	public Arrangement arrangement;
 	public int maxPerLine;
 	public float cellWidth = 200f, cellHeight = 200f;
-	public bool sorted;
+	public bool sorted, repositionNow;
 
 	void Start() { Reposition(); }
+	void LateUpdate() { if (repositionNow) { repositionNow = false; Reposition(); } }
 	public void Reposition()
 	{
 		var list = NGUIMath.Children(transform, sorted);
@@ -167,6 +168,8 @@ public class UIDraggablePanel : IgnoreTimeScale
 		MoveRelative(new Vector3(0f, c.y + c.w / 2f - top, 0f));
 	}
 
+	public void DisableSpring() { var sp = GetComponent<SpringPanel>(); if (sp != null) sp.enabled = false; }
+
 	internal void Drag(Vector2 delta)
 	{
 		Vector3 min, max;
@@ -176,13 +179,18 @@ public class UIDraggablePanel : IgnoreTimeScale
 	}
 }
 
-// Drags the panel it belongs to; on release the panel springs back inside its content.
+// Drags the panel it belongs to; a press stops its spring, a release springs it back inside its content.
 public class UIDragPanelContents : MonoBehaviour
 {
 	public UIDraggablePanel draggablePanel;
 
 	void Start() { if (draggablePanel == null) draggablePanel = NGUITools.FindInParents<UIDraggablePanel>(gameObject); }
-	void OnPress(bool pressed) { if (enabled && draggablePanel != null && !pressed) draggablePanel.RestrictWithinBounds(false); }
+	void OnPress(bool pressed)
+	{
+		if (!enabled || draggablePanel == null) return;
+		if (pressed) draggablePanel.DisableSpring();
+		else draggablePanel.RestrictWithinBounds(false);
+	}
 	void OnDrag(Vector2 delta) { if (enabled && draggablePanel != null) draggablePanel.Drag(delta); }
 }
 

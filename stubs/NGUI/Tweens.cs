@@ -15,17 +15,20 @@ public abstract class UITweener : IgnoreTimeScale
 
 	public Method method;
 	public Style style;
-	public float duration = 1f;
+	public float duration = 1f, delay;
+	public bool ignoreTimeScale = true; // held only: the engine's time has no scale
 	public GameObject eventReceiver;
 	public string callWhenFinished;
 	public OnFinished onFinished;
-	float mFactor;
-	bool mReverse;
+	float mFactor, mWait;
+	bool mReverse, mStarted;
 
 	public AnimationOrTween.Direction direction { get { return mReverse ? AnimationOrTween.Direction.Reverse : AnimationOrTween.Direction.Forward; } }
 
 	void Update()
 	{
+		if (!mStarted) { mStarted = true; mWait = delay; }
+		if (mWait > 0f) { mWait -= Time.deltaTime; return; }
 		mFactor += (duration > 0f ? Time.deltaTime / duration : 1f) * (mReverse ? -1f : 1f);
 		if (style == Style.PingPong)
 		{
@@ -52,7 +55,7 @@ public abstract class UITweener : IgnoreTimeScale
 
 	public void Play(bool forward) { mReverse = !forward; enabled = true; }
 	public void Toggle() { mReverse = mFactor > 0f; enabled = true; }
-	public void Reset() { mFactor = mReverse ? 1f : 0f; Sample(mFactor, false); }
+	public void Reset() { mStarted = false; mFactor = mReverse ? 1f : 0f; Sample(mFactor, false); }
 
 	// The tween on go (added if missing), set to run once forward from the start.
 	public static T Begin<T>(GameObject go, float duration) where T : UITweener
@@ -61,6 +64,7 @@ public abstract class UITweener : IgnoreTimeScale
 		if (comp == null) comp = go.AddComponent<T>();
 		comp.duration = duration;
 		comp.mFactor = 0f;
+		comp.mStarted = false;
 		comp.mReverse = false;
 		comp.style = Style.Once;
 		comp.eventReceiver = null;

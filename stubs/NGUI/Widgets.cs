@@ -148,6 +148,7 @@ public class UISpriteAnimation : MonoBehaviour
 	public string namePrefix = "";
 	public int framesPerSecond { get; set; } = 30;
 	public bool loop { get; set; } = true;
+	public bool isPlaying { get { return mActive; } }
 	UISprite mSprite;
 	List<string> mNames;
 	float mDelta;

@@ -47,9 +47,9 @@ namespace DungeonResultWindow
 				.RunInGlobalContext();
 
 			UIClickListener.Get(this.goNextButton.gameObject).onClick += this.OnClick_GoNextButton;
-			// Going to town is offered only once Tutorial1 is flagged and the current map is not a
+			// Going to town is offered only once TUTORIAL_FINISH is flagged and the current map is not a
 			// dungeon; otherwise the button is disabled.
-			if (TutorialFactory.IsPlayerFlag(PlayerFlag.Tutorial1)
+			if (TutorialFactory.IsPlayerFlag(PlayerFlag.TUTORIAL_FINISH)
 			    && !MainScene.IsDungeonMap())
 			{
 				UIClickListener.Get(this.goTownButton.gameObject).onClick += this.OnClick_GoTownButton;

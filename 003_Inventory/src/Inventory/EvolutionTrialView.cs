@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.Rendering;
 using EvoFusion;
 using SolteRex;
 using System;

@@ -604,7 +604,7 @@ namespace Inventory
                 case PageType.Equip:
                     if (TutorialFactory.IsPlayerFlag(SolteRex.PlayerFlag.ARMORY_WINDOW_OPEN_TUT))
                     {
-                        if (!TutorialFactory.IsPlayerFlag(SolteRex.PlayerFlag.ATTRIBUTE_ITEM_EQUIP))
+                        if (!TutorialFactory.IsPlayerFlag(SolteRex.PlayerFlag.ATTRIBUTE_COMPLETION_REPORT))
                         {
                             if (IsExistAttributeItem(COwnPlayerData.Instance.HavingItems.Weapons) ||
                                 IsExistAttributeItem(COwnPlayerData.Instance.HavingItems.Armors) ||
@@ -617,12 +617,12 @@ namespace Inventory
                             }
                         }
 
-                        if (!TutorialFactory.IsPlayerFlag(SolteRex.PlayerFlag.ITEM_SALE_TUT) &&
+                        if (!TutorialFactory.IsPlayerFlag(SolteRex.PlayerFlag.SELL_COMPLETION_REPORT) &&
                             !itemSlotTable.IsEnter())
                         {
                             TutorialFactory.CreateAndRun(TutorialFactory.TutorialID.SELL);
                         }
-                        else if (!TutorialFactory.IsPlayerFlag(SolteRex.PlayerFlag.EXECUTE_EVOFUSION_WINDOW_MAX_LEVEL_ITEM) &&
+                        else if (!TutorialFactory.IsPlayerFlag(SolteRex.PlayerFlag.FUSION_COMPLETION_REPORT) &&
                             CheckHavingEvolvableEquipment(true))
                         {
                             TutorialFactory.CreateAndRun(TutorialFactory.TutorialID.GET_MAXLEVEL_EVOFUSION_ITEM);
@@ -630,7 +630,7 @@ namespace Inventory
                             // rest of this window's life once the max-level one has run.
                             tutorialEvoFusionFlag = true;
                         }
-                        else if (!TutorialFactory.IsPlayerFlag(SolteRex.PlayerFlag.EXECUTE_EVOFUSION_WINDOW_LEVEL_ITEM) &&
+                        else if (!TutorialFactory.IsPlayerFlag(SolteRex.PlayerFlag.EVO_COMPLETION_REPORT) &&
                            CheckHavingEvolvableEquipment() && !tutorialEvoFusionFlag)
                         {
                             TutorialFactory.CreateAndRun(TutorialFactory.TutorialID.GET_EVOFUSION_ITEM);

@@ -82,11 +82,11 @@ namespace Raid
 			}
 			
 			// 参加人数
-			this.participantCountLabel.Text = string.Format(RaidMessage.ParticipantCount,
+			this.participantCountLabel.Text = string.Format(BattleRecord.RaidMessage.ParticipantCount,
 				model.entryNum + "/" + RaidSettingsLoader.Instance.Settings.GetOrDefault(RaidSettingIntegerValueKind.RaidMaxPlayerNum));
 
 			// 開始時間
-			this.beginTimeLabel.Text = string.Format(RaidMessage.BeginTime,
+			this.beginTimeLabel.Text = string.Format(BattleRecord.RaidMessage.BeginTime,
 				MainSystem.Instance.ClockSynchronizer.GetServerTime(model.beginTime).ToString("MM/dd HH:mm"));
 
 			// 結果
@@ -100,7 +100,7 @@ namespace Raid
 
 			// 詳細ボタン
 			var detailLabel = this.actionButton.GetComponentInChildren<UISysFontLabel>();
-			detailLabel.Text = RaidMessage.Detail;
+			detailLabel.Text = BattleRecord.RaidMessage.Detail;
 
 			// onClick is assigned rather than added, so repeated refreshes keep a single handler.
 			var sendDetailButton = UIClickListener.Get(this.actionButton.gameObject);
@@ -171,8 +171,8 @@ namespace Raid
 		private string GetRole(CharacterUID requestorUID)
 		{
 			return ((CharManager.Instance.OwnPlayer.Uid == requestorUID) 
-				? RaidMessage.Requestor
-				: RaidMessage.Participant);
+				? BattleRecord.RaidMessage.Requestor
+				: BattleRecord.RaidMessage.Participant);
 		}
 	}
 }

@@ -85,11 +85,11 @@ namespace Raid
 			// The button either claims the reward or just closes, depending on whether it was
 			// already received.
 			if (param.rewardState == RaidResultRewardState.Arrive) {
-				rewardReceiveButton.label.Text = RaidMessage.ReceiveReward;
+				rewardReceiveButton.label.Text = BattleRecord.RaidMessage.ReceiveReward;
 				UIClickListener.Get(rewardReceiveButton.gameObject).onClick += SendReceiveRewardRequest;
 			}
 			else {
-				rewardReceiveButton.label.Text = RaidMessage.Close;
+				rewardReceiveButton.label.Text = BattleRecord.RaidMessage.Close;
 				UIClickListener.Get(rewardReceiveButton.gameObject).onClick += delegate {
 					Close(null);
 				};
@@ -239,11 +239,11 @@ namespace Raid
 				else {
 					typeName = CommodityName.GetName(r);
 				}
-				com.Add(new Tuple<t_Commodity, string>(r, string.Format(RaidMessage.RewardMessage, bossName) + Environment.NewLine + typeName));
+				com.Add(new Tuple<t_Commodity, string>(r, string.Format(BattleRecord.RaidMessage.RewardMessage, bossName) + Environment.NewLine + typeName));
 			}
 
-			g.SetTitle(RaidMessage.RewardWindowTitle);
-			g.SetAlert(RaidMessage.RewardAttention);
+			g.SetTitle(BattleRecord.RaidMessage.RewardWindowTitle);
+			g.SetAlert(BattleRecord.RaidMessage.RewardAttention);
 			g.SetAlertColor(Color.red);
 			g.SetCommodities(com);
 		}

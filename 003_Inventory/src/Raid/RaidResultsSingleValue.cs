@@ -1,6 +1,5 @@
 using UnityEngine;
 using SolteRex;
-using UnityEngine.Assertions;
 
 namespace Raid
 {
