@@ -228,6 +228,13 @@ public class CommonWindow : FastCacheBehaviour
 	/// </summary>
 	public class BasicDialogCreateParam : BasicDialogCreateParamBase
 	{
+		/// <summary>
+		///   このパラメータでダイアログを作る。
+		/// </summary>
+		public Task<CommonWindow> CreateAsync()
+		{
+			return CommonWindow.CreateAsync(this);
+		}
 	}
 
 	/// <summary>

@@ -20,7 +20,7 @@ public sealed partial class ExpTableLoader : Loader
     /// </summary>
     public uint Find(uint NowLevel)
     {
-        return table.AtOr((int)NowLevel - 1, 0, () => Debug.LogWarning($"nowLevel is illegal. table.size:{table.Count} NowLevel:{NowLevel}"));
+        return table.AtOr((int)NowLevel - 1, 0u, () => Debug.LogWarning($"nowLevel is illegal. table.size:{table.Count} NowLevel:{NowLevel}"));
     }
 
     /// <summary>

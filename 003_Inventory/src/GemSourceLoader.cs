@@ -80,7 +80,7 @@ internal sealed class GemSourceLoader : Loader
 			var srcTable = abr.LoadAsset<CSerializableScript>("gem_source_table").ReturnWithAssetUnload(abr).Select((CSerializableScript bin) => GemSourceTable.Unpack(bin.m_buffer));
 			// ToDictionary throws on a duplicate gem id, which leaves sources null while the
 			// finally block still runs.
-			this.sources = srcTable.Reading.gems.ToDictionary((GemSource source) => source.gem.gemId, (GemSource source) => source);
+			this.sources = srcTable.Reading.gemSources.ToDictionary((GemSource source) => source.gem.gemId, (GemSource source) => source);
 			abr.Unload(false);
 		}
 		finally

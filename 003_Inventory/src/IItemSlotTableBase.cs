@@ -185,6 +185,37 @@ public partial class IItemSlotTableBase<ItemSlotType> : MonoBehaviour where Item
     }
 
     /// <summary>
+    /// Builds one slot per GetSlotTableData entry from slotPrefab and forwards each slot's drop,
+    /// press and click to the table events; drops on droppableField go to OnDropField.
+    /// </summary>
+    private void CreateItemSlots()
+    {
+        foreach (var data in GetSlotTableData())
+        {
+            var slot = slotPrefab.InstantiateAsChildOf(gameObject);
+            slot.name = string.Format("{0}{1}", typeof(ItemSlotType).Name, data.Item1);
+            slot.SlotNo = data.Item1;
+            slot.transform.localPosition = data.Item2;
+            slot.RemovePanel();
+            UIEventListener.Get(slot.gameObject).onDrop += (_, droppedObject) =>
+            {
+                var droppedSlot = droppedObject == null ? null : GetSlot(droppedObject);
+                if (droppedSlot != null)
+                {
+                    OnDropInternal(slot, droppedSlot);
+                }
+            };
+            UIClickListener.Get(slot.gameObject).onPress += (_, isPressed) => OnPressInternal(slot, isPressed);
+            UIClickListener.Get(slot.gameObject).onClick += _ => OnClickInternal(slot);
+            slots.Add(slot);
+        }
+        if (droppableField != null)
+        {
+            UIEventListener.Get(droppableField.gameObject).onDrop += OnDropFieldObject;
+        }
+    }
+
+    /// <summary>
     /// Yields slots row by row with numbers 0 to rowCount*columnCount-1. Example: with 64 px icons
     /// and a 14 px margin, slot 6 in a 5-column grid (x=1, y=1) sits at base + (78, -78). z is
     /// fixed at -2.

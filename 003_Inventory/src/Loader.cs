@@ -1,4 +1,8 @@
+using System;
 using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using Aiming.IteratorTasks;
 using UnityEngine;
 
 /// <summary>
@@ -29,5 +33,31 @@ public abstract class Loader : MonoBehaviour
 	protected void StartBackgroundCoroutine(IEnumerator routine)
 	{
 		StartCoroutine(routine);
+	}
+
+	/// <summary>
+	/// loadTaskKey のバンドルを共通データとして読み始める(読み終えたら LeaveGlobalLoadTask を呼ぶ)
+	/// </summary>
+	protected Task<AssetBundle> EnterTableBundle()
+	{
+		return AssetBundleLoader.Instance.EnterGlobalLoadTask(new AssetBundleName(loadTaskKey));
+	}
+
+	/// <summary>
+	/// 読み終えたバンドルの最初の CSerializableScript を unpack で表にする。
+	/// バンドルが読めなかったり表が無かったりしたら例外。
+	/// </summary>
+	protected static T ReadTable<T>(Task<AssetBundle> bundle, Func<byte[], T> unpack)
+	{
+		if (bundle.Error != null)
+		{
+			throw bundle.Error;
+		}
+		var bin = bundle.Result.LoadAllAssets<CSerializableScript>().FirstOrDefault();
+		if (bin == null)
+		{
+			throw new KeyNotFoundException("no table in " + bundle.Result.name);
+		}
+		return unpack(bin.m_buffer);
 	}
 }

@@ -132,38 +132,37 @@ public sealed class RewardDataLoader : Loader
 
     IEnumerator DoLoad ()
     {
-        // Both tables below read from this one bundle.
         var centerBundle = AssetBundleLoader.Instance.LoadAsync ("AssetBundle/RewardData.unity3d");
 
         try {
+            // One table holds the rows of every scene: quests and PvP rows, and mission rows with
+            // the time their first reward was set.
             var rd = new t_RewardData ();
             yield return AssetBundleLoader.Instance.LoadAssetSingleAsync<t_RewardData, byte[]> (
                 centerBundle
                 , rd
-                , x => MessagePack.MessagePackSerializer.Deserialize<t_RewardDataCLI> (x)
+                , t_RewardData.Unpack
                 , "RewardDataCliTable"
                 );
 
-            // ToDictionary throws if two rows in the same scene share an id.
-            this.m_rewardData = rd.rewardTable.Cast<t_RewardDataOne> ()
-                .GroupBy (x=>new ValueWrapper<RewardSceneType> (x.m_sceneType))
-                .ToDictionary (x=>x.Key, x=>x.ToDictionary (y=>y.m_id));
+            var rows = new[] {
+                new { Scene = RewardSceneType.Quest, Rows = rd.m_Quest.Select (x => new { dataOne = x, settingTime = (ServerTime)null }) },
+                new { Scene = RewardSceneType.PvP, Rows = rd.m_PvP.Select (x => new { dataOne = x, settingTime = (ServerTime)null }) },
+                new { Scene = RewardSceneType.Mission, Rows = rd.m_Mission.Select (x => new { dataOne = x.dataOne, settingTime = x.settingTime }) },
+                new { Scene = RewardSceneType.DungeonMission, Rows = rd.m_DungeonMission.Select (x => new { dataOne = x.dataOne, settingTime = x.settingTime }) },
+            };
 
-            var mrd = new t_MissionRewardData ();
-            yield return AssetBundleLoader.Instance.LoadAssetSingleAsync<t_MissionRewardData, byte[]> (
-                centerBundle
-                , mrd
-                , x => MessagePack.MessagePackSerializer.Deserialize<t_MissionRewardData> (x)
-                , "MissionRewardDataTable"
-                );
+            // ToDictionary throws if two rows in the same scene share an id.
+            this.m_rewardData = rows
+                .ToDictionary (x=>new ValueWrapper<RewardSceneType> (x.Scene), x=>x.Rows.ToDictionary (y=>y.dataOne.m_id, y=>y.dataOne));
+
             // Duplicate ids are allowed here: ToLookup gathers them and
             // OrderByDescending(...).First() keeps the latest time, e.g. times 10 and 20 for one
             // id give 20.
-            this.m_missionRewardSettingTime = mrd.rewardTable
-                .GroupBy (x=>new ValueWrapper<RewardSceneType> (x.eSceneType))
-                .Select (x=> new { Key = x.Key, Value = x.ToLookup(y=>y.dataOne.m_id)
-                    .ToDictionary (z=>z.Key, z=>z.Select (w=>w.settingTime).OrderByDescending (w=>w).First ()) })
-                .ToDictionary (x=>x.Key, x=>x.Value);
+            this.m_missionRewardSettingTime = rows
+                .Where (x=>x.Scene == RewardSceneType.Mission || x.Scene == RewardSceneType.DungeonMission)
+                .ToDictionary (x=>new ValueWrapper<RewardSceneType> (x.Scene), x=>x.Rows.ToLookup (y=>y.dataOne.m_id)
+                    .ToDictionary (z=>z.Key, z=>z.Select (w=>w.settingTime).OrderByDescending (w=>w).First ()));
         } finally {
             // Runs even if loading or deserializing throws, so the global load task count is
             // released and Loading turns false.

@@ -1,8 +1,10 @@
 /// <summary>
-/// 報酬の表示場面
+/// 報酬が出る場面
 /// </summary>
 public enum RewardSceneType
 {
-    Mission,
-    DungeonMission,
+	Quest,
+	PvP,
+	Mission,
+	DungeonMission,
 }

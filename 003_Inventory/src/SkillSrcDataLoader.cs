@@ -72,7 +72,7 @@ public sealed class SkillSrcDataLoader : Loader
             yield return AssetBundleLoader.Instance.LoadAssetSingleAsync<t_SkillSrcDataCliHeader, byte[]>(
                 skillBundle
                 , h
-                , x => MessagePack.MessagePackSerializer.Deserialize<t_SkillSrcDataCliHeader> (x)
+                , t_SkillSrcDataCliHeader.Unpack
                 , "SkillSrcDataTable"
                 );
             // Skill ids must be unique; a duplicate makes ToDictionary throw.
@@ -81,14 +81,13 @@ public sealed class SkillSrcDataLoader : Loader
             var centerBundle = AssetBundleLoader.Instance.LoadAsync ("AssetBundle/SkillTreeTables.unity3d");
 
 
-            // The asset load fills this instance, so it starts empty instead of null.
-            var classTrees = new e_Class [0];
-            yield return AssetBundleLoader.Instance.LoadAssetSingleAsync<e_Class[], byte[]>
-                ( centerBundle
-                , classTrees
-                , MessagePack.MessagePackSerializer.Deserialize<e_Class[]>
-                , "ListOfClasses"
-                );
+            // The list of classes that have a tree is one packed array of class values.
+            var classListTask = AssetBundleLoader.Instance.LoadAsset<CSerializableScript> (centerBundle, "ListOfClasses");
+            yield return classListTask.Wait ();
+            if (classListTask.Error != null)
+                throw classListTask.Error;
+            e_Class[] classTrees;
+            Boxers.Unbox_e_Class (out classTrees, MsgPackDecoder.Decode (classListTask.Result.m_buffer));
 
             var resultedTrees = new List<SkillTreeRaw> ();
             foreach (var t in classTrees) {
@@ -110,7 +109,7 @@ public sealed class SkillSrcDataLoader : Loader
                 yield return AssetBundleLoader.Instance.LoadAssetSingleAsync<SkillTreeRaw, byte[]>
                     ( centerBundle
                     , oneTree
-                    , MessagePack.MessagePackSerializer.Deserialize<SkillTreeRaw>
+                    , SkillTreeRaw.Unpack
                     , tag
                     );
 

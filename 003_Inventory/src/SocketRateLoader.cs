@@ -70,7 +70,7 @@ public sealed class SocketRateLoader : Loader
             yield return AssetBundleLoader.Instance.LoadAssetSingleAsync<SocketRateTable, byte[]> (
                 shaderBundle
                 , rw
-                , MessagePack.MessagePackSerializer.Deserialize<SocketRateTable>
+                , SocketRateTable.Unpack
                 , "SocketRateCliTable"
                 );
 

@@ -99,7 +99,7 @@ public sealed class TipsDataLoader : Loader
             yield return AssetBundleLoader.Instance.LoadAssetSingleAsync<t_TipsDataHeaderCli, byte[]> (
                 tipsDataBundle
                 , rd
-                , x => MessagePack.MessagePackSerializer.Deserialize<t_TipsDataHeaderCli> (x)
+                , t_TipsDataHeaderCli.Unpack
                 , "TipsDataTable"
             );
 

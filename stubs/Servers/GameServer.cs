@@ -43,7 +43,7 @@ namespace Servers
 		public GameServer(int port, double heartbeatSeconds = 10) : base(port, false)
 		{
 			var span = TimeSpan.FromSeconds(heartbeatSeconds);
-			heartbeat = new Timer(_ => { lock (Links) foreach (var l in Links) l.Send((int)ProtocolId.HeartBeat, new byte[0]); }, null, span, span);
+			heartbeat = new Timer(_ => { lock (Links) foreach (var l in Links) try { l.Send((int)ProtocolId.HeartBeat, new byte[0]); } catch (Exception) { } }, null, span, span);
 		}
 
 		public override void Stop() { heartbeat.Dispose(); base.Stop(); }
@@ -61,7 +61,14 @@ namespace Servers
 		/// <summary>The proof the client sends: Base64(SHA-1(volatile token + nonce)), as AuthCli.SignToken makes it.</summary>
 		static string Sign(string token, string nonce) { return Convert.ToBase64String(SHA1.HashData(Encoding.UTF8.GetBytes(token + nonce))); }
 
-		protected override void Closed(Link l) { lock (Accounts) sessions.Remove(l); }
+		protected override void Closed(Link l)
+		{
+			lock (Accounts)
+			{
+				if (sessions.TryGetValue(l, out var s) && s.A.Link == l) s.A.Link = null;
+				sessions.Remove(l);
+			}
+		}
 
 		protected override void Handle(Link l, int id, byte[] b)
 		{
@@ -78,7 +85,7 @@ namespace Servers
 					a = Accounts.Values.FirstOrDefault(x => x.Volatile != null && Sign(x.Volatile, x.Nonce) == sig);
 					if (a == null) { Reply(l, P.E_PROTOCOL_GmsvLoginFailed, new GmsvLoginFailed { reason = e_LoginFailedReason.NotFoundAccount }.Pack()); break; }
 					a.Volatile = null;
-					if (a.Link != null) { Reply(a.Link, P.E_PROTOCOL_GmsvKillSessionByOverridden, new GmsvKillSessionByOverridden().Pack()); a.Link.Close(); }
+					if (a.Link != null) try { Reply(a.Link, P.E_PROTOCOL_GmsvKillSessionByOverridden, new GmsvKillSessionByOverridden().Pack()); a.Link.Close(); } catch (Exception) { }
 					a.Link = l;
 					sessions[l] = (a, null);
 					Reply(l, P.E_PROTOCOL_GmsvAccountLoginOK, new GmsvAccountLoginOK { serverIdentity = "stand-in" }.Pack());
@@ -127,7 +134,7 @@ namespace Servers
 				case P.E_PROTOCOL_GmsvCharLogin:
 					var cl = GmsvCharLogin.Unpack(b).m_uid;
 					var ch = Own(a, cl) < 0 ? null : a.Slots[Own(a, cl)];
-					Reply(l, P.E_PROTOCOL_GmsvCharLoginRep, new GmsvCharLoginRep { m_uid = cl, m_success = ch != null, m_class = ch?.Class ?? 0 }.Pack());
+					Reply(l, P.E_PROTOCOL_GmsvCharLoginRep, new GmsvCharLoginRep { m_uid = cl, m_success = ch != null, m_class = ch?.Class ?? 0, m_invitationCode = new InvitationCode("") }.Pack());
 					if (ch == null) break;
 					sessions[l] = (a, ch);
 					Reply(l, P.E_PROTOCOL_GmsvWarp, new GmsvWarp { m_charWarp = new t_CharWarp { m_floorUID = new FloorUID(ch.Map.Value), m_floorId = ch.Map } }.Pack());

@@ -119,4 +119,25 @@ namespace Servers
 			}
 		}
 	}
+
+	/// <summary>The three stand-ins, auth and purchase at the ports of the first line of Resources/Addresses
+	/// (name, auth host, auth port, world, asset path, purchase host, purchase port), the game server at gamePort.</summary>
+	public sealed class StandIns
+	{
+		public GameServer Game;
+		public AuthServer Auth;
+		public PurchaseServer Purchase;
+
+		public static StandIns Start(string addressesFile, int gamePort, Action<string> log)
+		{
+			var f = File.ReadAllLines(addressesFile)[0].Split('\t');
+			var s = new StandIns { Game = new GameServer(gamePort) };
+			s.Auth = new AuthServer(int.Parse(f[2]), s.Game);
+			s.Purchase = new PurchaseServer(int.Parse(f[6]));
+			foreach (var x in new StubServer[] { s.Game, s.Auth, s.Purchase }) { x.Log = log; x.Start(); }
+			return s;
+		}
+
+		public void Stop() { Game.Stop(); Auth.Stop(); Purchase.Stop(); }
+	}
 }

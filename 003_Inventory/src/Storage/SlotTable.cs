@@ -50,6 +50,10 @@ namespace Storage {
         public enum ShowingType {
             Weapon,
             Armor,
+            Equipment,
+            Material,
+            Accesary,
+            None,
         }
 
         private void Awake()
