@@ -50,6 +50,15 @@ namespace SolteRex{
          return !( x == y );
       }
 
+      // 生の番号と比べる(null はどの番号とも等しくない)
+      public static bool operator ==( GuildID x, UInt64 y ){
+         return !Object.ReferenceEquals( x, null ) && x.Value == y;
+      }
+
+      public static bool operator !=( GuildID x, UInt64 y ){
+         return !( x == y );
+      }
+
       public static explicit operator GuildID( UInt64 x ){
          return new GuildID( x );
       }

@@ -152,9 +152,10 @@ namespace SolteRex
 
 	public class GmsvDeleteGuideNotifyInvitationCodeRequest
 	{
-		public e_GuideType type;
+		// the guide kinds to clear (MypageWindow sends several at once)
+		public e_GuideType[] type = new e_GuideType[0];
 
-		public void clear() { type = (e_GuideType)0; }
+		public void clear() { type = new e_GuideType[0]; }
 		public byte[] Pack() { return MsgPackEncoder.Encode(Boxers.Box_GmsvDeleteGuideNotifyInvitationCodeRequest(this)); }
 		public static GmsvDeleteGuideNotifyInvitationCodeRequest Unpack(byte[] bin) { GmsvDeleteGuideNotifyInvitationCodeRequest self; Boxers.Unbox_GmsvDeleteGuideNotifyInvitationCodeRequest(out self, MsgPackDecoder.Decode(bin)); return self; }
 	}

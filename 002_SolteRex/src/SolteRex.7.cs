@@ -173,11 +173,6 @@ namespace SolteRex
 		HPRecoverySpeed,
 		MPRecoverySpeed,
 		ExpBoost,
-		/// <summary>
-		/// Num counts every distinct value, including the _End markers, so it fits as an array
-		/// length for one value per stat.
-		/// </summary>
-		Num,
 		AtkMax,
 		AtkMin,
 		AttrAtkMax,
@@ -233,6 +228,11 @@ namespace SolteRex
 		OTHER_MIN_DAMAGE_COEF,
 		RANGE_WEAPON_DAMAGE_MAX,
 		RANGE_WEAPON_DAMAGE_MIN,
+		/// <summary>
+		/// Num counts every distinct value, including the _End markers, so it fits as an array
+		/// length for one value per stat.
+		/// </summary>
+		Num
 	}
 
 	public enum e_CharType

@@ -23,6 +23,8 @@ namespace SolteRex
 		public static bool operator !=(DungeonId x, DungeonId y) { return !(x == y); }
 		public static explicit operator DungeonId(uint x) { return new DungeonId(x); }
 		public static explicit operator uint(DungeonId x) { return x.Value; }
+		public static bool operator ==(DungeonId x, uint y) { return !ReferenceEquals(x, null) && x.Value == y; }
+		public static bool operator !=(DungeonId x, uint y) { return !(x == y); }
 		public DungeonId(uint upper, uint middle, uint lower) { Value = ((upper & 0xFF) << 24) | ((middle & 0xFF) << 16) | (lower & 0xFFFF); }
 		public static DungeonId Parse(string id)
 		{
@@ -91,6 +93,11 @@ namespace SolteRex
 		public static SkillPoint operator -(SkillPoint x, SkillPoint y) { return new SkillPoint(x.Value - y.Value); }
 		public static SkillPoint operator ++(SkillPoint x) { return new SkillPoint(x.Value + 1); }
 		public static SkillPoint operator --(SkillPoint x) { return new SkillPoint(x.Value - 1); }
+		// against a raw count; null sorts below every number
+		public static bool operator <(SkillPoint x, int y) { return ReferenceEquals(x, null) || x.Value < y; }
+		public static bool operator <=(SkillPoint x, int y) { return ReferenceEquals(x, null) || x.Value <= y; }
+		public static bool operator >(SkillPoint x, int y) { return !(x <= y); }
+		public static bool operator >=(SkillPoint x, int y) { return !(x < y); }
 	}
 
 	public sealed partial class SkillLevel : ICloneable, IComparable<SkillLevel>, IEquatable<SkillLevel>
@@ -116,6 +123,14 @@ namespace SolteRex
 		public static SkillLevel operator -(SkillLevel x, SkillLevel y) { return new SkillLevel(x.Value - y.Value); }
 		public static SkillLevel operator ++(SkillLevel x) { return new SkillLevel(x.Value + 1); }
 		public static SkillLevel operator --(SkillLevel x) { return new SkillLevel(x.Value - 1); }
+		// against a raw level; null sorts below every number and equals none
+		public static bool operator <(SkillLevel x, uint y) { return ReferenceEquals(x, null) || x.Value < y; }
+		public static bool operator <=(SkillLevel x, uint y) { return ReferenceEquals(x, null) || x.Value <= y; }
+		public static bool operator >(SkillLevel x, uint y) { return !(x <= y); }
+		public static bool operator >=(SkillLevel x, uint y) { return !(x < y); }
+		public static bool operator ==(SkillLevel x, uint y) { return !ReferenceEquals(x, null) && x.Value == y; }
+		public static bool operator !=(SkillLevel x, uint y) { return !(x == y); }
+		public static SkillLevel operator +(SkillLevel x, uint y) { return new SkillLevel(x.Value + y); }
 	}
 
 	public sealed partial class DungeonStage : ICloneable, IComparable<DungeonStage>, IEquatable<DungeonStage>

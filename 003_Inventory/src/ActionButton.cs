@@ -264,7 +264,7 @@ public sealed class ActionButton : MonoBehaviour
 			{
 				// Shown only when the current skill, or the next one if none is learned yet, has a
 				// nonzero id.
-				m_BonusSkillButton.gameObject.SetActive((l.CurrentSkill ?? l.NextSkill).Id != 0);
+				m_BonusSkillButton.gameObject.SetActive((l.CurrentSkill ?? l.NextSkill).Id.Value != 0);
 				m_BonusSkillButton.Icon.Learn = l;
 			}
 			else m_BonusSkillButton.gameObject.SetActive(false);

@@ -107,17 +107,17 @@ public sealed class AreaMapDataLoader : Loader
                 return x;
             }).ToDictionary(x => x.Id);
 
-            var dungeonDataSource = MainSystem.Instance.DataStore.DungeonList;
+            var dungeonDataSource = areaMapDataConfigValue.dungeons;
 
             // Add throws on a duplicate id, and on a second load because the dictionary is kept
             // from Awake.
             foreach (t_DungeonData dd in dungeonDataSource)
                 this.Dungeons.Add(dd.id, new DungeonInfoSrcData(dd));
 
-            this.DungeonGroups = new t_DungeonGroupListInfoData().register_datas(areaMapDataConfigValue).Select(x => new DungeonGroupInfoSrcData(x))
+            this.DungeonGroups = areaMapDataConfigValue.dungeon_groups.Select(x => new DungeonGroupInfoSrcData(x))
                 .ToDictionary(x => x.GroupId);
 
-            this.DungeonSchedule = new t_DungeonScheduleListInfoData().register_datas(areaMapDataConfigValue).Select(x => new DungeonScheduleInfoSrcData(x)).ToList();
+            this.DungeonSchedule = areaMapDataConfigValue.dungeon_schedule.Select(x => new DungeonScheduleInfoSrcData(x)).ToList();
         }
         finally
         {

@@ -71,7 +71,7 @@ public class AreaMapFirstReward : MonoBehaviour
 			SetMoneyReward(RewardIconLabelPairs[0], rewardMoney.Value);
 		}
 		int num = (flag ? 1 : 0);
-		foreach (global::Tuple<GameObject, global::SolteRex.t_Commodity> item in EnumerableExtensions.Zip<GameObject, global::SolteRex.t_Commodity>(RewardIconLabelPairs.Skip(num), array))
+		foreach (Tuple<GameObject, global::SolteRex.t_Commodity> item in EnumerableExtensions.Zip<GameObject, global::SolteRex.t_Commodity>(RewardIconLabelPairs.Skip(num), array))
 		{
 			SetCommodityReward(item.Item1, item.Item2);
 		}

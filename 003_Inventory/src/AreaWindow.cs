@@ -7,6 +7,9 @@ using UnityEngine;
 /// and so is the first stage not yet cleared.
 /// </summary>
 public class AreaWindow : MonoBehaviour {
+    /// エリアをつなぐ線の UIStateSprite の状態(spriteNames の添字)
+    public enum UIState { Opened, Closed }
+
     [SerializeField] private GameObject m_AreaButtonPrefab;
     [SerializeField] private UISysFontLabel m_AreaNameLabel;
     [SerializeField] private UITexture m_AreaImage;

@@ -156,15 +156,29 @@ public sealed class AssetBundleLoader : MonoBehaviour
 		{
 			// 一フレーム待ってから読む(非同期の読み込みと同じ順序になるように)
 			yield return null;
-			bundle = AssetBundle.LoadFromFile(Path.Combine(AssetBasePath ?? string.Empty, name));
+			var path = BundlePath(name);
+			bundle = AssetBundle.LoadFromFile(path);
 			if (bundle == null)
 			{
 				HasError = true;
-				throw new FileNotFoundException("asset bundle not found: " + name, Path.Combine(AssetBasePath ?? string.Empty, name));
+				throw new FileNotFoundException("asset bundle not found: " + name, path);
 			}
 			bundles[name] = bundle;
 		}
 		set(bundle);
+	}
+
+	/// <summary>
+	/// バンドルの置き場所(AssetBasePath が相対ならプログラムのフォルダから)
+	/// </summary>
+	private string BundlePath(string name)
+	{
+		var basePath = AssetBasePath ?? string.Empty;
+		if (!Path.IsPathRooted(basePath))
+		{
+			basePath = Path.Combine(AppContext.BaseDirectory, basePath);
+		}
+		return Path.Combine(basePath, name);
 	}
 
 	/// <summary>

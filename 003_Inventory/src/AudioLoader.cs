@@ -76,7 +76,7 @@ public sealed class AudioLoader : Loader
 	{
 		try
 		{
-			var t = AssetBundleLoader.Instance.LoadAsync(new MulId(0));
+			var t = AssetBundleLoader.Instance.LoadAsync(loadTaskKey);
 			while (t.ThrowIfError().MoveNext()) yield return t.Current;
 			// First throws if bundle 0 holds no serialized script; only the first header found is
 			// used.
@@ -84,9 +84,9 @@ public sealed class AudioLoader : Loader
 				.Select(bin => t_SoundParamHeader.Unpack(bin.m_buffer))
 				.First();
 			// Group indices are boxed so they can key a dictionary; a duplicate index throws.
-			this.group = header.group.Select(src => new AudioGroupSrc(src)).ToDictionary(x => x.Index.AsReferenceType());
+			this.group = header.groupParams.Select(src => new AudioGroupSrc(src)).ToDictionary(x => x.Index.AsReferenceType());
 			// A sound whose group is missing falls back to the empty group instead of failing.
-			var sounds = header.param
+			var sounds = header.soundParams
 				.Select(src => new AudioSrc(src, group.GetOr(src.group, AudioGroupSrc.Empty)))
 				.ToDictionary(x => x.Id);
 			// Several sounds may share one source clip, so Distinct keeps each resident clip

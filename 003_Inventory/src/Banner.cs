@@ -443,10 +443,10 @@ public partial class Banner : MonoBehaviour
             }
             if (index == current.gameObject.GetComponent<BannerButtonItem>().Index)
             {
-                current.gameObject.FindChildAs<UIStateSprite>(backgroundStr).State = UIStateSprite.SpriteState.On;
+                current.gameObject.FindChildAs<UIStateSprite>(backgroundStr).State = (int)UIStateSprite.SpriteState.On;
                 continue;
             }
-            current.gameObject.FindChildAs<UIStateSprite>(backgroundStr).State = UIStateSprite.SpriteState.Off;
+            current.gameObject.FindChildAs<UIStateSprite>(backgroundStr).State = (int)UIStateSprite.SpriteState.Off;
         }
     }
 

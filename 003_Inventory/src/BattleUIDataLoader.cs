@@ -57,7 +57,7 @@ public class BattleUIDataLoader : Loader
     {
         try
         {
-            var t = AssetBundleLoader.Instance.LoadAsync(new MulId(0));
+            var t = AssetBundleLoader.Instance.LoadAsync(loadTaskKey);
             while (t.ThrowIfError().MoveNext()) yield return t.Current;
             // Only the first serialized script in bundle 0 is read, and First throws if there is
             // none.
@@ -65,8 +65,8 @@ public class BattleUIDataLoader : Loader
                 .Select(bin => BattleUIData.Unpack(bin.m_buffer))
                 .First();
             // A duplicate set id or widget id throws here and leaves both tables unassigned.
-            this.widgetSetData = data.uiSetting.ToDictionary(x => x.setId, x => x);
-            this.widgetData = data.widgetSet.ToDictionary(x => x.id, x => x);
+            this.widgetSetData = data.widgetSetData.ToDictionary(x => x.setId, x => x);
+            this.widgetData = data.widgetData.ToDictionary(x => x.id, x => x);
         }
         finally
         {

@@ -130,9 +130,9 @@ public class BillboardEffect : MonoBehaviour
 		{
 			switch (src.BindType)
 			{
-				// TransformBind copies the pose once and does not follow it; every other bind type
+				// None (no bind flag) copies the pose once and does not follow it; every other bind type
 				// parents to the transform and follows it.
-				case e_BillboardBindType.TransformBind:
+				case HierarchyBindType.None:
 					transform.position = tr.position;
 					transform.rotation = tr.rotation;
 					break;

@@ -53,7 +53,7 @@ public sealed class BillboardEffectLoader : Loader
     {
         try
         {
-            var t = AssetBundleLoader.Instance.LoadAsync(new MulId(0));
+            var t = AssetBundleLoader.Instance.LoadAsync(loadTaskKey);
             while (t.ThrowIfError().MoveNext()) yield return t.Current;
             var textureMap = new Dictionary<MulId, Texture>();
             foreach (var texture in t.Result.LoadAllAssets<Texture>())
@@ -67,9 +67,9 @@ public sealed class BillboardEffectLoader : Loader
             foreach (var bin in t.Result.LoadAllAssets<CSerializableScript>())
             {
                 var data = t_BillboardEffectData.Unpack(bin.m_buffer);
-                var atlasId = new MulId(data.m_atlasFileId);
+                var atlasId = new MulId(data.m_texid);
                 // An atlas with no matching texture passes null here.
-                var renderer = factory.CreateBillboardRenderer(textureMap.GetOrDefault(atlasId), AssetBundleLoader.Instance.AssetName(atlasId));
+                var renderer = factory.CreateBaseRenderer(0, atlasId, Shader.Find(data.m_shader), textureMap.GetOrDefault(atlasId), null);
                 var generator = new BillboardEffectGenerator(renderer);
                 renderer._animations = data.m_aAnimation
                     .Select(a => new BillboardAnimation(atlasId, a))

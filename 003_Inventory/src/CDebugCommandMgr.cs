@@ -656,7 +656,7 @@ public static class CDebugCommandMgr
     static void Command_OpenInputCodeVerTown(List<string> param, ref string result)
     {
         InvitationWindow window = new InvitationWindow();
-        window.Open(MainScene.Instance, false);
+        window.Open(MainScene.Instance, false, null);
     }
 
     static void Command_OpenFriendRequestList(List<string> param, ref string result)

@@ -149,7 +149,7 @@ public sealed partial class CMagicEffectBuffer
 		}
 
 		for (int i = 0; i < me.Effects.Count; i++) {
-			this.Add(me.Effects[i], values[i]);
+			this.AddTerm(me.Effects[i].Effect, me.Effects[i].NpcTargetGroupId, me.Effects[i].Term, values[i]);
 		}
 
 		return 0;

@@ -240,7 +240,7 @@ public class CNpc : CChar
 			CChar target = CharManager.Instance.Find( LockedTargetUid );
 			if( target != null && !Status.IsDead )
 			{
-				SetBodyAngle( Quaternion.LookRotation( target.PositionXZ - PositionXZ ) );
+				SetBodyAngle( Quaternion.LookRotation( target.PositionXZ - PositionXZ ), false, 0f );
 			}
 		}
 	}

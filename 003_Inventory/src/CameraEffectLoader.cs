@@ -118,9 +118,9 @@ public sealed class CameraEffectLoader : Loader
 				var manager = t_CameraEffectDatas.Unpack( bin.m_buffer );
 				// Each pass replaces both dictionaries, so with several bins only the last one's
 				// entries remain; a duplicate ID within one bin makes ToDictionary throw.
-				this.ShakeData = manager.m_list.OfType<t_CameraShakeEffectData>()
+				this.ShakeData = manager.m_aCameraShakeEffectDatas
 					.Select( d => new CameraShakeEffectData( d ) ).ToDictionary( d => d.ID, d => d );
-				this.ZoomData = manager.m_list.OfType<t_CameraZoomEffectData>()
+				this.ZoomData = manager.m_aCameraZoomEffectDatas
 					.Select( d => new CameraZoomEffectData( d ) ).ToDictionary( d => d.ID, d => d );
 			}
 			Debug.Log("<color=#AA44FF>" + "Finish CameraEffect Load" + "</color>");

@@ -427,7 +427,7 @@ public sealed class CharManager : MonoBehaviour
     {
         QueueAction<CChar>(param.m_uid, ch =>
         {
-            ch.RecvMoveTo(param.m_eMoveType, new Vector3(param.m_fromX, 0, param.m_fromY), new Vector3(param.m_toX, 0, param.m_toY), Angle.LookRotation(param.m_angle));
+            ch.RecvMoveTo((e_MoveType)param.m_eMoveType, new Vector3(param.m_fromX, 0, param.m_fromY), new Vector3(param.m_toX, 0, param.m_toY), Angle.LookRotation(param.m_angle));
         });
     }
 

@@ -140,7 +140,7 @@ public sealed class CharSelect : MonoBehaviour
 		// "Button2" and "Model2" for slot 2.
 		this.characters = Enumerable.Range(0, 3).Select(i => {
 			var c = new CharacterDisplay();
-			c.uid = 0;
+			c.uid = new CharacterUID(0);
 			c.index = i;
 
 			// 各キャラボタンと、モデルを紐付けする
@@ -247,7 +247,7 @@ public sealed class CharSelect : MonoBehaviour
 		this.isClicked = true;
 
 		//最後に使ったキャラの場合は、ClientSavedData を削除する
-		CharacterUID lastCharacter = ClientSavedData.ReadUInt64(LastusedcharStr) ?? 0;
+		CharacterUID lastCharacter = (CharacterUID)(ClientSavedData.ReadUInt64(LastusedcharStr) ?? 0);
 		if (lastCharacter == targetUID) {
 			ClientSavedData.DeleteKey(LastusedcharStr);
 		}
@@ -388,7 +388,7 @@ public sealed class CharSelect : MonoBehaviour
 		// straight in; clearing lastUID first makes this happen only on the first list received.
 		var lastId = this.lastUID;
 		if (lastId != 0) {
-			lastUID = 0;
+			lastUID = new CharacterUID(0);
 			CGmClCli.Instance.sendGmsvCharLogin(
 				new GmsvCharLogin {
 					m_uid = lastId,

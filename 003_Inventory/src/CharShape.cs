@@ -479,6 +479,105 @@ public sealed partial class CharShape: MonoBehaviour
 		StartCoroutine(setShape(shape, onLoadComplete));
 	}
 
+	/// <summary>
+	/// Builds the model for shape: the skeleton (m_hierarchyId) under this object, face, upper and
+	/// lower body under the skeleton, weapons on the hand bones. Null only removes the current
+	/// model. A request made while another is loading waits for it.
+	/// </summary>
+	private IEnumerator setShape(t_CharShape shape, Action onLoadComplete)
+	{
+		while (loading)
+		{
+			yield return null;
+		}
+		loading = true;
+		try
+		{
+			// Parts load in parallel; a zero id gives a null resource.
+			var tasks = (shape == null ? new uint[0] : new[] { shape.m_hierarchyId, shape.m_miFace.m_id, shape.m_miUpper.m_id, shape.m_miLower.m_id, shape.m_miLeft.m_id, shape.m_miRight.m_id })
+				.Select(id => ModelCache.Instance.LoadAsync(new MulId(id))).ToArray();
+			foreach (var t in tasks)
+			{
+				while (t.ThrowIfError().MoveNext())
+				{
+					yield return null;
+				}
+			}
+			BuildModel(shape, tasks.Select(t => t.Result).ToArray());
+		}
+		finally
+		{
+			loading = false;
+		}
+		if (onLoadComplete != null)
+		{
+			onLoadComplete();
+		}
+	}
+
+	private void BuildModel(t_CharShape shape, MeshResource[] parts)
+	{
+		if (root != null)
+		{
+			Destroy(root);
+		}
+		root = leftAttached = rightAttached = null;
+		transforms = null;
+		renderers = null;
+		materials = null;
+		centeringShadows = forwardingShadows = null;
+		animationReplacementTable = new Dictionary<FourCC, FourCC>();
+		this.shape = shape;
+		root = parts.Length == 0 ? null : Attach(parts[0], transform);
+		if (root == null)
+		{
+			return;
+		}
+		root.transform.localScale = Vector3.one * shape.m_heightScale;
+		transforms = BuildTransforms(root.GetComponentsInChildren<Transform>());
+		foreach (var part in parts.Skip(1).Take(3))
+		{
+			Attach(part, root.transform);
+		}
+		leftAttached = Attach(parts[4], transforms[(int)e_CharBone.L_WEP]);
+		rightAttached = Attach(parts[5], transforms[(int)e_CharBone.R_WEP]);
+		var lookup = root.GetComponentsInChildren<Transform>().ToLookup(x => x.name);
+		centeringShadows = FindCenteringShadows(lookup);
+		forwardingShadows = FindForwardingShadows(lookup);
+		foreach (var e in FindEffects(lookup))
+		{
+			EffectGenerator.Instance.Play(e.Value, e.Key);
+		}
+		renderers = root.GetComponentsInChildren<Renderer>().Select(r => new RendererWithHidden(r)).ToList();
+		materials = renderers.SelectMany(r => r.Renderer.materials).ToList();
+		// The data names no alpha variants, so both lists hold the model's own shaders and alpha
+		// goes through _Color.
+		normalShaders = materials.Select(m => m.shader).ToList();
+		alphaShaders = normalShaders.ToList();
+		AnimationEvent = root.GetOrAddComponent<CAnimationEvent>();
+		AnimationEvent.charShape = this;
+		// The current animation restarts on the new model.
+		oldAnimationType = (e_Animation)(-1);
+		SetAmbientColor(lastAmbientColor);
+	}
+
+	/// <summary>
+	/// Places a copy of the part at parent's origin; null when there is no part or no parent.
+	/// </summary>
+	private static GameObject Attach(MeshResource part, Transform parent)
+	{
+		if (part == null || part.GameObject == null || parent == null)
+		{
+			return null;
+		}
+		var g = part.Instantiate();
+		g.transform.parent = parent;
+		g.transform.localPosition = Vector3.zero;
+		g.transform.localRotation = Quaternion.identity;
+		g.transform.localScale = Vector3.one;
+		return g;
+	}
+
 	public Transform GetTransform(e_CharBone bone)
 	{
 		if (transform == null || transforms == null)
@@ -713,12 +812,12 @@ public sealed partial class CharShape: MonoBehaviour
 		oldAnimationId = animationId;
 	}
 
-	public Task SetPredefinedAnimationAsync(e_Animation type, float motionSpeed, float crossFadeSpeed = -1f, bool forced = false, e_AttributeKind attribute = e_AttributeKind.None)
+	public Task SetPredefinedAnimationAsync(e_Animation type, float motionSpeed = 1f, float crossFadeSpeed = -1f, bool forced = false, e_AttributeKind attribute = e_AttributeKind.None)
 	{
 		return new Task(DoSetPredefinedAnimation(type, motionSpeed, crossFadeSpeed, forced, attribute));
 	}
 
-	public void SetPredefinedAnimation(e_Animation type, float motionSpeed, float crossFadeSpeed = -1f, bool forced = false, e_AttributeKind attribute = e_AttributeKind.None)
+	public void SetPredefinedAnimation(e_Animation type, float motionSpeed = 1f, float crossFadeSpeed = -1f, bool forced = false, e_AttributeKind attribute = e_AttributeKind.None)
 	{
 		StartCoroutine(DoSetPredefinedAnimation(type, motionSpeed, crossFadeSpeed, forced, attribute));
 	}

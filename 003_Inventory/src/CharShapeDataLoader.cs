@@ -32,7 +32,7 @@ public sealed class CharShapeDataLoader : Loader
 		get
 		{
 			// Orders the base shape IDs by sex value so callers get a stable order.
-			return sexIdTable.Select(x => new sj<ValueWrapper<e_Sex>,CharShapeId>(x.Key,x.Value) ).OrderBy(x=>x.k).Select(x=>x.v);
+			return sexIdTable.Select(x => new { k = x.Key, v = x.Value }).OrderBy(x=>x.k).Select(x=>x.v);
 		}
 	}
 	public Dictionary<ValueWrapper<e_PlayerClass>, CharShapeId> ClassBaseShapeIds
@@ -201,8 +201,8 @@ public sealed class CharShapeDataLoader : Loader
 	IEnumerator DoLoad()
 	{
 		var task = AssetBundleLoader.Instance.RequestGlobalLoadTask(new AssetBundleName("GlobalDataInbin"));
-		// Instantiates a copy so the loaded resource itself is never changed.
-		var srcAggr = Instantiate(Resources.Load<CharShapeSrcAggregate>("Source/Global/CharShapeSrcAggregate/CharShapeSrcAggregate"));
+		// Unpacks a fresh copy from the packed resource, so the resource itself is never changed.
+		var srcAggr = CharShapeSrcAggregate.Unpack(Resources.Load<TextAsset>("Source/Global/CharShapeSrcAggregate/CharShapeSrcAggregate").bytes);
 
 		try
 		{
@@ -213,13 +213,13 @@ public sealed class CharShapeDataLoader : Loader
 			
 			// A duplicate class, sex or shape ID in the source makes ToDictionary throw and leaves
 			// these tables unset.
-			this.playerClassIdTable = srcAggr.m_classBaseShapes.ToDictionary(x => ((e_PlayerClass)x.m_val).AsReferenceType(), x => x.m_id);
-			this.sexIdTable = srcAggr.m_sexBaseShapes.ToDictionary(x => ((e_Sex)x.m_val).AsReferenceType(), x => x.m_id);
-			this.shapeTable = srcAggr.m_shapes.ToDictionary(x => x.m_id, x => x.m_tCharShape);
-			this.HairStylesM = new ReadOnlyCollection<HairStyle>(srcAggr.m_hairStylesM);
-			this.HairStylesF = new ReadOnlyCollection<HairStyle>(srcAggr.m_hairStylesF);
-			this.HairColors = new ReadOnlyCollection<HairColor>(srcAggr.m_hairColors);
-			this.SkinColors = new ReadOnlyCollection<SkinColor>(srcAggr.m_skinColors);
+			this.playerClassIdTable = srcAggr.m_playerClassMap.ToDictionary(x => ((e_PlayerClass)x.m_val).AsReferenceType(), x => x.m_id);
+			this.sexIdTable = srcAggr.m_sexMap.ToDictionary(x => ((e_Sex)x.m_val).AsReferenceType(), x => x.m_id);
+			this.shapeTable = srcAggr.m_charShapeList.ToDictionary(x => x.m_id, x => x.m_tCharShape);
+			this.HairStylesM = new ReadOnlyCollection<HairStyle>(srcAggr.m_hairStyleMList);
+			this.HairStylesF = new ReadOnlyCollection<HairStyle>(srcAggr.m_hairStyleFList);
+			this.HairColors = new ReadOnlyCollection<HairColor>(srcAggr.m_hairColorList);
+			this.SkinColors = new ReadOnlyCollection<SkinColor>(srcAggr.m_skinColorList);
 
 			Debug.Log("<color=#AA44FF>" + "Finish CharShapeDataLoad" + "</color>");
 		}

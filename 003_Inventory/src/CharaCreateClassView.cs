@@ -51,19 +51,19 @@ public class CharaCreateClassView : MonoBehaviour
     private readonly Dictionary<ValueWrapper<e_Sex>, List<ValueWrapper<e_PlayerClass>>> _candidateClassByGender = new Dictionary<ValueWrapper<e_Sex>, List<ValueWrapper<e_PlayerClass>>>
     {
         {
-            (ValueWrapper<e_Sex>)0, new List<ValueWrapper<e_PlayerClass>>
+            (ValueWrapper<e_Sex>)(e_Sex)0, new List<ValueWrapper<e_PlayerClass>>
             {
-                (ValueWrapper<e_PlayerClass>)0,
-                (ValueWrapper<e_PlayerClass>)2,
-                (ValueWrapper<e_PlayerClass>)4
+                (ValueWrapper<e_PlayerClass>)(e_PlayerClass)0,
+                (ValueWrapper<e_PlayerClass>)(e_PlayerClass)2,
+                (ValueWrapper<e_PlayerClass>)(e_PlayerClass)4
             }
         },
         {
-            (ValueWrapper<e_Sex>)1, new List<ValueWrapper<e_PlayerClass>>
+            (ValueWrapper<e_Sex>)(e_Sex)1, new List<ValueWrapper<e_PlayerClass>>
             {
-                (ValueWrapper<e_PlayerClass>)1,
-                (ValueWrapper<e_PlayerClass>)3,
-                (ValueWrapper<e_PlayerClass>)5
+                (ValueWrapper<e_PlayerClass>)(e_PlayerClass)1,
+                (ValueWrapper<e_PlayerClass>)(e_PlayerClass)3,
+                (ValueWrapper<e_PlayerClass>)(e_PlayerClass)5
             }
         }
     };
@@ -74,42 +74,42 @@ public class CharaCreateClassView : MonoBehaviour
     private readonly Dictionary<ValueWrapper<e_PlayerClass>, Vector3> _spritePositionOffset = new Dictionary<ValueWrapper<e_PlayerClass>, Vector3>
     {
         {
-            (ValueWrapper<e_PlayerClass>)0,
+            (ValueWrapper<e_PlayerClass>)(e_PlayerClass)0,
             new Vector3(136, -16, 0)
         },
         {
-            (ValueWrapper<e_PlayerClass>)2,
+            (ValueWrapper<e_PlayerClass>)(e_PlayerClass)2,
             new Vector3(0, 0, 0)
         },
         {
-            (ValueWrapper<e_PlayerClass>)4,
+            (ValueWrapper<e_PlayerClass>)(e_PlayerClass)4,
             new Vector3(20, -40, 0)
         },
         {
-            (ValueWrapper<e_PlayerClass>)1,
+            (ValueWrapper<e_PlayerClass>)(e_PlayerClass)1,
             new Vector3(44, 156, 0)
         },
         {
-            (ValueWrapper<e_PlayerClass>)3,
+            (ValueWrapper<e_PlayerClass>)(e_PlayerClass)3,
             new Vector3(40, -28, 0)
         },
         {
-            (ValueWrapper<e_PlayerClass>)5,
+            (ValueWrapper<e_PlayerClass>)(e_PlayerClass)5,
             new Vector3(32, -46, 0)
         }
     };
     private readonly Dictionary<ValueWrapper<e_Class>, Color> _classPlateColor = new Dictionary<ValueWrapper<e_Class>, Color>
     {
         {
-            (ValueWrapper<e_Class>)0,
+            (ValueWrapper<e_Class>)(e_Class)0,
             new Color(0.54901963f, 0.011764706f, 0.015686275f, 1)
         },
         {
-            (ValueWrapper<e_Class>)1,
+            (ValueWrapper<e_Class>)(e_Class)1,
             new Color(0, 0.22352941f, 0.34901962f, 1)
         },
         {
-            (ValueWrapper<e_Class>)2,
+            (ValueWrapper<e_Class>)(e_Class)2,
             new Color(0.07450981f, 0.31764707f, 0, 1)
         }
     };
@@ -250,10 +250,9 @@ public class CharaCreateClassView : MonoBehaviour
         }
         var label = _detailPanelPrefab.FindChildAs<UISysFontLabel>(LabelStr);
         // Message ids are one-based per class: class 0 reads entry 1, class 2 reads entry 3.
-        MessageDataLoader.Instance
+        TextLabelSplitter.SplitContents(MessageDataLoader.Instance
             .GetString(MessageDataSheetNames.SHAP,
-                       new MessageDataId(00, 03, (uint)CurrentSelectedClass + 1))
-            .SplitContents(label, Grid.cellWidth)
+                       new MessageDataId(00, 03, (uint)CurrentSelectedClass + 1)), label, Grid.cellWidth)
             .OnComplete(ShowClassDetail)
             .Start(new CoroutineRunner(this));
         // Raised as soon as the text load has been started, not when ShowClassDetail has filled

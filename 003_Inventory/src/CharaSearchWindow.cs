@@ -282,7 +282,7 @@ public sealed class CharaSearchWindow : Window
             Debug.LogError("grid is null");
         }
 
-        GuildCache.Load(updateGuildData: true).Start(new CoroutineRunner(this));
+        GuildCache.Load(true).Start(new CoroutineRunner(this));
 
         searchButtonText.Text = GetMessage(MessageID.ButtonCharaSearch);
         nodataText.Text = GetMessage(MessageID.NodataText);
@@ -578,7 +578,7 @@ public sealed class CharaSearchWindow : Window
                     color = relationColor;
                 }
 
-                GuildCache.Load(updateGuildData: false).OnComplete(x =>
+                GuildCache.Load(false).OnComplete(x =>
                 {
                     foreach(t_GuildMemberInfo member in x.Result.guildData.getGuildMemberList())
                     { 

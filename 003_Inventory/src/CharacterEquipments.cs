@@ -99,6 +99,29 @@ public sealed class CharacterEquipments {
     return last + 1;
   }
 
+  /// <summary>
+  /// The box's items keyed by their SlotNo, for the storage slot views.
+  /// </summary>
+  public static SortedDictionary<ValueWrapper<int>, ItemInstance> BySlotNo(Dictionary<UInt64, ItemInstance> items) {
+    return new SortedDictionary<ValueWrapper<int>, ItemInstance>(items.Values.ToDictionary(x => (ValueWrapper<int>)x.SlotNo));
+  }
+
+  /// <summary>
+  /// Moves the item to an empty slot number.
+  /// </summary>
+  public void ReplaceSlotNo(int slotNo, ItemInstance item) {
+    item.SlotNo = slotNo;
+  }
+
+  /// <summary>
+  /// Exchanges the slot numbers of two items.
+  /// </summary>
+  public void SwapSlotNo(ItemInstance a, ItemInstance b) {
+    var no = a.SlotNo;
+    a.SlotNo = b.SlotNo;
+    b.SlotNo = no;
+  }
+
   public ItemInstance Find(UInt64 uid) {
     // Boxes are searched in the order weapon, armor, accessory, material. The result is null when
     // no box holds the uid.

@@ -1,4 +1,5 @@
 using SolteRex;
+using UnityEngine;
 
 public static class ChatTypeExtensions
 {
@@ -15,7 +16,7 @@ public static class ChatTypeExtensions
         new MessageDataId(200, 0, 11);
 
     // チャットエリア参加者の種別名前取得
-    public static string GetDisplayName(e_VariationNoticeType type, bool isOwn, string name)
+    public static string GetDisplayName(this e_VariationNoticeType type, bool isOwn, string name)
     {
         var sheet = MessageDataLoader.Instance.FindSheet(MessageDataSheetNames.FORM);
         switch (type)

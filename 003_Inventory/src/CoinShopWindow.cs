@@ -253,7 +253,7 @@ public class CoinShopWindow : Window
 		darken.PopAsync().OnComplete(t =>
 		{
 			MessageDataSheet dataSheet	= MessageDataLoader.Instance.FindSheet(MessageDataSheetNames.SYSM);
-			BasicDialog resultWind = BasicDialog.Instantiate();
+			BasicDialog resultWind = BasicDialog.Instantiate(300f);
 			resultWind.Setup
 			(
 				dataSheet.GetString(new MessageDataId(1, 0, 10)),	// [交換完了]

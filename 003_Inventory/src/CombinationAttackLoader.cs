@@ -281,23 +281,15 @@ public sealed class CombinationAttackLoader : Loader
             yield return task;
 
             var header = t_CombinationAttackHeader.Unpack(task.Result.LoadAsset<CSerializableScript>("header").m_buffer);
-            // Unpack functions are registered before Unpack is called, so both row types are
-            // decoded from these buffers.
-            ListByteUnpaker.RegisterUnpackFunction(t_CombinationAttack.Unpack);
-            ListByteUnpaker.RegisterUnpackFunction(t_CombinationSet.Unpack);
-            // The header lists the table asset suffixes; the combination set table is appended
-            // last, so all buffers unpack in one pass.
-            yield return header.m_aCombinationAttack
-                .Select(x => task.Result.LoadAsset<CSerializableScript>("table" + x).m_buffer)
-                .Concat(new[] { task.Result.LoadAsset<CSerializableScript>("combinationSetTable").m_buffer })
-                .Select(ListByteUnpaker.Unpack)
-                .ToIEnumeratorCoroutineIterator();
+            // The header holds every combination attack and the combination set.
+            var attacks = header.m_aData;
+            var sets = new[] { header.m_combinationSet };
             // ToDictionary throws on a duplicate m_mId, whereas duplicate set pairs are dropped
             // one by one below.
-            table = ListByteUnpaker.UnpackedItems.OfType<t_CombinationAttack>().ToDictionary(x => x.m_mId, x => new CombinationAttackSrc(x));
+            table = attacks.ToDictionary(x => x.m_mId, x => new CombinationAttackSrc(x));
 
             combinationSetData = new CombinationSetData();
-            ListByteUnpaker.UnpackedItems.OfType<t_CombinationSet>().ToList().ForEach(x => combinationSetData.SetDataIgnoringDuplicateSetTypeId(new CombinationSetSrc(x)));
+            sets.ToList().ForEach(x => combinationSetData.SetDataIgnoringDuplicateSetTypeId(new CombinationSetSrc(x)));
         }
         finally
         {

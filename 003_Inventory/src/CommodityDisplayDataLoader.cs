@@ -72,21 +72,10 @@ internal class CommodityDisplayDataLoader : Loader
                 new[] { task.Result.LoadAsset<CSerializableScript>("CommodityIconHeader") }.Select(
                     bin => t_CommodityDisplayDataHeader.Unpack(bin.m_buffer)).FirstOrDefault();
 
-            ListByteUnpaker.RegisterUnpackFunction(t_CommodityDisplayData.Unpack);
-
-            // One data asset per header address name; progress is logged as a percentage, e.g. i =
-            // 0.5 logs "load : 50%".
-            yield return
-                header.m_aAddressName.Select(
-                    x => task.Result.LoadAsset<CSerializableScript>("CommodityIconData" + x).m_buffer)
-                    .Select(ListByteUnpaker.Unpack)
-                    .ToIEnumeratorCoroutineWithProgress(handler: i => Debug.Log("load : " + i * 100 + "%"));
-
-            // A repeated category/icon type pair makes ToDictionary throw, and the finally block
-            // still marks loading as done.
-            table =
-                ListByteUnpaker.UnpackedItems.OfType<t_CommodityDisplayData>().
-                    ToDictionary(t => new KeyValuePair<e_CommodityCategory, CommodityIconType>(t.m_category, t.m_iconType));
+            // The header holds every display row. A repeated category/icon type pair makes
+            // ToDictionary throw, and the finally block still marks loading as done.
+            table = header.m_aCDSD
+                .ToDictionary(t => new KeyValuePair<e_CommodityCategory, CommodityIconType>(t.m_category, t.m_iconType));
         }
         finally
         {

@@ -1569,7 +1569,7 @@ public class CommonWindow : FastCacheBehaviour
 			return;
 		}
 
-		var buttonObjects = buttonParentObject.transform.Select(t => t.gameObject).OrderBy(o => o.name).ToList();
+		var buttonObjects = buttonParentObject.transform.Cast<Transform>().Select(t => t.gameObject).OrderBy(o => o.name).ToList();
 
 		if (!buttonObjects.Any()) {
 			return;
@@ -1602,7 +1602,7 @@ public class CommonWindow : FastCacheBehaviour
 			return;
 		}
 
-		var objecgs = buttonParentObject.transform.Select(t => t.gameObject).OrderBy(o => o.name).ToList();
+		var objecgs = buttonParentObject.transform.Cast<Transform>().Select(t => t.gameObject).OrderBy(o => o.name).ToList();
 		if (!objecgs.Any()) {
 			return;
 		}

@@ -169,7 +169,7 @@ public class DungeonRoomListItem : MonoBehaviour
         pass = passNumber;
 
         // 内容の更新
-        difficulty.Text = DungeonRoomMessageId.GetMessage(AreaMapDataLoader.Instance.Dungeons[info.dungeonID].Difficulty);
+        difficulty.Text = DungeonRoomMessageId.GetMessage((e_DungeonRoomListDifficulty)AreaMapDataLoader.Instance.Dungeons[info.dungeonID].Difficulty);
         stamina.Text = info.stamina.ToString();
         // With no leader flagged, the leader name and color keep their previous values.
         var leader = info.members.FirstOrDefault(x => x.isLeader);

@@ -144,10 +144,10 @@ public class FriendListWindow : ListWindow
       // OnClick is attached again on each refresh; every greet-to-all call is given every loaded
       // member, pending ones included.
       var allGreetButton = memberPanel.FindChildObject("GreetToAllButton");
-      allGreetButton.OnClick(_ => GreetToAll(members.Values.AsEnumerable()));
+      UIClickListener.Get(allGreetButton).onClick = _ => GreetToAll(members.Values.AsEnumerable());
 
       var recentlyEncounteredPlayersButton = memberPanel.FindChildObject("RecentlyEncounteredPlayersButton");
-      recentlyEncounteredPlayersButton.OnClick(_ => onClickRecentlyEncounteredPlayersButton());
+      UIClickListener.Get(recentlyEncounteredPlayersButton).onClick = _ => onClickRecentlyEncounteredPlayersButton();
 
       // Clamps the saved page to the new last page. For example, old page 3 with MaxPage 2 gives
       // page 2.

@@ -92,7 +92,7 @@ public sealed class GachaDirectionLoader : Loader
 		var func2 = func( grade );
 		
 		// Throws if called before DoLoad has filled the list, since list stays null until then.
-		return list.LotteryOrDefault( func2 );
+		return Dist.LotteryOrDefault( list, func2 );
 	}
 	/// <summary>
 	/// A read-only view over the live list, not a copy.
@@ -142,15 +142,8 @@ public sealed class GachaDirectionLoader : Loader
 			
 			list = new List< DirectionSrc >();
 			
-			// The header gives the number of numbered gacha_direction_N assets, read in order from
-			// 0, so list order follows the file numbering.
-			for( int i = 0 ; i < header2.Reading.gachaCount ; ++i )
-			{
-				var bin  = abr.LoadAsset< CSerializableScript >( string.Format( "gacha_direction_{0}", i ) )
-					.ReturnWithAssetUnload( abr );
-				var data = bin.Select( script => t_GachaDirection.Unpack( script.m_buffer ).directions ).Select( directions => directions.Select( x => new DirectionSrc( x ) ) );
-				list.AddRange( data.Reading );
-			}
+			// The header holds every direction, in file order.
+			list.AddRange( header2.Reading.directions.Select( x => new DirectionSrc( x ) ) );
 			// Passing false keeps the objects already loaded while freeing the bundle itself.
 			abr.Unload( unloadAllLoadedObjects:false );
 		}

@@ -66,7 +66,7 @@ public class GemGradeList : MonoBehaviour
         {
             // The query is lazy and walks the grid's children again on every Count and ElementAt
             // call.
-            var gems = grid.transform.Select(t => t.GetComponent<GemGrade>());
+            var gems = grid.transform.Cast<Transform>().Select(t => t.GetComponent<GemGrade>());
 
             for (var i = 0; i < gems.Count(); i++)
             {
@@ -93,7 +93,7 @@ public class GemGradeList : MonoBehaviour
 
         SpringPanel.Begin(grid.transform.parent.gameObject, defaultPosition, 1000);
         // Lazy query: rows created just below are counted by the loop that follows.
-        var gemGrades = grid.transform.Select(t => t.GetComponent<GemGrade>());
+        var gemGrades = grid.transform.Cast<Transform>().Select(t => t.GetComponent<GemGrade>());
 
         var diff = gems.Count - gemGrades.Count();
         if (diff > 0)

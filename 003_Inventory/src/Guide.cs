@@ -609,7 +609,7 @@ public class Guide : MonoBehaviour
 				if (cache.Result.ClearedMaps.ContainsKey(TutorialConfig.MissionSleipnir))
 				{
 					TryAddItem(e_GuideKind.OpenNewDungeon);
-					MainScene.Instance.MainMenu.SetNewIcon(CMainMenu.Group.World, CMainMenu.Item.Guild_Count);
+					MainScene.Instance.MainMenu.SetNewIcon(CMainMenu.Group.World, CMainMenu.Item.Guild_Count, true);
 					MainScene.Instance.MainMenu.CheckNewIcon();
 				}
 				else

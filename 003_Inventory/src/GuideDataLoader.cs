@@ -86,7 +86,7 @@ public sealed class GuideDataLoader : Loader
 			var abr = task.Current.Result;
 			var src = abr.LoadAsset< CSerializableScript >( "guide_data_table" ).ReturnWithAssetUnload( abr );
 			
-			var list = src.Select( x => t_GuideDataList.Unpack( x.m_buffer ) ).Select( x => x.guides );
+			var list = src.Select( x => t_GuideDataList.Unpack( x.m_buffer ) ).Select( x => x.data );
 			// Each guide kind may occur only once in the table, or ToDictionary throws.
 			table = list.Reading.ToDictionary( x=>( ( e_GuideKind )x.kind ).AsReferenceType(), x=>new GuideDataSrc(x) );
 			

@@ -254,14 +254,14 @@ public class GuildDetailUI : MonoBehaviour {
     public void setGuildExp(GuildExp nowExp, GuildExp maxExp, GuildExp prevLevelExp) {
         // x is the exp span of the current level and y is the progress within it. Example:
         // prev=100, next=300, now=150 gives x=200 and y=50.
-        float x = maxExp - prevLevelExp;
-        float y = nowExp - prevLevelExp;
+        float x = (maxExp - prevLevelExp).Value;
+        float y = (nowExp - prevLevelExp).Value;
 
         // If the span is zero, both values are set to prevLevelExp, which shows a full bar (153)
         // and 100%.
         if (x == 0) {
-            x = prevLevelExp;
-            y = prevLevelExp;
+            x = prevLevelExp.Value;
+            y = prevLevelExp.Value;
         }
 
         // 153 is the full bar width. In the example, 153 - 153*150/200 = 38.25.

@@ -81,7 +81,7 @@ public class GuildHistoryTrend: Window
         darken.Push();
         // The first page is requested only after the guild cache loads; with no guild data nothing
         // is requested and the darken push is never popped.
-        GuildCache.Load(refresh:false)
+        GuildCache.Load(false)
             .OnComplete((x) => {
                 cache = x.Result;
                 if(cache.guildData == null){

@@ -23,7 +23,7 @@ public class GuildInvitationList : Window
         UIClickListener.Get(_inviteTabButton.transform.parent.gameObject).onClick += OnClickInviteTab;
         UIClickListener.Get(_invitationTabButton.transform.parent.gameObject).onClick += OnClickInvitationTab;
         _baseUI.onCloseButton += () => { Close(); };
-        GuildCache.Load(refresh: false)
+        GuildCache.Load(false)
             .OnComplete((x) => _guildCache = x.Result)
             .Start(new CoroutineRunner(this));
         // Runs before _currentTab is ever set, so the early return does not fire and the invite

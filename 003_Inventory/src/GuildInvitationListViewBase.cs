@@ -28,7 +28,7 @@ public abstract class GuildInvitationListViewBase : MonoBehaviour
 
     protected virtual void Awake()
     {
-        GuildCache.Load(refresh: false).OnComplete(r => _guildCache = r.Result).Start(new CoroutineRunner(this));
+        GuildCache.Load(false).OnComplete(r => _guildCache = r.Result).Start(new CoroutineRunner(this));
     }
 
     public bool isEnabled

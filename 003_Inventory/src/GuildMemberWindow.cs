@@ -210,7 +210,7 @@ public sealed class GuildMemberWindow : ListWindow
                         // guild cache reload, so this screen and cached guild data both drop the
                         // removed member.
                         sendGmsvGuildMemberListRequest(_guildData.guildUID);
-                        GuildCache.Load(reload: true).Start(new CoroutineRunner(this));
+                        GuildCache.Load(true).Start(new CoroutineRunner(this));
                     })
                     .Start(new CoroutineRunner(this));
                 break;
@@ -335,7 +335,7 @@ public sealed class GuildMemberWindow : ListWindow
                         // Same refresh as after a removal: the new master must come first in the
                         // list and the remove/change permissions must be recalculated.
                         sendGmsvGuildMemberListRequest(_guildData.guildUID);
-                        GuildCache.Load(reload: true).Start(new CoroutineRunner(this));
+                        GuildCache.Load(true).Start(new CoroutineRunner(this));
                     })
                     .Start(new CoroutineRunner(this));
                 break;

@@ -48,7 +48,7 @@ public class GuildRankingListHistoryView : GuildRankingListViewBase
         // once; sending twice before a reply attaches it twice.
         CGmClCli.Instance.OnRecvGmsvPastGuildRankings += RecvGmsvPastGuildRankings;
 
-        CGmClCli.Instance.sendGmsvRequestPastGuildRankings();
+        CGmClCli.Instance.sendGmsvRequestPastGuildRankings(new GmsvRequestPastGuildRankings());
 
         // Darkening is pushed after sending and popped on receipt; a missing reply ends in the
         // timeout that returns to the title screen.

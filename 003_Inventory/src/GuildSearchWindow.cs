@@ -115,7 +115,7 @@ public sealed class GuildSearchWindow : Window
 
         // This shows the player's own guild name in the header once the cache has loaded.
         GuildCache.Load().OnComplete(x => ui.setGuildName(x.Result.guildData.guildName))
-            .Start(this);
+            .Start(new CoroutineRunner(this));
 
         var resultPageList = resultPanel.FindChildAs<UIPageScrollList>("PageScrollList");
         // 検索ボタン
@@ -252,7 +252,7 @@ public sealed class GuildSearchWindow : Window
     {
         if (TutorialFactory.IsPlayerFlag(PlayerFlag.EnableGuildTutorial))
         {
-            TutorialFactory.Create(TutorialFactory.TutorialID.GUILDSEARCH).Start(this);
+            TutorialFactory.Create(TutorialFactory.TutorialID.GUILDSEARCH).Start(new CoroutineRunner(this));
         }
     }
 
@@ -297,7 +297,6 @@ public sealed class GuildSearchWindow : Window
         }
 
         MyPageData.Instance.FetchRelationsAsync(param.guildInfos.Select(x => x.masterID))
-            .RunInGlobalContext()
             .OnComplete(t =>
         {
             foreach (var g in param.guildInfos)
@@ -313,7 +312,7 @@ public sealed class GuildSearchWindow : Window
                 SetSearchItem(pagescroll, g, color);
             }
             guildSearching = false;
-        });
+        }).RunInGlobalContext();
     }
 
     // マイギルド申請情報受信
@@ -325,7 +324,7 @@ public sealed class GuildSearchWindow : Window
         System.Func<bool> condition = () => guildSearching || remainSetSearchItem > 0;
         Task.Empty().WaitWhile(condition).OnComplete(
             _ => RecvGmsvMyApplyInfoResultInternal(param)
-        ).Start(this);
+        ).Start(new CoroutineRunner(this));
     }
 
     void RecvGmsvMyApplyInfoResultInternal(GmsvMyApplyInfoResult param)
@@ -419,7 +418,7 @@ public sealed class GuildSearchWindow : Window
                 var windowCreator = new MypageWindowCreator(mypageWindowPrefab);
                 windowCreator.ShowMyPage(x.masterID, Close);
             };
-        }).Start(this);
+        }).Start(new CoroutineRunner(this));
     }
 
     // 申請ギルドかどうかチェック
@@ -492,7 +491,7 @@ public sealed class GuildSearchWindow : Window
                 },
             }.ToList()
         };
-        CommonWindow.CreateAsync(param).Start(this);
+        CommonWindow.CreateAsync(param).Start(new CoroutineRunner(this));
     }
 
     // タグのセットアップ

@@ -99,7 +99,7 @@ public sealed class GuildSettingTagDataLoader : Loader
 			
 			var abr  = task.Current.Result;
 			var bin  = abr.LoadAsset< CSerializableScript >( "guild_setting_tag_data_list" ).ReturnWithAssetUnload( abr );
-			var list = bin.Select( x => t_GuildSettingTagDataList.Unpack( x.m_buffer ) ).Select( x => x.tags );
+			var list = bin.Select( x => t_GuildSettingTagDataList.Unpack( x.m_buffer ) ).Select( x => x.data );
 			// A duplicate message id makes ToDictionary throw, and table then stays unset.
 			table    = list.Reading.ToDictionary( x=>x.messageid, x=>new GuildSettingTagDataSrc(x) );
 			

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using UnityEngine;
 using SolteRex;
 
@@ -6,6 +7,19 @@ using SolteRex;
 /// </summary>
 public sealed class IconBillboardRenderer : BillboardRenderer
 {
+	private List<UIAtlas.Sprite> spriteList = new List<UIAtlas.Sprite>();
+
+	/// <summary>テクスチャとスプライト一覧の控え</summary>
+	public IconTextureCache textureCache;
+
+	/// <summary>アイコンのスプライト一覧(名前は ID 文字列)</summary>
+	public IEnumerable<UIAtlas.Sprite> SpriteList { get { return spriteList; } }
+
+	public void SetSpriteList(List<UIAtlas.Sprite> list)
+	{
+		spriteList = list;
+	}
+
 	/// <summary>
 	/// The icon's rect from the loader is passed as UV bounds in the order xMin, yMin, xMax, yMax,
 	/// and scale multiplies a unit size evenly on both axes.

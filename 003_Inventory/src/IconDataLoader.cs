@@ -168,10 +168,10 @@ public sealed class IconDataLoader : Loader
 			Task<AssetBundle> loadIconTask = AssetBundleLoader.Instance.LoadAssetBundle("icon_data");
 
 			yield return loadIconTask.Wait();
-			CIconData[] iconData = ((CSerializableScript)loadIconTask.Result.mainAsset).m_buffer;
+			CIconData[] iconData = loadIconTask.Result.LoadAllAssets<CIconData>();
 			foreach (CIconData data in iconData)
 			{
-				e_IconType type = m_IconTypeNameTable[data.iconTexGroup];
+				e_IconType type = m_IconTypeNameTable[data.name];
 				// All four tables for a type are created together on its first occurrence, so they
 				// always exist as a set.
 				if(!m_Atlases.ContainsKey(new ValueWrapper<e_IconType>(type)))
@@ -182,18 +182,21 @@ public sealed class IconDataLoader : Loader
 					m_Sizes[new ValueWrapper<e_IconType>(type)] = new Dictionary<MulId, Vector2>();
 				}
 
-				foreach (CIconDataOne one in data.iconTex)
+				foreach (CIconDataOne one in data.m_cIconData)
 				{
 					// A later entry with the same id overwrites the earlier one.
 					m_Rects[new ValueWrapper<e_IconType>(type)][new MulId((uint)one.iconId)] = one.uv;
 					m_Indices[new ValueWrapper<e_IconType>(type)][new MulId((uint)one.iconId)] = one.textureIndex;
 				}
+				// One atlas per texture, in order, so textureIndex picks the atlas.
+				foreach (Texture2D tex in data.m_texIcons)
+					m_Atlases[new ValueWrapper<e_IconType>(type)].Add(new UIAtlas { texture = tex, sprites = data.m_cIconData.Select(x => new UIAtlas.Sprite { name = new MulId((uint)x.iconId).ToString(), inner = x.uv, outer = x.uv }).ToList() });
 			}
 
 			Task<AssetBundle> loadIconSizeTask = AssetBundleLoader.Instance.LoadAssetBundle("iconsize_data");
 
 			yield return loadIconSizeTask.Wait();
-			CIconSize[] iconSizeData = ((CSerializableScript)loadIconSizeTask.Result.mainAsset).m_buffer;
+			CIconSize[] iconSizeData = ((CIconData)loadIconSizeTask.Result.mainAsset).m_cIconSize;
 			foreach (CIconSize size in iconSizeData)
 			{
 				// Size ids pack the type and icon id as type * 1000000 + icon id, e.g. 2000015
@@ -218,7 +221,7 @@ public sealed class IconDataLoader : Loader
 				{
 					Texture[] resultTextures = new Texture[1];
 					
-					Texture texture = resultTextures[0];
+					Texture texture = resultTextures[0] = atlas.texture;
 					GameObject billBoardRendererInstance = new GameObject("IconBillboardRenderer");
 					// The renderer must survive level loads, which is why OnDestroy destroys it
 					// explicitly.
@@ -229,10 +232,10 @@ public sealed class IconDataLoader : Loader
 					// Every rect of the type becomes a sprite named by its id string, with the
 					// same rect used as inner and outer.
 					scriptInstance.SetSpriteList(new List<UIAtlas.Sprite>(from x in m_Rects[i.Key] select new UIAtlas.Sprite{name=x.Key.ToString(), inner=x.Value, outer=x.Value}));
-					scriptInstance.textureCache = ScriptableObject.CreateInstance<UITexture>();
+					scriptInstance.textureCache = ScriptableObject.CreateInstance<IconTextureCache>();
 					scriptInstance.textureCache.MainTexture = texture;
 					scriptInstance.textureCache.CacheSpriteList = scriptInstance.SpriteList.ToList();
-					UITexture resultUITexture = ScriptableObject.Instantiate(scriptInstance.textureCache) as UITexture;
+					IconTextureCache resultUITexture = ScriptableObject.Instantiate(scriptInstance.textureCache) as IconTextureCache;
 					resultUITexture.Material = new Material(getShaderTask.Result);
 				}
 			}

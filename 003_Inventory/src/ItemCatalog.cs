@@ -126,7 +126,7 @@ public class ItemCatalog : MonoBehaviour
 			if (itemSrc.Id.Upper == 0XFF)
 				continue;
 
-			if (itemSrc.IconId == 0 || itemSrc.IconId == 0xFFFF)
+			if (itemSrc.IconId.Value == 0 || itemSrc.IconId.Value == 0xFFFF)
 				continue;
 
 			// A non-empty ID search takes precedence: category, mastery and keyword are ignored,
@@ -155,7 +155,7 @@ public class ItemCatalog : MonoBehaviour
 			}
 
 			// ここまで来たらItemCatalogListItemを生成
-			var item = m_ScrollList.CreateDynamicItem(m_ItemCatalogListItemPrefab);
+			var item = m_ScrollList.AddChild<ItemCatalogListItem>(m_ItemCatalogListItemPrefab.gameObject);
 
 			item.Setup(itemSrc);
 

@@ -54,7 +54,7 @@ public class ItemDetailDataManager
     private ItemEquipDetail.WindowMode ConvertLoadedValueToWindowMode(string value)
     {
         ItemEquipDetail.WindowMode windowMode;
-        if (StringParser.TryParseEnum<ItemEquipDetail.WindowMode>(value, out windowMode, false))
+        if (SolteRex.StringParser.TryParseEnum<ItemEquipDetail.WindowMode>(value, out windowMode, false))
         {
             return windowMode;
         }

@@ -191,13 +191,13 @@ public class ItemIconSlot : MonoBehaviour
         if (rarityIcon != null)
         {
             rarityIcon.gameObject.SetActive(enabled);
-            rarityIcon.Rarity = (rarityIcon.Rarity == (int)iconInfo.Grade) ? rarityIcon.Rarity : (int)iconInfo.Grade;
+            rarityIcon.Rarity = (rarityIcon.Rarity == (e_ItemGrade)iconInfo.Grade) ? rarityIcon.Rarity : (e_ItemGrade)iconInfo.Grade;
         }
         else if (rarityIcon == null && enabled)
         {
             rarityIcon = rarityIconPrefab.InstantiateAsChildOf(gameObject);
             SyncTransform(rarityIcon.gameObject, rarityIconPrefab.gameObject);
-            rarityIcon.Rarity = (rarityIcon.Rarity == (int)iconInfo.Grade) ? rarityIcon.Rarity : (int)iconInfo.Grade;
+            rarityIcon.Rarity = (rarityIcon.Rarity == (e_ItemGrade)iconInfo.Grade) ? rarityIcon.Rarity : (e_ItemGrade)iconInfo.Grade;
         }
     }
 

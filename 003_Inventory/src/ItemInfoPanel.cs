@@ -162,7 +162,7 @@ public sealed class ItemInfoPanel : MonoBehaviour
 		labelTexts.IndexedForEach((t, i) =>
 		{
 			// The index i is put in each name, which keeps the labels in list order after sorting.
-			var label = itemInfoTextGrid.AddChild<UISysFontLabel>("InfoLabel" + i);
+			var label = itemInfoTextGrid.gameObject.AddChild<UISysFontLabel>("InfoLabel" + i);
 			label.Text = t;
 			label.FontSize = 20; // 通常の ItemIconSlot.FontSize より少し大きく指定したかった
 			label.pivot = UIWidget.Pivot.TopLeft;

@@ -84,7 +84,7 @@ public class ItemSortDataManager
     private ItemSort.DisplaySortType ConvertLoadedValueToSortType(string value)
     {
         ItemSort.DisplaySortType displaySortType;
-        if (StringParser.TryParseEnum<ItemSort.DisplaySortType>(value, out displaySortType, false))
+        if (SolteRex.StringParser.TryParseEnum<ItemSort.DisplaySortType>(value, out displaySortType, false))
         {
             return displaySortType;
         }

@@ -77,6 +77,13 @@ public class LineupGachaWindow : Window {
         }
     }
 
+    /// <summary>閉じたときに呼ばれる</summary>
+    public event Action AfterCloseEvent = delegate { };
+
+    protected override void OnClose() {
+        AfterCloseEvent();
+    }
+
     protected override void OnDestroy() {
         if (CGmClCli.Instance != null) {
             CGmClCli.Instance.OnRecvGmsvGachaList -= OnRecvGmsvGachaList;
@@ -462,12 +469,11 @@ public class LineupGachaWindow : Window {
             task = animationPrefab
             .LoadAnimationDataAsync()
             .ContinueWithTask(pre => pre.InstantiateShowAsync(gameObject))
-            .ContinueWith((d, f) => {
+            .ContinueWithTask(d => {
                 // The overlay is popped as soon as the animation dialog exists, so it does not
                 // cover the animation itself.
                 MainScene.Instance.Darken.Pop();
-                f(d);
-                return d.Animation(prizes);
+                return new Task(d.Animation(prizes)).Select(() => d);
             })
             .ContinueWith(d => d.CloseDestroyDialogAsync());
         }

@@ -1016,7 +1016,7 @@ public class LobbyCommand : MonoBehaviour {
 					x => {
 						if( x.m_cuid != me.m_cuid ) {
 							CreateItem( grid, x, me,
-							           sameGuild.Result.Any( cuid => x.m_cuid == cuid), relations.Result.ContainsKey(x.m_cuid) && relations.Result[x.m_cuid].HasFlag(Relation.friendship));
+							           sameGuild.Result.SameGuildPlayers.Any( cuid => x.m_cuid == cuid), relations.Result.ContainsKey(x.m_cuid) && relations.Result[x.m_cuid].HasFlag(Relation.friendship));
 						}
 					})
 				).RunInGlobalContext();

@@ -5,6 +5,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using BattleUI;
+using UIAPGauge;
 using UnityEngine;
 
 public sealed partial class MainScene : MonoBehaviour
@@ -366,7 +367,7 @@ public sealed partial class MainScene : MonoBehaviour
         // The listener runs before the clear or failure handling below, whatever the flag value.
         if (OccurEventListeners.TryGetValue(new MulId(param.m_occuredId), out listener))
         {
-            listener(param.m_triggerStateFlag);
+            listener(param.m_triggerStateFlag != 0);
         }
 
         // 仕様が複雑なため雑に処理する

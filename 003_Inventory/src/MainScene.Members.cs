@@ -35,24 +35,29 @@ public sealed partial class MainScene
 
 	#region マップの種類
 
+	private static MapInfoSrcData Current
+	{
+		get { return Instance == null ? null : Instance.CurrentMap; }
+	}
+
 	private static bool IsMapType(string type)
 	{
-		return Instance != null && Instance.CurrentMap != null && Instance.CurrentMap.MapType == type;
+		return Current != null && Current.MapType == type;
 	}
 
 	/// <summary>街</summary>
-	public static bool IsTown() { return IsMapType("Town"); }
+	public static bool IsTown() { return Current != null && Current.TownMap; }
 	/// <summary>ギルドロビー</summary>
-	public static bool IsLobby() { return IsMapType("Lobby"); }
-	/// <summary>パーティロビー</summary>
-	public static bool IsPartyLobby() { return IsMapType("PartyLobby"); }
+	public static bool IsLobby() { return Current != null && Current.LobbyMap; }
 	/// <summary>PvP の戦場</summary>
-	public static bool IsPvPMap() { return IsMapType("PvP"); }
-	/// <summary>レイドの戦場</summary>
+	public static bool IsPvPMap() { return Current != null && Current.PvPMap; }
+	/// <summary>パーティロビー(マップの種類 "PartyLobby")</summary>
+	public static bool IsPartyLobby() { return IsMapType("PartyLobby"); }
+	/// <summary>レイドの戦場(マップの種類 "Raid")</summary>
 	public static bool IsRaidMap() { return IsMapType("Raid"); }
-	/// <summary>PvP の観戦</summary>
+	/// <summary>PvP の観戦(マップの種類 "Watch")</summary>
 	public static bool IsWatchMap() { return IsMapType("Watch"); }
-	/// <summary>ダンジョン</summary>
+	/// <summary>ダンジョン(マップの種類 "Dungeon")</summary>
 	public static bool IsDungeonMap() { return IsMapType("Dungeon"); }
 
 	#endregion

@@ -53,7 +53,7 @@ public class MapDetailWindow : MonoBehaviour
 		if (result != null) {
 			// Lights RankStar0 up to RankStar(Rank-1); a rank larger than the star count lights
 			// only the stars that exist.
-			for (int i = 0; i < result.Rank; ++i)
+			for (int i = 0; i < (int)result.Rank; ++i)
 			{
 				m_RankStars.GetComponentsInChildren<UIStateSprite>()
 					.ForEach(s => { if (s.name.Equals("RankStar"+ i)) s.State = 1; });

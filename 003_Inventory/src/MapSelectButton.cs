@@ -119,7 +119,7 @@ public class MapSelectButton : MonoBehaviour
         m_Result = m_ClearedCache.Results.GetOrDefault(mapInfo.Id);
         if (m_Result != null)
 		{
-			for (int i = 0; i < m_Result.Rank; ++i)
+			for (int i = 0; i < (int)m_Result.Rank; ++i)
 			{
 				m_RankStars.GetComponentsInChildren<UIStateSprite>()
 					.ForEach(s => { if (s.name.Equals("RankStar"+ i)) s.State = 1; });

@@ -544,7 +544,7 @@ public sealed class MapViewController
         IsDecisionWaiting = false;
         IsParty = false;
         IsLeader = false;
-        m_WorldMapView.SetEnableAreaButtons(isEnabled: true);
+        m_WorldMapView.SetEnableAreaButtons(enabled: true);
         // Listeners are told that waiting was cancelled before the notice is hidden.
         OnWaitCancelled(gameObject);
         UpdateWaitBlinkStatus(MapViewController.BlinkStatus.Invalid);

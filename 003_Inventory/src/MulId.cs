@@ -1,4 +1,5 @@
 using System;
+using SolteRex;
 
 /// <summary>
 /// A 32-bit id packed as upper 8 bits, middle 8 bits and lower 16 bits; bits 16 to 23 belong to
@@ -61,6 +62,13 @@ public class MulId : IComparable, IComparable<MulId>, IEquatable<MulId> {
         }
         result = new MulId(whole);
         return true;
+    }
+
+    /// <summary>
+    /// Packed value of an asset id name (000_000_00000); throws on a bad format.
+    /// </summary>
+    public static int AssetIdToInt(string id) {
+        return (int)Parse(id).Value;
     }
 
     public uint Upper {

@@ -203,6 +203,17 @@ public sealed class MypageWindow : Window
 
     GuildInvitationWindow GuildInvitationWindow {get ; set;}
 
+    /// <summary>このページを開いたウィンドウ(開いた側が入れる)</summary>
+    public Window Parent { get; set; }
+
+    /// <summary>閉じたときに呼ばれる</summary>
+    public event Action AfterCloseEvent = delegate { };
+
+    protected override void OnClose()
+    {
+        AfterCloseEvent();
+    }
+
     protected override void OnDestroy()
     {
         CGmClCli.Instance.OnRecvGmsvTellPossibleToChangeToHigherClass -= OnRecvGmsvTellPossibleToChangeToHigherClass;

@@ -6,7 +6,7 @@ using SolteRex;
 /// </summary>
 public sealed class PlayerStatus
 {
-	private double[] statuses = new double[109];
+	private double[] statuses = new double[(int)e_CharStatus.Num];
 
 	public AffectTable affectTable;
 

@@ -115,7 +115,7 @@ internal static class PlayerStatusCalculator
         // equipment and sub-equipment totals below pass through the clamp.
         foreach (Effect effect in SkillEffectContainer(statusSeed.LearnedSkills).StatusEffects)
         {
-            result.Add(effect.Src, effect.Value);
+            result.AddTerm(effect.Src.Effect, effect.Src.NpcTargetGroupId, effect.Src.Term, effect.Value);
         }
         // Main and sub equipment effects are combined before totalling. The clamp therefore
         // applies to the summed value per key, not to each item separately.
@@ -225,7 +225,7 @@ internal static class PlayerStatusCalculator
         skillEffects.TakeFromPassiveSkills(statusSeed.LearnedSkills);
         foreach (Effect effect in skillEffects.StatusEffects)
         {
-            buffer.Add(effect.Src, effect.Value);
+            buffer.AddTerm(effect.Src.Effect, effect.Src.NpcTargetGroupId, effect.Src.Term, effect.Value);
         }
         equipEffects.TakeFromEquips(equipList);
         subEquipEffects.TakeFromSubEquipHolder(subEquipmentHolder);

@@ -200,7 +200,7 @@ public class PresentBoxWindow : MonoBehaviour
                 },
             }.ToList()
         };
-        CommonWindow.CreateAsync (dialog).Start (this);
+        CommonWindow.CreateAsync (dialog).Start(new CoroutineRunner(this));
     }
 
     private void ShowReceivePresentErrorMessage(GmsvReplyReceivePresent param)
@@ -368,7 +368,7 @@ public class PresentBoxWindow : MonoBehaviour
                     // The Android back key also closes the success dialog, not only a tap.
                     w.Result.Buttons.ForEach(b => UIMixedEventListener.Get(b).SetClickOrAndroidback((GameObject _) => { w.Result.CloseDestroyDialogBackground(); }));
                 })
-                .Start(this);
+                .Start(new CoroutineRunner(this));
         }
     }
 

@@ -312,7 +312,7 @@ public sealed class PvPController
 				// return-to-town request.
 				switch(MainScene.Instance.CurrentMap.PvPRule)
 				{
-				case e_PvPRuleKind.RESOUCE:
+				case e_PvPRuleKind.RESOURCE:
 					var prefab1 = Resources.Load("Prefab/PvPSummaryResouceWindow") as GameObject;
 					var instance1 = prefab1.GetComponent<PvPSummaryWindow>().InstantiateAsChildOf(parent);
 					instance1.Setup(_infomations);
@@ -321,7 +321,7 @@ public sealed class PvPController
 						CGmClCli.Instance.sendGmsvReturnToTownRequest(new GmsvReturnToTownRequest());
 					};
 					break;
-				case e_PvPRuleKind.KILLTHEKING:
+				case e_PvPRuleKind.KILL_THE_KING:
 					var prefab2 = Resources.Load("Prefab/PvPSummaryKillTheKingWindow") as GameObject;
 					var instance2 = prefab2.GetComponent<PvPSummaryWindow>().InstantiateAsChildOf(parent);
 					instance2.Setup(_infomations);

@@ -15,6 +15,15 @@ public sealed class QuestDataLoader : Loader
 
     private bool loading = false;
 
+    /// <summary>
+    /// Quest numbers the code names. NewPlayerSupport opens the treasure-box button, so it comes
+    /// before the treasure tutorial quest (3, MainScene.OpenTreasureTutorialQuest).
+    /// </summary>
+    public enum e_ID : ushort
+    {
+        NewPlayerSupport = 2,
+    }
+
     public override bool Loading { get { return loading; } }
     public static QuestDataLoader Instance { get; private set; }
 

@@ -575,7 +575,7 @@ public sealed class QuestWindow : Window {
     private void ReceiveQuestClearFlagNotify(GmsvQuestClearFlagNotify a) {
 
         if (MainScene.Instance != null) {
-            MainScene.Instance.QuestWindowNotify(QuestWindowNotifyType.UpdateQuestClearFlag, questNo: 0);
+            MainScene.Instance.QuestWindowNotify(QuestWindowNotifyType.UpdateQuestClearFlag, questNo: new QuestNo(0));
         }
     }
 
@@ -586,7 +586,7 @@ public sealed class QuestWindow : Window {
     private void ReceiveAcceptableQuestList(GmsvAcceptableQuestListReply param) {
 
         if(MainScene.Instance != null) {
-            MainScene.Instance.QuestWindowNotify(QuestWindowNotifyType.AcceptableQuestList, questNo: 0);
+            MainScene.Instance.QuestWindowNotify(QuestWindowNotifyType.AcceptableQuestList, questNo: new QuestNo(0));
         }
     }
 
@@ -610,7 +610,7 @@ public sealed class QuestWindow : Window {
     private void ReceiveAcceptedQuestList(GmsvAcceptedQuest param) {
 
         if (MainScene.Instance != null) {
-            MainScene.Instance.QuestWindowNotify(QuestWindowNotifyType.AcceptedQuestList, questNo: 0);
+            MainScene.Instance.QuestWindowNotify(QuestWindowNotifyType.AcceptedQuestList, questNo: new QuestNo(0));
         }
     }
 
@@ -620,7 +620,7 @@ public sealed class QuestWindow : Window {
     private void ReceiveUpdateAcceptedQuestInfoNotify(GmsvUpdateAcceptedQuestInfoNotify param) {
 
         if (MainScene.Instance != null) {
-            MainScene.Instance.QuestWindowNotify(QuestWindowNotifyType.UpdateAcceptedQuest, questNo: 0);
+            MainScene.Instance.QuestWindowNotify(QuestWindowNotifyType.UpdateAcceptedQuest, questNo: new QuestNo(0));
         }
     }
 
@@ -1170,7 +1170,7 @@ public sealed class QuestWindow : Window {
         //QuestWindowを閉じたあとにモノローグを出す
 
         //クエストのIDを元にチュートリアルが起動するならモノローグを出す
-        QuestNotifyMessage message = MainScene.CreateQuestMessage(Window.QuestNo, TutorialFactory.QuestTutorialTiming.Complete);
+        Task message = MainScene.CreateQuestMessage(Window.QuestNo, TutorialFactory.QuestTutorialTiming.Complete);
         message.RunInGlobalContext();
 
         //メインシーンの通知

@@ -65,7 +65,7 @@ public partial class RaidMenuWindow : Window
     public RaidPointBar _RaidPointBar { get; private set; }
 
     private RaidCache cache;
-    private Banner.Url bannerUrl;
+    private Raid.Banner.Url bannerUrl;
     private System.Action onCacheUpdate;
     private List<GameObject> cachedContents = new List<GameObject>();
 
@@ -619,7 +619,7 @@ public partial class RaidMenuWindow : Window
             {
                 new CommonWindow.ButtonCreateParam()
                 {
-                    text = SystemMessage.Confirmation,
+                    text = Raid.SystemMessage.Confirmation,
                     onButtonClicked = (w) =>
                     {
                         w.CloseDestroyDialogBackground();

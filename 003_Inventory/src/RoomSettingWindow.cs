@@ -87,7 +87,7 @@ public class RoomSettingWindow : MonoBehaviour {
         int num;
         if (int.TryParse(str, out num))
         {
-            return num.Clamp(min, max).ToString();
+            return Utility.Clamp(num, min, max).ToString();
         }
         else
         {

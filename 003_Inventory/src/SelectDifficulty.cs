@@ -56,7 +56,7 @@ public class SelectDifficulty : MonoBehaviour
             // Copied into a local so each click handler captures its own dungeon's difficulty, not
             // the loop variable.
             e_DungeonDifficulty srcDifficulty = dungeon.data.Difficulty;
-            label.Text = DungeonRoomMessageId.GetMessage(srcDifficulty);
+            label.Text = DungeonRoomMessageId.GetMessage((e_DungeonRoomListDifficulty)srcDifficulty);
             UIClickListener.Get(btn.gameObject).onClick += delegate(GameObject a)
             {
                 // The cast assumes e_DungeonDifficulty values map one to one onto

@@ -52,7 +52,7 @@ public sealed class SendGreetingDialog : MonoBehaviour
                         var highlightColor = CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.FriendHighlightColor);
                         var sameGuildColor = CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.GuildNameColor);
                         var isSameGuildPlayer = sameGuildPlayers.Any(cuid => cuid == m.m_cuid);
-                        var isFriend = t.Result.GetOr(m.m_cuid) == Relation.friendship;
+                        var isFriend = t.Result.GetOrDefault(m.m_cuid) == Relation.friendship;
                         var item = _greetTargetPlayerPrefab.InstantiateAsChildOf(grid).RemovePanel();
                         var nameLabel = item.FindChildAs<UISysFontLabel>("NameLabel");
                         nameLabel.Text = m.m_name;

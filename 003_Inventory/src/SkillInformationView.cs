@@ -306,7 +306,7 @@ public partial class SkillInformationView : MonoBehaviour
         }
 
         Destroy(all.gameObject);
-        var objs = grid.transform.Select(t => t.gameObject).ToList();
+        var objs = grid.transform.Cast<Transform>().Select(t => t.gameObject).ToList();
         // Each grid child is named by its bit position; children whose bit is clear in the
         // suitable-equipment mask are removed. Names must parse as integers.
         foreach (GameObject tgt in objs.Where(x => 0 == ((skill.SuitableEquipForUI >> int.Parse(x.name)) & 1)))
@@ -361,6 +361,18 @@ public partial class SkillInformationView : MonoBehaviour
         default:
             return null;
         }
+    }
+
+    /// <summary>
+    /// 魔法効果の指す武器スプライト名。MASTERY_TARGET はマスタリビットの立った武器すべて。武器マスタリでなければ null
+    /// </summary>
+    private IEnumerable<string> MasteryEffectToSpriteNames(e_MagicEffect effect, MagicEffectMasteryBit bit)
+    {
+        var effects = effect == e_MagicEffect.MASTERY_TARGET
+            ? System.Enum.GetValues(typeof(e_MagicEffect)).Cast<e_MagicEffect>().Where(e => bit.GetState(e))
+            : new[] { effect };
+        var names = effects.Select(e => MasteryEffectToSpriteName(e)).DropNull().ToList();
+        return names.Any() ? names : null;
     }
 
     private void MakeSkillAffectEquipText(int index, SkillSrc skill, GameObject parent)

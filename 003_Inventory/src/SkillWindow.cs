@@ -887,7 +887,7 @@ public sealed class SkillWindow : Window
 			.OrderBy(x=>x.Key)
 			.SelectMany((col,i) => 
 			{
-				var uicol = skillColumnPrefab.InstantiateAsChildOf<UIGrid>(grid);
+				var uicol = skillColumnPrefab.InstantiateAsChildOf(grid);
 				// The column prefab's own UIPanel is removed, and its drag events are forwarded to
 				// this window so OnDrag can clear prevCenterMove.
 				DestroyImmediate(uicol.GetComponent<UIPanel>());
@@ -993,7 +993,7 @@ public sealed class SkillWindow : Window
 
 		paletts = Enumerable.Range(0, pageCount).Select(i =>
 			{
-				var page = skillPalettePagePrefab.InstantiateAsChildOf<UIGrid>(paletteGrid);
+				var page = skillPalettePagePrefab.InstantiateAsChildOf(paletteGrid);
 				page.name = i.ToString() + "_Palette";
 				UIEventListener.Get(page).onDrop += DropIcon;
 
@@ -1254,7 +1254,7 @@ public sealed class SkillWindow : Window
 			// position in the array matches a slot. OnClose sends the same request.
 			CGmClCli.Instance.sendGmsvAssignSkillSlotRequest(new GmsvAssignSkillSlotRequest
 					{
-						skills = slotPanel.FindChildAs<Transform>("Slot")
+						skills = slotPanel.FindChildAs<Transform>("Slot").Cast<Transform>()
 								.Select(x=>x.GetComponent<UISkillIcon>())
 								.DropNull()
 								.OrderBy(s=>s.name)
@@ -1440,7 +1440,7 @@ public sealed class SkillWindow : Window
 		}
 
 		var slotIcons = slotPanel.FindChildObject("Slot").transform.Cast<Transform>().Select(t => t.GetComponent<UISkillIcon>()).DropNull().ToList();
-		var learnedIcons = slotPanel.FindChildObject("Palette", "Grid").transform.SelectMany(
+		var learnedIcons = slotPanel.FindChildObject("Palette", "Grid").transform.Cast<Transform>().SelectMany(
 								a => a.GetComponentsInChildren<UISkillIcon>().Where(b => b.name == "Icon")).ToList();
 		foreach(var icon in learnedIcons)
 		{
@@ -1764,7 +1764,7 @@ public sealed class SkillWindow : Window
 		{
 			CGmClCli.Instance.sendGmsvAssignSkillSlotRequest(new GmsvAssignSkillSlotRequest
 					{
-						skills = slotPanel.FindChildAs<Transform>("Slot")
+						skills = slotPanel.FindChildAs<Transform>("Slot").Cast<Transform>()
 								.Select(x=>x.GetComponent<UISkillIcon>())
 								.DropNull()
 								.OrderBy(s=>s.name)

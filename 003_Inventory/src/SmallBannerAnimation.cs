@@ -237,7 +237,7 @@ public class SmallBannerAnimation : MonoBehaviour
                         else
                         {
                             var sys2 = MessageDataLoader.Instance.FindSheet(MessageDataSheetNames.SYS2);
-                            var dialog = BasicDialog.Instantiate();
+                            var dialog = BasicDialog.Instantiate(300f);
                             dialog.Setup(sys2.GetString(new MessageDataId(01, 000, 101)), sys2.GetString(new MessageDataId(01, 000, 300)), sys2.GetString(new MessageDataId(01, 000, 10)), (_) => { dialog.Close(); });
                         }
                     }).Start(new CoroutineRunner(this));

@@ -15,4 +15,11 @@ public sealed class SoundEffect : MonoBehaviour
 	{
 		Garvoria.EffectX.SoundManager.Instance.PlayUIEffect(id);
 	}
+
+	/// <summary>
+	/// 鳴っている音一つ (SoundPlayList.Playings のキー。参照で見分ける)
+	/// </summary>
+	public class Wrapper
+	{
+	}
 }

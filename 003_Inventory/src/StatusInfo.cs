@@ -81,6 +81,14 @@ public class StatusInfo : MonoBehaviour {
  
     private CommonParameterLoader common;
 
+    /// <summary>
+    /// 戦闘力の表示 (売却選択中は隠す)。隠している間は戦闘力の更新も送らない。
+    /// </summary>
+    public bool BattlePowerViewEnabled {
+        get { return syncBattlePower.gameObject.activeSelf; }
+        set { syncBattlePower.gameObject.SetActive(value); }
+    }
+
     void Awake()
     {
         // Each key in statusTitleMessageIds needs a child of grid with the same name as the enum

@@ -341,6 +341,17 @@ public static class SubEquipmentBonusEffectComponentsExtensions
         }
     }
 
+    /// <summary>
+    /// 参照が設定されているか確かめ、欠けていればエラーログに出します
+    /// </summary>
+    public static void SafeCheck(this SubEquipmentBonusEffectComponents c)
+    {
+        if (c == null) { Debug.LogError("bonusEffectListComponents is null"); return; }
+        if (c.table == null) Debug.LogError("table is null");
+        if (c.scrollBar == null) Debug.LogError("scrollBar is null");
+        if (c.leftRightLabelPrefab == null) Debug.LogError("leftRightLabelPrefab is null");
+    }
+
     public static void Reposition(this SubEquipmentBonusEffectComponents c)
     {
         c.table.Reposition();

@@ -110,6 +110,14 @@ public static class TaskExtension
 		}
 	}
 
+	/// <summary>
+	/// context のコルーチンとして実行する(context が止まるとタスクも止まる)
+	/// </summary>
+	public static void Start(this Task t, MonoBehaviour context)
+	{
+		t.Start(new CoroutineRunner(context));
+	}
+
 	private static IEnumerator Delay(float seconds)
 	{
 		var until = Time.time + seconds;

@@ -5,6 +5,9 @@ using SolteRex;
 /// <summary>宝箱情報。アイコン、フレーム、新着アイコン</summary>
 public class TreasureBoxCategoryButton : MonoBehaviour
 {
+	/// <summary>フレーム (UIStateSprite) の状態番号</summary>
+	public enum State { Normal, Selected, Disabled }
+
 	/// <summary>アイコン表示</summary>
 	[SerializeField]
 	UIIconSprite icon;

@@ -1246,7 +1246,7 @@ public static class TutorialFactory
 		                        armorCategoryButton.FindChildObject("Enable").GetComponent<UISlicedSprite>());
 						});
 
-						retTask = retTask.WaitUntil(() => ShowingType.Armor == haveList.transform.GetComponent<HavingItemSlotTable>().CurrentType)
+						retTask = retTask.WaitUntil(() => Storage.SlotTable.ShowingType.Armor == haveList.transform.GetComponent<HavingItemSlotTable>().CurrentType)
 						.ContinueWithTask(() => {
 
 							GameObject table = haveList.transform.FindChildObject("ScrollList", "Table", "Grid");

@@ -100,6 +100,27 @@ public class UIIconSprite : UISprite
         get { return FallbackAtlas != null && FallbackSpriteName != null; }
     }
 
+    UIPanel _pushedPanel;
+
+    /// <summary>
+    /// ドラッグ中、アイコンに自前の UIPanel を付けて親 (スクロール) のパネルの切り抜きから外す。
+    /// </summary>
+    public void PushParentPanel()
+    {
+        if (_pushedPanel == null && GetComponent<UIPanel>() == null)
+            _pushedPanel = gameObject.AddComponent<UIPanel>();
+    }
+
+    /// <summary>
+    /// PushParentPanel で付けたパネルを外し、親のパネルで描く状態に戻す。
+    /// </summary>
+    public void PopParentPanel()
+    {
+        if (_pushedPanel != null)
+            DestroyImmediate(_pushedPanel);
+        _pushedPanel = null;
+    }
+
     /// <summary>
     /// Update this icon sprite.
     /// </summary>

@@ -4,6 +4,9 @@ using UnityEngine;
 [AddComponentMenu("Garvoria UI/Sprite/State")]
 public class UIStateSprite : MonoBehaviour
 {
+    /// Off/On for two-state sprites (index into spriteNames).
+    public enum SpriteState { Off, On }
+
     public string[] spriteNames;
 
     UISprite _sprite;

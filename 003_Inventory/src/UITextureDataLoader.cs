@@ -102,28 +102,28 @@ public sealed class UITextureDataLoader : Loader
                 var cUITexture = cUITextures[i];
                 e_TextureType type;
 
-                if (!m_TextureTypeNameTable.TryGetValue(cUITexture.prefabName, out type))
+                if (!m_TextureTypeNameTable.TryGetValue(cUITexture.name, out type))
                 {
-                    Debug.Log(cUITexture.prefabName + "can't convert into TextureType");
+                    Debug.Log(cUITexture.name + "can't convert into TextureType");
                     // An unknown prefab name is not skipped. It is stored under TextureType_MAX
                     // once the assert passes or is compiled out.
                     type = e_TextureType.TextureType_MAX;
                 }
                 Debug.Assert(type != e_TextureType.TextureType_MAX,
-                    string.Format("PrefabName:{0} is Invalid", cUITexture.prefabName));
+                    string.Format("PrefabName:{0} is Invalid", cUITexture.name));
 
                 Debug.Assert(!m_Atlases.ContainsKey(type));
 
                 // Each texture is instantiated, so the atlases hold copies rather than the
                 // bundle's own assets.
-                Texture[] textures = cUITexture.TextureList
+                Texture[] textures = cUITexture.m_tex
                     .Select(x => Object.Instantiate(x))
                     .ToArray();
 
                 // ToDictionary throws on a duplicate texId. Index and Rect tables share the same
                 // keys, so an id found in one is found in the other.
-                m_Indices[type] = cUITexture.TextureData.ToDictionary(x => new MulId((uint)x.texId), x => x.textureIndex);
-                m_Rects[type] = cUITexture.TextureData.ToDictionary(x => new MulId((uint)x.texId), x => x.uv);
+                m_Indices[type] = cUITexture.m_cTextureData.ToDictionary(x => new MulId((uint)x.texId), x => x.textureIndex);
+                m_Rects[type] = cUITexture.m_cTextureData.ToDictionary(x => new MulId((uint)x.texId), x => x.uv);
 
                 var atlases = m_Atlases[type] = new List<UIAtlas>();
                 foreach (var texture in textures)
@@ -132,7 +132,7 @@ public sealed class UITextureDataLoader : Loader
 
                     // Every atlas of a type gets the full sprite list, and sprites are named by
                     // the MulId string. Inner equals outer, so sprites have no border.
-                    uiAtlas.sprites = cUITexture.TextureData
+                    uiAtlas.sprites = cUITexture.m_cTextureData
                         .Select(x => new UIAtlas.Sprite()
                         {
                             name = new MulId((uint)x.texId).ToString(),

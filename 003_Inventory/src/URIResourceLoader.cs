@@ -34,7 +34,7 @@ public sealed class URIResourceLoader
 
     #region public members
 
-    public string GetURI(string name, KeyValuePair<string, string>[] query = null)
+    public string GetURI(string name, params KeyValuePair<string, string>[] query)
     {
         string uri;
         if (MainSystem.Instance.IsAppleReviewMode)

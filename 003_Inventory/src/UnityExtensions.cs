@@ -237,6 +237,16 @@ public static class UnityExtensions
 		return parent.AddChild<T>(typeof(T).Name);
 	}
 
+	public static GameObject AddChild(this Component parent, string name)
+	{
+		return parent.gameObject.AddChild(name);
+	}
+
+	public static T AddChild<T>(this Component parent, string name) where T : Component
+	{
+		return parent.gameObject.AddChild<T>(name);
+	}
+
 	/// <summary>
 	/// prefab を複製して parent の子にする。
 	/// </summary>

@@ -149,4 +149,10 @@ public class Utility
         else
             return value;
     }
+
+    // World_Sleipnir は水路 (TutorialConfig.MissionSleipnir) をクリア済みのときだけ立てる。未クリアなら PlayerFlag にない値 (どれにも当たらない)
+    public static SolteRex.PlayerFlag SetsuzokuSleipnirFlag(ClearedMissionCache cache)
+    {
+        return cache.ClearedMaps.ContainsKey(TutorialConfig.MissionSleipnir) ? SolteRex.PlayerFlag.World_Sleipnir : (SolteRex.PlayerFlag)(-1);
+    }
 }

@@ -24,7 +24,7 @@ class WaveBanner : MonoBehaviour
 
     public void InitWith(GmsvShowDungeonWaveBanner param, uint maxWaveCount)
     {
-        this.waveCountView.InitWith((int)param.index, maxWaveCount);
+        this.waveCountView.InitWith(param.index, maxWaveCount);
         var hasReward = false;
 
         var rewardData = RewardDataLoader.Instance.FindRewardData(RewardSceneType.DungeonMission, param.rewardID);

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
@@ -25,6 +26,16 @@ public class Window : MonoBehaviour
 	private Window successor;
 
 	private bool closing;
+
+	/// <summary>
+	/// 閉じて破棄されたあとに呼ばれる
+	/// </summary>
+	public event Action AfterCloseEvent = () => { };
+
+	/// <summary>
+	/// このウィンドウを開いた元のウィンドウ(閉じたらそこへ戻る)
+	/// </summary>
+	public Window Parent { get; set; }
 
 	/// <summary>
 	/// ウィンドウがひとつでも開いているか
@@ -129,6 +140,12 @@ public class Window : MonoBehaviour
 
 	protected virtual void OnDestroy()
 	{
+		Unstack();
+		AfterCloseEvent();
+	}
+
+	private void Unstack()
+	{
 		var wasTop = IsTop;
 		var index = stack.IndexOf(this);
 		if (index < 0)
@@ -143,9 +160,14 @@ public class Window : MonoBehaviour
 		}
 		stack.RemoveAt(index);
 		stack.RemoveAll(w => w == null);
-		if (wasTop && stack.Count > 0)
+		var top = stack.LastOrDefault();
+		if (wasTop && top != null)
 		{
-			stack[stack.Count - 1].OnPop();
+			top.OnPop();
+		}
+		if (Parent != null && Parent != top)
+		{
+			Parent.OnPop();
 		}
 	}
 }

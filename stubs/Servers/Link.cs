@@ -87,7 +87,7 @@ namespace Servers
 				l.Send((int)ProtocolId.Accept, new byte[0]);
 				while (true) l.Receive((id, body) => { if (id != (int)ProtocolId.HeartBeat) Handle(l, id, body); });
 			}
-			catch (Exception e) { Log?.Invoke(GetType().Name + " closed: " + e.Message); }
+			catch (Exception e) { Log?.Invoke(GetType().Name + (e is EndOfStreamException ? " - client left" : " - closed: " + e.Message)); }
 			finally
 			{
 				if (l != null) { lock (Links) Links.Remove(l); Closed(l); }

@@ -66,6 +66,9 @@ namespace UnityEngine
 			if (w == 0) w = 1e-6f;
 			return new Vector3((m.m00 * c.x / w + 1) / 2 * Screen.width, (m.m11 * c.y / w + 1) / 2 * Screen.height, w);
 		}
+		public Vector3 WorldToViewportPoint(Vector3 p) { var s = WorldToScreenPoint(p); return new Vector3(s.x / Screen.width, s.y / Screen.height, s.z); }
+		// inverse of WorldToViewportPoint: z is the distance in front of the camera
+		public Vector3 ViewportToWorldPoint(Vector3 v) { var m = projectionMatrix; return transform.position + transform.rotation * new Vector3((2 * v.x - 1) * v.z / m.m00, (2 * v.y - 1) * v.z / m.m11, v.z); }
 	}
 
 	public class AudioSource : Behaviour
@@ -124,7 +127,7 @@ namespace UnityEngine
 		public float normalizedTime { get { return length == 0 ? 1 : time / length; } set { time = value * length; } }
 		public float speed { get; set; } = 1;
 		public float weight { get; set; }
-		public WrapMode wrapMode { get { return WrapMode.Default; } }
+		public WrapMode wrapMode { get; set; } = WrapMode.Default;
 	}
 	public class AnimationClip : Object
 	{
@@ -148,11 +151,12 @@ namespace UnityEngine
 		readonly Dictionary<string, object> props = new Dictionary<string, object>();
 		public Material(Shader shader) { this.shader = shader; }
 		public Material(string contents) { shader = Shader.Find(contents); }
-		public Shader shader { get; private set; }
+		public Shader shader { get; set; }
 		public Texture mainTexture { get { return props.TryGetValue("_MainTex", out var t) ? (Texture)t : null; } set { props["_MainTex"] = value; } }
 		public bool HasProperty(string name) { return props.ContainsKey(name) || name == "_MainTex" || name == "_Color"; }
 		public void SetVector(string name, Vector4 v) { props[name] = v; }
 		public void SetTexture(string name, Texture t) { props[name] = t; }
+		public void SetColor(string name, Color c) { props[name] = c; }
 		public bool SetPass(int pass) { return true; }
 	}
 	public class Texture : Object
@@ -191,6 +195,11 @@ namespace UnityEngine
 		public string[] GetAllAssetNames() { return contents.Keys.ToArray(); }
 		public Object LoadAsset(string name) { return contents.TryGetValue(name, out var o) ? o : null; }
 		public T LoadAsset<T>(string name) where T : Object { return LoadAsset(name) as T; }
+		public Object LoadAsset(string name, Type type) { var o = LoadAsset(name); return o != null && type.IsInstanceOfType(o) ? o : null; }
+		public bool Contains(string name) { return contents.ContainsKey(name); }
+		// Loads at once: the request is done when returned.
+		public AssetBundleRequest LoadAssetAsync(string name, Type type) { return new AssetBundleRequest { done = true, obj = LoadAsset(name, type) }; }
+		public AssetBundleRequest LoadAssetAsync<T>(string name) where T : Object { return LoadAssetAsync(name, typeof(T)); }
 		public void Unload(bool unloadAllLoadedObjects) { if (unloadAllLoadedObjects) foreach (var o in contents.Values) Object.DestroyImmediate(o); contents.Clear(); }
 		public Object[] LoadAllAssets() { return contents.Values.ToArray(); }
 		public T[] LoadAllAssets<T>() where T : Object { return contents.Values.OfType<T>().ToArray(); }

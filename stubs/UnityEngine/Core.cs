@@ -239,6 +239,8 @@ namespace UnityEngine
 		}
 		public Vector3 TransformDirection(Vector3 d) { return rotation * d; }
 		public void Translate(Vector3 v) { position += rotation * v; }
+		public void Translate(float x, float y, float z) { Translate(new Vector3(x, y, z)); }
+		public Vector3 eulerAngles { set { rotation = Quaternion.Euler(value); } }
 		public void Rotate(Vector3 axis, float angle) { _rot = _rot * Quaternion.AngleAxis(angle, axis); }
 		public void LookAt(Transform target) { LookAt(target.position); }
 		public void LookAt(Vector3 target)
@@ -277,8 +279,12 @@ namespace UnityEngine
 		public bool isDone { get { return done; } }
 	}
 	public class ResourceRequest : AsyncOperation { internal Object obj; public Object asset { get { return obj; } } }
+	public class AssetBundleRequest : AsyncOperation { internal Object obj; public Object asset { get { return obj; } } }
 
-	public class ScriptableObject : Object { }
+	public class ScriptableObject : Object
+	{
+		public static T CreateInstance<T>() where T : ScriptableObject { return (T)Activator.CreateInstance(typeof(T), true); }
+	}
 
 	[AttributeUsage(AttributeTargets.Field)] public sealed class SerializeField : Attribute { }
 	[AttributeUsage(AttributeTargets.Field)] public sealed class HideInInspector : Attribute { }

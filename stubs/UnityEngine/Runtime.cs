@@ -80,6 +80,7 @@ namespace UnityEngine
 			return Engine.LoadAsset(path);
 		}
 		public static Object Load(string path, Type type) { var o = Load(path); return type.IsInstanceOfType(o) ? o : null; }
+		public static T Load<T>(string path) where T : Object { return Load(path, typeof(T)) as T; }
 		public static ResourceRequest LoadAsync(string path) { return new ResourceRequest { obj = Load(path), done = true }; }
 		public static ResourceRequest LoadAsync<T>(string path) where T : Object { return new ResourceRequest { obj = Load(path, typeof(T)), done = true }; }
 		public static AsyncOperation UnloadUnusedAssets() { return new AsyncOperation { done = true }; }
@@ -161,7 +162,7 @@ namespace UnityEngine
 		public static bool PlayFullScreenMovie(string path, Color bgColor, FullScreenMovieControlMode controlMode, FullScreenMovieScalingMode scalingMode) { return true; }
 	}
 	public static class GUI { public static void DrawTexture(Rect position, Texture image) { } }
-	public static class GUILayout { }
+	public static class GUILayout { public static void Label(string text) { } }
 	public static class Caching { public static bool CleanCache() { return true; } }
 	public static class GL
 	{
@@ -189,6 +190,7 @@ namespace UnityEngine
 		public string text { get { return isDone && error == null ? Encoding.UTF8.GetString(fetch.Result) : ""; } }
 		public Texture2D texture { get { return tex ?? (tex = new Texture2D(8, 8, TextureFormat.ARGB32, false)); } }
 		public void Dispose() { }
+		public static string EscapeURL(string s) { return System.Net.WebUtility.UrlEncode(s); }
 	}
 
 	/// <summary>Reaches a device stand-in by its Java class name: the .NET class named as the name's last part.</summary>

@@ -83,8 +83,8 @@ namespace Chat
 			// values, which are zero on first use.
 			if (!CommonParameterLoader.Instance.Loading)
 			{
-				delay = CommonParameterLoader.Instance.getFloatData(e_CommonParameter_Float.CHAT_DELAY);
-				speed = CommonParameterLoader.Instance.getFloatData(e_CommonParameter_Float.CHAT_SPEED);
+				delay = CommonParameterLoader.Instance.getFloatData(SolteRex.e_CommonParameter_Float.CHAT_DELAY);
+				speed = CommonParameterLoader.Instance.getFloatData(SolteRex.e_CommonParameter_Float.CHAT_SPEED);
 			}
 			
 			messageMgr = COwnPlayerData.Instance.ChatMessageManager;
@@ -139,6 +139,28 @@ namespace Chat
 			}
 		}
 		
+		/// <summary>
+		/// Replaces the shared list with the downloaded one; the next download waits until
+		/// newest_display_start_time (Unix seconds). color is hex text, display_time seconds.
+		/// </summary>
+		private void SetMessages(Dictionary<string, object> json)
+		{
+			if (json == null) return;
+			object v;
+			if (json.TryGetValue(nextInquiryTimeKey, out v) && v != null)
+				messageMgr.nextInquiryTime = UnixTime.FromUnixTime(Convert.ToInt64(v)).ToLocalTime();
+			if (!json.TryGetValue(messagesKey, out v) || !(v is List<object>)) return;
+			messageMgr.announceMessages = ((List<object>)v).OfType<Dictionary<string, object>>().Select(m => new AnnounceMessage(
+				Str(m, messageTextKey), Str(m, messageURLKey), Str(m, webViewTitleKey),
+				Convert.ToUInt32(Str(m, messageColorKey) ?? "0", 16), Convert.ToInt32(Str(m, displayTimeKey) ?? "0"))).ToList();
+		}
+
+		private static string Str(Dictionary<string, object> d, string key)
+		{
+			object v;
+			return d.TryGetValue(key, out v) && v != null ? v.ToString() : null;
+		}
+
 		/// <summary>
 		/// Only the first call of each scroll cycle swaps the message; isFirst is cleared in
 		/// OnFinish, so the call from OnHalfPoint keeps the current message.

@@ -134,7 +134,7 @@ namespace DungeonResultWindow
 			// names keep their default colour.
 			if (MainScene.Instance.CurrentMap.Id != TutorialConfig.MissionTutorial1)
 			{
-				GuildCache.Load(force: false)
+				GuildCache.Load(false)
 				.OnComplete(guild =>
 				{
 					// Guild colouring needs a nonzero guild ID and a player other than the local

@@ -43,7 +43,7 @@ namespace DungeonResultWindow
 		{
 			// Starts loading the dropped treasure cache in the background and does not wait for it
 			// here.
-			DroppedTreasureBoxCache.Load(force: false)
+			DroppedTreasureBoxCache.Load(false)
 				.RunInGlobalContext();
 
 			UIClickListener.Get(this.goNextButton.gameObject).onClick += this.OnClick_GoNextButton;

@@ -30,7 +30,7 @@ namespace DungeonResultWindow
 
 		protected override void Awake()
 		{
-			DroppedTreasureBoxCache.Load(force: false)
+			DroppedTreasureBoxCache.Load(false)
 				.RunInGlobalContext();
 
 			UIClickListener.Get(this.goNextButton.gameObject).onClick += this.OnClick_GoNextButton;

@@ -316,7 +316,7 @@ namespace EvoFusion
 
             // The required list is loaded before the base is replaced, so a failed load returns
             // Error and leaves the previous base, slots and requirements in place.
-            this.requiredMaterialsList = EvoFusionSourceLoader.Instance.GetRequiredMaterialsList(item);
+            this.requiredMaterialsList = EvoFusionHelper.ToSlotDictionary(EvoFusionSourceLoader.Instance.GetRequiredMaterialsList(item));
             if (this.requiredMaterialsList == null)
             {
                 return EvoFusionHelper.BaseEquipmentSetResult.Error;

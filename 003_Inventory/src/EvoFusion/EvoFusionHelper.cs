@@ -175,6 +175,14 @@ namespace EvoFusion
 		}
 
 		/// <summary>
+		/// 必要素材の一覧を素材スロット番号 (0 から) をキーにした表にする (null はそのまま)
+		/// </summary>
+		public static System.Collections.Generic.Dictionary<uint, EvoMaterialsData> ToSlotDictionary(System.Collections.Generic.List<EvoMaterialsData> list)
+		{
+			return list == null ? null : list.Select((m, i) => new { m, i }).ToDictionary(x => (uint)x.i, x => x.m);
+		}
+
+		/// <summary>
 		/// 素材アイテムのグレードを取得する
 		/// </summary>
 		public static e_ItemGrade GetDefaultMaterialsItemGrade(EvoMaterialsData materials)

@@ -37,7 +37,7 @@ namespace EvoFusion
                 return;
             }
 
-            Dictionary<uint, EvoMaterialsData> materialsList = EvoFusionSourceLoader.Instance.GetRequiredMaterialsList(slot.Item);
+            Dictionary<uint, EvoMaterialsData> materialsList = EvoFusionHelper.ToSlotDictionary(EvoFusionSourceLoader.Instance.GetRequiredMaterialsList(slot.Item));
 
             if (null != materialsList)
             {

@@ -115,7 +115,7 @@ namespace Inventory {
                 bagTable.OnDoubleClickIcon -= OnDoubleClickBagIcon;
                 bagTable.OnDropIcon -= OnDroppedBagIcon;
                 bagTable.OnRefresh -= RefreshIcon;
-                bagTable.GetAllIconSlot().ClearRedFadePanel();
+                InventoryUtility.ClearRedFadePanel(bagTable.GetAllIconSlot());
             }
             if (equipmentTable != null) {
                 equipmentTable.OnClickMainEquipmentIcon -= OnClickMainEquipmentIcon;
@@ -190,9 +190,9 @@ namespace Inventory {
             RightEquipDetailDestroy();
 
             switch (pager.Now) {
-                case 1: bagTable.GetAllIconSlot().SetNoEquipItemRedPanel(); break;
-                case 2: bagTable.GetAllIconSlot().SetNoSubEquipItemRedPane(); break;
-                case 3: bagTable.GetAllIconSlot().SetNoDressingEquipItemRedPanel(); break;
+                case 1: InventoryUtility.SetNoEquipItemRedPanel(bagTable.GetAllIconSlot()); break;
+                case 2: InventoryUtility.SetNoSubEquipItemRedPane(bagTable.GetAllIconSlot()); break;
+                case 3: InventoryUtility.SetNoDressingEquipItemRedPanel(bagTable.GetAllIconSlot()); break;
                 default: break;
             }
         }
@@ -421,7 +421,7 @@ namespace Inventory {
                     break;
                 default: break;
             }
-            ResetIconSelectCursor(slot, allIconSlot);
+            InventoryUtility.ResetIconSelectCursor(slot, allIconSlot);
             if (pager.Now != 1) {
                 return;
             }
@@ -462,7 +462,7 @@ namespace Inventory {
             } else {
                 // When equipping, the bag's free space is passed along so the table can handle a
                 // swap that sends the old item back to the bag.
-                equipmentTable.EquipRequest(item, requestType, bagTable.IsEnter());
+                equipmentTable.EquipRequest(item, requestType, bagTable.IsEnter(), equipType);
                 RightEquipDetailDestroy();
             }
         }

@@ -34,6 +34,42 @@ namespace Inventory
 		[SerializeField]
 		private ItemIconSlot iconSlotPrefab;
 
+		/// <summary>売却が済んだとき (InstantiateShowAsync で開いた場合)</summary>
+		public event Action OnSaled = () => { };
+
+		/// <summary>
+		/// 売却欄 (ItemSale) の装備で開く。決定で売却を送り、所持状態の変化を受けたら OnSaled を呼んで閉じる。
+		/// </summary>
+		public Aiming.IteratorTasks.Task<ItemSaleConfirmDialog> InstantiateShowAsync(GameObject parent, ItemSale itemSale)
+		{
+			var dialog = this.InstantiateAsChildOf(parent);
+			var items = itemSale.SaleSlotTable.ItemExistSlots.Select(x => x.Item).ToList();
+			dialog.SetData(items, (uint)items.Sum(x => (long)x.SellPrice), COwnPlayerData.Instance.Money, () => dialog.Sell(items));
+			return Aiming.IteratorTasks.Task.Return(dialog);
+		}
+
+		private void Sell(List<ItemInstance> items)
+		{
+			CGmClCli.Instance.OnRecvGmsvPlayerStatusChanged += OnSold;
+			CGmClCli.Instance.sendGmsvSellEquipments(new GmsvSellEquipments
+			{
+				sellEquipments = items.GroupBy(x => x.SrcData.BoxType)
+					.Select(g => new SellEquipments { boxType = g.Key, itemUIDs = g.Select(x => x.UniqueId).ToArray() }).ToArray()
+			});
+		}
+
+		private void OnSold(GmsvPlayerStatusChanged msg)
+		{
+			CGmClCli.Instance.OnRecvGmsvPlayerStatusChanged -= OnSold;
+			OnSaled();
+			Destroy(gameObject);
+		}
+
+		private void OnDestroy()
+		{
+			if (CGmClCli.Instance != null) CGmClCli.Instance.OnRecvGmsvPlayerStatusChanged -= OnSold;
+		}
+
 		public void SetData(List<ItemInstance> saleItemList, uint salePrice, uint pocketMoney, Action saleAction)
 		{
 			// Handlers are appended with +=, so calling SetData twice on the same dialog fires
@@ -42,7 +78,7 @@ namespace Inventory
 			UIClickListener.Get(cancelButton).onClick += (x) => Destroy(gameObject);
 
 			// レア物へ注意の文言
-			rareLabel.gameObject.SetActive(saleItemList.Any(x => (int)x.Grade > (int)e_ItemGrade.e_ItemGrade_Public));
+			rareLabel.gameObject.SetActive(saleItemList.Any(x => (int)x.Grade.Value > (int)e_ItemGrade.e_ItemGrade_Public));
 
 			// 精鍊度へ注意の文言
 			synthesisLabel.gameObject.SetActive(saleItemList.Any(x => x.Level >= 1));

@@ -335,7 +335,7 @@ namespace Inventory
                 return;
             }
             // Auto select does nothing on the equipment tab or an unknown tab.
-            if (bagTable.CurrentType == ShowingType.Equipment || bagTable.CurrentType == ShowingType.Unknown)
+            if (bagTable.CurrentType == ShowingType.Equipment || bagTable.CurrentType == ShowingType.None)
             {
                 return;
             }

@@ -186,7 +186,7 @@ namespace Inventory
                     messages.AppendLine(ineffectiveEffect.Src.Name);
                 }
 
-                var dialog = BasicDialog.Instantiate();
+                var dialog = BasicDialog.Instantiate(300);
                 dialog.Setup(
                     MessageDataLoader.Instance.GetString(MessageDataSheetNames.SYS2, new MessageDataId(5, 5, 0)),
                     messages.ToString(),

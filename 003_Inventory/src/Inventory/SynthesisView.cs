@@ -736,7 +736,7 @@ namespace Inventory
             var autoSelectInstance = AutoSelectRangeManager.Instance;
             // 合成できるレア度以下かつ自動選択リストに入っており、ベースアイテムではないアイテムを取得
             allItems = allItems
-                       .Where(x => (int)x.Grade <= (int)autoSelectInstance.RarityLimit && autoSelectInstance.IsIncludedAutoSelectRange(x))
+                       .Where(x => (int)x.Grade.Value <= (int)autoSelectInstance.RarityLimit && autoSelectInstance.IsIncludedAutoSelectRange(x))
                        .Where(x => baseItem.Item.UniqueId != x.UniqueId)
                        .ToList();
             // すでに素材に入っているアイテムとロック中のアイテムを削除

@@ -47,6 +47,14 @@ namespace Raid
 		private RaidFinalResultRequestor requestor;
 		private DarkenStack darken;
 
+		/// <summary>閉じたときに呼ばれる</summary>
+		public event Action AfterCloseEvent = delegate { };
+
+		protected override void OnClose()
+		{
+			AfterCloseEvent();
+		}
+
 		private void Awake()
 		{
 			if (null == this.rewardReceiveButton) {

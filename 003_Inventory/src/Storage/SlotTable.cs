@@ -172,11 +172,11 @@ namespace Storage {
                 // Both views are reloaded from the data by slot number so they show the result of
                 // the replace or swap.
                 if (currentShowingType == ShowingType.Weapon) {
-                    ds.Item     = Equipments.Weapons.GetOr(ds.SlotNo);
-                    target.Item = Equipments.Weapons.GetOr(target.SlotNo);
+                    ds.Item     = CharacterEquipments.BySlotNo(Equipments.Weapons).GetOrDefault(ds.SlotNo);
+                    target.Item = CharacterEquipments.BySlotNo(Equipments.Weapons).GetOrDefault(target.SlotNo);
                 } else {
-                    ds.Item     = Equipments.Armors.GetOr(ds.SlotNo);
-                    target.Item = Equipments.Armors.GetOr(target.SlotNo);
+                    ds.Item     = CharacterEquipments.BySlotNo(Equipments.Armors).GetOrDefault(ds.SlotNo);
+                    target.Item = CharacterEquipments.BySlotNo(Equipments.Armors).GetOrDefault(target.SlotNo);
                 }
 
                 DeselectAllSlots();
@@ -219,7 +219,7 @@ namespace Storage {
                 = draggingSlot.Item.SrcData.IsWeapon;
 
             var whose
-                = isWeapon ? Equipments.Weapons : Equipments.Armors;
+                = CharacterEquipments.BySlotNo(isWeapon ? Equipments.Weapons : Equipments.Armors);
 
             var no     = Equipments.GetMinSlotNo(whose);
             var target = Slots.Find(a => a.SlotNo == no);
@@ -258,7 +258,7 @@ namespace Storage {
             // スロットから取り出し
             draggingSlot.Item = null;
 
-            target.Item = whose.GetOr(no);
+            target.Item = CharacterEquipments.BySlotNo(isWeapon ? Equipments.Weapons : Equipments.Armors).GetOrDefault(no);
 
             DeselectAllSlots();
 
@@ -283,9 +283,9 @@ namespace Storage {
         {
             var assignSlotNo = (current - 1) * SlotNum;
 
-            var whose = currentShowingType == ShowingType.Weapon
+            var whose = CharacterEquipments.BySlotNo(currentShowingType == ShowingType.Weapon
                                               ? Equipments.Weapons
-                                              : Equipments.Armors;
+                                              : Equipments.Armors);
 
             // Take(SlotNum) keeps only the first 20 entries at or above the page start, in the
             // collection's enumeration order.

@@ -25,7 +25,8 @@ namespace Storage {
         {
             // Deferred: the items are built each time the sequence is enumerated, not here.
             var items = p.equipments.Select(x => new ItemInstance(x));
-            onCompleted(p.cuid, p.characterSlotNo, items);
+            // The message holds only the own character's storage and no character slot number (-1).
+            onCompleted(COwnPlayerData.Instance.Uid, -1, items);
         }
 
         /// <summary>

@@ -33,7 +33,7 @@ namespace Garvoria.EffectX.Sound {
 				protected AbstractChannel(SoundManager owner, string name) {
 					this.name = name;
 					this._owner = owner;
-					this._gameObject = owner.AddChild(name);
+					this._gameObject = owner.gameObject.AddChild(name);
 					this._gameObject.transform.parent = owner.transform;
 					// Lets a finished clip-loading task be handed in as a callback to start
 					// playback.

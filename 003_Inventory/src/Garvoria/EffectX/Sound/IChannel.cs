@@ -15,6 +15,8 @@ namespace Garvoria.EffectX.Sound {
 		float volume { get; set; }
 		AudioSrc soundData { get; }
 		void InitWith(AudioSrc soundData);
+		/// <summary>シーンに置かれた AudioSource の設定で初期化する</summary>
+		void InitWith(AudioSource source);
 		void Play(AudioClip clip);
 		void Stop();
 	}

@@ -1,0 +1,232 @@
+// The engine's part of the start: the scenes and prefabs as the scene files would hold them, and taps as the UI kit raises them.
+using System;
+using System.Linq;
+using System.Reflection;
+using UnityEngine;
+using Object = UnityEngine.Object;
+
+public static class StartHost
+{
+	/// <summary>Where the host reports what it does; Console by default.</summary>
+	public static Action<string> Print = Console.WriteLine;
+
+	/// <summary>Registers the scenes and the MainSystem prefab; the engine then loads the start scene.</summary>
+	public static void Register()
+	{
+		EngineHost.RegisterAsset("MainSystem", MainSystemPrefab);
+		EngineHost.RegisterAsset("AddressItem", () => { var g = Obj(null, "AddressItem", typeof(UIDragPanelContents), typeof(BoxCollider)); Obj(g, "Label", typeof(UISysFontLabel)); return g; });
+		EngineHost.RegisterScene(MainSystem.StartSceneName, ServerSelect);
+		EngineHost.RegisterScene("Title", () => Scene<TitleScene>(s => Set(s, "mainSystemPrefab", MainSystemAsset, "startButton", Obj(Anchor(), "StartButton", typeof(BoxCollider)))));
+		EngineHost.RegisterScene("CharSelect", CharSelectScene);
+		EngineHost.RegisterScene("CharCreate", () => Scene<CharaCreateScene>(s => Fill(s, Anchor(), 3)));
+		EngineHost.RegisterScene("Main", MainSceneObjects);
+		EngineHost.RegisterScene("DestroyMainSystem", () => Scene<DestroyMainSystem>(null));
+		EngineHost.RegisterScene("Error", () => Scene<ErrorSceneController>(s => Fill(s, Anchor(), 2)));
+	}
+
+	/// <summary>Starts the game as the engine does: loads the start scene.</summary>
+	public static void Boot() { Application.LoadLevel(MainSystem.StartSceneName); }
+
+	/// <summary>Raises a tap on a UI object as the UI kit does (OnClick to its listeners).</summary>
+	public static void Tap(GameObject go, string what)
+	{
+		Print("[host] tap " + what);
+		go.SendMessage("OnClick", null, SendMessageOptions.DontRequireReceiver);
+	}
+
+	static MainSystem MainSystemAsset { get { return ((GameObject)Resources.Load("MainSystem")).GetComponent<MainSystem>(); } }
+
+	// The MainSystem prefab (its fader's curtain and the analytics prefab are assets beside it): the system, its fader and clock, the bundle loader and every master-data loader.
+	static Object MainSystemPrefab()
+	{
+		var g = Obj(null, "MainSystem", typeof(MainSystem), typeof(NguiScreenFader), typeof(ClockSynchronizer), typeof(AssetBundleLoader),
+			typeof(OnScreenTextRenderer), typeof(DebugSuite), typeof(GuildCommonParameterByClient), typeof(InAppPurchaseListener), typeof(ErrorReporter));
+		foreach (var t in typeof(Loader).Assembly.GetTypes().Where(t => t.IsSubclassOf(typeof(Loader)) && !t.IsAbstract).OrderBy(t => t.Name))
+			if (g.GetComponent(t) == null) g.AddComponent(t);
+		Set(g.GetComponent<NguiScreenFader>(), "curtainRootPrefab", FadeRootPrefab().GetComponent<UIRoot>());
+		Set(g.GetComponent<MainSystem>(), "fader", g.GetComponent<NguiScreenFader>(), "_clockSynchronizer", g.GetComponent<ClockSynchronizer>());
+		Set(g.GetComponent<ErrorReporter>(), "gameAnalyticsPrefabs", Obj(null, "GameAnalytics", typeof(GameAnalyticsSDK.GameAnalytics)).GetComponent<GameAnalyticsSDK.GameAnalytics>());
+		return g;
+	}
+
+	// The fader's curtain: a UI root on the Fade layer with the loading tips, an alpha panel and an input-blocking collider.
+	static GameObject FadeRootPrefab()
+	{
+		var root = Obj(null, "FadeRoot", typeof(UIRoot), typeof(LoadingTips));
+		var cam = Obj(root, "Camera", typeof(Camera), typeof(UICamera));
+		cam.layer = LayerMask.NameToLayer("Fade");
+		var panel = Obj(Obj(cam, "Anchor", typeof(UIAnchor)), "Curtain", typeof(UIPanel), typeof(UIPanelAlphaImmediate), typeof(BoxCollider));
+		Set(root.GetComponent<LoadingTips>(), "tipsLabel", Obj(panel, "TipsLabel", typeof(UISysFontLabel)).GetComponent<UISysFontLabel>(),
+			"tipsBar", Obj(panel, "TipsBar", typeof(UISlicedSprite)).GetComponent<UISlicedSprite>());
+		return root;
+	}
+
+	// ServerSelect: the address inputs, the list, Connect/Quit, the scene script with the MainSystem prefab.
+	static void ServerSelect()
+	{
+		var anchor = Anchor();
+		var panel = Obj(anchor, "Panel", typeof(UIPanel));
+		foreach (var p in new[] { "GmConfig/AddressInput", "GmConfig/PortInput", "GmConfig/WorldInput", "PuConfig/AddressInput", "PuConfig/PortInput", "AssetConfig/AddressInput", "NameInput" })
+		{
+			var parts = p.Split('/');
+			var parent = parts.Length == 1 ? panel : (panel.transform.Find(parts[0])?.gameObject ?? Obj(panel, parts[0]));
+			Obj(parent, parts.Last(), typeof(UISysFontInput));
+		}
+		Obj(panel, "QuitButton", typeof(BoxCollider));
+		Obj(panel, "ConnectButton", typeof(BoxCollider));
+		Obj(Obj(anchor, "ScrollPanel", typeof(UIPanel), typeof(UIDraggablePanel)), "Grid", typeof(UIGrid));
+		Scene<ServerSelectScene>(s => Set(s, "addressItemPrefab", ((GameObject)Resources.Load("AddressItem")).GetComponent<UIDragPanelContents>(),
+			"uiBasePanel", panel.GetComponent<UIPanel>(), "mainSystemPrefab", MainSystemAsset, "uiCamera", anchor.transform.parent.GetComponent<Camera>()));
+	}
+
+	// CharSelect: base panel with its named buttons, three slot buttons, the delete dialog.
+	static void CharSelectScene()
+	{
+		var anchor = Anchor();
+		var basePanel = Obj(anchor, "BasePanel", typeof(UIPanel));
+		Obj(basePanel, "Waiter", typeof(UIPanel), typeof(SuspendForLoadScreen));
+		var start = Obj(basePanel, "StartButton", typeof(BoxCollider), typeof(UILabelButton));
+		Obj(start, "Label_Create", typeof(UISysFontLabel));
+		Obj(start, "Label_Start", typeof(UISysFontLabel));
+		Obj(basePanel, "DeleteButton", typeof(BoxCollider), typeof(UILabelButton));
+		Obj(basePanel, "BackButton", typeof(BoxCollider));
+		Obj(basePanel, "Rotator", typeof(SwipeRotator));
+		Obj(basePanel, "Projector", typeof(ModelProjector));
+		var list = Obj(anchor, "CharacterListPanel", typeof(UIPanel));
+		for (int i = 0; i < 3; i++)
+		{
+			var b = Obj(list, "Button" + i, typeof(BoxCollider));
+			Obj(b, "Mark", typeof(UISprite));
+			Obj(b, "ClassIcon", typeof(UIStateSprite));
+			foreach (var n in new[] { "ClassLabel", "LevelLabel", "NameLabel", "NewGameLabel" }) Obj(b, n, typeof(UISysFontLabel));
+		}
+		Scene<CharSelect>(s =>
+		{
+			Set(s, "basePanel", basePanel.GetComponent<UIPanel>(), "characterListPanel", list.GetComponent<UIPanel>());
+			Fill(s, anchor, 3);
+		});
+	}
+
+	// Main: the anchor, the waiter, the main menu and the HUD parts the scene drives; its windows are not built.
+	static void MainSceneObjects()
+	{
+		var anchor = Anchor();
+		Scene<MainScene>(s =>
+		{
+			Set(s, "_anchor", anchor.GetComponent<UIAnchor>());
+			Fill(s, anchor, 2, f => f.Name is "_waiter" or "_mainMenu" or "_virtualStick" or "_actionButton" or "_combatTextController" or "_overheadPanel" or "_screenController" or "announcer" or "displayDamageEffect");
+		});
+	}
+
+	// Every scene's UI: a root, a camera on the NGUI layer, its Anchor.
+	static GameObject Anchor()
+	{
+		var cam = Obj(Obj(null, "UI Root", typeof(UIRoot)), "Camera", typeof(Camera), typeof(UICamera));
+		cam.layer = LayerMask.NameToLayer("NGUI");
+		return Obj(cam, "Anchor", typeof(UIAnchor));
+	}
+
+	static void Scene<T>(Action<T> setup) where T : Component
+	{
+		var s = Obj(null, typeof(T).Name, typeof(T)).GetComponent<T>();
+		setup?.Invoke(s);
+	}
+
+	static GameObject Obj(GameObject parent, string name, params Type[] comps)
+	{
+		var g = new GameObject(name);
+		if (parent != null) { g.transform.parent = parent.transform; g.layer = parent.layer; }
+		foreach (var t in comps) g.AddComponent(t);
+		return g;
+	}
+
+	const BindingFlags All = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+
+	static FieldInfo Field(Type t, string name)
+	{
+		for (; t != null; t = t.BaseType) { var f = t.GetField(name, All | BindingFlags.DeclaredOnly); if (f != null) return f; }
+		throw new MissingFieldException(name);
+	}
+
+	/// <summary>Sets serialized fields by name, as a scene file does.</summary>
+	static void Set(object o, params object[] pairs)
+	{
+		for (int i = 0; i < pairs.Length; i += 2) Field(o.GetType(), (string)pairs[i]).SetValue(o, pairs[i + 1]);
+	}
+
+	/// <summary>Gives each empty serialized component/GameObject field that is no prefab an object of its own under parent, depth levels deep.</summary>
+	static void Fill(Component c, GameObject parent, int depth, Func<FieldInfo, bool> which = null)
+	{
+		if (depth == 0) return;
+		for (var t = c.GetType(); t != null && t.Assembly == typeof(MainSystem).Assembly; t = t.BaseType)
+			foreach (var f in t.GetFields(All | BindingFlags.DeclaredOnly))
+			{
+				if (!f.IsDefined(typeof(SerializeField)) && !f.IsPublic || f.GetValue(c) is Object o && o || f.Name.EndsWith("Prefab") || f.Name.EndsWith("Prefabs") || which != null && !which(f)) continue;
+				if (f.FieldType == typeof(GameObject)) f.SetValue(c, Obj(parent, f.Name.TrimStart('_')));
+				else if (typeof(Component).IsAssignableFrom(f.FieldType) && !f.FieldType.IsAbstract && f.FieldType != typeof(Transform))
+				{
+					var g = Obj(parent, f.Name.TrimStart('_'), f.FieldType);
+					var child = g.GetComponent(f.FieldType);
+					f.SetValue(c, child);
+					if (child is MonoBehaviour) Fill(child, g, depth - 1);
+				}
+			}
+	}
+}
+
+/// <summary>Plays the user of the start: taps what the screen waits on, one tap per frame, and prints scene loads.
+/// Server select → Title (log in) → CharSelect/CharCreate → Main → log out → Title → log in → pick the character → Main.</summary>
+public sealed class StartRun
+{
+	string scene = "";
+	int since, step, mains;
+	public bool Done;
+
+	public void Step()
+	{
+		var now = Application.loadedLevelName;
+		if (now != scene)
+		{
+			StartHost.Print("[host] scene loaded: " + now);
+			scene = now; since = Time.frameCount; step = 0;
+			if (now == "Main" && ++mains == 2) Done = true;
+		}
+		var ms = MainSystem.Instance;
+		if (ms == null || !ms.Started || ms.IsLoadingScene || ms.Fader.IsFading || ms.Fader.IsBlackedOut || Time.frameCount - since < 10) return;
+		switch (now)
+		{
+		case "Title":
+			if (step++ == 0) StartHost.Tap(GameObject.Find("StartButton"), "Title: start (log in)");
+			break;
+		case "CharSelect":
+			if (step == 0) { step++; StartHost.Tap(GameObject.Find("Button0"), "CharSelect: slot 0"); }
+			else if (step == 1) { step++; StartHost.Tap(GameObject.Find("StartButton"), "CharSelect: start"); }
+			break;
+		case "CharCreate":
+			var cc = Object.FindObjectOfType<CharaCreateScene>();
+			var state = Get(cc, "_currentSceneState").ToString();
+			var next = ((Component)Get(cc, "_nextButton")).gameObject;
+			if (state == "Edit" && step == 0)
+			{
+				step++;
+				StartHost.Print("[host] keyboard: name \"Hero\"");
+				((UISysFontInput)Get(cc, "_inputLabel")).text = "Hero";
+			}
+			else if (state == "Edit" && step == 1) { step++; StartHost.Tap(next, "CharCreate: next (check the name)"); }
+			else if (state == "Confirm" && step == 2) { step++; StartHost.Tap(next, "CharCreate: next (create)"); }
+			break;
+		case "Main":
+			if (step++ == 0 && mains == 1)
+			{
+				StartHost.Print("[host] tap main menu: log out");
+				MainScene.Instance.MainMenu.gameObject.SendMessage("OnClickLogoutInternal", null, SendMessageOptions.DontRequireReceiver);
+			}
+			break;
+		}
+	}
+
+	static object Get(object o, string field)
+	{
+		return o.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+	}
+}

@@ -1,0 +1,193 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text;
+using SolteRex;
+using Xunit;
+
+// Job M6: the master-data tables that ship in 003_Inventory/AssetBundles, in the form the loaders
+// unpack (one folder a bundle, one file an asset: "<asset>.CSerializableScript" holds the packed
+// table, ".bytes"/".txt"/".json" files are text assets). Most tables are empty; the start reads the
+// messages, the common parameters, the experience table and the town map.
+// The test checks the shipped files against these definitions; WRITE_TABLES=1 rewrites them.
+public class ShippedTablesTests
+{
+	[Fact]
+	public void M6_ShippedTablesAreTheseDefinitions()
+	{
+		var root = AssetBundlesFolder();
+		var write = Environment.GetEnvironmentVariable("WRITE_TABLES") == "1";
+		foreach (var (path, data) in ShippedTables.All())
+		{
+			var file = Path.Combine(root, path);
+			if (write)
+			{
+				Directory.CreateDirectory(Path.GetDirectoryName(file));
+				File.WriteAllBytes(file, data);
+			}
+			Assert.True(File.Exists(file), "missing " + path);
+			Assert.True(data.SequenceEqual(File.ReadAllBytes(file)), "differs from its definition: " + path);
+		}
+	}
+
+	// The source folder (not the copy beside the test program), found upward from the program.
+	static string AssetBundlesFolder()
+	{
+		for (var d = new DirectoryInfo(AppContext.BaseDirectory); d != null; d = d.Parent)
+		{
+			if (File.Exists(Path.Combine(d.FullName, "Game.sln")))
+			{
+				return Path.Combine(d.FullName, "003_Inventory", "AssetBundles");
+			}
+		}
+		throw new DirectoryNotFoundException("Game.sln");
+	}
+}
+
+public static class ShippedTables
+{
+	/// <summary>The town the game server stand-in warps a new character to.</summary>
+	public const uint TownMapId = 1;
+
+	public static readonly Dictionary<(string Sheet, uint Upper, uint Middle, uint Lower), string> Messages = new Dictionary<(string, uint, uint, uint), string>
+	{
+		{ ("SYSM", 1, 0, 10), "OK" },
+		{ ("SYSM", 5, 1, 14), "通信がタイムアウトしました。" },
+		{ ("SYSM", 5, 1, 15), "通信がタイムアウトしました。タイトルに戻ります。" },
+		{ ("SYSM", 133, 0, 21), "通信エラーが発生しました。" },
+		{ ("SYS2", 18, 2, 12), "通信エラーが発生しました。再度お試しください。" },
+		{ ("AREA", 0, 0, TownMapId), "はじまりの街" },
+	};
+
+	public static IEnumerable<(string Path, byte[] Data)> All()
+	{
+		yield return Script("001_000_00001/MessageData", MessageData().Pack());
+		yield return Script("CommonParameterLoader/CommonParameter", CommonParameters().Pack());
+		yield return Script("ExpTableLoader/ExpTable", ExpTable().Pack());
+		yield return Script("AreaMapData/AreaMapDataCli", AreaMap().Pack());
+
+		yield return Script("AudioLoader/SoundParam", new t_SoundParamHeader().Pack());
+		yield return Script("BattleUIDataLoader/BattleUIData", new BattleUIData().Pack());
+		yield return Text("BillboardEffectLoader/README.txt", "No billboard effects: this bundle holds one packed t_BillboardEffectData per effect.");
+		yield return Script("GlobalDataInbin/DungeonDocking", new t_CameraEffectDatas().Pack());
+		yield return Script("GlobalDataInbin/ClassStatusSrcDatas", new t_ClassStatusSrcDataHeader().Pack());
+		yield return Script("GlobalDataInbin/GlobalCoinDatas", new CoinSourceTable().Pack());
+		yield return Script("CombinationAttack/header", new t_CombinationAttackHeader().Pack());
+		yield return Script("CommodityIcon/CommodityIconHeader", new t_CommodityDisplayDataHeader().Pack());
+		yield return Script("EvoFusionSourceLoader/EvoFusionSource", new EvoFusionSourceData().Pack());
+		yield return Script("GachaDataLoader/GachaUrls", new GachaUrlsList().Pack());
+		yield return Script("asset_gacha/gacha_direction_header", new t_GachaDirectionHeader().Pack());
+		yield return Script("asset_gem/gem_source_table", new GemSourceTable().Pack());
+		yield return Script("asset_menu/guide_data_table", new t_GuideDataList().Pack());
+		yield return Script("asset_guild/guild_setting_tag_data_list", new t_GuildSettingTagDataList().Pack());
+		yield return Text("icon_data/README.txt", "No icons: this bundle holds the CIconData atlases.");
+		yield return Text("iconsize_data/README.txt", "No icon sizes: this bundle's main asset is the CIconData of icon sizes.");
+		yield return Script("item_const_data/item_const_data", new t_ItemConstSrcDataHeader().Pack());
+		yield return Script("item_data/item_data", new t_ItemSrcDataHeader().Pack());
+		yield return Script("MagicEffectLoader/MagicEffect", new t_MagicEffectCliHeader().Pack());
+		yield return Script("MissionDataLoader/MissionData", new t_MissionSrcDataHeader().Pack());
+		yield return Script("ModelEffectLoader/ModelEffect", new t_ModelEffectHeader().Pack());
+		yield return Script("NaviLoader/Navi", new t_NaviDataHeaderCli().Pack());
+		yield return Script("ParticleEffectLoader/ParticleEffect", new t_ParticleEffectHeader().Pack());
+		yield return ("PlayerStatusLoader/PlayerStatus.bytes", new t_PlayerStatusTableHeader().Pack());
+		yield return Text("PvPScheduleLoader/PvPSchedule.txt", Convert.ToBase64String(new PvPScheduleDataCli().Pack()));
+		yield return ("QuestDataLoader/QuestData.bytes", new CQuestDataHeaderCli().Pack());
+		yield return Script("SystemSe/RaidAchievementSourceTable", new RaidAchievementSourceTable().Pack());
+		yield return Script("001_000_00016/RaidKeySource", new RaidKeySourceTable().Pack());
+		yield return Script("001_000_00017/RaidSeason", new RaidSeasonDataTable().Pack());
+		yield return Script("001_000_00018/RaidSettings", new RaidSettingValues().Pack());
+		yield return Script("AssetBundle/RewardData.unity3d/RewardDataCliTable", new t_RewardData().Pack());
+		yield return Script("AssetBundle/SkillSrcData.unity3d/SkillSrcDataTable", new t_SkillSrcDataCliHeader().Pack());
+		yield return Script("AssetBundle/SkillTreeTables.unity3d/ListOfClasses", MsgPackEncoder.Encode(Boxers.Box_e_Class(new e_Class[0])));
+		yield return Script("AssetBundle/SocketRateTable.unity3d/SocketRateCliTable", new SocketRateTable().Pack());
+		yield return Script("AssetBundle/tipsdata.unity3d/TipsDataTable", new t_TipsDataHeaderCli().Pack());
+		yield return Text("balanceTreasureBoxSetting/TreasureBoxSetting.json", "{}");
+		yield return Text("balanceUITextureData/README.txt", "No UI textures: this bundle holds the CUITextureData sets.");
+	}
+
+	public static t_MessageDataHeader MessageData()
+	{
+		return new t_MessageDataHeader
+		{
+			m_aData = new[]
+			{
+				new t_MessageData
+				{
+					m_locale = "ja",
+					m_aSheet = Messages.GroupBy(m => m.Key.Sheet).Select(g => new t_MessageDataSheet
+					{
+						m_type = new MessageDataSheetName(g.Key),
+						m_aContents = g.Select(m => new t_MessageDataOne
+						{
+							m_id = new MessageDataId(m.Key.Upper, m.Key.Middle, m.Key.Lower),
+							m_value = m.Value,
+						}).ToArray(),
+					}).ToArray(),
+				},
+			},
+		};
+	}
+
+	/// <summary>
+	/// Entry i of each list is parameter i of its kind: floats 1 (rates and scales), ints 0 except the
+	/// reconnection time limit, colours white, ids zero.
+	/// </summary>
+	public static t_CommonParameterCli CommonParameters()
+	{
+		var ints = new int[Count<e_CommonParameter_Int>()];
+		ints[(int)e_CommonParameter_Int.MESSAGE_SERVER_CONNECT_TIMEOUT_SEC] = 60;
+		return new t_CommonParameterCli
+		{
+			FloatParameters = Enumerable.Repeat(1.0, Count<e_CommonParameter_Float>()).ToArray(),
+			IntParameters = ints,
+			ColorParameters = Enumerable.Range(0, Count<e_CommonParameter_Color>()).Select(_ => new t_CommonParameterColor { r = 1, g = 1, b = 1, a = 1 }).ToArray(),
+			MulIdParameters = new uint[Count<e_CommonParameter_MulId>()],
+		};
+	}
+
+	/// <summary>Levels 1 to 99; the experience to the next level is 100 times the level.</summary>
+	public static t_ExpTableHeader ExpTable()
+	{
+		return new t_ExpTableHeader
+		{
+			m_aData = Enumerable.Range(1, 99).Select(lv => new t_ExpTableOne { m_lv = new CharacterLevel((uint)lv), m_exp = (uint)(100 * lv) }).ToArray(),
+		};
+	}
+
+	/// <summary>One area with the town; no dungeons.</summary>
+	public static t_MapInfoConfigDataCli AreaMap()
+	{
+		return new t_MapInfoConfigDataCli
+		{
+			areas = new[]
+			{
+				new t_AreaMapData
+				{
+					id = new MapId(TownMapId),
+					area_id = 1,
+					data_id = new MapDataId(TownMapId),
+					map_type = "Town",
+					town_map = true,
+					always_enterable = true,
+					max_player = 50,
+				},
+			},
+		};
+	}
+
+	static int Count<T>() where T : struct, Enum
+	{
+		return Enum.GetValues(typeof(T)).Cast<T>().Select(v => Convert.ToInt32(v)).DefaultIfEmpty(-1).Max() + 1;
+	}
+
+	static (string, byte[]) Script(string path, byte[] data)
+	{
+		return (path + ".CSerializableScript", data);
+	}
+
+	static (string, byte[]) Text(string path, string text)
+	{
+		return (path, new UTF8Encoding(false).GetBytes(text));
+	}
+}
