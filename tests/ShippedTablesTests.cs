@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Runtime.CompilerServices;
 using System.Text;
 using SolteRex;
 using Xunit;
@@ -31,17 +32,10 @@ public class ShippedTablesTests
 		}
 	}
 
-	// The source folder (not the copy beside the test program), found upward from the program.
-	static string AssetBundlesFolder()
+	// The source folder (not the copy beside the test program), beside this source file's folder.
+	static string AssetBundlesFolder([CallerFilePath] string source = "")
 	{
-		for (var d = new DirectoryInfo(AppContext.BaseDirectory); d != null; d = d.Parent)
-		{
-			if (File.Exists(Path.Combine(d.FullName, "Game.sln")))
-			{
-				return Path.Combine(d.FullName, "003_Inventory", "AssetBundles");
-			}
-		}
-		throw new DirectoryNotFoundException("Game.sln");
+		return Path.Combine(Path.GetDirectoryName(source), "..", "003_Inventory", "AssetBundles");
 	}
 }
 

@@ -309,11 +309,13 @@ public sealed class AssetBundleLoader : MonoBehaviour
 	}
 
 	/// <summary>
-	/// 名前の共通のバンドルを読み込む
+	/// 名前の共通のバンドルの読み込みを始め、読み込み中のタスクを返す(IsDone で終わりを待てる)
 	/// </summary>
 	public Task<AssetBundle> GetGlobalLoadTask(string name)
 	{
-		return EnterGlobalLoadTask(new AssetBundleName(name));
+		var task = EnterGlobalLoadTask(new AssetBundleName(name));
+		task.Start(new CoroutineRunner(this));
+		return task;
 	}
 
 	/// <summary>

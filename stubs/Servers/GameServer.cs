@@ -98,7 +98,7 @@ namespace Servers
 				case P.E_PROTOCOL_GmsvRequestMypageData:
 					Reply(l, P.E_PROTOCOL_GmsvReplyMypageData, new GmsvReplyMypageData { m_responses = GmsvRequestMypageData.Unpack(b).m_requests.Select(r => new MypageDataWithUpdateTime {
 						cuid = r.cuid, mypage = All().Where(c => c.Uid == r.cuid.Value).Select(c => new t_MypageData {
-							m_cuid = r.cuid, m_name = c.Name, m_class = (byte)c.Class, m_level = new CharacterLevel(c.Level), m_style = c.Style }).ToArray() }).ToArray() }.Pack());
+							m_cuid = r.cuid, m_characterId = new CharacterID(c.Uid.ToString()), m_name = c.Name, m_class = (byte)c.Class, m_level = new CharacterLevel(c.Level), m_style = c.Style }).ToArray() }).ToArray() }.Pack());
 					break;
 				case P.E_PROTOCOL_GmsvRequestAnnouncementSchedule:
 					Reply(l, P.E_PROTOCOL_GmsvAnnouncementSchedule, new GmsvAnnouncementSchedule().Pack());

@@ -1,0 +1,264 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using Aiming.IteratorTasks;
+using Servers;
+using SolteRex;
+using UnityEngine;
+using Xunit;
+using Object = UnityEngine.Object;
+
+// The engine stand-in keeps one world per process, so every test that drives it runs in this collection, one at a time.
+[CollectionDefinition("Engine", DisableParallelization = true)]
+public class EngineCollection { }
+
+// Jobs M6, M7, M8 and M10 (and the title's login, A4) through the game's own code: master-data loaders on the
+// MainSystem object read the shipped tables; a calculator on made-up items; the login through the auth and game
+// server stand-ins, then a cache filled from the game server; local settings, the login token and the clipboard.
+// Each with the error path the code checks.
+[Collection("Engine")]
+public class CoreTests : IDisposable
+{
+	readonly string dir = Path.Combine(Path.GetTempPath(), "core-tests-" + Guid.NewGuid().ToString("N"));
+	readonly string cwd = Directory.GetCurrentDirectory();
+
+	public CoreTests()
+	{
+		Directory.CreateDirectory(dir);
+		EngineHost.DataPath = Path.Combine(dir, "data");
+		ClientSavedData.ClearNamespace();
+	}
+
+	public void Dispose()
+	{
+		if (MainSystem.Instance != null)
+		{
+			Object.DestroyImmediate(MainSystem.Instance.gameObject);
+		}
+		Directory.SetCurrentDirectory(cwd);
+		Directory.Delete(dir, true);
+	}
+
+	// M6: the message loader reads the shipped message table when the first scene load begins.
+	[Fact]
+	public void M6_MessageLoaderReadsShippedTable()
+	{
+		var bundles = StartMainSystem("AssetBundles");
+		Assert.Equal("通信がタイムアウトしました。タイトルに戻ります。",
+			MessageDataLoader.Instance.GetString(MessageDataSheetNames.SYSM, new MessageDataId(5, 1, 15)));
+		Assert.Equal("はじまりの街", MessageDataLoader.Instance.GetString(MessageDataSheetNames.AREA, new MessageDataId(ShippedTables.TownMapId)));
+		Assert.Equal(60u, CommonParameterLoader.Instance.getUintData(e_CommonParameter_Int.MESSAGE_SERVER_CONNECT_TIMEOUT_SEC));
+		Assert.False(bundles.HasError);
+	}
+
+	// M6 error path: with no bundle the loader ends, the bundle loader reports the error, and lookups give the empty text.
+	[Fact]
+	public void M6_MissingTableEndsTheLoadWithTheError()
+	{
+		var bundles = StartMainSystem(Path.Combine(dir, "no-bundles"));
+		Assert.True(bundles.HasError);
+		Assert.False(MessageDataLoader.Instance.Loading);
+		Assert.Equal("該当するメッセージがありません。",
+			MessageDataLoader.Instance.GetString(MessageDataSheetNames.SYSM, new MessageDataId(5, 1, 15)));
+	}
+
+	// M8: the synthesis price rule (level + 1) * required level * coefficient * (1 - guild bonus), rounded up,
+	// times the number of materials, on made-up items and parameters; no base item costs nothing.
+	[Fact]
+	public void M8_SynthesisPrice()
+	{
+		var bundles = Path.Combine(dir, "bundles");
+		var common = ShippedTables.CommonParameters();
+		common.FloatParameters[(int)e_CommonParameter_Float.SELL_COEFFICIENT] = 2;
+		WriteTable(bundles, "CommonParameterLoader/CommonParameter", common.Pack());
+		WriteTable(bundles, "item_data/item_data", new t_ItemSrcDataHeader
+		{
+			m_aISD = new[]
+			{
+				new t_ItemSrcData { m_id = new ItemSrcId(1), m_sell = 510, m_constraintLv = 10 },
+				new t_ItemSrcData { m_id = new ItemSrcId(2), m_sell = 60, m_constraintLv = 1 },
+			},
+		}.Pack());
+		StartMainSystem(bundles, typeof(ItemSrcDataLoader));
+
+		var sword = new ItemInstance(new t_ItemData { m_uid = 100, m_srcId = new ItemSrcId(1), m_level = 4 });
+		var stone = new ItemInstance(new t_ItemData { m_uid = 101, m_srcId = new ItemSrcId(2) });
+		// ceil((4 + 1) * 10 * 2 * (1 - 0.1)) = 90, for 3 materials
+		Assert.Equal(270u, RequiredPriceCalculator.CalcSynthesisPrice(sword, 3, 0.1f));
+		// ceil((0 + 1) * 1 * 2 * 1) = 2
+		Assert.Equal(2u, RequiredPriceCalculator.CalcSynthesisPrice(stone, 1, 0f));
+		Assert.Equal(0u, RequiredPriceCalculator.CalcSynthesisPrice(null, 3, 0f));
+	}
+
+	static void WriteTable(string bundles, string asset, byte[] data)
+	{
+		var file = Path.Combine(bundles, asset + ".CSerializableScript");
+		Directory.CreateDirectory(Path.GetDirectoryName(file));
+		File.WriteAllBytes(file, data);
+	}
+
+	// A4 and M7: the title's login goes through the auth stand-in to the game stand-in and keeps the new token;
+	// then the my-page cache is filled from the game server's reply.
+	[Fact]
+	public void M7_LoginThenMypageCacheFromServer()
+	{
+		var game = new GameServer(0);
+		var auth = new AuthServer(0, game);
+		game.Start();
+		auth.Start();
+		try
+		{
+			StartMainSystem("AssetBundles");
+			var gaveUp = false;
+			TitleScene.DoLogin(15f, Address(auth.Port), null, new object[1].GetEnumerator(), () => gaveUp = true);
+			Frames(() => CGmClCli.Instance != null && CGmClCli.Instance.IsLogin || gaveUp);
+			Assert.False(gaveUp);
+			Assert.False(string.IsNullOrEmpty(LoginToken.Read()));
+
+			var client = CGmClCli.Instance;
+			GmsvCharCreateRep created = null;
+			client.OnRecvGmsvCharCreateRep += rep => created = rep;
+			client.sendGmsvCharCreate(new GmsvCharCreate { m_slotNo = 0, m_name = "Hero", m_class = e_Class.Fighter, m_style = new t_PlayerStyle(), m_invitationCode = new InvitationCode("") });
+			Frames(() => created != null);
+
+			var fetch = MyPageData.Instance.FetchMypageDataAsync(created.m_uid);
+			fetch.Start(new CoroutineRunner(MainSystem.Instance));
+			Frames(() => fetch.IsDone);
+			Assert.Equal("Hero", fetch.Result.m_name);
+			Assert.Equal(e_Class.Fighter, (e_Class)fetch.Result.m_class);
+		}
+		finally
+		{
+			if (CGmClCli.Instance != null)
+			{
+				CGmClCli.Instance.SuppressDisconnectedDialog();
+				CGmClCli.Instance.CloseImmediate(null);
+				CGmClCli.Instance.ReleaseInstance();
+			}
+			auth.Stop();
+			game.Stop();
+		}
+	}
+
+	// A4 error path: with no auth server the login tries as often as it is told, then gives up.
+	[Fact]
+	public void A4_LoginGivesUpWithoutServer()
+	{
+		StartMainSystem("AssetBundles");
+		var listener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+		listener.Start();
+		var port = ((System.Net.IPEndPoint)listener.LocalEndpoint).Port;
+		listener.Stop();
+		var gaveUp = false;
+		TitleScene.DoLogin(0.5f, Address(port), null, new object[2].GetEnumerator(), () => gaveUp = true);
+		Frames(() => gaveUp);
+		Assert.Null(CGmClCli.Instance);
+	}
+
+	static ServerAddress Address(int authPort)
+	{
+		return new ServerAddress("test", "127.0.0.1", authPort.ToString(), "1", "AssetBundles", "127.0.0.1", "0");
+	}
+
+	// M10: setup.def, then setup.local.def over it; comments and lines without one '=' are skipped; missing keys give the default.
+	[Fact]
+	public void M10_ConfigReaderReadsSetupFiles()
+	{
+		Directory.SetCurrentDirectory(dir);
+		Assert.Equal("fallback", new ClientConfigReader().Get("IP", "fallback"));
+		File.WriteAllLines(Path.Combine(dir, "setup.def"), new[] { "# auth server", "IP = 10.0.0.1", "PORT=40001", "WORLD=a=b", "" });
+		File.WriteAllLines(Path.Combine(dir, "setup.local.def"), new[] { "PORT = 40009" });
+		var config = new ClientConfigReader();
+		Assert.Equal("10.0.0.1", config.Get("IP", "fallback"));
+		Assert.Equal("40009", config.Get("PORT", "0"));
+		Assert.Equal("1", config.Get("WORLD", "1"));
+		Assert.Equal("fallback", config.Get("# auth server", "fallback"));
+	}
+
+	// M10: the login token is written to, read from and deleted from the device's storage plug-in.
+	[Fact]
+	public void M10_LoginTokenWritesReadsDeletes()
+	{
+		Assert.Equal(string.Empty, LoginToken.Read() ?? string.Empty);
+		LoginToken.Write("persistent-token");
+		Assert.Equal("persistent-token", LoginToken.Read());
+		Assert.True(File.Exists(Path.Combine(EngineHost.DataPath, "external", "valiantlegion.dat")));
+		LoginToken.Delete();
+		Assert.Equal(string.Empty, LoginToken.Read() ?? string.Empty);
+	}
+
+	// M10: the clipboard goes through the Android clipboard plug-in.
+	[Fact]
+	public void M10_Clipboard()
+	{
+		Clipboard.text = "ABCD-1234";
+		Assert.Equal("ABCD-1234", Clipboard.text);
+		Assert.Equal("ABCD-1234", AndroidClipboard.GetText());
+	}
+
+	// The MainSystem object as its prefab holds it (the system, a fader, the bundle loader and the loaders
+	// the test reads), instantiated; then a first scene load, which starts the loaders, and frames until
+	// the scene is there.
+	AssetBundleLoader StartMainSystem(string assetBasePath, params Type[] moreLoaders)
+	{
+		// A new asset name each time: the engine builds an asset once and keeps it.
+		var asset = "TestMainSystem" + Guid.NewGuid().ToString("N");
+		EngineHost.RegisterAsset(asset, () =>
+		{
+			var g = new GameObject("MainSystem");
+			g.AddComponent<TestFader>();
+			g.AddComponent<ClockSynchronizer>();
+			g.AddComponent<DebugSuite>();
+			g.AddComponent<OnScreenTextRenderer>();
+			g.AddComponent<AssetBundleLoader>();
+			g.AddComponent<MessageDataLoader>();
+			g.AddComponent<CommonParameterLoader>();
+			foreach (var t in moreLoaders)
+			{
+				g.AddComponent(t);
+			}
+			var ms = g.AddComponent<MainSystem>();
+			var fields = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+			typeof(MainSystem).GetField("fader", fields).SetValue(ms, g.GetComponent<TestFader>());
+			typeof(MainSystem).GetField("_clockSynchronizer", fields).SetValue(ms, g.GetComponent<ClockSynchronizer>());
+			return g;
+		});
+		EngineHost.RegisterScene("Empty", () => { });
+		EngineHost.RegisterScene("CharSelect", () => { });
+		var main = ((GameObject)Object.Instantiate(Resources.Load(asset))).GetComponent<MainSystem>();
+		main.name = "MainSystem";
+		var bundles = main.GetComponent<AssetBundleLoader>();
+		bundles.AssetBasePath = assetBasePath;
+		Frames(() => main.Started);
+		main.LoadLevel("Empty");
+		// The loaders start as the load begins and may only report loading a frame later.
+		Frames(() => !main.IsLoadingScene);
+		for (var i = 0; i < 3; i++)
+		{
+			EngineHost.Frame();
+		}
+		Frames(() => !main.GetComponents<Loader>().Any(l => l.Loading));
+		return bundles;
+	}
+
+	static void Frames(Func<bool> until)
+	{
+		// Frames are real time too, so that the stand-in servers on their threads can answer.
+		for (var i = 0; i < 2000 && !until(); i++)
+		{
+			EngineHost.Frame();
+			Thread.Sleep(2);
+		}
+		Assert.True(until(), "timed out");
+	}
+}
+
+/// <summary>A fader that changes the screen at once.</summary>
+public sealed class TestFader : MonoBehaviour, IScreenFader
+{
+	public bool IsFading { get { return false; } }
+	public bool IsBlackedOut { get; private set; }
+	public void StartFadeIn(float time) { IsBlackedOut = false; }
+	public void StartFadeOut(float time) { IsBlackedOut = true; }
+}
