@@ -18,28 +18,8 @@ public class EngineCollection { }
 // server stand-ins, then a cache filled from the game server; local settings, the login token and the clipboard.
 // Each with the error path the code checks.
 [Collection("Engine")]
-public class CoreTests : IDisposable
+public class CoreTests : EngineTest
 {
-	readonly string dir = Path.Combine(Path.GetTempPath(), "core-tests-" + Guid.NewGuid().ToString("N"));
-	readonly string cwd = Directory.GetCurrentDirectory();
-
-	public CoreTests()
-	{
-		Directory.CreateDirectory(dir);
-		EngineHost.DataPath = Path.Combine(dir, "data");
-		ClientSavedData.ClearNamespace();
-	}
-
-	public void Dispose()
-	{
-		if (MainSystem.Instance != null)
-		{
-			Object.DestroyImmediate(MainSystem.Instance.gameObject);
-		}
-		Directory.SetCurrentDirectory(cwd);
-		Directory.Delete(dir, true);
-	}
-
 	// M6: the message loader reads the shipped message table when the first scene load begins.
 	[Fact]
 	public void M6_MessageLoaderReadsShippedTable()
@@ -103,42 +83,15 @@ public class CoreTests : IDisposable
 	[Fact]
 	public void M7_LoginThenMypageCacheFromServer()
 	{
-		var game = new GameServer(0);
-		var auth = new AuthServer(0, game);
-		game.Start();
-		auth.Start();
-		try
-		{
-			StartMainSystem("AssetBundles");
-			var gaveUp = false;
-			TitleScene.DoLogin(15f, Address(auth.Port), null, new object[1].GetEnumerator(), () => gaveUp = true);
-			Frames(() => CGmClCli.Instance != null && CGmClCli.Instance.IsLogin || gaveUp);
-			Assert.False(gaveUp);
-			Assert.False(string.IsNullOrEmpty(LoginToken.Read()));
+		LogIn();
+		Assert.False(string.IsNullOrEmpty(LoginToken.Read()));
+		var created = CreateCharacter("Hero");
 
-			var client = CGmClCli.Instance;
-			GmsvCharCreateRep created = null;
-			client.OnRecvGmsvCharCreateRep += rep => created = rep;
-			client.sendGmsvCharCreate(new GmsvCharCreate { m_slotNo = 0, m_name = "Hero", m_class = e_Class.Fighter, m_style = new t_PlayerStyle(), m_invitationCode = new InvitationCode("") });
-			Frames(() => created != null);
-
-			var fetch = MyPageData.Instance.FetchMypageDataAsync(created.m_uid);
-			fetch.Start(new CoroutineRunner(MainSystem.Instance));
-			Frames(() => fetch.IsDone);
-			Assert.Equal("Hero", fetch.Result.m_name);
-			Assert.Equal(e_Class.Fighter, (e_Class)fetch.Result.m_class);
-		}
-		finally
-		{
-			if (CGmClCli.Instance != null)
-			{
-				CGmClCli.Instance.SuppressDisconnectedDialog();
-				CGmClCli.Instance.CloseImmediate(null);
-				CGmClCli.Instance.ReleaseInstance();
-			}
-			auth.Stop();
-			game.Stop();
-		}
+		var fetch = MyPageData.Instance.FetchMypageDataAsync(created.m_uid);
+		fetch.Start(new CoroutineRunner(MainSystem.Instance));
+		Frames(() => fetch.IsDone);
+		Assert.Equal("Hero", fetch.Result.m_name);
+		Assert.Equal(e_Class.Fighter, (e_Class)fetch.Result.m_class);
 	}
 
 	// A4 error path: with no auth server the login tries as often as it is told, then gives up.
@@ -154,11 +107,6 @@ public class CoreTests : IDisposable
 		TitleScene.DoLogin(0.5f, Address(port), null, new object[2].GetEnumerator(), () => gaveUp = true);
 		Frames(() => gaveUp);
 		Assert.Null(CGmClCli.Instance);
-	}
-
-	static ServerAddress Address(int authPort)
-	{
-		return new ServerAddress("test", "127.0.0.1", authPort.ToString(), "1", "AssetBundles", "127.0.0.1", "0");
 	}
 
 	// M10: setup.def, then setup.local.def over it; comments and lines without one '=' are skipped; missing keys give the default.
@@ -195,62 +143,6 @@ public class CoreTests : IDisposable
 		Clipboard.text = "ABCD-1234";
 		Assert.Equal("ABCD-1234", Clipboard.text);
 		Assert.Equal("ABCD-1234", AndroidClipboard.GetText());
-	}
-
-	// The MainSystem object as its prefab holds it (the system, a fader, the bundle loader and the loaders
-	// the test reads), instantiated; then a first scene load, which starts the loaders, and frames until
-	// the scene is there.
-	AssetBundleLoader StartMainSystem(string assetBasePath, params Type[] moreLoaders)
-	{
-		// A new asset name each time: the engine builds an asset once and keeps it.
-		var asset = "TestMainSystem" + Guid.NewGuid().ToString("N");
-		EngineHost.RegisterAsset(asset, () =>
-		{
-			var g = new GameObject("MainSystem");
-			g.AddComponent<TestFader>();
-			g.AddComponent<ClockSynchronizer>();
-			g.AddComponent<DebugSuite>();
-			g.AddComponent<OnScreenTextRenderer>();
-			g.AddComponent<AssetBundleLoader>();
-			g.AddComponent<MessageDataLoader>();
-			g.AddComponent<CommonParameterLoader>();
-			foreach (var t in moreLoaders)
-			{
-				g.AddComponent(t);
-			}
-			var ms = g.AddComponent<MainSystem>();
-			var fields = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
-			typeof(MainSystem).GetField("fader", fields).SetValue(ms, g.GetComponent<TestFader>());
-			typeof(MainSystem).GetField("_clockSynchronizer", fields).SetValue(ms, g.GetComponent<ClockSynchronizer>());
-			return g;
-		});
-		EngineHost.RegisterScene("Empty", () => { });
-		EngineHost.RegisterScene("CharSelect", () => { });
-		var main = ((GameObject)Object.Instantiate(Resources.Load(asset))).GetComponent<MainSystem>();
-		main.name = "MainSystem";
-		var bundles = main.GetComponent<AssetBundleLoader>();
-		bundles.AssetBasePath = assetBasePath;
-		Frames(() => main.Started);
-		main.LoadLevel("Empty");
-		// The loaders start as the load begins and may only report loading a frame later.
-		Frames(() => !main.IsLoadingScene);
-		for (var i = 0; i < 3; i++)
-		{
-			EngineHost.Frame();
-		}
-		Frames(() => !main.GetComponents<Loader>().Any(l => l.Loading));
-		return bundles;
-	}
-
-	static void Frames(Func<bool> until)
-	{
-		// Frames are real time too, so that the stand-in servers on their threads can answer.
-		for (var i = 0; i < 2000 && !until(); i++)
-		{
-			EngineHost.Frame();
-			Thread.Sleep(2);
-		}
-		Assert.True(until(), "timed out");
 	}
 }
 

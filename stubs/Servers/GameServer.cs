@@ -28,8 +28,19 @@ namespace Servers
 		public MapId Map;
 	}
 
-	public sealed class GameServer : StubServer
+	public sealed partial class GameServer : StubServer
 	{
+		/// <summary>A handler of one request, kept in the area's own file (GameServer.Area.cs) and added with Register.</summary>
+		delegate void AreaHandler(GameServer g, Link l, Account a, Chara c, byte[] b);
+		static Dictionary<P, AreaHandler> areaHandlers;
+
+		static int Register(params (P Id, AreaHandler Handler)[] handlers)
+		{
+			areaHandlers ??= new Dictionary<P, AreaHandler>();
+			foreach (var h in handlers) areaHandlers[h.Id] = h.Handler;
+			return handlers.Length;
+		}
+
 		/// <summary>Accounts by persistent token; the auth stand-in adds to it. Lock it to read or write.</summary>
 		public readonly Dictionary<string, Account> Accounts = new Dictionary<string, Account>();
 		/// <summary>The map new characters start in.</summary>
@@ -158,6 +169,9 @@ namespace Servers
 					var done = s.C != null && s.C.Uid == lo.Value;
 					if (done) sessions[l] = (a, null);
 					Reply(l, P.E_PROTOCOL_GmsvCharLogoutRep, new GmsvCharLogoutRep { m_uid = lo, m_result = done ? e_LogoutResult.Success : e_LogoutResult.DifferentCharacter }.Pack());
+					break;
+				default:
+					if (areaHandlers != null && areaHandlers.TryGetValue((P)id, out var h)) h(this, l, a, s.C, b);
 					break;
 				}
 			}

@@ -1,0 +1,131 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using Aiming.IteratorTasks;
+using Servers;
+using SolteRex;
+using UnityEngine;
+using Xunit;
+using Object = UnityEngine.Object;
+
+// What the tests that drive the engine stand-in share: a data folder, the MainSystem object as its prefab holds it,
+// frames, and a login through the auth and game server stand-ins.
+[Collection("Engine")]
+public abstract class EngineTest : IDisposable
+{
+	protected readonly string dir = Path.Combine(Path.GetTempPath(), "core-tests-" + Guid.NewGuid().ToString("N"));
+	readonly string cwd = Directory.GetCurrentDirectory();
+
+	protected EngineTest()
+	{
+		Directory.CreateDirectory(dir);
+		EngineHost.DataPath = Path.Combine(dir, "data");
+		ClientSavedData.ClearNamespace();
+	}
+
+	public virtual void Dispose()
+	{
+		if (CGmClCli.Instance != null)
+		{
+			CGmClCli.Instance.SuppressDisconnectedDialog();
+			CGmClCli.Instance.CloseImmediate(null);
+			CGmClCli.Instance.ReleaseInstance();
+		}
+		Auth?.Stop();
+		Game.Stop();
+		if (MainSystem.Instance != null)
+		{
+			Object.DestroyImmediate(MainSystem.Instance.gameObject);
+		}
+		Directory.SetCurrentDirectory(cwd);
+		Directory.Delete(dir, true);
+	}
+
+	protected readonly GameServer Game = new GameServer(0);
+	protected AuthServer Auth;
+
+	// The title's login (TitleScene.DoLogin) through the stand-ins, then a new character in slot 0; the game client stays.
+	protected CGmClCli LogIn(params Type[] moreLoaders)
+	{
+		Auth = new AuthServer(0, Game);
+		Game.Start();
+		Auth.Start();
+		StartMainSystem("AssetBundles", moreLoaders);
+		var gaveUp = false;
+		TitleScene.DoLogin(15f, Address(Auth.Port), null, new object[1].GetEnumerator(), () => gaveUp = true);
+		Frames(() => CGmClCli.Instance != null && CGmClCli.Instance.IsLogin || gaveUp);
+		Assert.False(gaveUp);
+		return CGmClCli.Instance;
+	}
+
+	protected GmsvCharCreateRep CreateCharacter(string name)
+	{
+		GmsvCharCreateRep created = null;
+		CGmClCli.Instance.OnRecvGmsvCharCreateRep += rep => created = rep;
+		CGmClCli.Instance.sendGmsvCharCreate(new GmsvCharCreate { m_slotNo = 0, m_name = name, m_class = e_Class.Fighter, m_style = new t_PlayerStyle(), m_invitationCode = new InvitationCode("") });
+		Frames(() => created != null);
+		return created;
+	}
+
+	protected static ServerAddress Address(int authPort)
+	{
+		return new ServerAddress("test", "127.0.0.1", authPort.ToString(), "1", "AssetBundles", "127.0.0.1", "0");
+	}
+
+	// The MainSystem object as its prefab holds it (the system, a fader, the bundle loader and the loaders
+	// the test reads), instantiated; then a first scene load, which starts the loaders, and frames until
+	// the scene is there.
+	protected static AssetBundleLoader StartMainSystem(string assetBasePath, params Type[] moreLoaders)
+	{
+		// A new asset name each time: the engine builds an asset once and keeps it.
+		var asset = "TestMainSystem" + Guid.NewGuid().ToString("N");
+		EngineHost.RegisterAsset(asset, () =>
+		{
+			var g = new GameObject("MainSystem");
+			g.AddComponent<TestFader>();
+			g.AddComponent<ClockSynchronizer>();
+			g.AddComponent<DebugSuite>();
+			g.AddComponent<OnScreenTextRenderer>();
+			g.AddComponent<AssetBundleLoader>();
+			g.AddComponent<MessageDataLoader>();
+			g.AddComponent<CommonParameterLoader>();
+			foreach (var t in moreLoaders)
+			{
+				g.AddComponent(t);
+			}
+			var ms = g.AddComponent<MainSystem>();
+			var fields = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+			typeof(MainSystem).GetField("fader", fields).SetValue(ms, g.GetComponent<TestFader>());
+			typeof(MainSystem).GetField("_clockSynchronizer", fields).SetValue(ms, g.GetComponent<ClockSynchronizer>());
+			return g;
+		});
+		EngineHost.RegisterScene("Empty", () => { });
+		EngineHost.RegisterScene("CharSelect", () => { });
+		var main = ((GameObject)Object.Instantiate(Resources.Load(asset))).GetComponent<MainSystem>();
+		main.name = "MainSystem";
+		var bundles = main.GetComponent<AssetBundleLoader>();
+		bundles.AssetBasePath = assetBasePath;
+		Frames(() => main.Started);
+		main.LoadLevel("Empty");
+		// The loaders start as the load begins and may only report loading a frame later.
+		Frames(() => !main.IsLoadingScene);
+		for (var i = 0; i < 3; i++)
+		{
+			EngineHost.Frame();
+		}
+		Frames(() => !main.GetComponents<Loader>().Any(l => l.Loading));
+		return bundles;
+	}
+
+	protected static void Frames(Func<bool> until)
+	{
+		// Frames are real time too, so that the stand-in servers on their threads can answer.
+		for (var i = 0; i < 2000 && !until(); i++)
+		{
+			EngineHost.Frame();
+			Thread.Sleep(2);
+		}
+		Assert.True(until(), "timed out");
+	}
+}
