@@ -10,7 +10,7 @@ using P = SolteRex.CGmClCliBase.e_Protocol;
 
 namespace Servers
 {
-	public sealed class Account
+	public sealed partial class Account
 	{
 		public ulong Uid;
 		public string Token, Volatile, Nonce;
@@ -18,7 +18,7 @@ namespace Servers
 		public Link Link;
 	}
 
-	public sealed class Chara
+	public sealed partial class Chara
 	{
 		public ulong Uid;
 		public string Name;
