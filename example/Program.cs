@@ -10,7 +10,7 @@ static class Program
 {
 	static int Main(string[] args)
 	{
-		var frames = args.Length > 0 ? int.Parse(args[0]) : 6000;
+		var frames = args.Length > 0 ? int.Parse(args[0]) : 20000;
 		EngineHost.DataPath = Path.Combine(Path.GetTempPath(), "game-start-" + Environment.ProcessId);
 		var servers = Servers.StandIns.Start(Path.Combine(EngineHost.ResourcesRoot, "Addresses.txt"), 0, s => Console.WriteLine("[server] " + s));
 		int errors = 0;
@@ -21,7 +21,7 @@ static class Program
 			var at = trace.Split('\n').Select(l => l.Trim()).FirstOrDefault(l => l.StartsWith("at ") && !l.Contains("UnityEngine."));
 			if (at != null) Console.WriteLine("[host]   " + at);
 		};
-		var run = new StartRun();
+		var run = new StartRun { Elsewhere = () => servers.Game.LogInElsewhere(CGmClCli.Instance.accoundUID.Value) };
 		StartHost.Register();
 		StartHost.Boot();
 		for (int i = 0; i < frames && Application.isPlaying && !run.Done; i++)

@@ -14,11 +14,17 @@ public static class StartHost
 	public static void Register()
 	{
 		EngineHost.RegisterAsset("MainSystem", MainSystemPrefab);
+		EngineHost.RegisterAsset("Prefab/CommonWindowSeed", () => { var g = Obj(null, "CommonWindowSeed", typeof(CommonWindow)); Set(g.GetComponent<CommonWindow>(), "atlas", Obj(g, "Atlas", typeof(UIAtlas)).GetComponent<UIAtlas>()); return g; });
 		EngineHost.RegisterAsset("AddressItem", () => { var g = Obj(null, "AddressItem", typeof(UIDragPanelContents), typeof(BoxCollider)); Obj(g, "Label", typeof(UISysFontLabel)); return g; });
 		EngineHost.RegisterScene(MainSystem.StartSceneName, ServerSelect);
 		EngineHost.RegisterScene("Title", () => Scene<TitleScene>(s => Set(s, "mainSystemPrefab", MainSystemAsset, "startButton", Obj(Anchor(), "StartButton", typeof(BoxCollider)))));
 		EngineHost.RegisterScene("CharSelect", CharSelectScene);
-		EngineHost.RegisterScene("CharCreate", () => Scene<CharaCreateScene>(s => Fill(s, Anchor(), 3)));
+		EngineHost.RegisterScene("CharCreate", () => Scene<CharaCreateScene>(s =>
+		{
+			Fill(s, Anchor(), 3);
+			var view = Field(typeof(CharaCreateScene), "_classView").GetValue(s);
+			Obj(((Component)Field(view.GetType(), "_detailPanel").GetValue(view)).gameObject, "Grid", typeof(UIGrid));
+		}));
 		EngineHost.RegisterScene("Main", MainSceneObjects);
 		EngineHost.RegisterScene("DestroyMainSystem", () => Scene<DestroyMainSystem>(null));
 		EngineHost.RegisterScene("Error", () => Scene<ErrorSceneController>(s => Fill(s, Anchor(), 2)));
@@ -84,14 +90,16 @@ public static class StartHost
 	{
 		var anchor = Anchor();
 		var basePanel = Obj(anchor, "BasePanel", typeof(UIPanel));
-		Obj(basePanel, "Waiter", typeof(UIPanel), typeof(SuspendForLoadScreen));
+		Dimmer(Obj(basePanel, "Waiter", typeof(UIPanel), typeof(SuspendForLoadScreen)));
 		var start = Obj(basePanel, "StartButton", typeof(BoxCollider), typeof(UILabelButton));
 		Obj(start, "Label_Create", typeof(UISysFontLabel));
 		Obj(start, "Label_Start", typeof(UISysFontLabel));
 		Obj(basePanel, "DeleteButton", typeof(BoxCollider), typeof(UILabelButton));
 		Obj(basePanel, "BackButton", typeof(BoxCollider));
 		Obj(basePanel, "Rotator", typeof(SwipeRotator));
-		Obj(basePanel, "Projector", typeof(ModelProjector));
+		var projector = Obj(basePanel, "Projector", typeof(ModelProjector));
+		Obj(projector, "Texture", typeof(UITexture));
+		projector.GetComponent<ModelProjector>().modelViewCamera = Obj(null, "ModelViewCamera", typeof(Camera)).GetComponent<Camera>();
 		var list = Obj(anchor, "CharacterListPanel", typeof(UIPanel));
 		for (int i = 0; i < 3; i++)
 		{
@@ -100,9 +108,19 @@ public static class StartHost
 			Obj(b, "ClassIcon", typeof(UIStateSprite));
 			foreach (var n in new[] { "ClassLabel", "LevelLabel", "NameLabel", "NewGameLabel" }) Obj(b, n, typeof(UISysFontLabel));
 		}
+		// The delete dialog: two stages, each with Cancel and OK; the first with the progress bar.
+		var dialog = Obj(anchor, "DeleteDialog", typeof(TweenScale));
+		foreach (var st in new[] { "Stage1", "Stage2" })
+		{
+			var g = Obj(dialog, st, typeof(TweenScale));
+			Obj(g, "Cancel", typeof(BoxCollider));
+			Obj(g, "OK", typeof(BoxCollider));
+			if (st == "Stage1") Obj(g, "Progress", typeof(UISlider));
+		}
+		dialog.AddComponent<CharDeleteDialog>();
 		Scene<CharSelect>(s =>
 		{
-			Set(s, "basePanel", basePanel.GetComponent<UIPanel>(), "characterListPanel", list.GetComponent<UIPanel>());
+			Set(s, "basePanel", basePanel.GetComponent<UIPanel>(), "characterListPanel", list.GetComponent<UIPanel>(), "deleteDialog", dialog.GetComponent<CharDeleteDialog>());
 			Fill(s, anchor, 3);
 		});
 	}
@@ -117,6 +135,9 @@ public static class StartHost
 			Fill(s, anchor, 2, f => f.Name is "_waiter" or "_mainMenu" or "_virtualStick" or "_actionButton" or "_combatTextController" or "_overheadPanel" or "_screenController" or "announcer" or "displayDamageEffect");
 		});
 	}
+
+	// A waiter's dimming part: an alpha panel over a sprite.
+	static void Dimmer(GameObject waiter) { Obj(Obj(waiter, "Alpha", typeof(UIPanelAlphaImmediate)), "Dim", typeof(UISprite), typeof(BoxCollider)); }
 
 	// Every scene's UI: a root, a camera on the NGUI layer, its Anchor.
 	static GameObject Anchor()
@@ -168,6 +189,7 @@ public static class StartHost
 					var g = Obj(parent, f.Name.TrimStart('_'), f.FieldType);
 					var child = g.GetComponent(f.FieldType);
 					f.SetValue(c, child);
+					if (child is SuspendForLoadScreen) Dimmer(g);
 					if (child is MonoBehaviour) Fill(child, g, depth - 1);
 				}
 			}
@@ -175,12 +197,17 @@ public static class StartHost
 }
 
 /// <summary>Plays the user of the start: taps what the screen waits on, one tap per frame, and prints scene loads.
-/// Server select → Title (log in) → CharSelect/CharCreate → Main → log out → Title → log in → pick the character → Main.</summary>
+/// Round 1: server select → Title (new account) → CharSelect (empty) → CharCreate → auto-login → Main → log out → Title.
+/// Round 2: log in again → pick the character → Main → the account logs in elsewhere (Elsewhere) → dialog OK → Title.
+/// Round 3: log in → delete the character → the list comes back empty.</summary>
 public sealed class StartRun
 {
 	string scene = "";
-	int since, step, mains;
+	int since, step, round;
+	CommonWindow tapped;
 	public bool Done;
+	/// <summary>What the host does for "the same account logs in on another device".</summary>
+	public Action Elsewhere = () => { };
 
 	public void Step()
 	{
@@ -189,18 +216,31 @@ public sealed class StartRun
 		{
 			StartHost.Print("[host] scene loaded: " + now);
 			scene = now; since = Time.frameCount; step = 0;
-			if (now == "Main" && ++mains == 2) Done = true;
+			if (now == "Title") round++;
 		}
 		var ms = MainSystem.Instance;
 		if (ms == null || !ms.Started || ms.IsLoadingScene || ms.Fader.IsFading || ms.Fader.IsBlackedOut || Time.frameCount - since < 10) return;
+		// A dialog waits for a tap: its last button (skip, OK).
+		var w = Object.FindObjectOfType<CommonWindow>();
+		if (w != null && w.Opened && w != tapped && w.Buttons.Count > 0)
+		{
+			tapped = w;
+			StartHost.Tap(w.Buttons.Last(), "dialog: " + w.Buttons.Last().transform.parent.GetComponentInChildren<UISysFontLabel>().Text);
+			return;
+		}
 		switch (now)
 		{
 		case "Title":
 			if (step++ == 0) StartHost.Tap(GameObject.Find("StartButton"), "Title: start (log in)");
 			break;
 		case "CharSelect":
+			var cs = Object.FindObjectOfType<CharSelect>();
 			if (step == 0) { step++; StartHost.Tap(GameObject.Find("Button0"), "CharSelect: slot 0"); }
-			else if (step == 1) { step++; StartHost.Tap(GameObject.Find("StartButton"), "CharSelect: start"); }
+			else if (step == 1 && round < 3) { step++; StartHost.Tap(cs.StartButton.gameObject, "CharSelect: start"); }
+			else if (step == 1) { step++; StartHost.Tap(cs.DeleteButton.gameObject, "CharSelect: delete"); }
+			else if (step == 2 && round == 3) { step++; since = Time.frameCount; StartHost.Tap(GameObject.Find("Stage1").transform.Find("OK").gameObject, "delete dialog: OK"); }
+			else if (step == 3 && Time.frameCount - since > 200) { step++; StartHost.Tap(GameObject.Find("Stage2").transform.Find("OK").gameObject, "delete dialog: OK (again)"); }
+			else if (step == 4 && cs.DeleteButton != null && !cs.DeleteButton.isEnabled && Time.frameCount - since > 260) Done = true;
 			break;
 		case "CharCreate":
 			var cc = Object.FindObjectOfType<CharaCreateScene>();
@@ -216,10 +256,18 @@ public sealed class StartRun
 			else if (state == "Confirm" && step == 2) { step++; StartHost.Tap(next, "CharCreate: next (create)"); }
 			break;
 		case "Main":
-			if (step++ == 0 && mains == 1)
+			if (step == 0 && round == 1)
 			{
+				step++;
 				StartHost.Print("[host] tap main menu: log out");
 				MainScene.Instance.MainMenu.gameObject.SendMessage("OnClickLogoutInternal", null, SendMessageOptions.DontRequireReceiver);
+			}
+			// Stays past a heartbeat (10 s), then the account logs in elsewhere.
+			else if (step == 0 && round == 2 && Time.frameCount - since > 330)
+			{
+				step++;
+				StartHost.Print("[host] the account logs in on another device");
+				Elsewhere();
 			}
 			break;
 		}

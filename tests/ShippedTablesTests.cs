@@ -60,6 +60,8 @@ public static class ShippedTables
 		yield return Script("CommonParameterLoader/CommonParameter", CommonParameters().Pack());
 		yield return Script("ExpTableLoader/ExpTable", ExpTable().Pack());
 		yield return Script("AreaMapData/AreaMapDataCli", AreaMap().Pack());
+		// Read from Resources, beside the bundles.
+		yield return ("../Resources/Source/Global/CharShapeSrcAggregate/CharShapeSrcAggregate.bytes", CharShapes().Pack());
 
 		yield return Script("AudioLoader/SoundParam", new t_SoundParamHeader().Pack());
 		yield return Script("BattleUIDataLoader/BattleUIData", new BattleUIData().Pack());
@@ -76,7 +78,7 @@ public static class ShippedTables
 		yield return Script("asset_menu/guide_data_table", new t_GuideDataList().Pack());
 		yield return Script("asset_guild/guild_setting_tag_data_list", new t_GuildSettingTagDataList().Pack());
 		yield return Text("icon_data/README.txt", "No icons: this bundle holds the CIconData atlases.");
-		yield return Text("iconsize_data/README.txt", "No icon sizes: this bundle's main asset is the CIconData of icon sizes.");
+		yield return ("iconsize_data/iconsize.CIconData", new byte[0]);
 		yield return Script("item_const_data/item_const_data", new t_ItemConstSrcDataHeader().Pack());
 		yield return Script("item_data/item_data", new t_ItemSrcDataHeader().Pack());
 		yield return Script("MagicEffectLoader/MagicEffect", new t_MagicEffectCliHeader().Pack());
@@ -146,6 +148,22 @@ public static class ShippedTables
 		return new t_ExpTableHeader
 		{
 			m_aData = Enumerable.Range(1, 99).Select(lv => new t_ExpTableOne { m_lv = new CharacterLevel((uint)lv), m_exp = (uint)(100 * lv) }).ToArray(),
+		};
+	}
+
+	/// <summary>One base shape (id 1) for both sexes and every class; one hair style, hair colour and skin colour.</summary>
+	public static CharShapeSrcAggregate CharShapes()
+	{
+		var id = new CharShapeId(1);
+		return new CharShapeSrcAggregate
+		{
+			m_charShapeList = new[] { new CharShapeSrcItem { m_id = id } },
+			m_hairStyleMList = new[] { new HairStyle() },
+			m_hairStyleFList = new[] { new HairStyle() },
+			m_hairColorList = new[] { new HairColor() },
+			m_skinColorList = new[] { new SkinColor() },
+			m_sexMap = new[] { new DisplayingSexShape { m_val = 0, m_id = id }, new DisplayingSexShape { m_val = 1, m_id = id } },
+			m_playerClassMap = Enumerable.Range(0, 5).Select(c => new DisplayingClassShape { m_val = (sbyte)c, m_id = id }).ToArray(),
 		};
 	}
 

@@ -93,7 +93,7 @@ public class CoinShopListItem : MonoBehaviour
 		}
 		else
 		{
-			normalFrame.Grade = e_ItemGrade.NONE;
+			normalFrame.Grade = e_ItemGrade.Common;
 		}
 	}
 

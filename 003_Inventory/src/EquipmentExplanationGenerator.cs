@@ -420,19 +420,19 @@ public static class EquipmentExplanationGenerator
 
         switch (grade)
         {
-            case e_ItemGrade.G1_Green:
-            case e_ItemGrade.G2_Blue:
-            case e_ItemGrade.G3_Brown:
-            case e_ItemGrade.G4_Purple:
-            case e_ItemGrade.G5_Gold:
+            case e_ItemGrade.Common:
+            case e_ItemGrade.UnCommon:
+            case e_ItemGrade.UnCommonPlus:
+            case e_ItemGrade.Rare:
+            case e_ItemGrade.RarePlus:
                 return 0;
-            case e_ItemGrade.G6_Ruby:
-            case e_ItemGrade.G7_Diamond:
+            case e_ItemGrade.SuperRare:
+            case e_ItemGrade.SuperRarePlus:
                 return 1;
-            case e_ItemGrade.G8_Diamond:
-            case e_ItemGrade.G9_Diamond:
-            case e_ItemGrade.G10_Mythology:
-            case e_ItemGrade.G11_Mythology:
+            case e_ItemGrade.UltraRare:
+            case e_ItemGrade.UltraRarePlus:
+            case e_ItemGrade.GodRare:
+            case e_ItemGrade.GodRarePlus:
                 return 2;
         }
 

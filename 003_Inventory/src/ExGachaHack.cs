@@ -441,8 +441,8 @@ public class GachaRecordList : MonoBehaviour
 			{ e_ItemGrade.SuperRarePlus, "SR+" },
 			{ e_ItemGrade.UltraRare, "UR" },
 			{ e_ItemGrade.UltraRarePlus, "UR+" },
-			{ e_ItemGrade.GOLD_RARE, "GR" },
-			{ e_ItemGrade.GOLD_RARE_PLUS, "GR+" },
+			{ e_ItemGrade.GodRare, "GR" },
+			{ e_ItemGrade.GodRarePlus, "GR+" },
 		};
 		public static Dictionary<e_ItemGrade, string> RarityTexts { get { return rarityTexts; } }
 	}

@@ -166,7 +166,7 @@ public class ItemIcon : MonoBehaviour
         else
         {
             attrIcon.Hide();
-            var grade = e_ItemGrade.NORMAL;
+            var grade = e_ItemGrade.Common;
             Grade = grade;
             Rarity = grade;
         }

@@ -140,17 +140,17 @@ public sealed class ItemInstance
     {
         switch(grade)
         {
-        case e_ItemGrade.e_ItemGrade_WW:        return CommonParameterLoader.Instance.getUintData( e_CommonParameter_Int.e_CommonParameter_Int_MaxItemLevel_WW );
-        case e_ItemGrade.e_ItemGrade_W:         return CommonParameterLoader.Instance.getUintData( e_CommonParameter_Int.e_CommonParameter_Int_MaxItemLevel_W );
-        case e_ItemGrade.e_ItemGrade_WP:        return CommonParameterLoader.Instance.getUintData( e_CommonParameter_Int.e_CommonParameter_Int_MaxItemLevel_WP );
-        case e_ItemGrade.e_ItemGrade_R:         return CommonParameterLoader.Instance.getUintData( e_CommonParameter_Int.e_CommonParameter_Int_MaxItemLevel_R );
-        case e_ItemGrade.e_ItemGrade_RP:        return CommonParameterLoader.Instance.getUintData( e_CommonParameter_Int.e_CommonParameter_Int_MaxItemLevel_RP );
-        case e_ItemGrade.e_ItemGrade_E:         return CommonParameterLoader.Instance.getUintData( e_CommonParameter_Int.e_CommonParameter_Int_MaxItemLevel_E );
-        case e_ItemGrade.e_ItemGrade_EP:        return CommonParameterLoader.Instance.getUintData( e_CommonParameter_Int.e_CommonParameter_Int_MaxItemLevel_EP );
-        case e_ItemGrade.e_ItemGrade_L:         return CommonParameterLoader.Instance.getUintData( e_CommonParameter_Int.e_CommonParameter_Int_MaxItemLevel_L );
-        case e_ItemGrade.e_ItemGrade_LP:        return CommonParameterLoader.Instance.getUintData( e_CommonParameter_Int.e_CommonParameter_Int_MaxItemLevel_LP );
-        case e_ItemGrade.e_ItemGrade_M:         return CommonParameterLoader.Instance.getUintData( e_CommonParameter_Int.e_CommonParameter_Int_MaxItemLevel_M );
-        case e_ItemGrade.e_ItemGrade_MP:        return CommonParameterLoader.Instance.getUintData( e_CommonParameter_Int.e_CommonParameter_Int_MaxItemLevel_MP );
+        case e_ItemGrade.Common:        return CommonParameterLoader.Instance.getUintData( e_CommonParameter_Int.EQUIPMENT_UPPER_LIMIT_LEVEL_COMMON );
+        case e_ItemGrade.UnCommon:         return CommonParameterLoader.Instance.getUintData( e_CommonParameter_Int.EQUIPMENT_UPPER_LIMIT_LEVEL_UNCOMMON );
+        case e_ItemGrade.UnCommonPlus:        return CommonParameterLoader.Instance.getUintData( e_CommonParameter_Int.EQUIPMENT_UPPER_LIMIT_LEVEL_UNCOMMON_PLUS );
+        case e_ItemGrade.Rare:         return CommonParameterLoader.Instance.getUintData( e_CommonParameter_Int.EQUIPMENT_UPPER_LIMIT_LEVEL_RARE );
+        case e_ItemGrade.RarePlus:        return CommonParameterLoader.Instance.getUintData( e_CommonParameter_Int.EQUIPMENT_UPPER_LIMIT_LEVEL_RARE_PLUS );
+        case e_ItemGrade.SuperRare:         return CommonParameterLoader.Instance.getUintData( e_CommonParameter_Int.EQUIPMENT_UPPER_LIMIT_LEVEL_SUPER_RARE );
+        case e_ItemGrade.SuperRarePlus:        return CommonParameterLoader.Instance.getUintData( e_CommonParameter_Int.EQUIPMENT_UPPER_LIMIT_LEVEL_SUPER_RARE_PLUS );
+        case e_ItemGrade.UltraRare:         return CommonParameterLoader.Instance.getUintData( e_CommonParameter_Int.EQUIPMENT_UPPER_LIMIT_LEVEL_ULTRA_RARE );
+        case e_ItemGrade.UltraRarePlus:        return CommonParameterLoader.Instance.getUintData( e_CommonParameter_Int.EQUIPMENT_UPPER_LIMIT_LEVEL_ULTRA_RARE_PLUS );
+        case e_ItemGrade.GodRare:         return CommonParameterLoader.Instance.getUintData( e_CommonParameter_Int.EQUIPMENT_UPPER_LIMIT_LEVEL_GOD_RARE );
+        case e_ItemGrade.GodRarePlus:        return CommonParameterLoader.Instance.getUintData( e_CommonParameter_Int.EQUIPMENT_UPPER_LIMIT_LEVEL_GOD_RARE_PLUS );
         }
         // Any grade not listed gives a max level of 0.
         return 0;
@@ -281,35 +281,35 @@ public sealed class ItemInstance
         // every interval levels, up to a cap set by the grade.
         if( SrcData.IsShield || SrcData.IsAccessory || SrcData.IsMaterial == true ) {
             switch(Grade.Value) {
-                case e_ItemGrade.e_ItemGrade_WW: return 0;
-                case e_ItemGrade.e_ItemGrade_W:
+                case e_ItemGrade.Common: return 0;
+                case e_ItemGrade.UnCommon:
                     // Example with interval 5: at level 4, W gives 1; at level 5 or above, 1 + 1 =
                     // 2.
                     return 1 + Math.Min( Level / interval, 1 );
-                case e_ItemGrade.e_ItemGrade_R:
+                case e_ItemGrade.Rare:
                     return 1 + Math.Min( Level / interval, 2 );
-                case e_ItemGrade.e_ItemGrade_E:
+                case e_ItemGrade.SuperRare:
                     return 1 + Math.Min( Level / interval, 3 );
-                case e_ItemGrade.e_ItemGrade_L:
+                case e_ItemGrade.UltraRare:
                     return 1 + Math.Min( Level / interval, 4 );
-                case e_ItemGrade.e_ItemGrade_M:
+                case e_ItemGrade.GodRare:
                     return 1 + Math.Min( Level / interval, 5 );
             }
         } else {
             switch(Grade.Value) {
-                case e_ItemGrade.e_ItemGrade_WW:  return 0;
-                case e_ItemGrade.e_ItemGrade_W:  return 1;
-                case e_ItemGrade.e_ItemGrade_WP: return 1 + Math.Min( Level / interval, 1 );
-                case e_ItemGrade.e_ItemGrade_R: return 1 + Math.Min( Level / interval, 2 );
+                case e_ItemGrade.Common:  return 0;
+                case e_ItemGrade.UnCommon:  return 1;
+                case e_ItemGrade.UnCommonPlus: return 1 + Math.Min( Level / interval, 1 );
+                case e_ItemGrade.Rare: return 1 + Math.Min( Level / interval, 2 );
                 // Plus grades start one slot higher than their base grade and keep the same level
                 // cap. For example, RP at level 10 gives 2 + min(2, 2) = 4.
-                case e_ItemGrade.e_ItemGrade_RP: return 2 + Math.Min( Level / interval, 2 );
-                case e_ItemGrade.e_ItemGrade_E: return 2 + Math.Min( Level / interval, 3 );
-                case e_ItemGrade.e_ItemGrade_EP: return 3 + Math.Min( Level / interval, 3 );
-                case e_ItemGrade.e_ItemGrade_L: return 3 + Math.Min( Level / interval, 4 );
-                case e_ItemGrade.e_ItemGrade_LP: return 4 + Math.Min( Level / interval, 4 );
-                case e_ItemGrade.e_ItemGrade_M: return 4 + Math.Min( Level / interval, 5 );
-                case e_ItemGrade.e_ItemGrade_MP: return 5 + Math.Min( Level / interval, 5 );
+                case e_ItemGrade.RarePlus: return 2 + Math.Min( Level / interval, 2 );
+                case e_ItemGrade.SuperRare: return 2 + Math.Min( Level / interval, 3 );
+                case e_ItemGrade.SuperRarePlus: return 3 + Math.Min( Level / interval, 3 );
+                case e_ItemGrade.UltraRare: return 3 + Math.Min( Level / interval, 4 );
+                case e_ItemGrade.UltraRarePlus: return 4 + Math.Min( Level / interval, 4 );
+                case e_ItemGrade.GodRare: return 4 + Math.Min( Level / interval, 5 );
+                case e_ItemGrade.GodRarePlus: return 5 + Math.Min( Level / interval, 5 );
             }
         }
         // This is reached for grades the matching branch does not list, such as a plus grade on a
@@ -330,17 +330,17 @@ public sealed class ItemInstance
             return 0;
         }
         switch( grade ) {
-            case e_ItemGrade.e_ItemGrade_WW: return 0;
-            case e_ItemGrade.e_ItemGrade_W:  return 0;
-            case e_ItemGrade.e_ItemGrade_WP: return 0;
-            case e_ItemGrade.e_ItemGrade_R: return 0;
-            case e_ItemGrade.e_ItemGrade_RP: return 0;
-            case e_ItemGrade.e_ItemGrade_E: return 1;
-            case e_ItemGrade.e_ItemGrade_EP: return 1;
-            case e_ItemGrade.e_ItemGrade_L: return 2;
-            case e_ItemGrade.e_ItemGrade_LP: return 2;
-            case e_ItemGrade.e_ItemGrade_M: return 2;
-            case e_ItemGrade.e_ItemGrade_MP: return 2;
+            case e_ItemGrade.Common: return 0;
+            case e_ItemGrade.UnCommon:  return 0;
+            case e_ItemGrade.UnCommonPlus: return 0;
+            case e_ItemGrade.Rare: return 0;
+            case e_ItemGrade.RarePlus: return 0;
+            case e_ItemGrade.SuperRare: return 1;
+            case e_ItemGrade.SuperRarePlus: return 1;
+            case e_ItemGrade.UltraRare: return 2;
+            case e_ItemGrade.UltraRarePlus: return 2;
+            case e_ItemGrade.GodRare: return 2;
+            case e_ItemGrade.GodRarePlus: return 2;
         }
         return 0;
     }

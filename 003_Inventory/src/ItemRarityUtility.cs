@@ -9,7 +9,7 @@ public static class ItemRarityUtility
     public static bool IsPlus(this e_ItemGrade grade)
     {
         switch(grade) {
-            case e_ItemGrade.e_ItemGrade_WP :case e_ItemGrade.e_ItemGrade_RP: case e_ItemGrade.e_ItemGrade_EP:case e_ItemGrade.e_ItemGrade_LP:case e_ItemGrade.e_ItemGrade_MP: return true;
+            case e_ItemGrade.UnCommonPlus :case e_ItemGrade.RarePlus: case e_ItemGrade.SuperRarePlus:case e_ItemGrade.UltraRarePlus:case e_ItemGrade.GodRarePlus: return true;
             default: return false;
         }
     }
@@ -21,11 +21,11 @@ public static class ItemRarityUtility
         // missing from the table throws KeyNotFoundException.
         var itemGradeColorTable = new Dictionary<ValueWrapper<e_ItemGrade>,Color>()
         {
-            { new ValueWrapper<e_ItemGrade>(e_ItemGrade.e_ItemGrade_WW), new Color(0.95686275f, 0.95686275f, 0.95686275f) }, { new ValueWrapper<e_ItemGrade>(e_ItemGrade.e_ItemGrade_W),  new Color(0.3764706f, 0.8745098f, 0.44705883f) }, { new ValueWrapper<e_ItemGrade>(e_ItemGrade.e_ItemGrade_WP),  new Color(0.3764706f, 0.8745098f, 0.44705883f) }, 
-            { new ValueWrapper<e_ItemGrade>(e_ItemGrade.e_ItemGrade_R),  new Color(0f, 0.6784314f, 0.9490196f) }, { new ValueWrapper<e_ItemGrade>(e_ItemGrade.e_ItemGrade_RP),  new Color(0f, 0.6784314f, 0.9490196f) },
-            { new ValueWrapper<e_ItemGrade>(e_ItemGrade.e_ItemGrade_E),  new Color(0.96862745f, 0.61960787f, 0.2f) }, { new ValueWrapper<e_ItemGrade>(e_ItemGrade.e_ItemGrade_EP),  new Color(0.96862745f, 0.61960787f, 0.2f) },
-            { new ValueWrapper<e_ItemGrade>(e_ItemGrade.e_ItemGrade_L),  new Color(0.91764706f, 0.7764706f, 0.21568628f) }, { new ValueWrapper<e_ItemGrade>(e_ItemGrade.e_ItemGrade_LP),  new Color(0.91764706f, 0.7764706f, 0.21568628f) },
-            { new ValueWrapper<e_ItemGrade>(e_ItemGrade.e_ItemGrade_M), new Color(1f, 0.30588236f, 0.69411767f) }, { new ValueWrapper<e_ItemGrade>(e_ItemGrade.e_ItemGrade_MP), new Color(1f, 0.30588236f, 0.69411767f) }     
+            { new ValueWrapper<e_ItemGrade>(e_ItemGrade.Common), new Color(0.95686275f, 0.95686275f, 0.95686275f) }, { new ValueWrapper<e_ItemGrade>(e_ItemGrade.UnCommon),  new Color(0.3764706f, 0.8745098f, 0.44705883f) }, { new ValueWrapper<e_ItemGrade>(e_ItemGrade.UnCommonPlus),  new Color(0.3764706f, 0.8745098f, 0.44705883f) }, 
+            { new ValueWrapper<e_ItemGrade>(e_ItemGrade.Rare),  new Color(0f, 0.6784314f, 0.9490196f) }, { new ValueWrapper<e_ItemGrade>(e_ItemGrade.RarePlus),  new Color(0f, 0.6784314f, 0.9490196f) },
+            { new ValueWrapper<e_ItemGrade>(e_ItemGrade.SuperRare),  new Color(0.96862745f, 0.61960787f, 0.2f) }, { new ValueWrapper<e_ItemGrade>(e_ItemGrade.SuperRarePlus),  new Color(0.96862745f, 0.61960787f, 0.2f) },
+            { new ValueWrapper<e_ItemGrade>(e_ItemGrade.UltraRare),  new Color(0.91764706f, 0.7764706f, 0.21568628f) }, { new ValueWrapper<e_ItemGrade>(e_ItemGrade.UltraRarePlus),  new Color(0.91764706f, 0.7764706f, 0.21568628f) },
+            { new ValueWrapper<e_ItemGrade>(e_ItemGrade.GodRare), new Color(1f, 0.30588236f, 0.69411767f) }, { new ValueWrapper<e_ItemGrade>(e_ItemGrade.GodRarePlus), new Color(1f, 0.30588236f, 0.69411767f) }     
         };
 
         return itemGradeColorTable[(ValueWrapper<e_ItemGrade>)grade.Value];
@@ -34,7 +34,7 @@ public static class ItemRarityUtility
     public static e_ItemGrade calcItemGrade(t_Commodity commodity)
     {
         if(commodity.category != e_CommodityCategory.Item)
-            return e_ItemGrade.e_ItemGrade_WW;
+            return e_ItemGrade.Common;
 
         var src = ItemSrcDataLoader.Instance.Find( new ItemSrcId( commodity.commodityId ));
         return calcItemGrade( src );
@@ -43,7 +43,7 @@ public static class ItemRarityUtility
     public static e_ItemGrade calcItemGrade(ItemSrc src)
     {
         if(src.IsEquipmentItem == false && src.IsMaterial == false)
-            return e_ItemGrade.e_ItemGrade_WW;
+            return e_ItemGrade.Common;
 
         if(src.UniqueBonusCount > 1) {
             if(src.IsShield || src.IsAccessory || src.IsMaterial == true)

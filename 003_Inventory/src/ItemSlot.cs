@@ -444,7 +444,7 @@ public class ItemSlot : MonoBehaviour
             // For non-item commodities the rarity component itself is disabled rather than hidden
             // through DisplayRarityIcon.
             RarityIcon.enabled = false;
-            slotFrame.Grade = e_ItemGrade.GradeNone;
+            slotFrame.Grade = e_ItemGrade.Common;
             attributeMark.Hide();
             }
 

@@ -44,8 +44,8 @@ public class ItemSlotOfTreasureBoxResult : MonoBehaviour
         }
 
         this.SlotFrame  = new ItemSlotFrame(this.frame, this.frame_plus);
-        // Starts with the frame for GradeNone drawn instead of hidden.
-        SlotFrame.Grade = e_ItemGrade.GradeNone;
+        // Starts with the frame for Common drawn instead of hidden.
+        SlotFrame.Grade = e_ItemGrade.Common;
 
         this.gradeIcon.DisplayRarityIcon = false;
 

@@ -252,16 +252,16 @@ public class ItemSort
         switch (type)
         {
             case e_MasteryType.ARMOR:
-                if(category == e_ItemCategory.Head)     return 21;          //鎧 頭
-                else if (category == e_ItemCategory.Body)    return 22;      //鎧 体
+                if(category == e_ItemCategory.Helm)     return 21;          //鎧 頭
+                else if (category == e_ItemCategory.Armor)    return 22;      //鎧 体
                 else                                return 23;
             case e_MasteryType.HIDDEN_ARMOR:
-                if (category == e_ItemCategory.Head)     return 24;          //隠密鎧 頭
-                else if (category == e_ItemCategory.Body)    return 25;      //隠密鎧 体
+                if (category == e_ItemCategory.Helm)     return 24;          //隠密鎧 頭
+                else if (category == e_ItemCategory.Armor)    return 25;      //隠密鎧 体
                 else                                return 26;
             case e_MasteryType.MAGI_ARMOR:
-                if (category == e_ItemCategory.Head)     return 27;          //魔導鎧 頭
-                else if (category == e_ItemCategory.Body)    return 28;      //魔導鎧 体
+                if (category == e_ItemCategory.Helm)     return 27;          //魔導鎧 頭
+                else if (category == e_ItemCategory.Armor)    return 28;      //魔導鎧 体
                 else                                return 29;
         }
 
@@ -275,16 +275,16 @@ public class ItemSort
         switch (type)
         {
             case e_MasteryType.HIDDEN_ARMOR:
-                if(category == e_ItemCategory.Head)    return 21;          //隠密鎧 頭
-                else if (category == e_ItemCategory.Body)   return 22;      //隠密鎧 体
+                if(category == e_ItemCategory.Helm)    return 21;          //隠密鎧 頭
+                else if (category == e_ItemCategory.Armor)   return 22;      //隠密鎧 体
                 else                                return 23;
             case e_MasteryType.MAGI_ARMOR:
-                if(category == e_ItemCategory.Head)    return 24;          //魔導鎧 頭
-                else if (category == e_ItemCategory.Body)   return 25;      //魔導鎧 体
+                if(category == e_ItemCategory.Helm)    return 24;          //魔導鎧 頭
+                else if (category == e_ItemCategory.Armor)   return 25;      //魔導鎧 体
                 else                                return 26;
             case e_MasteryType.ARMOR:
-                if(category == e_ItemCategory.Head)    return 27;          //鎧 頭
-                else if (category == e_ItemCategory.Body)   return 28;      //鎧 体
+                if(category == e_ItemCategory.Helm)    return 27;          //鎧 頭
+                else if (category == e_ItemCategory.Armor)   return 28;      //鎧 体
                 else                                return 29;
         }
 
@@ -296,16 +296,16 @@ public class ItemSort
         switch (type)
         {
             case e_MasteryType.MAGI_ARMOR:
-                if (category == e_ItemCategory.Head) return 21;          //魔導鎧 頭
-                else if(category == e_ItemCategory.Body)   return 22;    //魔導鎧 体
+                if (category == e_ItemCategory.Helm) return 21;          //魔導鎧 頭
+                else if(category == e_ItemCategory.Armor)   return 22;    //魔導鎧 体
                 else return 23;
             case e_MasteryType.ARMOR:
-                if (category == e_ItemCategory.Head) return 24;          //鎧 頭
-                else if(category == e_ItemCategory.Body)   return 25;    //鎧 体
+                if (category == e_ItemCategory.Helm) return 24;          //鎧 頭
+                else if(category == e_ItemCategory.Armor)   return 25;    //鎧 体
                 else return 26;
             case e_MasteryType.HIDDEN_ARMOR:
-                if (category == e_ItemCategory.Head) return 27;          //隠密鎧 頭
-                else if(category == e_ItemCategory.Body)   return 28;    //隠密鎧 体
+                if (category == e_ItemCategory.Helm) return 27;          //隠密鎧 頭
+                else if(category == e_ItemCategory.Armor)   return 28;    //隠密鎧 体
                 else return 29;
         }
 
@@ -315,10 +315,10 @@ public class ItemSort
     //アクセサリーソートNo
     static int AccessorySortNo(e_ItemCategory category) {
         switch (category) {
-            case e_ItemCategory.Neck:       return 31;
-            case e_ItemCategory.Finger:     return 32;
+            case e_ItemCategory.Necklace:       return 31;
+            case e_ItemCategory.Ring:     return 32;
             case e_ItemCategory.Wrist:      return 33;
-            case e_ItemCategory.Waist:      return 34;
+            case e_ItemCategory.Belt:      return 34;
         }
 
         // The value 40 keeps an unlisted accessory category after the listed ones and before

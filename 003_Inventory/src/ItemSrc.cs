@@ -149,7 +149,7 @@ public sealed class ItemSrc
     /// These range checks depend on the declaration order of e_ItemCategory; reordering the enum
     /// changes which categories match.
     /// </summary>
-    public bool IsArmor { get { return e_ItemCategory.HEADPIECE <= Category && Category <= e_ItemCategory.Shield; } }
+    public bool IsArmor { get { return e_ItemCategory.Helm <= Category && Category <= e_ItemCategory.Shield; } }
     public bool UsesDifferentModelByGender
     {
         get

@@ -74,9 +74,9 @@ public class MapFirstRewardItem : MonoBehaviour
 	public void Set(MapDetailWindow parent, t_Commodity reward)
     {
 		m_ParentWindow = parent;
-        // Stays NORMAL for anything that is not an equipment item, so the name uses the normal
+        // Stays Common for anything that is not an equipment item, so the name uses the normal
         // grade colour.
-        e_ItemGrade rarity = e_ItemGrade.NORMAL;
+        e_ItemGrade rarity = e_ItemGrade.Common;
 
         // Icon情報を設定
         m_ItemIcon.SetByCommodity(reward);

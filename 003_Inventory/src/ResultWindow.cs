@@ -326,18 +326,18 @@ public class ResultWindow : MonoBehaviour {
             icon.Attribute = null;
 
             var text = item.GetComponentInChildren<UISysFontLabel>();
-            text.color = ItemRarityUtility.itemGradeColor(new e_ItemGrade?(e_ItemGrade.IVG_NORMAL));
+            text.color = ItemRarityUtility.itemGradeColor(new e_ItemGrade?(e_ItemGrade.Common));
             text.Text = money.ToString("0,#");
         }
     }
 
     /// <summary>
     /// Only CC_ITEM equipment gets a rarity and a grade colour. Other items and non-item
-    /// commodities keep IVG_NORMAL and show no rarity icon.
+    /// commodities keep Common and show no rarity icon.
     /// </summary>
     void AddReward(t_Commodity reward)
     {
-        e_ItemGrade itemGrade = e_ItemGrade.IVG_NORMAL;
+        e_ItemGrade itemGrade = e_ItemGrade.Common;
         var item = AddRewardItem();
         var icon = item.GetComponentInChildren<ItemIcon>();
         icon.SetByCommodity(reward);

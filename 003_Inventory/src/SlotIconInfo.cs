@@ -38,7 +38,7 @@ public class SlotIconInfo
 
     public SlotIconInfo(t_Commodity commodity)
     {
-        // Item commodities take their grade from the item data; any other kind is shown as NORMAL
+        // Item commodities take their grade from the item data; any other kind is shown as Common
         // with a commodity icon.
         if (commodity.category == e_CommodityCategory.Item)
         {
@@ -47,7 +47,7 @@ public class SlotIconInfo
         }
         else
         {
-            SetCommodityData(commodity, e_ItemGrade.NORMAL);
+            SetCommodityData(commodity, e_ItemGrade.Common);
         }
     }
 

@@ -64,7 +64,7 @@ public class SynthesisConfirmDialog : MonoBehaviour
         m_SynthesisModel = model;
         
         m_RareItemWarningLabel.enabled = 
-            m_SynthesisModel.GetItemInstanceInMaterials().Any(x => x.Grade > e_ItemGrade.e_ItemGrade_Normal);
+            m_SynthesisModel.GetItemInstanceInMaterials().Any(x => x.Grade > e_ItemGrade.Common);
         
         var messageData = MessageDataLoader.Instance;
         

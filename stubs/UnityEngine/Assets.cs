@@ -228,6 +228,9 @@ namespace UnityEngine
 					asset = (Object)Activator.CreateInstance(type, true);
 					var field = type.GetFields().FirstOrDefault(f => f.FieldType == typeof(byte[]));
 					if (field != null) field.SetValue(asset, bytes);
+					// As the engine deserializes: a serialized array is never null, at least empty.
+					foreach (var f in type.GetFields().Where(f => f.FieldType.IsArray && f.GetValue(asset) == null))
+						f.SetValue(asset, Array.CreateInstance(f.FieldType.GetElementType(), 0));
 				}
 				else asset = new TextAsset(bytes);
 				asset.name = name;

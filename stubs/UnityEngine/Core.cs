@@ -42,7 +42,11 @@ namespace UnityEngine
 		public static T[] FindObjectsOfType<T>() where T : Object { return FindObjectsOfType(typeof(T)).Cast<T>().ToArray(); }
 		public static Object[] FindObjectsOfType(Type type)
 		{
-			return Engine.objects.Where(g => g.activeInHierarchy).SelectMany(g => g.comps).Where(c => type.IsInstanceOfType(c)).Cast<Object>().ToArray();
+			// An array of the asked type, as the engine gives it (callers cast it with "as T[]").
+			var found = Engine.objects.Where(g => g.activeInHierarchy).SelectMany(g => g.comps).Where(c => type.IsInstanceOfType(c)).ToArray();
+			var a = (Object[])Array.CreateInstance(type, found.Length);
+			Array.Copy(found, a, found.Length);
+			return a;
 		}
 		public static T FindObjectOfType<T>() where T : Object { return FindObjectsOfType<T>().FirstOrDefault(); }
 	}

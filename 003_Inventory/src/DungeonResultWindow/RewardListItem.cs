@@ -21,7 +21,7 @@ namespace DungeonResultWindow
 		{
 			this.icon.SetByCommodity(reward);
 			// Non-item rewards and non-equipment items keep the normal grade's name color.
-			e_ItemGrade itemGrade = e_ItemGrade.普通;
+			e_ItemGrade itemGrade = e_ItemGrade.Common;
 			bool flag = reward.category == e_CommodityCategory.Item;
 			if (flag)
 			{
@@ -56,7 +56,7 @@ namespace DungeonResultWindow
 			this.icon.DisplayRarityIcon = false;
 			this.icon.Rarity = null;
 			this.icon.Attribute = null;
-			this.itemName.color = ItemRarityUtility.itemGradeColor(new e_ItemGrade?(e_ItemGrade.普通));
+			this.itemName.color = ItemRarityUtility.itemGradeColor(new e_ItemGrade?(e_ItemGrade.Common));
 			// Thousands separators are used, for example 12345 is shown as "12,345".
 			this.itemName.Text = money.ToString("0,#");
 		}

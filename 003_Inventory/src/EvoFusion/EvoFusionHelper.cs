@@ -26,14 +26,14 @@ namespace EvoFusion
 			// else moves up one.
 			if (item.SrcData.IsShield || item.SrcData.IsAccessory || item.SrcData.IsMaterial) {
 				switch (item.Grade.Value) {
-				case e_ItemGrade.e_ItemGrade_Normal:
+				case e_ItemGrade.Common:
 					addedGrade = 1;
 					break;
-				case e_ItemGrade.e_ItemGrade_Bronze:
-				case e_ItemGrade.e_ItemGrade_Silver:
-				case e_ItemGrade.e_ItemGrade_Gold:
-				case e_ItemGrade.e_ItemGrade_Diamond:
-				case e_ItemGrade.e_ItemGrade_Rainbow:
+				case e_ItemGrade.UnCommon:
+				case e_ItemGrade.Rare:
+				case e_ItemGrade.SuperRare:
+				case e_ItemGrade.UltraRare:
+				case e_ItemGrade.GodRare:
 					addedGrade = 2;
 					break;
 				default:
@@ -45,9 +45,9 @@ namespace EvoFusion
 
 			int newGrade = (int)item.Grade.Value + addedGrade;
 
-			// If the target is past Omniuim or not a defined enum value, the grade is unchanged,
+			// If the target is past GodRarePlus or not a defined enum value, the grade is unchanged,
 			// which CheckBaseEquipmentQualification treats as highest grade.
-			if (newGrade <= (int)e_ItemGrade.e_ItemGrade_Omniuim &&
+			if (newGrade <= (int)e_ItemGrade.GodRarePlus &&
 				Enum.IsDefined(typeof(e_ItemGrade), newGrade))
 			{
 				return (e_ItemGrade)newGrade;
@@ -133,7 +133,7 @@ namespace EvoFusion
 				return BaseEquipmentSetResult.Failed_MaxEvoLevel;
 			}
 
-			if ((int)(e_ItemGrade)item.Grade >= (int)e_ItemGrade.e_ItemGrade_Omniuim) {
+			if ((int)(e_ItemGrade)item.Grade >= (int)e_ItemGrade.GodRarePlus) {
 				return BaseEquipmentSetResult.Failed_HighestGrade;
 			}
 

@@ -78,7 +78,7 @@ namespace Inventory
 			UIClickListener.Get(cancelButton).onClick += (x) => Destroy(gameObject);
 
 			// レア物へ注意の文言
-			rareLabel.gameObject.SetActive(saleItemList.Any(x => (int)x.Grade.Value > (int)e_ItemGrade.e_ItemGrade_Public));
+			rareLabel.gameObject.SetActive(saleItemList.Any(x => (int)x.Grade.Value > (int)e_ItemGrade.Common));
 
 			// 精鍊度へ注意の文言
 			synthesisLabel.gameObject.SetActive(saleItemList.Any(x => x.Level >= 1));

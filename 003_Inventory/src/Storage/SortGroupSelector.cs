@@ -65,7 +65,7 @@ namespace Storage
                     case e_ItemCategory.Ring: return SortGroup.Ring;
                     case e_ItemCategory.Belt: return SortGroup.Belt;
                     case e_ItemCategory.Necklace: return SortGroup.Necklace;
-                    case e_ItemCategory.Bracelet: return SortGroup.Bracelet;
+                    case e_ItemCategory.Wrist: return SortGroup.Bracelet;
                 }
             }
 
@@ -77,8 +77,8 @@ namespace Storage
                     switch (src.Category)
                     {
                         case e_ItemCategory.Helm: return SortGroup.HeavyHelm;
-                        case e_ItemCategory.Body: return SortGroup.HeavyBody;
-                        case e_ItemCategory.Bottom: return SortGroup.HeavyBottom;
+                        case e_ItemCategory.Armor: return SortGroup.HeavyBody;
+                        case e_ItemCategory.Fold: return SortGroup.HeavyBottom;
                     }
                     break;
 
@@ -86,8 +86,8 @@ namespace Storage
                     switch (src.Category)
                     {
                         case e_ItemCategory.Helm: return SortGroup.LightHelm;
-                        case e_ItemCategory.Body: return SortGroup.LightBody;
-                        case e_ItemCategory.Bottom: return SortGroup.LightBottom;
+                        case e_ItemCategory.Armor: return SortGroup.LightBody;
+                        case e_ItemCategory.Fold: return SortGroup.LightBottom;
                     }
                     break;
 
@@ -95,8 +95,8 @@ namespace Storage
                     switch (src.Category)
                     {
                         case e_ItemCategory.Helm: return SortGroup.ClothHelm;
-                        case e_ItemCategory.Body: return SortGroup.ClothBody;
-                        case e_ItemCategory.Bottom: return SortGroup.ClothBottom;
+                        case e_ItemCategory.Armor: return SortGroup.ClothBody;
+                        case e_ItemCategory.Fold: return SortGroup.ClothBottom;
                     }
                     break;
             }

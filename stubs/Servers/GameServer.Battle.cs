@@ -1,0 +1,77 @@
+// Stands in for the game server's field and battle requests: move, warp to an area map, return to town, revival
+// (ticket or account points; points stay unpaid unless a test sets them), closing the result window.
+using SolteRex;
+using P = SolteRex.CGmClCliBase.e_Protocol;
+
+namespace Servers
+{
+	public sealed partial class Account
+	{
+		/// <summary>Paid account (VL) points: 0, unpaid, unless a test's own call sets them.</summary>
+		public int VLPoints;
+	}
+
+	public sealed partial class Chara
+	{
+		public bool Dead;
+		public int RevivalTickets;
+		public float X, Y;
+		public int ClosedResults;
+	}
+
+	public sealed partial class GameServer
+	{
+		/// <summary>Account points one revival costs.</summary>
+		public int RevivalPrice = 10;
+
+		static GmsvWarp WarpTo(Chara c, MapId map)
+		{
+			c.Map = map;
+			c.Dead = false;
+			return new GmsvWarp { m_charWarp = new t_CharWarp { m_floorUID = new FloorUID(map.Value), m_floorId = map } };
+		}
+
+		static readonly int battleHandlers = Register(
+			(P.E_PROTOCOL_GmsvMoveReq, (g, l, a, c, b) =>
+			{
+				var r = GmsvMoveReq.Unpack(b);
+				if (c == null) return;
+				(c.X, c.Y) = (r.m_toX, r.m_toY);
+				g.Reply(l, P.E_PROTOCOL_GmsvMove, new GmsvMove { m_uid = new CharacterUID(c.Uid), m_eMoveType = r.m_eMoveType, m_angle = r.m_angle, m_fromX = r.m_fromX, m_fromY = r.m_fromY, m_toX = r.m_toX, m_toY = r.m_toY }.Pack());
+			}),
+			(P.E_PROTOCOL_GmsvHaveNeedfulStaminaOfSelectedAreaMap, (g, l, a, c, b) =>
+			{
+				var r = GmsvHaveNeedfulStaminaOfSelectedAreaMap.Unpack(b);
+				g.Reply(l, P.E_PROTOCOL_GmsvConfirmWarpToAreaMap, new GmsvConfirmWarpToAreaMap { m_cuid = r.m_cuid, m_mapId = r.m_mapId, m_isParty = r.m_isParty }.Pack());
+			}),
+			(P.E_PROTOCOL_GmsvRequestWarp, (g, l, a, c, b) =>
+			{
+				var r = GmsvRequestWarp.Unpack(b);
+				var ok = c != null && r.m_uid.Value == c.Uid;
+				g.Reply(l, P.E_PROTOCOL_GmsvResponseToRequestWarp, new GmsvResponseToRequestWarp { m_result = ok ? e_RequestWarpResult.Success : e_RequestWarpResult.Failure }.Pack());
+				if (ok) g.Reply(l, P.E_PROTOCOL_GmsvWarp, WarpTo(c, r.m_uMapId).Pack());
+			}),
+			(P.E_PROTOCOL_GmsvReturnToTownRequest, (g, l, a, c, b) =>
+			{
+				g.Reply(l, P.E_PROTOCOL_GmsvReturnToTownRequestResponse, new GmsvReturnToTownRequestResponse { result = c != null }.Pack());
+				if (c != null) g.Reply(l, P.E_PROTOCOL_GmsvReturnToTown, new GmsvReturnToTown { warpParameter = WarpTo(c, g.TownMap) }.Pack());
+			}),
+			(P.E_PROTOCOL_GmsvTryToReviveByVLPoint, (g, l, a, c, b) =>
+				g.Reply(l, P.E_PROTOCOL_GmsvResponseReviveByVLPoint, new GmsvResponseReviveByVLPoint { success = a.VLPoints >= g.RevivalPrice, usablePoint = new VLPoint(a.VLPoints), requirePoint = new VLPoint(g.RevivalPrice) }.Pack())),
+			(P.E_PROTOCOL_GmsvRequestRevival, (g, l, a, c, b) =>
+			{
+				var kind = GmsvRequestRevival.Unpack(b).m_eRevivalKind;
+				var error = c == null || !c.Dead ? e_RevivalError.NotDied
+					: kind == e_RevivalKind.RevivalTicket ? (c.RevivalTickets > 0 ? e_RevivalError.None : e_RevivalError.RevivalTicketShortage)
+					: kind == e_RevivalKind.AccountPoint ? (a.VLPoints >= g.RevivalPrice ? e_RevivalError.None : e_RevivalError.AccountPointShortage)
+					: e_RevivalError.InvalidKind;
+				if (error == e_RevivalError.None)
+				{
+					if (kind == e_RevivalKind.RevivalTicket) c.RevivalTickets--; else a.VLPoints -= g.RevivalPrice;
+					c.Dead = false;
+				}
+				g.Reply(l, P.E_PROTOCOL_GmsvResponseRevival, new GmsvResponseRevival { cuid = new CharacterUID(c?.Uid ?? 0), error = error }.Pack());
+			}),
+			(P.E_PROTOCOL_GmsvClosedResultWindow, (g, l, a, c, b) => { if (c != null) c.ClosedResults++; }));
+	}
+}

@@ -1,0 +1,176 @@
+// Stands in for the game server's growth requests: skill status, learning, slots and resets; class up and
+// same-tier class change; quests (list, accept, abandon, reward, cleared flags); tutorial reports to player flags;
+// the prologue movie's start and finish.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using SolteRex;
+using P = SolteRex.CGmClCliBase.e_Protocol;
+
+namespace Servers
+{
+	public sealed partial class Chara
+	{
+		public readonly Dictionary<uint, uint> Skills = new Dictionary<uint, uint>();
+		public SkillGroupId[] SkillSlots = new SkillGroupId[0];
+		public int SkillResetTickets, ClassChangeTickets;
+		public readonly Dictionary<ushort, QuestState> Quests = new Dictionary<ushort, QuestState>();
+		public readonly HashSet<ushort> QuestsDone = new HashSet<ushort>();
+		public readonly HashSet<PlayerFlag> Flags = new HashSet<PlayerFlag>();
+		public bool PrologueStarted, PrologueFinished;
+		/// <summary>One skill point a level; learnt levels cost one each.</summary>
+		public int UnassignedSkillPoints => (int)Level - (int)Skills.Values.Sum(v => v);
+	}
+
+	public sealed partial class GameServer
+	{
+		/// <summary>Quests by number with their reward money; at most MaxAcceptedQuests at once.</summary>
+		public readonly Dictionary<ushort, uint> QuestRewards = new Dictionary<ushort, uint> { { 1, 100 }, { 2, 200 }, { 3, 300 } };
+		public int MaxAcceptedQuests = 2, ClassUpLevel = 20, SkillResetPrice = 500, ClassChangePrice = 500;
+
+		// A base class goes up to base + 10 or base + 13 (Fighter → Berserk, Knight); a class changes to the two
+		// others of its row (Fighter, Rogue, Mage; Berserk, Hunter, Archmage; Knight, Assassin, Summoner).
+		static e_Class[] Higher(e_Class k) { return k < e_Class.Berserk ? new[] { k + 10, k + 13 } : new e_Class[0]; }
+		static e_Class[] SameTier(e_Class k)
+		{
+			var row = k < e_Class.Berserk ? 0 : k <= e_Class.Archmage ? 10 : k <= e_Class.Summoner ? 13 : -1;
+			return row < 0 ? new e_Class[0] : Enumerable.Range(row, 3).Select(x => (e_Class)x).Where(x => x != k).ToArray();
+		}
+
+		static Chara Me(Account a, Chara c) { return c ?? a.Slots.FirstOrDefault(x => x != null); }
+
+		static QuestBasicData Quest(GameServer g, ushort no) { return new QuestBasicData { questNo = new QuestNo(no), rewardMoney = g.QuestRewards[no] }; }
+		QuestBasicData[] Acceptable(Chara c) { return QuestRewards.Keys.Where(n => !c.Quests.ContainsKey(n) && !c.QuestsDone.Contains(n)).Select(n => Quest(this, n)).ToArray(); }
+		static ulong[] ClearFlags(Chara c) { var f = new ulong[1 + (c.QuestsDone.DefaultIfEmpty((ushort)0).Max() >> 6)]; foreach (var n in c.QuestsDone) f[n >> 6] |= 1UL << (n & 63); return f; }
+
+		void SkillStatus(Link l, Chara c)
+		{
+			Reply(l, P.E_PROTOCOL_GmsvTellCurrentSkillLearnStatus, new GmsvTellCurrentSkillLearnStatus { targetClass = c.Class, totalSkillPoints = new SkillPoint((int)c.Level), unassignedSkillPoints = new SkillPoint(c.UnassignedSkillPoints),
+				learnts = c.Skills.Select(s => new LearnedSkillInstanceRaw { skillGroupId = new SkillGroupId(s.Key), level = new SkillLevel(s.Value) }).ToArray(), skillSlot = c.SkillSlots }.Pack());
+		}
+
+		static readonly int growthHandlers = Register(
+			(P.E_PROTOCOL_GmsvRequestCurrentSkillLearnStatus, (g, l, a, c, b) => { if ((c = Me(a, c)) != null) g.SkillStatus(l, c); }),
+			(P.E_PROTOCOL_GmsvLearnSkillRequest, (g, l, a, c, b) =>
+			{
+				var r = GmsvLearnSkillRequest.Unpack(b);
+				c = Me(a, c);
+				var ok = c != null && r.requestList.All(i => i.addLevel.Value > 0) && r.requestList.Sum(i => i.addLevel.Value) <= c.UnassignedSkillPoints;
+				if (ok) foreach (var i in r.requestList) c.Skills[i.skillGroupId.Value] = c.Skills.GetValueOrDefault(i.skillGroupId.Value) + i.addLevel.Value;
+				g.Reply(l, P.E_PROTOCOL_GmsvLearnSkillResult, new GmsvLearnSkillResult { requestId = r.requestId, success = ok }.Pack());
+				if (ok) g.SkillStatus(l, c);
+			}),
+			(P.E_PROTOCOL_GmsvAssignSkillSlotRequest, (g, l, a, c, b) =>
+			{
+				var r = GmsvAssignSkillSlotRequest.Unpack(b);
+				c = Me(a, c);
+				var ok = c != null && r.skills.Length <= 7 && r.skills.All(s => s.Value == 0 || c.Skills.ContainsKey(s.Value));
+				if (ok) c.SkillSlots = r.skills;
+				g.Reply(l, P.E_PROTOCOL_GmsvAssignSkillSlotResult, new GmsvAssignSkillSlotResult { requestId = r.requestId, success = ok }.Pack());
+			}),
+			(P.E_PROTOCOL_GmsvSkillResetTicketRequest, (g, l, a, c, b) =>
+			{
+				c = Me(a, c);
+				var ok = c != null && c.SkillResetTickets > 0;
+				if (ok) { c.SkillResetTickets--; c.Skills.Clear(); c.SkillSlots = new SkillGroupId[0]; }
+				g.Reply(l, P.E_PROTOCOL_GmsvSkillResetTicketResult, new GmsvSkillResetTicketResult { result = ok ? SkillResetResult.Success : SkillResetResult.Error }.Pack());
+			}),
+			(P.E_PROTOCOL_GmsvTryToSkillResetByVLPoint, (g, l, a, c, b) =>
+			{
+				var have = Me(a, c)?.VLPoints ?? 0;
+				g.Reply(l, P.E_PROTOCOL_GmsvResponseSkillResetByVLPoint, new GmsvResponseSkillResetByVLPoint { success = have >= g.SkillResetPrice, usablePoint = new VLPoint(have), requirePoint = new VLPoint(g.SkillResetPrice) }.Pack());
+			}),
+			(P.E_PROTOCOL_GmsvSkillResetPaymentRequest, (g, l, a, c, b) =>
+			{
+				c = Me(a, c);
+				var ok = c != null && c.VLPoints >= g.SkillResetPrice;
+				if (ok) { c.VLPoints -= g.SkillResetPrice; c.Skills.Clear(); c.SkillSlots = new SkillGroupId[0]; }
+				g.Reply(l, P.E_PROTOCOL_GmsvSkillResetPaymentRequestReply, new GmsvSkillResetPaymentRequestReply { result = ok ? SkillResetResult.Success : SkillResetResult.Error }.Pack());
+			}),
+			(P.E_PROTOCOL_GmsvIsPossibleToChangeToHigherClass, (g, l, a, c, b) =>
+			{
+				c = Me(a, c);
+				g.Reply(l, P.E_PROTOCOL_GmsvTellPossibleToChangeToHigherClass, new GmsvTellPossibleToChangeToHigherClass { possible = c != null && c.Level >= g.ClassUpLevel && Higher(c.Class).Length > 0 }.Pack());
+			}),
+			(P.E_PROTOCOL_GmsvRequestChangeableHigherClasses, (g, l, a, c, b) =>
+			{
+				c = Me(a, c);
+				g.Reply(l, P.E_PROTOCOL_GmsvResponseChangeableHigherClasses, new GmsvResponseChangeableHigherClasses { classes = c == null || c.Level < g.ClassUpLevel ? new e_Class[0] : Higher(c.Class) }.Pack());
+			}),
+			(P.E_PROTOCOL_GmsvRequestChangingToHigherClass, (g, l, a, c, b) =>
+			{
+				var r = GmsvRequestChangingToHigherClass.Unpack(b);
+				c = Me(a, c);
+				var ok = c != null && c.Level >= g.ClassUpLevel && Higher(c.Class).Contains(r.targetClass);
+				var reset = ok && r.toResetSkills ? c.Skills.Count > 0 ? ResultToResetSkills.Success : ResultToResetSkills.NothingToReset : ResultToResetSkills.Failure;
+				if (ok) { c.Class = r.targetClass; if (r.toResetSkills) c.Skills.Clear(); }
+				g.Reply(l, P.E_PROTOCOL_GmsvResponseChangingToHigherClass, new GmsvResponseChangingToHigherClass { success = ok, afterClass = c?.Class ?? 0, resultToResetSkills = reset }.Pack());
+			}),
+			(P.E_PROTOCOL_GmsvRequestChangeableSameClasses, (g, l, a, c, b) =>
+				g.Reply(l, P.E_PROTOCOL_GmsvResponseChangeableSameClasses, new GmsvResponseChangeableSameClasses { classes = SameTier(Me(a, c)?.Class ?? 0) }.Pack())),
+			(P.E_PROTOCOL_GmsvSameClassChangeTicketRequest, (g, l, a, c, b) => g.ChangeSameClass(l, Me(a, c), GmsvSameClassChangeTicketRequest.Unpack(b).targetClass, false)),
+			(P.E_PROTOCOL_GmsvSameClassChangePaymentRequest, (g, l, a, c, b) => g.ChangeSameClass(l, Me(a, c), GmsvSameClassChangePaymentRequest.Unpack(b).targetClass, true)),
+			(P.E_PROTOCOL_GmsvTryToSameClassChangeByVLPoint, (g, l, a, c, b) =>
+			{
+				var have = Me(a, c)?.VLPoints ?? 0;
+				g.Reply(l, P.E_PROTOCOL_GmsvResponseSameClassChangeByVLPoint, new GmsvResponseSameClassChangeByVLPoint { success = have >= g.ClassChangePrice, usablePoint = new VLPoint(have), requirePoint = new VLPoint(g.ClassChangePrice) }.Pack());
+			}),
+			(P.E_PROTOCOL_GmsvAcceptableQuestListRequest, (g, l, a, c, b) =>
+			{
+				if ((c = Me(a, c)) != null) g.Reply(l, P.E_PROTOCOL_GmsvAcceptableQuestListReply, new GmsvAcceptableQuestListReply { acceptableQuestNoList = g.Acceptable(c) }.Pack());
+			}),
+			(P.E_PROTOCOL_GmsvAcceptableQuestListRequestForCache, (g, l, a, c, b) =>
+			{
+				if ((c = Me(a, c)) != null) g.Reply(l, P.E_PROTOCOL_GmsvAcceptableQuestListForCache, new GmsvAcceptableQuestListForCache { acceptableQuestNoList = g.Acceptable(c) }.Pack());
+			}),
+			(P.E_PROTOCOL_GmsvAcceptedQuestListRequestForCache, (g, l, a, c, b) =>
+			{
+				if ((c = Me(a, c)) != null) g.Reply(l, P.E_PROTOCOL_GmsvAcceptedQuestForCache, new GmsvAcceptedQuestForCache { acceptedQuestInfo = c.Quests.Select(q => new AcceptedQuestInfo { data = Quest(g, q.Key), questState = q.Value }).ToArray() }.Pack());
+			}),
+			(P.E_PROTOCOL_GmsvQuestClearFlagRequestForCache, (g, l, a, c, b) =>
+			{
+				if ((c = Me(a, c)) != null) g.Reply(l, P.E_PROTOCOL_GmsvQuestClearFlagForCache, new GmsvQuestClearFlagForCache { questClearFlag = ClearFlags(c) }.Pack());
+			}),
+			(P.E_PROTOCOL_GmsvAcceptQuest, (g, l, a, c, b) =>
+			{
+				var no = GmsvAcceptQuest.Unpack(b).questNo;
+				c = Me(a, c);
+				var result = c == null || !g.Acceptable(c).Any(q => q.questNo == no) ? AcceptQuestResult.countLimitOverDay
+					: c.Quests.Count >= g.MaxAcceptedQuests ? AcceptQuestResult.acceptableMaxNum : AcceptQuestResult.Accepted;
+				if (result == AcceptQuestResult.Accepted) c.Quests[no.Value] = QuestState.Accepted;
+				g.Reply(l, P.E_PROTOCOL_GmsvAcceptQuestReply, new GmsvAcceptQuestReply { questNo = no, result = result,
+					questInfo = result == AcceptQuestResult.Accepted ? new AcceptedQuestInfo { data = Quest(g, no.Value), questState = QuestState.Accepted } : new AcceptedQuestInfo() }.Pack());
+			}),
+			(P.E_PROTOCOL_GmsvAbandonQuest, (g, l, a, c, b) =>
+			{
+				var no = GmsvAbandonQuest.Unpack(b).questNo;
+				c = Me(a, c);
+				var ok = c != null && c.Quests.TryGetValue(no.Value, out var st) && st == QuestState.Accepted && c.Quests.Remove(no.Value);
+				g.Reply(l, P.E_PROTOCOL_GmsvAbandonQuestReply, new GmsvAbandonQuestReply { questNo = no, result = ok ? AbandonQuestResult.Accepted : AbandonQuestResult.cannotAbandon }.Pack());
+			}),
+			(P.E_PROTOCOL_GmsvReceiveQuestReward, (g, l, a, c, b) =>
+			{
+				var no = GmsvReceiveQuestReward.Unpack(b).questNo;
+				c = Me(a, c);
+				var ok = c != null && c.Quests.TryGetValue(no.Value, out var st) && st == QuestState.QuestCleared;
+				if (ok) { c.Quests.Remove(no.Value); c.QuestsDone.Add(no.Value); }
+				g.Reply(l, P.E_PROTOCOL_GmsvReceiveQuestRewardReply, new GmsvReceiveQuestRewardReply { data = ok ? Quest(g, no.Value) : new QuestBasicData { questNo = no }, result = ok ? ReceiveQuestRewardResult.Accepted : ReceiveQuestRewardResult.notReceivable }.Pack());
+			}),
+			(P.E_PROTOCOL_GmsvTutorialCompletionReport, (g, l, a, c, b) =>
+			{
+				// A report sets the player flag of the same name, if there is one, and the client gets all flags set.
+				var r = GmsvTutorialCompletionReport.Unpack(b).TutorialCompletionReportID;
+				if ((c = Me(a, c)) == null || !Enum.TryParse<PlayerFlag>(r.ToString(), out var f) || !c.Flags.Add(f)) return;
+				g.Reply(l, P.E_PROTOCOL_GmsvPlayerFlagNotify, new GmsvPlayerFlagNotify { m_flags = c.Flags.ToArray() }.Pack());
+			}),
+			(P.E_PROTOCOL_GmsvStartPrologueMovie, (g, l, a, c, b) => { if ((c = Me(a, c)) != null) c.PrologueStarted = true; }),
+			(P.E_PROTOCOL_GmsvFinishPrologueMovie, (g, l, a, c, b) => { if ((c = Me(a, c)) != null) c.PrologueFinished = c.PrologueStarted; }));
+
+		void ChangeSameClass(Link l, Chara c, e_Class target, bool paid)
+		{
+			var ok = c != null && SameTier(c.Class).Contains(target) && (paid ? c.VLPoints >= ClassChangePrice : c.ClassChangeTickets > 0);
+			if (ok) { c.Class = target; if (paid) c.VLPoints -= ClassChangePrice; else c.ClassChangeTickets--; }
+			Reply(l, P.E_PROTOCOL_GmsvResponseChangingSameClass, new GmsvResponseChangingSameClass { result = ok ? ResultToChangingSameClass.Success : ResultToChangingSameClass.Failure, afterClass = c?.Class ?? 0 }.Pack());
+		}
+	}
+}

@@ -1,0 +1,72 @@
+// Stands in for the game server's guild requests: guild info and inquiries (the client's guild cache).
+// Its own rules: a character without a guild is given one of its own (its first guild), of which it is master;
+// the guild's first-login exp is given once a day per member.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using SolteRex;
+using P = SolteRex.CGmClCliBase.e_Protocol;
+
+namespace Servers
+{
+	public sealed class Guild
+	{
+		public ulong Id, Master;
+		public string Name, Intro = "";
+		public uint Level = 1, Point, Max = 30;
+		public readonly List<ulong> Members = new List<ulong>();
+		/// <summary>Applications to join, and activity history, by character.</summary>
+		public readonly List<ulong> Applicants = new List<ulong>();
+		public readonly List<t_ActionHistoryInfo> History = new List<t_ActionHistoryInfo>();
+	}
+
+	public sealed partial class Chara
+	{
+		public Guild Guild;
+		/// <summary>The day the guild's first-login exp was last given; a notice to show at next inquiry; when history was last read.</summary>
+		public DateTime ExpDay;
+		public e_NotifyKind Notice;
+		public int HistoryRead;
+	}
+
+	public sealed partial class GameServer
+	{
+		public readonly List<Guild> Guilds = new List<Guild>();
+
+		/// <summary>The character's guild, a guild of its own made first when it has none.</summary>
+		public Guild GuildOf(Chara c)
+		{
+			if (c.Guild != null) return c.Guild;
+			var g = new Guild { Id = (ulong)Guilds.Count + 1, Master = c.Uid, Name = c.Name + "'s guild" };
+			g.Members.Add(c.Uid);
+			Guilds.Add(g);
+			return c.Guild = g;
+		}
+
+		t_GuildInfo Info(Guild x) { return new t_GuildInfo { guildID = new GuildID(x.Id), masterID = new CharacterUID(x.Master), memberNum = (uint)x.Members.Count, memberMaxNum = x.Max,
+			guildPoint = new GuildPoint(x.Point), guildLevel = new GuildLevel(x.Level), guildName = x.Name, introduction = x.Intro, firstGuild = x.Members.Count == 1 }; }
+
+		t_GuildMemberInfo[] MemberInfo(Guild x) { return x.Members.Select(u => new t_GuildMemberInfo { characterUID = new CharacterUID(u), online = Find(new CharacterUID(u)) is Chara m && Online(m) }).ToArray(); }
+
+		static readonly int guildHandlers = Register(
+			(P.E_PROTOCOL_GmsvGuildInfoRequest, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvGuildInfoResult, c == null ? new GmsvGuildInfoResult { ret = e_GuildInfoRep.ErrorGuildIsNotFound }.Pack()
+				: new GmsvGuildInfoResult { guildInfo = g.Info(g.GuildOf(c)), guildBonusInfo = new t_GuildBonusInfo { stamina = g.GuildOf(c).Level, synthesize = g.GuildOf(c).Level / 100f }, memberInfo = g.MemberInfo(g.GuildOf(c)) }.Pack())),
+			(P.E_PROTOCOL_GmsvInquiryApplyRequest, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvInquiryApplyResult, new GmsvInquiryApplyResult { ret = c == null ? e_InquiryApplyRep.ErrorGuildIsNotFound
+				: g.GuildOf(c).Master != c.Uid ? e_InquiryApplyRep.ErrorGuildMaster : g.GuildOf(c).Applicants.Count > 0 ? e_InquiryApplyRep.ApplyTrue : e_InquiryApplyRep.ApplyFalse }.Pack())),
+			(P.E_PROTOCOL_GmsvInquiryVariationRequest, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvInquiryVariationResult, new GmsvInquiryVariationResult { ret = c == null ? e_InquiryVariationRep.ErrorGuildIsNotFound
+				: g.GuildOf(c).History.Count > c.HistoryRead ? e_InquiryVariationRep.VariationTrue : e_InquiryVariationRep.VariationFalse }.Pack())),
+			// A notice is told once.
+			(P.E_PROTOCOL_GmsvNotifyRequest, (g, l, a, c, b) =>
+			{
+				var n = c?.Notice ?? e_NotifyKind.NotNotify;
+				if (c != null) c.Notice = e_NotifyKind.NotNotify;
+				g.Reply(l, P.E_PROTOCOL_GmsvNotifyResult, new GmsvNotifyResult { ret = n }.Pack());
+			}),
+			(P.E_PROTOCOL_GmsvAddExpTimeByFirstLoginRequest, (g, l, a, c, b) =>
+			{
+				var r = c == null ? e_AddExpTimeByFirstLoginResult.ErrorMemberIsNotFound : c.ExpDay == DateTime.UtcNow.Date ? e_AddExpTimeByFirstLoginResult.AlreadyGetExp : e_AddExpTimeByFirstLoginResult.Success;
+				if (r == e_AddExpTimeByFirstLoginResult.Success) { c.ExpDay = DateTime.UtcNow.Date; g.GuildOf(c).Point++; }
+				g.Reply(l, P.E_PROTOCOL_GmsvAddExpTimeByFirstLoginResult, new GmsvAddExpTimeByFirstLoginResult { ret = r }.Pack());
+			}));
+	}
+}

@@ -1,0 +1,33 @@
+// Stands in for the game server's session answers: the server clock (Unix seconds) and ping (M9), the invitation window's opening, a login elsewhere (A6).
+using System;
+using SolteRex;
+using P = SolteRex.CGmClCliBase.e_Protocol;
+
+namespace Servers
+{
+	public sealed partial class GameServer
+	{
+		static readonly int sessionHandlers = Register(
+			(P.E_PROTOCOL_GmsvServerClockRequest, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvServerClockResult,
+				new GmsvServerClockResult { m_clock = new ServerTime((int)DateTimeOffset.UtcNow.ToUnixTimeSeconds()) }.Pack())),
+			(P.E_PROTOCOL_GmsvPingRequest, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvPingResponse, new GmsvPingResponse().Pack())),
+			// Before a first character: the invitation-code window may open.
+			(P.E_PROTOCOL_GmsvOpenInvitationCodeWindowRequest, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvOpenInvitationCodeWindowResult,
+				new GmsvOpenInvitationCodeWindowResult { result = e_InvitationCodeOperationResult.Success }.Pack())));
+
+		/// <summary>The account logs in on another device: its session here gets GmsvKillSessionByOverridden and is closed.</summary>
+		public bool LogInElsewhere(ulong accountUid)
+		{
+			lock (Accounts)
+			{
+				foreach (var a in Accounts.Values)
+					if (a.Uid == accountUid && a.Link != null)
+					{
+						try { Reply(a.Link, P.E_PROTOCOL_GmsvKillSessionByOverridden, new GmsvKillSessionByOverridden().Pack()); a.Link.Close(); } catch (Exception) { }
+						return true;
+					}
+				return false;
+			}
+		}
+	}
+}

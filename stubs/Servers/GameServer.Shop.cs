@@ -1,0 +1,101 @@
+// Stands in for the game server's shop-area requests: account points (read only; never credited here), birthday
+// for paid items, the daily login bonus, serial codes and invitation codes. Its own rules: 20 is of age; a serial
+// code is 16 characters, used once an account, three wrong tries lock entry; an invitation code is the
+// character's uid in 8 digits, entered once a character, counted up to InvitationLimit an inviter.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using SolteRex;
+using P = SolteRex.CGmClCliBase.e_Protocol;
+
+namespace Servers
+{
+	public sealed partial class Account
+	{
+		public (uint Year, uint Month)? Birthday;
+		public ushort LoginBonusStep;
+		public DateTime LoginBonusDay;
+		public readonly HashSet<string> UsedSerialCodes = new HashSet<string>();
+		public int SerialFailures;
+	}
+
+	public sealed partial class Chara
+	{
+		public ulong InvitedBy;
+		public int Invited;
+	}
+
+	public sealed partial class GameServer
+	{
+		/// <summary>The login bonus a day in turn (step 1 = the first); after the last it starts again.</summary>
+		public t_Commodity[] LoginBonusLineup = Enumerable.Range(1, 7).Select(i => new t_Commodity { category = e_CommodityCategory.Money, num = 100 * i }).ToArray();
+		/// <summary>Serial codes that exist.</summary>
+		public readonly HashSet<string> SerialCodes = new HashSet<string>();
+		public int InvitationLimit = 5;
+
+		public static string InvitationCodeOf(Chara c) { return c.Uid.ToString("D8"); }
+
+		CheckBirthdayRequestResult AgeCheck(Account a)
+		{
+			if (a.Birthday == null) return CheckBirthdayRequestResult.NotRegisteredUserBirthday;
+			var now = DateTime.UtcNow;
+			return (now.Year - a.Birthday.Value.Year) * 12 + now.Month - a.Birthday.Value.Month >= 20 * 12 ? CheckBirthdayRequestResult.Success : CheckBirthdayRequestResult.Nonage;
+		}
+
+		// The inviter by code, or WrongCode; Limited when the inviter has invited InvitationLimit.
+		e_InvitationCodeOperationResult Inviter(Chara me, InvitationCode code, out Chara inviter)
+		{
+			inviter = All().FirstOrDefault(x => x != me && InvitationCodeOf(x) == code.Value);
+			return inviter == null ? e_InvitationCodeOperationResult.WrongCode : inviter.Invited >= InvitationLimit ? e_InvitationCodeOperationResult.Limited : e_InvitationCodeOperationResult.Success;
+		}
+
+		static readonly int shopHandlers = Register(
+			(P.E_PROTOCOL_GmsvReferenceVLPointRequest, (g, l, a, c, b) =>
+				g.Reply(l, P.E_PROTOCOL_GmsvReferenceVLPointReply, new GmsvReferenceVLPointReply { point = new VLPoint(a.VLPoints), gratisPoint = new VLPoint(0) }.Pack())),
+			(P.E_PROTOCOL_GmsvCheckBirthdayRequest, (g, l, a, c, b) =>
+				g.Reply(l, P.E_PROTOCOL_GmsvCheckBirthdayRequestResult, new GmsvCheckBirthdayRequestResult { result = g.AgeCheck(a) }.Pack())),
+			(P.E_PROTOCOL_GmsvRegisterUserBirthdayRequest, (g, l, a, c, b) =>
+			{
+				var r = GmsvRegisterUserBirthdayRequest.Unpack(b);
+				if (r.month < 1 || r.month > 12 || r.year < 1900 || r.year > DateTime.UtcNow.Year) { g.Reply(l, P.E_PROTOCOL_GmsvRegisterUserBirthdayError, new GmsvRegisterUserBirthdayError { error = RegisterUserBirthdayResult.InvalidValue }.Pack()); return; }
+				a.Birthday = (r.year, r.month);
+				g.Reply(l, P.E_PROTOCOL_GmsvCheckBirthdayRequestResult, new GmsvCheckBirthdayRequestResult { result = g.AgeCheck(a) }.Pack());
+			}),
+			// Once a (UTC) day: the next step of the lineup.
+			(P.E_PROTOCOL_GmsvTakeLoginBonus, (g, l, a, c, b) =>
+			{
+				if (a.LoginBonusDay == DateTime.UtcNow.Date || g.LoginBonusLineup.Length == 0) return;
+				a.LoginBonusDay = DateTime.UtcNow.Date;
+				a.LoginBonusStep = (ushort)(a.LoginBonusStep % g.LoginBonusLineup.Length + 1);
+				g.Reply(l, P.E_PROTOCOL_GmsvShowLoginBonusCondition, new GmsvShowLoginBonusCondition { group = LoginBonusGroupName.Usual,
+					normalBonus = new LoginBonusCondition { step = new LoginBonusStep(a.LoginBonusStep), lineup = g.LoginBonusLineup } }.Pack());
+			}),
+			(P.E_PROTOCOL_GmsvTellEnabledToInputSerialCode, (g, l, a, c, b) =>
+				g.Reply(l, P.E_PROTOCOL_GmsvEnabledToInputSerialCode, new GmsvEnabledToInputSerialCode { enabled = a.SerialFailures < 3 }.Pack())),
+			(P.E_PROTOCOL_GmsvRequestToAuthenticateSerialCode, (g, l, a, c, b) =>
+			{
+				var code = GmsvRequestToAuthenticateSerialCode.Unpack(b).serialCode ?? new SerialCode("");
+				var v = code.Value ?? "";
+				var result = a.SerialFailures >= 3 ? e_ResultToAuthenticateSerialCode.ERROR_LIMIT
+					: v.Length != 16 || !v.All(char.IsLetterOrDigit) ? e_ResultToAuthenticateSerialCode.Invalid
+					: !g.SerialCodes.Contains(v) ? e_ResultToAuthenticateSerialCode.NoExistence
+					: !a.UsedSerialCodes.Add(v) ? e_ResultToAuthenticateSerialCode.ERROR_OVER : e_ResultToAuthenticateSerialCode.Success;
+				if (result == e_ResultToAuthenticateSerialCode.Invalid || result == e_ResultToAuthenticateSerialCode.NoExistence) a.SerialFailures++;
+				g.Reply(l, P.E_PROTOCOL_GmsvResultToAuthenticateSerialCode, new GmsvResultToAuthenticateSerialCode { serialCode = new SerialCode(v), result = result }.Pack());
+			}),
+			// At the title (before a character): only whether the code is good.
+			(P.E_PROTOCOL_GmsvCheckInvitationCodeRequest, (g, l, a, c, b) =>
+			{
+				var code = GmsvCheckInvitationCodeRequest.Unpack(b).code;
+				g.Reply(l, P.E_PROTOCOL_GmsvCheckInvitationCodeResult, new GmsvCheckInvitationCodeResult { code = new InvitationCode(code.Value ?? ""), result = g.Inviter(c, code, out _) }.Pack());
+			}),
+			(P.E_PROTOCOL_GmsvInputInvitationCodeRequest, (g, l, a, c, b) =>
+			{
+				var code = GmsvInputInvitationCodeRequest.Unpack(b).code;
+				Chara inviter = null;
+				var result = c == null ? e_InvitationCodeOperationResult.WrongCode : c.InvitedBy != 0 ? e_InvitationCodeOperationResult.Registered : g.Inviter(c, code, out inviter);
+				if (result == e_InvitationCodeOperationResult.Success) { c.InvitedBy = inviter.Uid; inviter.Invited++; }
+				g.Reply(l, P.E_PROTOCOL_GmsvInputInvitationCodeResult, new GmsvInputInvitationCodeResult { code = new InvitationCode(code.Value ?? ""), result = result }.Pack());
+			}));
+	}
+}

@@ -1,0 +1,222 @@
+// Stands in for the game server's social requests: self-introduction, search, friends and friend requests, relations,
+// greetings, chat, mail, present box.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using SolteRex;
+using P = SolteRex.CGmClCliBase.e_Protocol;
+
+namespace Servers
+{
+	public sealed partial class Chara
+	{
+		public readonly HashSet<ulong> Friends = new HashSet<ulong>();
+		/// <summary>Friend requests this character sent, by receiver.</summary>
+		public readonly Dictionary<ulong, FriendRequest> Sent = new Dictionary<ulong, FriendRequest>();
+		public readonly List<(MailHeader Head, string Text)> Mails = new List<(MailHeader, string)>();
+		static uint lastMailId;
+		/// <summary>Greetings received (the greeting log), and whom this character greeted lately.</summary>
+		public readonly List<t_GreetData> Greetings = new List<t_GreetData>();
+		public readonly List<CharacterUID> Greeted = new List<CharacterUID>();
+		public string Comment = "";
+		/// <summary>Presents waiting in the present box.</summary>
+		public readonly List<PresentData> Presents = new List<PresentData>();
+		static ulong lastPresentUid;
+
+		public PresentData Present(string title, t_Commodity commodity)
+		{
+			var p = new PresentData { presentUID = new PresentUID(++lastPresentUid), senderType = "System", senderID = new PresentSenderID(), commodity = commodity, title = title, message = "" };
+			Presents.Add(p);
+			return p;
+		}
+
+		/// <summary>The channel chat room; 0 before the chat login.</summary>
+		public uint Room;
+
+		public MailHeader Mail(string title, string sender, string text)
+		{
+			var h = new MailHeader { mailID = new MailID(++lastMailId), title = title, sender = sender, receiveTime = GameServer.Now() };
+			Mails.Add((h, text));
+			return h;
+		}
+	}
+
+	public sealed partial class GameServer
+	{
+		/// <summary>Channel chat rooms are 1 to ChatRooms; the chat said so far, each with its room (0: not channel chat).</summary>
+		public uint ChatRooms = 10;
+		public int PresentPageSize = 10;
+		readonly List<(uint Room, PlayerMessage M)> chatLog = new List<(uint, PlayerMessage)>();
+
+		internal static ServerTime Now() { return new ServerTime((int)DateTimeOffset.UtcNow.ToUnixTimeSeconds()); }
+		Chara Find(CharacterUID u) { return All().FirstOrDefault(x => x.Uid == u.Value); }
+		bool Online(Chara x) { return Accounts.Values.Any(a => a.Link != null && a.Slots.Contains(x)); }
+
+		void MoveRoom(Link l, Chara c, uint room)
+		{
+			if (room == 0) room = 1;
+			if (c == null || room > ChatRooms) room = 0;
+			else c.Room = room;
+			Reply(l, P.E_PROTOCOL_GmsvMoveChannelChatRoomResult, new GmsvMoveChannelChatRoomResult { resultNo = new ChannelChatRoomNo(room) }.Pack());
+		}
+
+		static readonly int socialHandlers = Register(
+			(P.E_PROTOCOL_GmsvSendFriendRequest, (g, l, a, c, b) =>
+			{
+				var d = GmsvSendFriendRequest.Unpack(b).detail;
+				var t = c == null ? null : g.Find(d.receiver);
+				var r = t == null || t == c ? SendFriendRequestResult.PlayerNotFound
+					: c.Friends.Contains(t.Uid) || c.Sent.ContainsKey(t.Uid) ? SendFriendRequestResult.AlreadySending : SendFriendRequestResult.Success;
+				d = new FriendRequest { sender = new CharacterUID(c?.Uid ?? 0), receiver = d.receiver, message = d.message ?? "", date = Now() };
+				if (r == SendFriendRequestResult.Success) c.Sent[t.Uid] = d;
+				g.Reply(l, P.E_PROTOCOL_GmsvSendFriendRequestResult, new GmsvSendFriendRequestResult { result = r, detail = d }.Pack());
+			}),
+			(P.E_PROTOCOL_GmsvFriendRegistrationRequest, (g, l, a, c, b) =>
+			{
+				var u = GmsvFriendRegistrationRequest.Unpack(b).friendCharacterUID;
+				var t = c == null ? null : g.Find(u);
+				var r = t == null ? AddFriendResult.PlayerNotFound : !t.Sent.Remove(c.Uid) ? AddFriendResult.RequestNotFound : AddFriendResult.Success;
+				if (r == AddFriendResult.Success) { c.Friends.Add(t.Uid); t.Friends.Add(c.Uid); c.Sent.Remove(t.Uid); }
+				g.Reply(l, P.E_PROTOCOL_GmsvFriendRegistrationResult, new GmsvFriendRegistrationResult { friendCharacterUID = u, result = r }.Pack());
+			}),
+			(P.E_PROTOCOL_GmsvRemoveFriendRequest, (g, l, a, c, b) =>
+			{
+				var u = GmsvRemoveFriendRequest.Unpack(b).targetCharacterUID;
+				var t = c == null ? null : g.Find(u);
+				var r = t == null ? RemoveFriendResult.PlayerNotFound : !c.Friends.Remove(t.Uid) ? RemoveFriendResult.NotFriend : RemoveFriendResult.Success;
+				t?.Friends.Remove(c.Uid);
+				g.Reply(l, P.E_PROTOCOL_GmsvRemoveFriendRequestResult, new GmsvRemoveFriendRequestResult { targetCharacterUID = u, result = r }.Pack());
+			}),
+			// Declining removes the request either way: one received from the target, or one sent to it (withdrawn).
+			(P.E_PROTOCOL_GmsvDeclineFriendRequest, (g, l, a, c, b) =>
+			{
+				var q = GmsvDeclineFriendRequest.Unpack(b);
+				var t = c == null ? null : g.Find(q.targetCharacterUID);
+				var r = t == null ? DeclineFriendRequestResult.PlayerNotFound
+					: t.Sent.Remove(c.Uid) | c.Sent.Remove(t.Uid) ? DeclineFriendRequestResult.Success : DeclineFriendRequestResult.RequestNotFound;
+				g.Reply(l, P.E_PROTOCOL_GmsvDeclineFriendRequestResult, new GmsvDeclineFriendRequestResult { targetCharacterUID = q.targetCharacterUID, reason = q.reason, result = r }.Pack());
+			}),
+			(P.E_PROTOCOL_GmsvRequestFriendList, (g, l, a, c, b) =>
+			{
+				var list = c == null ? new FriendListElement[0] : c.Friends.Select(u => g.All().First(x => x.Uid == u)).Select(x => new FriendListElement {
+						characterUID = new CharacterUID(x.Uid), relation = Relation.friendship, isOnline = g.Online(x), lastOnlineTime = Now() })
+					.Concat(c.Sent.Values.Select(d => new FriendListElement { characterUID = d.receiver, relation = Relation.KBN_RELATION_WAITING_FOR_ACCEPTANCE, requestDate = d.date })).ToArray();
+				g.Reply(l, P.E_PROTOCOL_GmsvFriendList, new GmsvFriendList { friends = list }.Pack());
+			}),
+			(P.E_PROTOCOL_GmsvRequestFriendRequestList, (g, l, a, c, b) =>
+				g.Reply(l, P.E_PROTOCOL_GmsvFriendRequestList, new GmsvFriendRequestList { requests = c == null ? new FriendRequest[0]
+					: g.All().Where(x => x.Sent.ContainsKey(c.Uid)).Select(x => x.Sent[c.Uid]).ToArray() }.Pack())),
+			// Relations with everyone related: friends, requests sent (sendingRequest) and received (ASKED).
+			(P.E_PROTOCOL_GmsvRequestRelations, (g, l, a, c, b) =>
+				g.Reply(l, P.E_PROTOCOL_GmsvSyncRelations, new GmsvSyncRelations { relations = c == null ? new RelationInfo[0]
+					: c.Friends.Select(u => new RelationInfo { characterUID = new CharacterUID(u), relation = Relation.friendship })
+					.Concat(c.Sent.Keys.Select(u => new RelationInfo { characterUID = new CharacterUID(u), relation = Relation.sendingRequest }))
+					.Concat(g.All().Where(x => x.Sent.ContainsKey(c.Uid)).Select(x => new RelationInfo { characterUID = new CharacterUID(x.Uid), relation = Relation.ASKED })).ToArray() }.Pack())),
+			// A greeting of 1 to 30 characters goes into each target's log; all targets must exist.
+			(P.E_PROTOCOL_GmsvGreets, (g, l, a, c, b) =>
+			{
+				var q = GmsvGreets.Unpack(b);
+				var ts = q.m_peerCUID.Select(g.Find).ToArray();
+				var r = c == null ? e_GreetResult.Unknown : q.m_message.Length > 30 ? e_GreetResult.OverLimitCharacters : q.m_message.Length == 0 ? e_GreetResult.ZeroCharacter
+					: ts.Length == 0 || ts.Contains(null) ? e_GreetResult.DeletedReceiver : e_GreetResult.GreetWithSuccess;
+				if (r == e_GreetResult.GreetWithSuccess)
+					foreach (var t in ts)
+					{
+						t.Greetings.Add(new t_GreetData { m_cuid = new CharacterUID(t.Uid), m_sequence = (uint)t.Greetings.Count + 1, m_greeterCUID = new CharacterUID(c.Uid), m_name = c.Name, m_message = q.m_message, m_insertTime = Now(), m_privateFlag = q.m_privateFlag });
+						c.Greeted.Remove(new CharacterUID(t.Uid));
+						c.Greeted.Insert(0, new CharacterUID(t.Uid));
+					}
+				g.Reply(l, P.E_PROTOCOL_GmsvGreetsReply, new GmsvGreetsReply { m_results = r, m_peerCUID = q.m_peerCUID, m_message = q.m_message }.Pack());
+			}),
+			// The log of the asked character, from the time the client has cached (exclusive).
+			(P.E_PROTOCOL_GmsvRequestGreetData, (g, l, a, c, b) =>
+			{
+				var q = GmsvRequestGreetData.Unpack(b).m_request;
+				var log = g.Find(q.cuid)?.Greetings.Where(x => x.m_insertTime.Value > q.time.Value).ToArray() ?? new t_GreetData[0];
+				g.Reply(l, P.E_PROTOCOL_GmsvReplyGreetData, new GmsvReplyGreetData { m_response = new CharacterTimePair { cuid = q.cuid, time = Now() }, m_aGreetData = log }.Pack());
+			}),
+			(P.E_PROTOCOL_GmsvRequestRecentlyGreetedTargets, (g, l, a, c, b) =>
+				g.Reply(l, P.E_PROTOCOL_GmsvReplyRecentlyGreetedTargets, new GmsvReplyRecentlyGreetedTargets { targets = c?.Greeted.ToArray() ?? new CharacterUID[0] }.Pack())),
+			// Chat login and room moves: room 0 asks for any room (the first); a room out of range answers 0 (not moved).
+			(P.E_PROTOCOL_GmsvChatLogin, (g, l, a, c, b) => g.MoveRoom(l, c, GmsvChatLogin.Unpack(b).requestNo.Value)),
+			(P.E_PROTOCOL_GmsvMoveChannelChatRoomRequest, (g, l, a, c, b) => g.MoveRoom(l, c, GmsvMoveChannelChatRoomRequest.Unpack(b).requestNo.Value)),
+			// Channel chat reaches the characters in the sender's room, guild chat the sender (no guilds here), the rest everyone online.
+			(P.E_PROTOCOL_GmClPlayerChat, (g, l, a, c, b) =>
+			{
+				var q = GmClPlayerChat.Unpack(b);
+				if (c == null || q.chatGroup == ChatGroup.Channel && c.Room == 0 || string.IsNullOrEmpty(q.text)) return;
+				var m = new PlayerMessage { time = Now(), chatGroup = q.chatGroup, cuid = new CharacterUID(c.Uid), name = c.Name, text = q.text };
+				var room = q.chatGroup == ChatGroup.Channel ? c.Room : 0;
+				g.chatLog.Add((room, m));
+				foreach (var s in g.sessions.Where(s => s.Value.C != null && (q.chatGroup == ChatGroup.Guild ? s.Value.C == c : room == 0 || s.Value.C.Room == room)).ToArray())
+					g.Reply(s.Key, P.E_PROTOCOL_GmClPlayerChatResult, new GmClPlayerChatResult { recieveCUID = new CharacterUID(s.Value.C.Uid), message = m }.Pack());
+			}),
+			// Channel chat of the own room said after the given time, sent again.
+			(P.E_PROTOCOL_GmsvChatRemarkComplementRequest, (g, l, a, c, b) =>
+			{
+				var q = GmsvChatRemarkComplementRequest.Unpack(b);
+				foreach (var x in g.chatLog.Where(x => c != null && x.Room == c.Room && x.Room != 0 && x.M.time.Value > q.channelChatLastReceiveTime.Value).ToArray())
+					g.Reply(l, P.E_PROTOCOL_GmClPlayerChatResult, new GmClPlayerChatResult { recieveCUID = new CharacterUID(c.Uid), message = x.M }.Pack());
+			}),
+			// Self-introduction: control characters are refused.
+			(P.E_PROTOCOL_GmsvSetSelfIntroductionText, (g, l, a, c, b) =>
+			{
+				var t = GmsvSetSelfIntroductionText.Unpack(b).m_text ?? "";
+				var r = c == null ? SelfIntroductionRegistrationStatus.UnknownError : t.Any(char.IsControl) ? SelfIntroductionRegistrationStatus.InvalidCharacter : SelfIntroductionRegistrationStatus.Success;
+				if (r == SelfIntroductionRegistrationStatus.Success) c.Comment = t;
+				g.Reply(l, P.E_PROTOCOL_GmsvSetSelfIntroductionTextReply, new GmsvSetSelfIntroductionTextReply { m_status = r, m_text = t }.Pack());
+			}),
+			// Search by id (exact), name (part), level range and class (All: any).
+			(P.E_PROTOCOL_GmsvSearchCharacterRequest, (g, l, a, c, b) =>
+			{
+				var q = GmsvSearchCharacterRequest.Unpack(b);
+				var hits = g.All().Where(x => (string.IsNullOrEmpty(q.searchCharacterID.Value) || x.Uid.ToString() == q.searchCharacterID.Value)
+					&& x.Name.Contains(q.searchCharacterName ?? "") && x.Level >= q.searchLevelStart.Value && x.Level <= q.searchLevelEnd.Value
+					&& (q.searchClassKind == e_Class.All || x.Class == q.searchClassKind)).Select(x => new CharacterUID(x.Uid)).ToArray();
+				g.Reply(l, P.E_PROTOCOL_GmsvSearchCharacterResult, new GmsvSearchCharacterResult { uids = hits, totalNum = (uint)hits.Length }.Pack());
+			}),
+			// Present box: pages from 1; receiving takes the present out of the box.
+			(P.E_PROTOCOL_GmsvRefreshPresentList, (g, l, a, c, b) =>
+			{
+				var page = (int)Math.Max(1, GmsvRefreshPresentList.Unpack(b).currentPageNum);
+				var all = c?.Presents ?? new List<PresentData>();
+				g.Reply(l, P.E_PROTOCOL_GmsvReplyUsePresentBox, new GmsvReplyUsePresentBox { maxCount = (uint)all.Count, dataList = all.Skip((page - 1) * g.PresentPageSize).Take(g.PresentPageSize).ToArray() }.Pack());
+			}),
+			(P.E_PROTOCOL_GmsvRequestReceivePresent, (g, l, a, c, b) =>
+			{
+				var u = GmsvRequestReceivePresent.Unpack(b).presentUID;
+				var p = c?.Presents.FirstOrDefault(x => x.presentUID.Equals(u));
+				c?.Presents.Remove(p);
+				g.Reply(l, P.E_PROTOCOL_GmsvReplyReceivePresent, new GmsvReplyReceivePresent { presentUID = u, type = new PresentType(""), commodity = p?.commodity ?? new t_Commodity(),
+					result = p == null ? PresentReceiveResult.NotFoundPresent : PresentReceiveResult.Success }.Pack());
+			}),
+			(P.E_PROTOCOL_GmsvRequestReceiveFullPresentInPage, (g, l, a, c, b) =>
+			{
+				var us = GmsvRequestReceiveFullPresentInPage.Unpack(b).presentUIDList;
+				var ps = us.Select(u => c?.Presents.FirstOrDefault(x => x.presentUID.Equals(u))).ToArray();
+				foreach (var p in ps) c?.Presents.Remove(p);
+				var got = ps.Where(p => p != null).ToArray();
+				g.Reply(l, P.E_PROTOCOL_GmsvReplyReceiveFullPresentInPage, new GmsvReplyReceiveFullPresentInPage { presentUIDList = got.Select(p => p.presentUID).ToArray(),
+					commodities = got.Select(p => p.commodity).ToArray(), presentTypes = got.Select(p => new PresentType("")).ToArray(), result = got.Length < us.Length ? (uint)PresentReceiveResult.NotFoundPresent : 0 }.Pack());
+			}),
+			(P.E_PROTOCOL_GmsvCheckNewPresent, (g, l, a, c, b) =>
+				g.Reply(l, P.E_PROTOCOL_GmsvResultCheckNewPresent, new GmsvResultCheckNewPresent { existence = c != null && c.Presents.Any() }.Pack())),
+			(P.E_PROTOCOL_GmsvGetMailListRequest, (g, l, a, c, b) =>
+				g.Reply(l, P.E_PROTOCOL_GmsvGetMailListResult, new GmsvGetMailListResult { mailList = c?.Mails.Select(m => m.Head).ToArray() ?? new MailHeader[0] }.Pack())),
+			// Reading marks the mail read; an unknown mail reads empty.
+			(P.E_PROTOCOL_GmsvGetMailDetailRequest, (g, l, a, c, b) =>
+			{
+				var id = GmsvGetMailDetailRequest.Unpack(b).mailID;
+				var m = c?.Mails.FirstOrDefault(x => x.Head.mailID.Equals(id)) ?? default;
+				if (m.Head != null) m.Head.alreadyRead = true;
+				g.Reply(l, P.E_PROTOCOL_GmsvGetMailDetailResult, new GmsvGetMailDetailResult { title = m.Head?.title ?? "", sender = m.Head?.sender ?? "", text = m.Text ?? "", receiveTime = m.Head?.receiveTime ?? new ServerTime() }.Pack());
+			}),
+			(P.E_PROTOCOL_GmsvDeleteMailRequest, (g, l, a, c, b) =>
+			{
+				var id = GmsvDeleteMailRequest.Unpack(b).mailID;
+				g.Reply(l, P.E_PROTOCOL_GmsvDeleteMailResult, new GmsvDeleteMailResult { success = c != null && c.Mails.RemoveAll(x => x.Head.mailID.Equals(id)) > 0 }.Pack());
+			}),
+			(P.E_PROTOCOL_GmsvCheckHasAnyUnreadMailsRequest, (g, l, a, c, b) =>
+				g.Reply(l, P.E_PROTOCOL_GmsvCheckHasAnyUnreadMailsResult, new GmsvCheckHasAnyUnreadMailsResult { hasAnyUnreadMails = c != null && c.Mails.Any(m => !m.Head.alreadyRead) }.Pack())));
+	}
+}

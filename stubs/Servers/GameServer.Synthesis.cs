@@ -1,0 +1,162 @@
+// Stands in for the game server's synthesis, evolution, gem, storage and treasure-box requests, on the character's items.
+// Its own rules (the real ones read master tables): a material gives 10 × (its level + 1) exp, a level takes 100 exp;
+// evolution needs every material held; a treasure box yields one item of master id 1 worth 100 per box.
+using System.Collections.Generic;
+using System.Linq;
+using SolteRex;
+using P = SolteRex.CGmClCliBase.e_Protocol;
+
+namespace Servers
+{
+	public sealed partial class Chara
+	{
+		public readonly List<t_ItemData> Storage = new List<t_ItemData>();
+		public uint StorageCapacity = 100;
+		/// <summary>Paid points (none unless a test sets them), loose gems and treasure boxes by id.</summary>
+		public int VLPoints;
+		public readonly Dictionary<uint, uint> Gems = new Dictionary<uint, uint>(), Boxes = new Dictionary<uint, uint>(), Dropped = new Dictionary<uint, uint>();
+		ulong lastEffectUid;
+
+		/// <summary>Removes the items and gives true when all are held in the bag.</summary>
+		internal bool Take(IEnumerable<ulong> uids)
+		{
+			var found = uids.Select(Item).ToList();
+			if (found.Count == 0 || found.Any(i => i == null)) return false;
+			found.ForEach(i => Items.Remove(i));
+			return true;
+		}
+
+		internal GemSocket Socket(t_ItemData item, uint gem, byte no) { return new GemSocket { itemUid = item.m_uid, gemId = new GemId(gem), socketNo = no, bonusEffect = new t_MagicEffect { m_uid = ++lastEffectUid } }; }
+
+		internal static TreasureBox[] List(Dictionary<uint, uint> boxes) { return boxes.Where(x => x.Value > 0).Select(x => new TreasureBox { m_TreasureBoxId = new TreasureBoxId(x.Key), m_Num = x.Value }).ToArray(); }
+	}
+
+	public sealed partial class GameServer
+	{
+		const int StoragePointCost = 10, StorageStep = 10, BoxPrice = 100, SalvagePointCost = 5;
+
+		static readonly int synthesisHandlers = Register(
+			(P.E_PROTOCOL_GmsvRunSynthesisRequest, (g, l, a, c, b) =>
+			{
+				var r = GmsvRunSynthesisRequest.Unpack(b);
+				var item = c?.Item(r.baseItemUID);
+				var mats = r.materialItemUIDs.Select(u => c?.Item(u)).ToList();
+				if (item == null || mats.Contains(item) || !c.Take(r.materialItemUIDs)) { g.Reply(l, P.E_PROTOCOL_GmsvRunSynthesisRequestIsAborted, new GmsvRunSynthesisRequestIsAborted().Pack()); return; }
+				var exp = (uint)mats.Sum(m => 10 * (m.m_level + 1));
+				var before = item.m_level;
+				item.m_exp += exp;
+				item.m_level += item.m_exp / 100;
+				item.m_exp %= 100;
+				g.Reply(l, P.E_PROTOCOL_GmsvRunSynthesisResult, new GmsvRunSynthesisResult { addedExperience = exp, grewLevel = item.m_level - before, targetItemData = item }.Pack());
+			}),
+			(P.E_PROTOCOL_GmsvRequestEvoFusionExecute, (g, l, a, c, b) =>
+			{
+				var r = GmsvRequestEvoFusionExecute.Unpack(b);
+				var item = c?.Item(r.baseItemUid);
+				var ok = item != null && !r.materialsItemUid.Any(m => m.materialsItemUid == item.m_uid) && c.Take(r.materialsItemUid.Select(m => m.materialsItemUid));
+				if (ok) item.m_evoLevel = new EvoLevel(item.m_evoLevel.Value + 1);
+				g.Reply(l, P.E_PROTOCOL_GmsvReplyEvoFusionExecute, new GmsvReplyEvoFusionExecute { result = ok ? e_EvoFusionExecuteResult.Success : e_EvoFusionExecuteResult.Error }.Pack());
+			}),
+
+			// Gems: held counts, attach into a free socket, detach (the gem is lost), salvage (the gem comes back, for points).
+			(P.E_PROTOCOL_GmsvRequestGems, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvGems, new GmsvGems { gemNums = c == null ? new GemNum[0] : c.Gems.Where(x => x.Value > 0).Select(x => new GemNum { gemId = new GemId(x.Key), num = x.Value }).ToArray() }.Pack())),
+			(P.E_PROTOCOL_GmsvAttachGem, (g, l, a, c, b) =>
+			{
+				var r = GmsvAttachGem.Unpack(b);
+				var item = c?.Item(r.itemUid);
+				var ok = item != null && c.Gems.TryGetValue(r.gemId.Value, out var n) && n > 0 && item.m_gemSockets.All(s => s.socketNo != r.socketNo);
+				var socket = ok ? c.Socket(item, r.gemId.Value, r.socketNo) : new GemSocket();
+				if (ok) { c.Gems[r.gemId.Value]--; item.m_gemSockets = item.m_gemSockets.Append(socket).ToArray(); }
+				g.Reply(l, P.E_PROTOCOL_GmsvAttachGemResult, new GmsvAttachGemResult { result = ok ? e_GemAttachResult.Success : e_GemAttachResult.CostOver, socket = socket }.Pack());
+			}),
+			(P.E_PROTOCOL_GmsvDetachGem, (g, l, a, c, b) =>
+			{
+				var r = GmsvDetachGem.Unpack(b);
+				var item = c?.Item(r.itemUid);
+				var ok = item != null && item.m_gemSockets.Any(s => s.bonusEffect.m_uid == r.bonusEffectUid);
+				if (ok) item.m_gemSockets = item.m_gemSockets.Where(s => s.bonusEffect.m_uid != r.bonusEffectUid).ToArray();
+				g.Reply(l, P.E_PROTOCOL_GmsvDetachGemResult, new GmsvDetachGemResult { result = ok ? e_GemDetachResult.Success : e_GemDetachResult.WriteError, itemUid = r.itemUid, bonusEffectUid = r.bonusEffectUid }.Pack());
+			}),
+			(P.E_PROTOCOL_GmsvInquireSalvageGem, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvInquireSalvageGemResult, new GmsvInquireSalvageGemResult { success = c != null, usablePoint = new VLPoint(c?.VLPoints ?? 0), requirePoint = new VLPoint(SalvagePointCost) }.Pack())),
+			(P.E_PROTOCOL_GmsvSalvageGem, (g, l, a, c, b) =>
+			{
+				var r = GmsvSalvageGem.Unpack(b);
+				var socket = c?.Item(r.itemUid)?.m_gemSockets.FirstOrDefault(s => s.bonusEffect.m_uid == r.bonusEffectUid);
+				var result = socket == null ? e_GemSalvageResult.Error : c.VLPoints < SalvagePointCost ? e_GemSalvageResult.CostOver : e_GemSalvageResult.Success;
+				if (result == e_GemSalvageResult.Success)
+				{
+					c.VLPoints -= SalvagePointCost;
+					var item = c.Item(r.itemUid);
+					item.m_gemSockets = item.m_gemSockets.Where(s => s != socket).ToArray();
+					c.Gems[socket.gemId.Value] = c.Gems.GetValueOrDefault(socket.gemId.Value) + 1;
+				}
+				g.Reply(l, P.E_PROTOCOL_GmsvSalvageGemResult, new GmsvSalvageGemResult { result = result, itemUid = r.itemUid, bonusEffectUid = r.bonusEffectUid, gemId = socket?.gemId ?? new GemId() }.Pack());
+			}),
+
+			// Storage: load (refused with no character), the bag/storage layout the client sends, expansion for points.
+			(P.E_PROTOCOL_GmsvLoadStorageEquipments, (g, l, a, c, b) =>
+			{
+				if (c == null) g.Reply(l, P.E_PROTOCOL_GmsvFailToLoadCharacterStorage, new GmsvFailToLoadCharacterStorage().Pack());
+				else g.Reply(l, P.E_PROTOCOL_GmsvCharacterStorageEquipments, new GmsvCharacterStorageEquipments { capacity = c.StorageCapacity, equipments = c.Storage.ToArray() }.Pack());
+			}),
+			(P.E_PROTOCOL_GmsvSyncStorageEquipments, (g, l, a, c, b) =>
+			{
+				if (c == null) return;
+				var all = c.Items.Concat(c.Storage).ToDictionary(i => i.m_uid);
+				var locs = GmsvSyncStorageEquipments.Unpack(b).locations.Where(x => all.ContainsKey(x.itemUID)).ToList();
+				if (locs.Count(x => x.boxType == e_ItemBoxType.Storage) <= c.StorageCapacity)
+					foreach (var x in locs)
+					{
+						var item = all[x.itemUID];
+						var to = x.boxType == e_ItemBoxType.Storage ? c.Storage : c.Items;
+						c.Items.Remove(item); c.Storage.Remove(item);
+						item.m_slotNo = x.slotNo;
+						to.Add(item);
+					}
+				g.Reply(l, P.E_PROTOCOL_GmsvCompleteSyncStorageEquipments, new GmsvCompleteSyncStorageEquipments().Pack());
+			}),
+			(P.E_PROTOCOL_GmsvInquireCostToExpandStorageRequest, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvInquireCostToExpandStorageResult, new GmsvInquireCostToExpandStorageResult { usablePoint = new VLPoint(c?.VLPoints ?? 0), requirePoint = new VLPoint(StoragePointCost) }.Pack())),
+			(P.E_PROTOCOL_GmsvExpandStorageCapacityRequest, (g, l, a, c, b) =>
+			{
+				var state = c == null ? ExpandStorageCapacityState.Failure_LoadedStorageDataNotFound : c.VLPoints < StoragePointCost ? ExpandStorageCapacityState.Failure_ShortagePoint : ExpandStorageCapacityState.Success;
+				if (state == ExpandStorageCapacityState.Success) { c.VLPoints -= StoragePointCost; c.StorageCapacity += StorageStep; }
+				g.Reply(l, P.E_PROTOCOL_GmsvExpandStorageCapacityResult, new GmsvExpandStorageCapacityResult { state = state, capacity = c?.StorageCapacity ?? 0 }.Pack());
+			}),
+
+			// Treasure boxes: held and dropped lists, open (an item a box, kept until sold or taken), contents, price, sale.
+			(P.E_PROTOCOL_GmsvHavingTreasureBoxesRequest, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvSyncHavingTreasureBoxes, new GmsvSyncHavingTreasureBoxes { m_TreasureBoxes = c == null ? new TreasureBox[0] : Chara.List(c.Boxes) }.Pack())),
+			(P.E_PROTOCOL_GmsvDroppedTreasureBoxesRequest, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvSyncDroppedTreasureBoxes, new GmsvSyncDroppedTreasureBoxes { m_TreasureBoxes = c == null ? new TreasureBox[0] : Chara.List(c.Dropped) }.Pack())),
+			(P.E_PROTOCOL_GmsvCheckTemporaryTreasureStorageRequest, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvCheckTemporaryTreasureStorageResult, new GmsvCheckTemporaryTreasureStorageResult().Pack())),
+			(P.E_PROTOCOL_GmsvOpenTreasureBoxRequest, (g, l, a, c, b) =>
+			{
+				var r = GmsvOpenTreasureBoxRequest.Unpack(b);
+				var id = r.m_TreasureBoxId.Value;
+				var n = c != null && c.Boxes.GetValueOrDefault(id) >= r.m_Num ? r.m_Num : 0;
+				if (n > 0) c.Boxes[id] -= n;
+				var got = Enumerable.Range(0, (int)n).Select(_ => c.Give(1)).Select(i => new GotTreasure { itemUID = i.m_uid, price = BoxPrice,
+					commodity = new t_Commodity { category = e_CommodityCategory.Equip, commodityId = i.m_srcId.Value, num = 1 } }).ToArray();
+				g.Reply(l, P.E_PROTOCOL_GmsvGetTreasureBoxInItem, new GmsvGetTreasureBoxInItem { m_TreasureBoxId = r.m_TreasureBoxId, m_OpenNum = n, m_CreatedItemData = got }.Pack());
+			}),
+			(P.E_PROTOCOL_GmsvSellOrGetTreasureRequest, (g, l, a, c, b) =>
+			{
+				var uids = GmsvSellOrGetTreasureRequest.Unpack(b).sellItemUIDs;
+				var ok = c != null && c.Take(uids);
+				if (ok) c.Gold += (ulong)(BoxPrice * uids.Length);
+				g.Reply(l, P.E_PROTOCOL_GmsvSellOrGetTreasureResult, new GmsvSellOrGetTreasureResult { success = ok || uids.Length == 0 }.Pack());
+			}),
+			(P.E_PROTOCOL_GmsvGetTreasureEquipmentDetailRequest, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvGetTreasureEquipmentDetailResult, new GmsvGetTreasureEquipmentDetailResult { itemDetail = c?.Item(GmsvGetTreasureEquipmentDetailRequest.Unpack(b).itemUID) ?? new t_ItemData() }.Pack())),
+			(P.E_PROTOCOL_GmsvTreasureBoxContentsRequest, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvTreasureBoxContentsResult, new GmsvTreasureBoxContentsResult { m_contentsItems = new[] { new t_Commodity { category = e_CommodityCategory.Equip, commodityId = 1, num = 1 } } }.Pack())),
+			(P.E_PROTOCOL_GmsvCalculateTreasureBoxPriceRequest, (g, l, a, c, b) =>
+			{
+				var n = c?.Boxes.GetValueOrDefault(GmsvCalculateTreasureBoxPriceRequest.Unpack(b).m_TreasureBoxId.Value) ?? 0;
+				g.Reply(l, P.E_PROTOCOL_GmsvCalculateTreasureBoxPriceResult, new GmsvCalculateTreasureBoxPriceResult { success = n > 0, price = n * BoxPrice }.Pack());
+			}),
+			(P.E_PROTOCOL_GmsvSellTreasureBoxRequest, (g, l, a, c, b) =>
+			{
+				var id = GmsvSellTreasureBoxRequest.Unpack(b).m_TreasureBoxId.Value;
+				var n = c?.Boxes.GetValueOrDefault(id) ?? 0;
+				if (n > 0) { c.Boxes[id] = 0; c.Gold += n * BoxPrice; }
+				g.Reply(l, P.E_PROTOCOL_GmsvSellTreasureBoxResult, new GmsvSellTreasureBoxResult { success = n > 0 }.Pack());
+			}));
+	}
+}

@@ -1,0 +1,21 @@
+using SolteRex;
+using Xunit;
+
+// Issue 5: values named by the callers' other schemes run through the first commit's own code: an item's grade
+// (from its slot count) keys its max level and open bonus slots; the armour filter starts at Helm.
+[Collection("Engine")]
+public class EnumTests : EngineTest
+{
+	[Fact]
+	public void GradeKeysMaxLevelAndBonusSlots()
+	{
+		CalculatorTests.Start(dir, c => c.IntParameters[(int)e_CommonParameter_Int.EQUIPMENT_UPPER_LIMIT_LEVEL_RARE_PLUS] = 20);
+		var sword = CalculatorTests.Item(1, 10, 0, 7, 7, 7, 7);
+		Assert.Equal(e_ItemGrade.RarePlus, sword.Grade.Value);
+		Assert.Equal(20u, sword.MaxLevel);
+		// R+: 2 + min(level / 5, 2)
+		Assert.Equal(4u, sword.GetEffectiveBonusEffectCount());
+		var helm = CalculatorTests.Item(2, 0, 0);
+		Assert.True(helm.SrcData.IsArmor && !sword.SrcData.IsArmor);
+	}
+}
