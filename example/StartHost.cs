@@ -22,8 +22,21 @@ public static class StartHost
 		EngineHost.RegisterScene("CharCreate", () => Scene<CharaCreateScene>(s =>
 		{
 			Fill(s, Anchor(), 3);
-			var view = Field(typeof(CharaCreateScene), "_classView").GetValue(s);
+			var view = (CharaCreateClassView)Field(typeof(CharaCreateScene), "_classView").GetValue(s);
 			Obj(((Component)Field(view.GetType(), "_detailPanel").GetValue(view)).gameObject, "Grid", typeof(UIGrid));
+			Set(view, "_detailPanelPrefab", ((GameObject)Resources.Load("AddressItem")).GetComponent<UIDragPanelContents>());
+			Obj(((Component)Field(typeof(CharaCreateScene), "_nextButton").GetValue(s)).gameObject, "Label", typeof(UISysFontLabel));
+			// The edit and confirm panels: each opens and closes by its clips, the handler telling the scene when a clip ended.
+			foreach (var f in new[] { "_editPanel", "_confirmPanel" })
+			{
+				var g = (GameObject)Field(typeof(CharaCreateScene), f).GetValue(s);
+				var anim = g.AddComponent<Animation>();
+				foreach (var clip in new[] { "OpenPanel", "ClosePanel" }) _ = anim[clip];
+				Set(g.AddComponent<UIBaseAnimationEventHandler>(), "destroy_on_EndAnimation", false);
+				g.AddComponent<UIPanelAlpha>();
+				Obj(g, "LeftPanel");
+				Obj(g, "RightPanel");
+			}
 		}));
 		EngineHost.RegisterScene("Main", MainSceneObjects);
 		EngineHost.RegisterScene("DestroyMainSystem", () => Scene<DestroyMainSystem>(null));

@@ -89,6 +89,7 @@ public sealed class AudioLoader : Loader
 			var sounds = header.soundParams
 				.Select(src => new AudioSrc(src, group.GetOr(src.group, AudioGroupSrc.Empty)))
 				.ToDictionary(x => x.Id);
+			SoundManager.Instance.allSoundData = sounds;
 			// Several sounds may share one source clip, so Distinct keeps each resident clip
 			// loaded only once; the asset name is the source id as text.
 			this.residentSounds = sounds.Values

@@ -67,6 +67,42 @@ namespace Servers
 				var r = c == null ? e_AddExpTimeByFirstLoginResult.ErrorMemberIsNotFound : c.ExpDay == DateTime.UtcNow.Date ? e_AddExpTimeByFirstLoginResult.AlreadyGetExp : e_AddExpTimeByFirstLoginResult.Success;
 				if (r == e_AddExpTimeByFirstLoginResult.Success) { c.ExpDay = DateTime.UtcNow.Date; g.GuildOf(c).Point++; }
 				g.Reply(l, P.E_PROTOCOL_GmsvAddExpTimeByFirstLoginResult, new GmsvAddExpTimeByFirstLoginResult { ret = r }.Pack());
-			}));
+			}),
+
+			// Detail, name, introduction, bonus list. Only the master renames or re-introduces; a name is 1 to 8 characters
+			// without spaces, not digits only and not another guild's; an introduction up to 30.
+			(P.E_PROTOCOL_GmsvGuildDetailedInfoRequest, (g, l, a, c, b) => g.Detail(l, c, g.Guilds.FirstOrDefault(x => x.Id == GmsvGuildDetailedInfoRequest.Unpack(b).guildID.Value), new CharacterUID())),
+			(P.E_PROTOCOL_GmsvGuildDetailedInfoRequestFromCharacterUID, (g, l, a, c, b) =>
+			{
+				var u = GmsvGuildDetailedInfoRequestFromCharacterUID.Unpack(b).searchCharacterUID;
+				g.Detail(l, c, g.Find(u) is Chara t ? g.GuildOf(t) : null, u);
+			}),
+			(P.E_PROTOCOL_GmsvChangeGuildNameRequest, (g, l, a, c, b) =>
+			{
+				var n = GmsvChangeGuildNameRequest.Unpack(b).newGuildName;
+				var r = c == null || g.GuildOf(c).Master != c.Uid ? e_GuildChangeTextResult.NotMaster : n.Length == 0 || n.Any(char.IsWhiteSpace) ? e_GuildChangeTextResult.ContainWhiteSpace
+					: n.Length > 8 ? e_GuildChangeTextResult.CharacterLimit : n.All(char.IsDigit) ? e_GuildChangeTextResult.NumberOnly
+					: g.Guilds.Any(x => x.Name == n && x != c.Guild) ? e_GuildChangeTextResult.Overlap : e_GuildChangeTextResult.Success;
+				if (r == e_GuildChangeTextResult.Success) c.Guild.Name = n;
+				g.Reply(l, P.E_PROTOCOL_GmsvChangeGuildNameResult, new GmsvChangeGuildNameResult { ret = r, newGuildName = n }.Pack());
+			}),
+			(P.E_PROTOCOL_GmsvChangeGuildIntroductionRequest, (g, l, a, c, b) =>
+			{
+				var n = GmsvChangeGuildIntroductionRequest.Unpack(b).newGuildIntroduction;
+				var r = c == null || g.GuildOf(c).Master != c.Uid ? e_GuildChangeTextResult.NotMaster : n.Length > 30 ? e_GuildChangeTextResult.CharacterLimit : e_GuildChangeTextResult.Success;
+				if (r == e_GuildChangeTextResult.Success) c.Guild.Intro = n;
+				g.Reply(l, P.E_PROTOCOL_GmsvChangeGuildIntroductionResult, new GmsvChangeGuildIntroductionResult { ret = r, newGuildIntroduction = n }.Pack());
+			}),
+			// One stamina bonus a level, open from level 1.
+			(P.E_PROTOCOL_GmsvBonusListRequest, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvBonusListResult, new GmsvBonusListResult {
+				bonus = new[] { new t_GuildSettingBonusData { kind = 0, openlevel = 1, effectlevel = c == null ? 0 : g.GuildOf(c).Level, valueint = (int)(c == null ? 0 : g.GuildOf(c).Level) } } }.Pack())));
+
+		void Detail(Link l, Chara c, Guild x, CharacterUID asked)
+		{
+			if (c != null && x != null && x == c.Guild)
+				Reply(l, P.E_PROTOCOL_GmsvGuildDetailedInfoResultForMember, new GmsvGuildDetailedInfoResultForMember { searchCharacterUID = asked, guildInfo = Info(x), latestActionHistory = x.History.LastOrDefault() ?? new t_ActionHistoryInfo() }.Pack());
+			else
+				Reply(l, P.E_PROTOCOL_GmsvGuildDetailedInfoResultForNonMember, new GmsvGuildDetailedInfoResultForNonMember { searchCharacterUID = asked, guildInfo = x == null ? new t_GuildInfo() : Info(x), result = x == null ? e_GuildInfoRep.ErrorGuildIsNotFound : e_GuildInfoRep.Success }.Pack());
+		}
 	}
 }

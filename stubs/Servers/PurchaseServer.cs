@@ -38,9 +38,16 @@ namespace Servers
 				if (PaidPoints <= 0) { Reply(l, P.E_PROTOCOL_PurchaseChargeVLPointForGooglePlayResponseFailure, new PurchaseChargeVLPointForGooglePlayResponseFailure { result = e_PurchaseCodeChargeResult.InvalidReceipt }.Pack()); break; }
 				var n = PaidPoints * g.receipts.Length;
 				Reply(l, P.E_PROTOCOL_PurchaseChargeVLPointForGooglePlayResponse, new PurchaseChargeVLPointForGooglePlayResponse { response = {
-					UserPoint = Credit(g.accountUID, n), VaryPoint = new PuClVLPoint(n), ProductId = new PuClProductId("") } }.Pack());
+					UserPoint = Credit(g.accountUID, n), VaryPoint = new PuClVLPoint(n), ProductId = new PuClProductId(ProductOf(g.receipts)) } }.Pack());
 				break;
 			}
+		}
+
+		// The product of the first order (Google Play order JSON), which the client consumes once credited.
+		static string ProductOf(ReceiptForGooglePlay[] r)
+		{
+			try { return System.Text.Json.JsonDocument.Parse(r[0].order.Value).RootElement.GetProperty("productId").GetString() ?? ""; }
+			catch (Exception) { return ""; }
 		}
 
 		PuClVLPoint Credit(ulong account, int points)

@@ -92,7 +92,7 @@ namespace UnityEngine
 	public class AudioListener : Behaviour { }
 	public class AudioClip : Object { }
 
-	// Clips are placeholders with no length: a state reached by name exists, and plays out at once.
+	// Clips are placeholders with no length: a state reached by name exists, and plays out at once, raising its events.
 	public class Animation : Behaviour, IEnumerable
 	{
 		readonly List<AnimationState> states = new List<AnimationState>();
@@ -109,7 +109,15 @@ namespace UnityEngine
 		public bool isPlaying { get { return false; } }
 		public bool IsPlaying(string name) { return false; }
 		public bool Play() { return states.Count > 0 && Play(states[0].name); }
-		public bool Play(string name) { this[name].time = 0; return true; }
+		// Raises the clip's events in time order (sent to this object's scripts, as the engine does); a silent clip ends at once.
+		public bool Play(string name)
+		{
+			var s = this[name];
+			s.time = 0;
+			if (enabled && gameObject.activeInHierarchy)
+				foreach (var e in s.clip.events.OrderBy(e => e.time).ToList()) { e.animationState = s; gameObject.SendMessage(e.functionName, e, SendMessageOptions.DontRequireReceiver); }
+			return true;
+		}
 		public void Blend(string name, float targetWeight) { this[name].weight = targetWeight; }
 		public void CrossFade(string name, float fadeLength) { Play(name); }
 		public void Rewind() { foreach (var s in states) s.time = 0; }

@@ -1,0 +1,121 @@
+using System;
+using System.Linq;
+using Servers;
+using SolteRex;
+using UnityEngine;
+using Xunit;
+
+// The start jobs (A4, A6, A8-A11) and M9 through the game's own client against the stand-ins; one taken-name mistake.
+[Collection("Engine")]
+public class StartTests : EngineTest
+{
+	// Registers "Main" as an empty scene: the warp loads it; the town's objects are the example's part.
+	CGmClCli Start() { EngineHost.RegisterScene("Main", () => { }); return LogIn(); }
+
+	// A4 again: the stored token gets a volatile token, the game server logs the same account in.
+	[Fact]
+	public void A4_LoginAgainWithStoredToken()
+	{
+		var first = Start();
+		var token = LoginToken.Read();
+		TitleScene.DoLogin(15f, Address(Auth.Port), null, new object[1].GetEnumerator(), () => { });
+		Frames(() => CGmClCli.Instance != first && CGmClCli.Instance.IsLogin);
+		Assert.Equal(token, LoginToken.Read());
+		Assert.Single(Game.Accounts);
+	}
+
+	// A6: the account logs in elsewhere; the server's GmsvKillSessionByOverridden closes this connection.
+	[Fact]
+	public void A6_ForcedLogoutClosesTheSession()
+	{
+		var cli = Start();
+		Assert.True(Game.LogInElsewhere(cli.accoundUID.Value));
+		Frames(() => !cli.HasConnected);
+	}
+
+	// A9 and the mistake: the name check passes, the character is made; the same name again is refused.
+	[Fact]
+	public void A9_CreateCharacterAndTakenName()
+	{
+		var cli = Start();
+		GmsvCheckCharacterName check = null;
+		cli.OnRecvGmsvCheckCharacterName += p => check = p;
+		cli.sendGmsvRequestToCheckCharacterName(new GmsvRequestToCheckCharacterName { characterName = "Hero" });
+		Frames(() => check != null);
+		Assert.Equal(CharacterNameValidation.Success, check.validation);
+		Assert.True(CreateCharacter("Hero").m_success);
+		GmsvCharCreateRep again = null;
+		cli.OnRecvGmsvCharCreateRep += r => again = r;
+		cli.sendGmsvCharCreate(new GmsvCharCreate { m_slotNo = 1, m_name = "Hero", m_class = e_Class.Fighter, m_style = new t_PlayerStyle(), m_invitationCode = new InvitationCode("") });
+		Frames(() => again != null);
+		Assert.False(again.m_success);
+	}
+
+	// A8: the list shows the character; the delete check allows it; after the delete the slot is empty.
+	[Fact]
+	public void A8_ListAndDeleteCharacter()
+	{
+		var cli = Start();
+		var uid = CreateCharacter("Hero").m_uid;
+		GmsvPlayerList list = null;
+		cli.OnRecvGmsvPlayerList += l => list = l;
+		cli.sendGmsvRequestPlayerList(new GmsvRequestPlayerList());
+		Frames(() => list != null);
+		Assert.Equal("Hero", list.m_playerList[0].m_name);
+		GmsvResultOfCheckingToAllowCharDelete allow = null;
+		cli.OnRecvGmsvResultOfCheckingToAllowCharDelete += r => allow = r;
+		cli.sendGmsvCheckToAllowCharDelete(new GmsvCheckToAllowCharDelete { cuid = uid });
+		Frames(() => allow != null);
+		Assert.Equal(CheckingToAllowCharDeleteResult.Success, allow.result);
+		GmsvCharDeleteRep deleted = null;
+		cli.OnRecvGmsvCharDeleteRep += r => deleted = r;
+		cli.sendGmsvCharDelete(new GmsvCharDelete { m_slotNo = 0, m_uid = uid });
+		Frames(() => deleted != null);
+		Assert.True(deleted.m_success);
+		Assert.All(Game.Accounts.Values.Single().Slots, Assert.Null);
+	}
+
+	// A10 and A11: the character logs in and is warped to the town, gets its preload data, appears after the
+	// finished warp; then logs out.
+	[Fact]
+	public void A10_A11_EnterTownThenLogOut()
+	{
+		var cli = Start();
+		var uid = CreateCharacter("Hero").m_uid;
+		GmsvWarp warp = null;
+		cli.OnRecvGmsvWarp += w => warp = w;
+		cli.sendGmsvCharLogin(new GmsvCharLogin { m_uid = uid });
+		Frames(() => warp != null);
+		Assert.Equal(ShippedTables.TownMapId, warp.m_charWarp.m_floorId.Value);
+		GmsvPreloadData preload = null;
+		cli.OnRecvGmsvPreloadData += p => preload = p;
+		cli.sendGmsvRequestPreloadData(new GmsvRequestPreloadData { m_floorUID = warp.m_charWarp.m_floorUID });
+		Frames(() => preload != null);
+		GmsvPlayerAppear appear = null;
+		cli.OnRecvGmsvPlayerAppear += p => appear = p;
+		cli.sendGmsvFinishWarp(new GmsvFinishWarp { m_success = true });
+		Frames(() => appear != null);
+		Assert.Equal(uid.Value, appear.m_aPlayerAppear[0].m_common.m_uid.Value);
+		GmsvCharLogoutRep logout = null;
+		cli.OnRecvGmsvCharLogoutRep += r => logout = r;
+		cli.sendGmsvCharLogout(new GmsvCharLogout { m_uid = uid });
+		Frames(() => logout != null);
+		Assert.Equal(e_LogoutResult.Success, logout.m_result);
+	}
+
+	// M9: the clock synchronizer asks the stand-in for its clock; the offset is the real one (none here).
+	[Fact]
+	public void M9_ClockSyncAgainstStandIn()
+	{
+		Start();
+		var clock = MainSystem.Instance.ClockSynchronizer;
+		string synced = null;
+		Application.LogCallback log = (text, trace, type) => { if (text.Contains("clock sync")) synced = text; };
+		Application.logMessageReceived += log;
+		clock.Sync();
+		Frames(() => synced != null);
+		Application.logMessageReceived -= log;
+		Assert.True(Math.Abs(clock.Offset.TotalSeconds) < 2);
+		Assert.True(clock.Latency >= TimeSpan.Zero);
+	}
+}
