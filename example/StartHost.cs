@@ -25,7 +25,12 @@ public static class StartHost
 			var view = (CharaCreateClassView)Field(typeof(CharaCreateScene), "_classView").GetValue(s);
 			Obj(((Component)Field(view.GetType(), "_detailPanel").GetValue(view)).gameObject, "Grid", typeof(UIGrid));
 			Set(view, "_detailPanelPrefab", ((GameObject)Resources.Load("AddressItem")).GetComponent<UIDragPanelContents>());
-			Obj(((Component)Field(typeof(CharaCreateScene), "_nextButton").GetValue(s)).gameObject, "Label", typeof(UISysFontLabel));
+			foreach (var b in new[] { "_nextButton", "_backButton" })
+			{
+				var g = ((Component)Field(typeof(CharaCreateScene), b).GetValue(s)).gameObject;
+				g.AddComponent<BoxCollider>();
+				Obj(g, "Label", typeof(UISysFontLabel));
+			}
 			// The edit and confirm panels: each opens and closes by its clips, the handler telling the scene when a clip ended.
 			foreach (var f in new[] { "_editPanel", "_confirmPanel" })
 			{

@@ -63,7 +63,7 @@ public static class ShippedTables
 		// Read from Resources, beside the bundles.
 		yield return ("../Resources/Source/Global/CharShapeSrcAggregate/CharShapeSrcAggregate.bytes", CharShapes().Pack());
 
-		yield return Script("AudioLoader/SoundParam", new t_SoundParamHeader().Pack());
+		yield return Script("AudioLoader/SoundParam", Sounds().Pack());
 		yield return Script("BattleUIDataLoader/BattleUIData", new BattleUIData().Pack());
 		yield return Text("BillboardEffectLoader/README.txt", "No billboard effects: this bundle holds one packed t_BillboardEffectData per effect.");
 		yield return Script("GlobalDataInbin/DungeonDocking", new t_CameraEffectDatas().Pack());
@@ -167,6 +167,14 @@ public static class ShippedTables
 		};
 	}
 
+	/// <summary>The town's theme, the one sound: resident, looping, its clip not shipped.</summary>
+	public static readonly EffectId TownTheme = new EffectId(TownMapId);
+
+	public static t_SoundParamHeader Sounds()
+	{
+		return new t_SoundParamHeader { soundParams = new[] { new t_SoundParam { id = TownTheme, sourceId = TownTheme, resident = true, loop = true, volume = 1, pitch = 1 } } };
+	}
+
 	/// <summary>One area with the town; no dungeons.</summary>
 	public static t_MapInfoConfigDataCli AreaMap()
 	{
@@ -183,6 +191,7 @@ public static class ShippedTables
 					town_map = true,
 					always_enterable = true,
 					max_player = 50,
+					bgm_id = TownTheme,
 				},
 			},
 		};

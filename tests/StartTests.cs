@@ -5,12 +5,23 @@ using SolteRex;
 using UnityEngine;
 using Xunit;
 
-// The start jobs (A4, A6, A8-A11) and M9 through the game's own client against the stand-ins; one taken-name mistake.
+// The start jobs (A1, A2, A4, A6, A8-A11) and M9 through the game's own client against the stand-ins; one taken-name mistake.
 [Collection("Engine")]
 public class StartTests : EngineTest
 {
 	// Registers "Main" as an empty scene: the warp loads it; the town's objects are the example's part.
 	CGmClCli Start() { EngineHost.RegisterScene("Main", () => { }); return LogIn(); }
+
+	// A1 and A2: the example's scenes and MainSystem prefab; the start scene loads, and with the one shipped address the game goes on to Title by itself.
+	[Fact]
+	public void A1_A2_BootGoesOnToTitle()
+	{
+		StartHost.Print = _ => { };
+		StartHost.Register();
+		StartHost.Boot();
+		Assert.Equal(MainSystem.StartSceneName, Application.loadedLevelName);
+		Frames(() => Application.loadedLevelName == "Title");
+	}
 
 	// A4 again: the stored token gets a volatile token, the game server logs the same account in.
 	[Fact]

@@ -637,6 +637,17 @@ public partial class RaidMenuWindow : Window
     }
     #endregion
 
+    /// <summary>
+    /// The tab's page replaces the previous one under contentPivot and becomes CurrentTarget.
+    /// </summary>
+    private T InstantiateContentPrefab<T>(T prefab) where T : Component
+    {
+        contentPivot.transform.DestroyChildren();
+        var page = prefab.InstantiateAsChildOf(contentPivot);
+        CurrentTarget = page.gameObject;
+        return page;
+    }
+
     private static bool HasComponent<T>(GameObject target) where T : Component
     {
         return target.GetComponent<T>() != null;

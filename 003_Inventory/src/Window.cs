@@ -16,11 +16,6 @@ public class Window : MonoBehaviour
 	private static readonly List<Window> stack = new List<Window>();
 
 	/// <summary>
-	/// 中身を入れ替える部品を置く子の名前
-	/// </summary>
-	private const string ContentName = "Content";
-
-	/// <summary>
 	/// 閉じたあとに代わりに一番上になるウィンドウ
 	/// </summary>
 	private Window successor;
@@ -89,21 +84,6 @@ public class Window : MonoBehaviour
 		successor = next;
 		OnClose();
 		Destroy(gameObject);
-	}
-
-	/// <summary>
-	/// 中身の部品を prefab から作り直す(前の中身は捨てる)。
-	/// 子に "Content" があればその下に、無ければこのウィンドウの直下に置く。
-	/// </summary>
-	protected T InstantiateContentPrefab<T>(T prefab) where T : Component
-	{
-		var content = transform.FindChild(ContentName);
-		var parent = content != null ? content : transform;
-		if (content != null)
-		{
-			content.DestroyChildren();
-		}
-		return prefab.InstantiateAsChildOf(parent.gameObject);
 	}
 
 	/// <summary>

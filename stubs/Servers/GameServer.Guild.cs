@@ -1,4 +1,5 @@
-// Stands in for the game server's guild requests: guild info and inquiries (the client's guild cache).
+// Stands in for the game server's guild requests: guild info and inquiries (the guild cache), detail, name, introduction,
+// bonus list, leaving.
 // Its own rules: a character without a guild is given one of its own (its first guild), of which it is master;
 // the guild's first-login exp is given once a day per member.
 using System;
@@ -95,7 +96,27 @@ namespace Servers
 			}),
 			// One stamina bonus a level, open from level 1.
 			(P.E_PROTOCOL_GmsvBonusListRequest, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvBonusListResult, new GmsvBonusListResult {
-				bonus = new[] { new t_GuildSettingBonusData { kind = 0, openlevel = 1, effectlevel = c == null ? 0 : g.GuildOf(c).Level, valueint = (int)(c == null ? 0 : g.GuildOf(c).Level) } } }.Pack())));
+				bonus = new[] { new t_GuildSettingBonusData { kind = 0, openlevel = 1, effectlevel = c == null ? 0 : g.GuildOf(c).Level, valueint = (int)(c == null ? 0 : g.GuildOf(c).Level) } } }.Pack())),
+
+			// Leaving: the guild named must be the character's; one alone in its guild, or the master of others, cannot leave.
+			// Who leaves has a guild of its own again at its next request.
+			(P.E_PROTOCOL_GmsvLeaveGuildRequest, (g, l, a, c, b) =>
+			{
+				var q = GmsvLeaveGuildRequest.Unpack(b);
+				var x = c == null ? null : g.GuildOf(c);
+				var r = x == null ? e_LeaveGuildRep.NOT_BELONG_TO_ANY_GUILD : x.Id != q.guildID.Value ? e_LeaveGuildRep.ErrorBeDistinctFromGuildID
+					: x.Members.Count == 1 ? e_LeaveGuildRep.ErrorAloneGuild : x.Master == c.Uid ? e_LeaveGuildRep.ErrorOther : e_LeaveGuildRep.Success;
+				if (r == e_LeaveGuildRep.Success) { x.Members.Remove(c.Uid); c.Guild = null; }
+				g.Reply(l, P.E_PROTOCOL_GmsvLeaveGuildResult, new GmsvLeaveGuildResult { ret = r, guildName = x?.Name ?? "" }.Pack());
+			}));
+
+		/// <summary>Puts the character into the guild (out of its own, which goes when left empty).</summary>
+		public void Join(Chara c, Guild x)
+		{
+			if (c.Guild != null && c.Guild.Members.Remove(c.Uid) && c.Guild.Members.Count == 0) Guilds.Remove(c.Guild);
+			x.Members.Add(c.Uid);
+			c.Guild = x;
+		}
 
 		void Detail(Link l, Chara c, Guild x, CharacterUID asked)
 		{

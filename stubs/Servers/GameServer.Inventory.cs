@@ -15,6 +15,9 @@ namespace Servers
 		public readonly Dictionary<ulong, int> Worn = new Dictionary<ulong, int>();
 		public uint BagCapacity = 50;
 		public ulong Gold;
+		/// <summary>Dress-up items by slot, and sub-equipment by slot place (all of one type).</summary>
+		public readonly Dictionary<e_EquipType, ulong> Dressed = new Dictionary<e_EquipType, ulong>();
+		public readonly Dictionary<SubSlotPlace, ulong> Sub = new Dictionary<SubSlotPlace, ulong>();
 		static ulong lastItemUid = 1000;
 
 		/// <summary>Adds a new item of the given master id to the bag and returns it.</summary>
@@ -69,6 +72,100 @@ namespace Servers
 				g.Reply(l, P.E_PROTOCOL_GmsvChangeItemLockStateResult, new GmsvChangeItemLockStateResult { success = i != null }.Pack());
 			}),
 			(P.E_PROTOCOL_GmsvRequestSyncHavingItems, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvReplySyncHavingItems, new GmsvReplySyncHavingItems { itemDataList = c?.Bag() ?? new t_ItemData[0], capacity = c?.BagCapacity ?? 0 }.Pack())),
-			(P.E_PROTOCOL_GmsvRequestSyncEquippingItems, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvReplySyncEquippingItems, new GmsvReplySyncEquippingItems { itemDataList = c?.Wearing() ?? new t_ItemData[0] }.Pack())));
+			(P.E_PROTOCOL_GmsvRequestSyncEquippingItems, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvReplySyncEquippingItems, new GmsvReplySyncEquippingItems { itemDataList = c?.Wearing() ?? new t_ItemData[0] }.Pack())),
+
+			// Sale (no reply of its own: the new money comes in the player's status), paid only when every item is in the bag.
+			(P.E_PROTOCOL_GmsvSellEquipments, (g, l, a, c, b) =>
+			{
+				var uids = GmsvSellEquipments.Unpack(b).sellEquipments.SelectMany(x => x.itemUIDs).ToList();
+				if (c != null && uids.All(u => c.Item(u) != null && !c.Worn.ContainsKey(u) && !c.Item(u).locked) && c.Take(uids)) c.Gold += (ulong)(ItemPrice * uids.Count);
+				if (c != null) g.Reply(l, P.E_PROTOCOL_GmsvPlayerStatusChanged, new GmsvPlayerStatusChanged { m_uid = new CharacterUID(c.Uid), m_class = c.Class, m_money = (uint)c.Gold }.Pack());
+			}),
+			// Bag expansion costs paid points (none unless a test sets them).
+			(P.E_PROTOCOL_GmsvInquireCostToExpandBagRequest, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvInquireCostToExpandBagResult, new GmsvInquireCostToExpandBagResult { usablePoint = new VLPoint(c?.VLPoints ?? 0), requirePoint = new VLPoint(BagPointCost) }.Pack())),
+			(P.E_PROTOCOL_GmsvExpandBagCapacityRequest, (g, l, a, c, b) =>
+			{
+				var state = c == null || c.VLPoints < BagPointCost ? ExpandBagCapacityState.Failure_ShortagePoint : c.BagCapacity >= BagLimit ? ExpandBagCapacityState.Failure_ReachedCapacityLimit : ExpandBagCapacityState.Success;
+				if (state == ExpandBagCapacityState.Success) { c.VLPoints -= BagPointCost; c.BagCapacity += BagStep; }
+				g.Reply(l, P.E_PROTOCOL_GmsvExpandBagCapacityResult, new GmsvExpandBagCapacityResult { state = state, capacity = c?.BagCapacity ?? 0 }.Pack());
+			}),
+			// Dress-up: put on a held item at the slot asked for, swap the hands, take off; isFilled stays false (the bag has room).
+			(P.E_PROTOCOL_GmsvRequestToEquipDressingBySlot, (g, l, a, c, b) =>
+			{
+				var r = GmsvRequestToEquipDressingBySlot.Unpack(b);
+				if (c?.Item(r.itemUID) != null) { foreach (var k in c.Dressed.Where(x => x.Value == r.itemUID).Select(x => x.Key).ToList()) c.Dressed.Remove(k); c.Dressed[r.type] = r.itemUID; }
+				g.Dressings(l, c);
+				g.Reply(l, P.E_PROTOCOL_GmsvResultToEquipDressing, new GmsvResultToEquipDressing().Pack());
+			}),
+			(P.E_PROTOCOL_GmsvRequestToSwapBothHandDressings, (g, l, a, c, b) =>
+			{
+				if (c != null) { c.Dressed.TryGetValue(e_EquipType.RIGHT_EQUIP, out var r); c.Dressed.TryGetValue(e_EquipType.LEFT_EQUIP, out var f); c.Dressed.Remove(e_EquipType.RIGHT_EQUIP); c.Dressed.Remove(e_EquipType.LEFT_EQUIP); if (f != 0) c.Dressed[e_EquipType.RIGHT_EQUIP] = f; if (r != 0) c.Dressed[e_EquipType.LEFT_EQUIP] = r; }
+				g.Dressings(l, c);
+				g.Reply(l, P.E_PROTOCOL_GmsvResultToEquipDressing, new GmsvResultToEquipDressing().Pack());
+			}),
+			(P.E_PROTOCOL_GmsvRequestToRemoveDressing, (g, l, a, c, b) =>
+			{
+				var uid = GmsvRequestToRemoveDressing.Unpack(b).itemUID;
+				foreach (var k in c?.Dressed.Where(x => x.Value == uid).Select(x => x.Key).ToList() ?? new List<e_EquipType>()) c.Dressed.Remove(k);
+				g.Dressings(l, c);
+				g.Reply(l, P.E_PROTOCOL_GmsvResultToRemoveDressing, new GmsvResultToRemoveDressing().Pack());
+			}),
+			(P.E_PROTOCOL_GmsvRequestToSyncDressingData, (g, l, a, c, b) => g.Dressings(l, c)),
+			// Sub-equipment: a held item at a slot place (automatic: the first free one), swap two places, take off.
+			(P.E_PROTOCOL_GmsvEquipSubEquipment, (g, l, a, c, b) => { var r = GmsvEquipSubEquipment.Unpack(b); g.SubEquip(l, c, r.itemUID, r.place); }),
+			(P.E_PROTOCOL_GmsvAutomaticallyEquipSubEquipment, (g, l, a, c, b) => g.SubEquip(l, c, GmsvAutomaticallyEquipSubEquipment.Unpack(b).itemUID, null)),
+			(P.E_PROTOCOL_GmsvSwapSubEquipment, (g, l, a, c, b) =>
+			{
+				var r = GmsvSwapSubEquipment.Unpack(b);
+				if (c != null) { c.Sub.TryGetValue(r.placeA, out var x); c.Sub.TryGetValue(r.placeB, out var y); c.Sub.Remove(r.placeA); c.Sub.Remove(r.placeB); if (y != 0) c.Sub[r.placeA] = y; if (x != 0) c.Sub[r.placeB] = x; }
+				g.SubEquipments(l, c);
+				g.Reply(l, P.E_PROTOCOL_GmsvResultOfSwapSubEquipment, new GmsvResultOfSwapSubEquipment().Pack());
+			}),
+			(P.E_PROTOCOL_GmsvRemoveSubEquipment, (g, l, a, c, b) =>
+			{
+				var r = GmsvRemoveSubEquipment.Unpack(b);
+				if (c != null && c.Sub.TryGetValue(r.place, out var u) && u == r.itemUID) c.Sub.Remove(r.place);
+				g.SubEquipments(l, c);
+				g.Reply(l, P.E_PROTOCOL_GmsvResultOfRemoveSubEquipment, new GmsvResultOfRemoveSubEquipment().Pack());
+			}),
+			// Battle power (the stand-in's own rule): 10 × (level + 1) for each worn main or sub item; trying on adds the item's.
+			(P.E_PROTOCOL_GmsvBattlePowerRequest, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvBattlePowerResult, new GmsvBattlePowerResult { battlePower = new BattlePower(Power(c)) }.Pack())),
+			(P.E_PROTOCOL_GmsvTryEquipBattlePowerRequest, (g, l, a, c, b) =>
+			{
+				var i = c?.Item(GmsvTryEquipBattlePowerRequest.Unpack(b).itemUid);
+				g.Reply(l, P.E_PROTOCOL_GmsvTryEquipBattlePowerResult, new GmsvTryEquipBattlePowerResult { battlePower = new BattlePower(Power(c) + (i == null || c.Worn.ContainsKey(i.m_uid) ? 0 : 10 * (i.m_level + 1))) }.Pack());
+			}),
+			// Item details: a character's item by its uid (any character), a gacha item from the player's own.
+			(P.E_PROTOCOL_GmsvEquipmentDetailRequest, (g, l, a, c, b) =>
+			{
+				var r = GmsvEquipmentDetailRequest.Unpack(b);
+				var i = g.All().FirstOrDefault(x => x.Uid == r.targetUID.Value)?.Item(r.itemUID);
+				g.Reply(l, P.E_PROTOCOL_GmsvEquipmentDetailResult, new GmsvEquipmentDetailResult { itemDetail = i ?? new t_ItemData() }.Pack());
+			}),
+			(P.E_PROTOCOL_GmsvGachaEquipmentDetailRequest, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvGachaEquipmentDetailResult, new GmsvGachaEquipmentDetailResult { itemDetail = c?.Item(GmsvGachaEquipmentDetailRequest.Unpack(b).itemUID) ?? new t_ItemData() }.Pack())));
+
+		const int ItemPrice = 30, BagPointCost = 10, BagStep = 10, BagLimit = 200;
+
+		static uint Power(Chara c) { return c == null ? 0 : (uint)c.Items.Where(i => c.Worn.ContainsKey(i.m_uid) || c.Sub.ContainsValue(i.m_uid)).Sum(i => 10 * (i.m_level + 1)); }
+
+		void Dressings(Link l, Chara c)
+		{
+			if (c != null) Reply(l, P.E_PROTOCOL_GmsvSyncDressingData, new GmsvSyncDressingData { dressings = c.Dressed.Select(x => new DressingData { type = x.Key, itemData = c.Item(x.Value), effectively = true }).ToArray() }.Pack());
+		}
+
+		void SubEquipments(Link l, Chara c)
+		{
+			if (c != null) Reply(l, P.E_PROTOCOL_GmsvSyncSubEquipments, new GmsvSyncSubEquipments { equipments = new[] { new SubEquipmentDataList { equipments = c.Sub.Select(x => new SubEquipmentData { place = x.Key, itemData = c.Item(x.Value) }).ToArray() } } }.Pack());
+		}
+
+		// Puts a held item on at the place (none: the first free one); refused when worn, already on, or no place is free.
+		void SubEquip(Link l, Chara c, ulong uid, SubSlotPlace? place)
+		{
+			var free = new[] { SubSlotPlace.First, SubSlotPlace.Second, SubSlotPlace.Third, SubSlotPlace.Fourth }.Where(p => !(c?.Sub.ContainsKey(p) ?? true)).Cast<SubSlotPlace?>().FirstOrDefault();
+			var at = place ?? free;
+			if (c?.Item(uid) != null && !c.Worn.ContainsKey(uid) && !c.Sub.ContainsValue(uid) && at != null) c.Sub[at.Value] = uid;
+			SubEquipments(l, c);
+			Reply(l, P.E_PROTOCOL_GmsvResultOfEquipSubEquipment, new GmsvResultOfEquipSubEquipment().Pack());
+		}
 	}
 }

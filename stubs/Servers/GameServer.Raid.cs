@@ -82,7 +82,7 @@ namespace Servers
 			{
 				var k = GmsvUseRaidKeyRequest.Unpack(b).keyId;
 				var ret = c == null || !c.RaidKeys.Contains(k.Value) ? UseRaidKeyResult.Failed_Not_Contain_Key : !c.ClearedWilderness ? UseRaidKeyResult.Failed_UnclearMap_Wild
-					: g.RaidStatus != RaidSeasonStatus.Active ? UseRaidKeyResult.NoOccurrence : UseRaidKeyResult.Success;
+					: !g.RaidRewardSeason ? UseRaidKeyResult.NoOccurrence : UseRaidKeyResult.Success;
 				if (ret == UseRaidKeyResult.Success) { c.RaidKeys.Remove(k.Value); c.RaidsMade.Add(k.Value); }
 				g.Reply(l, P.E_PROTOCOL_GmsvUseRaidKeyResult, new GmsvUseRaidKeyResult { ret = ret, keyId = k }.Pack());
 			}),

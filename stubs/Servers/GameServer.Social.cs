@@ -1,4 +1,4 @@
-// Stands in for the game server's social requests: self-introduction, search, friends and friend requests, relations,
+// Stands in for the game server's social requests: self-introduction, another player's equipment and skills, search, friends and friend requests, relations,
 // greetings, chat, mail, present box.
 using System;
 using System.Collections.Generic;
@@ -135,6 +135,9 @@ namespace Servers
 				var log = g.Find(q.cuid)?.Greetings.Where(x => x.m_insertTime.Value > q.time.Value).ToArray() ?? new t_GreetData[0];
 				g.Reply(l, P.E_PROTOCOL_GmsvReplyGreetData, new GmsvReplyGreetData { m_response = new CharacterTimePair { cuid = q.cuid, time = Now() }, m_aGreetData = log }.Pack());
 			}),
+			// Greeting points: one for each greeting received.
+			(P.E_PROTOCOL_GmsvRequestGreetingPoint, (g, l, a, c, b) =>
+				g.Reply(l, P.E_PROTOCOL_GmsvGreetingPoint, new GmsvGreetingPoint { point = new GreetingPoint(c?.Greetings.Count ?? 0) }.Pack())),
 			(P.E_PROTOCOL_GmsvRequestRecentlyGreetedTargets, (g, l, a, c, b) =>
 				g.Reply(l, P.E_PROTOCOL_GmsvReplyRecentlyGreetedTargets, new GmsvReplyRecentlyGreetedTargets { targets = c?.Greeted.ToArray() ?? new CharacterUID[0] }.Pack())),
 			// Chat login and room moves: room 0 asks for any room (the first); a room out of range answers 0 (not moved).
@@ -165,6 +168,25 @@ namespace Servers
 				var r = c == null ? SelfIntroductionRegistrationStatus.UnknownError : t.Any(char.IsControl) ? SelfIntroductionRegistrationStatus.InvalidCharacter : SelfIntroductionRegistrationStatus.Success;
 				if (r == SelfIntroductionRegistrationStatus.Success) c.Comment = t;
 				g.Reply(l, P.E_PROTOCOL_GmsvSetSelfIntroductionTextReply, new GmsvSetSelfIntroductionTextReply { m_status = r, m_text = t }.Pack());
+			}),
+			// Another player's worn, sub and dressing equipment (the inventory stand-in's), one reply each; unknown: not found.
+			(P.E_PROTOCOL_GmsvRequestOtherPlayerEquipmentInfo, (g, l, a, c, b) =>
+			{
+				var u = GmsvRequestOtherPlayerEquipmentInfo.Unpack(b).targetUID;
+				var t = g.Find(u);
+				var r = t == null ? RequestOtherPlayerEquipmentInfoResult.TargetPlayerIsNotFound : RequestOtherPlayerEquipmentInfoResult.Success;
+				g.Reply(l, P.E_PROTOCOL_GmsvReplyOtherPlayerEquipment, new GmsvReplyOtherPlayerEquipment { ownerUID = u, result = r, equipItemList = t?.Wearing() ?? new t_ItemData[0] }.Pack());
+				g.Reply(l, P.E_PROTOCOL_GmsvReplyOtherPlayerSubEquipment, new GmsvReplyOtherPlayerSubEquipment { ownerUID = u, result = r, subEquipItemList = t == null ? new SubEquipmentDataList[0]
+					: new[] { new SubEquipmentDataList { equipments = t.Sub.Select(x => new SubEquipmentData { place = x.Key, itemData = t.Item(x.Value) }).ToArray() } } }.Pack());
+				g.Reply(l, P.E_PROTOCOL_GmsvReplyOtherPlayerDressingEquipment, new GmsvReplyOtherPlayerDressingEquipment { ownerUID = u, result = r, dressingEquipItemList = t?.Dressed.Values.Select(t.Item).ToArray() ?? new t_ItemData[0] }.Pack());
+				g.Reply(l, P.E_PROTOCOL_GmsvReplyOtherPlayerSubEquipmentUnlockSlots, new GmsvReplyOtherPlayerSubEquipmentUnlockSlots { ownerUID = u, result = r, subSlotPlaceList = t?.Sub.Keys.ToArray() ?? new SubSlotPlace[0] }.Pack());
+			}),
+			(P.E_PROTOCOL_GmsvRequestOtherPlayerLearnedSkills, (g, l, a, c, b) =>
+			{
+				var t = g.Find(GmsvRequestOtherPlayerLearnedSkills.Unpack(b).targetUID);
+				g.Reply(l, P.E_PROTOCOL_GmsvReplyOtherPlayerLearnedSkills, t == null ? new GmsvReplyOtherPlayerLearnedSkills { result = RequestOtherPlayerLearnedSkillsResult.NotFound }.Pack()
+					: new GmsvReplyOtherPlayerLearnedSkills { totalSkillPoints = new SkillPoint((int)t.Level), unassignedSkillPoints = new SkillPoint(t.UnassignedSkillPoints),
+						learnts = t.Skills.Select(s => new LearnedSkillInstanceRaw { skillGroupId = new SkillGroupId(s.Key), level = new SkillLevel(s.Value) }).ToArray() }.Pack());
 			}),
 			// Search by id (exact), name (part), level range and class (All: any).
 			(P.E_PROTOCOL_GmsvSearchCharacterRequest, (g, l, a, c, b) =>

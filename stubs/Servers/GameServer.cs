@@ -109,7 +109,7 @@ namespace Servers
 				case P.E_PROTOCOL_GmsvRequestMypageData:
 					Reply(l, P.E_PROTOCOL_GmsvReplyMypageData, new GmsvReplyMypageData { m_responses = GmsvRequestMypageData.Unpack(b).m_requests.Select(r => new MypageDataWithUpdateTime {
 						cuid = r.cuid, mypage = All().Where(c => c.Uid == r.cuid.Value).Select(c => new t_MypageData {
-							m_cuid = r.cuid, m_characterId = new CharacterID(c.Uid.ToString()), m_name = c.Name, m_class = (byte)c.Class, m_level = new CharacterLevel(c.Level), m_style = c.Style }).ToArray() }).ToArray() }.Pack());
+							m_cuid = r.cuid, m_characterId = new CharacterID(c.Uid.ToString()), m_name = c.Name, m_class = (byte)c.Class, m_level = new CharacterLevel(c.Level), m_style = c.Style, m_comment = c.Comment }).ToArray() }).ToArray() }.Pack());
 					break;
 				case P.E_PROTOCOL_GmsvRequestAnnouncementSchedule:
 					Reply(l, P.E_PROTOCOL_GmsvAnnouncementSchedule, new GmsvAnnouncementSchedule().Pack());
@@ -145,7 +145,7 @@ namespace Servers
 				case P.E_PROTOCOL_GmsvCharLogin:
 					var cl = GmsvCharLogin.Unpack(b).m_uid;
 					var ch = Own(a, cl) < 0 ? null : a.Slots[Own(a, cl)];
-					Reply(l, P.E_PROTOCOL_GmsvCharLoginRep, new GmsvCharLoginRep { m_uid = cl, m_success = ch != null, m_class = ch?.Class ?? 0, m_invitationCode = new InvitationCode("") }.Pack());
+					Reply(l, P.E_PROTOCOL_GmsvCharLoginRep, new GmsvCharLoginRep { m_uid = cl, m_success = ch != null, m_class = ch?.Class ?? 0, m_invitationCode = new InvitationCode(ch != null ? InvitationCodeOf(ch) : "") }.Pack());
 					if (ch == null) break;
 					sessions[l] = (a, ch);
 					Reply(l, P.E_PROTOCOL_GmsvWarp, new GmsvWarp { m_charWarp = new t_CharWarp { m_floorUID = new FloorUID(ch.Map.Value), m_floorId = ch.Map } }.Pack());

@@ -1,0 +1,122 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using Servers;
+using SolteRex;
+using UnityEngine;
+using Xunit;
+using Object = UnityEngine.Object;
+
+// Jobs B2 and B3 through the game's own windows, opened by the main scene's openers under a main scene that holds
+// only what they read (its anchor under a UI camera, and its darkening).
+[Collection("Engine")]
+public class BattleTests : EngineTest
+{
+	GameObject cam;
+
+	public override void Dispose()
+	{
+		if (cam != null) Object.DestroyImmediate(cam);
+		typeof(MainScene).GetProperty("Instance").SetValue(null, null);
+		base.Dispose();
+	}
+
+	// Logs in, enters the game with a new "Hero" (the warp loads an empty town scene) and returns the server's character.
+	Chara Enter()
+	{
+		EngineHost.RegisterScene("Main", () => { });
+		LogIn();
+		var uid = CreateCharacter("Hero").m_uid;
+		CGmClCli.Instance.sendGmsvCharLogin(new GmsvCharLogin { m_uid = uid });
+		Frames(() => COwnPlayerData.Instance != null && MainSystem.Instance.InterSceneParameter is GmsvWarp && !MainSystem.Instance.IsLoadingScene);
+		lock (Game.Accounts) return Game.Accounts.Values.SelectMany(a => a.Slots).First(c => c?.Uid == uid.Value);
+	}
+
+	// The main scene, asleep: its anchor under a UI camera and its darkening.
+	MainScene Scene()
+	{
+		cam = new GameObject("Camera");
+		cam.AddComponent<Camera>();
+		cam.AddComponent<UICamera>();
+		var g = new GameObject("MainScene");
+		g.SetActive(false);
+		var main = g.AddComponent<MainScene>();
+		Set(main, "_anchor", Part<UIAnchor>(cam, "Anchor"));
+		typeof(MainScene).GetProperty("Instance").SetValue(null, main);
+		typeof(MainScene).GetProperty("Darken").SetValue(main, new DarkenStack(Waiter(cam)));
+		return main;
+	}
+
+	static SuspendForLoadScreen Waiter(GameObject parent) { var w = Part<SuspendForLoadScreen>(parent, "Waiter"); w.gameObject.AddComponent<UIPanelAlphaImmediate>(); return w; }
+
+	static void Set(object o, string field, object value) { o.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(o, value); }
+
+	static object Get(object o, string field) { return o.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o); }
+
+	static T Part<T>(GameObject parent, string name) where T : Component
+	{
+		var g = new GameObject(name);
+		g.transform.parent = parent.transform;
+		return g.GetComponent<T>() ?? g.AddComponent<T>();
+	}
+
+	// A prefab (an asset: it does not wake) built by make.
+	static T Prefab<T>(Func<GameObject, T> make) where T : Component
+	{
+		var name = typeof(T).Name + Guid.NewGuid().ToString("N");
+		EngineHost.RegisterAsset(name, () => { var g = new GameObject(typeof(T).Name); make(g); return g; });
+		return ((GameObject)Resources.Load(name)).GetComponent<T>();
+	}
+
+	// B2: Yes in the dropped-box dialog asks the game server to return; its reply warps to town and loads Main again.
+	[Fact]
+	public void B2_BackTownDialogReturnsToTown()
+	{
+		var me = Enter();
+		lock (Game.Accounts) me.Map = new MapId(5);
+		var main = Scene();
+		Set(main, "_backTownDialogPrefab", Prefab(g => { Part<BoxCollider>(g, "YesButton"); return g.AddComponent<BackTownDialog>(); }));
+		var login = MainSystem.Instance.InterSceneParameter;
+		main.InstantiateBackTownDialog();
+		var yes = main.Anchor.GetComponentInChildren<BackTownDialog>().transform.Find("YesButton").gameObject;
+		UIClickListener.Get(yes).onClick(yes);
+		Assert.Equal(1, main.Darken.Count);
+		Frames(() => MainSystem.Instance.InterSceneParameter != login && !MainSystem.Instance.IsLoadingScene);
+		Assert.Equal(Game.TownMap, ((GmsvWarp)MainSystem.Instance.InterSceneParameter).m_charWarp.m_floorId);
+		lock (Game.Accounts) Assert.Equal(Game.TownMap, me.Map);
+	}
+
+	// B3: without paid points the revival window offers to buy them (the server answers unpaid); once the test's own
+	// call pays, it offers the points against the price.
+	[Fact]
+	public void B3_RevivalWindowUnpaidOffersPurchasePaidOffersPoints()
+	{
+		var me = Enter();
+		var main = Scene();
+		Set(main, "_revivalWindow", Prefab(g =>
+		{
+			var w = g.AddComponent<RevivalWindow>();
+			UIButtonColor Button(string n) { var b = Part<UIButtonColor>(g, n); b.gameObject.AddComponent<BoxCollider>(); Part<UISprite>(b.gameObject, "Background"); Part<UISysFontLabel>(b.gameObject, "Label"); return b; }
+			var title = Part<Transform>(g, "Title").gameObject;
+			Part<UISlicedSprite>(title, "Back"); Part<UISysFontLabel>(title, "Label");
+			var timer = Part<Transform>(g, "Timer").gameObject; Part<UISysFontLabel>(timer, "Label");
+			foreach (var (f, v) in new (string, object)[] { ("btLeft", Button("Left")), ("btRight", Button("Right")), ("windowTitle", title), ("goTimer", timer),
+				("messageLabel", Part<UISysFontLabel>(g, "Message")), ("warningLabel", Part<UISysFontLabel>(g, "Warning")), ("treasureWarningLabel", Part<UISysFontLabel>(g, "TreasureWarning")),
+				("treasureBoxBackground", Part<UISprite>(g, "TreasureBack")), ("treasureBoxList", Part<RevivalWindowTreasureBoxList>(g, "TreasureList")),
+				("treasureBoxScrollbar", Part<Transform>(g, "Scrollbar").gameObject), ("waiter", Waiter(g)) })
+				Set(w, f, v);
+			return w;
+		}));
+		string State(RevivalWindow w) { return Get(w, "windowType") + " " + ((VLPoint)Get(w, "requirePoint")).Value + "/" + ((VLPoint)Get(w, "usablePoint")).Value; }
+
+		var unpaid = main.InstantiateRevivalWindow();
+		Frames(() => unpaid.isActive);
+		Assert.Equal("AccountPointPurchase 0/0", State(unpaid));
+		Object.DestroyImmediate(unpaid.gameObject);
+
+		lock (Game.Accounts) Game.Accounts.Values.Single(a => a.Slots.Contains(me)).VLPoints = 30;
+		var paid = main.InstantiateRevivalWindow();
+		Frames(() => paid.isActive);
+		Assert.Equal("AccountPointUse 10/30", State(paid));
+	}
+}

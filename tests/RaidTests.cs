@@ -1,0 +1,194 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using Raid;
+using Servers;
+using SolteRex;
+using UnityEngine;
+using Xunit;
+using Object = UnityEngine.Object;
+
+// PvP and raid jobs (H, I) through the game's own classes and the game-server stand-in.
+[Collection("Engine")]
+public class RaidTests : EngineTest
+{
+	const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly;
+	readonly List<GameObject> made = new List<GameObject>();
+	static readonly Type AchievementLoader = typeof(MainScene).Assembly.GetType("Raid.RaidAchievementLoader");
+
+	public override void Dispose()
+	{
+		foreach (var g in made) if (g != null) Object.DestroyImmediate(g);
+		typeof(MainScene).GetProperty("Instance").SetValue(null, null);
+		base.Dispose();
+	}
+
+	// Logs in, makes and enters a character; returns it as the server holds it.
+	Chara Enter()
+	{
+		var cli = LogIn();
+		var uid = CreateCharacter("Hero").m_uid;
+		GmsvCharLoginRep rep = null;
+		cli.OnRecvGmsvCharLoginRep += r => rep = r;
+		cli.sendGmsvCharLogin(new GmsvCharLogin { m_uid = uid });
+		EngineHost.RegisterScene("Main", () => { });
+		Frames(() => rep != null && Application.loadedLevelName == "Main" && !MainSystem.Instance.IsLoadingScene);
+		lock (Game.Accounts) return Game.Accounts.Values.First().Slots[0];
+	}
+
+	// The main scene as far as the windows use it (its darkening), and raid 1's season, open now.
+	MainScene Scene()
+	{
+		var g = Keep(new GameObject("MainScene"));
+		g.SetActive(false);
+		var scene = g.AddComponent<MainScene>();
+		var w = Keep(new GameObject("Suspend"));
+		w.AddComponent<UIPanel>();
+		new GameObject("Alpha").AddComponent<UIPanelAlphaImmediate>().transform.parent = w.transform;
+		typeof(MainScene).GetProperty("Instance").SetValue(null, scene);
+		typeof(MainScene).GetProperty("Darken").SetValue(scene, new DarkenStack(w.AddComponent<SuspendForLoadScreen>()));
+		var now = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+		Keep(new GameObject("RaidSeasonLoader")).AddComponent<RaidSeasonLoader>().seasons = new Dictionary<RaidId, RaidSeason> { { new RaidId(1), new RaidSeason(new RaidSeasonData
+			{ raidId = new RaidId(1), startTime = new ServerTime(now - 86400), endTime = new ServerTime(now + 86400), rewardReceivableTimeLimit = new ServerTime(now + 2 * 86400) }) } };
+		return scene;
+	}
+
+	GameObject Keep(GameObject g) { made.Add(g); return g; }
+
+	// A component as its prefab holds it: each empty [SerializeField] reference gets an object of its type (filled
+	// likewise to depth), each under a holder of its own; prefabs (named so, or windows) stay asleep.
+	T Make<T>(Transform parent, int depth, Action<T> before = null) where T : Component
+	{
+		var c = (T)Make(typeof(T), parent, depth);
+		before?.Invoke(c);
+		c.gameObject.SetActive(true);
+		return c;
+	}
+
+	Component Make(Type t, Transform parent, int depth, Action<Component> before = null)
+	{
+		var g = new GameObject(t.Name);
+		if (parent == null) Keep(g);
+		g.SetActive(false);
+		g.transform.parent = parent;
+		var c = Fill(t == typeof(GameObject) ? g.transform : g.AddComponent(t), depth);
+		before?.Invoke(c);
+		return c;
+	}
+
+	// A prefab of its own: made (depth 1) under an asleep holder.
+	Component Prefab(Type t, Transform parent, Action<Component> before = null)
+	{
+		var h = new GameObject("Prefab");
+		h.transform.parent = parent;
+		h.SetActive(false);
+		var c = Make(t, h.transform, 1, before);
+		c.gameObject.SetActive(true);
+		return c;
+	}
+
+	Component Fill(Component c, int depth)
+	{
+		for (var bt = c.GetType(); depth > 0 && bt != typeof(MonoBehaviour) && bt != typeof(Component) && bt != typeof(Transform); bt = bt.BaseType)
+			foreach (var f in bt.GetFields(Any).Where(f => f.IsDefined(typeof(SerializeField)) && f.GetValue(c) == null
+				&& (f.FieldType == typeof(GameObject) || typeof(Component).IsAssignableFrom(f.FieldType) && !f.FieldType.IsAbstract)))
+			{
+				var h = new GameObject(f.Name);
+				h.transform.parent = c.transform;
+				h.SetActive(!f.Name.ToLower().Contains("prefab") && !typeof(Window).IsAssignableFrom(f.FieldType));
+				var v = Make(f.FieldType == typeof(GameObject) ? typeof(GameObject) : f.FieldType, h.transform, depth - 1);
+				v.gameObject.SetActive(true);
+				f.SetValue(c, f.FieldType == typeof(GameObject) ? v.gameObject : v);
+			}
+		return c;
+	}
+
+	// H1: the schedule is pulled from the server's contests: one open now (no end), one starting within the day,
+	// one two days off, which is neither open nor in preparation.
+	[Fact]
+	public void H1_PvPSchedulePulled()
+	{
+		LogIn();
+		var now = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+		foreach (var (id, begin) in new[] { (1u, now - 60), (2u, now + 3600), (3u, now + 2 * 86400) })
+			Game.PvPContests.Add(new GmsvPvPContestData { scheduleID = new PvPScheduleId(id), mapID = new MapId(id), beginDateTime = new ServerTime(begin), endDateTime = new ServerTime(id == 1 ? 0 : begin + 3600) });
+		var refreshed = false;
+		Action done = () => refreshed = true;
+		PvPSchedule.OnRefresh += done;
+		PvPSchedule.Pull();
+		Frames(() => refreshed);
+		PvPSchedule.OnRefresh -= done;
+		Assert.Equal(new[] { 1u }, PvPSchedule.OpenNowEnumerable.Select(d => d.scheduleID.Value));
+		Assert.Equal(new[] { 1u, 2u }, PvPSchedule.GetOpenedAndInPreparationContests().Select(d => d.scheduleID.Value));
+	}
+
+	// I3: the achievement list marks what the character's kills reach; taking all takes the receivable one, which
+	// then shows as received, and the button goes off.
+	[Fact]
+	public void I3_RaidAchievementsListedAndTaken()
+	{
+		var c = Enter();
+		lock (Game.Accounts) { c.RaidKills = 7; Game.RaidAchievements[1] = 5; Game.RaidAchievements[2] = 20; }
+		var scene = Scene();
+		var loader = Keep(new GameObject("RaidAchievementLoader")).AddComponent(AchievementLoader);
+		var reward = new[] { new RaidAchievementRewardData { targetClass = (e_Class)999 } };
+		AchievementLoader.GetProperty("Achievements").SetValue(loader, new Dictionary<RaidId, List<RaidAchievement>> { { new RaidId(1),
+			new[] { 1u, 2u }.Select(i => new RaidAchievement(new RaidId(1), new RaidAchievementData { rewardId = new RaidAchievementRewardId(i), killCount = i == 1 ? 5u : 20u }, reward)).ToList() } });
+		var root = Keep(new GameObject("Window"));
+		var page = new GameObject("Page");
+		page.transform.parent = root.transform;
+		new GameObject("Bump").transform.parent = page.transform;
+		var m = Make<RaidAchievementMediator>(page.transform, 3, x =>
+		{
+			new GameObject("Bar").AddComponent<UIScrollBar>().transform.parent = x.transform;
+			var list = (Component)typeof(RaidAchievementMediator).GetField("rewardList", Any).GetValue(x);
+			new GameObject("Grid").AddComponent<UIGrid>().transform.parent = list.transform;
+			((Component)typeof(RaidAchievementMediator).GetField("allReceiveButton", Any).GetValue(x)).gameObject.AddComponent<BoxCollider>();
+		});
+		Frames(() => true);
+		m.Initialize(new RaidId(1));
+		var models = typeof(RaidAchievementMediator).GetField("achievementModels", Any);
+		Frames(() => models.GetValue(m) != null);
+		Assert.Equal(new[] { RaidAchievementRewardState.Receivable, RaidAchievementRewardState.DontReceive }, ((List<RaidAchievementModel>)models.GetValue(m)).Select(x => x.State));
+		var button = (UIImageLabelButton)typeof(RaidAchievementMediator).GetField("allReceiveButton", Any).GetValue(m);
+		Assert.True(button.isEnabled);
+		var received = false;
+		m.OnReceivedRewards += () => received = true;
+		UIClickListener.Get(button.gameObject).onClick(button.gameObject);
+		Frames(() => received);
+		Assert.Equal(RaidAchievementRewardState.Received, ((List<RaidAchievementModel>)models.GetValue(m))[0].State);
+		Assert.False(button.isEnabled);
+		Assert.Equal(0, scene.Darken.Count);
+		lock (Game.Accounts) Assert.Equal(new[] { 1u }, c.RaidRewardsTaken);
+	}
+
+	// I1: the raid menu takes the raid info (status, keys, points) and, once the server says the season is on, shows
+	// the keys page; with the wilderness not cleared, the page says so in yellow and the battle-history tab is off.
+	[Fact]
+	public void I1_RaidMenuOpensOnKeysPage()
+	{
+		var c = Enter();
+		lock (Game.Accounts) { Game.RaidStatus = RaidSeasonStatus.Open; c.RaidKeys.Add(3); c.RaidPoint = 4; }
+		var scene = Scene();
+		scene.OpenRaidId = new RaidId(1);
+		var w = Make<RaidMenuWindow>(null, 2, x =>
+		{
+			foreach (var tab in new[] { "tabKeys", "tabInvitations", "tabHistory", "tabResult", "tabRanking" })
+			{
+				var holder = ((Component)typeof(RaidMenuWindow).GetField(tab, Any).GetValue(x)).transform.parent.gameObject;
+				holder.AddComponent<BoxCollider>();
+				holder.AddComponent<UILabelButton>();
+			}
+			typeof(RaidMenuWindow).GetField("bannerPrefab", Any).SetValue(x, Prefab(typeof(RaidBanner), x.transform).gameObject);
+			var bar = Prefab(typeof(RaidPointBar), x.transform, y => Fill(y.gameObject.AddComponent<CMainMenuGauge>(), 1)).gameObject;
+			typeof(RaidMenuWindow).GetField("raidPointPrefab", Any).SetValue(x, bar);
+			typeof(RaidMenuWindow).GetField("keysPrefab", Any).SetValue(x, Prefab(typeof(RaidMenuWindowKeys), x.transform, y => new GameObject("Bar").AddComponent<UIScrollBar>().transform.parent = y.transform));
+		});
+		Frames(() => w.CurrentTarget != null && scene.Darken.Count == 0);
+		var keys = w.CurrentTarget.GetComponent<RaidMenuWindowKeys>();
+		Assert.Equal(Color.yellow, ((UISysFontLabel)typeof(RaidMenuWindowKeys).GetField("statusMessage", Any).GetValue(keys)).color);
+		Assert.False(((Component)typeof(RaidMenuWindow).GetField("tabHistory", Any).GetValue(w)).transform.parent.GetComponent<UILabelButton>().isEnabled);
+		Assert.Equal(4u, w._RaidPointBar.GetComponent<CMainMenuGauge>().Value);
+	}
+}

@@ -1,0 +1,217 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using Aiming.IteratorTasks;
+using Chat;
+using Servers;
+using SolteRex;
+using UnityEngine;
+using Xunit;
+using Object = UnityEngine.Object;
+
+// Social jobs (F) through the game's own classes and the game-server stand-in, each with a mistake its code checks.
+[Collection("Engine")]
+public class SocialTests : EngineTest
+{
+	const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+	Chara me;
+
+	// Logs a character into "Main", with the parts of the Main scene the windows reach (darken stack).
+	void Enter()
+	{
+		LogIn();
+		var uid = CreateCharacter("Hero").m_uid;
+		lock (Game.Accounts) me = Game.Accounts.Values.First().Slots[0];
+		EngineHost.RegisterScene("Main", () => { });
+		CGmClCli.Instance.sendGmsvCharLogin(new GmsvCharLogin { m_uid = uid });
+		Frames(() => Application.loadedLevelName == "Main" && !MainSystem.Instance.IsLoadingScene);
+		var ms = new GameObject("Main").AddComponent<MainScene>();
+		ms.gameObject.SetActive(false);
+		typeof(MainScene).GetProperty("Instance").SetValue(null, ms);
+		var waiter = new GameObject("Waiter");
+		waiter.AddComponent<UIPanelAlphaImmediate>();
+		typeof(MainScene).GetProperty("Darken").SetValue(ms, new DarkenStack(waiter.AddComponent<SuspendForLoadScreen>()));
+	}
+
+	// Another player's character, on an account of its own.
+	Chara Other(string name)
+	{
+		var c = new Chara { Uid = 900, Name = name, Style = new t_PlayerStyle() };
+		lock (Game.Accounts) Game.NewAccount().Slots[0] = c;
+		return c;
+	}
+
+	public override void Dispose()
+	{
+		typeof(MainScene).GetProperty("Instance").SetValue(null, null);
+		// Global objects and singletons the jobs started would keep this client.
+		foreach (var global in new[] { "MyPageData", "ChatMessageManager", "CharManager", "GuildCache", "GuildCommon" })
+			if (GameObject.Find(global) is GameObject o) Object.DestroyImmediate(o);
+		base.Dispose();
+	}
+
+	// F4 (+F1 relations): a friend request goes out, the relation cache then reads it as sent; the same request again
+	// is refused (already sending) and only logged.
+	[Fact]
+	public void F4_FriendRequestThenRelation()
+	{
+		Enter();
+		var bea = new CharacterUID(Other("Bea").Uid);
+		var sent = 0;
+		Friend.SendFriendRequest(bea, "Bea", () => sent++);
+		Frames(() => sent == 1);
+		var rel = MyPageData.Instance.FetchRelationsAsync(bea);
+		rel.Start(new CoroutineRunner(MainSystem.Instance));
+		Frames(() => rel.IsDone);
+		Assert.Equal(Relation.sendingRequest, rel.Result[bea]);
+
+		string warning = null;
+		Application.LogCallback log = (m, _, t) => { if (t == LogType.Warning) warning = m; };
+		Application.logMessageReceived += log;
+		Friend.SendFriendRequest(bea, "Bea", () => sent++);
+		Frames(() => warning != null);
+		Application.logMessageReceived -= log;
+		Assert.Contains("AlreadySending", warning);
+		Assert.Equal(1, sent);
+	}
+
+	// F3: the greeting dialog greets a player; the target's greeting log and my recently greeted list then hold it.
+	// A message over 30 characters is stopped on the client and nothing is sent.
+	[Fact]
+	public void F3_GreetThenLogs()
+	{
+		Enter();
+		var bea = Other("Bea");
+		var d = new GameObject("SendGreetingDialog");
+		new GameObject("CommitButton").transform.parent = d.transform;
+		new GameObject("CancelButton").transform.parent = d.transform;
+		var dialog = d.AddComponent<SendGreetingDialog>();
+		var input = new GameObject("Input").AddComponent<UISysFontInput>();
+		typeof(SendGreetingDialog).GetField("inputField", Any).SetValue(dialog, input);
+		typeof(SendGreetingDialog).GetField("currentTargets", Any).SetValue(dialog, new List<t_MypageData> { new t_MypageData { m_cuid = new CharacterUID(bea.Uid), m_name = "Bea" } });
+		// The common window's seed, bare: the dialogs it opens are not looked at.
+		EngineHost.RegisterAsset("Prefab/CommonWindowSeed", () => { var g = new GameObject("CommonWindowSeed"); g.AddComponent<CommonWindow>(); return g; });
+		var send = typeof(SendGreetingDialog).GetMethod("SendGreet", Any);
+		input.text = new string('x', 31);
+		send.Invoke(dialog, null);
+		Assert.Equal(0, MainScene.Instance.Darken.Count);
+		input.text = "Hi!";
+		send.Invoke(dialog, null);
+		Frames(() => MainScene.Instance.Darken.Count == 0);
+		lock (Game.Accounts) Assert.Equal("Hero", bea.Greetings.Single().m_name);
+
+		var log = MyPageData.Instance.FetchGreetDataAsync(new CharacterUID(bea.Uid));
+		var greeted = MyPageData.Instance.FetchRecentlyGreetedTargetsAsync();
+		Task.WhenAllTask(log, greeted).Start(new CoroutineRunner(MainSystem.Instance));
+		Frames(() => log.IsDone && greeted.IsDone);
+		Assert.Equal("Hi!", log.Result.Single().m_message);
+		Assert.Equal(bea.Uid, greeted.Result.Single().Value);
+	}
+
+	// F6: the chat manager logs in to a channel room; world chat comes back from the stand-in to the chat window's event.
+	// A move to a room that does not exist is refused: a channel notice, no room, the darkening ends.
+	[Fact]
+	public void F6_ChatLoginSendReceiveThenBadRoom()
+	{
+		Enter();
+		new GameObject("CharManager").AddComponent<CharManager>();
+		ChatMessageManager chat = null;
+		chat = chat.FindOrCreateGlobalGameObject("ChatMessageManager");
+		var got = new List<ChatLog>();
+		chat.OnRecvChat += got.Add;
+		Frames(() => chat.CurrentRoomNo.Value == 1);
+		chat.SendPlayerChat(ChatGroup.World, "hello");
+		Frames(() => got.OfType<PlayerChatLog>().Any());
+		var said = got.OfType<PlayerChatLog>().Single();
+		Assert.Equal(("Hero", "hello", ChatGroup.World), (said.SenderName, said.Text, said.Group));
+
+		got.Clear();
+		chat.SendMoveChannelChatRoomRequest(new ChannelChatRoomNo(99));
+		Frames(() => chat.CurrentRoomNo.Value == 0);
+		Assert.Equal(ChatGroup.Channel, got.OfType<SystemChatLog>().Single().Group);
+		Assert.Equal(0, MainScene.Instance.Darken.Count);
+	}
+
+	// A window as its prefab holds it: each serialized field gets an object of its own (a component on a new object);
+	// it wakes when shown.
+	static T Window<T>() where T : Component
+	{
+		var go = new GameObject(typeof(T).Name);
+		go.SetActive(false);
+		var w = go.AddComponent<T>();
+		foreach (var f in typeof(T).GetFields(Any).Where(f => f.IsDefined(typeof(SerializeField), false)))
+			if (f.FieldType == typeof(GameObject)) f.SetValue(w, new GameObject(f.Name));
+			else if (typeof(Component).IsAssignableFrom(f.FieldType)) f.SetValue(w, new GameObject(f.Name).AddComponent(f.FieldType));
+		return w;
+	}
+
+	// F5: the search window's first search (all levels, any class) finds both characters and shows the count;
+	// the level boxes, swapped and over the cap, are put in order before the next search, which finds none.
+	[Fact]
+	public void F5_SearchCharacters()
+	{
+		Enter();
+		lock (Game.Accounts) { Other("Bea").Level = 90; me.Level = 5; }
+		var anchor = new GameObject("Anchor").AddComponent<UIAnchor>();
+		var waiter = new GameObject("ConnectionWaiter");
+		waiter.AddComponent<UIPanelAlphaImmediate>();
+		waiter.AddComponent<SuspendForLoadScreen>();
+		waiter.transform.parent = new GameObject("Panel").transform;
+		waiter.transform.parent.parent = anchor.transform;
+		typeof(MainScene).GetField("_anchor", Any).SetValue(MainScene.Instance, anchor);
+		new GameObject("GuildCommon").AddComponent<GuildCommonParameterByClient>();
+		// The level cap (the test's common parameters have none).
+		var ints = (System.Collections.IDictionary)typeof(CommonParameterLoader).GetField("m_IntParameters", Any).GetValue(CommonParameterLoader.Instance);
+		ints[(ValueWrapper<e_CommonParameter_Int>)e_CommonParameter_Int.INT_CAP_LV] = 100;
+		var w = Window<CharaSearchWindow>();
+		((GameObject)typeof(CharaSearchWindow).GetField("searchButton", Any).GetValue(w)).AddComponent<UILabelButton>();
+		var uids = (List<CharacterUID>)typeof(CharaSearchWindow).GetField("uids", Any).GetValue(w);
+		w.gameObject.SetActive(true);
+		Frames(() => uids.Count == 2);
+
+		var levels = new[] { "inputLevelStartTextBox", "inputLevelEndTextBox" }.Select(f => (UISysFontInput)typeof(CharaSearchWindow).GetField(f, Any).GetValue(w)).ToArray();
+		levels[0].text = "9999";
+		levels[1].text = "91";
+		typeof(CharaSearchWindow).GetMethod("Search", Any).Invoke(w, new object[] { true });
+		Frames(() => uids.Count == 0);
+		Assert.Equal(new[] { "91", "100" }, levels.Select(l => l.text));
+	}
+
+	// F7: a mail's detail fills the window and marks it read; deleting it raises OnMailDeleted; deleting it again
+	// is refused and the window stays darkened.
+	[Fact]
+	public void F7_MailDetailThenDelete()
+	{
+		Enter();
+		MailHeader mail;
+		lock (Game.Accounts) mail = me.Mail("Hello", "Admin", "Welcome");
+		MailDetail Detail()
+		{
+			var d = new GameObject("MailDetail").AddComponent<MailDetail>();
+			foreach (var f in new[] { "TitleLabel", "SenderLabel", "TextLabel", "TimeStampLabel" })
+				typeof(MailDetail).GetField(f, Any).SetValue(d, new GameObject(f).AddComponent<UISysFontLabel>());
+			foreach (var f in new[] { "DeleteButton", "CloseButton", "CopyClipBoardButton" })
+				typeof(MailDetail).GetField(f, Any).SetValue(d, new GameObject(f).AddComponent<UIButtonBase>());
+			EngineHost.Frame();
+			d.Setup(mail.mailID);
+			Frames(() => MainScene.Instance.Darken.Count == 0);
+			return d;
+		}
+		var detail = Detail();
+		Assert.Equal("Welcome", ((UISysFontLabel)typeof(MailDetail).GetField("TextLabel", Any).GetValue(detail)).Text);
+		Assert.True(mail.alreadyRead);
+
+		MailID deleted = null;
+		detail.OnMailDeleted += id => deleted = id;
+		typeof(MailDetail).GetMethod("SendDeleteRequest", Any).Invoke(detail, new object[] { null });
+		Frames(() => deleted != null);
+		Assert.Empty(me.Mails);
+
+		GmsvDeleteMailResult again = null;
+		CGmClCli.Instance.OnRecvGmsvDeleteMailResult += r => again = r;
+		typeof(MailDetail).GetMethod("SendDeleteRequest", Any).Invoke(Detail(), new object[] { null });
+		Frames(() => again != null);
+		Assert.False(again.success);
+		Assert.Equal(1, MainScene.Instance.Darken.Count);
+	}
+}
