@@ -15,7 +15,7 @@ public class InventoryTests : EngineTest
 	const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
 	Chara me;
 
-	// Logs a character into "Main" holding one item of each master id (1: a helm), with the item table and the
+	// Logs a character into "Main" holding one item of each master id (1: a helm, 2: a material), with the item table and the
 	// parts of the Main scene the inventory reaches (darken stack, action button); the held items are synced.
 	void Enter(params uint[] srcIds)
 	{
@@ -25,6 +25,7 @@ public class InventoryTests : EngineTest
 		typeof(ItemSrcDataLoader).GetProperty("Table").SetValue(ItemSrcDataLoader.Instance, new Dictionary<ItemSrcId, ItemSrc>
 		{
 			{ new ItemSrcId(1), new ItemSrc(new t_ItemSrcData { m_id = new ItemSrcId(1), m_category = (ushort)e_ItemCategory.Helm, m_cost = 1, m_sell = 30 }) },
+			{ new ItemSrcId(2), new ItemSrc(new t_ItemSrcData { m_id = new ItemSrcId(2), m_category = (ushort)e_ItemCategory.EvoFusionMaterial, m_sell = 30 }) },
 		});
 		EngineHost.RegisterScene("Main", () => { });
 		CGmClCli.Instance.sendGmsvCharLogin(new GmsvCharLogin { m_uid = uid });
@@ -41,6 +42,25 @@ public class InventoryTests : EngineTest
 		var equipping = COwnPlayerData.Instance.EquippingItemData;
 		Frames(() => having.HavingItem.Count() == srcIds.Length);
 	}
+
+	// A component on a new inactive object, each empty serialized component or object field filled by a bare one.
+	static T Make<T>() where T : Component
+	{
+		var go = new GameObject(typeof(T).Name);
+		go.SetActive(false);
+		var t = go.AddComponent<T>();
+		for (var ty = typeof(T); ty != typeof(MonoBehaviour); ty = ty.BaseType)
+			foreach (var f in ty.GetFields(Any | BindingFlags.DeclaredOnly).Where(f => f.IsDefined(typeof(SerializeField), false) && f.GetValue(t) == null))
+			{
+				var c = new GameObject(f.Name);
+				c.transform.parent = go.transform;
+				if (f.FieldType == typeof(GameObject)) f.SetValue(t, c);
+				else if (typeof(Component).IsAssignableFrom(f.FieldType) && !f.FieldType.IsAbstract) f.SetValue(t, c.AddComponent(f.FieldType));
+			}
+		return t;
+	}
+
+	static object Call(object o, string name, params object[] args) { return o.GetType().GetMethod(name, Any).Invoke(o, args); }
 
 	public override void Dispose()
 	{
@@ -82,5 +102,90 @@ public class InventoryTests : EngineTest
 		Assert.True(item.IsNew);
 		item.IsNew = false;
 		Frames(() => { lock (Game.Accounts) return me.Items[0].confirmed; });
+	}
+
+	// D6: the bag dialog asks the cost; with no paid points it offers the purchase and expanding is refused. With
+	// points (set here) the expansion goes through and the new capacity reaches the listener.
+	[Fact]
+	public void D6_ExpandBagNeedsPaidPoints()
+	{
+		Enter();
+		var d = Make<BagExpandConfirmDialog>();
+		d.gameObject.SetActive(true);
+		uint got = 0;
+		d.OnRecvSuccessExpandCapacity = c => got = c;
+		d.SetUp(3, false);
+		Frames(() => MainScene.Instance.Darken.Count == 0);
+		Assert.True(((GameObject)typeof(BagExpandConfirmDialog).GetField("buyVLPointView", Any).GetValue(d)).activeSelf);
+		Call(d, "OnExecute", (GameObject)null);
+		Frames(() => MainScene.Instance.Darken.Count == 0);
+		Assert.Equal(0u, got);
+		lock (Game.Accounts) me.VLPoints = 10;
+		Call(d, "OnExecute", (GameObject)null);
+		Frames(() => got == 60);
+		lock (Game.Accounts) Assert.Equal(0, me.VLPoints);
+	}
+
+	// D2: the inventory view locks a held item (the screen darkens until the answer); the stand-in keeps the lock.
+	// An item it does not hold is refused and the darkening is still released.
+	[Fact]
+	public void D2_LockItemAndRefused()
+	{
+		Enter(1);
+		var view = Make<InventoryViewBase>();
+		var slot = Make<ItemInstanceSlot>();
+		var held = COwnPlayerData.Instance.HavingItems.HavingItem.Single();
+		typeof(ItemInstanceSlot).GetField("item", Any).SetValue(slot, held);
+		Call(view, "SendItemLockRequest", slot, true);
+		Assert.Equal(1, MainScene.Instance.Darken.Count);
+		Frames(() => MainScene.Instance.Darken.Count == 0);
+		lock (Game.Accounts) Assert.True(me.Items[0].locked);
+		typeof(ItemInstanceSlot).GetField("item", Any).SetValue(slot, new ItemInstance(new t_ItemData { m_uid = 1, m_srcId = new ItemSrcId(1) }));
+		Call(view, "SendItemLockRequest", slot, false);
+		Frames(() => MainScene.Instance.Darken.Count == 0);
+		lock (Game.Accounts) Assert.True(me.Items[0].locked);
+	}
+
+	// D4: the battle power shown comes from the worn items (10 a level, the stand-in's rule); trying on a bag item
+	// shows the power with it.
+	[Fact]
+	public void D4_BattlePowerAndTryOn()
+	{
+		Enter(1, 1);
+		lock (Game.Accounts) me.Worn[me.Items[0].m_uid] = 5;
+		var sync = Make<SyncBattlePower>();
+		((Component)typeof(SyncBattlePower).GetField("battlePowerWaiter", Any).GetValue(sync)).gameObject.AddComponent<UIPanelAlphaImmediate>();
+		sync.gameObject.SetActive(true);
+		var label = (UISysFontLabel)typeof(SyncBattlePower).GetField("battlePowerLabel", Any).GetValue(sync);
+		sync.updateBattlePower();
+		Frames(() => label.Text == "10");
+		ulong other;
+		lock (Game.Accounts) other = me.Items[1].m_uid;
+		sync.updateBattlePowerForTryEquip(COwnPlayerData.Instance.HavingItems.HavingItem.Single(i => i.UniqueId == other));
+		Frames(() => label.Text == "20");
+	}
+
+	// D5: the sale view sells the listed bag material; the stand-in pays 30 for it and answers with the player's
+	// status, on which the view takes the item from the held ones and releases the darkening.
+	[Fact]
+	public void D5_SellFromBag()
+	{
+		Enter(2);
+		var bag = Make<HavingItemSlotTable>();
+		bag.enabled = false;
+		bag.gameObject.SetActive(true);
+		var view = Make<ItemSaleView>();
+		view.gameObject.AddComponent<UIDraggablePanel>();
+		typeof(InventoryViewBase).GetField("bagTable", Any).SetValue(view, bag);
+		view.gameObject.SetActive(true);
+		view.SetPageType(InventoryRootWindow.PageType.Equip);
+		var slot = Make<ItemInstanceSlot>();
+		typeof(ItemInstanceSlot).GetField("item", Any).SetValue(slot, COwnPlayerData.Instance.HavingItems.HavingItem.Single());
+		((List<ItemInstanceSlot>)typeof(ItemSaleView).GetField("usedItemList", Any).GetValue(view)).Add(slot);
+		Call(view, "SendBagItemSaleRequest");
+		Assert.Equal(1, MainScene.Instance.Darken.Count);
+		Frames(() => MainScene.Instance.Darken.Count == 0);
+		lock (Game.Accounts) Assert.Equal(30ul, me.Gold);
+		Assert.Empty(COwnPlayerData.Instance.HavingItems.HavingItem);
 	}
 }
