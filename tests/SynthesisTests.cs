@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using Aiming.IteratorTasks;
 using Servers;
 using SolteRex;
@@ -12,8 +14,12 @@ using Object = UnityEngine.Object;
 [Collection("Engine")]
 public class SynthesisTests : EngineTest
 {
+	const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+	GameObject root;
+
 	public override void Dispose()
 	{
+		if (root != null) Object.DestroyImmediate(root);
 		foreach (var name in new[] { HavingTreasureBoxCache.OBJECT_NAME, DroppedTreasureBoxCache.OBJECT_NAME })
 		{
 			var g = GameObject.Find(name);
@@ -54,6 +60,33 @@ public class SynthesisTests : EngineTest
 		return scene;
 	}
 
+	// T on a new inactive object (its Awake does not run), each empty serialized object or component field filled by a bare child.
+	T Make<T>() where T : Component
+	{
+		root = root ?? new GameObject("Root");
+		var go = new GameObject(typeof(T).Name);
+		go.SetActive(false);
+		go.transform.parent = root.transform;
+		var t = go.AddComponent<T>();
+		for (var ty = typeof(T); ty != typeof(MonoBehaviour); ty = ty.BaseType)
+		foreach (var f in ty.GetFields(Any | BindingFlags.DeclaredOnly).Where(f => f.IsDefined(typeof(SerializeField), false) && f.GetValue(t) == null))
+		{
+			var c = new GameObject(f.Name);
+			c.transform.parent = go.transform;
+			if (f.FieldType == typeof(GameObject)) f.SetValue(t, c);
+			else if (typeof(Component).IsAssignableFrom(f.FieldType) && !f.FieldType.IsAbstract) f.SetValue(t, c.AddComponent(f.FieldType));
+		}
+		return t;
+	}
+
+	static object Get(object o, string f) => o.GetType().GetField(f, Any).GetValue(o);
+	static void Set(object o, string f, object v) => o.GetType().GetField(f, Any).SetValue(o, v);
+	ItemInstanceSlot Slot(ItemInstance item) { var s = Make<ItemInstanceSlot>(); Set(s, "item", item); return s; }
+
+	// The item table with master id 1, a helm.
+	static void Items() => typeof(ItemSrcDataLoader).GetProperty("Table").SetValue(ItemSrcDataLoader.Instance, new Dictionary<ItemSrcId, ItemSrc>
+		{ { new ItemSrcId(1), new ItemSrc(new t_ItemSrcData { m_id = new ItemSrcId(1), m_category = (ushort)e_ItemCategory.Helm }) } });
+
 	static T Run<T>(Task<T> t)
 	{
 		t.Start(new CoroutineRunner(MainSystem.Instance));
@@ -82,5 +115,37 @@ public class SynthesisTests : EngineTest
 		Frames(() => holder.Gems != null);
 		Assert.Empty(holder.Gems);
 		Assert.Equal(0, scene.Darken.Count);
+	}
+
+	// D7: the synthesis view sends the base and material once its dialog is confirmed (the screen darkens); the stand-in
+	// takes the material and levels the base up with its 100 exp; the reply releases the darkening and starts the animation
+	// that opens the result. Sent again with the used material, the request is aborted and the darkening still released.
+	[Fact]
+	public void D7_SynthesizeThenAbortedWithUsedMaterial()
+	{
+		t_ItemData b = null, m = null;
+		var me = Enter(c => { b = c.Give(1); m = c.Give(1, 9); }, typeof(ItemSrcDataLoader));
+		Items();
+		var scene = Scene();
+		var view = Make<Inventory.SynthesisView>();
+		Set(view, "darken", scene.Darken);
+		var anim = Make<Inventory.SynthesisAnimation>();
+		view.Initialize(null, anim);
+		Set(view, "confirmDialogPrefab", Make<Inventory.SynthesisConfirmDialog>());
+		var baseItem = Make<Inventory.SynthesisBaseItem>();
+		Set(view, "baseItem", baseItem);
+		Set(baseItem.Icon, "item", new ItemInstance(new t_ItemData { m_uid = b.m_uid, m_srcId = b.m_srcId }));
+		((Inventory.SynthesisMaterialItem)Get(view, "materialItem")).MaterialItemList.Add(Slot(new ItemInstance(new t_ItemData { m_uid = m.m_uid, m_srcId = m.m_srcId, m_level = 9 })));
+		foreach (var used in new[] { false, true })
+		{
+			view.GetType().GetMethod("RunSynthesis", Any).Invoke(view, null);
+			var commit = (GameObject)Get(view.GetComponentsInChildren<Inventory.SynthesisConfirmDialog>(true).Last(), "commitButton");
+			UIClickListener.Get(commit).onClick(commit);
+			Assert.Equal(1, scene.Darken.Count);
+			Frames(() => scene.Darken.Count == 0);
+			Assert.Equal(!used, anim.FinishAnimation != null);
+			anim.FinishAnimation = null;
+			lock (Game.Accounts) { Assert.Equal(1u, b.m_level); Assert.Null(me.Item(m.m_uid)); }
+		}
 	}
 }
