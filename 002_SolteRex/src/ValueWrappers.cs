@@ -55,7 +55,7 @@ namespace SolteRex
 		public DungeonGroupId() { Value = 0; }
 		public DungeonGroupId(uint x) { Value = x; }
 		public object Clone() { return new DungeonGroupId(Value); }
-		public override string ToString() { return Value.ToString(); }
+		public override string ToString() { return string.Format("{0:000}_{1:000}_{2:00000}", Value >> 24, (Value >> 16) & 0xFF, Value & 0xFFFF); }
 		public int CompareTo(DungeonGroupId o) { return ReferenceEquals(o, null) ? 1 : Value.CompareTo(o.Value); }
 		public static bool operator <(DungeonGroupId x, DungeonGroupId y) { return ReferenceEquals(x, null) ? !ReferenceEquals(y, null) : x.CompareTo(y) < 0; }
 		public static bool operator <=(DungeonGroupId x, DungeonGroupId y) { return ReferenceEquals(x, null) || x.CompareTo(y) <= 0; }

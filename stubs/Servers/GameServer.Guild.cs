@@ -15,9 +15,13 @@ namespace Servers
 		public ulong Id, Master;
 		public string Name, Intro = "";
 		public uint Level = 1, Point, Max = 30;
+		/// <summary>Whether applications are accepted at once, and whether searches find it.</summary>
+		public bool Joinable, Searchable = true;
 		public readonly List<ulong> Members = new List<ulong>();
 		/// <summary>Applications to join, and activity history, by character.</summary>
 		public readonly List<ulong> Applicants = new List<ulong>();
+		/// <summary>Characters invited, with who invited them.</summary>
+		public readonly Dictionary<ulong, ulong> Invited = new Dictionary<ulong, ulong>();
 		public readonly List<t_ActionHistoryInfo> History = new List<t_ActionHistoryInfo>();
 	}
 
@@ -108,7 +112,84 @@ namespace Servers
 					: x.Members.Count == 1 ? e_LeaveGuildRep.ErrorAloneGuild : x.Master == c.Uid ? e_LeaveGuildRep.ErrorOther : e_LeaveGuildRep.Success;
 				if (r == e_LeaveGuildRep.Success) { x.Members.Remove(c.Uid); c.Guild = null; }
 				g.Reply(l, P.E_PROTOCOL_GmsvLeaveGuildResult, new GmsvLeaveGuildResult { ret = r, guildName = x?.Name ?? "" }.Pack());
+			}),
+
+			// Search and apply: a search finds the searchable guilds other than one's own whose name holds the name given
+			// (any on the default search), 10 a page. Only one alone in its own guild applies, to one other guild at a
+			// time, not a full one; a joinable guild takes it in at once.
+			(P.E_PROTOCOL_GmsvSearchGuildRequest, (g, l, a, c, b) =>
+			{
+				var q = GmsvSearchGuildRequest.Unpack(b);
+				var hits = g.Guilds.Where(x => x != c?.Guild && x.Searchable && (q.isDefault || x.Name.Contains(q.searchGuildName))).ToArray();
+				g.Reply(l, P.E_PROTOCOL_GmsvSearchGuildResult, new GmsvSearchGuildResult { guildInfos = hits.Skip((int)q.page * 10).Take(10).Select(g.Info).ToArray(), totalNum = (uint)hits.Length }.Pack());
+			}),
+			(P.E_PROTOCOL_GmsvMyApplyInfoRequest, (g, l, a, c, b) =>
+			{
+				var x = g.AppliedTo(c);
+				g.Reply(l, P.E_PROTOCOL_GmsvMyApplyInfoResult, (x == null ? new GmsvMyApplyInfoResult() : new GmsvMyApplyInfoResult { guildID = new GuildID(x.Id), guildName = x.Name,
+					memberNum = (byte)x.Members.Count, memberMaxNum = (byte)x.Max, introduction = x.Intro }).Pack());
+			}),
+			(P.E_PROTOCOL_GmsvApplyGuildRequest, (g, l, a, c, b) =>
+			{
+				var x = g.Guilds.FirstOrDefault(y => y.Id == GmsvApplyGuildRequest.Unpack(b).guildID.Value);
+				var r = c == null || x == null ? e_AppendApplyRep.ErrorGuildIsNotFound : x == c.Guild ? e_AppendApplyRep.ErrorMyGuildApply
+					: g.GuildOf(c).Members.Count > 1 ? e_AppendApplyRep.ErrorNotAloneGuild : g.AppliedTo(c) != null ? e_AppendApplyRep.ErrorAlreadyApply
+					: x.Members.Count >= x.Max ? e_AppendApplyRep.ErrorMemberMax : e_AppendApplyRep.Success;
+				if (r == e_AppendApplyRep.Success && x.Joinable) { g.Join(c, x); g.Reply(l, P.E_PROTOCOL_GmsvResultAssentingApplicationAutomatically, new GmsvResultAssentingApplicationAutomatically().Pack()); return; }
+				if (r == e_AppendApplyRep.Success) x.Applicants.Add(c.Uid);
+				g.Reply(l, P.E_PROTOCOL_GmsvApplyGuildResult, new GmsvApplyGuildResult { ret = r, guildID = new GuildID(x?.Id ?? 0), guildName = x?.Name ?? "" }.Pack());
+			}),
+			(P.E_PROTOCOL_GmsvCancelApplyGuildRequest, (g, l, a, c, b) =>
+			{
+				var x = g.AppliedTo(c);
+				x?.Applicants.Remove(c.Uid);
+				g.Reply(l, P.E_PROTOCOL_GmsvCancelApplyGuildResult, new GmsvCancelApplyGuildResult { ret = x == null ? e_RejectApplyResult.ErrorNotReject : e_RejectApplyResult.Success }.Pack());
 			}));
+
+		// Invitations: any member invites a character alone in its own guild (not itself, not twice, not into a full
+		// guild) with a message up to 30; the guild's members see and cancel them; the invited accepts (joining) or rejects.
+		static readonly int invitationHandlers = Register(
+			(P.E_PROTOCOL_GmsvGuildInvitationRequest, (g, l, a, c, b) =>
+			{
+				var q = GmsvGuildInvitationRequest.Unpack(b);
+				var x = c == null ? null : g.GuildOf(c);
+				var to = g.Find(q.toCharacterUID);
+				var r = x == null ? e_GuildInvitationResult.ErrorGuildIsNotFound : to == null ? e_GuildInvitationResult.ErrorCharacterDeleted : to == c ? e_GuildInvitationResult.ErrorOneself
+					: q.message.Length > 30 ? e_GuildInvitationResult.ErrorCharacterLimit : x.Members.Contains(to.Uid) ? e_GuildInvitationResult.ErrorAlreadyGuildMember
+					: g.GuildOf(to).Members.Count > 1 ? e_GuildInvitationResult.DoGuildOrBeGuildMember : x.Invited.ContainsKey(to.Uid) ? e_GuildInvitationResult.ErrorAlreadyInvitation
+					: x.Members.Count >= x.Max ? e_GuildInvitationResult.ErrorMemberMaxNum : e_GuildInvitationResult.Success;
+				if (r == e_GuildInvitationResult.Success) x.Invited[to.Uid] = c.Uid;
+				g.Reply(l, P.E_PROTOCOL_GmsvGuildInvitationResult, new GmsvGuildInvitationResult { ret = r, toCharacterUID = q.toCharacterUID, fromCharacterUID = new CharacterUID(c?.Uid ?? 0) }.Pack());
+			}),
+			(P.E_PROTOCOL_GmsvGuildInvitationListRequest, (g, l, a, c, b) =>
+			{
+				var p = (int)GmsvGuildInvitationListRequest.Unpack(b).page;
+				var all = c == null ? new KeyValuePair<ulong, ulong>[0] : g.GuildOf(c).Invited.ToArray();
+				g.Reply(l, P.E_PROTOCOL_GmsvGuildInvitationListResult, new GmsvGuildInvitationListResult { maxPerPage = 10, total = (uint)all.Length,
+					invitations = all.Skip(p * 10).Take(10).Select(i => new t_GuildInvitationListInfo { toCharacterUID = new CharacterUID(i.Key), fromCharacterUID = new CharacterUID(i.Value) }).ToArray() }.Pack());
+			}),
+			(P.E_PROTOCOL_GmsvGuildInvitationCancelRequest, (g, l, a, c, b) =>
+			{
+				var to = GmsvGuildInvitationCancelRequest.Unpack(b).toCharacterUID;
+				var r = c == null ? e_GuildInvitationCancelResult.ErrorGuildIsNotFound : g.GuildOf(c).Invited.Remove(to.Value) ? e_GuildInvitationCancelResult.Success : e_GuildInvitationCancelResult.ErrorInvitationIsNotFound;
+				g.Reply(l, P.E_PROTOCOL_GmsvGuildInvitationCancelResult, new GmsvGuildInvitationCancelResult { ret = r, toCharacterUID = to }.Pack());
+			}),
+			(P.E_PROTOCOL_GmsvInvitationAssentRequest, (g, l, a, c, b) => g.Answer(l, c, GmsvInvitationAssentRequest.Unpack(b).fromGuildID, true)),
+			(P.E_PROTOCOL_GmsvInvitationRejectRequest, (g, l, a, c, b) => g.Answer(l, c, GmsvInvitationRejectRequest.Unpack(b).fromGuildID, false)));
+
+		void Answer(Link l, Chara c, GuildID id, bool assent)
+		{
+			var x = Guilds.FirstOrDefault(y => y.Id == id.Value);
+			ulong from = 0;
+			var r = c == null || x == null ? e_InvitationAssentOrRejectResult.ErrorGuildIsNotFound : x == c.Guild ? e_InvitationAssentOrRejectResult.SelfGuildSpecified
+				: !x.Invited.TryGetValue(c.Uid, out from) ? e_InvitationAssentOrRejectResult.ErrorNotFindInvitation
+				: assent && x.Members.Count >= x.Max ? e_InvitationAssentOrRejectResult.ErrorMemberMax : e_InvitationAssentOrRejectResult.Success;
+			if (r == e_InvitationAssentOrRejectResult.Success) { x.Invited.Remove(c.Uid); if (assent) Join(c, x); }
+			if (assent) Reply(l, P.E_PROTOCOL_GmsvInvitationAssentResult, new GmsvInvitationAssentResult { ret = r, fromCharacterUID = new CharacterUID(from), fromGuildName = x?.Name ?? "" }.Pack());
+			else Reply(l, P.E_PROTOCOL_GmsvInvitationRejectResult, new GmsvInvitationRejectResult { ret = r, fromCharacterUID = new CharacterUID(from), fromGuildName = x?.Name ?? "" }.Pack());
+		}
+
+		Guild AppliedTo(Chara c) { return c == null ? null : Guilds.FirstOrDefault(x => x.Applicants.Contains(c.Uid)); }
 
 		/// <summary>Puts the character into the guild (out of its own, which goes when left empty).</summary>
 		public void Join(Chara c, Guild x)

@@ -1,0 +1,190 @@
+using System.Linq;
+using Aiming.IteratorTasks;
+using Servers;
+using SolteRex;
+using UnityEngine;
+using Xunit;
+
+// Jobs E1, E2, K1, K2 (with E4's player flags) through the game's own caches and senders, against the game-server stand-in.
+[Collection("Engine")]
+public class GrowthTests : EngineTest
+{
+	// The skill cache is a global object that another test's action button may have left, waiting on its own client.
+	public GrowthTests() { DropSkillCache(); }
+	public override void Dispose()
+	{
+		DropSkillCache();
+		if (scene != null) Object.DestroyImmediate(scene);
+		typeof(MainScene).GetProperty("Instance").SetValue(null, null);
+		base.Dispose();
+	}
+	GameObject scene;
+	static void DropSkillCache() { if (GameObject.Find("SkillCache") != null) Object.DestroyImmediate(GameObject.Find("SkillCache")); }
+
+	// Logs in a new character as the character select does: the reply makes the own player's data, the warp loads
+	// the (here empty) town scene.
+	Chara LogInChara(params System.Type[] loaders)
+	{
+		LogIn(loaders);
+		var created = CreateCharacter("Hero");
+		EngineHost.RegisterScene("Main", () => { });
+		CGmClCli.Instance.sendGmsvCharLogin(new GmsvCharLogin { m_uid = created.m_uid });
+		Frames(() => COwnPlayerData.Instance != null && Application.loadedLevelName == "Main" && !MainSystem.Instance.IsLoadingScene);
+		lock (Game.Accounts) return Game.Accounts.Values.Select(a => a.Slots[0]).First(c => c != null);
+	}
+
+	static T Run<T>(Task<T> task)
+	{
+		task.Start(new CoroutineRunner(MainSystem.Instance));
+		Frames(() => task.IsDone);
+		return task.Result;
+	}
+
+	static ushort[] Nos(System.Collections.Generic.IEnumerable<QuestNo> list) { return list.Select(q => q.Value).ToArray(); }
+
+	// K1: the quest caches fill from the server; accept, abandon and reward (as QuestWindow sends them) move a
+	// quest between them; accepting over the limit is refused and leaves the caches as they were.
+	[Fact]
+	public void K1_QuestsAcceptAbandonRewardThroughCaches()
+	{
+		var me = LogInChara();
+		var acceptable = Run(AcceptableQuestCache.Load());
+		var accepted = Run(AcceptedQuestCache.Load());
+		var completed = Run(CompletedQuestCache.Load());
+		Assert.Equal(new ushort[] { 1, 2, 3 }, Nos(acceptable.AcceptableQuestList));
+
+		CGmClCli.Instance.sendGmsvAcceptQuest(new GmsvAcceptQuest { questNo = new QuestNo(1) });
+		CGmClCli.Instance.sendGmsvAcceptQuest(new GmsvAcceptQuest { questNo = new QuestNo(2) });
+		Frames(() => accepted.AcceptedQuestList.Count == 2);
+		Assert.Equal(new ushort[] { 3 }, Nos(acceptable.AcceptableQuestList));
+		Assert.Equal(100u, accepted.GetQuestBasicData(new QuestNo(1)).rewardMoney);
+
+		GmsvAcceptQuestReply refused = null;
+		CGmClCli.Instance.OnRecvGmsvAcceptQuestReply += r => refused = r;
+		CGmClCli.Instance.sendGmsvAcceptQuest(new GmsvAcceptQuest { questNo = new QuestNo(3) });
+		Frames(() => refused != null);
+		Assert.Equal(AcceptQuestResult.acceptableMaxNum, refused.result);
+		Assert.Equal(new ushort[] { 1, 2 }, Nos(accepted.AcceptedQuestList));
+
+		CGmClCli.Instance.sendGmsvAbandonQuest(new GmsvAbandonQuest { questNo = new QuestNo(1) });
+		Frames(() => acceptable.AcceptableQuestList.Count == 2);
+		Assert.Equal(new ushort[] { 2 }, Nos(accepted.AcceptedQuestList));
+
+		lock (Game.Accounts) me.Quests[2] = QuestState.QuestCleared;
+		CGmClCli.Instance.sendGmsvReceiveQuestReward(new GmsvReceiveQuestReward { questNo = new QuestNo(2) });
+		Frames(() => completed.CompletedQuestList != null && completed.CompletedQuestList.Count == 1 && accepted.AcceptedQuestList.Count == 0);
+		Assert.Equal(new ushort[] { 2 }, Nos(completed.CompletedQuestList));
+	}
+
+	// K2 and E4: a tutorial's completion report sets the player flag of that name, which reaches the own player's
+	// flag memory that the tutorials ask.
+	[Fact]
+	public void K2_TutorialReportSetsPlayerFlag()
+	{
+		LogInChara();
+		Assert.False(TutorialFactory.IsPlayerFlag(PlayerFlag.completeDungeonTutorial));
+		TutorialFactory.sendGmsvTutorialCompletionReport(TutorialCompletionReport.completeDungeonTutorial);
+		Frames(() => TutorialFactory.IsPlayerFlag(PlayerFlag.completeDungeonTutorial));
+		Assert.False(TutorialFactory.IsPlayerFlag(PlayerFlag.completeSellTutorial));
+	}
+
+	// E1: the skill cache reads the character's points; a paid reset is refused, as billing answers unpaid.
+	[Fact]
+	public void E1_SkillStatusThenUnpaidReset()
+	{
+		var me = LogInChara(typeof(SkillSrcDataLoader));
+		lock (Game.Accounts) me.Level = 5;
+		var skills = Run(SkillCache.Load());
+		Assert.Equal(5, skills.AllSkillPoint.Value);
+		Assert.Equal(5, skills.CurrentSkillPoint.Value);
+		Assert.Equal(7, skills.ActiveSkills.Count);
+
+		GmsvResponseSkillResetByVLPoint reset = null;
+		CGmClCli.Instance.OnRecvGmsvResponseSkillResetByVLPoint += r => reset = r;
+		CGmClCli.Instance.sendGmsvTryToSkillResetByVLPoint(new GmsvTryToSkillResetByVLPoint());
+		Frames(() => reset != null);
+		Assert.False(reset.success);
+		Assert.Equal(0, reset.usablePoint.Value);
+	}
+
+	static T Part<T>(GameObject parent, object owner, string field) where T : Component
+	{
+		var g = new GameObject(field);
+		g.transform.parent = parent.transform;
+		var t = g.AddComponent<T>();
+		var type = owner.GetType();
+		while (type.GetField(field, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic) == null) type = type.BaseType;
+		type.GetField(field, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(owner, t);
+		return t;
+	}
+
+	// The class-up (or change) window with its views and darken, as its prefab holds them.
+	static W ClassWindow<W, D>() where W : ClassUpWindow where D : ClassUpDetailView
+	{
+		var root = new GameObject(typeof(W).Name);
+		root.SetActive(false);
+		var window = root.AddComponent<W>();
+		var select = Part<ClassUpSelectView>(root, window, "_selectView");
+		Part<UIButton>(select.gameObject, select, "_closeButton");
+		Part<ClassUpModelItem>(select.gameObject, select, "_classUpModel_left");
+		Part<ClassUpModelItem>(select.gameObject, select, "_classUpModel_right");
+		var detail = Part<D>(root, window, "_detailView");
+		Part<UIButton>(detail.gameObject, detail, "_buttonOK");
+		Part<UIButton>(detail.gameObject, detail, "_buttonCancel");
+		var darken = Part<Garvoria.UI.DarkenComponent>(root, window, "darken");
+		Part<SuspendForLoadScreen>(darken.gameObject, darken, "waiter").gameObject.AddComponent<UIPanelAlphaImmediate>();
+		root.SetActive(true);
+		EngineHost.Frame();
+		return window;
+	}
+
+	static void Call(object o, string name, params object[] args)
+	{
+		o.GetType().GetMethod(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(o, args);
+	}
+
+	// E2: the class-up window sends the chosen higher class, as its dialog's OK does; the reply sets the own
+	// player's class and closes the window.
+	[Fact]
+	public void E2_ClassUpWindowChangesOwnClass()
+	{
+		var me = LogInChara();
+		lock (Game.Accounts) me.Level = 20;
+		var window = ClassWindow<ClassUpWindow, ClassUpDetailView>();
+		Call(window, "SendGmsvRequestChangingToHigherClass", e_Class.Berserk, true);
+		Frames(() => window == null);
+		Assert.Equal(e_Class.Berserk, COwnPlayerData.Instance.PlayerClass);
+		lock (Game.Accounts) Assert.Equal(e_Class.Berserk, me.Class);
+	}
+
+	// E3: the class-change window refuses a submit before a payment is known; with a ticket it sends the change
+	// under the main scene's darken, and the reply sets the own player's class, spends the ticket and closes it.
+	[Fact]
+	public void E3_ClassChangeWindowByTicket()
+	{
+		var me = LogInChara();
+		lock (Game.Accounts) me.ClassChangeTickets = 1;
+		scene = new GameObject("MainScene");
+		scene.SetActive(false);
+		var main = scene.AddComponent<MainScene>();
+		typeof(Behaviour).GetField("awoken", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(main, true);
+		main.enabled = false;
+		typeof(MainScene).GetProperty("Instance").SetValue(null, main);
+		scene.SetActive(true);
+		var waiter = new GameObject("ConnectionWaiter");
+		waiter.transform.parent = scene.transform;
+		waiter.AddComponent<UIPanelAlphaImmediate>();
+		typeof(MainScene).GetProperty("Darken").SetValue(main, new DarkenStack(waiter.AddComponent<SuspendForLoadScreen>()));
+		var window = ClassWindow<ClassChangeWindow, ClassChangeDetailView>();
+
+		Call(window, "OnSubmit", e_Class.Rogue);
+		for (var i = 0; i < 20; i++) EngineHost.Frame();
+		Assert.True(window != null);
+		lock (Game.Accounts) Assert.Equal(e_Class.Fighter, me.Class);
+
+		Call(window, "SendGmsvRequestChangingClass", e_Class.Rogue, true);
+		Frames(() => window == null);
+		Assert.Equal(e_Class.Rogue, COwnPlayerData.Instance.PlayerClass);
+		lock (Game.Accounts) Assert.Equal(0, me.ClassChangeTickets);
+	}
+}
