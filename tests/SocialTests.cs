@@ -15,11 +15,12 @@ public class SocialTests : EngineTest
 {
 	const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
 	Chara me;
+	GameObject cam;
 
 	// Logs a character into "Main", with the parts of the Main scene the windows reach (darken stack).
-	void Enter()
+	void Enter(params System.Type[] loaders)
 	{
-		LogIn();
+		LogIn(loaders);
 		var uid = CreateCharacter("Hero").m_uid;
 		lock (Game.Accounts) me = Game.Accounts.Values.First().Slots[0];
 		EngineHost.RegisterScene("Main", () => { });
@@ -44,6 +45,7 @@ public class SocialTests : EngineTest
 	public override void Dispose()
 	{
 		typeof(MainScene).GetProperty("Instance").SetValue(null, null);
+		if (cam) Object.DestroyImmediate(cam);
 		// Global objects and singletons the jobs started would keep this client.
 		foreach (var global in new[] { "MyPageData", "ChatMessageManager", "CharManager", "GuildCache", "GuildCommon" })
 			if (GameObject.Find(global) is GameObject o) Object.DestroyImmediate(o);
@@ -213,5 +215,100 @@ public class SocialTests : EngineTest
 		Frames(() => again != null);
 		Assert.False(again.success);
 		Assert.Equal(1, MainScene.Instance.Darken.Count);
+	}
+
+	// T on a new object as its prefab holds it (as DungeonTests builds windows): each empty [SerializeField] object or
+	// component, windows aside, gets a child of the field's name carrying it, filled the same way; the object wakes last.
+	static T Build<T>(Component parent, string name) where T : Component => (T)Build(typeof(T), parent ? parent.transform : null, name, 0);
+	static Component Build(System.Type type, Transform parent, string name, int depth)
+	{
+		var g = new GameObject(name);
+		var active = parent == null || parent.gameObject.activeInHierarchy;
+		if (active) g.SetActive(false);
+		if (parent != null) g.transform.parent = parent;
+		if (type == typeof(SuspendForLoadScreen)) g.AddComponent<UIPanelAlphaImmediate>();
+		var comp = type == typeof(Transform) ? g.transform : g.AddComponent(type);
+		for (var t = type; t != null && t.Assembly == typeof(MainScene).Assembly; t = t.BaseType)
+			foreach (var f in t.GetFields(Any | BindingFlags.DeclaredOnly).Where(f => f.IsDefined(typeof(SerializeField)) && f.GetValue(comp) == null))
+				if (f.FieldType == typeof(GameObject)) f.SetValue(comp, Build(typeof(Transform), g.transform, f.Name, depth + 1).gameObject);
+				else if (typeof(Component).IsAssignableFrom(f.FieldType) && !f.FieldType.IsAbstract && !typeof(Window).IsAssignableFrom(f.FieldType) && depth < 4) f.SetValue(comp, Build(f.FieldType, g.transform, f.Name, depth + 1));
+		if (active) g.SetActive(true);
+		return comp;
+	}
+
+	// F1: my page's self-introduction is sent from the input dialog; the page shows it and my page data then reads it.
+	// A text over 20 characters is stopped on the client: nothing is sent.
+	[Fact]
+	public void F1_SelfIntroductionThenMyPage()
+	{
+		Enter();
+		EngineHost.RegisterAsset("Prefab/CommonWindowSeed", () => { var g = new GameObject("CommonWindowSeed"); g.AddComponent<CommonWindow>(); return g; });
+		var go = new GameObject("MypageWindow");
+		go.SetActive(false);
+		var page = go.AddComponent<MypageWindow>();
+		typeof(Behaviour).GetField("awoken", Any).SetValue(page, true);
+		page.enabled = false;
+		var panel = new GameObject("ProfilePanel").AddComponent<UIPanel>();
+		var label = new GameObject("DescriptionLabel").AddComponent<UISysFontLabel>();
+		label.transform.parent = panel.transform;
+		typeof(MypageWindow).GetField("_profilePanel", Any).SetValue(page, panel);
+		typeof(MypageWindow).GetField("darken", Any).SetValue(page, MainScene.Instance.Darken);
+		cam = new GameObject("Camera");  // dialogs pause the UI camera of their layer while they close
+		cam.AddComponent<UICamera>();
+		go.SetActive(true);
+		void Send(string text)
+		{
+			var dialog = new GameObject("Dialog").AddComponent<CommonWindow>();
+			var input = new GameObject("Input").AddComponent<UISysFontInput>();
+			typeof(CommonWindow).GetField("inputField", Any).SetValue(dialog, input);
+			input.text = text;
+			typeof(MypageWindow).GetMethod("SendDescription", Any).Invoke(page, new object[] { dialog });
+		}
+		Send(new string('x', 21));
+		Assert.Equal(0, MainScene.Instance.Darken.Count);
+		Send("Hello all");
+		Frames(() => label.Text == "Hello all" && MainScene.Instance.Darken.Count == 0);
+		lock (Game.Accounts) Assert.Equal("Hello all", me.Comment);
+		var mine = MyPageData.Instance.FetchMypageDataAsync(new CharacterUID(me.Uid));
+		mine.Start(new CoroutineRunner(MainSystem.Instance));
+		Frames(() => mine.IsDone);
+		Assert.Equal("Hello all", mine.Result.m_comment);
+	}
+
+	// F8: the present box lists the first page; a present opened from it is received and taken out of the box; opening
+	// it again is refused (not found), and the box, listed again, ends its wait.
+	[Fact]
+	public void F8_PresentBoxReceive()
+	{
+		Enter(typeof(MainScene).Assembly.GetType("CommodityDisplayDataLoader"));  // the list items' icons (an internal class)
+		EngineHost.RegisterAsset("Prefab/CommonWindowSeed", () => { var g = new GameObject("CommonWindowSeed"); g.AddComponent<CommonWindow>(); return g; });
+		PresentData gift;
+		lock (Game.Accounts) gift = me.Present("Gift", new t_Commodity { category = e_CommodityCategory.Money, num = 100 });
+		var holder = new GameObject("Anchor");
+		holder.SetActive(false);
+		var box = Build<PresentBoxWindow>(holder.transform, "PresentBoxWindow");
+		foreach (var b in new[] { "PrevButton", "NextButton" }) new GameObject(b).transform.parent = box.GetComponentsInChildren<UIPageControlPanel>(true)[0].transform;
+		var scroll = box.GetComponentsInChildren<UIPageScrollList>(true)[0];
+		foreach (var f in new[] { "frame", "frame_plus" }) new GameObject(f).AddComponent<UISlicedSprite>().transform.parent = box.GetComponentsInChildren<ItemIcon>(true)[0].transform;
+		new GameObject("VoidArea").transform.parent = scroll.transform;
+		new GameObject("Grid").AddComponent<UIGrid>().transform.parent = scroll.GetComponentsInChildren<UIDraggablePanel>(true)[0].transform;
+		holder.SetActive(true);
+		var list = (PresentBoxList)typeof(PresentBoxWindow).GetField("m_PresentBoxListView", Any).GetValue(box);
+		EngineHost.Frame();  // the box starts: its darkening and its first list request
+		var darken = (DarkenStack)typeof(PresentBoxWindow).GetField("m_Darken", Any).GetValue(box);
+		Frames(() => darken.Count == 0 && list.MaxPage == 1);
+		var open = typeof(PresentBoxWindow).GetMethod("OnClickOpenButton", Any);
+		GmsvReplyReceivePresent got = null;
+		CGmClCli.Instance.OnRecvGmsvReplyReceivePresent += r => got = r;
+		var item = scroll.GetComponentsInChildren<PresentBoxWindowListItem>().Single();
+		var button = ((Component)typeof(PresentBoxWindowListItem).GetField("openButton", Any).GetValue(item)).gameObject;
+		UIClickListener.Get(button).onClick(button);
+		Frames(() => got != null && darken.Count == 0);
+		Assert.Equal(PresentReceiveResult.Success, got.result);
+		lock (Game.Accounts) Assert.Empty(me.Presents);
+		got = null;
+		open.Invoke(box, new object[] { gift.presentUID });
+		Frames(() => got != null && darken.Count == 0);
+		Assert.Equal(PresentReceiveResult.NotFoundPresent, got.result);
 	}
 }
