@@ -22,17 +22,6 @@ public class DungeonTests : EngineTest
 		base.Dispose();
 	}
 
-	// Logs in, makes "Hero" and enters the game with it (the warp loads the main scene); returns the server's character.
-	Chara Enter(params Type[] loaders)
-	{
-		EngineHost.RegisterScene("Main", () => { });
-		LogIn(loaders);
-		var uid = CreateCharacter("Hero").m_uid;
-		CGmClCli.Instance.sendGmsvCharLogin(new GmsvCharLogin { m_uid = uid });
-		Frames(() => MainSystem.Instance.InterSceneParameter is GmsvWarp && !MainSystem.Instance.IsLoadingScene);
-		lock (Game.Accounts) return Game.Accounts.Values.SelectMany(a => a.Slots).First(c => c?.Uid == uid.Value);
-	}
-
 	// The main scene as the windows read it; its own Awake and Update (map loading) do not run.
 	UIAnchor Scene()
 	{

@@ -59,6 +59,17 @@ public abstract class EngineTest : IDisposable
 		return CGmClCli.Instance;
 	}
 
+	// Logs in, makes "Hero" and enters the game with it (the warp loads the main scene); returns the server's character.
+	protected Chara Enter(params Type[] loaders)
+	{
+		EngineHost.RegisterScene("Main", () => { });
+		LogIn(loaders);
+		var uid = CreateCharacter("Hero").m_uid;
+		CGmClCli.Instance.sendGmsvCharLogin(new GmsvCharLogin { m_uid = uid });
+		Frames(() => MainSystem.Instance.InterSceneParameter is GmsvWarp && !MainSystem.Instance.IsLoadingScene);
+		lock (Game.Accounts) return Game.Accounts.Values.SelectMany(a => a.Slots).First(c => c?.Uid == uid.Value);
+	}
+
 	protected GmsvCharCreateRep CreateCharacter(string name)
 	{
 		GmsvCharCreateRep created = null;
