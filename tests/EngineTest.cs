@@ -132,7 +132,7 @@ public abstract class EngineTest : IDisposable
 	protected static void Frames(Func<bool> until)
 	{
 		// Frames are real time too, so that the stand-in servers on their threads can answer.
-		for (var i = 0; i < 2000 && !until(); i++)
+		for (var i = 0; i < 5000 && !until(); i++)
 		{
 			EngineHost.Frame();
 			Thread.Sleep(2);

@@ -12,25 +12,35 @@ using Object = UnityEngine.Object;
 [Collection("Engine")]
 public class ShopTests : EngineTest
 {
+	GameObject scene;
+	// The UI layer: its camera holds the anchor that dialogs find.
+	static readonly int Ui = LayerMask.NameToLayer("NGUI");
+
 	public override void Dispose()
 	{
 		UnityPlayer.Paid = false;
+		if (scene != null) Object.DestroyImmediate(scene);
 		typeof(MainScene).GetProperty("Instance").SetValue(null, null);
 		base.Dispose();
 	}
 
-	// The main scene as far as the shop uses it: its anchor under a UI camera (the scene itself stays asleep).
-	static MainScene Scene()
+	// The main scene as far as the shop uses it: its anchor under a UI camera; its own Awake and Update do not run.
+	MainScene Scene()
 	{
-		var cam = new GameObject("Camera");
-		cam.AddComponent<Camera>();
-		cam.AddComponent<UICamera>();
-		var g = new GameObject("MainScene");
-		g.SetActive(false);
-		var scene = g.AddComponent<MainScene>();
-		Set(scene, "_anchor", Part<UIAnchor>(cam, "Anchor"));
-		typeof(MainScene).GetProperty("Instance").SetValue(null, scene);
-		return scene;
+		scene = new GameObject("MainScene");
+		scene.SetActive(false);
+		var main = scene.AddComponent<MainScene>();
+		typeof(Behaviour).GetField("awoken", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(main, true);
+		main.enabled = false;
+		var cam = Part<Camera>(scene, "Camera");
+		cam.gameObject.AddComponent<UICamera>();
+		cam.gameObject.layer = Ui;
+		var anchor = Part<UIAnchor>(cam.gameObject, "Anchor");
+		anchor.gameObject.layer = Ui;
+		Set(main, "_anchor", anchor);
+		typeof(MainScene).GetProperty("Instance").SetValue(null, main);
+		scene.SetActive(true);
+		return main;
 	}
 
 	static void Set(object o, string field, object value) { o.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(o, value); }
@@ -41,6 +51,36 @@ public class ShopTests : EngineTest
 		g.transform.parent = parent.transform;
 		return g.GetComponent<T>() ?? g.AddComponent<T>();
 	}
+
+	// T on a new object as its prefab holds it: each empty [SerializeField] object or component gets a child of the
+	// field's name carrying it (the game's own scripts filled the same way).
+	static T Build<T>(Component parent, string name) where T : Component { return (T)Build(typeof(T), parent.transform, name, 0); }
+
+	static Component Build(Type type, Transform parent, string name, int depth)
+	{
+		var g = new GameObject(name);
+		g.SetActive(false);
+		g.transform.parent = parent;
+		var comp = type == typeof(Transform) ? g.transform : g.AddComponent(type);
+		for (var t = type; t != null && t.Assembly == typeof(MainScene).Assembly; t = t.BaseType)
+			foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly).Where(f => f.IsDefined(typeof(SerializeField)) && f.GetValue(comp) == null))
+				if (f.FieldType == typeof(GameObject)) f.SetValue(comp, Build(typeof(Transform), g.transform, f.Name, depth + 1).gameObject);
+				else if (typeof(Component).IsAssignableFrom(f.FieldType) && !f.FieldType.IsAbstract && depth < 3) f.SetValue(comp, Build(f.FieldType, g.transform, f.Name, depth + 1));
+		g.SetActive(true);
+		return comp;
+	}
+
+	// The dialog (common window) under the anchor that which picks, once its buttons are there.
+	static CommonWindow Dialog(MainScene main, Func<CommonWindow, bool> which)
+	{
+		CommonWindow w = null;
+		Frames(() => (w = main.Anchor.GetComponentsInChildren<CommonWindow>().FirstOrDefault(x => x.Buttons.Count > 0 && which(x))) != null);
+		return w;
+	}
+
+	static void Click(GameObject b) { UIClickListener.Get(b).onClick(b); }
+
+	void Seed() { EngineHost.RegisterAsset("Prefab/CommonWindowSeed", () => { var g = new GameObject("CommonWindowSeed"); g.AddComponent<CommonWindow>(); return g; }); }
 
 	// A prefab (an asset: it does not wake) built by make.
 	static T Prefab<T>(Func<GameObject, T> make) where T : Component
@@ -53,7 +93,7 @@ public class ShopTests : EngineTest
 	// J3: the shop opens the point view with the purchase server's products on show; a tap asks the store, which
 	// answers unpaid (cancelled): nothing charged, the view stays. Once the test's own calls pay (store and server),
 	// the tap charges the points, the store purchase is consumed and the view closes.
-	[Fact(Skip = "unfinished: the view's product-list task (MainSystem.StartTask) leaves the list empty though the same request started directly gets both products")]
+	[Fact]
 	public void J3_ChargeViewUnpaidStaysPaidCharges()
 	{
 		var pu = new PurchaseServer(0) { Products = new[] {
@@ -62,7 +102,7 @@ public class ShopTests : EngineTest
 		pu.Start();
 		try
 		{
-			LogIn(typeof(InAppPurchaseListener));
+			Enter(typeof(InAppPurchaseListener));
 			var main = Scene();
 			ServerSelectScene.LastSelectedAddress = new ServerAddress("test", "127.0.0.1", Auth.Port.ToString(), "1", "AssetBundles", "127.0.0.1", pu.Port.ToString());
 			Set(main, "_chargeVLPointViewPrefab", Prefab(g =>
@@ -83,17 +123,111 @@ public class ShopTests : EngineTest
 			var shown = grid.GetChild(0).gameObject;
 			Assert.Equal("105", shown.FindChildAs<UISysFontLabel>("Point").Text);
 
-			shown.SendMessage("OnClick", null, SendMessageOptions.DontRequireReceiver);
+			UIClickListener.Get(shown).onClick(shown);
 			for (var i = 0; i < 20; i++) EngineHost.Frame();
 			Assert.True(view != null && charged == null);
 
 			UnityPlayer.Paid = true;
 			pu.PaidPoints = 100;
-			shown.SendMessage("OnClick", null, SendMessageOptions.DontRequireReceiver);
+			UIClickListener.Get(shown).onClick(shown);
 			Frames(() => view == null);
 			Assert.Equal(100, charged.VaryPoint.Value);
 			Assert.Equal("", UnityPlayer.currentActivity.getPurchases());
 		}
 		finally { pu.Stop(); }
+	}
+
+	// J6: the town's take of the login bonus reaches the scene's handler (subscribed as MainScene.Awake does), which
+	// opens the bonus window on the day's item. A second take the same day is not answered: no second window.
+	[Fact]
+	public void J6_LoginBonusOncePerDay()
+	{
+		var me = Enter();
+		var main = Scene();
+		Set(main, "_loginBonusWindowPrefab", Prefab(g =>
+		{
+			var w = g.AddComponent<LoginBonusWindow>();
+			var lineup = typeof(LoginBonusWindow).GetField("_lineup", BindingFlags.Instance | BindingFlags.NonPublic);
+			lineup.SetValue(w, Activator.CreateInstance(lineup.FieldType));
+			foreach (var n in new[] { "confirmText", "gainText", "AttentionText", "TitleText" }) Set(w, n, Part<UISysFontLabel>(g, n));
+			Part<UISysFontLabel>(Part<Transform>(g, "TextLabels").gameObject, "ItemName");
+			Part<UIButton>(g, "Confirmation");
+			return w;
+		}));
+		var cli = CGmClCli.Instance;
+		cli.OnRecvGmsvShowLoginBonusCondition += (CGmClCliBase.DelegateTypeGmsvShowLoginBonusCondition)Delegate.CreateDelegate(typeof(CGmClCliBase.DelegateTypeGmsvShowLoginBonusCondition), main, "ShowLoginBonusWindow");
+		cli.sendGmsvTakeLoginBonus(new GmsvTakeLoginBonus());
+		Frames(() => main.Anchor.GetComponentInChildren<LoginBonusWindow>() != null);
+		var shown = main.Anchor.GetComponentInChildren<LoginBonusWindow>();
+		Assert.Equal(CommodityName.GetName(Game.LoginBonusLineup[0]), shown.gameObject.FindChildAs<UISysFontLabel>("TextLabels", "ItemName").Text);
+
+		Object.DestroyImmediate(shown.gameObject);
+		GmsvReferenceVLPointReply after = null;
+		cli.OnRecvGmsvReferenceVLPointReply += r => after = r;
+		cli.sendGmsvTakeLoginBonus(new GmsvTakeLoginBonus());
+		cli.sendGmsvReferenceVLPointRequest(new GmsvReferenceVLPointRequest());
+		Frames(() => after != null);
+		for (var i = 0; i < 5; i++) EngineHost.Frame();
+		Assert.Null(main.Anchor.GetComponentInChildren<LoginBonusWindow>());
+		lock (Game.Accounts) Assert.Equal(1, Game.Accounts.Values.First(a => a.Slots.Contains(me)).LoginBonusStep);
+	}
+
+	// J4: the code window's serial-code button opens the input (entry open); a 16-character code the server does not
+	// know is refused and counted as a failure, a known one is accepted and used on the account.
+	[Fact]
+	public void J4_SerialCodeRefusedThenAccepted()
+	{
+		var me = Enter();
+		var main = Scene();
+		Seed();
+		Game.SerialCodes.Add("ABCD1234EFGH5678");
+		var codes = Build<CodeWindow>(main.Anchor, "CodeWindow");
+		GmsvResultToAuthenticateSerialCode got = null;
+		CGmClCli.Instance.OnRecvGmsvResultToAuthenticateSerialCode += r => got = r;
+		foreach (var code in new[] { "ZZZZ1234EFGH5678", "ABCD1234EFGH5678" })
+		{
+			got = null;
+			Click(((Component)typeof(CodeWindow).GetField("serialCodeInputButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(codes)).gameObject);
+			var input = Dialog(main, w => w.TextBox != null);
+			input.TextBox.text = code;
+			Click(input.Buttons[0]);
+			Frames(() => got != null);
+			foreach (var w in main.Anchor.GetComponentsInChildren<CommonWindow>()) Object.DestroyImmediate(w.gameObject);
+			Assert.Equal(code[0] == 'Z' ? e_ResultToAuthenticateSerialCode.NoExistence : e_ResultToAuthenticateSerialCode.Success, got.result);
+		}
+		var account = Game.Accounts.Values.First(a => a.Slots.Contains(me));
+		lock (Game.Accounts) Assert.Equal((1, true), (account.SerialFailures, account.UsedSerialCodes.Contains("ABCD1234EFGH5678")));
+	}
+
+	// J5: the code window shows the character's own invitation code; its input button takes a friend's code: one no
+	// character has is refused, the friend's is counted for the friend.
+	[Fact]
+	public void J5_InvitationCodeShownAndEntered()
+	{
+		var me = Enter();
+		var friend = new Chara { Uid = 900, Name = "Friend", Class = e_Class.Fighter, Level = 7 };
+		Game.NewAccount().Slots[0] = friend;
+		var main = Scene();
+		Seed();
+		var codes = Build<CodeWindow>(main.Anchor, "CodeWindow");
+		Component Button(string n) => (Component)typeof(CodeWindow).GetField(n, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(codes);
+		Click(Button("invitationCodeShowingButton").gameObject);
+		var own = main.Anchor.GetComponentsInChildren<InvitationCodeWindow>().Last();
+		Assert.Equal(GameServer.InvitationCodeOf(me), ((UISysFontLabel)typeof(InvitationCodeWindow).GetField("invitationCode", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(own)).Text);
+
+		GmsvInputInvitationCodeResult got = null;
+		CGmClCli.Instance.OnRecvGmsvInputInvitationCodeResult += r => got = r;
+		foreach (var code in new[] { "00000777", GameServer.InvitationCodeOf(friend) })
+		{
+			got = null;
+			Click(Button("invitationCodeInputButton").gameObject);
+			var input = Dialog(main, w => w.TextBox != null);
+			input.TextBox.text = code;
+			Click(input.Buttons[0]);
+			Frames(() => got != null);
+			foreach (var w in main.Anchor.GetComponentsInChildren<CommonWindow>()) Object.DestroyImmediate(w.gameObject);
+			Assert.Equal(code == "00000777" ? e_InvitationCodeOperationResult.WrongCode : e_InvitationCodeOperationResult.Success, got.result);
+		}
+		lock (Game.Accounts) Assert.Equal((900ul, 1), (me.InvitedBy, friend.Invited));
 	}
 }
