@@ -8,7 +8,7 @@ using UnityEngine;
 /// Drives a banner carousel: fetches the list for one kind, downloads every image, then builds page
 /// buttons and starts the slide once all textures have arrived.
 /// </summary>
-public partial class Banner : MonoBehaviour
+public class Banner : MonoBehaviour
 {
     private const string frameStr = "Frame";
     private const string bannerBackStr = "BannerBack";
