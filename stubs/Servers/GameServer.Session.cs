@@ -15,7 +15,7 @@ namespace Servers
 			(P.E_PROTOCOL_GmsvOpenInvitationCodeWindowRequest, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvOpenInvitationCodeWindowResult,
 				new GmsvOpenInvitationCodeWindowResult { result = e_InvitationCodeOperationResult.Success }.Pack())));
 
-		/// <summary>The account logs in on another device: its session here gets GmsvKillSessionByOverridden and is closed.</summary>
+		/// <summary>The account logs in on another device: its session here gets GmsvKillSessionByOverridden, on which the client closes it.</summary>
 		public bool LogInElsewhere(ulong accountUid)
 		{
 			lock (Accounts)
@@ -23,7 +23,7 @@ namespace Servers
 				foreach (var a in Accounts.Values)
 					if (a.Uid == accountUid && a.Link != null)
 					{
-						try { Reply(a.Link, P.E_PROTOCOL_GmsvKillSessionByOverridden, new GmsvKillSessionByOverridden().Pack()); a.Link.Close(); } catch (Exception) { }
+						try { Reply(a.Link, P.E_PROTOCOL_GmsvKillSessionByOverridden, new GmsvKillSessionByOverridden().Pack()); } catch (Exception) { }
 						return true;
 					}
 				return false;
