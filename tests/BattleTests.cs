@@ -49,9 +49,7 @@ public class BattleTests : EngineTest
 
 	static SuspendForLoadScreen Waiter(GameObject parent) { var w = Part<SuspendForLoadScreen>(parent, "Waiter"); w.gameObject.AddComponent<UIPanelAlphaImmediate>(); return w; }
 
-	static void Set(object o, string field, object value) { o.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(o, value); }
 
-	static object Get(object o, string field) { return o.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o); }
 
 	static T Part<T>(GameObject parent, string name) where T : Component
 	{

@@ -12,7 +12,6 @@ using Object = UnityEngine.Object;
 [Collection("Engine")]
 public class DungeonTests : EngineTest
 {
-	const BindingFlags Fields = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
 	GameObject scene;
 
 	public override void Dispose()
@@ -38,37 +37,6 @@ public class DungeonTests : EngineTest
 		scene.SetActive(true);
 		typeof(MainScene).GetProperty("Darken").SetValue(main, new DarkenStack(waiter));
 		return anchor;
-	}
-
-	// T on a new object as its prefab holds it: each empty [SerializeField] object or component (other than windows
-	// it opens) gets a child of the field's name carrying it (the game's own scripts filled the same way); named
-	// children may be added.
-	static T Build<T>(Component parent, string name, params string[] children) where T : Component
-	{
-		return (T)Build(typeof(T), parent ? parent.transform : null, name, 0, children);
-	}
-
-	static Component Build(Type type, Transform parent, string name, int depth, string[] children)
-	{
-		var g = new GameObject(name);
-		var active = parent == null || parent.gameObject.activeInHierarchy;
-		if (active) g.SetActive(false);
-		if (parent != null) g.transform.parent = parent;
-		foreach (var c in children) new GameObject(c).transform.parent = g.transform;
-		if (type == typeof(SuspendForLoadScreen)) g.AddComponent<UIPanelAlphaImmediate>();
-		var comp = type == typeof(Transform) ? g.transform : g.AddComponent(type);
-		Fill(comp, depth);
-		if (active) g.SetActive(true);
-		return comp;
-	}
-
-	static void Fill(Component comp, int depth)
-	{
-		var g = comp.transform;
-		for (var t = comp.GetType(); t != null && t.Assembly == typeof(MainScene).Assembly; t = t.BaseType)
-			foreach (var f in t.GetFields(Fields | BindingFlags.DeclaredOnly).Where(f => f.IsDefined(typeof(SerializeField)) && f.GetValue(comp) == null))
-				if (f.FieldType == typeof(GameObject)) f.SetValue(comp, Build(typeof(Transform), g, f.Name, depth + 1, new string[0]).gameObject);
-				else if (typeof(Component).IsAssignableFrom(f.FieldType) && !f.FieldType.IsAbstract && !typeof(Window).IsAssignableFrom(f.FieldType) && depth < 3) f.SetValue(comp, Build(f.FieldType, g, f.Name, depth + 1, new string[0]));
 	}
 
 	// Another player's invitation to me, listed by the window (withdrawn then, if asked); its accept button is clicked.
@@ -117,8 +85,6 @@ public class DungeonTests : EngineTest
 		lock (Game.Accounts) Assert.NotEqual(Game.PartyLobbyMap.Value, me.Map.Value);
 	}
 
-	static object Get(object o, string field) => o.GetType().GetField(field, Fields).GetValue(o);
-	static void Set(object o, string field, object v) => o.GetType().GetField(field, Fields).SetValue(o, v);
 
 	// The dungeon list as the menu opens it (outside town: levels, not rooms), with dungeon 5 (group 1, 10 stamina) in
 	// the tables and open on the server; its row and level list prefabs built as they hold them, kept inactive.
@@ -206,18 +172,5 @@ public class DungeonTests : EngineTest
 		UIClickListener.Get(yes).onClick(yes);
 		Frames(() => !w.WaitUpdatingStamina);
 		lock (Game.Accounts) Assert.Equal((100u, 0u), (me.Stamina, me.APPotions));
-	}
-
-	// The common dialog's seed as the example's host holds it (with its atlas), so its buttons are made.
-	static void Seed()
-	{
-		EngineHost.RegisterAsset("Prefab/CommonWindowSeed", () =>
-		{
-			var g = new GameObject("CommonWindowSeed");
-			var atlas = new GameObject("Atlas");
-			atlas.transform.parent = g.transform;
-			Set(g.AddComponent<CommonWindow>(), "atlas", atlas.AddComponent<UIAtlas>());
-			return g;
-		});
 	}
 }

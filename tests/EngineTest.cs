@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using Aiming.IteratorTasks;
 using Servers;
@@ -127,6 +128,50 @@ public abstract class EngineTest : IDisposable
 		}
 		Frames(() => !main.GetComponents<Loader>().Any(l => l.Loading));
 		return bundles;
+	}
+
+
+	protected const BindingFlags Fields = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+
+	protected static object Get(object o, string field) => o.GetType().GetField(field, Fields).GetValue(o);
+	protected static void Set(object o, string field, object v) => o.GetType().GetField(field, Fields).SetValue(o, v);
+
+	// T on a new object as its prefab holds it: each empty [SerializeField] object or component (other than windows
+	// it opens) gets a child of the field's name carrying it (the game's own scripts filled the same way); named
+	// children may be added.
+	protected static T Build<T>(Component parent, string name, params string[] children) where T : Component
+	{
+		return (T)Build(typeof(T), parent ? parent.transform : null, name, 0, children);
+	}
+
+	static Component Build(Type type, Transform parent, string name, int depth, string[] children)
+	{
+		var g = new GameObject(name);
+		var active = parent == null || parent.gameObject.activeInHierarchy;
+		if (active) g.SetActive(false);
+		if (parent != null) g.transform.parent = parent;
+		foreach (var c in children) new GameObject(c).transform.parent = g.transform;
+		if (type == typeof(SuspendForLoadScreen)) g.AddComponent<UIPanelAlphaImmediate>();
+		var comp = type == typeof(Transform) ? g.transform : g.AddComponent(type);
+		for (var t = type; t != null && t.Assembly == typeof(MainScene).Assembly; t = t.BaseType)
+			foreach (var f in t.GetFields(Fields | BindingFlags.DeclaredOnly).Where(f => f.IsDefined(typeof(SerializeField)) && f.GetValue(comp) == null))
+				if (f.FieldType == typeof(GameObject)) f.SetValue(comp, Build(typeof(Transform), g.transform, f.Name, depth + 1, new string[0]).gameObject);
+				else if (typeof(Component).IsAssignableFrom(f.FieldType) && !f.FieldType.IsAbstract && !typeof(Window).IsAssignableFrom(f.FieldType) && depth < 4) f.SetValue(comp, Build(f.FieldType, g.transform, f.Name, depth + 1, new string[0]));
+		if (active) g.SetActive(true);
+		return comp;
+	}
+
+	// The common dialog's seed as the example's host holds it (with its atlas), so its buttons are made.
+	protected static void Seed()
+	{
+		EngineHost.RegisterAsset("Prefab/CommonWindowSeed", () =>
+		{
+			var g = new GameObject("CommonWindowSeed");
+			var atlas = new GameObject("Atlas");
+			atlas.transform.parent = g.transform;
+			Set(g.AddComponent<CommonWindow>(), "atlas", atlas.AddComponent<UIAtlas>());
+			return g;
+		});
 	}
 
 	protected static void Frames(Func<bool> until)

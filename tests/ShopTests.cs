@@ -43,31 +43,12 @@ public class ShopTests : EngineTest
 		return main;
 	}
 
-	static void Set(object o, string field, object value) { o.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(o, value); }
 
 	static T Part<T>(GameObject parent, string name) where T : Component
 	{
 		var g = new GameObject(name);
 		g.transform.parent = parent.transform;
 		return g.GetComponent<T>() ?? g.AddComponent<T>();
-	}
-
-	// T on a new object as its prefab holds it: each empty [SerializeField] object or component gets a child of the
-	// field's name carrying it (the game's own scripts filled the same way).
-	static T Build<T>(Component parent, string name) where T : Component { return (T)Build(typeof(T), parent.transform, name, 0); }
-
-	static Component Build(Type type, Transform parent, string name, int depth)
-	{
-		var g = new GameObject(name);
-		g.SetActive(false);
-		g.transform.parent = parent;
-		var comp = type == typeof(Transform) ? g.transform : g.AddComponent(type);
-		for (var t = type; t != null && t.Assembly == typeof(MainScene).Assembly; t = t.BaseType)
-			foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly).Where(f => f.IsDefined(typeof(SerializeField)) && f.GetValue(comp) == null))
-				if (f.FieldType == typeof(GameObject)) f.SetValue(comp, Build(typeof(Transform), g.transform, f.Name, depth + 1).gameObject);
-				else if (typeof(Component).IsAssignableFrom(f.FieldType) && !f.FieldType.IsAbstract && depth < 3) f.SetValue(comp, Build(f.FieldType, g.transform, f.Name, depth + 1));
-		g.SetActive(true);
-		return comp;
 	}
 
 	// The dialog (common window) under the anchor that which picks, once its buttons are there.
@@ -80,7 +61,6 @@ public class ShopTests : EngineTest
 
 	static void Click(GameObject b) { UIClickListener.Get(b).onClick(b); }
 
-	void Seed() { EngineHost.RegisterAsset("Prefab/CommonWindowSeed", () => { var g = new GameObject("CommonWindowSeed"); g.AddComponent<CommonWindow>(); return g; }); }
 
 	// A prefab (an asset: it does not wake) built by make.
 	static T Prefab<T>(Func<GameObject, T> make) where T : Component

@@ -217,25 +217,6 @@ public class SocialTests : EngineTest
 		Assert.Equal(1, MainScene.Instance.Darken.Count);
 	}
 
-	// T on a new object as its prefab holds it (as DungeonTests builds windows): each empty [SerializeField] object or
-	// component, windows aside, gets a child of the field's name carrying it, filled the same way; the object wakes last.
-	static T Build<T>(Component parent, string name) where T : Component => (T)Build(typeof(T), parent ? parent.transform : null, name, 0);
-	static Component Build(System.Type type, Transform parent, string name, int depth)
-	{
-		var g = new GameObject(name);
-		var active = parent == null || parent.gameObject.activeInHierarchy;
-		if (active) g.SetActive(false);
-		if (parent != null) g.transform.parent = parent;
-		if (type == typeof(SuspendForLoadScreen)) g.AddComponent<UIPanelAlphaImmediate>();
-		var comp = type == typeof(Transform) ? g.transform : g.AddComponent(type);
-		for (var t = type; t != null && t.Assembly == typeof(MainScene).Assembly; t = t.BaseType)
-			foreach (var f in t.GetFields(Any | BindingFlags.DeclaredOnly).Where(f => f.IsDefined(typeof(SerializeField)) && f.GetValue(comp) == null))
-				if (f.FieldType == typeof(GameObject)) f.SetValue(comp, Build(typeof(Transform), g.transform, f.Name, depth + 1).gameObject);
-				else if (typeof(Component).IsAssignableFrom(f.FieldType) && !f.FieldType.IsAbstract && !typeof(Window).IsAssignableFrom(f.FieldType) && depth < 4) f.SetValue(comp, Build(f.FieldType, g.transform, f.Name, depth + 1));
-		if (active) g.SetActive(true);
-		return comp;
-	}
-
 	// F1: my page's self-introduction is sent from the input dialog; the page shows it and my page data then reads it.
 	// A text over 20 characters is stopped on the client: nothing is sent.
 	[Fact]

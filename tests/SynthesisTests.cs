@@ -79,8 +79,6 @@ public class SynthesisTests : EngineTest
 		return t;
 	}
 
-	static object Get(object o, string f) => o.GetType().GetField(f, Any).GetValue(o);
-	static void Set(object o, string f, object v) => o.GetType().GetField(f, Any).SetValue(o, v);
 	ItemInstanceSlot Slot(ItemInstance item) { var s = Make<ItemInstanceSlot>(); Set(s, "item", item); return s; }
 
 	// The item table with master id 1, a helm.
