@@ -1,5 +1,6 @@
 // The engine's part of the start: the scenes and prefabs as the scene files would hold them, and taps as the UI kit raises them.
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using UnityEngine;
@@ -16,6 +17,7 @@ public static class StartHost
 		EngineHost.RegisterAsset("MainSystem", MainSystemPrefab);
 		EngineHost.RegisterAsset("Prefab/CommonWindowSeed", () => { var g = Obj(null, "CommonWindowSeed", typeof(CommonWindow)); Set(g.GetComponent<CommonWindow>(), "atlas", Obj(g, "Atlas", typeof(UIAtlas)).GetComponent<UIAtlas>()); return g; });
 		EngineHost.RegisterAsset("AddressItem", () => { var g = Obj(null, "AddressItem", typeof(UIDragPanelContents), typeof(BoxCollider)); Obj(g, "Label", typeof(UISysFontLabel)); return g; });
+		EngineHost.RegisterAsset("Prefab/FrameAnchor", () => Obj(null, "FrameAnchor", typeof(UIAnchor)));
 		EngineHost.RegisterScene(MainSystem.StartSceneName, ServerSelect);
 		EngineHost.RegisterScene("Title", () => Scene<TitleScene>(s => Set(s, "mainSystemPrefab", MainSystemAsset, "startButton", Obj(Anchor(), "StartButton", typeof(BoxCollider)))));
 		EngineHost.RegisterScene("CharSelect", CharSelectScene);
@@ -143,24 +145,153 @@ public static class StartHost
 		});
 	}
 
-	// Main: the anchor, the waiter, the main menu and the HUD parts the scene drives; its windows are not built.
+	// Main: a UI root that fits the screen (the HUD's adjusters find it by name), the scene script with the HUD parts it drives;
+	// its windows are prefabs, built as far as the parts read them.
 	static void MainSceneObjects()
 	{
-		var anchor = Anchor();
+		var anchor = Anchor("UI Root (2D)", typeof(UICameraAspectRatioAdjuster));
+		Obj(null, "CharManager", typeof(CharManager), typeof(EffectGenerator));
 		Scene<MainScene>(s =>
 		{
-			Set(s, "_anchor", anchor.GetComponent<UIAnchor>());
-			Fill(s, anchor, 2, f => f.Name is "_waiter" or "_mainMenu" or "_virtualStick" or "_actionButton" or "_combatTextController" or "_overheadPanel" or "_screenController" or "announcer" or "displayDamageEffect");
+			Set(s, "_anchor", anchor.GetComponent<UIAnchor>(), "_mainMenu", MainMenu(anchor), "_overheadPanel", Prefab<OverheadPanel>(),
+				"_revivalWindow", Prefab<RevivalWindow>(), "_raidRevivalWindow", Prefab<RaidRevivalWindow>(), "webWindowPrefab", Prefab<WebWindow>(),
+				"_screenController", Part<CharaScreenController>(anchor, "ScreenController", "_selectMypageList", Prefab<ShowMypageList>()));
+			Fill(s, anchor, 3, f => f.Name is "_waiter" or "_virtualStick" or "_actionButton" or "_combatTextController" or "announcer" or "displayDamageEffect");
 		});
 	}
+
+	// The main menu as its prefab holds it: the frame's tween and the collider that holds input; the groups, each a button with a
+	// pull-down of numbered items as CMainMenu.Item lists them (a button's message calls the menu's handler of its name); the guide
+	// beside the raid icon; the banner with its pages; the rest (treasure, guild motion, news, ping, class and level) filled.
+	static CMainMenu MainMenu(GameObject anchor)
+	{
+		var g = Obj(anchor, "MainMenu", typeof(TweenPosition), typeof(BoxCollider));
+		var menu = g.AddComponent<CMainMenu>();
+		var guide = Obj(g, "Guide", typeof(Guide), typeof(GuideAnimation), typeof(TweenPosition));
+		Obj(g, "GuideSlidePosition");
+		var guideButton = Obj(guide, "GuideButton", typeof(BoxCollider), typeof(UILabelButton));
+		Obj(guideButton, "Background");
+		var info = Obj(guideButton, "InfomationPanel", typeof(InfomationPanel));
+		Set(guide.GetComponent<Guide>(), "guideButton", guideButton);
+		Set(guide.GetComponent<GuideAnimation>(), "info", info.GetComponent<InfomationPanel>(), "label", Obj(info, "Label", typeof(UISysFontLabel)).GetComponent<UISysFontLabel>(),
+			"blinkNewIcon", Obj(guide, "BlinkNewIcon", typeof(UISprite)));
+		Set(menu, "m_TweenFrame", g.GetComponent<TweenPosition>(), "m_guideButton", guideButton, "raidIcon", Part<RaidIconAnimation>(g, "RaidIcon").gameObject,
+			"banner", Banner(g));
+		var groups = Obj(g, "Groups", typeof(CMainMenuPulldownController));
+		Set(groups.GetComponent<CMainMenuPulldownController>(), "m_Mainmenu", menu);
+		var items = typeof(CMainMenu.Item).GetFields(BindingFlags.Public | BindingFlags.Static).Select(f => f.Name).ToList();
+		foreach (var name in new[] { "Guild", "World", "Search", "Character", "Item", "Quest", "Gacha", "Setting", "Account", "Lobby" })
+		{
+			var field = Field(typeof(CMainMenu), "m_Item" + name);
+			var group = Obj(groups, name, field.FieldType, typeof(UILabelButton), typeof(UIButtonMessage));
+			field.SetValue(menu, group.GetComponent(field.FieldType));
+			var mine = items.TakeWhile(n => !n.EndsWith("_Count")).ToList();
+			items.RemoveRange(0, mine.Count + 1);
+			if (field.FieldType != typeof(CMainMenuGroup)) { Message(group, menu, name); continue; }
+			Message(group, group.GetComponent<CMainMenuGroup>(), "OnClickButton");
+			var pull = Obj(group, "PullDown", typeof(TweenScale), typeof(UIPanel));
+			Set(group.GetComponent<CMainMenuGroup>(), "m_PullDown", pull);
+			for (int i = 0; i < mine.Count; i++) Message(Obj(pull, i.ToString("00") + mine[i], typeof(CMainMenuItem), typeof(UILabelButton), typeof(UIButtonMessage)), menu, mine[i]);
+		}
+		// The lobby rooms' full marks, each on its room's collider.
+		var lobby = groups.transform.Find("Lobby");
+		var rooms = lobby.gameObject.AddComponent<LobbyState>();
+		for (int i = 0; i < 3; i++)
+		{
+			var room = lobby.Find("PullDown").GetChild(i).gameObject;
+			room.AddComponent<BoxCollider>();
+			Set(rooms, "m_FullIcon_room" + (i + 1), Obj(room, "FullIcon", typeof(UISprite)).GetComponent<UISprite>());
+		}
+		Part<DroppedTreasureBoxWindow>(Obj(g, "UnderFrame"), "DroppedTreasureBoxList");
+		// The guild menu's list, whose lobby, mission and drop-out entries the menu sets.
+		var grid = new[] { "MenuContents", "Anchor", "GuildMenu", "ScrollList", "Grid" }.Aggregate(g, (p, n) => Obj(p, n));
+		foreach (var n in new[] { "06_lobby", "07_mission", "08_dropout" }) Obj(grid, n, typeof(UILabelButton));
+		Fill(menu, g, 3);
+		Fill(guide.GetComponent<Guide>(), guide, 2);
+		Fill(guide.GetComponent<GuideAnimation>(), guide, 2);
+		return menu;
+	}
+
+	// A button's message to the menu's click handler of that name (OnClick…Internal), or to a named method; none where there is no such handler.
+	static void Message(GameObject button, Component to, string name)
+	{
+		var m = to is CMainMenu ? "OnClick" + name + "Internal" : name;
+		if (to.GetType().GetMethod(m, All) == null) return;
+		var bm = button.GetComponent<UIButtonMessage>();
+		bm.target = to.gameObject;
+		bm.functionName = m;
+	}
+
+	// The small banner: its page controller and animation, three sliding textures.
+	static SmallBannerWindow Banner(GameObject menu)
+	{
+		var g = Obj(menu, "SmallBanner", typeof(SmallBannerWindow), typeof(SmallBannerPageController), typeof(SmallBannerAnimation));
+		var anim = g.GetComponent<SmallBannerAnimation>();
+		Set(anim, "bannerWindow", g.GetComponent<SmallBannerWindow>(), "pageController", g.GetComponent<SmallBannerPageController>(),
+			"bannerSprite", Enumerable.Range(0, 3).Select(i => Obj(g, "Banner" + i, typeof(UITexture), typeof(TweenPosition)).GetComponent<UITexture>()).ToArray());
+		Set(g.GetComponent<SmallBannerPageController>(), "bannerAnim", anim);
+		Set(g.GetComponent<SmallBannerWindow>(), "bannerAnim", anim);
+		Fill(g.GetComponent<SmallBannerPageController>(), g, 1);
+		Fill(g.GetComponent<SmallBannerWindow>(), g, 1);
+		return g.GetComponent<SmallBannerWindow>();
+	}
+
+	// T on an object of its own under parent, with the given fields, the rest filled.
+	static T Part<T>(GameObject parent, string name, params object[] pairs) where T : Component
+	{
+		var c = Obj(parent, name, typeof(T)).GetComponent<T>();
+		Set(c, pairs);
+		Kids(c);
+		Fill(c, c.gameObject, 2);
+		return c;
+	}
+
+	// A prefab asset of type t: built once, filled as a part is (depth levels), never woken until instantiated.
+	static T Prefab<T>() where T : Component { return (T)Prefab(typeof(T), typeof(T).Name, 2); }
+
+	static Object Prefab(Type t, string name, int depth)
+	{
+		EngineHost.RegisterAsset("Prefab/Main/" + name, () =>
+		{
+			if (t == typeof(GameObject)) return Obj(null, name);
+			var c = Obj(null, t.Name, t).GetComponent(t);
+			Kids(c);
+			Fill(c, c.gameObject, depth);
+			return c.gameObject;
+		});
+		var g = (GameObject)Resources.Load("Prefab/Main/" + name);
+		return t == typeof(GameObject) ? g : g.GetComponent(t);
+	}
+
+	// What a script finds by name among its children (or beside it on its own object), as its prefab holds it.
+	static void Kids(Component c)
+	{
+		(string, Type[])[] kids = c switch
+		{
+			VirtualStick => new[] { K(null, typeof(DisplayAdjuster)), K("base"), K("stick") },
+			ActionButton => new[] { K("AttackButton", typeof(UISprite)), K("SlotToggleButton", typeof(UIStateSprite)), K("Slider") },
+			SkillActionButton => new[] { K(null, typeof(BoxCollider)), K("Icon", typeof(UISkillIcon)), K("Cooldown", typeof(UISkillCooldown)), K("EffectAnchor") },
+			CTreasureOpenButton => new[] { K(null, typeof(UIPanel)), K("background", typeof(UISprite), typeof(UIButton), typeof(BoxCollider)), K("NewIcon", typeof(UISprite)) },
+			RaidIconAnimation => new[] { K("Background", typeof(UIStateSprite)) },
+			OverheadPanel => new[] { K(null, typeof(UIPanel)), K("Gauge", typeof(CMainMenuGauge), typeof(UIBlink)), K("GaugeFrame", typeof(UISprite)), K("GaugeBase", typeof(UISprite)),
+				K("NameLabel", typeof(UISysFontLabel)), K("GuildNameLabel", typeof(UISysFontLabel)), K("GuildNameShadowLabel", typeof(UISysFontLabel)), K("DisconnectedNotify", typeof(UIPanel)) },
+			CMainMenuGauge => new[] { K("Bar", typeof(UISprite)), K("Inc", typeof(UISprite)), K("Dec", typeof(UISprite)) },
+			_ => new (string, Type[])[0],
+		};
+		foreach (var (name, comps) in kids)
+			if (name == null) foreach (var t in comps) c.gameObject.AddComponent(t);
+			else foreach (var k in Obj(c.gameObject, name, comps).GetComponents<MonoBehaviour>()) Kids(k);
+	}
+
+	static (string, Type[]) K(string name, params Type[] comps) { return (name, comps); }
 
 	// A waiter's dimming part: an alpha panel over a sprite.
 	static void Dimmer(GameObject waiter) { Obj(Obj(waiter, "Alpha", typeof(UIPanelAlphaImmediate)), "Dim", typeof(UISprite), typeof(BoxCollider)); }
 
 	// Every scene's UI: a root, a camera on the NGUI layer, its Anchor.
-	static GameObject Anchor()
+	static GameObject Anchor(string root = "UI Root", params Type[] more)
 	{
-		var cam = Obj(Obj(null, "UI Root", typeof(UIRoot)), "Camera", typeof(Camera), typeof(UICamera));
+		var cam = Obj(Obj(null, root, more.Prepend(typeof(UIRoot)).ToArray()), "Camera", typeof(Camera), typeof(UICamera));
 		cam.layer = LayerMask.NameToLayer("NGUI");
 		return Obj(cam, "Anchor", typeof(UIAnchor));
 	}
@@ -200,14 +331,17 @@ public static class StartHost
 		for (var t = c.GetType(); t != null && t.Assembly == typeof(MainSystem).Assembly; t = t.BaseType)
 			foreach (var f in t.GetFields(All | BindingFlags.DeclaredOnly))
 			{
-				if (!f.IsDefined(typeof(SerializeField)) && !f.IsPublic || f.GetValue(c) is Object o && o || f.Name.EndsWith("Prefab") || f.Name.EndsWith("Prefabs") || which != null && !which(f)) continue;
-				if (f.FieldType == typeof(GameObject)) f.SetValue(c, Obj(parent, f.Name.TrimStart('_')));
+				if (!f.IsDefined(typeof(SerializeField)) && !f.IsPublic || f.GetValue(c) is Object o && o || f.Name.EndsWith("Prefabs") || which != null && !which(f)) continue;
+				if (f.FieldType == typeof(UICameraAspectRatioAdjuster)) f.SetValue(c, Object.FindObjectOfType<UICameraAspectRatioAdjuster>());
+				else if (f.Name.EndsWith("Prefab")) { if (c is not MainScene && (f.FieldType == typeof(GameObject) || f.FieldType.IsSubclassOf(typeof(Component)) && !f.FieldType.IsAbstract)) f.SetValue(c, Prefab(f.FieldType, f.DeclaringType.Name + "." + f.Name, depth - 1)); }
+				else if (f.FieldType == typeof(GameObject)) f.SetValue(c, Obj(parent, f.Name.TrimStart('_')));
 				else if (typeof(Component).IsAssignableFrom(f.FieldType) && !f.FieldType.IsAbstract && f.FieldType != typeof(Transform))
 				{
 					var g = Obj(parent, f.Name.TrimStart('_'), f.FieldType);
 					var child = g.GetComponent(f.FieldType);
 					f.SetValue(c, child);
 					if (child is SuspendForLoadScreen) Dimmer(g);
+					Kids(child);
 					if (child is MonoBehaviour) Fill(child, g, depth - 1);
 				}
 			}

@@ -78,6 +78,9 @@ public static class ShippedTables
 		yield return Script("asset_menu/guide_data_table", new t_GuideDataList().Pack());
 		yield return Script("asset_guild/guild_setting_tag_data_list", new t_GuildSettingTagDataList().Pack());
 		yield return Text("icon_data/README.txt", "No icons: this bundle holds the CIconData atlases.");
+		// The skill icons: one atlas holding the skill slot frames (normal, bonus) that the action buttons show.
+		yield return Text("icon_data/Skill.CIconData", "{\"m_texIcons\":[{\"width\":128,\"height\":64}],\"m_cIconData\":[" + string.Join(",", new[] { "0", "0.5" }.Select((x, i) =>
+			"{\"iconId\":" + new MulId(110, 0, (uint)i).Value + ",\"uv\":{\"x\":" + x + ",\"y\":0,\"width\":0.5,\"height\":1},\"textureIndex\":0}")) + "]}");
 		yield return ("iconsize_data/iconsize.CIconData", new byte[0]);
 		yield return Script("item_const_data/item_const_data", new t_ItemConstSrcDataHeader().Pack());
 		yield return Script("item_data/item_data", new t_ItemSrcDataHeader().Pack());

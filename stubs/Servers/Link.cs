@@ -127,6 +127,7 @@ namespace Servers
 		public GameServer Game;
 		public AuthServer Auth;
 		public PurchaseServer Purchase;
+		public WebServer Web;
 
 		public static StandIns Start(string addressesFile, int gamePort, Action<string> log)
 		{
@@ -135,9 +136,12 @@ namespace Servers
 			s.Auth = new AuthServer(int.Parse(f[2]), s.Game);
 			s.Purchase = new PurchaseServer(int.Parse(f[6]));
 			foreach (var x in new StubServer[] { s.Game, s.Auth, s.Purchase }) { x.Log = log; x.Start(); }
+			// The web server at the news check's address of Resources/URI, beside Addresses.
+			foreach (var line in File.ReadAllLines(Path.Combine(Path.GetDirectoryName(addressesFile), "URI.txt")))
+				if (line.StartsWith("CheckUnreadNews=")) { s.Web = new WebServer(line.Substring(16)); s.Web.Start(); }
 			return s;
 		}
 
-		public void Stop() { Game.Stop(); Auth.Stop(); Purchase.Stop(); }
+		public void Stop() { Game.Stop(); Auth.Stop(); Purchase.Stop(); Web?.Stop(); }
 	}
 }

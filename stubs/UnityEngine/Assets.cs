@@ -218,6 +218,34 @@ namespace UnityEngine
 		/// (e.g. "header.CSerializableScript") becomes that object with its byte[] field holding the
 		/// file; any other file becomes a TextAsset. Null when the folder does not exist.
 		/// </summary>
+		// Serialized fields as the engine reads them: numbers, strings, arrays, [Serializable] classes by field name,
+		// a Rect (x, y, width, height), a texture by its size.
+		static object ReadFields(System.Text.Json.JsonElement j, object o)
+		{
+			foreach (var p in j.EnumerateObject())
+			{
+				var f = o.GetType().GetField(p.Name);
+				if (f != null) f.SetValue(o, Read(p.Value, f.FieldType));
+			}
+			return o;
+		}
+
+		static object Read(System.Text.Json.JsonElement j, Type t)
+		{
+			if (t.IsArray)
+			{
+				var a = Array.CreateInstance(t.GetElementType(), j.GetArrayLength());
+				var i = 0;
+				foreach (var e in j.EnumerateArray()) a.SetValue(Read(e, t.GetElementType()), i++);
+				return a;
+			}
+			if (t == typeof(Texture2D)) return new Texture2D(j.GetProperty("width").GetInt32(), j.GetProperty("height").GetInt32(), TextureFormat.ARGB32, false);
+			if (t == typeof(Rect)) return new Rect(j.GetProperty("x").GetSingle(), j.GetProperty("y").GetSingle(), j.GetProperty("width").GetSingle(), j.GetProperty("height").GetSingle());
+			if (t == typeof(string)) return j.GetString();
+			if (t.IsPrimitive) return Convert.ChangeType(j.GetDouble(), t);
+			return ReadFields(j, Activator.CreateInstance(t, true));
+		}
+
 		public static AssetBundle LoadFromFile(string path)
 		{
 			if (!System.IO.Directory.Exists(path)) return null;
@@ -236,6 +264,8 @@ namespace UnityEngine
 					asset = (Object)Activator.CreateInstance(type, true);
 					var field = type.GetFields().FirstOrDefault(f => f.FieldType == typeof(byte[]));
 					if (field != null) field.SetValue(asset, bytes);
+					// Without a byte[] field the file holds the object's serialized fields as JSON.
+					else if (bytes.Length > 0) ReadFields(System.Text.Json.JsonDocument.Parse(bytes).RootElement, asset);
 					// As the engine deserializes: a serialized array is never null, at least empty.
 					foreach (var f in type.GetFields().Where(f => f.FieldType.IsArray && f.GetValue(asset) == null))
 						f.SetValue(asset, Array.CreateInstance(f.FieldType.GetElementType(), 0));

@@ -234,8 +234,9 @@ namespace UnityEngine
 		{
 			if (built.TryGetValue(path, out var o) && o) return o;
 			if (!assets.TryGetValue(path, out var f)) return null;
+			var outer = assetMode;
 			assetMode = true;
-			try { o = f(); } finally { assetMode = false; }
+			try { o = f(); } finally { assetMode = outer; }
 			return built[path] = o;
 		}
 

@@ -183,7 +183,7 @@ namespace UnityEngine
 		Texture2D tex;
 		public WWW(string url)
 		{
-			fetch = url.StartsWith("file://") ? Task.Run(() => File.ReadAllBytes(new Uri(url).LocalPath)) : http.GetByteArrayAsync(url);
+			fetch = url.StartsWith("file://") ? Task.Run(() => File.ReadAllBytes(new Uri(url).LocalPath)) : Task.Run(() => http.GetByteArrayAsync(url));
 		}
 		internal bool isDone { get { return fetch.IsCompleted; } }
 		public string error { get { return !fetch.IsCompleted ? null : fetch.IsFaulted ? fetch.Exception.GetBaseException().Message : fetch.IsCanceled ? "canceled" : null; } }

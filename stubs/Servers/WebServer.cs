@@ -1,0 +1,39 @@
+// Stands in for the game's web server (the pages of Resources/URI): the news's last update, as the main menu's news icon asks for it.
+using System;
+using System.Net;
+using System.Text;
+using System.Threading.Tasks;
+
+namespace Servers
+{
+	public sealed class WebServer
+	{
+		readonly HttpListener http = new HttpListener();
+
+		/// <summary>When the news was last updated; the client reads it in Japan time.</summary>
+		public DateTimeOffset NewsUpdated = DateTimeOffset.UtcNow;
+
+		/// <summary>Listens at the root of url (e.g. http://127.0.0.1:40080/news/updated listens at http://127.0.0.1:40080/).</summary>
+		public WebServer(string url) { http.Prefixes.Add(new Uri(new Uri(url), "/").ToString()); }
+
+		public void Start()
+		{
+			http.Start();
+			Task.Run(async () =>
+			{
+				while (http.IsListening)
+				{
+					HttpListenerContext c;
+					try { c = await http.GetContextAsync(); } catch (Exception) { return; }
+					var news = c.Request.Url.AbsolutePath == "/news/updated";
+					c.Response.StatusCode = news ? 200 : 404;
+					var body = Encoding.UTF8.GetBytes(news ? "{\"updated_at\":\"" + NewsUpdated.ToOffset(TimeSpan.FromHours(9)).ToString("yyyy'-'MM'-'dd'T'HH':'mm':'ss'.000+09:00'") + "\"}" : "");
+					c.Response.OutputStream.Write(body);
+					c.Response.Close();
+				}
+			});
+		}
+
+		public void Stop() { http.Close(); }
+	}
+}
