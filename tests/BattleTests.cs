@@ -7,7 +7,7 @@ using UnityEngine;
 using Xunit;
 using Object = UnityEngine.Object;
 
-// Jobs B2 and B3 through the game's own windows, opened by the main scene's openers under a main scene that holds
+// Jobs B2, B3 and B4 through the game's own windows, opened by the main scene's openers under a main scene that holds
 // only what they read (its anchor under a UI camera, and its darkening).
 [Collection("Engine")]
 public class BattleTests : EngineTest
@@ -116,5 +116,59 @@ public class BattleTests : EngineTest
 		var paid = main.InstantiateRevivalWindow();
 		Frames(() => paid.isActive);
 		Assert.Equal("AccountPointUse 10/30", State(paid));
+	}
+
+	// A prefab (an asset: it does not wake) of t as Build makes it, with more parts added; its buttons carry colliders.
+	static Component Asset(Type t, params Type[] more)
+	{
+		var name = t.Name + Guid.NewGuid().ToString("N");
+		var build = typeof(EngineTest).GetMethod("Build", BindingFlags.Static | BindingFlags.NonPublic, new[] { typeof(Component), typeof(string), typeof(string[]) }).MakeGenericMethod(t);
+		EngineHost.RegisterAsset(name, () => { var g = ((Component)build.Invoke(null, new object[] { null, t.Name, new string[0] })).gameObject; foreach (var m in more) g.AddComponent(m);
+			foreach (var b in g.GetComponentsInChildren<UIImageButton>()) b.gameObject.AddComponent<BoxCollider>();
+			return g; });
+		return ((GameObject)Resources.Load(name)).GetComponent(t);
+	}
+
+	// B4: in a wave dungeon the server's next wave counts down and shows its banner; a fall opens the resurrection
+	// window (no ticket: its button is off); paying with points asks the server, whose answer ends the darkening. A
+	// banner while the window is open is dropped.
+	[Fact]
+	public void B4_WaveDungeonWaveBannerCountdownResurrection()
+	{
+		var me = Enter(typeof(RewardDataLoader));
+		lock (Game.Accounts) Game.Accounts.Values.Single(a => a.Slots.Contains(me)).VLPoints = 30;
+		var main = Scene();
+		var bannerType = typeof(MainScene).Assembly.GetType("WaveBanner");
+		var parts = new object[] { Asset(typeof(WaveDungeonResurrectionWindow)), Asset(bannerType, typeof(Animation)), Asset(typeof(PvPCountDown), typeof(TweenScale), typeof(TweenColor)) };
+		var prefab = Prefab(g =>
+		{
+			var c = g.AddComponent<WaveDungeonController>();
+			Set(c, "resurrectionWindowPrefab", parts[0]); Set(c, "waveBannerPrefab", parts[1]); Set(c, "pvpCountDownPrefab", parts[2]);
+			return c;
+		});
+		Component Banner() => main.Anchor.GetComponentsInChildren<MonoBehaviour>().FirstOrDefault(x => x.GetType() == bannerType);
+		// As the main scene does on a warp into a wave dungeon.
+		prefab.InstantiateAsChildOf(cam).SetDungeonData(new DungeonInfoSrcData(new t_DungeonData { mode = (byte)e_DungeonMode.WAVE, wave_count = 5, max_deaths = 3 }));
+
+		Game.NextWave(me);
+		Frames(() => Banner() != null && main.Anchor.GetComponentInChildren<PvPCountDown>() != null);
+		var waves = Get(Banner(), "waveCountView");
+		Assert.Equal(("b_num1", "b_num5"), (((UISprite)Get(waves, "waveCountOnesDigit")).spriteName, ((UISprite)Get(waves, "maxWaveNumOnesDigit")).spriteName));
+		Assert.Equal("count_number02", ((UISprite)Get(main.Anchor.GetComponentInChildren<PvPCountDown>(), "m_Number01")).spriteName);
+
+		Game.Fall(me);
+		Frames(() => main.Anchor.GetComponentInChildren<WaveDungeonResurrectionWindow>() != null);
+		var w = main.Anchor.GetComponentInChildren<WaveDungeonResurrectionWindow>();
+		Assert.False(((UIImageLabelButton)Get(w, "useTicketButton")).isEnabled);
+		Assert.True(((UIImageLabelButton)Get(w, "useVLPointButton")).isEnabled);
+		Frames(() => Banner() == null);
+		Game.NextWave(me);
+
+		var points = ((UIImageLabelButton)Get(w, "useVLPointButton")).gameObject;
+		UIClickListener.Get(points).onClick(points);
+		Assert.Equal(1, main.Darken.Count);
+		Frames(() => main.Darken.Count == 0);
+		Assert.Null(Banner());
+		lock (Game.Accounts) Assert.Equal((false, 20), (me.Dead, Game.Accounts.Values.Single(a => a.Slots.Contains(me)).VLPoints));
 	}
 }

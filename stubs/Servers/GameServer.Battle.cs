@@ -1,5 +1,7 @@
 // Stands in for the game server's field and battle requests: move, warp to an area map, return to town, revival
-// (ticket or account points; points stay unpaid unless a test sets them), closing the result window.
+// (ticket or account points; points stay unpaid unless a test sets them), closing the result window; and what the
+// server itself starts in a wave dungeon (the next wave, a fall), played by a test's call.
+using System.Linq;
 using SolteRex;
 using P = SolteRex.CGmClCliBase.e_Protocol;
 
@@ -17,12 +19,44 @@ namespace Servers
 		public int RevivalTickets;
 		public float X, Y;
 		public int ClosedResults;
+		/// <summary>The wave c's wave dungeon is at (0: not in one) and c's falls there.</summary>
+		public uint Wave;
+		public uint Falls;
 	}
 
 	public sealed partial class GameServer
 	{
 		/// <summary>Account points one revival costs.</summary>
 		public int RevivalPrice = 10;
+
+		/// <summary>Falls a wave dungeon allows; waiting time (ms) before a revival.</summary>
+		public uint WaveFalls = 3, WaveRevivalWait = 10000;
+
+		Link LinkOf(Chara c) { return Accounts.Values.First(a => a.Slots.Contains(c)).Link; }
+
+		/// <summary>The next wave of c's wave dungeon begins: its countdown, then its banner.</summary>
+		public void NextWave(Chara c)
+		{
+			lock (Accounts)
+			{
+				c.Wave++;
+				Reply(LinkOf(c), P.E_PROTOCOL_GmsvStartCountdown, new GmsvStartCountdown { duration = 3000 }.Pack());
+				Reply(LinkOf(c), P.E_PROTOCOL_GmsvShowDungeonWaveBanner, new GmsvShowDungeonWaveBanner { index = c.Wave }.Pack());
+			}
+		}
+
+		/// <summary>c falls in its wave dungeon: the resurrection window opens with the falls left, the price and what c can pay.</summary>
+		public void Fall(Chara c)
+		{
+			lock (Accounts)
+			{
+				var a = Accounts.Values.First(x => x.Slots.Contains(c));
+				c.Dead = true;
+				c.Falls++;
+				Reply(a.Link, P.E_PROTOCOL_GmsvOpenWaveDungeonResurrectionWindow, new GmsvOpenWaveDungeonResurrectionWindow { deathCount = WaveFalls - c.Falls, cost = new VLPoint(RevivalPrice),
+					waitTime = WaveRevivalWait, playerVLPoints = new VLPoint(a.VLPoints), playerHasTicket = c.RevivalTickets > 0 }.Pack());
+			}
+		}
 
 		static GmsvWarp WarpTo(Chara c, MapId map)
 		{
@@ -70,7 +104,8 @@ namespace Servers
 					if (kind == e_RevivalKind.RevivalTicket) c.RevivalTickets--; else a.VLPoints -= g.RevivalPrice;
 					c.Dead = false;
 				}
-				g.Reply(l, P.E_PROTOCOL_GmsvResponseRevival, new GmsvResponseRevival { cuid = new CharacterUID(c?.Uid ?? 0), error = error }.Pack());
+				if (c != null && c.Wave > 0) g.Reply(l, P.E_PROTOCOL_GmsvWaveDungeonResurrectionResponse, new GmsvWaveDungeonResurrectionResponse { characterUID = new CharacterUID(c.Uid), error = error }.Pack());
+				else g.Reply(l, P.E_PROTOCOL_GmsvResponseRevival, new GmsvResponseRevival { cuid = new CharacterUID(c?.Uid ?? 0), error = error }.Pack());
 			}),
 			(P.E_PROTOCOL_GmsvClosedResultWindow, (g, l, a, c, b) => { if (c != null) c.ClosedResults++; }));
 	}
