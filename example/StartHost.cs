@@ -60,11 +60,11 @@ public static class StartHost
 
 	static MainSystem MainSystemAsset { get { return ((GameObject)Resources.Load("MainSystem")).GetComponent<MainSystem>(); } }
 
-	// The MainSystem prefab (its fader's curtain and the analytics prefab are assets beside it): the system, its fader and clock, the bundle loader and every master-data loader.
+	// The MainSystem prefab (its fader's curtain and the analytics prefab are assets beside it): the system, its fader and clock, the bundle loader, the effect generator the effect loaders register with, and every master-data loader.
 	static Object MainSystemPrefab()
 	{
 		var g = Obj(null, "MainSystem", typeof(MainSystem), typeof(NguiScreenFader), typeof(ClockSynchronizer), typeof(AssetBundleLoader),
-			typeof(OnScreenTextRenderer), typeof(DebugSuite), typeof(GuildCommonParameterByClient), typeof(InAppPurchaseListener), typeof(ErrorReporter));
+			typeof(OnScreenTextRenderer), typeof(DebugSuite), typeof(GuildCommonParameterByClient), typeof(InAppPurchaseListener), typeof(ErrorReporter), typeof(EffectGenerator));
 		foreach (var t in typeof(Loader).Assembly.GetTypes().Where(t => t.IsSubclassOf(typeof(Loader)) && !t.IsAbstract).OrderBy(t => t.Name))
 			if (g.GetComponent(t) == null) g.AddComponent(t);
 		Set(g.GetComponent<NguiScreenFader>(), "curtainRootPrefab", FadeRootPrefab().GetComponent<UIRoot>());

@@ -7,7 +7,7 @@ using UnityEngine;
 using Xunit;
 using Object = UnityEngine.Object;
 
-// Jobs B2, B3 and B4 through the game's own windows, opened by the main scene's openers under a main scene that holds
+// Jobs B2 to B5 through the game's own windows, opened by the main scene's openers under a main scene that holds
 // only what they read (its anchor under a UI camera, and its darkening).
 [Collection("Engine")]
 public class BattleTests : EngineTest
@@ -170,5 +170,37 @@ public class BattleTests : EngineTest
 		Frames(() => main.Darken.Count == 0);
 		Assert.Null(Banner());
 		lock (Game.Accounts) Assert.Equal((false, 20), (me.Dead, Game.Accounts.Values.Single(a => a.Slots.Contains(me)).VLPoints));
+	}
+
+	// B5: the server ends the mission; its result reaches the main scene's handler, and the main scene's opener shows it
+	// in the normal dungeon result window (clear time, the top player); Next tells the server the window was closed.
+	[Fact]
+	public void B5_MissionResultWindowShowsResultAndCloses()
+	{
+		var me = Enter(typeof(AreaMapDataLoader), typeof(AudioLoader));
+		var main = Scene();
+		typeof(MainScene).GetProperty("CurrentMap").SetValue(main, AreaMapDataLoader.Instance.Maps[Game.TownMap]);
+		Set(main, "_mainMenu", Build<CMainMenu>(main, "MainMenu"));
+		var window = (DungeonResultWindow.NormalDungeonResultWindow)Asset(typeof(DungeonResultWindow.NormalDungeonResultWindow));
+		var star = (GameObject)Get(Get(window, "clearRank"), "rankStarIconPrefab");
+		Part<UISprite>(star, "Star"); Part<UISprite>(star, "Grow");
+		Set(main, "normalDungeonResultWindowPrefab", window);
+		// As the main scene's Awake subscribes it.
+		CGmClCli.Instance.OnRecvGmsvResultInfo += (CGmClCliBase.DelegateTypeGmsvResultInfo)Delegate.CreateDelegate(typeof(CGmClCliBase.DelegateTypeGmsvResultInfo), main, "ResultInfoReceived");
+
+		Game.EndMission(me, true, 83400, 0);
+		Frames(() => Get(main, "_resultInfo") != null);
+		var boxes = DroppedTreasureBoxCache.Load(false);
+		boxes.Start(new CoroutineRunner(MainSystem.Instance));
+		Frames(() => boxes.IsDone);
+		typeof(MainScene).GetMethod("OpenNormalDungeonResultWindow", Fields).Invoke(main, new object[] { boxes.Result });
+		var shown = main.Anchor.GetComponentInChildren<DungeonResultWindow.NormalDungeonResultWindow>();
+		Assert.Equal("01:23.4", ((UISysFontLabel)Get(Get(shown, "clearTime"), "label")).Text);
+		Assert.Equal("Hero", ((UISysFontLabel)Get(typeof(DungeonResultWindow.DungeonResultWindowBase).GetField("mostKillPlayer", Fields).GetValue(shown), "nameLabel")).Text);
+
+		var next = ((UILabelButton)Get(shown, "goNextButton")).gameObject;
+		UIClickListener.Get(next).onClick(next);
+		Frames(() => { lock (Game.Accounts) return me.ClosedResults == 1; });
+		Assert.Null(main.Anchor.GetComponentInChildren<DungeonResultWindow.NormalDungeonResultWindow>());
 	}
 }

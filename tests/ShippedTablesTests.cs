@@ -172,7 +172,14 @@ public static class ShippedTables
 
 	public static t_SoundParamHeader Sounds()
 	{
-		return new t_SoundParamHeader { soundParams = new[] { new t_SoundParam { id = TownTheme, sourceId = TownTheme, resident = true, loop = true, volume = 1, pitch = 1 } } };
+		return new t_SoundParamHeader { soundParams = new[] { new t_SoundParam { id = TownTheme, sourceId = TownTheme, resident = true, loop = true, volume = 1, pitch = 1 },
+			ResultSe(new EffectId(1, 7, 4)), ResultSe(new EffectId(1, 3, 1)) } };
+	}
+
+	// The sounds the result windows play as they open (AudioLoader: ShowResultWindow, ShowResultWindow_add).
+	static t_SoundParam ResultSe(EffectId id)
+	{
+		return new t_SoundParam { id = id, sourceId = id, resident = true, volume = 1, pitch = 1 };
 	}
 
 	/// <summary>One area with the town; no dungeons.</summary>

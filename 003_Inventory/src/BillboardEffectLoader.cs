@@ -76,6 +76,7 @@ public sealed class BillboardEffectLoader : Loader
                     .ToDictionary(a => a.Id);
                 // A later effect with the same atlas id replaces the earlier generator.
                 this.table[atlasId] = generator;
+                EffectGenerator.Instance.AddGenerator(renderer._animations.Keys, generator);
             }
             // Every animation across all atlases goes into one table; the same effect id in two
             // atlases throws.

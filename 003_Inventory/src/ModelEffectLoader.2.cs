@@ -24,6 +24,7 @@ public sealed partial class ModelEffectLoader
             {
                 _effects = header.m_aModelEffect.ToDictionary(x => x.m_mId, x => new ModelEffectSrc(x, null)),
             };
+            EffectGenerator.Instance.AddGenerator(this.Generator._effects.Keys, this.Generator);
         }
         finally
         {

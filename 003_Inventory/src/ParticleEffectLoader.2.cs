@@ -16,6 +16,7 @@ public sealed partial class ParticleEffectLoader
             yield return bundle.Wait();
             var header = ReadTable(bundle, t_ParticleEffectHeader.Unpack);
             this.table = header.m_aParticleEffect.ToDictionary(x => x.m_id, x => new ParticleEffectSrc(x));
+            EffectGenerator.Instance.AddGenerator(this.table.Keys, new ParticleEffectGenerator());
         }
         finally
         {

@@ -1,6 +1,6 @@
 // Stands in for the game server's field and battle requests: move, warp to an area map, return to town, revival
 // (ticket or account points; points stay unpaid unless a test sets them), closing the result window; and what the
-// server itself starts in a wave dungeon (the next wave, a fall), played by a test's call.
+// server itself starts in a dungeon (the next wave, a fall, the mission's end), played by a test's call.
 using System.Linq;
 using SolteRex;
 using P = SolteRex.CGmClCliBase.e_Protocol;
@@ -55,6 +55,20 @@ namespace Servers
 				c.Falls++;
 				Reply(a.Link, P.E_PROTOCOL_GmsvOpenWaveDungeonResurrectionWindow, new GmsvOpenWaveDungeonResurrectionWindow { deathCount = WaveFalls - c.Falls, cost = new VLPoint(RevivalPrice),
 					waitTime = WaveRevivalWait, playerVLPoints = new VLPoint(a.VLPoints), playerHasTicket = c.RevivalTickets > 0 }.Pack());
+			}
+		}
+
+		/// <summary>c's mission ends (cleared or failed, in clearTime ms, earning money): its trigger, c's result (c tops the
+		/// damage and kills) and the request to open the result window.</summary>
+		public void EndMission(Chara c, bool cleared, uint clearTime, uint money)
+		{
+			lock (Accounts)
+			{
+				var me = new t_ResultPlayerInfo { m_lv = new CharacterLevel(c.Level), m_name = c.Name, m_class = c.Class, m_cuid = new CharacterUID(c.Uid) };
+				Reply(LinkOf(c), P.E_PROTOCOL_GmsvOccur, new GmsvOccur { m_triggerStateFlag = cleared ? 32u : 2048u }.Pack());
+				Reply(LinkOf(c), P.E_PROTOCOL_GmsvResultInfo, new GmsvResultInfo { m_clearTime = new MilliSeconds(clearTime), m_maxDamagePlayer = me, m_maxKillPlayer = me, m_rewardMoney = money,
+					hasWaveCount = c.Wave > 0, waveCount = (int)c.Wave }.Pack());
+				Reply(LinkOf(c), P.E_PROTOCOL_GmsvOpenResultWindowRequest, new GmsvOpenResultWindowRequest().Pack());
 			}
 		}
 
