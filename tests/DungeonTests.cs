@@ -86,9 +86,10 @@ public class DungeonTests : EngineTest
 	}
 
 
-	// The dungeon list as the menu opens it (outside town: levels, not rooms), with dungeon 5 (group 1, 10 stamina) in
-	// the tables and open on the server; its row and level list prefabs built as they hold them, kept inactive.
-	DungeonList List(Chara me)
+	// The dungeon list as the menu opens it (outside town: levels; in town: rooms and the pass number button), with dungeon 5
+	// (group 1, 10 stamina) in the tables and open on the server; its row, level list, room list and pass number prefabs
+	// built as they hold them, kept inactive.
+	DungeonList List(Chara me, bool town = false)
 	{
 		var area = AreaMapDataLoader.Instance;
 		area.Dungeons[new DungeonId(5)] = new DungeonInfoSrcData(new t_DungeonData { id = new DungeonId(5), group_id = new DungeonGroupId(1), stamina = 10, mode = (byte)e_DungeonMode.DUNGEON_1_OF_1_WAVE });
@@ -100,6 +101,7 @@ public class DungeonTests : EngineTest
 		CGmClCli.Instance.sendGmsvTutorialCompletionReport(new GmsvTutorialCompletionReport { TutorialCompletionReportID = TutorialCompletionReport.completeDungeonTutorial });
 		Frames(() => TutorialFactory.IsPlayerFlag(PlayerFlag.completeViewingSynthesisWindow));
 		var anchor = Scene();
+		if (town) typeof(MainScene).GetProperty("CurrentMap").SetValue(MainScene.Instance, new MapInfoSrcData(new t_AreaMapData { town_map = true }));
 		var prefabs = new GameObject("Prefabs");
 		prefabs.SetActive(false);
 		prefabs.transform.parent = scene.transform;
@@ -116,20 +118,81 @@ public class DungeonTests : EngineTest
 		Build<GuildPageBaseUI>(w, "PageBase");
 		var item = Build<DungeonListItem>(prefabs.transform, "Item", "Background", "Banner");
 		((GameObject)Get(item, "newIcon")).AddComponent<UISprite>();
+		Build<UISysFontLabel>(((GameObject)Get(item, "lobby")).transform, "LobbyNum");
 		Set(w, "itemPrefab", item.gameObject);
 		Set(w, "dungeonLevelListPrefab", level.gameObject);
+		var rooms = RoomList(prefabs.transform);
+		Set(w, "dungeonRoomListPrefab", rooms);
+		var pass = Build<InputPassnumberWindow>(prefabs.transform, "InputPassnumberWindow");
+		foreach (var b in new[] { "closeButton", "searchButton" }) Build<Transform>(((GameObject)Get(pass, b)).transform, "Sprite");
+		Object.DestroyImmediate((GameObject)Get(pass, "dungeonRoomListPrefab"));
+		Set(pass, "dungeonRoomListPrefab", rooms);
+		Set(w, "inputPassnumberPrefab", pass.gameObject);
+		Build<Transform>(((GameObject)Get(w, "passnumberButton")).transform, "Sprite");
 		holder.gameObject.SetActive(true);
 		return w;
 	}
 
-	// Opens the list as the menu does and clicks the dungeon's row: its reward info opens the level list, the level selected.
-	DungeonList Choose(Chara me)
+	// The room list as its prefab holds it: its buttons with sprite and label, its row with four member slots; the
+	// windows it opens left out.
+	GameObject RoomList(Transform prefabs)
 	{
-		var w = List(me);
+		var w = Build<DungeonRoomList>(prefabs, "DungeonRoomListWindow");
+		foreach (var f in new[] { "listItemPrefab", "roomCreateWindowPrefab", "selectDifficultyPrefab" })
+		{
+			Object.DestroyImmediate(((Component)Get(w, f)).gameObject);
+			Set(w, f, null);
+		}
+		foreach (var b in new[] { "detailButton", "autoJoinButton", "roomCreateButton", "difficultyButton", "refleshButton" })
+		{
+			Build<UIImageButton>(((GameObject)Get(w, b)).transform, "Sprite");
+			Build<UISysFontLabel>(((GameObject)Get(w, b)).transform, "Label");
+		}
+		var item = Build<DungeonRoomListItem>(prefabs, "Room");
+		Build<Transform>(((GameObject)Get(item, "joinButton")).transform, "Sprite");
+		Set(item, "members", Enumerable.Range(0, 4).Select(i => { var m = Build<UISysFontLabel>(item, "Member" + i); Build<UIStateSprite>(m, "ClassIcon"); return m.gameObject; }).ToArray());
+		Set(w, "listItemPrefab", item);
+		return w.gameObject;
+	}
+
+	// The confirmations and warnings as their prefabs hold them (buttons with label and background).
+	static void Dialogs()
+	{
+		EngineHost.RegisterAsset("Prefab/Basic2ButtonDialog", () => Dialog<Basic2ButtonDialog>("LeftButton", "RightButton"));
+		EngineHost.RegisterAsset("Prefab/BasicDialog", () => Dialog<BasicDialog>("Button"));
+	}
+
+	static GameObject Dialog<T>(params string[] buttons) where T : Component
+	{
+		var d = Build<T>(null, typeof(T).Name);
+		foreach (var b in buttons.Select(n => (UIImageLabelButton)Get(d, n)))
+			(b.label, b.target) = (Build<UISysFontLabel>(b.gameObject.AddComponent<BoxCollider>(), "Label"), Build<UISprite>(b, "Background"));
+		return d.gameObject;
+	}
+
+	// Clicks yes on the confirmation that is up.
+	void Yes()
+	{
+		Frames(() => Object.FindObjectOfType<Basic2ButtonDialog>() != null);
+		var yes = ((Component)Get(Object.FindObjectOfType<Basic2ButtonDialog>(), "LeftButton")).gameObject;
+		UIClickListener.Get(yes).onClick(yes);
+	}
+
+	// Opens the list as the menu does and clicks the dungeon's row, which asks its reward info.
+	DungeonList Open(Chara me, bool town = false)
+	{
+		var w = List(me, town);
 		var table = (UITable)Get(w, "table");
 		Frames(() => table.GetComponentsInChildren<DungeonListItem>().Length == 1);
 		var row = table.GetComponentInChildren<DungeonListItem>().gameObject.FindChildObject("Background");
 		UIClickListener.Get(row).onClick(row);
+		return w;
+	}
+
+	// Outside town the row's reward info opens the level list, the level selected; OK is clicked.
+	DungeonList Choose(Chara me)
+	{
+		var w = Open(me);
 		Frames(() => w.dungeonLevelList != null);
 		Assert.Equal(5u, w.dungeonLevelList.selected.Id.Value);
 		var ok = (GameObject)Get(w.dungeonLevelList, "okButton");
@@ -143,17 +206,9 @@ public class DungeonTests : EngineTest
 	public void C1_DungeonChosenAndEntered()
 	{
 		var me = Enter(typeof(AreaMapDataLoader));
-		EngineHost.RegisterAsset("Prefab/Basic2ButtonDialog", () =>
-		{
-			var d = Build<Basic2ButtonDialog>(null, "Basic2ButtonDialog");
-			foreach (var b in new[] { "LeftButton", "RightButton" }.Select(n => (UIImageLabelButton)Get(d, n)))
-				(b.label, b.target) = (Build<UISysFontLabel>(b.gameObject.AddComponent<BoxCollider>(), "Label"), Build<UISprite>(b, "Background"));
-			return d.gameObject;
-		});
+		Dialogs();
 		Choose(me);
-		Frames(() => Object.FindObjectOfType<Basic2ButtonDialog>() != null);
-		var yes = ((Component)Get(Object.FindObjectOfType<Basic2ButtonDialog>(), "LeftButton")).gameObject;
-		UIClickListener.Get(yes).onClick(yes);
+		Yes();
 		Frames(() => { lock (Game.Accounts) return me.Map.Value == Game.DungeonLobbyMap.Value; });
 		lock (Game.Accounts) Assert.Equal(90u, me.Stamina);
 	}
@@ -172,5 +227,53 @@ public class DungeonTests : EngineTest
 		UIClickListener.Get(yes).onClick(yes);
 		Frames(() => !w.WaitUpdatingStamina);
 		lock (Game.Accounts) Assert.Equal((100u, 0u), (me.Stamina, me.APPotions));
+	}
+
+	// Another player's room in dungeon 5 (with a pass number, if asked).
+	GameServer.Room AllyRoom(bool withPass = false)
+	{
+		var ally = new Chara { Uid = 900, Name = "Ally", Class = e_Class.Fighter, Level = 7, Style = new t_PlayerStyle() };
+		lock (Game.Accounts) Game.NewAccount().Slots[0] = ally;
+		return Game.OpenRoom(ally, 5, withPass);
+	}
+
+	// C2: in town the dungeon's row opens its room list, which shows another player's open room; its join button asks,
+	// yes checks and enters the room: the stamina taken, the character among its members, in the dungeon's lobby.
+	[Fact]
+	public void C2_RoomListedAndJoined()
+	{
+		var me = Enter(typeof(AreaMapDataLoader));
+		Dialogs();
+		var room = AllyRoom();
+		var w = Open(me, true);
+		Frames(() => w.dungeonRoomList != null);
+		var grid = (UIGrid)Get(w.dungeonRoomList, "grid");
+		Frames(() => grid.GetComponentsInChildren<DungeonRoomListItem>().Length == 1);
+		var join = ((GameObject)Get(grid.GetComponentInChildren<DungeonRoomListItem>(), "joinButton")).FindChildObject("Sprite");
+		UIClickListener.Get(join).onClick(join);
+		Yes();
+		Frames(() => { lock (Game.Accounts) return me.Map.Value == Game.DungeonLobbyMap.Value; });
+		lock (Game.Accounts) Assert.Equal((90u, 2), (me.Stamina, room.Members.Count));
+	}
+
+	// C2, pass number: a wrong number is refused with a warning; the room's number opens a room list of that room alone.
+	[Fact]
+	public void C2_PrivateRoomFoundByItsNumber()
+	{
+		var me = Enter(typeof(AreaMapDataLoader));
+		Dialogs();
+		var room = AllyRoom(true);
+		var w = List(me, true);
+		var open = ((GameObject)Get(w, "passnumberButton")).FindChildObject("Sprite");
+		UIClickListener.Get(open).onClick(open);
+		var input = Object.FindObjectOfType<InputPassnumberWindow>();
+		var search = ((GameObject)Get(input, "searchButton")).FindChildObject("Sprite");
+		void Search(uint n) { input.gameObject.SendMessage("OnSubmitPassnumber", n.ToString()); UIEventListener.Get(search).onClick(search); }
+		Search(room.Pass.Value + 1);
+		Frames(() => Object.FindObjectOfType<BasicDialog>() != null && MainScene.Instance.Darken.Count == 0);
+		Search(room.Pass.Value);
+		Frames(() => input == null && Object.FindObjectOfType<DungeonRoomList>() != null);
+		var grid = (UIGrid)Get(Object.FindObjectOfType<DungeonRoomList>(), "grid");
+		Assert.Equal(room.Uid, ((MatchingUID)Get(grid.GetComponentInChildren<DungeonRoomListItem>(), "muid")).Value);
 	}
 }

@@ -217,6 +217,18 @@ public class SocialTests : EngineTest
 		Assert.Equal(1, MainScene.Instance.Darken.Count);
 	}
 
+	// My page, inactive, as its prefab holds it, past its own opening (Awake, Start): its profile panel.
+	static MypageWindow Page(out UIPanel panel)
+	{
+		var go = new GameObject("MypageWindow");
+		go.SetActive(false);
+		var page = go.AddComponent<MypageWindow>();
+		typeof(Behaviour).GetField("awoken", Any).SetValue(page, true);
+		page.enabled = false;
+		panel = new GameObject("ProfilePanel").AddComponent<UIPanel>();
+		return page;
+	}
+
 	// F1: my page's self-introduction is sent from the input dialog; the page shows it and my page data then reads it.
 	// A text over 20 characters is stopped on the client: nothing is sent.
 	[Fact]
@@ -224,12 +236,8 @@ public class SocialTests : EngineTest
 	{
 		Enter();
 		EngineHost.RegisterAsset("Prefab/CommonWindowSeed", () => { var g = new GameObject("CommonWindowSeed"); g.AddComponent<CommonWindow>(); return g; });
-		var go = new GameObject("MypageWindow");
-		go.SetActive(false);
-		var page = go.AddComponent<MypageWindow>();
-		typeof(Behaviour).GetField("awoken", Any).SetValue(page, true);
-		page.enabled = false;
-		var panel = new GameObject("ProfilePanel").AddComponent<UIPanel>();
+		var page = Page(out var panel);
+		var go = page.gameObject;
 		var label = new GameObject("DescriptionLabel").AddComponent<UISysFontLabel>();
 		label.transform.parent = panel.transform;
 		typeof(MypageWindow).GetField("_profilePanel", Any).SetValue(page, panel);
@@ -291,5 +299,47 @@ public class SocialTests : EngineTest
 		open.Invoke(box, new object[] { gift.presentUID });
 		Frames(() => got != null && darken.Count == 0);
 		Assert.Equal(PresentReceiveResult.NotFoundPresent, got.result);
+	}
+
+	// F2: my page's equipment button asks another player's equipment; the four replies turn the page to the equipment view,
+	// which asks the player's learned skills; their reply fills its status and ends its refresh and the page's wait.
+	[Fact]
+	public void F2_OtherPlayersEquipmentAndSkills()
+	{
+		Enter(typeof(SkillSrcDataLoader));
+		var bea = Other("Bea");
+		var page = Page(out var panel);
+		var go = page.gameObject;
+		Set(page, "_profilePanel", panel);
+		Set(page, "darken", MainScene.Instance.Darken);
+		Set(page, "currentTargetUid", new CharacterUID(bea.Uid));
+		var view = Build<OtherPlayerEquipmentViewController>(page, "OtherPlayerEquipView");
+		foreach (var b in new[] { "_toggleEquipButton", "_toggleSubEquipButton", "_toggleDressingButton" }) Build<UIStateSprite>(((GameObject)Get(view, b)).transform, "Background");
+		view.gameObject.SetActive(false);
+		view.SetStatus(new CharacterUID(bea.Uid), "Bea", new CharacterLevel(1), e_Class.Fighter);  // as the page's load sets it
+		Set(page, "_otherPlayerEquipView", view);
+		var refreshed = false;
+		view.OnRefreshEnd += () => refreshed = true;
+		go.SetActive(true);
+		typeof(MypageWindow).GetMethod("OnClickShowEquipmentButton", Any).Invoke(page, new object[] { null });
+		Frames(() => refreshed && MainScene.Instance.Darken.Count == 0);
+		Assert.True(view.IsEnabled);
+		Assert.False(panel.gameObject.activeSelf);
+		Assert.NotNull(((PlayerStatusSeed)Get(view, "_statusSeed")).LearnedSkills);
+	}
+
+	// F9: the character select scene asks the announcement schedule; the stand-in's announcement, within its dates, is
+	// shown by the scene's announcer.
+	[Fact]
+	public void F9_AnnouncementShown()
+	{
+		LogIn();
+		CreateCharacter("Hero");
+		var now = System.DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+		lock (Game.Accounts) Game.Announcement = new AnnouncementSchedule { message = "Maintenance at five", startDate = new ServerTime((int)now - 60), endDate = new ServerTime((int)now + 3600), numberOfReplications = 2 };
+		StartHost.Print = _ => { };
+		StartHost.Register();
+		Application.LoadLevel("CharSelect");
+		Frames(() => Object.FindObjectOfType<Announcer>()?.Current == "Maintenance at five");
 	}
 }

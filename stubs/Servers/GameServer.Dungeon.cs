@@ -1,5 +1,6 @@
 // Stands in for the game server's dungeon requests: the dungeon list, rewards and room counts, stamina (AP) check,
-// potion and pay recovery, entry into a dungeon's lobby (a warp), and party invitations (send, list, accept, warp to the party lobby).
+// potion and pay recovery, entry into a dungeon's lobby (a warp), dungeon rooms (list, create, pass number, join, auto-join), and party invitations
+// (send, list, accept, warp to the party lobby).
 using System.Collections.Generic;
 using System.Linq;
 using SolteRex;
@@ -23,6 +24,59 @@ namespace Servers
 		/// <summary>Party invitations not yet accepted.</summary>
 		public readonly List<(Chara From, Chara To, ServerTime Time, string Word, DestinationFromPartyLobby Dest)> Invitations = new List<(Chara, Chara, ServerTime, string, DestinationFromPartyLobby)>();
 		int clock;
+
+		/// <summary>An open dungeon room: its members (the first leads); a room with a pass number is found only by it.</summary>
+		public sealed class Room
+		{
+			public ulong Uid;
+			public uint Dungeon, Level;
+			public uint? Pass;
+			public string Comment;
+			public readonly List<Chara> Members = new List<Chara>();
+		}
+		public readonly List<Room> Rooms = new List<Room>();
+		public int RoomCapacity = 4;
+		uint lastPass;
+
+		/// <summary>Opens a room led by c (the caller has taken its stamina).</summary>
+		public Room OpenRoom(Chara c, uint dungeon, bool withPass = false, uint level = 1, string comment = "")
+		{
+			var r = new Room { Uid = (ulong)Rooms.Count + 1, Dungeon = dungeon, Level = level, Comment = comment ?? "", Pass = withPass ? ++lastPass % 1000 : (uint?)null };
+			r.Members.Add(c);
+			lock (Accounts) Rooms.Add(r);
+			return r;
+		}
+
+		DungeonRoomInfo Info(Room r)
+		{
+			return new DungeonRoomInfo { muid = new MatchingUID(r.Uid), dungeonID = new DungeonId(r.Dungeon), stamina = Dungeons[r.Dungeon].Stamina, comment = r.Comment,
+				members = r.Members.Select((m, i) => new DungeonRoomMemberInfo { eClass = m.Class, cuid = new CharacterUID(m.Uid), level = new CharacterLevel(m.Level), isLeader = i == 0 }).ToArray() };
+		}
+
+		/// <summary>Why c may not join r (SUCCESS: it may); pass is what c gave (checked only where the room has one).</summary>
+		e_ReplyEntryDungeonRoom CanJoin(Chara c, Room r, uint? pass)
+		{
+			if (c == null || r == null || r.Members.Count == 0) return e_ReplyEntryDungeonRoom.ERROR_NOT_ROOM;
+			if (r.Pass != null && pass != null && pass != r.Pass) return e_ReplyEntryDungeonRoom.ERROR_DISAGREEMENT_PASSNUMBER;
+			if (r.Members.Count >= RoomCapacity) return e_ReplyEntryDungeonRoom.ERROR_MEMBER_OVER;
+			if (c.Level < r.Level) return e_ReplyEntryDungeonRoom.ERROR_LIMIT_LEVEL;
+			return c.Stamina < Dungeons[r.Dungeon].Stamina ? e_ReplyEntryDungeonRoom.ERROR_NOT_STAMINA : e_ReplyEntryDungeonRoom.SUCCESS;
+		}
+
+		/// <summary>Takes the dungeon's stamina and warps c to the dungeon's lobby.</summary>
+		void EnterDungeon(Link l, Chara c, DungeonId id)
+		{
+			c.Stamina -= Dungeons[id.Value].Stamina;
+			c.Map = DungeonLobbyMap;
+			Stamina(l, c);
+			Reply(l, P.E_PROTOCOL_GmsvWarp, new GmsvWarp { m_dungeonId = id, m_charWarp = new t_CharWarp { m_floorUID = new FloorUID(c.Map.Value), m_floorId = c.Map } }.Pack());
+		}
+
+		void Join(Link l, Chara c, Room r)
+		{
+			r.Members.Add(c);
+			EnterDungeon(l, c, new DungeonId(r.Dungeon));
+		}
 
 		static readonly int dungeonHandlers = Register(
 			(P.E_PROTOCOL_GmsvRequestToShowDungeonList, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvToShowDungeonList, new GmsvToShowDungeonList {
@@ -49,11 +103,41 @@ namespace Servers
 			(P.E_PROTOCOL_GmsvDungeonLobbyEntryRequest, (g, l, a, c, b) => {
 				var id = GmsvDungeonLobbyEntryRequest.Unpack(b).m_dungeonId;
 				if (c == null || !g.Dungeons.TryGetValue(id.Value, out var d) || c.Stamina < d.Stamina) { g.Reply(l, P.E_PROTOCOL_GmsvNotEnoughStamina, new GmsvNotEnoughStamina().Pack()); return; }
-				c.Stamina -= d.Stamina;
-				c.Map = g.DungeonLobbyMap;
 				g.Reply(l, P.E_PROTOCOL_GmsvStaminaPaymentInformation, new GmsvStaminaPaymentInformation { m_RequireStamina = d.Stamina, m_PointNow = new VLPoint(0), m_RequirePoint = new VLPoint(0) }.Pack());
-				g.Stamina(l, c);
-				g.Reply(l, P.E_PROTOCOL_GmsvWarp, new GmsvWarp { m_dungeonId = id, m_charWarp = new t_CharWarp { m_floorUID = new FloorUID(c.Map.Value), m_floorId = c.Map } }.Pack()); }),
+				g.EnterDungeon(l, c, id); }),
+			// Rooms: the list shows the open rooms (no pass number) of the group's dungeons; auto-join takes the first the character may join.
+			(P.E_PROTOCOL_GmsvRequestDungeonRoomList, (g, l, a, c, b) => { var q = GmsvRequestDungeonRoomList.Unpack(b); g.Reply(l, P.E_PROTOCOL_GmsvReplyDungeonRoomList, new GmsvReplyDungeonRoomList {
+				roomInfo = g.Rooms.Where(r => r.Pass == null && r.Members.Count > 0 && g.Dungeons[r.Dungeon].Group == q.dgid.Value).Select(g.Info).ToArray() }.Pack()); }),
+			(P.E_PROTOCOL_GmsvRequestDungeonRoomAutoSelectEntry, (g, l, a, c, b) => {
+				var q = GmsvRequestDungeonRoomAutoSelectEntry.Unpack(b);
+				var r = g.Rooms.FirstOrDefault(x => x.Pass == null && g.Dungeons[x.Dungeon].Group == q.dungeonGroupID.Value && g.CanJoin(c, x, null) == e_ReplyEntryDungeonRoom.SUCCESS);
+				g.Reply(l, P.E_PROTOCOL_GmsvReplyDungeonRoomAutoSelectEntry, new GmsvReplyDungeonRoomAutoSelectEntry { result = r == null ? e_ReplyEntryDungeonRoom.ROOM_UNAVAILABLE : e_ReplyEntryDungeonRoom.SUCCESS }.Pack());
+				if (r != null) g.Join(l, c, r); }),
+			(P.E_PROTOCOL_GmsvRequestDungeonRoomPassNumber, (g, l, a, c, b) => {
+				var pass = GmsvRequestDungeonRoomPassNumber.Unpack(b).passnumber.Value;
+				var r = g.Rooms.FirstOrDefault(x => x.Pass == pass && x.Members.Count > 0);
+				g.Reply(l, P.E_PROTOCOL_GmsvReplyDungeonRoomPassNumber, new GmsvReplyDungeonRoomPassNumber { roomInfo = r == null ? new DungeonRoomInfo() : g.Info(r),
+					result = r == null ? e_ReplyPassNumberDungeonRoom.ERROR_PASSNUMBER_NOT_MATCH : r.Members.Count >= g.RoomCapacity ? e_ReplyPassNumberDungeonRoom.ERROR_MEMBER_OBER : e_ReplyPassNumberDungeonRoom.SUCCESS }.Pack()); }),
+			// Creating a room enters it as its leader (its pass number told once there).
+			(P.E_PROTOCOL_GmsvRequestCreateDungeonRoom, (g, l, a, c, b) => {
+				var q = GmsvRequestCreateDungeonRoom.Unpack(b);
+				var res = c == null || !g.Dungeons.TryGetValue(q.dungeonID.Value, out var d) ? e_ReplyCreateDungeonRoom.ERROR_NOT_DUNGEON_DATA
+					: c.Stamina < d.Stamina ? e_ReplyCreateDungeonRoom.ERROR_NOT_STAMINA : e_ReplyCreateDungeonRoom.SUCCESS;
+				g.Reply(l, P.E_PROTOCOL_GmsvReplyCreateDungeonRoom, new GmsvReplyCreateDungeonRoom { result = res }.Pack());
+				if (res != e_ReplyCreateDungeonRoom.SUCCESS) return;
+				var r = g.OpenRoom(c, q.dungeonID.Value, q.isPassNumberSetting, q.limitLevel.Value, q.comment);
+				g.EnterDungeon(l, c, q.dungeonID);
+				if (r.Pass != null) g.Reply(l, P.E_PROTOCOL_GmsvCurrentDungeonRoomPassNumber, new GmsvCurrentDungeonRoomPassNumber { passNumber = new MatchingPassNumber(r.Pass.Value) }.Pack()); }),
+			// Joining a room: the check hands the room's key, the entry with it joins.
+			(P.E_PROTOCOL_GmsvRequestDungeonRoomEntryCheck, (g, l, a, c, b) => {
+				var q = GmsvRequestDungeonRoomEntryCheck.Unpack(b);
+				var r = g.Rooms.FirstOrDefault(x => x.Uid == q.matchingUID.Value);
+				g.Reply(l, P.E_PROTOCOL_GmsvReplyDungeonRoomEntryCheck, new GmsvReplyDungeonRoomEntryCheck { result = g.CanJoin(c, r, q.passNumber.Value), dungeonRoomKey = new MatchingKey(r?.Uid ?? 0) }.Pack()); }),
+			(P.E_PROTOCOL_GmsvRequestDungeonRoomEntry, (g, l, a, c, b) => {
+				var r = g.Rooms.FirstOrDefault(x => x.Uid == GmsvRequestDungeonRoomEntry.Unpack(b).dungeonRoomKey.Value);
+				var res = g.CanJoin(c, r, null);
+				g.Reply(l, P.E_PROTOCOL_GmsvReplyDungeonRoomEntry, new GmsvReplyDungeonRoomEntry { result = res }.Pack());
+				if (res == e_ReplyEntryDungeonRoom.SUCCESS) g.Join(l, c, r); }),
 			// Invitations: anyone else logged in may be invited.
 			(P.E_PROTOCOL_GmsvRequestToPossibleInvitedGuildMembers, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvPossibleInvitedGuildMembers, new GmsvPossibleInvitedGuildMembers().Pack())),
 			(P.E_PROTOCOL_GmsvRequestToPossibleInvitedFriendsWithoutGuildMembers, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvPossibleInvitedFriendsWithoutGuildMembers, new GmsvPossibleInvitedFriendsWithoutGuildMembers {

@@ -1,5 +1,5 @@
 // Stands in for the game server's social requests: self-introduction, another player's equipment and skills, search, friends and friend requests, relations,
-// greetings, chat, mail, present box.
+// greetings, chat, mail, present box, the announcement schedule.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -47,6 +47,17 @@ namespace Servers
 		public uint ChatRooms = 10;
 		public int PresentPageSize = 10;
 		readonly List<(uint Room, PlayerMessage M)> chatLog = new List<(uint, PlayerMessage)>();
+
+		/// <summary>The announcement told on request (at first none); showable while the clock is within its dates.</summary>
+		public AnnouncementSchedule Announcement = new AnnouncementSchedule();
+
+		AnnouncementSchedule Schedule()
+		{
+			var a = Announcement;
+			var now = Now().Value;
+			return new AnnouncementSchedule { message = a.message, startDate = a.startDate, endDate = a.endDate, numberOfReplications = a.numberOfReplications,
+				showable = a.message != "" && a.startDate.Value <= now && now < a.endDate.Value };
+		}
 
 		internal static ServerTime Now() { return new ServerTime((int)DateTimeOffset.UtcNow.ToUnixTimeSeconds()); }
 		Chara Find(CharacterUID u) { return All().FirstOrDefault(x => x.Uid == u.Value); }

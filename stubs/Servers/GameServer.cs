@@ -112,7 +112,7 @@ namespace Servers
 							m_cuid = r.cuid, m_characterId = new CharacterID(c.Uid.ToString()), m_name = c.Name, m_class = (byte)c.Class, m_level = new CharacterLevel(c.Level), m_style = c.Style, m_comment = c.Comment }).ToArray() }).ToArray() }.Pack());
 					break;
 				case P.E_PROTOCOL_GmsvRequestAnnouncementSchedule:
-					Reply(l, P.E_PROTOCOL_GmsvAnnouncementSchedule, new GmsvAnnouncementSchedule().Pack());
+					Reply(l, P.E_PROTOCOL_GmsvAnnouncementSchedule, new GmsvAnnouncementSchedule { schedule = Schedule() }.Pack());
 					break;
 				case P.E_PROTOCOL_GmsvBeginOpening:
 					var slot = GmsvBeginOpening.Unpack(b).slotNo;
