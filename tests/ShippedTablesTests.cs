@@ -75,7 +75,7 @@ public static class ShippedTables
 		yield return Script("GachaDataLoader/GachaUrls", new GachaUrlsList().Pack());
 		yield return Script("asset_gacha/gacha_direction_header", new t_GachaDirectionHeader().Pack());
 		yield return Script("asset_gem/gem_source_table", new GemSourceTable().Pack());
-		yield return Script("asset_menu/guide_data_table", new t_GuideDataList().Pack());
+		yield return Script("asset_menu/guide_data_table", GuideData().Pack());
 		yield return Script("asset_guild/guild_setting_tag_data_list", new t_GuildSettingTagDataList().Pack());
 		yield return Text("icon_data/README.txt", "No icons: this bundle holds the CIconData atlases.");
 		yield return ("iconsize_data/iconsize.CIconData", new byte[0]);
@@ -173,6 +173,12 @@ public static class ShippedTables
 	public static t_SoundParamHeader Sounds()
 	{
 		return new t_SoundParamHeader { soundParams = new[] { new t_SoundParam { id = TownTheme, sourceId = TownTheme, resident = true, loop = true, volume = 1, pitch = 1 } } };
+	}
+
+	/// <summary>The guide's kinds, each its own priority (its order), so that several can be listed at once.</summary>
+	public static t_GuideDataList GuideData()
+	{
+		return new t_GuideDataList { data = Enum.GetValues<e_GuideKind>().Select(k => new t_GuideData { kind = (int)k, priority = (int)k }).ToArray() };
 	}
 
 	/// <summary>One area with the town; no dungeons.</summary>

@@ -342,4 +342,21 @@ public class SocialTests : EngineTest
 		Application.LoadLevel("CharSelect");
 		Frames(() => Object.FindObjectOfType<Announcer>()?.Current == "Maintenance at five");
 	}
+
+	// F9, guide badges: in town the guide's present check finds the waiting present and lists it, its new mark on; once
+	// the present is taken, the same check takes it off.
+	[Fact]
+	public void F9_GuideListsWaitingPresent()
+	{
+		Enter(typeof(GuideDataLoader));
+		lock (Game.Accounts) me.Present("Gift", new t_Commodity { category = e_CommodityCategory.Money, num = 100 });
+		typeof(MainScene).GetProperty("CurrentMap").SetValue(MainScene.Instance, new MapInfoSrcData(new t_AreaMapData { town_map = true }));
+		var guide = Build<Guide>(null, "Guide");
+		guide.GuideCheck(e_GuideKind.Present);
+		Frames(() => guide.items.Count == 1);
+		Assert.True(((GameObject)Get(guide, "newMark")).activeSelf);
+		lock (Game.Accounts) me.Presents.Clear();
+		guide.GuideCheck(e_GuideKind.Present);
+		Frames(() => guide.items.Count == 0);
+	}
 }
