@@ -276,4 +276,32 @@ public class DungeonTests : EngineTest
 		var grid = (UIGrid)Get(Object.FindObjectOfType<DungeonRoomList>(), "grid");
 		Assert.Equal(room.Uid, ((MatchingUID)Get(grid.GetComponentInChildren<DungeonRoomListItem>(), "muid")).Value);
 	}
+
+	// C4: lobby 1 of the main menu (MainScene.TryToEnterLobby) enters the guild's first lobby: the character is warped to the
+	// lobby map, and once its warp is done the lobby tells it its members, it leading, not ready. Kicked from a lobby a
+	// moment ago, it is refused with the time left to rest.
+	[Fact]
+	public void C4_GuildLobbyEnteredThenRestingRefused()
+	{
+		var me = Enter();
+		Scene();
+		var main = MainScene.Instance;
+		GmsvLobbyMemberStatus status = null;
+		CGmClCli.Instance.OnRecvGmsvLobbyMemberStatus += x => status = x;
+		var enter = typeof(MainScene).GetMethod("TryToEnterLobby", Fields);
+		enter.Invoke(main, new object[] { 0u });
+		Frames(() => { lock (Game.Accounts) return me.Map.Value == Game.GuildLobbyMap.Value; });
+		CGmClCli.Instance.sendGmsvFinishWarp(new GmsvFinishWarp { m_success = true });  // as the main scene does once the lobby map is up
+		Frames(() => status != null);
+		var mine = status.m_members.Single();
+		Assert.Equal((me.Uid, true, e_LobbyMemberStatus.NotReady), (mine.m_cuid.Value, mine.leader, mine.m_status));
+
+		GmsvGuildLobbyEntryFailure refused = null;
+		CGmClCli.Instance.OnRecvGmsvGuildLobbyEntryFailure += x => refused = x;
+		lock (Game.Accounts) me.RestingUntil = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds() + 120;
+		enter.Invoke(main, new object[] { 1u });
+		Frames(() => refused != null);
+		Assert.Equal(e_MatchingResult.HAS_NOT_RESTING_TIME, refused.m_reason);
+		Assert.InRange(refused.m_kickedRemainingTime.Value, 100, 120);
+	}
 }

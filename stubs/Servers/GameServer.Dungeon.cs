@@ -1,6 +1,6 @@
 // Stands in for the game server's dungeon requests: the dungeon list, rewards and room counts, stamina (AP) check,
-// potion and pay recovery, entry into a dungeon's lobby (a warp), dungeon rooms (list, create, pass number, join, auto-join), and party invitations
-// (send, list, accept, warp to the party lobby).
+// potion and pay recovery, entry into a dungeon's lobby (a warp), dungeon rooms (list, create, pass number, join, auto-join), guild and party lobbies
+// (enter, member status, ready, destination, kick, leader, back), and party invitations (send, list, accept, warp to the party lobby).
 using System.Collections.Generic;
 using System.Linq;
 using SolteRex;
@@ -11,6 +11,8 @@ namespace Servers
 	public sealed partial class Chara
 	{
 		public uint Stamina = 100, APPotions;
+		/// <summary>Kicked from a guild lobby: it may enter none again before this time (server seconds).</summary>
+		public int RestingUntil;
 		public readonly HashSet<uint> LookedDungeons = new HashSet<uint>();
 	}
 
@@ -37,6 +39,60 @@ namespace Servers
 		public readonly List<Room> Rooms = new List<Room>();
 		public int RoomCapacity = 4;
 		uint lastPass;
+
+		/// <summary>A guild's lobby (by its index) or a party lobby: its members (the first leads), those ready, where it goes.</summary>
+		public sealed class Lobby
+		{
+			public bool Party;
+			public readonly List<Chara> Members = new List<Chara>();
+			public readonly HashSet<Chara> Ready = new HashSet<Chara>();
+			public t_LobbyDestination Destination = new t_LobbyDestination();
+		}
+		public readonly Dictionary<(ulong Guild, uint Index), Lobby> GuildLobbies = new Dictionary<(ulong, uint), Lobby>();
+		readonly List<Lobby> partyLobbies = new List<Lobby>();
+		public MapId GuildLobbyMap = new MapId(300);
+		public int LobbyCapacity = 4, RestingSeconds = 300;
+
+		public Lobby LobbyOf(Chara c) { return GuildLobbies.Values.Concat(partyLobbies).FirstOrDefault(x => x.Members.Contains(c)); }
+
+		/// <summary>Puts c into its guild's lobby index (a new one if none); null when c may not enter (the reason in why).</summary>
+		public Lobby EnterGuildLobby(Chara c, uint index, out e_MatchingResult why)
+		{
+			var key = (GuildOf(c).Id, index);
+			GuildLobbies.TryGetValue(key, out var x);
+			why = index >= 3 ? e_MatchingResult.MISSING : Now().Value < c.RestingUntil ? e_MatchingResult.HAS_NOT_RESTING_TIME
+				: x != null && x.Members.Count >= LobbyCapacity ? e_MatchingResult.RoomIsFull : e_MatchingResult.Success;
+			if (why != e_MatchingResult.Success) return null;
+			LobbyOf(c)?.Members.Remove(c);
+			if (x == null) lock (Accounts) GuildLobbies[key] = x = new Lobby();
+			x.Members.Add(c);
+			c.Map = GuildLobbyMap;
+			TellLobby(x);
+			return x;
+		}
+
+		IEnumerable<Link> LinksOf(Chara c) { return sessions.Where(s => s.Value.C == c).Select(s => s.Key).ToArray(); }
+
+		/// <summary>Tells every member the lobby's members, their readiness and its destination.</summary>
+		void TellLobby(Lobby x)
+		{
+			var status = new GmsvLobbyMemberStatus { m_guildLobby = !x.Party, m_partyLobby = x.Party, m_destination = x.Destination,
+				m_members = x.Members.Select((m, i) => new t_LobbyMember { m_cuid = new CharacterUID(m.Uid), m_status = x.Ready.Contains(m) ? e_LobbyMemberStatus.Ready : e_LobbyMemberStatus.NotReady, leader = i == 0 }).ToArray() }.Pack();
+			foreach (var l in x.Members.SelectMany(LinksOf)) Reply(l, P.E_PROTOCOL_GmsvLobbyMemberStatus, status);
+		}
+
+		/// <summary>Takes c out of its lobby (the next member leads), telling the rest.</summary>
+		void LeaveLobby(Chara c)
+		{
+			var x = LobbyOf(c);
+			if (x == null) return;
+			x.Members.Remove(c);
+			x.Ready.Remove(c);
+			TellLobby(x);
+		}
+
+		/// <summary>The warp to c's map, as the messages that carry one hold it.</summary>
+		static GmsvWarp WarpTo(Chara c) { return new GmsvWarp { m_charWarp = new t_CharWarp { m_floorUID = new FloorUID(c.Map.Value), m_floorId = c.Map } }; }
 
 		/// <summary>Opens a room led by c (the caller has taken its stamina).</summary>
 		public Room OpenRoom(Chara c, uint dungeon, bool withPass = false, uint level = 1, string comment = "")
@@ -138,6 +194,69 @@ namespace Servers
 				var res = g.CanJoin(c, r, null);
 				g.Reply(l, P.E_PROTOCOL_GmsvReplyDungeonRoomEntry, new GmsvReplyDungeonRoomEntry { result = res }.Pack());
 				if (res == e_ReplyEntryDungeonRoom.SUCCESS) g.Join(l, c, r); }),
+			// Lobbies: entering warps to the lobby map; the members are told again whenever the lobby changes (and an entrant once its warp is done).
+			(P.E_PROTOCOL_GmsvGuildLobbyEntryRequest, (g, l, a, c, b) => {
+				if (c == null) return;
+				var x = g.EnterGuildLobby(c, GmsvGuildLobbyEntryRequest.Unpack(b).m_lobbyIndex, out var why);
+				if (x != null) { g.Reply(l, P.E_PROTOCOL_GmsvWarp, WarpTo(c).Pack()); return; }
+				var leader = g.GuildLobbies.TryGetValue((g.GuildOf(c).Id, GmsvGuildLobbyEntryRequest.Unpack(b).m_lobbyIndex), out var y) && y.Members.Count > 0 ? y.Members[0].Uid : 0;
+				g.Reply(l, P.E_PROTOCOL_GmsvGuildLobbyEntryFailure, new GmsvGuildLobbyEntryFailure { m_reason = why, m_leaderCUID = new CharacterUID(leader),
+					m_kickedRemainingTime = new ServerTime(why == e_MatchingResult.HAS_NOT_RESTING_TIME ? c.RestingUntil - Now().Value : 0) }.Pack()); }),
+			// A party lobby of one's own (key 0), led by the entrant.
+			(P.E_PROTOCOL_GmsvEnterToPartyLobby, (g, l, a, c, b) => {
+				if (c == null) return;
+				g.LeaveLobby(c);
+				var x = new Lobby { Party = true };
+				x.Members.Add(c);
+				g.partyLobbies.Add(x);
+				c.Map = g.PartyLobbyMap;
+				g.Reply(l, P.E_PROTOCOL_GmsvWarp, WarpTo(c).Pack()); }),
+			// Ready (or not); when all are ready and a destination is set, all go there.
+			(P.E_PROTOCOL_GmsvLobbyReadyRequest, (g, l, a, c, b) => {
+				var x = c == null ? null : g.LobbyOf(c);
+				g.Reply(l, P.E_PROTOCOL_GmsvLobbyReadyRequestResult, new GmsvLobbyReadyRequestResult { m_result = x != null }.Pack());
+				if (x == null) return;
+				if (GmsvLobbyReadyRequest.Unpack(b).m_ready) x.Ready.Add(c); else x.Ready.Remove(c);
+				g.TellLobby(x);
+				if (x.Ready.Count < x.Members.Count || x.Destination.m_mapId.Value == 0 && x.Destination.m_dungeonId.Value == 0) return;
+				foreach (var m in x.Members.ToArray())
+				{
+					x.Members.Remove(m);
+					m.Map = x.Destination.m_dungeonId.Value != 0 ? g.DungeonLobbyMap : x.Destination.m_mapId;
+					foreach (var ml in g.LinksOf(m)) g.Reply(ml, P.E_PROTOCOL_GmsvWarp, new GmsvWarp { m_dungeonId = x.Destination.m_dungeonId, m_charWarp = WarpTo(m).m_charWarp }.Pack());
+				} }),
+			(P.E_PROTOCOL_GmsvHaveNeedfulStaminaOfSelectedDestination, (g, l, a, c, b) => {
+				var d = GmsvHaveNeedfulStaminaOfSelectedDestination.Unpack(b).m_destination;
+				var need = g.Dungeons.TryGetValue(d.m_dungeonId.Value, out var dg) ? dg.Stamina : 0;
+				if (c == null || c.Stamina < need) g.Reply(l, P.E_PROTOCOL_GmsvNotEnoughStamina, new GmsvNotEnoughStamina().Pack());
+				else g.Reply(l, P.E_PROTOCOL_GmsvConfirmDestinationAtGuildLobby, new GmsvConfirmDestinationAtGuildLobby { m_destination = d }.Pack()); }),
+			(P.E_PROTOCOL_GmsvGuildLobbyDestinationSelect, (g, l, a, c, b) => {
+				var x = c == null ? null : g.LobbyOf(c);
+				var d = GmsvGuildLobbyDestinationSelect.Unpack(b).m_destination;
+				if (x != null) x.Destination = d;
+				g.Reply(l, P.E_PROTOCOL_GmsvGuildLobbyDestinationSelectResult, new GmsvGuildLobbyDestinationSelectResult { m_result = x != null, m_destination = d }.Pack());
+				if (x != null) g.TellLobby(x); }),
+			// The leader kicks a member back to town; it may not enter again for a while.
+			(P.E_PROTOCOL_GmsvGuildLobbyKickRequest, (g, l, a, c, b) => {
+				var x = c == null ? null : g.LobbyOf(c);
+				var t = x?.Members.FirstOrDefault(m => m.Uid == GmsvGuildLobbyKickRequest.Unpack(b).m_targetCUID.Value);
+				if (t == null || t == c || x.Members[0] != c) return;
+				g.LeaveLobby(t);
+				t.RestingUntil = Now().Value + g.RestingSeconds;
+				t.Map = g.TownMap;
+				foreach (var tl in g.LinksOf(t)) g.Reply(tl, P.E_PROTOCOL_GmsvGuildLobbyKicked, new GmsvGuildLobbyKicked { warpParameter = WarpTo(t) }.Pack()); }),
+			(P.E_PROTOCOL_GmsvChangePartyLeader, (g, l, a, c, b) => {
+				var x = c == null ? null : g.LobbyOf(c);
+				var t = x?.Members.FirstOrDefault(m => m.Uid == GmsvChangePartyLeader.Unpack(b).player.Value);
+				if (t == null || x.Members[0] != c) return;
+				x.Members.Remove(t);
+				x.Members.Insert(0, t);
+				g.TellLobby(x); }),
+			(P.E_PROTOCOL_GmsvGuildLobbyBackToGuildRequest, (g, l, a, c, b) => {
+				if (c == null) return;
+				g.LeaveLobby(c);
+				c.Map = g.TownMap;
+				g.Reply(l, P.E_PROTOCOL_GmsvReturnToGuildTop, new GmsvReturnToGuildTop { warpParameter = WarpTo(c) }.Pack()); }),
 			// Invitations: anyone else logged in may be invited.
 			(P.E_PROTOCOL_GmsvRequestToPossibleInvitedGuildMembers, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvPossibleInvitedGuildMembers, new GmsvPossibleInvitedGuildMembers().Pack())),
 			(P.E_PROTOCOL_GmsvRequestToPossibleInvitedFriendsWithoutGuildMembers, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvPossibleInvitedFriendsWithoutGuildMembers, new GmsvPossibleInvitedFriendsWithoutGuildMembers {
