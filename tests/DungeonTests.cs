@@ -133,8 +133,8 @@ public class DungeonTests : EngineTest
 		return w;
 	}
 
-	// The room list as its prefab holds it: its buttons with sprite and label, its row with four member slots; the
-	// windows it opens left out.
+	// The room list as its prefab holds it: its buttons with sprite and label, its row with four member slots, the room
+	// window with its level row (its settings and difficulty windows left out).
 	GameObject RoomList(Transform prefabs)
 	{
 		var w = Build<DungeonRoomList>(prefabs, "DungeonRoomListWindow");
@@ -148,6 +148,16 @@ public class DungeonTests : EngineTest
 			Build<UIImageButton>(((GameObject)Get(w, b)).transform, "Sprite");
 			Build<UISysFontLabel>(((GameObject)Get(w, b)).transform, "Label");
 		}
+		var create = Build<RoomCreateWindow>(prefabs, "RoomCreateWindow");
+		Object.DestroyImmediate(((Component)Get(create, "roomSettingWindowPrefab")).gameObject);
+		foreach (var b in new[] { "okButton", "backButton", "settingButton", "webButton" }) Build<UISysFontLabel>(((GameObject)Get(create, b)).transform, "Label");
+		Build<UISlicedSprite>(((GameObject)Get(create, "webButton")).AddComponent<BoxCollider>(), "Back");
+		var level = Build<RoomCreateWindowItem>(prefabs, "RoomLevel");
+		Build<UIStateSprite>(((GameObject)Get(level, "icon")).AddComponent<UILabelButton>(), "Back");
+		((Component)Get(level, "tween")).gameObject.AddComponent<UISlicedSprite>();
+		Object.DestroyImmediate((GameObject)Get(create, "itemPrefab"));
+		Set(create, "itemPrefab", level.gameObject);
+		Set(w, "roomCreateWindowPrefab", create);
 		var item = Build<DungeonRoomListItem>(prefabs, "Room");
 		Build<Transform>(((GameObject)Get(item, "joinButton")).transform, "Sprite");
 		Set(item, "members", Enumerable.Range(0, 4).Select(i => { var m = Build<UISysFontLabel>(item, "Member" + i); Build<UIStateSprite>(m, "ClassIcon"); return m.gameObject; }).ToArray());
@@ -229,6 +239,23 @@ public class DungeonTests : EngineTest
 		lock (Game.Accounts) Assert.Equal((100u, 0u), (me.Stamina, me.APPotions));
 	}
 
+	// In town, the dungeon's room list as its row opens it; the confirmations ready.
+	DungeonRoomList Rooms(out Chara me)
+	{
+		me = Enter(typeof(AreaMapDataLoader));
+		Dialogs();
+		var w = Open(me, true);
+		Frames(() => w.dungeonRoomList != null && MainScene.Instance.Darken.Count == 0);
+		return w.dungeonRoomList;
+	}
+
+	// Clicks the sprite of a window's button.
+	static void Click(Component window, string button)
+	{
+		var sprite = ((GameObject)Get(window, button)).FindChildObject("Sprite");
+		UIClickListener.Get(sprite).onClick(sprite);
+	}
+
 	// Another player's room in dungeon 5 (with a pass number, if asked).
 	GameServer.Room AllyRoom(bool withPass = false)
 	{
@@ -242,18 +269,41 @@ public class DungeonTests : EngineTest
 	[Fact]
 	public void C2_RoomListedAndJoined()
 	{
-		var me = Enter(typeof(AreaMapDataLoader));
-		Dialogs();
 		var room = AllyRoom();
-		var w = Open(me, true);
-		Frames(() => w.dungeonRoomList != null);
-		var grid = (UIGrid)Get(w.dungeonRoomList, "grid");
+		var grid = (UIGrid)Get(Rooms(out var me), "grid");
 		Frames(() => grid.GetComponentsInChildren<DungeonRoomListItem>().Length == 1);
-		var join = ((GameObject)Get(grid.GetComponentInChildren<DungeonRoomListItem>(), "joinButton")).FindChildObject("Sprite");
-		UIClickListener.Get(join).onClick(join);
+		Click(grid.GetComponentInChildren<DungeonRoomListItem>(), "joinButton");
 		Yes();
 		Frames(() => { lock (Game.Accounts) return me.Map.Value == Game.DungeonLobbyMap.Value; });
 		lock (Game.Accounts) Assert.Equal((90u, 2), (me.Stamina, room.Members.Count));
+	}
+
+	// C2, create: the room list's create button opens the room window, the level selected; OK asks the stamina, yes creates
+	// the room: the character leads it in the dungeon's lobby, its stamina taken.
+	[Fact]
+	public void C2_RoomCreatedAndLed()
+	{
+		Click(Rooms(out var me), "roomCreateButton");
+		var window = Object.FindObjectOfType<RoomCreateWindow>();
+		Assert.Equal(5u, window.selected.Id.Value);
+		var ok = (GameObject)Get(window, "okButton");
+		UIClickListener.Get(ok).onClick(ok);
+		Yes();
+		Frames(() => { lock (Game.Accounts) return me.Map.Value == Game.DungeonLobbyMap.Value; });
+		lock (Game.Accounts) Assert.Equal((me, 90u), (Game.Rooms.Single().Members.Single(), me.Stamina));
+	}
+
+	// C2, auto-join: with no room open the room list's auto-join warns; with another player's room it joins that room.
+	[Fact]
+	public void C2_AutoJoinWarnsThenJoins()
+	{
+		var list = Rooms(out var me);
+		Click(list, "autoJoinButton");
+		Frames(() => Object.FindObjectOfType<BasicDialog>() != null && MainScene.Instance.Darken.Count == 0);
+		var room = AllyRoom();
+		Click(list, "autoJoinButton");
+		Frames(() => { lock (Game.Accounts) return me.Map.Value == Game.DungeonLobbyMap.Value; });
+		lock (Game.Accounts) Assert.Contains(me, room.Members);
 	}
 
 	// C2, pass number: a wrong number is refused with a warning; the room's number opens a room list of that room alone.
@@ -264,8 +314,7 @@ public class DungeonTests : EngineTest
 		Dialogs();
 		var room = AllyRoom(true);
 		var w = List(me, true);
-		var open = ((GameObject)Get(w, "passnumberButton")).FindChildObject("Sprite");
-		UIClickListener.Get(open).onClick(open);
+		Click(w, "passnumberButton");
 		var input = Object.FindObjectOfType<InputPassnumberWindow>();
 		var search = ((GameObject)Get(input, "searchButton")).FindChildObject("Sprite");
 		void Search(uint n) { input.gameObject.SendMessage("OnSubmitPassnumber", n.ToString()); UIEventListener.Get(search).onClick(search); }
