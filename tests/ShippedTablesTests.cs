@@ -75,7 +75,7 @@ public static class ShippedTables
 		yield return Script("GachaDataLoader/GachaUrls", new GachaUrlsList().Pack());
 		yield return Script("asset_gacha/gacha_direction_header", new t_GachaDirectionHeader().Pack());
 		yield return Script("asset_gem/gem_source_table", new GemSourceTable().Pack());
-		yield return Script("asset_menu/guide_data_table", new t_GuideDataList().Pack());
+		yield return Script("asset_menu/guide_data_table", GuideData().Pack());
 		yield return Script("asset_guild/guild_setting_tag_data_list", new t_GuildSettingTagDataList().Pack());
 		yield return Text("icon_data/README.txt", "No icons: this bundle holds the CIconData atlases.");
 		// The skill icons: one atlas holding the skill slot frames (normal, bonus) that the action buttons show.
@@ -183,6 +183,12 @@ public static class ShippedTables
 	static t_SoundParam ResultSe(EffectId id)
 	{
 		return new t_SoundParam { id = id, sourceId = id, resident = true, volume = 1, pitch = 1 };
+	}
+
+	/// <summary>The guide's kinds, each its own priority (its order), so that several can be listed at once.</summary>
+	public static t_GuideDataList GuideData()
+	{
+		return new t_GuideDataList { data = Enum.GetValues<e_GuideKind>().Select(k => new t_GuideData { kind = (int)k, priority = (int)k }).ToArray() };
 	}
 
 	/// <summary>One area with the town; no dungeons.</summary>
