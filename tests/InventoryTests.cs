@@ -8,7 +8,7 @@ using UnityEngine;
 using Xunit;
 using Object = UnityEngine.Object;
 
-// Jobs D1–D6 and D11 (inventory) through the game's own classes and the game-server stand-in, each with a mistake its code checks.
+// Jobs D1–D6, D10, D11 (inventory, storage) and L1 (settings) through the game's own classes and the game-server stand-in, each with a mistake its code checks.
 [Collection("Engine")]
 public class InventoryTests : EngineTest
 {
@@ -19,7 +19,7 @@ public class InventoryTests : EngineTest
 	// parts of the Main scene the inventory reaches (darken stack, action button); the held items are synced.
 	void Enter(params uint[] srcIds)
 	{
-		LogIn(typeof(ItemSrcDataLoader), typeof(AudioLoader));
+		LogIn(typeof(ItemSrcDataLoader), typeof(ItemConstSrcDataLoader), typeof(AudioLoader));
 		var uid = CreateCharacter("inv").m_uid;
 		lock (Game.Accounts) { me = Game.Accounts.Values.First().Slots[0]; foreach (var id in srcIds) me.Give(id); }
 		typeof(ItemSrcDataLoader).GetProperty("Table").SetValue(ItemSrcDataLoader.Instance, new Dictionary<ItemSrcId, ItemSrc>
@@ -165,12 +165,12 @@ public class InventoryTests : EngineTest
 		Frames(() => label.Text == "20");
 	}
 
-	// D5: the sale view sells the listed bag material; the stand-in pays 30 for it and answers with the player's
-	// status, on which the view takes the item from the held ones and releases the darkening.
+	// D5: the sale view sells the listed bag helm and material (grouped by their box types); the stand-in pays 30
+	// each and answers with the player's status, on which the view takes them from the held ones and releases the darkening.
 	[Fact]
 	public void D5_SellFromBag()
 	{
-		Enter(2);
+		Enter(1, 2);
 		var bag = Make<HavingItemSlotTable>();
 		bag.enabled = false;
 		bag.gameObject.SetActive(true);
@@ -179,13 +179,100 @@ public class InventoryTests : EngineTest
 		typeof(InventoryViewBase).GetField("bagTable", Any).SetValue(view, bag);
 		view.gameObject.SetActive(true);
 		view.SetPageType(InventoryRootWindow.PageType.Equip);
-		var slot = Make<ItemInstanceSlot>();
-		typeof(ItemInstanceSlot).GetField("item", Any).SetValue(slot, COwnPlayerData.Instance.HavingItems.HavingItem.Single());
-		((List<ItemInstanceSlot>)typeof(ItemSaleView).GetField("usedItemList", Any).GetValue(view)).Add(slot);
+		foreach (var item in COwnPlayerData.Instance.HavingItems.HavingItem.ToList())
+		{
+			var slot = Make<ItemInstanceSlot>();
+			typeof(ItemInstanceSlot).GetField("item", Any).SetValue(slot, item);
+			((List<ItemInstanceSlot>)typeof(ItemSaleView).GetField("usedItemList", Any).GetValue(view)).Add(slot);
+		}
 		Call(view, "SendBagItemSaleRequest");
 		Assert.Equal(1, MainScene.Instance.Darken.Count);
 		Frames(() => MainScene.Instance.Darken.Count == 0);
-		lock (Game.Accounts) Assert.Equal(30ul, me.Gold);
+		lock (Game.Accounts) Assert.Equal(60ul, me.Gold);
 		Assert.Empty(COwnPlayerData.Instance.HavingItems.HavingItem);
+	}
+
+	// D10: the storage view loads the (empty) storage; a double-click on a bag item moves it in, and the layout
+	// sync has the stand-in keep it there. The storage table's expand asks the cost and, with points (set here),
+	// takes the new capacity.
+	[Fact]
+	public void D10_DepositAndExpandStorage()
+	{
+		Enter(1);
+		var ints = (Dictionary<ValueWrapper<e_CommonParameter_Int>, int>)Get(CommonParameterLoader.Instance, "m_IntParameters");
+		ints[new ValueWrapper<e_CommonParameter_Int>(e_CommonParameter_Int.EXPAND_STORAGE_CAPACITY_LIMIT)] = 200;
+		ints[new ValueWrapper<e_CommonParameter_Int>(e_CommonParameter_Int.EXPAND_STORAGE_CAPACITY_STEP)] = 10;
+		var bag = Make<HavingItemSlotTable>();
+		bag.enabled = false;
+		bag.gameObject.SetActive(true);
+		var view = Build<StorageView>(null, "StorageView");
+		// What the prefabs hold in public fields: the sort button's label and the tabs' highlight sprites.
+		Set(Get(view.StorageItemTable, "sortButton"), "label", new GameObject("Label").AddComponent<UISysFontLabel>());
+		foreach (var table in new ItemSlotTable[] { bag, view.StorageItemTable })
+			foreach (var tab in new[] { "materialTabButton", "weaponTabButton", "armorTabButton", "accesaryTabButton" })
+				Set(typeof(ItemSlotTable).GetField(tab, Any).GetValue(table), "enableSprite", new GameObject(tab).AddComponent<UISprite>());
+		view.Initialize(bag);
+		view.Load(Storage.SlotTable.ShowingType.Armor);
+		Frames(() => MainScene.Instance.Darken.Count == 0);
+		Assert.Equal(100u, view.StorageItemTable.Capacity);
+		var slot = Make<ItemInstanceSlot>();
+		var helm = COwnPlayerData.Instance.HavingItems.HavingItem.Single();
+		Set(slot, "item", helm);
+		// The shipped sound table holds only the town theme: the slot's sound is given the theme's; UI sounds play at the camera.
+		var camera = new GameObject("Camera").AddComponent<Camera>();
+		var sounds = Garvoria.EffectX.SoundManager.Instance.allSoundData;
+		sounds[AudioLoader.Instance.GetSeId(PlaySeType.MoveItemSlot)] = sounds.Values.First();
+		Call(view, "OnDoubleClickBagIcon", slot);
+		Assert.True(view.NeedSyncEquipments());
+		view.SendSyncEquipments();
+		Frames(() => MainScene.Instance.Darken.Count == 0);
+		lock (Game.Accounts) Assert.Equal(helm.UniqueId, me.Storage.Single().m_uid);
+		lock (Game.Accounts) me.VLPoints = 10;
+		Call(view.StorageItemTable, "SendExpandStorageRequest");
+		Frames(() => MainScene.Instance.Darken.Count == 0);
+		var dialog = view.GetComponentsInChildren<StorageExpandConfirmDialog>().Single(d => d.transform.parent == view.transform);
+		Call(dialog, "OnExecute", (GameObject)null);
+		Frames(() => view.StorageItemTable.Capacity == 110);
+		Object.DestroyImmediate(camera.gameObject);
+	}
+
+	// D11: a gacha prize that is equipment asks the stand-in for the item's details (the screen darkens until the
+	// answer); the detail window opens under the scene's anchor on that item.
+	[Fact]
+	public void D11_GachaItemDetails()
+	{
+		Enter(1);
+		Set(MainScene.Instance, "_anchor", new GameObject("Anchor").AddComponent<UIAnchor>());
+		var result = Build<GachaResultWindow>(null, "GachaResultWindow", "Confirm");
+		// What the detail window's prefab holds beyond its serialized fields: the list's panel and row label, the icon's frames.
+		var prefab = Get(result, "m_itemDetailWindow");
+		var list = Get(prefab, "detailList");
+		((Component)list).gameObject.AddComponent<UIPanel>();
+		Build<UISysFontLabel>(((GameObject)Get(list, "itemInfoPrefab")).transform, "Label");
+		foreach (var frame in new[] { "frame", "frame_plus" }) Build<UISlicedSprite>((Component)Get(prefab, "itemIcon"), frame);
+		var helm = COwnPlayerData.Instance.HavingItems.HavingItem.Single();
+		Call(result, "OnClickItemSlot", new t_Commodity { category = e_CommodityCategory.Equip, commodityId = 1, num = 1 }, helm.UniqueId);
+		Assert.Equal(1, MainScene.Instance.Darken.Count);
+		Frames(() => MainScene.Instance.Darken.Count == 0);
+		var detail = MainScene.Instance.Anchor.GetComponentInChildren<ItemDetailWindow>();
+		Assert.NotEmpty((List<GameObject>)Get(Get(detail, "detailList"), "itemInfoList"));
+	}
+
+	// L1: what the settings keep on the device reaches the game's readers: the sound manager takes the saved
+	// volume as it wakes, and the item detail size saved (as on closing the inventory) is read back after a restart.
+	[Fact]
+	public void L1_SavedSettingsReachTheirReaders()
+	{
+		StartMainSystem("AssetBundles");
+		ClientVolumeManager.Instance.BgmVolume = 0.25f;
+		var sound = new GameObject("Sound").AddComponent<Garvoria.EffectX.SoundManager>();
+		Assert.Equal(0.25f, (float)Get(sound, "_themeVolume"));
+		Object.DestroyImmediate(sound.gameObject);
+		var restart = typeof(ItemDetailDataManager).GetField("instance", BindingFlags.Static | BindingFlags.NonPublic);
+		ItemDetailDataManager.Instance.WindowMode = ItemEquipDetail.WindowMode.Maximum;
+		ItemDetailDataManager.Instance.Save();
+		restart.SetValue(null, null);
+		Assert.Equal(ItemEquipDetail.WindowMode.Maximum, ItemDetailDataManager.Instance.WindowMode);
+		restart.SetValue(null, null);
 	}
 }

@@ -556,18 +556,18 @@ namespace Inventory
             // The request is grouped by box type, one entry per bag box that has listed items;
             // empty boxes are left out.
             var items = this.usedItemList
-                    .Where(x => x.Item != null && x.Item.SrcData.BoxType == e_ItemBoxType.BAG)
+                    .Where(x => x.Item != null && x.Item.SrcData.BoxType == e_ItemBoxType.BagWeapon)
                     .Select(x => x.Item);
             if (items.Any())
             {
-                requests.Add(this.ConvertSellEquipments(e_ItemBoxType.BAG, items));
+                requests.Add(this.ConvertSellEquipments(e_ItemBoxType.BagWeapon, items));
             }
             var items2 = this.usedItemList
-                    .Where(x => x.Item != null && x.Item.SrcData.BoxType == e_ItemBoxType.BAG_EQUIP)
+                    .Where(x => x.Item != null && x.Item.SrcData.BoxType == e_ItemBoxType.BagArmor)
                     .Select(x => x.Item);
             if (items2.Any())
             {
-                requests.Add(this.ConvertSellEquipments(e_ItemBoxType.BAG_EQUIP, items2));
+                requests.Add(this.ConvertSellEquipments(e_ItemBoxType.BagArmor, items2));
             }
             var items3 = this.usedItemList
                     .Where(x => x.Item != null && x.Item.SrcData.BoxType == e_ItemBoxType.BagMaterial)
@@ -577,11 +577,11 @@ namespace Inventory
                 requests.Add(this.ConvertSellEquipments(e_ItemBoxType.BagMaterial, items3));
             }
             var items4 = this.usedItemList
-                    .Where(x => x.Item != null && x.Item.SrcData.BoxType == e_ItemBoxType.BAG_OUTGAME)
+                    .Where(x => x.Item != null && x.Item.SrcData.BoxType == e_ItemBoxType.BagAccessory)
                     .Select(x => x.Item);
             if (items4.Any())
             {
-                requests.Add(this.ConvertSellEquipments(e_ItemBoxType.BAG_OUTGAME, items4));
+                requests.Add(this.ConvertSellEquipments(e_ItemBoxType.BagAccessory, items4));
             }
             // Returns before any darken Push, so the stack stays balanced when nothing is sent.
             if (!requests.Any())
