@@ -193,8 +193,8 @@ public class InventoryTests : EngineTest
 	}
 
 	// D10: the storage view loads the (empty) storage; a double-click on a bag item moves it in, and the layout
-	// sync has the stand-in keep it there. The storage table's expand asks the cost and, with points (set here),
-	// takes the new capacity.
+	// sync has the stand-in keep it there. The storage table's expand asks the cost: with no paid points it offers
+	// the purchase; with points (set here) the expansion goes through and the table takes the new capacity.
 	[Fact]
 	public void D10_DepositAndExpandStorage()
 	{
@@ -227,10 +227,11 @@ public class InventoryTests : EngineTest
 		view.SendSyncEquipments();
 		Frames(() => MainScene.Instance.Darken.Count == 0);
 		lock (Game.Accounts) Assert.Equal(helm.UniqueId, me.Storage.Single().m_uid);
-		lock (Game.Accounts) me.VLPoints = 10;
 		Call(view.StorageItemTable, "SendExpandStorageRequest");
 		Frames(() => MainScene.Instance.Darken.Count == 0);
 		var dialog = view.GetComponentsInChildren<StorageExpandConfirmDialog>().Single(d => d.transform.parent == view.transform);
+		Assert.True(((GameObject)Get(dialog, "buyVLPointView")).activeSelf);
+		lock (Game.Accounts) me.VLPoints = 10;
 		Call(dialog, "OnExecute", (GameObject)null);
 		Frames(() => view.StorageItemTable.Capacity == 110);
 		Object.DestroyImmediate(camera.gameObject);
