@@ -165,31 +165,68 @@ public class InventoryTests : EngineTest
 		Frames(() => label.Text == "20");
 	}
 
+	// The sale view on a page, over a bag table, with the items listed for sale.
+	ItemSaleView Sale(InventoryRootWindow.PageType page, HavingItemSlotTable bag, IEnumerable<ItemInstance> items)
+	{
+		var view = Make<ItemSaleView>();
+		view.gameObject.AddComponent<UIDraggablePanel>();
+		typeof(InventoryViewBase).GetField("bagTable", Any).SetValue(view, bag);
+		view.gameObject.SetActive(true);
+		view.SetPageType(page);
+		foreach (var item in items.ToList())
+		{
+			var slot = Make<ItemInstanceSlot>();
+			typeof(ItemInstanceSlot).GetField("item", Any).SetValue(slot, item);
+			((List<ItemInstanceSlot>)typeof(ItemSaleView).GetField("usedItemList", Any).GetValue(view)).Add(slot);
+		}
+		return view;
+	}
+
+	// The bag table (awake, not enabled) with its tabs' highlight sprites, which the prefab holds in public fields.
+	static HavingItemSlotTable Bag()
+	{
+		var bag = Make<HavingItemSlotTable>();
+		bag.enabled = false;
+		bag.gameObject.SetActive(true);
+		return Tabs(bag);
+	}
+
+	static T Tabs<T>(T table) where T : ItemSlotTable
+	{
+		foreach (var tab in new[] { "materialTabButton", "weaponTabButton", "armorTabButton", "accesaryTabButton" })
+			Set(typeof(ItemSlotTable).GetField(tab, Any).GetValue(table), "enableSprite", new GameObject(tab).AddComponent<UISprite>());
+		return table;
+	}
+
 	// D5: the sale view sells the listed bag helm and material (grouped by their box types); the stand-in pays 30
 	// each and answers with the player's status, on which the view takes them from the held ones and releases the darkening.
 	[Fact]
 	public void D5_SellFromBag()
 	{
 		Enter(1, 2);
-		var bag = Make<HavingItemSlotTable>();
-		bag.enabled = false;
-		bag.gameObject.SetActive(true);
-		var view = Make<ItemSaleView>();
-		view.gameObject.AddComponent<UIDraggablePanel>();
-		typeof(InventoryViewBase).GetField("bagTable", Any).SetValue(view, bag);
-		view.gameObject.SetActive(true);
-		view.SetPageType(InventoryRootWindow.PageType.Equip);
-		foreach (var item in COwnPlayerData.Instance.HavingItems.HavingItem.ToList())
-		{
-			var slot = Make<ItemInstanceSlot>();
-			typeof(ItemInstanceSlot).GetField("item", Any).SetValue(slot, item);
-			((List<ItemInstanceSlot>)typeof(ItemSaleView).GetField("usedItemList", Any).GetValue(view)).Add(slot);
-		}
+		var view = Sale(InventoryRootWindow.PageType.Equip, Bag(), COwnPlayerData.Instance.HavingItems.HavingItem);
 		Call(view, "SendBagItemSaleRequest");
 		Assert.Equal(1, MainScene.Instance.Darken.Count);
 		Frames(() => MainScene.Instance.Darken.Count == 0);
 		lock (Game.Accounts) Assert.Equal(60ul, me.Gold);
 		Assert.Empty(COwnPlayerData.Instance.HavingItems.HavingItem);
+	}
+
+	// D5 from storage: the table shows the storage's items; the stand-in sells the listed one (30) and the view takes
+	// it from the table on the result.
+	[Fact]
+	public void D5_SellFromStorage()
+	{
+		Enter();
+		t_ItemData kept;
+		lock (Game.Accounts) { kept = me.Give(2); me.Items.Remove(kept); me.Storage.Add(kept); }
+		var bag = Bag();
+		var item = new ItemInstance(kept);
+		bag.Refresh(new CharacterEquipments(new[] { item }), 100);
+		Call(Sale(InventoryRootWindow.PageType.Storage, bag, new[] { item }), "SendStorageItemSaleRequest");
+		Frames(() => { lock (Game.Accounts) return me.Gold == 30; });
+		Frames(() => bag.NowItemCount() == 0);
+		lock (Game.Accounts) Assert.Empty(me.Storage);
 	}
 
 	// D10: the storage view loads the (empty) storage; a double-click on a bag item moves it in, and the layout
@@ -202,15 +239,10 @@ public class InventoryTests : EngineTest
 		var ints = (Dictionary<ValueWrapper<e_CommonParameter_Int>, int>)Get(CommonParameterLoader.Instance, "m_IntParameters");
 		ints[new ValueWrapper<e_CommonParameter_Int>(e_CommonParameter_Int.EXPAND_STORAGE_CAPACITY_LIMIT)] = 200;
 		ints[new ValueWrapper<e_CommonParameter_Int>(e_CommonParameter_Int.EXPAND_STORAGE_CAPACITY_STEP)] = 10;
-		var bag = Make<HavingItemSlotTable>();
-		bag.enabled = false;
-		bag.gameObject.SetActive(true);
+		var bag = Bag();
 		var view = Build<StorageView>(null, "StorageView");
-		// What the prefabs hold in public fields: the sort button's label and the tabs' highlight sprites.
-		Set(Get(view.StorageItemTable, "sortButton"), "label", new GameObject("Label").AddComponent<UISysFontLabel>());
-		foreach (var table in new ItemSlotTable[] { bag, view.StorageItemTable })
-			foreach (var tab in new[] { "materialTabButton", "weaponTabButton", "armorTabButton", "accesaryTabButton" })
-				Set(typeof(ItemSlotTable).GetField(tab, Any).GetValue(table), "enableSprite", new GameObject(tab).AddComponent<UISprite>());
+		// What the prefab holds in public fields: the sort button's label, the tabs' sprites.
+		Set(Get(Tabs(view.StorageItemTable), "sortButton"), "label", new GameObject("Label").AddComponent<UISysFontLabel>());
 		view.Initialize(bag);
 		view.Load(Storage.SlotTable.ShowingType.Armor);
 		Frames(() => MainScene.Instance.Darken.Count == 0);

@@ -1,5 +1,5 @@
 // Stands in for the game server's inventory requests: held and worn items, equip, dress-up, sub-equipment, lock,
-// new-item mark, sale, bag capacity and item details.
+// new-item mark, sale (bag or storage), bag capacity and item details.
 using System.Collections.Generic;
 using System.Linq;
 using SolteRex;
@@ -79,7 +79,16 @@ namespace Servers
 			{
 				var uids = GmsvSellEquipments.Unpack(b).sellEquipments.SelectMany(x => x.itemUIDs).ToList();
 				if (c != null && uids.All(u => c.Item(u) != null && !c.Worn.ContainsKey(u) && !c.Item(u).locked) && c.Take(uids)) c.Gold += (ulong)(ItemPrice * uids.Count);
-				if (c != null) g.Reply(l, P.E_PROTOCOL_GmsvPlayerStatusChanged, new GmsvPlayerStatusChanged { m_uid = new CharacterUID(c.Uid), m_class = c.Class, m_money = (uint)c.Gold }.Pack());
+				g.Money(l, c);
+			}),
+			// Sale from storage: its own result, then the player's status; paid only when every item is in storage and unlocked.
+			(P.E_PROTOCOL_GmsvSellInStorageItemsRequest, (g, l, a, c, b) =>
+			{
+				var sold = GmsvSellInStorageItemsRequest.Unpack(b).itemUIDs.Select(u => c?.Storage.FirstOrDefault(i => i.m_uid == u)).ToList();
+				var ok = sold.Count > 0 && sold.All(i => i != null && !i.locked);
+				if (ok) { sold.ForEach(i => c.Storage.Remove(i)); c.Gold += (ulong)(ItemPrice * sold.Count); }
+				g.Reply(l, P.E_PROTOCOL_GmsvSellInStorageItemsResult, new GmsvSellInStorageItemsResult { success = ok }.Pack());
+				g.Money(l, c);
 			}),
 			// Bag expansion costs paid points (none unless a test sets them).
 			(P.E_PROTOCOL_GmsvInquireCostToExpandBagRequest, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvInquireCostToExpandBagResult, new GmsvInquireCostToExpandBagResult { usablePoint = new VLPoint(c?.VLPoints ?? 0), requirePoint = new VLPoint(BagPointCost) }.Pack())),
@@ -147,6 +156,11 @@ namespace Servers
 		const int ItemPrice = 30, BagPointCost = 10, BagStep = 10, BagLimit = 200;
 
 		static uint Power(Chara c) { return c == null ? 0 : (uint)c.Items.Where(i => c.Worn.ContainsKey(i.m_uid) || c.Sub.ContainsValue(i.m_uid)).Sum(i => 10 * (i.m_level + 1)); }
+
+		void Money(Link l, Chara c)
+		{
+			if (c != null) Reply(l, P.E_PROTOCOL_GmsvPlayerStatusChanged, new GmsvPlayerStatusChanged { m_uid = new CharacterUID(c.Uid), m_class = c.Class, m_money = (uint)c.Gold }.Pack());
+		}
 
 		void Dressings(Link l, Chara c)
 		{
