@@ -47,7 +47,7 @@ public class SynthesisTests : EngineTest
 	}
 
 	// The main scene as far as the windows use it: its darkening over a load-screen panel.
-	static MainScene Scene()
+	MainScene Scene()
 	{
 		var g = new GameObject("MainScene");
 		g.SetActive(false);
@@ -55,6 +55,7 @@ public class SynthesisTests : EngineTest
 		var w = new GameObject("Suspend");
 		w.AddComponent<UIPanel>();
 		new GameObject("Alpha").AddComponent<UIPanelAlphaImmediate>().transform.parent = w.transform;
+		Build<UICamera>((root = root ?? new GameObject("Root")).transform, "Camera");  // dialogs pause the UI camera of their layer while they open
 		typeof(MainScene).GetProperty("Instance").SetValue(null, scene);
 		typeof(MainScene).GetProperty("Darken").SetValue(scene, new DarkenStack(w.AddComponent<SuspendForLoadScreen>()));
 		return scene;
@@ -78,6 +79,15 @@ public class SynthesisTests : EngineTest
 		}
 		return t;
 	}
+
+	// The one-button dialog as its prefab holds it.
+	static void Dialog() => EngineHost.RegisterAsset("Prefab/BasicDialog", () =>
+	{
+		var d = Build<BasicDialog>(null, "BasicDialog");
+		var b = (UIImageLabelButton)Get(d, "Button");
+		(b.label, b.target) = (Build<UISysFontLabel>(b.gameObject.AddComponent<BoxCollider>(), "Label"), Build<UISprite>(b, "Background"));
+		return d.gameObject;
+	});
 
 	ItemInstanceSlot Slot(ItemInstance item) { var s = Make<ItemInstanceSlot>(); Set(s, "item", item); return s; }
 
@@ -145,5 +155,34 @@ public class SynthesisTests : EngineTest
 			anim.FinishAnimation = null;
 			lock (Game.Accounts) { Assert.Equal(1u, b.m_level); Assert.Null(me.Item(m.m_uid)); }
 		}
+	}
+
+	// D8: the evolution view sends the base and its material (the screen darkens); the stand-in takes the material and
+	// raises the base's evolution level; the reply releases the darkening and opens the result. Sent again with the used
+	// material, the stand-in refuses and the view shows its error dialog.
+	[Fact]
+	public void D8_EvolveThenRefusedWithUsedMaterial()
+	{
+		t_ItemData b = null, m = null;
+		var me = Enter(c => { b = c.Give(1); m = c.Give(1); }, typeof(ItemSrcDataLoader), typeof(AudioLoader), typeof(MainScene).Assembly.GetType("EvoFusion.EvoFusionSourceLoader"));
+		Items();
+		Dialog();
+		var scene = Scene();
+		var view = Build<Inventory.EvolutionView>(null, "Evolution");
+		var baseItem = (Inventory.EvolutionBaseItem)Get(view, "baseItem");
+		Set(baseItem.Icon, "item", new ItemInstance(new t_ItemData { m_uid = b.m_uid, m_srcId = b.m_srcId }));
+		var material = Build<Inventory.EvolutionMaterialListItem>(view, "Material");
+		Set(material.Icon, "item", new ItemInstance(new t_ItemData { m_uid = m.m_uid, m_srcId = m.m_srcId }));
+		((List<Inventory.EvolutionMaterialListItem>)Get(Get(view, "materialList"), "materialList")).Add(material);
+		var result = typeof(MainScene).Assembly.GetType("Inventory.EvolutionResultView");
+		foreach (var used in new[] { false, true })
+		{
+			view.GetType().GetMethod("SendEvolutionRequest", Any).Invoke(view, null);
+			Assert.Equal(1, scene.Darken.Count);
+			Frames(() => scene.Darken.Count == 0);
+			lock (Game.Accounts) { Assert.Equal(1u, b.m_evoLevel.Value); Assert.Null(me.Item(m.m_uid)); }
+		}
+		Frames(() => Object.FindObjectsOfType(result).Length == 2);  // the prefab and the one opened
+		Assert.Single(Object.FindObjectsOfType<BasicDialog>());
 	}
 }
