@@ -55,7 +55,8 @@ public class SynthesisTests : EngineTest
 		var w = new GameObject("Suspend");
 		w.AddComponent<UIPanel>();
 		new GameObject("Alpha").AddComponent<UIPanelAlphaImmediate>().transform.parent = w.transform;
-		Build<UICamera>((root = root ?? new GameObject("Root")).transform, "Camera");  // dialogs pause the UI camera of their layer while they open
+		// The camera: dialogs pause the UI camera of their layer while they open; sounds play where it is.
+		Build<UICamera>((root = root ?? new GameObject("Root")).transform, "Camera").gameObject.AddComponent<Camera>();
 		typeof(MainScene).GetProperty("Instance").SetValue(null, scene);
 		typeof(MainScene).GetProperty("Darken").SetValue(scene, new DarkenStack(w.AddComponent<SuspendForLoadScreen>()));
 		return scene;
@@ -78,6 +79,14 @@ public class SynthesisTests : EngineTest
 			else if (typeof(Component).IsAssignableFrom(f.FieldType) && !f.FieldType.IsAbstract) f.SetValue(t, c.AddComponent(f.FieldType));
 		}
 		return t;
+	}
+
+	// The sound table knows the sound effects the views play (each sounds as the shipped town theme).
+	static void Sounds()
+	{
+		var all = Garvoria.EffectX.SoundManager.Instance.allSoundData;
+		var theme = all.Values.First();
+		foreach (PlaySeType t in Enum.GetValues(typeof(PlaySeType))) all[AudioLoader.Instance.GetSeId(t)] = theme;
 	}
 
 	// The one-button dialog as its prefab holds it.
@@ -184,5 +193,120 @@ public class SynthesisTests : EngineTest
 		}
 		Frames(() => Object.FindObjectsOfType(result).Length == 2);  // the prefab and the one opened
 		Assert.Single(Object.FindObjectsOfType<BasicDialog>());
+	}
+
+	static readonly Type GemSources = typeof(MainScene).Assembly.GetType("GemSourceLoader");
+	static void Click(Component b) => UIClickListener.Get(b.gameObject).onClick(b.gameObject);
+
+	// The gem attach view as the inventory holds it, with one socket (its slot's icon and effect sprite) and the bag holding
+	// the item; gem 5, an armour gem, in the gem table. Its held gems are loaded.
+	Inventory.GemAttachView GemView(ItemInstance item, MainScene scene)
+	{
+		var table = new Dictionary<GemId, GemSource> { { new GemId(5), new GemSource { gem = new GemData { gemId = new GemId(5), gemKindId = new GemKindId(1) },
+			gemKind = new GemKindData { gemKindId = new GemKindId(1), category = GemCategory.ArmorGem } } } };
+		Set(GemSources.GetProperty("Instance").GetValue(null), "sources", table);
+		var holder = new GameObject("Inventory");
+		holder.SetActive(false);
+		holder.transform.parent = (root = root ?? new GameObject("Root")).transform;
+		var view = Build<Inventory.GemAttachView>(holder.transform, "GemAttach");
+		var slot = Build<Inventory.SocketProfile>(((GameObject)Get(view, "socketsParent")).transform, "Socket0").Slot;
+		(Build<UIIconSprite>(slot, "Icon"), Build<UISprite>(slot, "EffectSprite")).ToString();
+		// The detach dialog's payment views are one set, as its prefab holds them.
+		var dialog = (Inventory.GemDetachConfirmDialog)Get(view, "detachConfirmDialogPrefab");
+		var select = (Inventory.SelectMethodOfPaymentView)Get(dialog, "selectView");
+		foreach (var (pay, field) in new[] { ("useGoldView", "useGoldView"), ("useVCView", "useVcView") })
+		{
+			Object.DestroyImmediate(((Component)Get(select, field)).gameObject);
+			Object.DestroyImmediate(((Component)Get(Get(dialog, pay), "selectView")).gameObject);
+			Set(select, field, Get(dialog, pay));
+			Set(Get(dialog, pay), "selectView", select);
+		}
+		var bag = Make<Inventory.HavingItemSlotTable>();
+		typeof(Inventory.ItemSlotTable).GetProperty("Equipments").SetValue(bag, new CharacterEquipments(new[] { item }));
+		Set(view, "bagTable", bag);
+		holder.SetActive(true);
+		Frames(() => scene.Darken.Count == 0);
+		return view;
+	}
+
+	// D9: the gem attach view sends the chosen gem for the item's socket (the screen darkens); the stand-in fits it and
+	// the reply puts it in the socket. The socket chosen, detaching paid in gold sends the removal; its reply empties it.
+	[Fact]
+	public void D9_AttachThenDetachGem()
+	{
+		t_ItemData helm = null;
+		var me = Enter(c => { helm = c.Give(1); c.Gems[5] = 1; }, typeof(ItemSrcDataLoader), typeof(MagicEffectLoader), typeof(AudioLoader), GemSources);
+		Items();
+		Dialog();
+		var scene = Scene();
+		// Five bonus slots make it super rare, with one gem socket.
+		var item = new ItemInstance(new t_ItemData { m_uid = helm.m_uid, m_srcId = helm.m_srcId, m_equipmentSlots = Enumerable.Range(0, 5).Select(_ => new EquipmentSlot()).ToArray() });
+		var view = GemView(item, scene);
+		var sender = (AttachInfoSender)Get(view, "sender");
+		(sender.ItemUid, sender.SocketNo) = (helm.m_uid, 0);
+		view.OnConfirmGem(new GemId(5));
+		Assert.Equal(1, scene.Darken.Count);
+		Frames(() => scene.Darken.Count == 0);
+		Assert.Equal(5u, item.GemSockets.Single().gemId.Value);
+		lock (Game.Accounts) Assert.Equal((0u, 5u), (me.Gems[5], helm.m_gemSockets.Single().gemId.Value));
+
+		var select = DetachDialog(view);
+		Click((Component)Get(select, "useGoldButton"));
+		EngineHost.Frame();
+		Click((Component)Get(Get(select, "useGoldView"), "executeButton"));
+		Assert.Equal(1, scene.Darken.Count);
+		Frames(() => scene.Darken.Count == 0);
+		Assert.Empty(item.GemSockets);
+		lock (Game.Accounts) Assert.Empty(helm.m_gemSockets);
+	}
+
+	// The item's socket chosen, the detach button opens the payment choice.
+	static Inventory.SelectMethodOfPaymentView DetachDialog(Inventory.GemAttachView view)
+	{
+		Click(view.GetComponentInChildren<Inventory.SocketProfile>());
+		UIEventListener.Get(((Component)Get(view, "detachButton")).gameObject).onClick(null);
+		EngineHost.Frame();
+		return (Inventory.SelectMethodOfPaymentView)Get(Get(view, "detachConfirmDialog"), "selectView");
+	}
+
+	// D9: a gem whose removal costs more gold than the player has is not detached (a dialog says so, nothing is sent).
+	// Salvaging it for paid points: with none the purchase is offered; with the points (set here) it comes back to the held gems.
+	[Fact]
+	public void D9_DetachNeedsGoldSalvageNeedsPaidPoints()
+	{
+		t_ItemData helm = null;
+		var me = Enter(c => { helm = c.Give(1); helm.m_equipmentSlots = Enumerable.Range(0, 5).Select(_ => new EquipmentSlot()).ToArray(); helm.m_gemSockets = new[] { new GemSocket { itemUid = helm.m_uid, gemId = new GemId(5),
+			bonusEffect = new t_MagicEffect { m_uid = 1, m_id = new MagicEffectId(7) } } }; },
+			typeof(ItemSrcDataLoader), typeof(MagicEffectLoader), typeof(AudioLoader), GemSources);
+		Items();
+		Dialog();
+		Sounds();
+		var scene = Scene();
+		GemSocket socket;
+		lock (Game.Accounts) socket = helm.m_gemSockets.Single();
+		// Removing effect 7 costs its level 10 × sell rate 3 gold; the player has none.
+		((System.Collections.IDictionary)Get(MagicEffectLoader.Instance, "table"))[socket.bonusEffect.m_id] = new MagicEffectSrc(new t_MagicEffectSrcCli { m_constraintLv = 10, m_sellRate = 3 });
+		var item = new ItemInstance(new t_ItemData { m_uid = helm.m_uid, m_srcId = helm.m_srcId, m_equipmentSlots = helm.m_equipmentSlots, m_gemSockets = new[] { socket } });
+		var view = GemView(item, scene);
+		view.GetType().GetMethod("RefreshBaseItem", Any).Invoke(view, new object[] { item });
+		var select = DetachDialog(view);
+		var gold = (Inventory.UseGoldView)Get(select, "useGoldView");
+		Click((Component)Get(select, "useGoldButton"));
+		EngineHost.Frame();
+		Click((Component)Get(gold, "executeButton"));
+		Frames(() => Object.FindObjectOfType<BasicDialog>() != null);
+		Assert.Equal(0, scene.Darken.Count);
+
+		var vc = (Inventory.UseVCView)Get(select, "useVcView");
+		foreach (var points in new[] { 0, 5 })
+		{
+			lock (Game.Accounts) me.VLPoints = points;
+			Click((Component)Get(select, "useVcButton"));
+			Frames(() => scene.Darken.Count == 0 && vc.gameObject.activeSelf);
+			Assert.Equal(points == 0, ((GameObject)Get(vc, "buyVCView")).activeSelf);
+			Click((Component)Get(vc, points == 0 ? "buyVCCancelButton" : "executeButton"));
+		}
+		Frames(() => scene.Darken.Count == 0 && item.GemSockets.Count == 0);
+		lock (Game.Accounts) Assert.Equal((1u, 0), (me.Gems[5], me.VLPoints));
 	}
 }

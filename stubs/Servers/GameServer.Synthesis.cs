@@ -77,7 +77,7 @@ namespace Servers
 				if (ok) item.m_gemSockets = item.m_gemSockets.Where(s => s.bonusEffect.m_uid != r.bonusEffectUid).ToArray();
 				g.Reply(l, P.E_PROTOCOL_GmsvDetachGemResult, new GmsvDetachGemResult { result = ok ? e_GemDetachResult.Success : e_GemDetachResult.WriteError, itemUid = r.itemUid, bonusEffectUid = r.bonusEffectUid }.Pack());
 			}),
-			(P.E_PROTOCOL_GmsvInquireSalvageGem, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvInquireSalvageGemResult, new GmsvInquireSalvageGemResult { success = c != null, usablePoint = new VLPoint(c?.VLPoints ?? 0), requirePoint = new VLPoint(SalvagePointCost) }.Pack())),
+			(P.E_PROTOCOL_GmsvInquireSalvageGem, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvInquireSalvageGemResult, new GmsvInquireSalvageGemResult { success = c?.VLPoints >= SalvagePointCost, usablePoint = new VLPoint(c?.VLPoints ?? 0), requirePoint = new VLPoint(SalvagePointCost) }.Pack())),
 			(P.E_PROTOCOL_GmsvSalvageGem, (g, l, a, c, b) =>
 			{
 				var r = GmsvSalvageGem.Unpack(b);
