@@ -20,6 +20,7 @@ public class SynthesisTests : EngineTest
 	public override void Dispose()
 	{
 		if (root != null) Object.DestroyImmediate(root);
+		foreach (var d in Object.FindObjectsOfType<BasicDialog>()) Object.DestroyImmediate(d.gameObject);
 		foreach (var name in new[] { HavingTreasureBoxCache.OBJECT_NAME, DroppedTreasureBoxCache.OBJECT_NAME })
 		{
 			var g = GameObject.Find(name);
@@ -56,7 +57,11 @@ public class SynthesisTests : EngineTest
 		w.AddComponent<UIPanel>();
 		new GameObject("Alpha").AddComponent<UIPanelAlphaImmediate>().transform.parent = w.transform;
 		// The camera: dialogs pause the UI camera of their layer while they open; sounds play where it is.
-		Build<UICamera>((root = root ?? new GameObject("Root")).transform, "Camera").gameObject.AddComponent<Camera>();
+		root = root ?? new GameObject("Root");
+		g.transform.parent = w.transform.parent = root.transform;
+		var cam = Build<UICamera>(root.transform, "Camera");
+		cam.gameObject.AddComponent<Camera>();
+		Set(scene, "_anchor", Build<UIAnchor>(cam, "Anchor"));
 		typeof(MainScene).GetProperty("Instance").SetValue(null, scene);
 		typeof(MainScene).GetProperty("Darken").SetValue(scene, new DarkenStack(w.AddComponent<SuspendForLoadScreen>()));
 		return scene;
@@ -308,5 +313,42 @@ public class SynthesisTests : EngineTest
 		}
 		Frames(() => scene.Darken.Count == 0 && item.GemSockets.Count == 0);
 		lock (Game.Accounts) Assert.Equal((1u, 0), (me.Gems[5], me.VLPoints));
+	}
+
+	static readonly Assembly Game_ = typeof(MainScene).Assembly;
+	static Component BuildOf(string type, Component parent, string name) =>
+		(Component)typeof(EngineTest).GetMethods(BindingFlags.Static | BindingFlags.NonPublic).Single(m => m.Name == "Build" && m.IsGenericMethod).MakeGenericMethod(Game_.GetType(type)).Invoke(null, new object[] { parent, name, new string[0] });
+
+	// D12: the operate window of a held box (master data: box 7) opens one (the screen darkens); the stand-in gives an item
+	// from it; the result lists it picked for sale (common, within the auto-select range); selling and closing sells it for 100.
+	[Fact]
+	public void D12_OpenTreasureBoxAndSellWhatCameOut()
+	{
+		var me = Enter(c => c.Boxes[7] = 2, typeof(ItemSrcDataLoader), typeof(AudioLoader), typeof(TreasureBoxDataLoader));
+		Items();
+		Sounds();
+		var scene = Scene();
+		Set(TreasureBoxDataLoader.Instance, "m_TreasureBoxData", new Dictionary<TreasureBoxId, DropTreasureBoxCli> { { new TreasureBoxId(7), new DropTreasureBoxCli { m_TreasureBoxId = new TreasureBoxId(7) } } });
+		Set(TreasureBoxDataLoader.Instance, "m_CategorySetting", new Dictionary<TreasureBoxCategoryID, TreasureBoxCategorySettingCli> { { new TreasureBoxCategoryID(), new TreasureBoxCategorySettingCli() } });
+		var result = BuildOf("OpenTreasureBoxResultWindow", root.transform, "Result");
+		var row = (Component)Get(result, "ListItemPrefab");
+		var name = (GameObject)Get(row, "ItemName");
+		(Build<Transform>(name.transform, "Selected"), Build<UISprite>(name.transform, "Background"), Build<ItemNamePlate>(name.transform, "Label")).ToString();
+		foreach (var frame in new[] { "frame", "frame_plus" }) Build<UISlicedSprite>((Component)Get(row, "ResultItemIcon"), frame);
+		((Component)Get(result, "AutoSelectCoutionText")).gameObject.AddComponent<TweenAlpha>();
+		foreach (var b in new[] { "SelectAllButton", "SellAndCloseButton" }.Select(n => (UIImageLabelButton)Get(result, n)))
+			(b.target, b.label) = (Build<UISprite>(b, "Background"), Build<UISysFontLabel>(b, "TextLabel"));
+		var window = BuildOf("TreasureBoxOperateWindow", scene.Anchor, "Operate");
+		Set(window, "ResultWindow", result);
+		window.GetType().GetMethod("Setup").Invoke(window, new object[] { new TreasureBoxId(7), TreasureBoxDisplayData.GenerateTreasureBoxDisplayData(new TreasureBoxId(7), 2) });
+		Click((Component)Get(window, "OpenOneBoxButton"));
+		Assert.Equal(1, scene.Darken.Count);
+		Frames(() => scene.Darken.Count == 0);
+		ulong got;
+		lock (Game.Accounts) { Assert.Equal(1u, me.Boxes[7]); got = me.Items.Single().m_uid; }
+		var opened = scene.Anchor.GetComponentsInChildren<Window>().Single(w => w.GetType() == result.GetType());
+		Click((Component)Get(opened, "SellAndCloseButton"));
+		Frames(() => scene.Darken.Count == 0);
+		lock (Game.Accounts) { Assert.Null(me.Item(got)); Assert.Equal(100ul, me.Gold); }
 	}
 }

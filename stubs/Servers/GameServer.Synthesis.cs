@@ -134,7 +134,7 @@ namespace Servers
 				var n = c != null && c.Boxes.GetValueOrDefault(id) >= r.m_Num ? r.m_Num : 0;
 				if (n > 0) c.Boxes[id] -= n;
 				var got = Enumerable.Range(0, (int)n).Select(_ => c.Give(1)).Select(i => new GotTreasure { itemUID = i.m_uid, price = BoxPrice,
-					commodity = new t_Commodity { category = e_CommodityCategory.Equip, commodityId = i.m_srcId.Value, num = 1 } }).ToArray();
+					commodity = new t_Commodity { category = e_CommodityCategory.Item, commodityId = i.m_srcId.Value, num = 1 } }).ToArray();
 				g.Reply(l, P.E_PROTOCOL_GmsvGetTreasureBoxInItem, new GmsvGetTreasureBoxInItem { m_TreasureBoxId = r.m_TreasureBoxId, m_OpenNum = n, m_CreatedItemData = got }.Pack());
 			}),
 			(P.E_PROTOCOL_GmsvSellOrGetTreasureRequest, (g, l, a, c, b) =>
