@@ -319,15 +319,9 @@ public class SynthesisTests : EngineTest
 	static Component BuildOf(string type, Component parent, string name) =>
 		(Component)typeof(EngineTest).GetMethods(BindingFlags.Static | BindingFlags.NonPublic).Single(m => m.Name == "Build" && m.IsGenericMethod).MakeGenericMethod(Game_.GetType(type)).Invoke(null, new object[] { parent, name, new string[0] });
 
-	// D12: the operate window of a held box (master data: box 7) opens one (the screen darkens); the stand-in gives an item
-	// from it; the result lists it picked for sale (common, within the auto-select range); selling and closing sells it for 100.
-	[Fact]
-	public void D12_OpenTreasureBoxAndSellWhatCameOut()
+	// The operate window of held box 7 (its master data set), under the scene's anchor; its result window as the prefab holds it.
+	Component OperateWindow(MainScene scene)
 	{
-		var me = Enter(c => c.Boxes[7] = 2, typeof(ItemSrcDataLoader), typeof(AudioLoader), typeof(TreasureBoxDataLoader));
-		Items();
-		Sounds();
-		var scene = Scene();
 		Set(TreasureBoxDataLoader.Instance, "m_TreasureBoxData", new Dictionary<TreasureBoxId, DropTreasureBoxCli> { { new TreasureBoxId(7), new DropTreasureBoxCli { m_TreasureBoxId = new TreasureBoxId(7) } } });
 		Set(TreasureBoxDataLoader.Instance, "m_CategorySetting", new Dictionary<TreasureBoxCategoryID, TreasureBoxCategorySettingCli> { { new TreasureBoxCategoryID(), new TreasureBoxCategorySettingCli() } });
 		var result = BuildOf("OpenTreasureBoxResultWindow", root.transform, "Result");
@@ -341,14 +335,47 @@ public class SynthesisTests : EngineTest
 		var window = BuildOf("TreasureBoxOperateWindow", scene.Anchor, "Operate");
 		Set(window, "ResultWindow", result);
 		window.GetType().GetMethod("Setup").Invoke(window, new object[] { new TreasureBoxId(7), TreasureBoxDisplayData.GenerateTreasureBoxDisplayData(new TreasureBoxId(7), 2) });
+		return window;
+	}
+
+	// D12: the operate window opens one of two held boxes (the screen darkens); the stand-in gives an item from it; the result
+	// lists it picked for sale (common, within the auto-select range); selling and closing sells it for 100.
+	[Fact]
+	public void D12_OpenTreasureBoxAndSellWhatCameOut()
+	{
+		var me = Enter(c => c.Boxes[7] = 2, typeof(ItemSrcDataLoader), typeof(AudioLoader), typeof(TreasureBoxDataLoader));
+		Items();
+		Sounds();
+		var scene = Scene();
+		var window = OperateWindow(scene);
 		Click((Component)Get(window, "OpenOneBoxButton"));
 		Assert.Equal(1, scene.Darken.Count);
 		Frames(() => scene.Darken.Count == 0);
 		ulong got;
 		lock (Game.Accounts) { Assert.Equal(1u, me.Boxes[7]); got = me.Items.Single().m_uid; }
-		var opened = scene.Anchor.GetComponentsInChildren<Window>().Single(w => w.GetType() == result.GetType());
+		var opened = scene.Anchor.GetComponentsInChildren<Window>().Single(w => w.GetType() == Get(window, "ResultWindow").GetType());
 		Click((Component)Get(opened, "SellAndCloseButton"));
 		Frames(() => scene.Darken.Count == 0);
 		lock (Game.Accounts) { Assert.Null(me.Item(got)); Assert.Equal(100ul, me.Gold); }
+	}
+
+	// D12: the operate window's selling button opens the box sale, which asks the price of the held boxes (200 for two) and
+	// sells them all; the operate window closes.
+	[Fact]
+	public void D12_SellHeldTreasureBoxes()
+	{
+		var me = Enter(c => c.Boxes[7] = 2, typeof(ItemSrcDataLoader), typeof(AudioLoader), typeof(TreasureBoxDataLoader));
+		Sounds();
+		var scene = Scene();
+		var window = OperateWindow(scene);
+		var button = (Component)Get(window, "openTreasureBoxSellingWindowButton");
+		Click((Component)Get(button, "OpenWindowButton"));
+		Frames(() => scene.Darken.Count == 0);
+		var sale = scene.Anchor.GetComponentsInChildren<TreasureBoxSellingWindow>().Single(x => x.transform.parent == scene.Anchor.transform);
+		Assert.Equal("200", ((UISysFontLabel)Get(sale, "TreasureBoxPrice")).Text);
+		Click((Component)Get(sale, "sellingButton"));
+		Frames(() => scene.Darken.Count == 0);
+		lock (Game.Accounts) Assert.Equal((0u, 200ul), (me.Boxes[7], me.Gold));
+		Frames(() => window == null);
 	}
 }
