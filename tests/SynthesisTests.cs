@@ -20,6 +20,7 @@ public class SynthesisTests : EngineTest
 	public override void Dispose()
 	{
 		if (root != null) Object.DestroyImmediate(root);
+		foreach (var d in Object.FindObjectsOfType<BasicDialog>()) Object.DestroyImmediate(d.gameObject);
 		foreach (var name in new[] { HavingTreasureBoxCache.OBJECT_NAME, DroppedTreasureBoxCache.OBJECT_NAME })
 		{
 			var g = GameObject.Find(name);
@@ -47,7 +48,7 @@ public class SynthesisTests : EngineTest
 	}
 
 	// The main scene as far as the windows use it: its darkening over a load-screen panel.
-	static MainScene Scene()
+	MainScene Scene()
 	{
 		var g = new GameObject("MainScene");
 		g.SetActive(false);
@@ -55,6 +56,12 @@ public class SynthesisTests : EngineTest
 		var w = new GameObject("Suspend");
 		w.AddComponent<UIPanel>();
 		new GameObject("Alpha").AddComponent<UIPanelAlphaImmediate>().transform.parent = w.transform;
+		// The camera: dialogs pause the UI camera of their layer while they open; sounds play where it is.
+		root = root ?? new GameObject("Root");
+		g.transform.parent = w.transform.parent = root.transform;
+		var cam = Build<UICamera>(root.transform, "Camera");
+		cam.gameObject.AddComponent<Camera>();
+		Set(scene, "_anchor", Build<UIAnchor>(cam, "Anchor"));
 		typeof(MainScene).GetProperty("Instance").SetValue(null, scene);
 		typeof(MainScene).GetProperty("Darken").SetValue(scene, new DarkenStack(w.AddComponent<SuspendForLoadScreen>()));
 		return scene;
@@ -78,6 +85,23 @@ public class SynthesisTests : EngineTest
 		}
 		return t;
 	}
+
+	// The sound table knows the sound effects the views play (each sounds as the shipped town theme).
+	static void Sounds()
+	{
+		var all = Garvoria.EffectX.SoundManager.Instance.allSoundData;
+		var theme = all.Values.First();
+		foreach (PlaySeType t in Enum.GetValues(typeof(PlaySeType))) all[AudioLoader.Instance.GetSeId(t)] = theme;
+	}
+
+	// The one-button dialog as its prefab holds it.
+	static void Dialog() => EngineHost.RegisterAsset("Prefab/BasicDialog", () =>
+	{
+		var d = Build<BasicDialog>(null, "BasicDialog");
+		var b = (UIImageLabelButton)Get(d, "Button");
+		(b.label, b.target) = (Build<UISysFontLabel>(b.gameObject.AddComponent<BoxCollider>(), "Label"), Build<UISprite>(b, "Background"));
+		return d.gameObject;
+	});
 
 	ItemInstanceSlot Slot(ItemInstance item) { var s = Make<ItemInstanceSlot>(); Set(s, "item", item); return s; }
 
@@ -145,5 +169,213 @@ public class SynthesisTests : EngineTest
 			anim.FinishAnimation = null;
 			lock (Game.Accounts) { Assert.Equal(1u, b.m_level); Assert.Null(me.Item(m.m_uid)); }
 		}
+	}
+
+	// D8: the evolution view sends the base and its material (the screen darkens); the stand-in takes the material and
+	// raises the base's evolution level; the reply releases the darkening and opens the result. Sent again with the used
+	// material, the stand-in refuses and the view shows its error dialog.
+	[Fact]
+	public void D8_EvolveThenRefusedWithUsedMaterial()
+	{
+		t_ItemData b = null, m = null;
+		var me = Enter(c => { b = c.Give(1); m = c.Give(1); }, typeof(ItemSrcDataLoader), typeof(AudioLoader), typeof(MainScene).Assembly.GetType("EvoFusion.EvoFusionSourceLoader"));
+		Items();
+		Dialog();
+		var scene = Scene();
+		var view = Build<Inventory.EvolutionView>(null, "Evolution");
+		var baseItem = (Inventory.EvolutionBaseItem)Get(view, "baseItem");
+		Set(baseItem.Icon, "item", new ItemInstance(new t_ItemData { m_uid = b.m_uid, m_srcId = b.m_srcId }));
+		var material = Build<Inventory.EvolutionMaterialListItem>(view, "Material");
+		Set(material.Icon, "item", new ItemInstance(new t_ItemData { m_uid = m.m_uid, m_srcId = m.m_srcId }));
+		((List<Inventory.EvolutionMaterialListItem>)Get(Get(view, "materialList"), "materialList")).Add(material);
+		var result = typeof(MainScene).Assembly.GetType("Inventory.EvolutionResultView");
+		foreach (var used in new[] { false, true })
+		{
+			view.GetType().GetMethod("SendEvolutionRequest", Any).Invoke(view, null);
+			Assert.Equal(1, scene.Darken.Count);
+			Frames(() => scene.Darken.Count == 0);
+			lock (Game.Accounts) { Assert.Equal(1u, b.m_evoLevel.Value); Assert.Null(me.Item(m.m_uid)); }
+		}
+		Frames(() => Object.FindObjectsOfType(result).Length == 2);  // the prefab and the one opened
+		Assert.Single(Object.FindObjectsOfType<BasicDialog>());
+	}
+
+	static readonly Type GemSources = typeof(MainScene).Assembly.GetType("GemSourceLoader");
+	static void Click(Component b) => UIClickListener.Get(b.gameObject).onClick(b.gameObject);
+
+	// The gem attach view as the inventory holds it, with one socket (its slot's icon and effect sprite) and the bag holding
+	// the item; gem 5, an armour gem, in the gem table. Its held gems are loaded.
+	Inventory.GemAttachView GemView(ItemInstance item, MainScene scene)
+	{
+		var table = new Dictionary<GemId, GemSource> { { new GemId(5), new GemSource { gem = new GemData { gemId = new GemId(5), gemKindId = new GemKindId(1) },
+			gemKind = new GemKindData { gemKindId = new GemKindId(1), category = GemCategory.ArmorGem } } } };
+		Set(GemSources.GetProperty("Instance").GetValue(null), "sources", table);
+		var holder = new GameObject("Inventory");
+		holder.SetActive(false);
+		holder.transform.parent = (root = root ?? new GameObject("Root")).transform;
+		var view = Build<Inventory.GemAttachView>(holder.transform, "GemAttach");
+		var slot = Build<Inventory.SocketProfile>(((GameObject)Get(view, "socketsParent")).transform, "Socket0").Slot;
+		(Build<UIIconSprite>(slot, "Icon"), Build<UISprite>(slot, "EffectSprite")).ToString();
+		// The detach dialog's payment views are one set, as its prefab holds them.
+		var dialog = (Inventory.GemDetachConfirmDialog)Get(view, "detachConfirmDialogPrefab");
+		var select = (Inventory.SelectMethodOfPaymentView)Get(dialog, "selectView");
+		foreach (var (pay, field) in new[] { ("useGoldView", "useGoldView"), ("useVCView", "useVcView") })
+		{
+			Object.DestroyImmediate(((Component)Get(select, field)).gameObject);
+			Object.DestroyImmediate(((Component)Get(Get(dialog, pay), "selectView")).gameObject);
+			Set(select, field, Get(dialog, pay));
+			Set(Get(dialog, pay), "selectView", select);
+		}
+		var bag = Make<Inventory.HavingItemSlotTable>();
+		typeof(Inventory.ItemSlotTable).GetProperty("Equipments").SetValue(bag, new CharacterEquipments(new[] { item }));
+		Set(view, "bagTable", bag);
+		holder.SetActive(true);
+		Frames(() => scene.Darken.Count == 0);
+		return view;
+	}
+
+	// D9: the gem attach view sends the chosen gem for the item's socket (the screen darkens); the stand-in fits it and
+	// the reply puts it in the socket. The socket chosen, detaching paid in gold sends the removal; its reply empties it.
+	[Fact]
+	public void D9_AttachThenDetachGem()
+	{
+		t_ItemData helm = null;
+		var me = Enter(c => { helm = c.Give(1); c.Gems[5] = 1; }, typeof(ItemSrcDataLoader), typeof(MagicEffectLoader), typeof(AudioLoader), GemSources);
+		Items();
+		Dialog();
+		var scene = Scene();
+		// Five bonus slots make it super rare, with one gem socket.
+		var item = new ItemInstance(new t_ItemData { m_uid = helm.m_uid, m_srcId = helm.m_srcId, m_equipmentSlots = Enumerable.Range(0, 5).Select(_ => new EquipmentSlot()).ToArray() });
+		var view = GemView(item, scene);
+		var sender = (AttachInfoSender)Get(view, "sender");
+		(sender.ItemUid, sender.SocketNo) = (helm.m_uid, 0);
+		view.OnConfirmGem(new GemId(5));
+		Assert.Equal(1, scene.Darken.Count);
+		Frames(() => scene.Darken.Count == 0);
+		Assert.Equal(5u, item.GemSockets.Single().gemId.Value);
+		lock (Game.Accounts) Assert.Equal((0u, 5u), (me.Gems[5], helm.m_gemSockets.Single().gemId.Value));
+
+		var select = DetachDialog(view);
+		Click((Component)Get(select, "useGoldButton"));
+		EngineHost.Frame();
+		Click((Component)Get(Get(select, "useGoldView"), "executeButton"));
+		Assert.Equal(1, scene.Darken.Count);
+		Frames(() => scene.Darken.Count == 0);
+		Assert.Empty(item.GemSockets);
+		lock (Game.Accounts) Assert.Empty(helm.m_gemSockets);
+	}
+
+	// The item's socket chosen, the detach button opens the payment choice.
+	static Inventory.SelectMethodOfPaymentView DetachDialog(Inventory.GemAttachView view)
+	{
+		Click(view.GetComponentInChildren<Inventory.SocketProfile>());
+		UIEventListener.Get(((Component)Get(view, "detachButton")).gameObject).onClick(null);
+		EngineHost.Frame();
+		return (Inventory.SelectMethodOfPaymentView)Get(Get(view, "detachConfirmDialog"), "selectView");
+	}
+
+	// D9: a gem whose removal costs more gold than the player has is not detached (a dialog says so, nothing is sent).
+	// Salvaging it for paid points: with none the purchase is offered; with the points (set here) it comes back to the held gems.
+	[Fact]
+	public void D9_DetachNeedsGoldSalvageNeedsPaidPoints()
+	{
+		t_ItemData helm = null;
+		var me = Enter(c => { helm = c.Give(1); helm.m_equipmentSlots = Enumerable.Range(0, 5).Select(_ => new EquipmentSlot()).ToArray(); helm.m_gemSockets = new[] { new GemSocket { itemUid = helm.m_uid, gemId = new GemId(5),
+			bonusEffect = new t_MagicEffect { m_uid = 1, m_id = new MagicEffectId(7) } } }; },
+			typeof(ItemSrcDataLoader), typeof(MagicEffectLoader), typeof(AudioLoader), GemSources);
+		Items();
+		Dialog();
+		Sounds();
+		var scene = Scene();
+		GemSocket socket;
+		lock (Game.Accounts) socket = helm.m_gemSockets.Single();
+		// Removing effect 7 costs its level 10 × sell rate 3 gold; the player has none.
+		((System.Collections.IDictionary)Get(MagicEffectLoader.Instance, "table"))[socket.bonusEffect.m_id] = new MagicEffectSrc(new t_MagicEffectSrcCli { m_constraintLv = 10, m_sellRate = 3 });
+		var item = new ItemInstance(new t_ItemData { m_uid = helm.m_uid, m_srcId = helm.m_srcId, m_equipmentSlots = helm.m_equipmentSlots, m_gemSockets = new[] { socket } });
+		var view = GemView(item, scene);
+		view.GetType().GetMethod("RefreshBaseItem", Any).Invoke(view, new object[] { item });
+		var select = DetachDialog(view);
+		var gold = (Inventory.UseGoldView)Get(select, "useGoldView");
+		Click((Component)Get(select, "useGoldButton"));
+		EngineHost.Frame();
+		Click((Component)Get(gold, "executeButton"));
+		Frames(() => Object.FindObjectOfType<BasicDialog>() != null);
+		Assert.Equal(0, scene.Darken.Count);
+
+		var vc = (Inventory.UseVCView)Get(select, "useVcView");
+		foreach (var points in new[] { 0, 5 })
+		{
+			lock (Game.Accounts) me.VLPoints = points;
+			Click((Component)Get(select, "useVcButton"));
+			Frames(() => scene.Darken.Count == 0 && vc.gameObject.activeSelf);
+			Assert.Equal(points == 0, ((GameObject)Get(vc, "buyVCView")).activeSelf);
+			Click((Component)Get(vc, points == 0 ? "buyVCCancelButton" : "executeButton"));
+		}
+		Frames(() => scene.Darken.Count == 0 && item.GemSockets.Count == 0);
+		lock (Game.Accounts) Assert.Equal((1u, 0), (me.Gems[5], me.VLPoints));
+	}
+
+	static readonly Assembly Game_ = typeof(MainScene).Assembly;
+	static Component BuildOf(string type, Component parent, string name) =>
+		(Component)typeof(EngineTest).GetMethods(BindingFlags.Static | BindingFlags.NonPublic).Single(m => m.Name == "Build" && m.IsGenericMethod).MakeGenericMethod(Game_.GetType(type)).Invoke(null, new object[] { parent, name, new string[0] });
+
+	// The operate window of held box 7 (its master data set), under the scene's anchor; its result window as the prefab holds it.
+	Component OperateWindow(MainScene scene)
+	{
+		Set(TreasureBoxDataLoader.Instance, "m_TreasureBoxData", new Dictionary<TreasureBoxId, DropTreasureBoxCli> { { new TreasureBoxId(7), new DropTreasureBoxCli { m_TreasureBoxId = new TreasureBoxId(7) } } });
+		Set(TreasureBoxDataLoader.Instance, "m_CategorySetting", new Dictionary<TreasureBoxCategoryID, TreasureBoxCategorySettingCli> { { new TreasureBoxCategoryID(), new TreasureBoxCategorySettingCli() } });
+		var result = BuildOf("OpenTreasureBoxResultWindow", root.transform, "Result");
+		var row = (Component)Get(result, "ListItemPrefab");
+		var name = (GameObject)Get(row, "ItemName");
+		(Build<Transform>(name.transform, "Selected"), Build<UISprite>(name.transform, "Background"), Build<ItemNamePlate>(name.transform, "Label")).ToString();
+		foreach (var frame in new[] { "frame", "frame_plus" }) Build<UISlicedSprite>((Component)Get(row, "ResultItemIcon"), frame);
+		((Component)Get(result, "AutoSelectCoutionText")).gameObject.AddComponent<TweenAlpha>();
+		foreach (var b in new[] { "SelectAllButton", "SellAndCloseButton" }.Select(n => (UIImageLabelButton)Get(result, n)))
+			(b.target, b.label) = (Build<UISprite>(b, "Background"), Build<UISysFontLabel>(b, "TextLabel"));
+		var window = BuildOf("TreasureBoxOperateWindow", scene.Anchor, "Operate");
+		Set(window, "ResultWindow", result);
+		window.GetType().GetMethod("Setup").Invoke(window, new object[] { new TreasureBoxId(7), TreasureBoxDisplayData.GenerateTreasureBoxDisplayData(new TreasureBoxId(7), 2) });
+		return window;
+	}
+
+	// D12: the operate window opens one of two held boxes (the screen darkens); the stand-in gives an item from it; the result
+	// lists it picked for sale (common, within the auto-select range); selling and closing sells it for 100.
+	[Fact]
+	public void D12_OpenTreasureBoxAndSellWhatCameOut()
+	{
+		var me = Enter(c => c.Boxes[7] = 2, typeof(ItemSrcDataLoader), typeof(AudioLoader), typeof(TreasureBoxDataLoader));
+		Items();
+		Sounds();
+		var scene = Scene();
+		var window = OperateWindow(scene);
+		Click((Component)Get(window, "OpenOneBoxButton"));
+		Assert.Equal(1, scene.Darken.Count);
+		Frames(() => scene.Darken.Count == 0);
+		ulong got;
+		lock (Game.Accounts) { Assert.Equal(1u, me.Boxes[7]); got = me.Items.Single().m_uid; }
+		var opened = scene.Anchor.GetComponentsInChildren<Window>().Single(w => w.GetType() == Get(window, "ResultWindow").GetType());
+		Click((Component)Get(opened, "SellAndCloseButton"));
+		Frames(() => scene.Darken.Count == 0);
+		lock (Game.Accounts) { Assert.Null(me.Item(got)); Assert.Equal(100ul, me.Gold); }
+	}
+
+	// D12: the operate window's selling button opens the box sale, which asks the price of the held boxes (200 for two) and
+	// sells them all; the operate window closes.
+	[Fact]
+	public void D12_SellHeldTreasureBoxes()
+	{
+		var me = Enter(c => c.Boxes[7] = 2, typeof(ItemSrcDataLoader), typeof(AudioLoader), typeof(TreasureBoxDataLoader));
+		Sounds();
+		var scene = Scene();
+		var window = OperateWindow(scene);
+		var button = (Component)Get(window, "openTreasureBoxSellingWindowButton");
+		Click((Component)Get(button, "OpenWindowButton"));
+		Frames(() => scene.Darken.Count == 0);
+		var sale = scene.Anchor.GetComponentsInChildren<TreasureBoxSellingWindow>().Single(x => x.transform.parent == scene.Anchor.transform);
+		Assert.Equal("200", ((UISysFontLabel)Get(sale, "TreasureBoxPrice")).Text);
+		Click((Component)Get(sale, "sellingButton"));
+		Frames(() => scene.Darken.Count == 0);
+		lock (Game.Accounts) Assert.Equal((0u, 200ul), (me.Boxes[7], me.Gold));
+		Frames(() => window == null);
 	}
 }

@@ -77,7 +77,7 @@ namespace Servers
 				if (ok) item.m_gemSockets = item.m_gemSockets.Where(s => s.bonusEffect.m_uid != r.bonusEffectUid).ToArray();
 				g.Reply(l, P.E_PROTOCOL_GmsvDetachGemResult, new GmsvDetachGemResult { result = ok ? e_GemDetachResult.Success : e_GemDetachResult.WriteError, itemUid = r.itemUid, bonusEffectUid = r.bonusEffectUid }.Pack());
 			}),
-			(P.E_PROTOCOL_GmsvInquireSalvageGem, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvInquireSalvageGemResult, new GmsvInquireSalvageGemResult { success = c != null, usablePoint = new VLPoint(c?.VLPoints ?? 0), requirePoint = new VLPoint(SalvagePointCost) }.Pack())),
+			(P.E_PROTOCOL_GmsvInquireSalvageGem, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvInquireSalvageGemResult, new GmsvInquireSalvageGemResult { success = c?.VLPoints >= SalvagePointCost, usablePoint = new VLPoint(c?.VLPoints ?? 0), requirePoint = new VLPoint(SalvagePointCost) }.Pack())),
 			(P.E_PROTOCOL_GmsvSalvageGem, (g, l, a, c, b) =>
 			{
 				var r = GmsvSalvageGem.Unpack(b);
@@ -134,7 +134,7 @@ namespace Servers
 				var n = c != null && c.Boxes.GetValueOrDefault(id) >= r.m_Num ? r.m_Num : 0;
 				if (n > 0) c.Boxes[id] -= n;
 				var got = Enumerable.Range(0, (int)n).Select(_ => c.Give(1)).Select(i => new GotTreasure { itemUID = i.m_uid, price = BoxPrice,
-					commodity = new t_Commodity { category = e_CommodityCategory.Equip, commodityId = i.m_srcId.Value, num = 1 } }).ToArray();
+					commodity = new t_Commodity { category = e_CommodityCategory.Item, commodityId = i.m_srcId.Value, num = 1 } }).ToArray();
 				g.Reply(l, P.E_PROTOCOL_GmsvGetTreasureBoxInItem, new GmsvGetTreasureBoxInItem { m_TreasureBoxId = r.m_TreasureBoxId, m_OpenNum = n, m_CreatedItemData = got }.Pack());
 			}),
 			(P.E_PROTOCOL_GmsvSellOrGetTreasureRequest, (g, l, a, c, b) =>
