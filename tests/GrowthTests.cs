@@ -157,13 +157,11 @@ public class GrowthTests : EngineTest
 		lock (Game.Accounts) Assert.Equal(e_Class.Berserk, me.Class);
 	}
 
-	// E3: the class-change window refuses a submit before a payment is known; with a ticket it sends the change
-	// under the main scene's darken, and the reply sets the own player's class, spends the ticket and closes it.
-	[Fact]
-	public void E3_ClassChangeWindowByTicket()
+	static readonly int Ui = LayerMask.NameToLayer("NGUI");
+
+	// The main scene as far as these windows use it: its darken and UI camera (its own Awake and Update do not run).
+	MainScene DarkenScene()
 	{
-		var me = LogInChara();
-		lock (Game.Accounts) me.ClassChangeTickets = 1;
 		scene = new GameObject("MainScene");
 		scene.SetActive(false);
 		var main = scene.AddComponent<MainScene>();
@@ -175,6 +173,21 @@ public class GrowthTests : EngineTest
 		waiter.transform.parent = scene.transform;
 		waiter.AddComponent<UIPanelAlphaImmediate>();
 		typeof(MainScene).GetProperty("Darken").SetValue(main, new DarkenStack(waiter.AddComponent<SuspendForLoadScreen>()));
+		var cam = new GameObject("Camera") { layer = Ui };
+		cam.transform.parent = scene.transform;
+		cam.AddComponent<Camera>();
+		cam.AddComponent<UICamera>();
+		return main;
+	}
+
+	// E3: the class-change window refuses a submit before a payment is known; with a ticket it sends the change
+	// under the main scene's darken, and the reply sets the own player's class, spends the ticket and closes it.
+	[Fact]
+	public void E3_ClassChangeWindowByTicket()
+	{
+		var me = LogInChara();
+		lock (Game.Accounts) me.ClassChangeTickets = 1;
+		DarkenScene();
 		var window = ClassWindow<ClassChangeWindow, ClassChangeDetailView>();
 
 		Call(window, "OnSubmit", e_Class.Rogue);
@@ -186,5 +199,52 @@ public class GrowthTests : EngineTest
 		Frames(() => window == null);
 		Assert.Equal(e_Class.Rogue, COwnPlayerData.Instance.PlayerClass);
 		lock (Game.Accounts) Assert.Equal(0, me.ClassChangeTickets);
+	}
+
+	// E3 paid: with no ticket the chosen class asks the server for points; with none the OK opens the point shop
+	// (billing unpaid: nothing changes). Once the test's own call pays, closing the shop asks again and the OK
+	// changes the class for the points.
+	[Fact]
+	public void E3_ClassChangeByPointsUnpaidThenPaid()
+	{
+		var me = LogInChara();
+		var main = DarkenScene();
+		// The window as its prefab holds it (its detail view the change one, its shop a prefab), woken once whole.
+		var holder = new GameObject("Holder");
+		holder.SetActive(false);
+		holder.transform.parent = main.transform;
+		var window = Build<ClassChangeWindow>(holder.transform, "ClassChangeWindow");
+		window.gameObject.layer = Ui;
+		Object.DestroyImmediate(((Component)Get(window, "_detailView")).gameObject);
+		Set(window, "_detailView", Build<ClassChangeDetailView>(window, "_detailView"));
+		Object.DestroyImmediate(((Component)Get(window, "_chargeVLPointViewPrefab")).gameObject);
+		var prefabs = new GameObject("Prefabs");
+		prefabs.SetActive(false);
+		prefabs.transform.parent = main.transform;
+		Set(window, "_chargeVLPointViewPrefab", Build<ChargeVLPointController>(prefabs.transform, "ChargeVLPointView"));
+		var detail = Get(window, "_detailView");
+		var ok = (UIButton)Get(detail, "_buttonOK");
+		// The labels the views find by name.
+		new GameObject("Label").AddComponent<SysFontLabelMessageDataReader>().transform.parent = ok.transform;
+		new GameObject("Label").AddComponent<UISysFontLabel>().transform.parent = ((Component)Get(typeof(ClassUpDetailView).GetField("_classUpModel", Fields).GetValue(detail), "_selectButton")).transform;
+		new GameObject("Label").AddComponent<UISysFontLabel>().transform.parent = ((Component)typeof(ClassUpDetailView).GetField("_scrollContents", Fields).GetValue(detail)).transform;
+		holder.SetActive(true);
+		EngineHost.Frame();
+
+		// A card's select (the select view hands the class on).
+		typeof(ClassUpWindow).GetMethod("OnSelectClass", Fields).Invoke(window, new object[] { e_Class.Rogue });
+		Frames(() => Equals(Get(window, "_paymentType"), ClassChangeWindow.PaymentType.RequiredPurchase));
+		UIClickListener.Get(ok.gameObject).onClick(ok.gameObject);
+		ChargeVLPointController opened = null;
+		Frames(() => (opened = window.GetComponentInChildren<ChargeVLPointController>()) != null);
+		lock (Game.Accounts) Assert.Equal(e_Class.Fighter, me.Class);
+
+		lock (Game.Accounts) me.VLPoints = 600;
+		Call(opened, "Close");
+		Frames(() => Equals(Get(window, "_paymentType"), ClassChangeWindow.PaymentType.VLPoint));
+		UIClickListener.Get(ok.gameObject).onClick(ok.gameObject);
+		Frames(() => window == null);
+		Assert.Equal(e_Class.Rogue, COwnPlayerData.Instance.PlayerClass);
+		lock (Game.Accounts) Assert.Equal(100, me.VLPoints);
 	}
 }

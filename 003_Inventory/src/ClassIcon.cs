@@ -15,7 +15,7 @@ public class ClassIcon : MonoBehaviour
         set
         {
             classType = value;
-            GetComponent<UIStateSprite>().State = CharStatusExtensions.classIconNo[value];
+            GetComponent<UIStateSprite>().State = CharStatusExtensions.classIconNo.GetOrDefault(value);
         }
     }
 }
