@@ -174,6 +174,28 @@ public abstract class EngineTest : IDisposable
 		});
 	}
 
+	// The main scene as far as windows use it: its anchor under a UI camera and its darken; its own Awake and Update
+	// do not run. The caller destroys it.
+	protected static MainScene WindowScene()
+	{
+		var scene = new GameObject("MainScene");
+		scene.SetActive(false);
+		var main = scene.AddComponent<MainScene>();
+		typeof(Behaviour).GetField("awoken", Fields).SetValue(main, true);
+		main.enabled = false;
+		var cam = new GameObject("Camera") { layer = LayerMask.NameToLayer("NGUI") };
+		cam.transform.parent = scene.transform;
+		cam.AddComponent<Camera>();
+		cam.AddComponent<UICamera>();
+		var anchor = new GameObject("Anchor") { layer = cam.layer };
+		anchor.transform.parent = cam.transform;
+		Set(main, "_anchor", anchor.AddComponent<UIAnchor>());
+		typeof(MainScene).GetProperty("Instance").SetValue(null, main);
+		scene.SetActive(true);
+		typeof(MainScene).GetProperty("Darken").SetValue(main, new DarkenStack(Build<SuspendForLoadScreen>(main, "ConnectionWaiter")));
+		return main;
+	}
+
 	protected static void Frames(Func<bool> until)
 	{
 		// Frames are real time too, so that the stand-in servers on their threads can answer.

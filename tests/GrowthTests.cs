@@ -157,29 +157,6 @@ public class GrowthTests : EngineTest
 		lock (Game.Accounts) Assert.Equal(e_Class.Berserk, me.Class);
 	}
 
-	static readonly int Ui = LayerMask.NameToLayer("NGUI");
-
-	// The main scene as far as these windows use it: its darken and UI camera (its own Awake and Update do not run).
-	MainScene DarkenScene()
-	{
-		scene = new GameObject("MainScene");
-		scene.SetActive(false);
-		var main = scene.AddComponent<MainScene>();
-		typeof(Behaviour).GetField("awoken", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(main, true);
-		main.enabled = false;
-		typeof(MainScene).GetProperty("Instance").SetValue(null, main);
-		scene.SetActive(true);
-		var waiter = new GameObject("ConnectionWaiter");
-		waiter.transform.parent = scene.transform;
-		waiter.AddComponent<UIPanelAlphaImmediate>();
-		typeof(MainScene).GetProperty("Darken").SetValue(main, new DarkenStack(waiter.AddComponent<SuspendForLoadScreen>()));
-		var cam = new GameObject("Camera") { layer = Ui };
-		cam.transform.parent = scene.transform;
-		cam.AddComponent<Camera>();
-		cam.AddComponent<UICamera>();
-		return main;
-	}
-
 	// E3: the class-change window refuses a submit before a payment is known; with a ticket it sends the change
 	// under the main scene's darken, and the reply sets the own player's class, spends the ticket and closes it.
 	[Fact]
@@ -187,7 +164,7 @@ public class GrowthTests : EngineTest
 	{
 		var me = LogInChara();
 		lock (Game.Accounts) me.ClassChangeTickets = 1;
-		DarkenScene();
+		scene = WindowScene().gameObject;
 		var window = ClassWindow<ClassChangeWindow, ClassChangeDetailView>();
 
 		Call(window, "OnSubmit", e_Class.Rogue);
@@ -207,14 +184,16 @@ public class GrowthTests : EngineTest
 	[Fact]
 	public void E3_ClassChangeByPointsUnpaidThenPaid()
 	{
-		var me = LogInChara();
-		var main = DarkenScene();
+		var me = LogInChara(typeof(InAppPurchaseListener));
+		var main = WindowScene();
+		scene = main.gameObject;
+		Seed();
 		// The window as its prefab holds it (its detail view the change one, its shop a prefab), woken once whole.
 		var holder = new GameObject("Holder");
 		holder.SetActive(false);
 		holder.transform.parent = main.transform;
 		var window = Build<ClassChangeWindow>(holder.transform, "ClassChangeWindow");
-		window.gameObject.layer = Ui;
+		window.gameObject.layer = main.Anchor.gameObject.layer;
 		Object.DestroyImmediate(((Component)Get(window, "_detailView")).gameObject);
 		Set(window, "_detailView", Build<ClassChangeDetailView>(window, "_detailView"));
 		Object.DestroyImmediate(((Component)Get(window, "_chargeVLPointViewPrefab")).gameObject);

@@ -167,7 +167,8 @@ public sealed class GachaConfirmDialog : MonoBehaviour
 	}
 
 
-	private GachaPaymentType _PaymentType;
+	// Starts at the point payment, whose icons the prefab holds (the dictionary has none for it).
+	private GachaPaymentType _PaymentType = GachaPaymentType.Point;
 	private uint? _Price;
 	private int? _HaveValue;
 	private int? _AfterValue;

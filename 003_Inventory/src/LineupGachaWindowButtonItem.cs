@@ -240,7 +240,7 @@ public class LineupGachaWindowButtonItem : MonoBehaviour
     {
         switch (Price.paymentType)
         {
-            case GachaPaymentType.VLPoint:
+            case GachaPaymentType.Point:
                 {
                 beforePriceIcon.State = (int)PaymentType.VLPoint;
                 afterPriceIcon.State = (int)PaymentType.VLPoint;
@@ -292,7 +292,7 @@ public class LineupGachaWindowButtonItem : MonoBehaviour
     {
         switch (Price.paymentType)
         {
-            case GachaPaymentType.VLPoint:
+            case GachaPaymentType.Point:
                 {
                 buttonPriceIcon.State = (int)PaymentType.VLPoint;
                 break;

@@ -1,0 +1,54 @@
+// Stands in for the game server's gacha requests: the gacha list, a draw (paid from the account's points, which
+// nothing here credits), the payment records and the start of the gacha tutorial. Its own rules: a draw names a gacha,
+// one of its price lists and the price it was shown; a price in season is paid (the discount while uses remain) and
+// gives the list's count of prizes, each drawn at random from the lineup.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using SolteRex;
+using P = SolteRex.CGmClCliBase.e_Protocol;
+
+namespace Servers
+{
+	public sealed partial class Chara
+	{
+		public readonly List<GachaPaymentRecordForClient> GachaRecords = new List<GachaPaymentRecordForClient>();
+		public bool GachaTutorialStarted;
+	}
+
+	public sealed partial class GameServer
+	{
+		/// <summary>The gachas on offer; by default one on the rare tab: one draw for 300 points, for 30 days from now.</summary>
+		public readonly List<GachaForClient> Gachas = new List<GachaForClient> { new GachaForClient { id = new GachaId(1), gachaWindowTabKind = GachaWindowTabKind.Special,
+			priceLists = new[] { new GachaPriceListForClient { priceId = new GachaPriceId(1), count = 1, prices = new[] { new GachaPriceForClient { id = new GachaPriceId(1),
+				paymentType = GachaPaymentType.Point, amount = 300, afterDiscountAmount = 300, startsAt = Now(), endsAt = new ServerTime(Now().Value + 30 * 86400) } } } } } };
+		/// <summary>What a draw can give.</summary>
+		public t_Commodity[] GachaLineup = Enumerable.Range(1, 3).Select(i => new t_Commodity { category = e_CommodityCategory.Money, num = 1000 * i }).ToArray();
+		readonly Random gachaRandom = new Random();
+
+		GmsvGachaDrawResult Draw(Account a, Chara c, GmsvRequestGachaDraw r)
+		{
+			var list = Gachas.FirstOrDefault(x => x.id == r.gachaId)?.priceLists.FirstOrDefault(x => x.priceId == r.gachaPriceId);
+			var price = list?.prices.FirstOrDefault(x => x.paymentType == r.price.paymentType && x.amount == r.price.amount);
+			var amount = price == null ? 0 : price.remainingDiscountCount > 0 ? price.afterDiscountAmount : price.amount;
+			var now = Now().Value;
+			var result = c == null || price == null ? GachaValidation.PriceNotFound
+				: now < price.startsAt.Value || now > price.endsAt.Value ? GachaValidation.OutOfSeason
+				: price.paymentType != GachaPaymentType.Point ? GachaValidation.InvalidKind
+				: a.VLPoints < amount ? GachaValidation.VLPointShortage : GachaValidation.Success;
+			if (result != GachaValidation.Success) return new GmsvGachaDrawResult { validation = result, gachaPriceId = r.gachaPriceId };
+			a.VLPoints -= (int)amount;
+			if (price.remainingDiscountCount > 0) price.remainingDiscountCount--;
+			var prizes = Enumerable.Range(0, (int)list.count).Select(_ => new GachaPrize { commodity = GachaLineup[gachaRandom.Next(GachaLineup.Length)] }).ToArray();
+			c.GachaRecords.AddRange(prizes.Select(p => new GachaPaymentRecordForClient { paymentType = price.paymentType, gachaId = r.gachaId, paymentDateTime = Now(), commodity = p.commodity }));
+			return new GmsvGachaDrawResult { validation = result, gachaPriceId = r.gachaPriceId, prizes = prizes };
+		}
+
+		static readonly int gachaHandlers = Register(
+			(P.E_PROTOCOL_GmsvRequestGachaList, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvGachaList, new GmsvGachaList { gachas = g.Gachas.ToArray() }.Pack())),
+			(P.E_PROTOCOL_GmsvRequestGachaDraw, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvGachaDrawResult, g.Draw(a, c, GmsvRequestGachaDraw.Unpack(b)).Pack())),
+			(P.E_PROTOCOL_GmsvRequestGachaPaymentRecords, (g, l, a, c, b) =>
+				g.Reply(l, P.E_PROTOCOL_GmsvGachaPaymentRecords, new GmsvGachaPaymentRecords { paymentRecords = c?.GachaRecords.ToArray() ?? new GachaPaymentRecordForClient[0] }.Pack())),
+			(P.E_PROTOCOL_GmsvStartGachaTutorial, (g, l, a, c, b) => { if (c != null) c.GachaTutorialStarted = true; }));
+	}
+}

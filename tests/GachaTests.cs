@@ -1,0 +1,112 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using Servers;
+using SolteRex;
+using UnityEngine;
+using Xunit;
+using Object = UnityEngine.Object;
+
+// Job J1: the gacha window, its lineup, the confirm dialog and the result, against the game-server stand-in.
+[Collection("Engine")]
+public class GachaTests : EngineTest
+{
+	GameObject scene;
+
+	public override void Dispose()
+	{
+		if (scene != null) Object.DestroyImmediate(scene);
+		typeof(MainScene).GetProperty("Instance").SetValue(null, null);
+		base.Dispose();
+	}
+
+	// T as its prefab holds it (an asset: it does not wake); the prefabs it holds stand apart from it, and fix adds
+	// what its scripts find by name.
+	static T Prefab<T>(Action<T> fix = null) where T : Component
+	{
+		var name = typeof(T).Name + Guid.NewGuid().ToString("N");
+		EngineHost.RegisterAsset(name, () =>
+		{
+			var t = Build<T>(null, typeof(T).Name);
+			for (var type = typeof(T); type != typeof(MonoBehaviour); type = type.BaseType)
+				foreach (var f in type.GetFields(Fields | BindingFlags.DeclaredOnly).Where(f => f.Name.EndsWith("Prefab") && f.GetValue(t) is Component))
+					((Component)f.GetValue(t)).transform.parent = null;
+			fix?.Invoke(t);
+			return t.gameObject;
+		});
+		return ((GameObject)Resources.Load(name)).GetComponent<T>();
+	}
+
+	static readonly Type ResultItem = typeof(GachaResultWindow).Assembly.GetType("NewGachaResultListItem");
+	static T Child<T>(object o, string field) where T : Component { return (T)Get(o, field); }
+	static void Named<T>(Component parent, params string[] names) where T : Component
+	{
+		foreach (var n in names) { var g = new GameObject(n); g.transform.parent = parent.transform; g.AddComponent<T>(); }
+	}
+	static void Click(Component b) { UIClickListener.Get(b.gameObject).onClick(b.gameObject); }
+
+	// J1: the main scene's gacha opener shows the server's gacha with the account's points; its lineup's draw button,
+	// with no points, offers the point shop and nothing is drawn (billing unpaid). Once the test's own call pays, the
+	// shop's close refreshes the points, the confirm dialog's submit draws, the points are spent and the result window
+	// shows the prize; the payment records hold it.
+	[Fact]
+	public void J1_GachaDrawUnpaidThenPaid()
+	{
+		var me = Enter(typeof(GachaDataLoader), typeof(GachaDirectionLoader), typeof(MainScene).Assembly.GetType("CommodityDisplayDataLoader"), typeof(InAppPurchaseListener));
+		var account = Game.Accounts.Values.First(a => a.Slots.Contains(me));
+		var main = WindowScene();
+		scene = main.gameObject;
+		Seed();
+		var lineup = Prefab<LineupGachaWindow>(w =>
+		{
+			var item = Child<LineupGachaWindowButtonItem>(w, "buttonItemPrefab");
+			var button = Child<UIImageLabelButton>(item, "button");
+			button.label = button.gameObject.AddComponent<UISysFontLabel>();
+			var confirm = Child<GachaConfirmDialog>(w, "confirmDialogPrefab");
+			foreach (var root in new[] { "valuePriceRoot", "valueHaveRoot", "valueAfterRoot" }) { Named<UISprite>(((GameObject)Get(confirm, root)).transform, "Icon"); Named<UISysFontLabel>(((GameObject)Get(confirm, root)).transform, "Label", "Value"); }
+			foreach (var b in new[] { "submitButton", "cancelButton" }) Named<UISysFontLabel>(((GameObject)Get(confirm, b)).transform, "Label");
+			var result = Child<GachaResultWindow>(w, "resultWindowPrefab");
+			Named<UIButton>(result, "Confirm");
+			Child<Component>(result, "m_itemDetailWindow").transform.parent = null;
+			Named<UIGrid>(Child<UIDraggablePanel>(result, "m_ItemList"), "Grid");
+			// The list item as its prefab holds it (the item script is internal to the game).
+			Object.DestroyImmediate(Child<UIDragPanelContents>(result, "m_ListItemPrefab").gameObject);
+			var listItem = (Component)typeof(EngineTest).GetMethod("Build", BindingFlags.Static | BindingFlags.NonPublic, new[] { typeof(Type), typeof(Transform), typeof(string), typeof(int), typeof(string[]) })
+				.Invoke(null, new object[] { ResultItem, null, "ListItem", 0, new string[0] });
+			Named<UISlicedSprite>(Child<ItemIcon>(listItem, "resultItemIcon"), "frame", "frame_plus");
+			Set(result, "m_ListItemPrefab", listItem.gameObject.AddComponent<UIDragPanelContents>());
+		});
+		var gachaWindow = Prefab<NewGachaWindow>();
+		Set(gachaWindow, "lineupGachaWindowPrefab", lineup);
+		Set(main, "_newGachaWindowPrefab", gachaWindow);
+
+		var window = main.OpenGachaWindow();
+		Frames(() => window.FinishInitialize);
+		Assert.Equal(1, window.RareGachas.Count);
+		window.OpenLineupGachaWindow(window.RareGachas[0].id);
+		var shown = main.Anchor.GetComponentInChildren<LineupGachaWindow>();
+		Frames(() => shown.FinishInitialize && shown.GetComponentInChildren<LineupGachaWindowButtonItem>() != null);
+		Click(shown.GetComponentInChildren<LineupGachaWindowButtonItem>().Button);
+		RequiredPurchaseDialog shortage = null;
+		Frames(() => (shortage = main.Anchor.GetComponentInChildren<RequiredPurchaseDialog>()) != null);
+
+		lock (Game.Accounts) account.VLPoints = 500;
+		Click(((GameObject)Get(shortage, "purchaseButton")).transform);
+		ChargeVLPointController shop = null;
+		Frames(() => (shop = main.Anchor.GetComponentInChildren<ChargeVLPointController>()) != null);
+		typeof(ChargeVLPointController).GetMethod("Close", Fields).Invoke(shop, null);
+		Frames(() => shown.FinishInitialize && shown.VLPoint.Value == 500);
+		Click(shown.GetComponentInChildren<LineupGachaWindowButtonItem>().Button);
+		GachaConfirmDialog confirmed = null;
+		Frames(() => (confirmed = shown.GetComponentInChildren<GachaConfirmDialog>()) != null && confirmed.SubmitButton != null && confirmed.HaveValue == 500);
+		Click(confirmed.SubmitButton.transform);
+		GachaResultWindow result = null;
+		Frames(() => (result = main.Anchor.GetComponentInChildren<GachaResultWindow>()) != null);
+		lock (Game.Accounts)
+		{
+			Assert.Equal(200, account.VLPoints);
+			Assert.Single(me.GachaRecords);
+			Assert.Equal(CommodityName.GetName(me.GachaRecords[0].commodity), Child<UISysFontLabel>(result.GetComponentsInChildren<Component>().First(x => x.GetType() == ResultItem), "itemName").Text);
+		}
+	}
+}
