@@ -42,8 +42,9 @@ public class GrowthTests : EngineTest
 
 	static ushort[] Nos(System.Collections.Generic.IEnumerable<QuestNo> list) { return list.Select(q => q.Value).ToArray(); }
 
-	// K1: the quest caches fill from the server; accept, abandon and reward (as QuestWindow sends them) move a
-	// quest between them; accepting over the limit is refused and leaves the caches as they were.
+	// K1 (and E4): the quest caches fill from the server; accept, abandon and reward (as QuestWindow sends them) move a
+	// quest between them; accepting over the limit is refused and leaves the caches as they were; the reward's money
+	// reaches the own player's status.
 	[Fact]
 	public void K1_QuestsAcceptAbandonRewardThroughCaches()
 	{
@@ -74,6 +75,7 @@ public class GrowthTests : EngineTest
 		CGmClCli.Instance.sendGmsvReceiveQuestReward(new GmsvReceiveQuestReward { questNo = new QuestNo(2) });
 		Frames(() => completed.CompletedQuestList != null && completed.CompletedQuestList.Count == 1 && accepted.AcceptedQuestList.Count == 0);
 		Assert.Equal(new ushort[] { 2 }, Nos(completed.CompletedQuestList));
+		Frames(() => COwnPlayerData.Instance.Money == 200);
 	}
 
 	// K2 and E4: a tutorial's completion report sets the player flag of that name, which reaches the own player's

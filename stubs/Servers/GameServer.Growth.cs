@@ -1,6 +1,6 @@
 // Stands in for the game server's growth requests: skill status, learning, slots and resets; class up and
-// same-tier class change; quests (list, accept, abandon, reward, cleared flags); tutorial reports to player flags;
-// the prologue movie's start and finish.
+// same-tier class change; quests (list, accept, abandon, reward with its money pushed to the status, cleared flags);
+// tutorial reports to player flags; the prologue movie's start and finish.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -153,8 +153,10 @@ namespace Servers
 				var no = GmsvReceiveQuestReward.Unpack(b).questNo;
 				c = Me(a, c);
 				var ok = c != null && c.Quests.TryGetValue(no.Value, out var st) && st == QuestState.QuestCleared;
-				if (ok) { c.Quests.Remove(no.Value); c.QuestsDone.Add(no.Value); }
+				if (ok) { c.Quests.Remove(no.Value); c.QuestsDone.Add(no.Value); c.Gold += g.QuestRewards[no.Value]; }
 				g.Reply(l, P.E_PROTOCOL_GmsvReceiveQuestRewardReply, new GmsvReceiveQuestRewardReply { data = ok ? Quest(g, no.Value) : new QuestBasicData { questNo = no }, result = ok ? ReceiveQuestRewardResult.Accepted : ReceiveQuestRewardResult.notReceivable }.Pack());
+				// The reward money reaches the own player's status.
+				if (ok) g.Reply(l, P.E_PROTOCOL_GmsvPlayerStatusChanged, new GmsvPlayerStatusChanged { m_uid = new CharacterUID(c.Uid), m_class = c.Class, m_money = (uint)c.Gold }.Pack());
 			}),
 			(P.E_PROTOCOL_GmsvTutorialCompletionReport, (g, l, a, c, b) =>
 			{
