@@ -228,4 +228,37 @@ public class GrowthTests : EngineTest
 		Assert.Equal(e_Class.Rogue, COwnPlayerData.Instance.PlayerClass);
 		lock (Game.Accounts) Assert.Equal(100, me.VLPoints);
 	}
+
+	// K3: the main scene's story cut-in (as its Resources prefab holds it) runs a script of the message data: background,
+	// character and text fade in; a script with no lines (the shipped data has none) fades out at once, completes the
+	// task the tutorials wait on and removes itself.
+	[Fact]
+	public void K3_StoryCutInEndsWhenScriptHasNoLines()
+	{
+		LogInChara();
+		var main = WindowScene();
+		scene = main.gameObject;
+		EngineHost.RegisterAsset("Prefab/AdventureCutscene", () =>
+		{
+			var story = new GameObject("AdventureCutscene").AddComponent<Adventure.AdventureController>();
+			var background = new GameObject("Background");
+			background.transform.parent = story.transform;
+			background.AddComponent<UISlicedSprite>();
+			background.AddComponent<Garvoria.UI.Fader>().fadeOutTo = 0f;
+			var character = Build<Adventure.Character>(story, "Character", "Sprite");
+			character.transform.Find("Sprite").gameObject.AddComponent<UISlicedSprite>().gameObject.AddComponent<TweenAlpha>();
+			var text = Build<Adventure.TextFrame>(story, "TextFrame");
+			text.gameObject.AddComponent<Garvoria.UI.RecursiveTweenAlpha>();
+			(text.adventureController, text.messageLine, text.tapMark) = (story, text.gameObject.AddComponent<UISysFontLabel>(), Build<UISprite>(text, "TapMark"));
+			return story.gameObject;
+		});
+		var factory = new GameObject("AdventureFactory");
+		factory.transform.parent = scene.transform;
+		Set(main, "adventureFactory", factory.AddComponent<Adventure.AdventureFactory>());
+
+		var run = main.AdventureFactory.Create(main.Anchor.gameObject, Vector3.zero).Run(new MessageDataId(1, 4, 200));
+		var waited = run.ToWaitTask();
+		waited.Start(new CoroutineRunner(main));
+		Frames(() => waited.IsDone && run == null);
+	}
 }
