@@ -42,8 +42,9 @@ public class GrowthTests : EngineTest
 
 	static ushort[] Nos(System.Collections.Generic.IEnumerable<QuestNo> list) { return list.Select(q => q.Value).ToArray(); }
 
-	// K1: the quest caches fill from the server; accept, abandon and reward (as QuestWindow sends them) move a
-	// quest between them; accepting over the limit is refused and leaves the caches as they were.
+	// K1 (and E4): the quest caches fill from the server; accept, abandon and reward (as QuestWindow sends them) move a
+	// quest between them; accepting over the limit is refused and leaves the caches as they were; the reward's money
+	// reaches the own player's status.
 	[Fact]
 	public void K1_QuestsAcceptAbandonRewardThroughCaches()
 	{
@@ -74,6 +75,7 @@ public class GrowthTests : EngineTest
 		CGmClCli.Instance.sendGmsvReceiveQuestReward(new GmsvReceiveQuestReward { questNo = new QuestNo(2) });
 		Frames(() => completed.CompletedQuestList != null && completed.CompletedQuestList.Count == 1 && accepted.AcceptedQuestList.Count == 0);
 		Assert.Equal(new ushort[] { 2 }, Nos(completed.CompletedQuestList));
+		Frames(() => COwnPlayerData.Instance.Money == 200);
 	}
 
 	// K2 and E4: a tutorial's completion report sets the player flag of that name, which reaches the own player's
@@ -164,17 +166,7 @@ public class GrowthTests : EngineTest
 	{
 		var me = LogInChara();
 		lock (Game.Accounts) me.ClassChangeTickets = 1;
-		scene = new GameObject("MainScene");
-		scene.SetActive(false);
-		var main = scene.AddComponent<MainScene>();
-		typeof(Behaviour).GetField("awoken", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(main, true);
-		main.enabled = false;
-		typeof(MainScene).GetProperty("Instance").SetValue(null, main);
-		scene.SetActive(true);
-		var waiter = new GameObject("ConnectionWaiter");
-		waiter.transform.parent = scene.transform;
-		waiter.AddComponent<UIPanelAlphaImmediate>();
-		typeof(MainScene).GetProperty("Darken").SetValue(main, new DarkenStack(waiter.AddComponent<SuspendForLoadScreen>()));
+		scene = WindowScene().gameObject;
 		var window = ClassWindow<ClassChangeWindow, ClassChangeDetailView>();
 
 		Call(window, "OnSubmit", e_Class.Rogue);
@@ -186,5 +178,87 @@ public class GrowthTests : EngineTest
 		Frames(() => window == null);
 		Assert.Equal(e_Class.Rogue, COwnPlayerData.Instance.PlayerClass);
 		lock (Game.Accounts) Assert.Equal(0, me.ClassChangeTickets);
+	}
+
+	// E3 paid: with no ticket the chosen class asks the server for points; with none the OK opens the point shop
+	// (billing unpaid: nothing changes). Once the test's own call pays, closing the shop asks again and the OK
+	// changes the class for the points.
+	[Fact]
+	public void E3_ClassChangeByPointsUnpaidThenPaid()
+	{
+		var me = LogInChara(typeof(InAppPurchaseListener));
+		var main = WindowScene();
+		scene = main.gameObject;
+		Seed();
+		// The window as its prefab holds it (its detail view the change one, its shop a prefab), woken once whole.
+		var holder = new GameObject("Holder");
+		holder.SetActive(false);
+		holder.transform.parent = main.transform;
+		var window = Build<ClassChangeWindow>(holder.transform, "ClassChangeWindow");
+		window.gameObject.layer = main.Anchor.gameObject.layer;
+		Object.DestroyImmediate(((Component)Get(window, "_detailView")).gameObject);
+		Set(window, "_detailView", Build<ClassChangeDetailView>(window, "_detailView"));
+		Object.DestroyImmediate(((Component)Get(window, "_chargeVLPointViewPrefab")).gameObject);
+		var prefabs = new GameObject("Prefabs");
+		prefabs.SetActive(false);
+		prefabs.transform.parent = main.transform;
+		Set(window, "_chargeVLPointViewPrefab", Build<ChargeVLPointController>(prefabs.transform, "ChargeVLPointView"));
+		var detail = Get(window, "_detailView");
+		var ok = (UIButton)Get(detail, "_buttonOK");
+		// The labels the views find by name.
+		new GameObject("Label").AddComponent<SysFontLabelMessageDataReader>().transform.parent = ok.transform;
+		new GameObject("Label").AddComponent<UISysFontLabel>().transform.parent = ((Component)Get(typeof(ClassUpDetailView).GetField("_classUpModel", Fields).GetValue(detail), "_selectButton")).transform;
+		new GameObject("Label").AddComponent<UISysFontLabel>().transform.parent = ((Component)typeof(ClassUpDetailView).GetField("_scrollContents", Fields).GetValue(detail)).transform;
+		holder.SetActive(true);
+		EngineHost.Frame();
+
+		// A card's select (the select view hands the class on).
+		typeof(ClassUpWindow).GetMethod("OnSelectClass", Fields).Invoke(window, new object[] { e_Class.Rogue });
+		Frames(() => Equals(Get(window, "_paymentType"), ClassChangeWindow.PaymentType.RequiredPurchase));
+		UIClickListener.Get(ok.gameObject).onClick(ok.gameObject);
+		ChargeVLPointController opened = null;
+		Frames(() => (opened = window.GetComponentInChildren<ChargeVLPointController>()) != null);
+		lock (Game.Accounts) Assert.Equal(e_Class.Fighter, me.Class);
+
+		lock (Game.Accounts) me.VLPoints = 600;
+		Call(opened, "Close");
+		Frames(() => Equals(Get(window, "_paymentType"), ClassChangeWindow.PaymentType.VLPoint));
+		UIClickListener.Get(ok.gameObject).onClick(ok.gameObject);
+		Frames(() => window == null);
+		Assert.Equal(e_Class.Rogue, COwnPlayerData.Instance.PlayerClass);
+		lock (Game.Accounts) Assert.Equal(100, me.VLPoints);
+	}
+
+	// K3: the main scene's story cut-in (as its Resources prefab holds it) runs a script of the message data: background,
+	// character and text fade in; a script with no lines (the shipped data has none) fades out at once, completes the
+	// task the tutorials wait on and removes itself.
+	[Fact]
+	public void K3_StoryCutInEndsWhenScriptHasNoLines()
+	{
+		LogInChara();
+		var main = WindowScene();
+		scene = main.gameObject;
+		EngineHost.RegisterAsset("Prefab/AdventureCutscene", () =>
+		{
+			var story = new GameObject("AdventureCutscene").AddComponent<Adventure.AdventureController>();
+			var background = new GameObject("Background");
+			background.transform.parent = story.transform;
+			background.AddComponent<UISlicedSprite>();
+			background.AddComponent<Garvoria.UI.Fader>().fadeOutTo = 0f;
+			var character = Build<Adventure.Character>(story, "Character", "Sprite");
+			character.transform.Find("Sprite").gameObject.AddComponent<UISlicedSprite>().gameObject.AddComponent<TweenAlpha>();
+			var text = Build<Adventure.TextFrame>(story, "TextFrame");
+			text.gameObject.AddComponent<Garvoria.UI.RecursiveTweenAlpha>();
+			(text.adventureController, text.messageLine, text.tapMark) = (story, text.gameObject.AddComponent<UISysFontLabel>(), Build<UISprite>(text, "TapMark"));
+			return story.gameObject;
+		});
+		var factory = new GameObject("AdventureFactory");
+		factory.transform.parent = scene.transform;
+		Set(main, "adventureFactory", factory.AddComponent<Adventure.AdventureFactory>());
+
+		var run = main.AdventureFactory.Create(main.Anchor.gameObject, Vector3.zero).Run(new MessageDataId(1, 4, 200));
+		var waited = run.ToWaitTask();
+		waited.Start(new CoroutineRunner(main));
+		Frames(() => waited.IsDone && run == null);
 	}
 }
