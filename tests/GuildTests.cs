@@ -72,6 +72,14 @@ public class GuildTests : EngineTest
 		return w.AddComponent<SuspendForLoadScreen>();
 	}
 
+	// Another character, of a new account. Lock Game.Accounts.
+	Chara Other(ulong uid, string name)
+	{
+		var b = new Chara { Uid = uid, Name = name, Style = new t_PlayerStyle() };
+		Game.NewAccount().Slots[0] = b;
+		return b;
+	}
+
 	// A dialog with a text box, as the guild windows read it.
 	static CommonWindow Input(string text)
 	{
@@ -92,7 +100,7 @@ public class GuildTests : EngineTest
 	public override void Dispose()
 	{
 		typeof(MainScene).GetProperty("Instance").SetValue(null, null);
-		foreach (var name in new[] { "GuildCache", "Guide", "GuildCommon" })
+		foreach (var name in new[] { "GuildCache", "Guide", "GuildCommon", "MyPageData", "Holder" })
 		{
 			var g = GameObject.Find(name);
 			if (g != null) Object.DestroyImmediate(g);
@@ -136,7 +144,7 @@ public class GuildTests : EngineTest
 		var cli = Enter();
 		Common();
 		Guild bea, own;
-		lock (Game.Accounts) { var b = new Chara { Uid = 900, Name = "Bea" }; Game.NewAccount().Slots[0] = b; bea = Game.GuildOf(b); own = Game.GuildOf(me); }
+		lock (Game.Accounts) { bea = Game.GuildOf(Other(900, "Bea")); own = Game.GuildOf(me); }
 		var applied = 0;
 		e_AppendApplyRep? ret = null;
 		cli.OnRecvGmsvApplyGuildResult += r => ret = r.ret;
@@ -192,14 +200,146 @@ public class GuildTests : EngineTest
 		Guild bea;
 		lock (Game.Accounts)
 		{
-			var b = new Chara { Uid = 900, Name = "Bea" };
-			Game.NewAccount().Slots[0] = b;
-			bea = Game.GuildOf(b);
+			bea = Game.GuildOf(Other(900, "Bea"));
 			Game.Join(me, bea);
 		}
 		Assert.Equal("Bea's guild", Run(GuildCache.Load(true)).guildData.guildName);
 		leave.Invoke(MainScene.Instance, null);
 		Frames(() => cache.guildData.guildName == "Hero's guild");
 		lock (Game.Accounts) Assert.Equal(new ulong[] { 900 }, bea.Members);
+	}
+
+	// G6: the master invites one alone in its own guild and cancels it (inviting oneself is refused: no callback). The
+	// invitations tab lists the two it has received: one is turned down from its row, the other accepted (joining
+	// that guild), the list being read again each time.
+	[Fact]
+	public void G6_Invitations()
+	{
+		var cli = Enter();
+		Common();
+		Seed();
+		Guild bea, cy;
+		lock (Game.Accounts) { bea = Game.GuildOf(Other(900, "Bea")); cy = Game.GuildOf(Other(901, "Cy")); }
+		var window = new GuildInvitationWindow();
+		int invited = 0, cancelled = 0;
+		Set(window, "RecvGmsvGuildInvitationResultAction", (Action)(() => invited++));
+		Set(window, "RecvGmsvGuildInvitationCancelResultAction", (Action)(() => cancelled++));
+		e_GuildInvitationResult? ret = null;
+		cli.OnRecvGmsvGuildInvitationResult += r => ret = r.ret;
+		var invite = typeof(GuildInvitationWindow).GetMethod("SendInvitation", Any);
+		invite.Invoke(window, new object[] { Input("Join us"), new CharacterUID(me.Uid) });
+		Frames(() => ret == e_GuildInvitationResult.ErrorOneself);
+		invite.Invoke(window, new object[] { Input("Join us"), new CharacterUID(900) });
+		Frames(() => invited == 1);
+		typeof(GuildInvitationWindow).GetMethod("SendInvitationCancel", Any).Invoke(window, new object[] { Input(""), new CharacterUID(900) });
+		Frames(() => cancelled == 1);
+		lock (Game.Accounts) { Assert.Empty(Game.GuildOf(me).Invited); bea.Invited[me.Uid] = (900, "Hi", new ServerTime()); cy.Invited[me.Uid] = (901, "Yo", new ServerTime()); }
+
+		var holder = new GameObject("Holder");
+		holder.SetActive(false);
+		holder.transform.parent = MainScene.Instance.Anchor.transform;
+		var tab = Build<GuildInvitationListInviteView>(holder.transform, "InviteView");
+		var scroll = PageList((UIPageScrollList)Get(tab, "_scrollList"));
+		var item = Build<GuildInviteListItem>(tab, "Item");
+		At<UISysFontLabel>((GameObject)Get(item, "_guildNameButton"), "Label");
+		At<UISysFontLabel>(At<UILabelButton>((GameObject)Get(item, "_playerNameButton"), ""), "Name");
+		Set(tab, "_listItemPrefab", item.gameObject);
+		holder.SetActive(true);
+		tab.UpdateList();
+		GuildInviteListItem Row(string guild) { GuildInviteListItem r = null; Frames(() => (r = scroll.GetComponentsInChildren<GuildInviteListItem>().FirstOrDefault(x => ((GameObject)Get(x, "_guildNameButton")).FindChildAs<UISysFontLabel>("Label").Text == guild)) != null); return r; }
+		var pending = (GameObject)Get(Row("Cy's guild"), "_pendingButton");
+		UIClickListener.Get(pending).onClick(pending);
+		Yes(MainScene.Instance.Anchor);
+		Frames(() => scroll.GetComponentsInChildren<GuildInviteListItem>().Length == 1);
+		var agree = (GameObject)Get(Row("Bea's guild"), "_agreeButton");
+		UIClickListener.Get(agree).onClick(agree);
+		Yes(MainScene.Instance.Anchor);
+		Frames(() => scroll.GetComponentsInChildren<GuildInviteListItem>().Length == 0);
+		lock (Game.Accounts) { Assert.Empty(cy.Invited); Assert.Equal(new ulong[] { 900, me.Uid }, bea.Members); }
+	}
+
+	// The child at path under root (made as needed), carrying T.
+	static T At<T>(Component root, string path) where T : Component { return At<T>(root.gameObject, path); }
+
+	static T At<T>(GameObject root, string path) where T : Component
+	{
+		var t = root.transform;
+		foreach (var n in path.Split('/', StringSplitOptions.RemoveEmptyEntries))
+		{
+			var c = t.gameObject.FindChildObject(n);
+			if (c == null) { c = new GameObject(n); c.transform.parent = t; }
+			t = c.transform;
+		}
+		return t.GetComponent<T>() ?? t.gameObject.AddComponent<T>();
+	}
+
+	// A paged list as its prefab holds it: the parts it finds by name added.
+	static UIPageScrollList PageList(UIPageScrollList scroll)
+	{
+		foreach (var b in new[] { "PrevButton", "NextButton" }) At<Transform>(scroll.GetComponentsInChildren<UIPageControlPanel>(true)[0], b);
+		At<Transform>(scroll, "VoidArea");
+		At<UIGrid>(scroll.GetComponentsInChildren<UIDraggablePanel>(true)[0], "Grid");
+		return scroll;
+	}
+
+	// The dialog with buttons under root once it is there, answered with its first button (yes).
+	static void Yes(Component root)
+	{
+		CommonWindow w = null;
+		Frames(() => (w = root.GetComponentsInChildren<CommonWindow>().FirstOrDefault(x => x.Buttons.Count > 0)) != null);
+		UIClickListener.Get(w.Buttons[0]).onClick(w.Buttons[0]);
+	}
+
+	// G4: the master's member list shows it first; it expels one member and hands the master's seat to another from the
+	// list's dialogs, the list being read again each time; then, no longer master, its rows' buttons are off and the
+	// server refuses an expulsion.
+	[Fact]
+	public void G4_MembersExpelHandOver()
+	{
+		var cli = Enter();
+		Common();
+		Seed();
+		Guild own;
+		lock (Game.Accounts)
+		{
+			own = Game.GuildOf(me);
+			foreach (var (uid, name) in new[] { (900ul, "Bea"), (901ul, "Cy") }) Game.Join(Other(uid, name), own);
+		}
+		var holder = new GameObject("Holder");
+		holder.SetActive(false);
+		holder.transform.parent = MainScene.Instance.Anchor.transform;
+		var window = Build<GuildMemberWindow>(holder.transform, "GuildMemberWindow");
+		var scroll = PageList(Build<UIPageScrollList>(At<UIPanel>(window, "MemberPanel"), "PageScrollList"));
+		Build<GuildPageBaseUI>(window, "GuildPageBase");
+		At<BoxCollider>(window, "GreetToAllButton");
+		At<UISprite>(window, "GreetToAllButton/Background");
+		At<UISysFontLabel>(window, "GreetToAllButton/Label");
+		var row = ((GameObject)Get(window, "memberPrefab")).AddComponent<UIDragPanelContents>();
+		foreach (var l in new[] { "ClassLabel", "GPLabel", "LevelLabel", "Introduction", "OnlineState", "LastOnlineDate", "MemberButton/Label", "RejectButton/Label", "ChangeButton/Label" }) At<UISysFontLabel>(row, l);
+		At<UIStateSprite>(row, "ClassIcon").gameObject.AddComponent<ClassIcon>();
+		At<UIButton>(row, "MemberButton").gameObject.AddComponent<UIImageButton>();
+		foreach (var b in new[] { "RejectButton", "ChangeButton" }) { At<UIButton>(row, b); At<UISlicedSprite>(row, b + "/Background"); }
+		holder.SetActive(true);
+		var listed = (System.Collections.Generic.List<CharacterUID>)Get(window, "denotativeCharacterUIDList");
+		window.sendGmsvGuildMemberListRequest(new GuildID(own.Id));
+		Frames(() => listed.Count == 3);
+		Assert.Equal(me.Uid, listed[0].Value);
+
+		typeof(GuildMemberWindow).GetMethod("ReShowRejectWindow", Any).Invoke(window, new object[] { new CharacterUID(900) });
+		Yes(holder.transform);
+		Frames(() => listed.Count == 2);
+		typeof(GuildMemberWindow).GetMethod("ReShowChangeWindow", Any).Invoke(window, new object[] { new CharacterUID(901) });
+		Yes(holder.transform);
+		Frames(() => own.Master == 901 && listed.Count == 2 && listed[0].Value == 901);
+		Frames(() => scroll.GetComponentsInChildren<UIDragPanelContents>().Length == 2);
+		Assert.All(scroll.GetComponentsInChildren<UIDragPanelContents>(), r => Assert.False(r.FindChildAs<UIButton>("RejectButton").isEnabled));
+
+		e_BanishGuildMemberResult? ret = null;
+		cli.OnRecvGmsvBanishGuildMemberResult += r => ret = r.ret;
+		typeof(GuildMemberWindow).GetMethod("ReShowRejectWindow", Any).Invoke(window, new object[] { new CharacterUID(901) });
+		Yes(holder.transform);
+		Frames(() => ret != null);
+		Assert.Equal(e_BanishGuildMemberResult.ErrorNotRequestorIsGuildMaster, ret);
+		lock (Game.Accounts) Assert.Equal(new ulong[] { me.Uid, 901 }, own.Members);
 	}
 }

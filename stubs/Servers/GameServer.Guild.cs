@@ -17,11 +17,14 @@ namespace Servers
 		public uint Level = 1, Point, Max = 30;
 		/// <summary>Whether applications are accepted at once, and whether searches find it.</summary>
 		public bool Joinable, Searchable = true;
+		/// <summary>The tags (timing, style, pvp, age: message ids) and when they were saved.</summary>
+		public string[] Tags = { "", "", "", "" };
+		public ServerTime TagDate = new ServerTime();
 		public readonly List<ulong> Members = new List<ulong>();
 		/// <summary>Applications to join, and activity history, by character.</summary>
 		public readonly List<ulong> Applicants = new List<ulong>();
-		/// <summary>Characters invited, with who invited them.</summary>
-		public readonly Dictionary<ulong, ulong> Invited = new Dictionary<ulong, ulong>();
+		/// <summary>Characters invited, with who invited them, the message and when.</summary>
+		public readonly Dictionary<ulong, (ulong From, string Text, ServerTime Date)> Invited = new Dictionary<ulong, (ulong, string, ServerTime)>();
 		public readonly List<t_ActionHistoryInfo> History = new List<t_ActionHistoryInfo>();
 	}
 
@@ -146,6 +149,66 @@ namespace Servers
 				g.Reply(l, P.E_PROTOCOL_GmsvCancelApplyGuildResult, new GmsvCancelApplyGuildResult { ret = x == null ? e_RejectApplyResult.ErrorNotReject : e_RejectApplyResult.Success }.Pack());
 			}));
 
+		// Members, expelling and handing over the master's seat: only the master expels or hands over, to another member.
+		// Settings: anyone reads a guild's tags; only its master saves them, the joinable and the search flag.
+		static readonly int memberHandlers = Register(
+			(P.E_PROTOCOL_GmsvGuildMemberListRequest, (g, l, a, c, b) =>
+			{
+				var x = g.Guilds.FirstOrDefault(y => y.Id == GmsvGuildMemberListRequest.Unpack(b).guildID.Value);
+				g.Reply(l, P.E_PROTOCOL_GmsvGuildMemberListResult, (x == null ? new GmsvGuildMemberListResult { ret = e_GuildInfoRep.ErrorGuildIsNotFound }
+					: new GmsvGuildMemberListResult { guildInfo = g.Info(x), memberInfo = g.MemberInfo(x) }).Pack());
+			}),
+			(P.E_PROTOCOL_GmsvBanishGuildMemberRequest, (g, l, a, c, b) =>
+			{
+				var u = GmsvBanishGuildMemberRequest.Unpack(b).characterUID;
+				var r = (e_BanishGuildMemberResult)g.MasterOver(c, u);
+				if (r == e_BanishGuildMemberResult.Success) { c.Guild.Members.Remove(u.Value); g.Find(u).Guild = null; }
+				g.Reply(l, P.E_PROTOCOL_GmsvBanishGuildMemberResult, new GmsvBanishGuildMemberResult { ret = r, characterUID = u }.Pack());
+			}),
+			(P.E_PROTOCOL_GmsvChangeGuildMasterRequest, (g, l, a, c, b) =>
+			{
+				var u = GmsvChangeGuildMasterRequest.Unpack(b).newGuildMaster;
+				var r = (e_ChangeMasterResult)g.MasterOver(c, u);
+				if (r == e_ChangeMasterResult.Success) c.Guild.Master = u.Value;
+				g.Reply(l, P.E_PROTOCOL_GmsvChangeGuildMasterResult, new GmsvChangeGuildMasterResult { ret = r, newGuildMaster = u }.Pack());
+			}),
+			(P.E_PROTOCOL_GmsvGuildSettingTagRequest, (g, l, a, c, b) =>
+			{
+				var id = GmsvGuildSettingTagRequest.Unpack(b).guildID;
+				var x = g.Guilds.FirstOrDefault(y => y.Id == id.Value);
+				g.Reply(l, P.E_PROTOCOL_GmsvGuildSettingTagResult, (x == null ? new GmsvGuildSettingTagResult { ret = e_SettingTagResult.ErrorGuildIsNotFound, guildID = id }
+					: new GmsvGuildSettingTagResult { guildID = id, timing = x.Tags[0], style = x.Tags[1], pvp = x.Tags[2], age = x.Tags[3], searchFlag = x.Searchable, joinable = x.Joinable, date = x.TagDate }).Pack());
+			}),
+			(P.E_PROTOCOL_GmsvGuildSettingTagSaveRequest, (g, l, a, c, b) =>
+			{
+				var q = GmsvGuildSettingTagSaveRequest.Unpack(b);
+				var x = g.Guilds.FirstOrDefault(y => y.Id == q.guildID.Value);
+				var r = g.Setting(c, x);
+				if (r == e_SettingTagResult.Success) { x.Tags = new[] { q.timing, q.style, q.pvp, q.age }; x.TagDate = Now(); }
+				g.Reply(l, P.E_PROTOCOL_GmsvGuildSettingTagSaveResult, new GmsvGuildSettingTagSaveResult { ret = r, date = x?.TagDate ?? new ServerTime() }.Pack());
+			}),
+			(P.E_PROTOCOL_GmsvGuildSettingJoinableSaveRequest, (g, l, a, c, b) =>
+			{
+				var q = GmsvGuildSettingJoinableSaveRequest.Unpack(b);
+				var x = g.Guilds.FirstOrDefault(y => y.Id == q.guildID.Value);
+				var r = g.Setting(c, x);
+				if (r == e_SettingTagResult.Success) x.Joinable = q.joinable;
+				g.Reply(l, P.E_PROTOCOL_GmsvGuildSettingJoinableSaveResult, new GmsvGuildSettingJoinableSaveResult { result = (JoinableSaveResult)r, joinable = x?.Joinable ?? false }.Pack());
+			}),
+			(P.E_PROTOCOL_GmsvGuildSettingSearchFlagSaveRequest, (g, l, a, c, b) =>
+			{
+				var q = GmsvGuildSettingSearchFlagSaveRequest.Unpack(b);
+				var x = g.Guilds.FirstOrDefault(y => y.Id == q.guildID.Value);
+				var r = g.Setting(c, x);
+				if (r == e_SettingTagResult.Success) x.Searchable = q.searchFlag;
+				g.Reply(l, P.E_PROTOCOL_GmsvGuildSettingSearchFlagSaveResult, new GmsvGuildSettingSearchFlagSaveResult { ret = r }.Pack());
+			}));
+
+		/// <summary>Expelling or handing over to u: 0 done, 1 no guild, 2 not its master, 3 u not another member (the orders of both results).</summary>
+		int MasterOver(Chara c, CharacterUID u) { return c == null ? 1 : GuildOf(c).Master != c.Uid ? 2 : u.Value == c.Uid || !c.Guild.Members.Contains(u.Value) ? 3 : 0; }
+
+		e_SettingTagResult Setting(Chara c, Guild x) { return x == null ? e_SettingTagResult.ErrorGuildIsNotFound : c == null || x.Master != c.Uid ? e_SettingTagResult.ErrorNotRequestorIsGuildMaster : e_SettingTagResult.Success; }
+
 		// Invitations: any member invites a character alone in its own guild (not itself, not twice, not into a full
 		// guild) with a message up to 30; the guild's members see and cancel them; the invited accepts (joining) or rejects.
 		static readonly int invitationHandlers = Register(
@@ -158,15 +221,24 @@ namespace Servers
 					: q.message.Length > 30 ? e_GuildInvitationResult.ErrorCharacterLimit : x.Members.Contains(to.Uid) ? e_GuildInvitationResult.ErrorAlreadyGuildMember
 					: g.GuildOf(to).Members.Count > 1 ? e_GuildInvitationResult.DoGuildOrBeGuildMember : x.Invited.ContainsKey(to.Uid) ? e_GuildInvitationResult.ErrorAlreadyInvitation
 					: x.Members.Count >= x.Max ? e_GuildInvitationResult.ErrorMemberMaxNum : e_GuildInvitationResult.Success;
-				if (r == e_GuildInvitationResult.Success) x.Invited[to.Uid] = c.Uid;
+				if (r == e_GuildInvitationResult.Success) x.Invited[to.Uid] = (c.Uid, q.message, Now());
 				g.Reply(l, P.E_PROTOCOL_GmsvGuildInvitationResult, new GmsvGuildInvitationResult { ret = r, toCharacterUID = q.toCharacterUID, fromCharacterUID = new CharacterUID(c?.Uid ?? 0) }.Pack());
 			}),
 			(P.E_PROTOCOL_GmsvGuildInvitationListRequest, (g, l, a, c, b) =>
 			{
-				var p = (int)GmsvGuildInvitationListRequest.Unpack(b).page;
-				var all = c == null ? new KeyValuePair<ulong, ulong>[0] : g.GuildOf(c).Invited.ToArray();
+				var p = GmsvGuildInvitationListRequest.Unpack(b).page;
+				var all = c == null ? new KeyValuePair<ulong, (ulong From, string Text, ServerTime Date)>[0] : g.GuildOf(c).Invited.ToArray();
 				g.Reply(l, P.E_PROTOCOL_GmsvGuildInvitationListResult, new GmsvGuildInvitationListResult { maxPerPage = 10, total = (uint)all.Length,
-					invitations = all.Skip(p * 10).Take(10).Select(i => new t_GuildInvitationListInfo { toCharacterUID = new CharacterUID(i.Key), fromCharacterUID = new CharacterUID(i.Value) }).ToArray() }.Pack());
+					invitations = Page(all, p).Select(i => new t_GuildInvitationListInfo { toCharacterUID = new CharacterUID(i.Key), fromCharacterUID = new CharacterUID(i.Value.From), date = i.Value.Date }).ToArray() }.Pack());
+			}),
+			// The invitations the character has received, from every guild.
+			(P.E_PROTOCOL_GmsvGuildInvitationMessageListRequest, (g, l, a, c, b) =>
+			{
+				var p = GmsvGuildInvitationMessageListRequest.Unpack(b).page;
+				var all = g.Guilds.Where(x => c != null && x.Invited.ContainsKey(c.Uid)).ToArray();
+				g.Reply(l, P.E_PROTOCOL_GmsvGuildInvitationMessageListResult, new GmsvGuildInvitationMessageListResult { maxPerPage = 10, total = (uint)all.Length,
+					invitationMessages = Page(all, p).Select(x => new t_GuildInvitationMessageListInfo { fromGuildID = new GuildID(x.Id), fromGuildLevel = new GuildLevel(x.Level), fromGuildName = x.Name,
+						fromGuildMemberNum = (uint)x.Members.Count, fromGuildmemberMaxNum = x.Max, fromCharacterUID = new CharacterUID(x.Invited[c.Uid].From), message = x.Invited[c.Uid].Text, date = x.Invited[c.Uid].Date }).ToArray() }.Pack());
 			}),
 			(P.E_PROTOCOL_GmsvGuildInvitationCancelRequest, (g, l, a, c, b) =>
 			{
@@ -180,14 +252,17 @@ namespace Servers
 		void Answer(Link l, Chara c, GuildID id, bool assent)
 		{
 			var x = Guilds.FirstOrDefault(y => y.Id == id.Value);
-			ulong from = 0;
+			(ulong From, string, ServerTime) i = default;
 			var r = c == null || x == null ? e_InvitationAssentOrRejectResult.ErrorGuildIsNotFound : x == c.Guild ? e_InvitationAssentOrRejectResult.SelfGuildSpecified
-				: !x.Invited.TryGetValue(c.Uid, out from) ? e_InvitationAssentOrRejectResult.ErrorNotFindInvitation
+				: !x.Invited.TryGetValue(c.Uid, out i) ? e_InvitationAssentOrRejectResult.ErrorNotFindInvitation
 				: assent && x.Members.Count >= x.Max ? e_InvitationAssentOrRejectResult.ErrorMemberMax : e_InvitationAssentOrRejectResult.Success;
 			if (r == e_InvitationAssentOrRejectResult.Success) { x.Invited.Remove(c.Uid); if (assent) Join(c, x); }
-			if (assent) Reply(l, P.E_PROTOCOL_GmsvInvitationAssentResult, new GmsvInvitationAssentResult { ret = r, fromCharacterUID = new CharacterUID(from), fromGuildName = x?.Name ?? "" }.Pack());
-			else Reply(l, P.E_PROTOCOL_GmsvInvitationRejectResult, new GmsvInvitationRejectResult { ret = r, fromCharacterUID = new CharacterUID(from), fromGuildName = x?.Name ?? "" }.Pack());
+			if (assent) Reply(l, P.E_PROTOCOL_GmsvInvitationAssentResult, new GmsvInvitationAssentResult { ret = r, fromCharacterUID = new CharacterUID(i.From), fromGuildName = x?.Name ?? "" }.Pack());
+			else Reply(l, P.E_PROTOCOL_GmsvInvitationRejectResult, new GmsvInvitationRejectResult { ret = r, fromCharacterUID = new CharacterUID(i.From), fromGuildName = x?.Name ?? "" }.Pack());
 		}
+
+		/// <summary>Page p (from 1) of a list, 10 a page.</summary>
+		static IEnumerable<T> Page<T>(IEnumerable<T> all, uint p) { return all.Skip(Math.Max(0, (int)p - 1) * 10).Take(10); }
 
 		Guild AppliedTo(Chara c) { return c == null ? null : Guilds.FirstOrDefault(x => x.Applicants.Contains(c.Uid)); }
 
