@@ -258,6 +258,56 @@ public class GuildTests : EngineTest
 		lock (Game.Accounts) { Assert.Empty(cy.Invited); Assert.Equal(new ulong[] { 900, me.Uid }, bea.Members); }
 	}
 
+	// G5: the master's settings page shows the guild's four tags, its search flag (on) and joinable (off); a tag picked
+	// and saved is kept with its date, search is turned off and joining opened. Once another holds the master's seat
+	// the server refuses: the search switch goes back, joinable stays.
+	[Fact]
+	public void G5_Settings()
+	{
+		Enter();
+		Common();
+		Seed();
+		Guild own;
+		lock (Game.Accounts) { own = Game.GuildOf(me); Game.Join(Other(901, "Cy"), own); }
+		var holder = new GameObject("Holder");
+		holder.SetActive(false);
+		holder.transform.parent = MainScene.Instance.Anchor.transform;
+		var page = Build<GuildSetting>(holder.transform, "GuildSetting");
+		Build<GuildPageBaseUI>(page, "GuildPageBase");
+		foreach (var l in new[] { "introduction/Title/Label", "introduction/Text", "introduction/EditButton/Label", "_tag/Title/Label", "saveButton/Label", "onOffButton/Label", "joinableButton/Label", "date/Label", "date/Time" })
+			At<UISysFontLabel>(page, l);
+		foreach (var b in new[] { "onOffButton", "joinableButton" }) At<UIStateSprite>(page, b + "/Back");
+		var table = At<UITable>(At<UIDraggablePanel>(page, "_tag/ScrollList"), "Table");
+		var tag = Build<GuildSettingTagItemBySetting>(page, "Tag");
+		At<UISysFontLabel>((GameObject)Get(tag, "button"), "TagSetting");
+		At<UIForwardEvents>(tag, "Button");
+		Set(page, "settingTagPrefab", tag.gameObject);
+		holder.SetActive(true);
+		GameObject Button(string name) => (GameObject)Get(page, name);
+		void Click(string name) { UIClickListener.Get(Button(name)).onClick(Button(name)); }
+		int State(string name) => Button(name).FindChildAs<UIStateSprite>("Back").State;
+		Frames(() => table.GetComponentsInChildren<GuildSettingTagItemBySetting>().Length == 4);
+		Assert.Equal((1, 0), (State("onOffButton"), State("joinableButton")));
+
+		page.UpdateTagItem(e_GuildSettingKind.Pvp, "001_005_00003");
+		Click("saveButton");
+		Frames(() => Button("date").activeSelf);
+		Click("onOffButton");
+		Frames(() => !own.Searchable);
+		Click("joinableButton");
+		Frames(() => State("joinableButton") == 1);
+		lock (Game.Accounts) { Assert.Equal(new[] { "", "", "001_005_00003", "" }, own.Tags); Assert.True(own.Joinable); own.Master = 901; }
+
+		var waiter = (SuspendForLoadScreen)Get(page, "waiter");
+		Click("onOffButton");
+		Assert.Equal(1, State("onOffButton"));
+		Frames(() => State("onOffButton") == 0 && !waiter.Darkened);
+		Click("joinableButton");
+		Frames(() => !waiter.Darkened);
+		Assert.Equal(1, State("joinableButton"));
+		lock (Game.Accounts) Assert.True(own.Joinable && !own.Searchable);
+	}
+
 	// The child at path under root (made as needed), carrying T.
 	static T At<T>(Component root, string path) where T : Component { return At<T>(root.gameObject, path); }
 
