@@ -308,6 +308,68 @@ public class GuildTests : EngineTest
 		lock (Game.Accounts) Assert.True(own.Joinable && !own.Searchable);
 	}
 
+	// G7: the master's applications notice lists three applicants: one is accepted (joining) and one refused from their
+	// rows, the list being read again each time; one whose application is gone meanwhile is not found. The activity
+	// history then lists the join (the member's name live); closing it marks the history read.
+	[Fact]
+	public void G7_ApplicationsAndHistory()
+	{
+		var cli = Enter();
+		Common();
+		Seed();
+		Guild own;
+		lock (Game.Accounts) { own = Game.GuildOf(me); foreach (var (uid, name) in new[] { (900ul, "Bea"), (901ul, "Cy"), (902ul, "Dee") }) { Other(uid, name); own.Applicants.Add(uid); } }
+		At<Transform>(MainScene.Instance.Anchor, "MainMenu/OpenGuildMotionButton");
+		var holder = new GameObject("Holder");
+		holder.SetActive(false);
+		holder.transform.parent = MainScene.Instance.Anchor.transform;
+		var notice = Build<GuildMotionMessage>(holder.transform, "GuildMotionMessage");
+		Build<GuildPageBaseUI>(notice, "GuildPageBase");
+		var scroll = PageList((UIPageScrollList)Get(notice, "pagescroll"));
+		var row = Build<GuildMotionMessageOneUI>(notice, "Row");
+		row.gameObject.AddComponent<UIDragPanelContents>();
+		foreach (var b in new[] { "motionPlayerButton", "assentButton", "rejectButton" }) At<UISysFontLabel>(At<UILabelButton>((GameObject)Get(row, b), ""), "Label");
+		Set(notice, "motionMessageOnePrefab", row.gameObject);
+		holder.SetActive(true);
+		GuildMotionMessageOneUI[] Rows() => scroll.GetComponentsInChildren<GuildMotionMessageOneUI>();
+		void Press(string name, string button)
+		{
+			GuildMotionMessageOneUI r = null;
+			Frames(() => (r = Rows().FirstOrDefault(x => ((GameObject)Get(x, "motionPlayerButton")).FindChildAs<UISysFontLabel>("Label").Text == name)) != null);
+			UIClickListener.Get((GameObject)Get(r, button)).onClick((GameObject)Get(r, button));
+			Yes(holder.transform);
+		}
+		Frames(() => Rows().Length == 3);
+		Press("Bea", "assentButton");
+		Frames(() => Rows().Length == 2);
+		Press("Cy", "rejectButton");
+		Frames(() => Rows().Length == 1);
+		e_ApplyAssentOrRejectResult? ret = null;
+		cli.OnRecvGmsvApplyAssentResult += r => ret = r.ret;
+		lock (Game.Accounts) own.Applicants.Clear();
+		Press("Dee", "assentButton");
+		Frames(() => ret != null);
+		Assert.Equal(e_ApplyAssentOrRejectResult.ErrorNotFindApply, ret);
+		lock (Game.Accounts) Assert.Equal(new[] { me.Uid, 900ul }, own.Members);
+
+		var inner = new GameObject("History");
+		inner.SetActive(false);
+		inner.transform.parent = holder.transform;
+		var history = Build<GuildHistoryTrend>(inner.transform, "GuildHistoryTrend");
+		var pageBase = Build<GuildPageBaseUI>(history, "GuildPageBase");
+		var lines = PageList((UIPageScrollList)Get(history, "pagescroll"));
+		var line = Build<GuildHistoryOneUI>(history, "Line");
+		At<UISysFontLabel>((GameObject)Get(line, "playerNameButton"), "Label");
+		At<UISprite>((GameObject)Get(line, "playerNameButton"), "Back");
+		Set(history, "historyOnePrefab", line.gameObject);
+		inner.SetActive(true);
+		UISysFontLabel joined = null;
+		Frames(() => (joined = lines.GetComponentsInChildren<GuildHistoryOneUI>().Select(x => ((GameObject)Get(x, "playerNameButton")).FindChildAs<UISysFontLabel>("Label")).FirstOrDefault()) != null);
+		Assert.Equal(("Bea", Color.white), (joined.Text, joined.color));
+		pageBase.onCloseButton();
+		Frames(() => me.HistoryRead == 1);
+	}
+
 	// The child at path under root (made as needed), carrying T.
 	static T At<T>(Component root, string path) where T : Component { return At<T>(root.gameObject, path); }
 

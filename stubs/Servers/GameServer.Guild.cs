@@ -209,6 +209,46 @@ namespace Servers
 
 		e_SettingTagResult Setting(Chara c, Guild x) { return x == null ? e_SettingTagResult.ErrorGuildIsNotFound : c == null || x.Master != c.Uid ? e_SettingTagResult.ErrorNotRequestorIsGuildMaster : e_SettingTagResult.Success; }
 
+		// Applications seen by the guild's master (accepted: joining, if not full; or refused) and the activity history
+		// (newest first, each character as it stands now: member, gone from the guild, or deleted), 10 a page from page 1;
+		// reading the history marks it read.
+		static readonly int noticeHandlers = Register(
+			(P.E_PROTOCOL_GmsvApplyListRequest, (g, l, a, c, b) =>
+			{
+				var all = c == null ? new List<ulong>() : g.GuildOf(c).Applicants;
+				g.Reply(l, P.E_PROTOCOL_GmsvApplyListResult, new GmsvApplyListResult { maxPerPage = 10, total = (uint)all.Count,
+					applys = Page(all, GmsvApplyListRequest.Unpack(b).page).Select(u => new t_ApplyInfo { characterUID = new CharacterUID(u), date = Now() }).ToArray() }.Pack());
+			}),
+			(P.E_PROTOCOL_GmsvApplyAssentRequest, (g, l, a, c, b) =>
+			{
+				var u = GmsvApplyAssentRequest.Unpack(b).toCharacterUID;
+				var r = g.ApplyAnswer(c, u);
+				if (r == e_ApplyAssentOrRejectResult.Success && c.Guild.Members.Count >= c.Guild.Max) r = e_ApplyAssentOrRejectResult.ErrorMemberMax;
+				if (r == e_ApplyAssentOrRejectResult.Success) { c.Guild.Applicants.Remove(u.Value); g.Join(g.Find(u), c.Guild); }
+				g.Reply(l, P.E_PROTOCOL_GmsvApplyAssentResult, new GmsvApplyAssentResult { ret = r, toCharacterUID = u }.Pack());
+			}),
+			(P.E_PROTOCOL_GmsvApplyRejectRequest, (g, l, a, c, b) =>
+			{
+				var u = GmsvApplyRejectRequest.Unpack(b).toCharacterUID;
+				var r = g.ApplyAnswer(c, u);
+				if (r == e_ApplyAssentOrRejectResult.Success) c.Guild.Applicants.Remove(u.Value);
+				g.Reply(l, P.E_PROTOCOL_GmsvApplyRejectResult, new GmsvApplyRejectResult { ret = r, toCharacterUID = u }.Pack());
+			}),
+			(P.E_PROTOCOL_GmsvActionHistoryListRequest, (g, l, a, c, b) =>
+			{
+				var all = c == null ? new List<t_ActionHistoryInfo>() : g.GuildOf(c).History;
+				g.Reply(l, P.E_PROTOCOL_GmsvActionHistoryListResult, new GmsvActionHistoryListResult { maxPerPage = 10, total = (uint)all.Count,
+					actionHistorys = Page(Enumerable.Reverse(all), GmsvActionHistoryListRequest.Unpack(b).page).Select(h => { h.characterState = g.Find(h.characterUID) == null ? e_GuildMemberState.Deleted
+						: c.Guild.Members.Contains(h.characterUID.Value) ? e_GuildMemberState.GuildAdministratorMember : e_GuildMemberState.RemovedGuild; return h; }).ToArray() }.Pack());
+			}),
+			(P.E_PROTOCOL_GmsvUpdateActionHistoryReadTime, (g, l, a, c, b) => { if (c != null) c.HistoryRead = g.GuildOf(c).History.Count; }));
+
+		e_ApplyAssentOrRejectResult ApplyAnswer(Chara c, CharacterUID u)
+		{
+			return c == null ? e_ApplyAssentOrRejectResult.ErrorGuildIsNotFound : GuildOf(c).Master != c.Uid ? e_ApplyAssentOrRejectResult.ErrorNotGuildMaster
+				: !c.Guild.Applicants.Contains(u.Value) || Find(u) == null ? e_ApplyAssentOrRejectResult.ErrorNotFindApply : e_ApplyAssentOrRejectResult.Success;
+		}
+
 		// Invitations: any member invites a character alone in its own guild (not itself, not twice, not into a full
 		// guild) with a message up to 30; the guild's members see and cancel them; the invited accepts (joining) or rejects.
 		static readonly int invitationHandlers = Register(
@@ -266,11 +306,12 @@ namespace Servers
 
 		Guild AppliedTo(Chara c) { return c == null ? null : Guilds.FirstOrDefault(x => x.Applicants.Contains(c.Uid)); }
 
-		/// <summary>Puts the character into the guild (out of its own, which goes when left empty).</summary>
+		/// <summary>Puts the character into the guild (out of its own, which goes when left empty); the guild's history tells it.</summary>
 		public void Join(Chara c, Guild x)
 		{
 			if (c.Guild != null && c.Guild.Members.Remove(c.Uid) && c.Guild.Members.Count == 0) Guilds.Remove(c.Guild);
 			x.Members.Add(c.Uid);
+			x.History.Add(new t_ActionHistoryInfo { characterUID = new CharacterUID(c.Uid), date = Now() });
 			c.Guild = x;
 		}
 
