@@ -370,6 +370,64 @@ public class GuildTests : EngineTest
 		Frames(() => me.HistoryRead == 1);
 	}
 
+	// G8: the master's message board shows a member's story (only its poster edits it); the master posts one, edits it
+	// and removes the member's, the board being read again each time. An empty post is not sent: its box stays open.
+	[Fact]
+	public void G8_MessageBoard()
+	{
+		Enter();
+		Common();
+		Seed();
+		Guild own;
+		lock (Game.Accounts)
+		{
+			own = Game.GuildOf(me);
+			Game.Join(Other(900, "Bea"), own);
+			own.Stories.Add(new MessageBoardStoryParam { storyIndex = 1, storyId = new GuildMessageBoardStoryID(1), posterId = new CharacterUID(900), message = "Hi all" });
+		}
+		var holder = new GameObject("Holder");
+		holder.SetActive(false);
+		holder.transform.parent = MainScene.Instance.Anchor.transform;
+		var board = Build<GuildMessageBoard>(holder.transform, "GuildMessageBoard");
+		var scroll = PageList((UIPageScrollList)Get(board, "scrollList"));
+		scroll.MaxPerPage = 10;
+		At<UIPanel>(At<UIDraggablePanel>(scroll, "ScrollList"), "");
+		var item = (GuildMessageBoardItem)Get(board, "listItemPrefab");
+		item.gameObject.AddComponent<BoxCollider>();
+		At<UISysFontLabel>((Component)Get(item, "postedUserButtonObject"), "Label");
+		At<UISysFontLabel>((GameObject)Get(item, "leaveCharacterLabel"), "Label");
+		foreach (var b in new[] { "editButton", "delteButton" }) At<BoxCollider>((Component)Get(item, b), "");
+		holder.SetActive(true);
+		UISysFontLabel Text(int row) => scroll.GetComponentsInChildren<GuildMessageBoardItem>().Select(x => (UISysFontLabel)Get(x, "messageLabel")).ElementAtOrDefault(row);
+		UILabelButton Button(int row, string name)
+		{
+			Frames(() => scroll.GetComponentsInChildren<GuildMessageBoardItem>().Length > row);
+			return (UILabelButton)Get(scroll.GetComponentsInChildren<GuildMessageBoardItem>()[row], name);
+		}
+		void Press(UILabelButton b) => UIClickListener.Get(b.gameObject).onClick(b.gameObject);
+		Frames(() => Text(0)?.Text == "Hi all");
+		Assert.Equal((false, true), (Button(0, "editButton").isEnabled, Button(0, "delteButton").isEnabled));
+
+		var post = ((UIButton)Get(board, "postButton")).gameObject;
+		UIEventListener.Get(post).onClick(post);
+		Yes(board, "Hello guild");
+		Frames(() => Text(0)?.Text == "Hello guild");
+		Assert.True(Button(0, "editButton").isEnabled);
+		Press(Button(0, "editButton"));
+		Yes(board, "Hello again");
+		Frames(() => Text(0)?.Text == "Hello again");
+		Press(Button(1, "delteButton"));
+		Yes(board);
+		Frames(() => Text(1)?.color == Color.red);
+		lock (Game.Accounts) Assert.Equal(("Hello again", true), (own.Stories[1].message, own.Stories[0].deletedDate.Value != 0));
+
+		UIEventListener.Get(post).onClick(post);
+		Yes(board, "");
+		for (var i = 0; i < 50; i++) EngineHost.Frame();
+		Assert.Contains(board.GetComponentsInChildren<CommonWindow>(), w => w.TextBox != null);
+		lock (Game.Accounts) Assert.Equal(2, own.Stories.Count);
+	}
+
 	// The child at path under root (made as needed), carrying T.
 	static T At<T>(Component root, string path) where T : Component { return At<T>(root.gameObject, path); }
 
@@ -394,11 +452,14 @@ public class GuildTests : EngineTest
 		return scroll;
 	}
 
-	// The dialog with buttons under root once it is there, answered with its first button (yes).
-	static void Yes(Component root)
+	// The newest dialog with buttons (and a text box, when text is given, typed into it) under root once it is made,
+	// answered with its first button (yes).
+	static void Yes(Component root, string text = null)
 	{
 		CommonWindow w = null;
-		Frames(() => (w = root.GetComponentsInChildren<CommonWindow>().FirstOrDefault(x => x.Buttons.Count > 0)) != null);
+		Frames(() => (w = root.GetComponentsInChildren<CommonWindow>().LastOrDefault(x => x.Buttons.Count > 0 && (text == null || x.TextBox != null))) != null);
+		for (var i = 0; i < 3; i++) EngineHost.Frame();
+		if (text != null) w.TextBox.text = text;
 		UIClickListener.Get(w.Buttons[0]).onClick(w.Buttons[0]);
 	}
 
@@ -430,12 +491,14 @@ public class GuildTests : EngineTest
 		foreach (var l in new[] { "ClassLabel", "GPLabel", "LevelLabel", "Introduction", "OnlineState", "LastOnlineDate", "MemberButton/Label", "RejectButton/Label", "ChangeButton/Label" }) At<UISysFontLabel>(row, l);
 		At<UIStateSprite>(row, "ClassIcon").gameObject.AddComponent<ClassIcon>();
 		At<UIButton>(row, "MemberButton").gameObject.AddComponent<UIImageButton>();
-		foreach (var b in new[] { "RejectButton", "ChangeButton" }) { At<UIButton>(row, b); At<UISlicedSprite>(row, b + "/Background"); }
+		foreach (var b in new[] { "RejectButton", "ChangeButton" }) { At<BoxCollider>(At<UIButton>(row, b), ""); At<UISlicedSprite>(row, b + "/Background"); }
 		holder.SetActive(true);
 		var listed = (System.Collections.Generic.List<CharacterUID>)Get(window, "denotativeCharacterUIDList");
 		window.sendGmsvGuildMemberListRequest(new GuildID(own.Id));
 		Frames(() => listed.Count == 3);
 		Assert.Equal(me.Uid, listed[0].Value);
+		Frames(() => scroll.GetComponentsInChildren<UIDragPanelContents>().Length == 3);
+		Assert.Equal(new[] { false, true, true }, scroll.GetComponentsInChildren<UIDragPanelContents>().Select(r => r.FindChildAs<UIButton>("RejectButton").isEnabled));
 
 		typeof(GuildMemberWindow).GetMethod("ReShowRejectWindow", Any).Invoke(window, new object[] { new CharacterUID(900) });
 		Yes(holder.transform);

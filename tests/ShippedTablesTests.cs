@@ -127,12 +127,13 @@ public static class ShippedTables
 
 	/// <summary>
 	/// Entry i of each list is parameter i of its kind: floats 1 (rates and scales), ints 0 except the
-	/// reconnection time limit, colours white, ids zero.
+	/// reconnection time limit and the guild message board's length (its text box's 120), colours white, ids zero.
 	/// </summary>
 	public static t_CommonParameterCli CommonParameters()
 	{
 		var ints = new int[Count<e_CommonParameter_Int>()];
 		ints[(int)e_CommonParameter_Int.MESSAGE_SERVER_CONNECT_TIMEOUT_SEC] = 60;
+		ints[(int)e_CommonParameter_Int.GUILD_MESSAGEBOARD_MESSAGE_LEN_MAX] = 120;
 		return new t_CommonParameterCli
 		{
 			FloatParameters = Enumerable.Repeat(1.0, Count<e_CommonParameter_Float>()).ToArray(),

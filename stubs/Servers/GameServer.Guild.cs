@@ -20,6 +20,9 @@ namespace Servers
 		/// <summary>The tags (timing, style, pvp, age: message ids) and when they were saved.</summary>
 		public string[] Tags = { "", "", "", "" };
 		public ServerTime TagDate = new ServerTime();
+		/// <summary>The message board's stories, and when it last changed.</summary>
+		public readonly List<MessageBoardStoryParam> Stories = new List<MessageBoardStoryParam>();
+		public ServerTime BoardTime = new ServerTime();
 		public readonly List<ulong> Members = new List<ulong>();
 		/// <summary>Applications to join, and activity history, by character.</summary>
 		public readonly List<ulong> Applicants = new List<ulong>();
@@ -248,6 +251,57 @@ namespace Servers
 			return c == null ? e_ApplyAssentOrRejectResult.ErrorGuildIsNotFound : GuildOf(c).Master != c.Uid ? e_ApplyAssentOrRejectResult.ErrorNotGuildMaster
 				: !c.Guild.Applicants.Contains(u.Value) || Find(u) == null ? e_ApplyAssentOrRejectResult.ErrorNotFindApply : e_ApplyAssentOrRejectResult.Success;
 		}
+
+		// Message board: its members read the stories (nothing new when the board has not changed since the time the
+		// client holds), post and edit their own up to 120 characters; a story is removed by its poster or the master.
+		static readonly int boardHandlers = Register(
+			(P.E_PROTOCOL_GmsvRequestGuildMessageBoardStories, (g, l, a, c, b) =>
+			{
+				var q = GmsvRequestGuildMessageBoardStories.Unpack(b);
+				var x = g.Guilds.FirstOrDefault(y => y.Id == q.guildId.Value);
+				var same = x == null || x.BoardTime.Value == q.lastUpdatedDateTime.Value && x.BoardTime.Value != 0;
+				g.Reply(l, P.E_PROTOCOL_GmsvReplyGuildMessageBoardStories, new GmsvReplyGuildMessageBoardStories { guildId = q.guildId, noChange = same, lastUpdatedDateTime = x?.BoardTime ?? q.lastUpdatedDateTime,
+					stories = same ? new MessageBoardStoryParam[0] : x.Stories.Select(y => { y.isLeaveMember = !x.Members.Contains(y.posterId.Value); return y; }).ToArray() }.Pack());
+			}),
+			(P.E_PROTOCOL_GmsvRequestPostGuildMessageBoardStory, (g, l, a, c, b) =>
+			{
+				var q = GmsvRequestPostGuildMessageBoardStory.Unpack(b);
+				var x = g.Guilds.FirstOrDefault(y => y.Id == q.guildId.Value);
+				var r = c == null || x == null || !x.Members.Contains(c.Uid) ? PostGuildMessageBoardResult.VisitorUser : q.message.Length > 120 ? PostGuildMessageBoardResult.OverMessageLength : PostGuildMessageBoardResult.Success;
+				if (r == PostGuildMessageBoardResult.Success)
+				{
+					x.Stories.Add(new MessageBoardStoryParam { storyIndex = (uint)x.Stories.Count + 1, storyId = new GuildMessageBoardStoryID((ulong)x.Stories.Count + 1), posterId = new CharacterUID(c.Uid), postedDate = Now(), message = q.message });
+					Touch(x);
+				}
+				g.Reply(l, P.E_PROTOCOL_GmsvReplyPostedGuildMessageBoardStoryResult, new GmsvReplyPostedGuildMessageBoardStoryResult { guildId = q.guildId, result = r }.Pack());
+			}),
+			(P.E_PROTOCOL_GmsvRequestModifyGuildMessageBoardStory, (g, l, a, c, b) =>
+			{
+				var q = GmsvRequestModifyGuildMessageBoardStory.Unpack(b);
+				var y = g.Story(c, q.guildId, q.targetStoryId, out var r, false);
+				if (r == EditGuildMessageBoardStoryResult.Success && q.afterMessage.Length > 120) r = EditGuildMessageBoardStoryResult.OverMessageLength;
+				if (r == EditGuildMessageBoardStoryResult.Success) { y.message = q.afterMessage; Touch(c.Guild); }
+				g.Reply(l, P.E_PROTOCOL_GmsvReplyModifyGuildMessageBoardStoryResult, new GmsvReplyModifyGuildMessageBoardStoryResult { guildId = q.guildId, result = r }.Pack());
+			}),
+			(P.E_PROTOCOL_GmsvRequestRemoveGuildMessageBoardStory, (g, l, a, c, b) =>
+			{
+				var q = GmsvRequestRemoveGuildMessageBoardStory.Unpack(b);
+				var y = g.Story(c, q.guildId, q.targetStoryId, out var r, true);
+				if (r == EditGuildMessageBoardStoryResult.Success) { y.deletedDate = Now(); Touch(c.Guild); }
+				g.Reply(l, P.E_PROTOCOL_GmsvReplyRemoveGuildMessageBoardStoryResult, new GmsvReplyRemoveGuildMessageBoardStoryResult { guildId = q.guildId, result = r }.Pack());
+			}));
+
+		/// <summary>The character's guild's story, not deleted (else outdated), its own or (when the master may) any.</summary>
+		MessageBoardStoryParam Story(Chara c, GuildID guild, GuildMessageBoardStoryID id, out EditGuildMessageBoardStoryResult r, bool master)
+		{
+			var x = c == null ? null : GuildOf(c);
+			var y = x == null || x.Id != guild.Value ? null : x.Stories.FirstOrDefault(s => s.storyId.Value == id.Value && s.deletedDate.Value == 0);
+			r = y == null ? EditGuildMessageBoardStoryResult.OutdatedStory : y.posterId.Value == c.Uid || master && x.Master == c.Uid ? EditGuildMessageBoardStoryResult.Success : EditGuildMessageBoardStoryResult.UnAuthorizedOperation;
+			return y;
+		}
+
+		/// <summary>Marks the board changed (a time past the last, even within the same second).</summary>
+		static void Touch(Guild x) { x.BoardTime = new ServerTime(Math.Max(Now().Value, x.BoardTime.Value + 1)); }
 
 		// Invitations: any member invites a character alone in its own guild (not itself, not twice, not into a full
 		// guild) with a message up to 30; the guild's members see and cancel them; the invited accepts (joining) or rejects.
