@@ -72,6 +72,14 @@ public class GuildTests : EngineTest
 		return w.AddComponent<SuspendForLoadScreen>();
 	}
 
+	// Another character, of a new account. Lock Game.Accounts.
+	Chara Other(ulong uid, string name)
+	{
+		var b = new Chara { Uid = uid, Name = name, Style = new t_PlayerStyle() };
+		Game.NewAccount().Slots[0] = b;
+		return b;
+	}
+
 	// A dialog with a text box, as the guild windows read it.
 	static CommonWindow Input(string text)
 	{
@@ -92,7 +100,7 @@ public class GuildTests : EngineTest
 	public override void Dispose()
 	{
 		typeof(MainScene).GetProperty("Instance").SetValue(null, null);
-		foreach (var name in new[] { "GuildCache", "Guide", "GuildCommon" })
+		foreach (var name in new[] { "GuildCache", "Guide", "GuildCommon", "MyPageData", "Holder" })
 		{
 			var g = GameObject.Find(name);
 			if (g != null) Object.DestroyImmediate(g);
@@ -136,7 +144,7 @@ public class GuildTests : EngineTest
 		var cli = Enter();
 		Common();
 		Guild bea, own;
-		lock (Game.Accounts) { var b = new Chara { Uid = 900, Name = "Bea" }; Game.NewAccount().Slots[0] = b; bea = Game.GuildOf(b); own = Game.GuildOf(me); }
+		lock (Game.Accounts) { bea = Game.GuildOf(Other(900, "Bea")); own = Game.GuildOf(me); }
 		var applied = 0;
 		e_AppendApplyRep? ret = null;
 		cli.OnRecvGmsvApplyGuildResult += r => ret = r.ret;
@@ -192,14 +200,321 @@ public class GuildTests : EngineTest
 		Guild bea;
 		lock (Game.Accounts)
 		{
-			var b = new Chara { Uid = 900, Name = "Bea" };
-			Game.NewAccount().Slots[0] = b;
-			bea = Game.GuildOf(b);
+			bea = Game.GuildOf(Other(900, "Bea"));
 			Game.Join(me, bea);
 		}
 		Assert.Equal("Bea's guild", Run(GuildCache.Load(true)).guildData.guildName);
 		leave.Invoke(MainScene.Instance, null);
 		Frames(() => cache.guildData.guildName == "Hero's guild");
 		lock (Game.Accounts) Assert.Equal(new ulong[] { 900 }, bea.Members);
+	}
+
+	// G6: the master invites one alone in its own guild and cancels it (inviting oneself is refused: no callback). The
+	// invitations tab lists the two it has received: one is turned down from its row, the other accepted (joining
+	// that guild), the list being read again each time.
+	[Fact]
+	public void G6_Invitations()
+	{
+		var cli = Enter();
+		Common();
+		Seed();
+		Guild bea, cy;
+		lock (Game.Accounts) { bea = Game.GuildOf(Other(900, "Bea")); cy = Game.GuildOf(Other(901, "Cy")); }
+		var window = new GuildInvitationWindow();
+		int invited = 0, cancelled = 0;
+		Set(window, "RecvGmsvGuildInvitationResultAction", (Action)(() => invited++));
+		Set(window, "RecvGmsvGuildInvitationCancelResultAction", (Action)(() => cancelled++));
+		e_GuildInvitationResult? ret = null;
+		cli.OnRecvGmsvGuildInvitationResult += r => ret = r.ret;
+		var invite = typeof(GuildInvitationWindow).GetMethod("SendInvitation", Any);
+		invite.Invoke(window, new object[] { Input("Join us"), new CharacterUID(me.Uid) });
+		Frames(() => ret == e_GuildInvitationResult.ErrorOneself);
+		invite.Invoke(window, new object[] { Input("Join us"), new CharacterUID(900) });
+		Frames(() => invited == 1);
+		typeof(GuildInvitationWindow).GetMethod("SendInvitationCancel", Any).Invoke(window, new object[] { Input(""), new CharacterUID(900) });
+		Frames(() => cancelled == 1);
+		lock (Game.Accounts) { Assert.Empty(Game.GuildOf(me).Invited); bea.Invited[me.Uid] = (900, "Hi", new ServerTime()); cy.Invited[me.Uid] = (901, "Yo", new ServerTime()); }
+
+		var holder = new GameObject("Holder");
+		holder.SetActive(false);
+		holder.transform.parent = MainScene.Instance.Anchor.transform;
+		var tab = Build<GuildInvitationListInviteView>(holder.transform, "InviteView");
+		var scroll = PageList((UIPageScrollList)Get(tab, "_scrollList"));
+		var item = Build<GuildInviteListItem>(tab, "Item");
+		At<UISysFontLabel>((GameObject)Get(item, "_guildNameButton"), "Label");
+		At<UISysFontLabel>(At<UILabelButton>((GameObject)Get(item, "_playerNameButton"), ""), "Name");
+		Set(tab, "_listItemPrefab", item.gameObject);
+		holder.SetActive(true);
+		tab.UpdateList();
+		GuildInviteListItem Row(string guild) { GuildInviteListItem r = null; Frames(() => (r = scroll.GetComponentsInChildren<GuildInviteListItem>().FirstOrDefault(x => ((GameObject)Get(x, "_guildNameButton")).FindChildAs<UISysFontLabel>("Label").Text == guild)) != null); return r; }
+		var pending = (GameObject)Get(Row("Cy's guild"), "_pendingButton");
+		UIClickListener.Get(pending).onClick(pending);
+		Yes(MainScene.Instance.Anchor);
+		Frames(() => scroll.GetComponentsInChildren<GuildInviteListItem>().Length == 1);
+		var agree = (GameObject)Get(Row("Bea's guild"), "_agreeButton");
+		UIClickListener.Get(agree).onClick(agree);
+		Yes(MainScene.Instance.Anchor);
+		Frames(() => scroll.GetComponentsInChildren<GuildInviteListItem>().Length == 0);
+		lock (Game.Accounts) { Assert.Empty(cy.Invited); Assert.Equal(new ulong[] { 900, me.Uid }, bea.Members); }
+	}
+
+	// G5: the master's settings page shows the guild's four tags, its search flag (on) and joinable (off); a tag picked
+	// and saved is kept with its date, search is turned off and joining opened. Once another holds the master's seat
+	// the server refuses: the search switch goes back, joinable stays.
+	[Fact]
+	public void G5_Settings()
+	{
+		Enter();
+		Common();
+		Seed();
+		Guild own;
+		lock (Game.Accounts) { own = Game.GuildOf(me); Game.Join(Other(901, "Cy"), own); }
+		var holder = new GameObject("Holder");
+		holder.SetActive(false);
+		holder.transform.parent = MainScene.Instance.Anchor.transform;
+		var page = Build<GuildSetting>(holder.transform, "GuildSetting");
+		Build<GuildPageBaseUI>(page, "GuildPageBase");
+		foreach (var l in new[] { "introduction/Title/Label", "introduction/Text", "introduction/EditButton/Label", "_tag/Title/Label", "saveButton/Label", "onOffButton/Label", "joinableButton/Label", "date/Label", "date/Time" })
+			At<UISysFontLabel>(page, l);
+		foreach (var b in new[] { "onOffButton", "joinableButton" }) At<UIStateSprite>(page, b + "/Back");
+		var table = At<UITable>(At<UIDraggablePanel>(page, "_tag/ScrollList"), "Table");
+		var tag = Build<GuildSettingTagItemBySetting>(page, "Tag");
+		At<UISysFontLabel>((GameObject)Get(tag, "button"), "TagSetting");
+		At<UIForwardEvents>(tag, "Button");
+		Set(page, "settingTagPrefab", tag.gameObject);
+		holder.SetActive(true);
+		GameObject Button(string name) => (GameObject)Get(page, name);
+		void Click(string name) { UIClickListener.Get(Button(name)).onClick(Button(name)); }
+		int State(string name) => Button(name).FindChildAs<UIStateSprite>("Back").State;
+		Frames(() => table.GetComponentsInChildren<GuildSettingTagItemBySetting>().Length == 4);
+		Assert.Equal((1, 0), (State("onOffButton"), State("joinableButton")));
+
+		page.UpdateTagItem(e_GuildSettingKind.Pvp, "001_005_00003");
+		Click("saveButton");
+		Frames(() => Button("date").activeSelf);
+		Click("onOffButton");
+		Frames(() => !own.Searchable);
+		Click("joinableButton");
+		Frames(() => State("joinableButton") == 1);
+		lock (Game.Accounts) { Assert.Equal(new[] { "", "", "001_005_00003", "" }, own.Tags); Assert.True(own.Joinable); own.Master = 901; }
+
+		var waiter = (SuspendForLoadScreen)Get(page, "waiter");
+		Click("onOffButton");
+		Assert.Equal(1, State("onOffButton"));
+		Frames(() => State("onOffButton") == 0 && !waiter.Darkened);
+		Click("joinableButton");
+		Frames(() => !waiter.Darkened);
+		Assert.Equal(1, State("joinableButton"));
+		lock (Game.Accounts) Assert.True(own.Joinable && !own.Searchable);
+	}
+
+	// G7: the master's applications notice lists three applicants: one is accepted (joining) and one refused from their
+	// rows, the list being read again each time; one whose application is gone meanwhile is not found. The activity
+	// history then lists the join (the member's name live); closing it marks the history read.
+	[Fact]
+	public void G7_ApplicationsAndHistory()
+	{
+		var cli = Enter();
+		Common();
+		Seed();
+		Guild own;
+		lock (Game.Accounts) { own = Game.GuildOf(me); foreach (var (uid, name) in new[] { (900ul, "Bea"), (901ul, "Cy"), (902ul, "Dee") }) { Other(uid, name); own.Applicants.Add(uid); } }
+		At<Transform>(MainScene.Instance.Anchor, "MainMenu/OpenGuildMotionButton");
+		var holder = new GameObject("Holder");
+		holder.SetActive(false);
+		holder.transform.parent = MainScene.Instance.Anchor.transform;
+		var notice = Build<GuildMotionMessage>(holder.transform, "GuildMotionMessage");
+		Build<GuildPageBaseUI>(notice, "GuildPageBase");
+		var scroll = PageList((UIPageScrollList)Get(notice, "pagescroll"));
+		var row = Build<GuildMotionMessageOneUI>(notice, "Row");
+		row.gameObject.AddComponent<UIDragPanelContents>();
+		foreach (var b in new[] { "motionPlayerButton", "assentButton", "rejectButton" }) At<UISysFontLabel>(At<UILabelButton>((GameObject)Get(row, b), ""), "Label");
+		Set(notice, "motionMessageOnePrefab", row.gameObject);
+		holder.SetActive(true);
+		GuildMotionMessageOneUI[] Rows() => scroll.GetComponentsInChildren<GuildMotionMessageOneUI>();
+		void Press(string name, string button)
+		{
+			GuildMotionMessageOneUI r = null;
+			Frames(() => (r = Rows().FirstOrDefault(x => ((GameObject)Get(x, "motionPlayerButton")).FindChildAs<UISysFontLabel>("Label").Text == name)) != null);
+			UIClickListener.Get((GameObject)Get(r, button)).onClick((GameObject)Get(r, button));
+			Yes(holder.transform);
+		}
+		Frames(() => Rows().Length == 3);
+		Press("Bea", "assentButton");
+		Frames(() => Rows().Length == 2);
+		Press("Cy", "rejectButton");
+		Frames(() => Rows().Length == 1);
+		e_ApplyAssentOrRejectResult? ret = null;
+		cli.OnRecvGmsvApplyAssentResult += r => ret = r.ret;
+		lock (Game.Accounts) own.Applicants.Clear();
+		Press("Dee", "assentButton");
+		Frames(() => ret != null);
+		Assert.Equal(e_ApplyAssentOrRejectResult.ErrorNotFindApply, ret);
+		lock (Game.Accounts) Assert.Equal(new[] { me.Uid, 900ul }, own.Members);
+
+		var inner = new GameObject("History");
+		inner.SetActive(false);
+		inner.transform.parent = holder.transform;
+		var history = Build<GuildHistoryTrend>(inner.transform, "GuildHistoryTrend");
+		var pageBase = Build<GuildPageBaseUI>(history, "GuildPageBase");
+		var lines = PageList((UIPageScrollList)Get(history, "pagescroll"));
+		var line = Build<GuildHistoryOneUI>(history, "Line");
+		At<UISysFontLabel>((GameObject)Get(line, "playerNameButton"), "Label");
+		At<UISprite>((GameObject)Get(line, "playerNameButton"), "Back");
+		Set(history, "historyOnePrefab", line.gameObject);
+		inner.SetActive(true);
+		UISysFontLabel joined = null;
+		Frames(() => (joined = lines.GetComponentsInChildren<GuildHistoryOneUI>().Select(x => ((GameObject)Get(x, "playerNameButton")).FindChildAs<UISysFontLabel>("Label")).FirstOrDefault()) != null);
+		Assert.Equal(("Bea", Color.white), (joined.Text, joined.color));
+		pageBase.onCloseButton();
+		Frames(() => me.HistoryRead == 1);
+	}
+
+	// G8: the master's message board shows a member's story (only its poster edits it); the master posts one, edits it
+	// and removes the member's, the board being read again each time. An empty post is not sent: its box stays open.
+	[Fact]
+	public void G8_MessageBoard()
+	{
+		Enter();
+		Common();
+		Seed();
+		Guild own;
+		lock (Game.Accounts)
+		{
+			own = Game.GuildOf(me);
+			Game.Join(Other(900, "Bea"), own);
+			own.Stories.Add(new MessageBoardStoryParam { storyIndex = 1, storyId = new GuildMessageBoardStoryID(1), posterId = new CharacterUID(900), message = "Hi all" });
+		}
+		var holder = new GameObject("Holder");
+		holder.SetActive(false);
+		holder.transform.parent = MainScene.Instance.Anchor.transform;
+		var board = Build<GuildMessageBoard>(holder.transform, "GuildMessageBoard");
+		var scroll = PageList((UIPageScrollList)Get(board, "scrollList"));
+		scroll.MaxPerPage = 10;
+		At<UIPanel>(At<UIDraggablePanel>(scroll, "ScrollList"), "");
+		var item = (GuildMessageBoardItem)Get(board, "listItemPrefab");
+		item.gameObject.AddComponent<BoxCollider>();
+		At<UISysFontLabel>((Component)Get(item, "postedUserButtonObject"), "Label");
+		At<UISysFontLabel>((GameObject)Get(item, "leaveCharacterLabel"), "Label");
+		foreach (var b in new[] { "editButton", "delteButton" }) At<BoxCollider>((Component)Get(item, b), "");
+		holder.SetActive(true);
+		UISysFontLabel Text(int row) => scroll.GetComponentsInChildren<GuildMessageBoardItem>().Select(x => (UISysFontLabel)Get(x, "messageLabel")).ElementAtOrDefault(row);
+		UILabelButton Button(int row, string name)
+		{
+			Frames(() => scroll.GetComponentsInChildren<GuildMessageBoardItem>().Length > row);
+			return (UILabelButton)Get(scroll.GetComponentsInChildren<GuildMessageBoardItem>()[row], name);
+		}
+		void Press(UILabelButton b) => UIClickListener.Get(b.gameObject).onClick(b.gameObject);
+		Frames(() => Text(0)?.Text == "Hi all");
+		Assert.Equal((false, true), (Button(0, "editButton").isEnabled, Button(0, "delteButton").isEnabled));
+
+		var post = ((UIButton)Get(board, "postButton")).gameObject;
+		UIEventListener.Get(post).onClick(post);
+		Yes(board, "Hello guild");
+		Frames(() => Text(0)?.Text == "Hello guild");
+		Assert.True(Button(0, "editButton").isEnabled);
+		Press(Button(0, "editButton"));
+		Yes(board, "Hello again");
+		Frames(() => Text(0)?.Text == "Hello again");
+		Press(Button(1, "delteButton"));
+		Yes(board);
+		Frames(() => Text(1)?.color == Color.red);
+		lock (Game.Accounts) Assert.Equal(("Hello again", true), (own.Stories[1].message, own.Stories[0].deletedDate.Value != 0));
+
+		UIEventListener.Get(post).onClick(post);
+		Yes(board, "");
+		for (var i = 0; i < 50; i++) EngineHost.Frame();
+		Assert.Contains(board.GetComponentsInChildren<CommonWindow>(), w => w.TextBox != null);
+		lock (Game.Accounts) Assert.Equal(2, own.Stories.Count);
+	}
+
+	// The child at path under root (made as needed), carrying T.
+	static T At<T>(Component root, string path) where T : Component { return At<T>(root.gameObject, path); }
+
+	static T At<T>(GameObject root, string path) where T : Component
+	{
+		var t = root.transform;
+		foreach (var n in path.Split('/', StringSplitOptions.RemoveEmptyEntries))
+		{
+			var c = t.gameObject.FindChildObject(n);
+			if (c == null) { c = new GameObject(n); c.transform.parent = t; }
+			t = c.transform;
+		}
+		return t.GetComponent<T>() ?? t.gameObject.AddComponent<T>();
+	}
+
+	// A paged list as its prefab holds it: the parts it finds by name added.
+	static UIPageScrollList PageList(UIPageScrollList scroll)
+	{
+		foreach (var b in new[] { "PrevButton", "NextButton" }) At<Transform>(scroll.GetComponentsInChildren<UIPageControlPanel>(true)[0], b);
+		At<Transform>(scroll, "VoidArea");
+		At<UIGrid>(scroll.GetComponentsInChildren<UIDraggablePanel>(true)[0], "Grid");
+		return scroll;
+	}
+
+	// The newest dialog with buttons (and a text box, when text is given, typed into it) under root once it is made,
+	// answered with its first button (yes).
+	static void Yes(Component root, string text = null)
+	{
+		CommonWindow w = null;
+		Frames(() => (w = root.GetComponentsInChildren<CommonWindow>().LastOrDefault(x => x.Buttons.Count > 0 && (text == null || x.TextBox != null))) != null);
+		for (var i = 0; i < 3; i++) EngineHost.Frame();
+		if (text != null) w.TextBox.text = text;
+		UIClickListener.Get(w.Buttons[0]).onClick(w.Buttons[0]);
+	}
+
+	// G4: the master's member list shows it first; it expels one member and hands the master's seat to another from the
+	// list's dialogs, the list being read again each time; then, no longer master, its rows' buttons are off and the
+	// server refuses an expulsion.
+	[Fact]
+	public void G4_MembersExpelHandOver()
+	{
+		var cli = Enter();
+		Common();
+		Seed();
+		Guild own;
+		lock (Game.Accounts)
+		{
+			own = Game.GuildOf(me);
+			foreach (var (uid, name) in new[] { (900ul, "Bea"), (901ul, "Cy") }) Game.Join(Other(uid, name), own);
+		}
+		var holder = new GameObject("Holder");
+		holder.SetActive(false);
+		holder.transform.parent = MainScene.Instance.Anchor.transform;
+		var window = Build<GuildMemberWindow>(holder.transform, "GuildMemberWindow");
+		var scroll = PageList(Build<UIPageScrollList>(At<UIPanel>(window, "MemberPanel"), "PageScrollList"));
+		Build<GuildPageBaseUI>(window, "GuildPageBase");
+		At<BoxCollider>(window, "GreetToAllButton");
+		At<UISprite>(window, "GreetToAllButton/Background");
+		At<UISysFontLabel>(window, "GreetToAllButton/Label");
+		var row = ((GameObject)Get(window, "memberPrefab")).AddComponent<UIDragPanelContents>();
+		foreach (var l in new[] { "ClassLabel", "GPLabel", "LevelLabel", "Introduction", "OnlineState", "LastOnlineDate", "MemberButton/Label", "RejectButton/Label", "ChangeButton/Label" }) At<UISysFontLabel>(row, l);
+		At<UIStateSprite>(row, "ClassIcon").gameObject.AddComponent<ClassIcon>();
+		At<UIButton>(row, "MemberButton").gameObject.AddComponent<UIImageButton>();
+		foreach (var b in new[] { "RejectButton", "ChangeButton" }) { At<BoxCollider>(At<UIButton>(row, b), ""); At<UISlicedSprite>(row, b + "/Background"); }
+		holder.SetActive(true);
+		var listed = (System.Collections.Generic.List<CharacterUID>)Get(window, "denotativeCharacterUIDList");
+		window.sendGmsvGuildMemberListRequest(new GuildID(own.Id));
+		Frames(() => listed.Count == 3);
+		Assert.Equal(me.Uid, listed[0].Value);
+		Frames(() => scroll.GetComponentsInChildren<UIDragPanelContents>().Length == 3);
+		Assert.Equal(new[] { false, true, true }, scroll.GetComponentsInChildren<UIDragPanelContents>().Select(r => r.FindChildAs<UIButton>("RejectButton").isEnabled));
+
+		typeof(GuildMemberWindow).GetMethod("ReShowRejectWindow", Any).Invoke(window, new object[] { new CharacterUID(900) });
+		Yes(holder.transform);
+		Frames(() => listed.Count == 2);
+		typeof(GuildMemberWindow).GetMethod("ReShowChangeWindow", Any).Invoke(window, new object[] { new CharacterUID(901) });
+		Yes(holder.transform);
+		Frames(() => own.Master == 901 && listed.Count == 2 && listed[0].Value == 901);
+		Frames(() => scroll.GetComponentsInChildren<UIDragPanelContents>().Length == 2);
+		Assert.All(scroll.GetComponentsInChildren<UIDragPanelContents>(), r => Assert.False(r.FindChildAs<UIButton>("RejectButton").isEnabled));
+
+		e_BanishGuildMemberResult? ret = null;
+		cli.OnRecvGmsvBanishGuildMemberResult += r => ret = r.ret;
+		typeof(GuildMemberWindow).GetMethod("ReShowRejectWindow", Any).Invoke(window, new object[] { new CharacterUID(901) });
+		Yes(holder.transform);
+		Frames(() => ret != null);
+		Assert.Equal(e_BanishGuildMemberResult.ErrorNotRequestorIsGuildMaster, ret);
+		lock (Game.Accounts) Assert.Equal(new ulong[] { me.Uid, 901 }, own.Members);
 	}
 }
