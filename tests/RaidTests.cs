@@ -169,7 +169,7 @@ public class RaidTests : EngineTest
 	public void I1_RaidMenuOpensOnKeysPage()
 	{
 		var c = Enter();
-		lock (Game.Accounts) { Game.RaidStatus = RaidSeasonStatus.Open; c.RaidKeys.Add(3); c.RaidPoint = 4; }
+		lock (Game.Accounts) { Game.RaidStatus = RaidSeasonStatus.Enable; c.RaidKeys.Add(3); c.RaidPoint = 4; }
 		var scene = Scene();
 		scene.OpenRaidId = new RaidId(1);
 		var w = Make<RaidMenuWindow>(null, 2, x =>

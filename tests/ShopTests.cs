@@ -117,6 +117,71 @@ public class ShopTests : EngineTest
 		finally { pu.Stop(); }
 	}
 
+	// J2: the coin shop lists the guild coin's prizes with the character's coins; a prize it cannot pay is off. The
+	// other is confirmed and traded: the coins are taken, and the result's OK lists again with the balance left.
+	[Fact]
+	public void J2_CoinShopTradesPrize()
+	{
+		var me = Enter(typeof(CoinSourceLoader), typeof(MainScene).Assembly.GetType("CommodityDisplayDataLoader"));
+		Set(CoinSourceLoader.Instance, "sources", new[] { 1u, 2u, 3u }.ToDictionary(i => new CoinId(i), i => new CoinSource { coinId = new CoinId(i), iconId = new CoinIconId(10 + i) }));
+		lock (Game.Accounts) me.Coins[1] = 50;
+		foreach (var (id, price) in new[] { (1u, 30u), (2u, 80u) })
+			Game.CoinPrizes.Add(new t_CoinPrizeDataOne { prizeId = new PrizeId(id), coinId = new CoinId(1), needCoinNum = price, prizeItem = new t_Commodity { category = e_CommodityCategory.Money, num = 100 } });
+		var main = Scene();
+		Seed();
+		EngineHost.RegisterAsset("Prefab/BasicDialog", () =>
+		{
+			var button = (UIImageLabelButton)Get(Build<BasicDialog>(null, "BasicDialog"), "Button");
+			button.gameObject.AddComponent<BoxCollider>();
+			(button.label, button.target) = (Part<UISysFontLabel>(button.gameObject, "Label"), Part<UISprite>(button.gameObject, "Background"));
+			return button.transform.parent.gameObject;
+		});
+		var holder = Part<Transform>(main.Anchor.gameObject, "Holder").gameObject;
+		holder.layer = Ui;
+		holder.SetActive(false);
+		var shop = Build<CoinShopWindow>(holder.transform, "CoinShopWindow", "nowCoins");
+		shop.gameObject.layer = Ui;
+		Part<UIIconSprite>(shop.FindChildObject("nowCoins"), "Icon");
+		Part<UISysFontLabel>(shop.FindChildObject("nowCoins"), "Label");
+		var tabs = (UIGrid)Get(shop, "tabsRoot");
+		foreach (var n in new[] { "0_Guild", "1_Raid", "2_Event" }) Part<UIIconSprite>(Part<Transform>(tabs.gameObject, n).gameObject, "icon");
+		var scroll = (UIPageScrollList)Get(shop, "pagescroll");
+		foreach (var b in new[] { "PrevButton", "NextButton" }) Part<Transform>(((Component)Get(scroll, "_pageControlPanel")).gameObject, b);
+		Part<Transform>(scroll.gameObject, "VoidArea");
+		Set(scroll, "_maxPerPage", 2);
+		Part<UIGrid>(((Component)Get(scroll, "_scroll")).gameObject, "Grid");
+		EngineHost.RegisterAsset("CoinShopListItem", () =>
+		{
+			var item = Build<CoinShopListItem>(null, "CoinShopListItem");
+			Part<UIIconSprite>((GameObject)Get(item, "needCoin"), "Icon");
+			Part<UISysFontLabel>((GameObject)Get(item, "needCoin"), "Label");
+			((GameObject)Get(item, "exchangeButton")).AddComponent<BoxCollider>();
+			((GameObject)Get(item, "exchangeButton")).AddComponent<UIImageLabelButton>();
+			foreach (var f in new[] { "frame", "frame_plus" }) Part<UISlicedSprite>(((Component)Get(item, "itemIcon")).gameObject, f);
+			return item.gameObject;
+		});
+		Set(shop, "shopItemPrefab", ((GameObject)Resources.Load("CoinShopListItem")).GetComponent<CoinShopListItem>());
+		var confirm = (CoinShopConfirmDialog)Get(shop, "m_confirmDialogPrefab");
+		foreach (var root in new[] { "valuePriceRoot", "valueHaveRoot", "valueAfterRoot" }) { Part<UIIconSprite>((GameObject)Get(confirm, root), "Icon"); Part<UISysFontLabel>((GameObject)Get(confirm, root), "Value"); }
+		holder.SetActive(true);
+
+		UIImageLabelButton Row(int i) => Get(scroll.ScrollListItems[i].GetComponent<CoinShopListItem>(), "m_button") as UIImageLabelButton;
+		var coins = shop.FindChildObject("nowCoins").FindChildAs<UISysFontLabel>("Label");
+		Frames(() => scroll.ScrollListItems.Count == 2 && coins.Text == "50");
+		Assert.Equal((true, false), (Row(0).isEnabled, Row(1).isEnabled));
+		EngineHost.Frame();  // the rows start
+		Click(Row(0).gameObject);
+		CoinShopConfirmDialog dialog = null;
+		// Open once its buttons answer.
+		Frames(() => (dialog = shop.GetComponentsInChildren<CoinShopConfirmDialog>().FirstOrDefault(d => d != confirm)) != null && UIClickListener.Get(dialog.SubmitButton).onClick.GetInvocationList().Length > 1);
+		Click(dialog.SubmitButton);
+		BasicDialog result = null;
+		Frames(() => (result = main.Anchor.GetComponentInChildren<BasicDialog>()) != null);
+		lock (Game.Accounts) Assert.Equal((20u, 1u), (me.Coins[1], me.Trades[1]));
+		Click(((Component)Get(result, "Button")).gameObject);
+		Frames(() => coins.Text == "20");
+	}
+
 	// J6: the town's take of the login bonus reaches the scene's handler (subscribed as MainScene.Awake does), which
 	// opens the bonus window on the day's item. A second take the same day is not answered: no second window.
 	[Fact]

@@ -8,13 +8,5 @@ namespace SolteRex
         Close,
         Enable,
         GoForReward,
-        Active,
-        Between,
-        InPreparation,
-        InSeason,
-        NonActive,
-        Open,
-        ResultSending,
-        RewardReceiving,
     }
 }

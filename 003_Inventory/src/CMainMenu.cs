@@ -550,11 +550,10 @@ public class CMainMenu : MonoBehaviour
         var bg = UnityExtensions.FindChildObject(raidIcon, "Background").GetComponent<UIStateSprite>();
         switch (status)
         {
-            case RaidSeasonStatus.Active:
+            case RaidSeasonStatus.Enable:
                 bg.State = 0;
                 break;
-            case RaidSeasonStatus.ResultSending:
-            case RaidSeasonStatus.RewardReceiving:
+            case RaidSeasonStatus.GoForReward:
                 bg.State = 1;
                 break;
             default:
@@ -570,8 +569,8 @@ public class CMainMenu : MonoBehaviour
     {
         if (false == MainScene.IsTown()) return;
         if (false == TutorialFactory.IsPlayerFlag(PlayerFlag.Raid)) return;
-        if (param.status == RaidSeasonStatus.NonActive) return;
-        if (param.status == RaidSeasonStatus.RewardReceiving && false == param.blink) return;
+        if (param.status == RaidSeasonStatus.Close) return;
+        if (param.status == RaidSeasonStatus.GoForReward && false == param.blink) return;
 
         SwitchRaidIconStateSprite(param.status);
         // Stored both here and on MainScene, so RaidCloseCheck and other screens see the same
@@ -604,7 +603,7 @@ public class CMainMenu : MonoBehaviour
 
         var animation = raidIcon.GetComponentInChildren<RaidIconAnimation>();
 
-        if(param.data.status == RaidSeasonStatus.NonActive || ( param.data.status== RaidSeasonStatus.ResultSending && param.data.noReward))
+        if(param.data.status == RaidSeasonStatus.Close || ( param.data.status== RaidSeasonStatus.GoForReward && param.data.noReward))
         {
             animation.AnimationSlideOutStart();
         }

@@ -439,7 +439,7 @@ public partial class RaidMenuWindow : Window
         UIClickListener.Get(tabKeys.transform.parent.gameObject).onClick = OnTabKeys;
 
         // 探索レイドクリア縛りを追加
-        if (cache.IsClearedWilderness && cache.Status == RaidSeasonStatus.InSeason)
+        if (cache.IsClearedWilderness && cache.Status == RaidSeasonStatus.Enable)
         {
             UIClickListener.Get(tabInvitations.transform.parent.gameObject).onClick = OnTabInvitations;
         }

@@ -133,11 +133,10 @@ public class RaidMenuWindowKeys : MonoBehaviour
 
             switch (status)
             {
-                case RaidSeasonStatus.Open:
+                case RaidSeasonStatus.Enable:
                     ShowRaidKeyList(withinSeasonRaidId, isClearedWilderness);
                     break;
-                case RaidSeasonStatus.InPreparation:
-                case RaidSeasonStatus.Between:
+                case RaidSeasonStatus.GoForReward:
                     statusMessage.Text = Raid.RaidMessages.GetMessage(Raid.RaidMessages.MessageID.Keys_GoForReward);
                     break;
                 default:

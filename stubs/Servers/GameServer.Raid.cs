@@ -26,11 +26,11 @@ namespace Servers
 	{
 		public readonly List<GmsvPvPContestData> PvPContests = new List<GmsvPvPContestData>();
 		public uint OpenRaid = 1, RaidPointMax = 10;
-		public RaidSeasonStatus RaidStatus = RaidSeasonStatus.Active;
+		public RaidSeasonStatus RaidStatus = RaidSeasonStatus.Enable;
 		/// <summary>The open raid's achievement rewards: reward id → kills needed.</summary>
 		public readonly Dictionary<uint, uint> RaidAchievements = new Dictionary<uint, uint>();
 
-		bool RaidRewardSeason => RaidStatus != RaidSeasonStatus.Close && RaidStatus != RaidSeasonStatus.NonActive;
+		bool RaidRewardSeason => RaidStatus != RaidSeasonStatus.Close;
 		RaidAchievementRewardId[] Receivable(Chara c) => RaidAchievements.Where(x => c.RaidKills >= x.Value).Select(x => new RaidAchievementRewardId(x.Key)).ToArray();
 
 		PvPContestPointRanker Ranker(Chara x, uint schedule) => new PvPContestPointRanker { characterUID = new CharacterUID(x.Uid), name = x.Name, level = new CharacterLevel(x.Level),

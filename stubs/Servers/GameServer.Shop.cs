@@ -1,7 +1,9 @@
 // Stands in for the game server's shop-area requests: account points (read only; never credited here), birthday
-// for paid items, the daily login bonus, serial codes and invitation codes. Its own rules: 20 is of age; a serial
-// code is 16 characters, used once an account, three wrong tries lock entry; an invitation code is the
-// character's uid in 8 digits, entered once a character, counted up to InvitationLimit an inviter.
+// for paid items, the daily login bonus, serial codes and invitation codes, the coin shop. Its own rules: 20 is of
+// age; a serial code is 16 characters, used once an account, three wrong tries lock entry; an invitation code is the
+// character's uid in 8 digits, entered once a character, counted up to InvitationLimit an inviter; a coin type's
+// coin id is the type + 1, a prize is on sale between its times (no end time: always) and traded within its limits
+// (account first) for its coins.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -17,12 +19,17 @@ namespace Servers
 		public DateTime LoginBonusDay;
 		public readonly HashSet<string> UsedSerialCodes = new HashSet<string>();
 		public int SerialFailures;
+		/// <summary>Coin-shop trades by prize id.</summary>
+		public readonly Dictionary<uint, uint> Trades = new Dictionary<uint, uint>();
 	}
 
 	public sealed partial class Chara
 	{
 		public ulong InvitedBy;
 		public int Invited;
+		/// <summary>Coins by coin id; coin-shop trades by prize id.</summary>
+		public readonly Dictionary<uint, uint> Coins = new Dictionary<uint, uint>();
+		public readonly Dictionary<uint, uint> Trades = new Dictionary<uint, uint>();
 	}
 
 	public sealed partial class GameServer
@@ -32,6 +39,8 @@ namespace Servers
 		/// <summary>Serial codes that exist.</summary>
 		public readonly HashSet<string> SerialCodes = new HashSet<string>();
 		public int InvitationLimit = 5;
+		/// <summary>The coin shop's prizes.</summary>
+		public readonly List<t_CoinPrizeDataOne> CoinPrizes = new List<t_CoinPrizeDataOne>();
 
 		public static string InvitationCodeOf(Chara c) { return c.Uid.ToString("D8"); }
 
@@ -48,6 +57,12 @@ namespace Servers
 			inviter = All().FirstOrDefault(x => x != me && InvitationCodeOf(x) == code.Value);
 			return inviter == null ? e_InvitationCodeOperationResult.WrongCode : inviter.Invited >= InvitationLimit ? e_InvitationCodeOperationResult.Limited : e_InvitationCodeOperationResult.Success;
 		}
+
+		static bool OnSale(t_CoinPrizeDataOne p) { var now = Now().Value; return p.beginTime.Value <= now && (p.endTime.Value == 0 || now < p.endTime.Value); }
+
+		static uint Traded(Account a, Chara c, t_CoinPrizeDataOne p) { a.Trades.TryGetValue(p.prizeId.Value, out var x); c.Trades.TryGetValue(p.prizeId.Value, out var y); return p.accountLimit != 0 ? x : y; }
+
+		static CoinNum Coin(Chara c, e_CoinType t) { var id = (uint)t + 1; c.Coins.TryGetValue(id, out var n); return new CoinNum { id = new CoinId(id), num = n }; }
 
 		static readonly int shopHandlers = Register(
 			(P.E_PROTOCOL_GmsvReferenceVLPointRequest, (g, l, a, c, b) =>
@@ -96,6 +111,32 @@ namespace Servers
 				var result = c == null ? e_InvitationCodeOperationResult.WrongCode : c.InvitedBy != 0 ? e_InvitationCodeOperationResult.Registered : g.Inviter(c, code, out inviter);
 				if (result == e_InvitationCodeOperationResult.Success) { c.InvitedBy = inviter.Uid; inviter.Invited++; }
 				g.Reply(l, P.E_PROTOCOL_GmsvInputInvitationCodeResult, new GmsvInputInvitationCodeResult { code = new InvitationCode(code.Value ?? ""), result = result }.Pack());
+			}),
+			(P.E_PROTOCOL_GmsvRequestCoinShopList, (g, l, a, c, b) =>
+			{
+				if (c == null) return;
+				var t = GmsvRequestCoinShopList.Unpack(b).type;
+				g.Reply(l, P.E_PROTOCOL_GmsvCoinShopListResult, new GmsvCoinShopListResult { guildCoin = Coin(c, e_CoinType.Guild), raidCoin = Coin(c, e_CoinType.Raid), eventCoin = Coin(c, e_CoinType.Event),
+					dataList = g.CoinPrizes.Where(p => p.type == t && OnSale(p)).Select(p => new CoinPrizeDataCli { prize = p, nowTradeCount = Traded(a, c, p) }).ToArray() }.Pack());
+			}),
+			(P.E_PROTOCOL_GmsvRequestTradePrize, (g, l, a, c, b) =>
+			{
+				if (c == null) return;
+				var id = GmsvRequestTradePrize.Unpack(b).prizeId.Value;
+				var p = g.CoinPrizes.FirstOrDefault(x => x.prizeId.Value == id);
+				var have = p == null ? 0 : Coin(c, p.type).num;
+				var result = p == null || !OnSale(p) ? e_CoinPrizeTradeResult.FailureTimeLimit
+					: p.accountLimit != 0 && Traded(a, c, p) >= p.accountLimit ? e_CoinPrizeTradeResult.FailureAccountLimit
+					: p.accountLimit == 0 && p.characterLimit != 0 && Traded(a, c, p) >= p.characterLimit ? e_CoinPrizeTradeResult.FailureCharacterLimit
+					: have < p.needCoinNum ? e_CoinPrizeTradeResult.FailureCoinLack : e_CoinPrizeTradeResult.Success;
+				if (result == e_CoinPrizeTradeResult.Success)
+				{
+					have -= p.needCoinNum;
+					c.Coins[(uint)p.type + 1] = have;
+					a.Trades[id] = a.Trades.GetValueOrDefault(id) + 1;
+					c.Trades[id] = c.Trades.GetValueOrDefault(id) + 1;
+				}
+				g.Reply(l, P.E_PROTOCOL_GmsvTradePrizeResult, new GmsvTradePrizeResult { num = have, result = result }.Pack());
 			}));
 	}
 }
