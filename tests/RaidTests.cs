@@ -16,6 +16,8 @@ public class RaidTests : EngineTest
 	const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly;
 	readonly List<GameObject> made = new List<GameObject>();
 	static readonly Type AchievementLoader = typeof(MainScene).Assembly.GetType("Raid.RaidAchievementLoader");
+	// Internal classes of the game.
+	static readonly Type Reached = typeof(MainScene).Assembly.GetType("Raid.RaidDamageReachedNotification"), Obtained = typeof(MainScene).Assembly.GetType("Raid.RaidDamageRewardObtainNotification");
 
 	public override void Dispose()
 	{
@@ -190,5 +192,50 @@ public class RaidTests : EngineTest
 		Assert.Equal(Color.yellow, ((UISysFontLabel)typeof(RaidMenuWindowKeys).GetField("statusMessage", Any).GetValue(keys)).color);
 		Assert.False(((Component)typeof(RaidMenuWindow).GetField("tabHistory", Any).GetValue(w)).transform.parent.GetComponent<UILabelButton>().isEnabled);
 		Assert.Equal(4u, w._RaidPointBar.GetComponent<CMainMenuGauge>().Value);
+	}
+
+	// The scene's own handler of a reply (as MainScene.Awake subscribes it).
+	static void Handle(MainScene scene, string reply, string handler)
+	{
+		var f = typeof(CGmClCliBase).GetField("OnRecv" + reply);
+		f.SetValue(CGmClCli.Instance, Delegate.Combine((Delegate)f.GetValue(CGmClCli.Instance), Delegate.CreateDelegate(f.FieldType, scene, handler)));
+	}
+
+	// I5: in a raid battle, damage short of a step shows nothing; passing one shows the step's digits and the damage
+	// reward; the battle's time-out opens the time-out window with the entrants, RP and the boss HP left.
+	[Fact]
+	public void I5_RaidDamageStepsAndTimeout()
+	{
+		var c = Enter();
+		var scene = Scene();
+		var anchor = Keep(new GameObject("Anchor")).AddComponent<UIAnchor>();
+		typeof(MainScene).GetField("_anchor", Any).SetValue(scene, anchor);
+		foreach (var (field, type) in new[] { ("raidDamageReachedNotificationPrefab", Reached), ("raidDamageRewardObtainNotificationPrefab", Obtained), ("raidTimeoutResultWindowPrefab", typeof(RaidTimeoutResultWindow)) })
+			typeof(MainScene).GetField(field, Any).SetValue(scene, Prefab(type, scene.transform));
+		Handle(scene, "GmsvRaidDamageReachedNotification", "RecvNofiticationDamageReached");
+		Handle(scene, "GmsvRaidObtainDamageRewardNotification", "RecvNotificationDamageRewardObtained");
+		Handle(scene, "GmsvRaidTimeoutResult", "RecvRaidTimeoutResult");
+		var now = new ServerTime((int)DateTimeOffset.UtcNow.ToUnixTimeSeconds());
+		var battle = new RaidBattle { Uid = 1, Requester = c, Begin = now, End = now };
+		MainSystem.Instance.ClockSynchronizer.FloorTimeOrigin = battle.Begin;  // the battle's floor, as MainScene.Awake sets it from the warp
+		lock (Game.Accounts) { battle.Damage[c] = 0; Game.RaidBattles.Add(battle); }
+		Component Shown(Type t) => anchor.GetComponentsInChildren<MonoBehaviour>().FirstOrDefault(t.IsInstanceOfType);
+		var ranks = 0;
+		CGmClCli.Instance.OnRecvGmsvRaidDamageRankingCurrentRank += r => ranks++;
+
+		Game.RaidHit(c, 5000);
+		Frames(() => ranks == 1);
+		Assert.Null(Shown(Reached));
+		Game.RaidHit(c, 7000);
+		Frames(() => Shown(Obtained) != null);
+		var digits = Shown(Reached).GetComponentsInChildren<UISprite>().Where(x => x.spriteName != null && x.spriteName.StartsWith("num"));
+		Assert.Equal("num1 num0 num0 num0 num0", string.Join(" ", digits.Select(x => x.spriteName)));
+
+		Game.RaidTimeout(battle);
+		Frames(() => anchor.GetComponentInChildren<RaidTimeoutResultWindow>() != null);
+		var w = anchor.GetComponentInChildren<RaidTimeoutResultWindow>();
+		string Label(string n) => ((UISysFontLabel)typeof(RaidTimeoutResultWindow).GetField(n, Any).GetValue(w)).Text;
+		Assert.Equal(("1", "10", "x1"), (Label("totalEntrantLabel"), Label("raidPointLabel"), Label("bossHpGaugeNumLabel")));
+		Assert.Equal(0.88f, ((UISlider)typeof(RaidTimeoutResultWindow).GetField("bossHpBar", Any).GetValue(w)).sliderValue, 3);
 	}
 }

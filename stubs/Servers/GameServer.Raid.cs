@@ -1,7 +1,11 @@
 // Stands in for the game server's PvP and raid requests: the contest schedule, ratings and contest rankings; the raid
-// icon, raid info and keys, the season check, achievements.
+// icon, raid info and keys, the season check, achievements; raid battles (made by a key), their damage pushes and
+// time-out, battle records and rewards.
 // Its own rules: a contest ranking orders the rated characters by points; a key is used once and only after the
-// wilderness is cleared; an achievement reward is receivable once the character's kills reach its count.
+// wilderness is cleared; an achievement reward is receivable once the character's kills reach its count; an entrant
+// is told each RaidDamageStep of damage it passes (with a damage reward) and its rank by damage; a battle's reward
+// (RaidRewards, by result) is taken once an entrant, after the battle ends, within the reward season.
+// The battle itself is not run here: RaidHit and RaidTimeout stand for what happens in it.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -22,8 +26,26 @@ namespace Servers
 		public uint RaidKills, RaidPoint = 10;
 	}
 
+	/// <summary>A raid battle a key made: its boss, times, and the damage each entrant dealt.</summary>
+	public sealed class RaidBattle
+	{
+		public ulong Uid;
+		public uint KeyId, BossId = 1;
+		public Chara Requester;
+		public ServerTime Begin, End;
+		public double BossHp = 100000;
+		public RaidBattleFinalResult? Result;
+		public readonly Dictionary<Chara, double> Damage = new Dictionary<Chara, double>();
+		public readonly HashSet<Chara> Rewarded = new HashSet<Chara>();
+	}
+
 	public sealed partial class GameServer
 	{
+		public readonly List<RaidBattle> RaidBattles = new List<RaidBattle>();
+		public double RaidDamageStep = 10000;
+		/// <summary>A battle's reward to each entrant: on a win, on a loss.</summary>
+		public t_Commodity[] RaidRewards = { new t_Commodity { category = e_CommodityCategory.Money, num = 1000 }, new t_Commodity { category = e_CommodityCategory.Money, num = 100 } };
+		ulong lastRaidUid;
 		public readonly List<GmsvPvPContestData> PvPContests = new List<GmsvPvPContestData>();
 		public uint OpenRaid = 1, RaidPointMax = 10;
 		public RaidSeasonStatus RaidStatus = RaidSeasonStatus.Enable;
@@ -35,6 +57,47 @@ namespace Servers
 
 		PvPContestPointRanker Ranker(Chara x, uint schedule) => new PvPContestPointRanker { characterUID = new CharacterUID(x.Uid), name = x.Name, level = new CharacterLevel(x.Level),
 			ratingPoint = new PvPRatingPoint(x.Ratings[schedule].Point), ratingRank = x.Ratings[schedule].Rank };
+
+		void Push<E>(Chara c, E id, byte[] body) where E : Enum
+		{
+			var l = Accounts.Values.FirstOrDefault(a => a.Slots.Contains(c))?.Link;
+			if (l != null) Reply(l, id, body);
+		}
+
+		/// <summary>Damage an entrant deals in its battle.</summary>
+		public void RaidHit(Chara c, double damage)
+		{
+			lock (Accounts)
+			{
+				var r = RaidBattles.First(x => x.Result == null && x.Damage.ContainsKey(c));
+				var before = Math.Floor(r.Damage[c] / RaidDamageStep);
+				r.Damage[c] += damage;
+				var step = Math.Floor(r.Damage[c] / RaidDamageStep);
+				if (step > before)
+				{
+					Push(c, P.E_PROTOCOL_GmsvRaidDamageReachedNotification, new GmsvRaidDamageReachedNotification { reachedTotalDamage = step * RaidDamageStep }.Pack());
+					Push(c, P.E_PROTOCOL_GmsvRaidObtainDamageRewardNotification, new GmsvRaidObtainDamageRewardNotification().Pack());
+				}
+				var ranked = r.Damage.OrderByDescending(x => x.Value).Select(x => x.Key).ToList();
+				foreach (var x in ranked) Push(x, P.E_PROTOCOL_GmsvRaidDamageRankingCurrentRank, new GmsvRaidDamageRankingCurrentRank { currentRank = new RaidContributionRank((uint)ranked.IndexOf(x) + 1), displayMark = true }.Pack());
+			}
+		}
+
+		/// <summary>The battle's time runs out with the boss alive: a loss; each entrant is told and sent home a minute after
+		/// the end (in floor time: from the battle floor's start, its begin).</summary>
+		public void RaidTimeout(RaidBattle r)
+		{
+			lock (Accounts)
+			{
+				r.Result = RaidBattleFinalResult.Lose;
+				var info = new RaidTimeoutResultInfo { creatorCUID = new CharacterUID(r.Requester.Uid), bossMaxHp = r.BossHp, bossDifferenceHP = Math.Max(0, r.BossHp - r.Damage.Values.Sum()), bossHpGaugeNum = 1,
+					totalEntrant = (uint)r.Damage.Count, battleEndTime = r.End, forceReturnTime = new FloorTime((r.End.Value + 60 - r.Begin.Value) * 1000) };
+				foreach (var x in r.Damage.Keys) Push(x, P.E_PROTOCOL_GmsvRaidTimeoutResult, new GmsvRaidTimeoutResult { raidPointNow = new RaidPoint(x.RaidPoint), info = info }.Pack());
+			}
+		}
+
+		RaidBattleRecord Record(RaidBattle r, Chara c) => new RaidBattleRecord { raidUID = new RaidUID(r.Uid), raidKeyId = new RaidKeyId(r.KeyId), requestorCUID = new CharacterUID(r.Requester.Uid), beginTime = r.Begin, endTime = r.End,
+			result = r.Result ?? RaidBattleFinalResult.Lose, entryNum = (byte)r.Damage.Count, bossId = new NpcStatusId(r.BossId), rewardState = r.Rewarded.Contains(c) ? RaidResultRewardState.Receive : RaidResultRewardState.Arrive };
 
 		// Takes the rewards asked for that are receivable and not yet taken.
 		void TakeRaidRewards(Link l, Chara c, IEnumerable<uint> ids)
@@ -83,13 +146,27 @@ namespace Servers
 				var k = GmsvUseRaidKeyRequest.Unpack(b).keyId;
 				var ret = c == null || !c.RaidKeys.Contains(k.Value) ? UseRaidKeyResult.Failed_Not_Contain_Key : !c.ClearedWilderness ? UseRaidKeyResult.Failed_UnclearMap_Wild
 					: !g.RaidRewardSeason ? UseRaidKeyResult.NoOccurrence : UseRaidKeyResult.Success;
-				if (ret == UseRaidKeyResult.Success) { c.RaidKeys.Remove(k.Value); c.RaidsMade.Add(k.Value); }
+				if (ret == UseRaidKeyResult.Success)
+				{
+					c.RaidKeys.Remove(k.Value);
+					c.RaidsMade.Add(k.Value);
+					g.RaidBattles.Add(new RaidBattle { Uid = ++g.lastRaidUid, KeyId = k.Value, Requester = c, Begin = Now(), End = new ServerTime(Now().Value + 3600) });
+				}
 				g.Reply(l, P.E_PROTOCOL_GmsvUseRaidKeyResult, new GmsvUseRaidKeyResult { ret = ret, keyId = k }.Pack());
 			}),
 			(P.E_PROTOCOL_GmsvRequestRaidAchievementRewards, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvRaidAchievementRewards, new GmsvRaidAchievementRewards { killCount = c?.RaidKills ?? 0,
 				receivedRewardIds = c?.RaidRewardsTaken.Select(i => new RaidAchievementRewardId(i)).ToArray() ?? new RaidAchievementRewardId[0],
 				receivableRewardIds = c == null ? new RaidAchievementRewardId[0] : g.Receivable(c) }.Pack())),
 			(P.E_PROTOCOL_GmsvReceiveRaidAchievementReward, (g, l, a, c, b) => g.TakeRaidRewards(l, c, new[] { GmsvReceiveRaidAchievementReward.Unpack(b).receiveRewardId.Value })),
-			(P.E_PROTOCOL_GmsvReceiveRaidAchievementRewards, (g, l, a, c, b) => g.TakeRaidRewards(l, c, g.RaidAchievements.Keys.ToArray())));
+			(P.E_PROTOCOL_GmsvReceiveRaidAchievementRewards, (g, l, a, c, b) => g.TakeRaidRewards(l, c, g.RaidAchievements.Keys.ToArray())),
+			(P.E_PROTOCOL_GmsvRequestRaidBattleRecords, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvRaidBattleRecords, new GmsvRaidBattleRecords {
+				battleRecords = g.RaidBattles.Where(r => c != null && r.Damage.ContainsKey(c)).Select(r => g.Record(r, c)).ToArray() }.Pack())),
+			(P.E_PROTOCOL_GmsvReceiveRaidRewards, (g, l, a, c, b) =>
+			{
+				var uids = GmsvReceiveRaidRewards.Unpack(b).raidUIDs.Select(u => u.Value).ToList();
+				var taken = !g.RaidRewardSeason || c == null ? new RaidBattle[0] : g.RaidBattles.Where(r => uids.Contains(r.Uid) && r.Result != null && r.Damage.ContainsKey(c) && r.Rewarded.Add(c)).ToArray();
+				g.Reply(l, P.E_PROTOCOL_GmsvRaidRewardResults, new GmsvRaidRewardResults { result = g.RaidRewardSeason ? RaidRewardReceiveResult.Success : RaidRewardReceiveResult.Failed_OutSeason,
+					rewards = taken.Select(r => new RaidRewardResult { raidUID = new RaidUID(r.Uid), commodities = new[] { g.RaidRewards[(int)r.Result] } }).ToArray() }.Pack());
+			}));
 	}
 }
