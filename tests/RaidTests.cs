@@ -23,6 +23,7 @@ public class RaidTests : EngineTest
 	{
 		foreach (var g in made) if (g != null) Object.DestroyImmediate(g);
 		typeof(MainScene).GetProperty("Instance").SetValue(null, null);
+		typeof(CharManager).GetProperty("Instance").SetValue(null, null);
 		base.Dispose();
 	}
 
@@ -237,5 +238,55 @@ public class RaidTests : EngineTest
 		string Label(string n) => ((UISysFontLabel)typeof(RaidTimeoutResultWindow).GetField(n, Any).GetValue(w)).Text;
 		Assert.Equal(("1", "10", "x1"), (Label("totalEntrantLabel"), Label("raidPointLabel"), Label("bossHpGaugeNumLabel")));
 		Assert.Equal(0.88f, ((UISlider)typeof(RaidTimeoutResultWindow).GetField("bossHpBar", Any).GetValue(w)).sliderValue, 3);
+	}
+
+	// The own player as the main scene's character manager holds it (only its uid matters here).
+	void OwnPlayer(Chara c)
+	{
+		var m = Keep(new GameObject("CharManager"));
+		m.SetActive(false);
+		var own = (COwnPlayer)System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(typeof(COwnPlayer));
+		typeof(CChar).GetProperty("Uid").SetValue(own, new CharacterUID(c.Uid));
+		typeof(CharManager).GetProperty("OwnPlayer").SetValue(m.AddComponent<CharManager>(), own);
+		typeof(CharManager).GetProperty("Instance").SetValue(null, m.GetComponent<CharManager>());
+	}
+
+	// I4: the battle-record page lists the character's raid battles, rewards to take; taking all takes the ended
+	// battle's reward (shown in the reward list), not the running one's, and the button goes off.
+	[Fact]
+	public void I4_RaidBattleRecordsRewardsTaken()
+	{
+		var c = Enter(typeof(RaidSourceLoader), typeof(MainScene).Assembly.GetType("Raid.RaidSettingsLoader"), typeof(MainScene).Assembly.GetType("CommodityDisplayDataLoader"));
+		Scene().OpenRaidId = new RaidId(1);
+		OwnPlayer(c);
+		var now = new ServerTime((int)DateTimeOffset.UtcNow.ToUnixTimeSeconds());
+		var battles = new[] { RaidBattleFinalResult.Win, (RaidBattleFinalResult?)null }.Select((r, i) => new RaidBattle { Uid = (ulong)i + 1, Requester = c, Begin = now, End = now, Result = r }).ToList();
+		lock (Game.Accounts) foreach (var r in battles) { r.Damage[c] = 0; Game.RaidBattles.Add(r); }
+		var page = Keep(new GameObject("Window"));
+		new GameObject("Bump").transform.parent = page.transform;
+		var records = Make<BattleRecordPage>(page.transform, 4, x =>
+		{
+			new GameObject("Bar").AddComponent<UIScrollBar>().transform.parent = x.transform;
+			var view = (Component)typeof(BattleRecordPage).GetField("recordListView", Any).GetValue(x);
+			new GameObject("Grid").AddComponent<UIGrid>().transform.parent = view.transform;
+			var item = (BattleRecordItem)typeof(BattleRecordListView).GetField("contentPrefab", Any).GetValue(view);
+			var role = (GameObject)typeof(BattleRecordItem).GetField("role", Any).GetValue(item);
+			role.AddComponent<UISprite>();
+			role.AddComponent<UISysFontLabel>();
+			((Component)typeof(BattleRecordItem).GetField("actionButton", Any).GetValue(item)).gameObject.AddComponent<UISysFontLabel>();
+			var row = (GameObject)typeof(CommodityList).GetField("itemPrefab", Any).GetValue(typeof(BattleRecordPage).GetField("commodityListPrefab", Any).GetValue(x));
+			var icon = Build<ItemIcon>(row.transform, "Icon");
+			foreach (var f in new[] { "frame", "frame_plus" }) new GameObject(f).AddComponent<UISlicedSprite>().transform.parent = icon.transform;
+			new GameObject("Text").AddComponent<UISysFontLabel>().transform.parent = row.transform;
+			((Component)typeof(BattleRecordPage).GetField("allReceiveButton", Any).GetValue(x)).gameObject.AddComponent<BoxCollider>();
+		});
+		var button = (UIImageLabelButton)typeof(BattleRecordPage).GetField("allReceiveButton", Any).GetValue(records);
+		Frames(() => records.GetComponentsInChildren<BattleRecordItem>().Length == 2 && MainScene.Instance.Darken.Count == 0);
+		Assert.True(button.isEnabled);
+		UIClickListener.Get(button.gameObject).onClick(button.gameObject);
+		Frames(() => records.GetComponentInChildren<CommodityList>() != null && MainScene.Instance.Darken.Count == 0);
+		Assert.Single(records.GetComponentInChildren<CommodityList>().GetComponentsInChildren<ItemIcon>());
+		Assert.False(button.isEnabled);
+		lock (Game.Accounts) Assert.Equal((true, false), (battles[0].Rewarded.Contains(c), battles[1].Rewarded.Contains(c)));
 	}
 }
