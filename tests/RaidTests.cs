@@ -289,4 +289,48 @@ public class RaidTests : EngineTest
 		Assert.False(button.isEnabled);
 		lock (Game.Accounts) Assert.Equal((true, false), (battles[0].Rewarded.Contains(c), battles[1].Rewarded.Contains(c)));
 	}
+
+	// H4: a contest's ranking window lists the rankers around the viewer (all four) and the viewer's own row: its
+	// rank, the third, in yellow, and its contest points.
+	[Fact]
+	public void H4_PvPContestRankingShowsOwnRank()
+	{
+		var c = Enter(typeof(PvPScheduleLoader));
+		lock (Game.Accounts)
+		{
+			c.ContestPoints[7] = 300;
+			foreach (var (uid, points) in new[] { (901ul, 500u), (902ul, 400u), (903ul, 100u) })
+				Game.NewAccount().Slots[0] = new Chara { Uid = uid, Name = "P" + uid, Class = e_Class.Fighter, ContestPoints = { [7] = points } };
+		}
+		var anchor = Keep(new GameObject("Anchor")).AddComponent<UIAnchor>();
+		typeof(MainScene).GetField("_anchor", Any).SetValue(Scene(), anchor);
+		var waiter = new GameObject("ConnectionWaiter");
+		waiter.AddComponent<UIPanelAlphaImmediate>();
+		waiter.AddComponent<SuspendForLoadScreen>();
+		waiter.transform.parent = new GameObject("Panel").transform;
+		waiter.transform.parent.parent = anchor.transform;
+		new GameObject("GuildCommon").AddComponent<GuildCommonParameterByClient>().transform.parent = anchor.transform;
+		var holder = Keep(new GameObject("Prefabs"));
+		holder.SetActive(false);
+		var prefab = (PvPRankingRankList)Make(typeof(PvPRankingRankList), holder.transform, 3);
+		var row = (PvPRankingRankListItem)typeof(PvPRankingRankList).GetField("listItemPrefab", Any).GetValue(prefab);
+		typeof(PvPRankingRankListItem).GetField("characterNameButton", Any).SetValue(row, row.gameObject.AddComponent<BoxCollider>());
+		typeof(UIPrefabEstablisher).GetField("_Prefab", Any).SetValue(typeof(PvPRankingRankList).GetField("ownRankListItem", Any).GetValue(prefab), row.gameObject);
+		var ranking = (UIRanking)typeof(PvPRankingRankList).GetField("ranking", Any).GetValue(prefab);
+		var panel = (Component)typeof(UIRanking).GetField("draggablePanel", Any).GetValue(ranking);
+		panel.gameObject.AddComponent<UIPanel>();
+		var grid = (Component)typeof(UIRanking).GetField("gridLightWeight", Any).GetValue(ranking);
+		grid.gameObject.AddComponent<UIGrid>();
+		grid.transform.parent = panel.transform;
+		typeof(UIGridLightWeight).GetField("listItemPrefab", Any).SetValue(grid, row.gameObject);
+		prefab.gameObject.SetActive(true);
+
+		var shown = prefab.InstantiateShow(anchor.gameObject, null, new CharacterUID(c.Uid), new PvPScheduleId(7), "Contest");
+		var own = ((UIPrefabEstablisher)typeof(PvPRankingRankList).GetField("ownRankListItem", Any).GetValue(shown)).GetGameObject();
+		UISysFontLabel Label(Component x, string n) => (UISysFontLabel)typeof(PvPRankingRankListItem).GetField(n, Any).GetValue(x);
+		Frames(() => Label(own.GetComponent<PvPRankingRankListItem>(), "rankLabel").Text == "3位");
+		Assert.Equal((Color.yellow, "300"), (Label(own.GetComponent<PvPRankingRankListItem>(), "rankLabel").color, Label(own.GetComponent<PvPRankingRankListItem>(), "contestPointLabel").Text));
+		Assert.Equal(4 + 1, shown.GetComponentsInChildren<PvPRankingRankListItem>().Length);
+		Assert.False(((UISysFontLabel)typeof(PvPRankingRankList).GetField("nodataLabel", Any).GetValue(shown)).enabled);
+	}
 }

@@ -52,6 +52,13 @@ public static class ShippedTables
 		{ ("SYSM", 133, 0, 21), "通信エラーが発生しました。" },
 		{ ("SYS2", 18, 2, 12), "通信エラーが発生しました。再度お試しください。" },
 		{ ("AREA", 0, 0, TownMapId), "はじまりの街" },
+		// The PvP contest ranking (PvPRankingRankList, PvPRankingRankListItem).
+		{ ("PVP_", 4, 3, 0), "{0}位" },
+		{ ("PVP_", 4, 3, 4), "自分の順位" },
+		{ ("PVP_", 4, 3, 5), "トップ" },
+		{ ("PVP_", 4, 3, 6), "{0}/{1}/{2}～{3}/{4}/{5}" },
+		{ ("PVP_", 4, 3, 7), "圏外" },
+		{ ("PVP_", 4, 3, 8), "不明なキャラクター" },
 	};
 
 	public static IEnumerable<(string Path, byte[] Data)> All()

@@ -1,7 +1,7 @@
 // Stands in for the game server's PvP and raid requests: the contest schedule, ratings and contest rankings; the raid
 // icon, raid info and keys, the season check, achievements; raid battles (made by a key), their damage pushes and
 // time-out, battle records and rewards.
-// Its own rules: a contest ranking orders the rated characters by points; a key is used once and only after the
+// Its own rules: a contest ranking orders the contest's characters by contest points (rank 1 the most); a key is used once and only after the
 // wilderness is cleared; an achievement reward is receivable once the character's kills reach its count; an entrant
 // is told each RaidDamageStep of damage it passes (with a damage reward) and its rank by damage; a battle's reward
 // (RaidRewards, by result) is taken once an entrant, after the battle ends, within the reward season.
@@ -18,6 +18,8 @@ namespace Servers
 	{
 		/// <summary>PvP rating (points, rank) by schedule id.</summary>
 		public readonly Dictionary<uint, (uint Point, PvPRank Rank)> Ratings = new Dictionary<uint, (uint, PvPRank)>();
+		/// <summary>Contest points by schedule id (the contests the character took part in).</summary>
+		public readonly Dictionary<uint, uint> ContestPoints = new Dictionary<uint, uint>();
 		/// <summary>Raid keys held; raids the keys made; kills; achievement rewards taken; raid points.</summary>
 		public readonly HashSet<uint> RaidKeys = new HashSet<uint>();
 		public readonly List<uint> RaidsMade = new List<uint>();
@@ -55,8 +57,9 @@ namespace Servers
 		bool RaidRewardSeason => RaidStatus != RaidSeasonStatus.Close;
 		RaidAchievementRewardId[] Receivable(Chara c) => RaidAchievements.Where(x => c.RaidKills >= x.Value).Select(x => new RaidAchievementRewardId(x.Key)).ToArray();
 
-		PvPContestPointRanker Ranker(Chara x, uint schedule) => new PvPContestPointRanker { characterUID = new CharacterUID(x.Uid), name = x.Name, level = new CharacterLevel(x.Level),
-			ratingPoint = new PvPRatingPoint(x.Ratings[schedule].Point), ratingRank = x.Ratings[schedule].Rank };
+		PvPContestPointRanker Ranker(Chara x, uint schedule, int rank) => new PvPContestPointRanker { characterUID = new CharacterUID(x.Uid), name = x.Name, level = new CharacterLevel(x.Level),
+			data = new PvPContestPointRankData { contestPoint = new PvPContestPoint(x.ContestPoints[schedule]), rank = new PvPContestPointRank((uint)rank) },
+			ratingPoint = new PvPRatingPoint(x.Ratings.GetValueOrDefault(schedule).Point), ratingRank = x.Ratings.GetValueOrDefault(schedule).Rank };
 
 		void Push<E>(Chara c, E id, byte[] body) where E : Enum
 		{
@@ -120,13 +123,13 @@ namespace Servers
 			{
 				var r = GmsvRequestPvPContestRankingRankers.Unpack(b);
 				var s = r.scheduleId.Value;
-				var ranked = g.All().Where(x => x.Ratings.ContainsKey(s)).OrderByDescending(x => x.Ratings[s].Point).ToList();
+				var ranked = g.All().Where(x => x.ContestPoints.ContainsKey(s)).OrderByDescending(x => x.ContestPoints[s]).ToList();
 				var me = ranked.FindIndex(x => x.Uid == r.viewCharacterUID.Value);
 				var contest = g.PvPContests.FirstOrDefault(x => x.scheduleID.Value == s);
 				g.Reply(l, P.E_PROTOCOL_GmsvPvPContestRankingRankers, new GmsvPvPContestRankingRankers { viewCharacterUID = r.viewCharacterUID, scheduleId = r.scheduleId,
 					beginDate = contest?.beginDateTime ?? new ServerTime(), endDate = contest?.endDateTime ?? new ServerTime(),
-					topRankers = ranked.Take(10).Select(x => g.Ranker(x, s)).ToArray(),
-					aroundMine = me < 0 ? new PvPContestPointRanker[0] : ranked.Skip(Math.Max(0, me - 2)).Take(5).Select(x => g.Ranker(x, s)).ToArray() }.Pack());
+					topRankers = ranked.Take(10).Select(x => g.Ranker(x, s, ranked.IndexOf(x) + 1)).ToArray(),
+					aroundMine = me < 0 ? new PvPContestPointRanker[0] : ranked.Skip(Math.Max(0, me - 2)).Take(5).Select(x => g.Ranker(x, s, ranked.IndexOf(x) + 1)).ToArray() }.Pack());
 			}),
 			(P.E_PROTOCOL_GmsvRaidOpenCheckRequest, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvRaidOpenCheckResult,
 				new GmsvRaidOpenCheckResult { raidID = new RaidId(g.OpenRaid), status = g.RaidStatus, blink = c != null && c.RaidIconBlink }.Pack())),
