@@ -16,11 +16,14 @@ public class RaidTests : EngineTest
 	const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly;
 	readonly List<GameObject> made = new List<GameObject>();
 	static readonly Type AchievementLoader = typeof(MainScene).Assembly.GetType("Raid.RaidAchievementLoader");
+	// Internal classes of the game.
+	static readonly Type Reached = typeof(MainScene).Assembly.GetType("Raid.RaidDamageReachedNotification"), Obtained = typeof(MainScene).Assembly.GetType("Raid.RaidDamageRewardObtainNotification");
 
 	public override void Dispose()
 	{
 		foreach (var g in made) if (g != null) Object.DestroyImmediate(g);
 		typeof(MainScene).GetProperty("Instance").SetValue(null, null);
+		typeof(CharManager).GetProperty("Instance").SetValue(null, null);
 		base.Dispose();
 	}
 
@@ -169,7 +172,7 @@ public class RaidTests : EngineTest
 	public void I1_RaidMenuOpensOnKeysPage()
 	{
 		var c = Enter();
-		lock (Game.Accounts) { Game.RaidStatus = RaidSeasonStatus.Open; c.RaidKeys.Add(3); c.RaidPoint = 4; }
+		lock (Game.Accounts) { Game.RaidStatus = RaidSeasonStatus.Enable; c.RaidKeys.Add(3); c.RaidPoint = 4; }
 		var scene = Scene();
 		scene.OpenRaidId = new RaidId(1);
 		var w = Make<RaidMenuWindow>(null, 2, x =>
@@ -190,5 +193,144 @@ public class RaidTests : EngineTest
 		Assert.Equal(Color.yellow, ((UISysFontLabel)typeof(RaidMenuWindowKeys).GetField("statusMessage", Any).GetValue(keys)).color);
 		Assert.False(((Component)typeof(RaidMenuWindow).GetField("tabHistory", Any).GetValue(w)).transform.parent.GetComponent<UILabelButton>().isEnabled);
 		Assert.Equal(4u, w._RaidPointBar.GetComponent<CMainMenuGauge>().Value);
+	}
+
+	// The scene's own handler of a reply (as MainScene.Awake subscribes it).
+	static void Handle(MainScene scene, string reply, string handler)
+	{
+		var f = typeof(CGmClCliBase).GetField("OnRecv" + reply);
+		f.SetValue(CGmClCli.Instance, Delegate.Combine((Delegate)f.GetValue(CGmClCli.Instance), Delegate.CreateDelegate(f.FieldType, scene, handler)));
+	}
+
+	// I5: in a raid battle, damage short of a step shows nothing; passing one shows the step's digits and the damage
+	// reward; the battle's time-out opens the time-out window with the entrants, RP and the boss HP left.
+	[Fact]
+	public void I5_RaidDamageStepsAndTimeout()
+	{
+		var c = Enter();
+		var scene = Scene();
+		var anchor = Keep(new GameObject("Anchor")).AddComponent<UIAnchor>();
+		typeof(MainScene).GetField("_anchor", Any).SetValue(scene, anchor);
+		foreach (var (field, type) in new[] { ("raidDamageReachedNotificationPrefab", Reached), ("raidDamageRewardObtainNotificationPrefab", Obtained), ("raidTimeoutResultWindowPrefab", typeof(RaidTimeoutResultWindow)) })
+			typeof(MainScene).GetField(field, Any).SetValue(scene, Prefab(type, scene.transform));
+		Handle(scene, "GmsvRaidDamageReachedNotification", "RecvNofiticationDamageReached");
+		Handle(scene, "GmsvRaidObtainDamageRewardNotification", "RecvNotificationDamageRewardObtained");
+		Handle(scene, "GmsvRaidTimeoutResult", "RecvRaidTimeoutResult");
+		var now = new ServerTime((int)DateTimeOffset.UtcNow.ToUnixTimeSeconds());
+		var battle = new RaidBattle { Uid = 1, Requester = c, Begin = now, End = now };
+		MainSystem.Instance.ClockSynchronizer.FloorTimeOrigin = battle.Begin;  // the battle's floor, as MainScene.Awake sets it from the warp
+		lock (Game.Accounts) { battle.Damage[c] = 0; Game.RaidBattles.Add(battle); }
+		Component Shown(Type t) => anchor.GetComponentsInChildren<MonoBehaviour>().FirstOrDefault(t.IsInstanceOfType);
+		var ranks = 0;
+		CGmClCli.Instance.OnRecvGmsvRaidDamageRankingCurrentRank += r => ranks++;
+
+		Game.RaidHit(c, 5000);
+		Frames(() => ranks == 1);
+		Assert.Null(Shown(Reached));
+		Game.RaidHit(c, 7000);
+		Frames(() => Shown(Obtained) != null);
+		var digits = Shown(Reached).GetComponentsInChildren<UISprite>().Where(x => x.spriteName != null && x.spriteName.StartsWith("num"));
+		Assert.Equal("num1 num0 num0 num0 num0", string.Join(" ", digits.Select(x => x.spriteName)));
+
+		Game.RaidTimeout(battle);
+		Frames(() => anchor.GetComponentInChildren<RaidTimeoutResultWindow>() != null);
+		var w = anchor.GetComponentInChildren<RaidTimeoutResultWindow>();
+		string Label(string n) => ((UISysFontLabel)typeof(RaidTimeoutResultWindow).GetField(n, Any).GetValue(w)).Text;
+		Assert.Equal(("1", "10", "x1"), (Label("totalEntrantLabel"), Label("raidPointLabel"), Label("bossHpGaugeNumLabel")));
+		Assert.Equal(0.88f, ((UISlider)typeof(RaidTimeoutResultWindow).GetField("bossHpBar", Any).GetValue(w)).sliderValue, 3);
+	}
+
+	// The own player as the main scene's character manager holds it (only its uid matters here).
+	void OwnPlayer(Chara c)
+	{
+		var m = Keep(new GameObject("CharManager"));
+		m.SetActive(false);
+		var own = (COwnPlayer)System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(typeof(COwnPlayer));
+		typeof(CChar).GetProperty("Uid").SetValue(own, new CharacterUID(c.Uid));
+		typeof(CharManager).GetProperty("OwnPlayer").SetValue(m.AddComponent<CharManager>(), own);
+		typeof(CharManager).GetProperty("Instance").SetValue(null, m.GetComponent<CharManager>());
+	}
+
+	// I4: the battle-record page lists the character's raid battles, rewards to take; taking all takes the ended
+	// battle's reward (shown in the reward list), not the running one's, and the button goes off.
+	[Fact]
+	public void I4_RaidBattleRecordsRewardsTaken()
+	{
+		var c = Enter(typeof(RaidSourceLoader), typeof(MainScene).Assembly.GetType("Raid.RaidSettingsLoader"), typeof(MainScene).Assembly.GetType("CommodityDisplayDataLoader"));
+		Scene().OpenRaidId = new RaidId(1);
+		OwnPlayer(c);
+		var now = new ServerTime((int)DateTimeOffset.UtcNow.ToUnixTimeSeconds());
+		var battles = new[] { RaidBattleFinalResult.Win, (RaidBattleFinalResult?)null }.Select((r, i) => new RaidBattle { Uid = (ulong)i + 1, Requester = c, Begin = now, End = now, Result = r }).ToList();
+		lock (Game.Accounts) foreach (var r in battles) { r.Damage[c] = 0; Game.RaidBattles.Add(r); }
+		var page = Keep(new GameObject("Window"));
+		new GameObject("Bump").transform.parent = page.transform;
+		var records = Make<BattleRecordPage>(page.transform, 4, x =>
+		{
+			new GameObject("Bar").AddComponent<UIScrollBar>().transform.parent = x.transform;
+			var view = (Component)typeof(BattleRecordPage).GetField("recordListView", Any).GetValue(x);
+			new GameObject("Grid").AddComponent<UIGrid>().transform.parent = view.transform;
+			var item = (BattleRecordItem)typeof(BattleRecordListView).GetField("contentPrefab", Any).GetValue(view);
+			var role = (GameObject)typeof(BattleRecordItem).GetField("role", Any).GetValue(item);
+			role.AddComponent<UISprite>();
+			role.AddComponent<UISysFontLabel>();
+			((Component)typeof(BattleRecordItem).GetField("actionButton", Any).GetValue(item)).gameObject.AddComponent<UISysFontLabel>();
+			var row = (GameObject)typeof(CommodityList).GetField("itemPrefab", Any).GetValue(typeof(BattleRecordPage).GetField("commodityListPrefab", Any).GetValue(x));
+			var icon = Build<ItemIcon>(row.transform, "Icon");
+			foreach (var f in new[] { "frame", "frame_plus" }) new GameObject(f).AddComponent<UISlicedSprite>().transform.parent = icon.transform;
+			new GameObject("Text").AddComponent<UISysFontLabel>().transform.parent = row.transform;
+			((Component)typeof(BattleRecordPage).GetField("allReceiveButton", Any).GetValue(x)).gameObject.AddComponent<BoxCollider>();
+		});
+		var button = (UIImageLabelButton)typeof(BattleRecordPage).GetField("allReceiveButton", Any).GetValue(records);
+		Frames(() => records.GetComponentsInChildren<BattleRecordItem>().Length == 2 && MainScene.Instance.Darken.Count == 0);
+		Assert.True(button.isEnabled);
+		UIClickListener.Get(button.gameObject).onClick(button.gameObject);
+		Frames(() => records.GetComponentInChildren<CommodityList>() != null && MainScene.Instance.Darken.Count == 0);
+		Assert.Single(records.GetComponentInChildren<CommodityList>().GetComponentsInChildren<ItemIcon>());
+		Assert.False(button.isEnabled);
+		lock (Game.Accounts) Assert.Equal((true, false), (battles[0].Rewarded.Contains(c), battles[1].Rewarded.Contains(c)));
+	}
+
+	// H4: a contest's ranking window lists the rankers around the viewer (all four) and the viewer's own row: its
+	// rank, the third, in yellow, and its contest points.
+	[Fact]
+	public void H4_PvPContestRankingShowsOwnRank()
+	{
+		var c = Enter(typeof(PvPScheduleLoader));
+		lock (Game.Accounts)
+		{
+			c.ContestPoints[7] = 300;
+			foreach (var (uid, points) in new[] { (901ul, 500u), (902ul, 400u), (903ul, 100u) })
+				Game.NewAccount().Slots[0] = new Chara { Uid = uid, Name = "P" + uid, Class = e_Class.Fighter, ContestPoints = { [7] = points } };
+		}
+		var anchor = Keep(new GameObject("Anchor")).AddComponent<UIAnchor>();
+		typeof(MainScene).GetField("_anchor", Any).SetValue(Scene(), anchor);
+		var waiter = new GameObject("ConnectionWaiter");
+		waiter.AddComponent<UIPanelAlphaImmediate>();
+		waiter.AddComponent<SuspendForLoadScreen>();
+		waiter.transform.parent = new GameObject("Panel").transform;
+		waiter.transform.parent.parent = anchor.transform;
+		new GameObject("GuildCommon").AddComponent<GuildCommonParameterByClient>().transform.parent = anchor.transform;
+		var holder = Keep(new GameObject("Prefabs"));
+		holder.SetActive(false);
+		var prefab = (PvPRankingRankList)Make(typeof(PvPRankingRankList), holder.transform, 3);
+		var row = (PvPRankingRankListItem)typeof(PvPRankingRankList).GetField("listItemPrefab", Any).GetValue(prefab);
+		typeof(PvPRankingRankListItem).GetField("characterNameButton", Any).SetValue(row, row.gameObject.AddComponent<BoxCollider>());
+		typeof(UIPrefabEstablisher).GetField("_Prefab", Any).SetValue(typeof(PvPRankingRankList).GetField("ownRankListItem", Any).GetValue(prefab), row.gameObject);
+		var ranking = (UIRanking)typeof(PvPRankingRankList).GetField("ranking", Any).GetValue(prefab);
+		var panel = (Component)typeof(UIRanking).GetField("draggablePanel", Any).GetValue(ranking);
+		panel.gameObject.AddComponent<UIPanel>();
+		var grid = (Component)typeof(UIRanking).GetField("gridLightWeight", Any).GetValue(ranking);
+		grid.gameObject.AddComponent<UIGrid>();
+		grid.transform.parent = panel.transform;
+		typeof(UIGridLightWeight).GetField("listItemPrefab", Any).SetValue(grid, row.gameObject);
+		prefab.gameObject.SetActive(true);
+
+		var shown = prefab.InstantiateShow(anchor.gameObject, null, new CharacterUID(c.Uid), new PvPScheduleId(7), "Contest");
+		var own = ((UIPrefabEstablisher)typeof(PvPRankingRankList).GetField("ownRankListItem", Any).GetValue(shown)).GetGameObject();
+		UISysFontLabel Label(Component x, string n) => (UISysFontLabel)typeof(PvPRankingRankListItem).GetField(n, Any).GetValue(x);
+		Frames(() => Label(own.GetComponent<PvPRankingRankListItem>(), "rankLabel").Text == "3位");
+		Assert.Equal((Color.yellow, "300"), (Label(own.GetComponent<PvPRankingRankListItem>(), "rankLabel").color, Label(own.GetComponent<PvPRankingRankListItem>(), "contestPointLabel").Text));
+		Assert.Equal(4 + 1, shown.GetComponentsInChildren<PvPRankingRankListItem>().Length);
+		Assert.False(((UISysFontLabel)typeof(PvPRankingRankList).GetField("nodataLabel", Any).GetValue(shown)).enabled);
 	}
 }
