@@ -65,8 +65,6 @@ public class InventoryTests : EngineTest
 	public override void Dispose()
 	{
 		typeof(MainScene).GetProperty("Instance").SetValue(null, null);
-		// The player's item holders are global objects: the next test makes its own.
-		foreach (var n in new[] { "HavingItemData", "EquippedItemData" }) if (GameObject.Find(n) != null) Object.DestroyImmediate(GameObject.Find(n));
 		base.Dispose();
 	}
 
