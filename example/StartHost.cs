@@ -151,6 +151,7 @@ public static class StartHost
 	{
 		var anchor = Anchor("UI Root (2D)", typeof(UICameraAspectRatioAdjuster));
 		Obj(null, "CharManager", typeof(CharManager), typeof(EffectGenerator));
+		Part<CharacterArrowController>(anchor, "CharacterArrows");
 		Scene<MainScene>(s =>
 		{
 			Set(s, "_anchor", anchor.GetComponent<UIAnchor>(), "_mainMenu", MainMenu(anchor), "_overheadPanel", Prefab<OverheadPanel>(),
@@ -392,7 +393,9 @@ public sealed class StartRun
 			else if (step == 1) { step++; StartHost.Tap(cs.DeleteButton.gameObject, "CharSelect: delete"); }
 			else if (step == 2 && round == 3) { step++; since = Time.frameCount; StartHost.Tap(GameObject.Find("Stage1").transform.Find("OK").gameObject, "delete dialog: OK"); }
 			else if (step == 3 && Time.frameCount - since > 200) { step++; StartHost.Tap(GameObject.Find("Stage2").transform.Find("OK").gameObject, "delete dialog: OK (again)"); }
-			else if (step == 4 && cs.DeleteButton != null && !cs.DeleteButton.isEnabled && Time.frameCount - since > 260) Done = true;
+			// The list comes back empty: slot 0 again, whose delete button is now off.
+			else if (step == 4 && Time.frameCount - since > 260) { step++; StartHost.Tap(GameObject.Find("Button0"), "CharSelect: slot 0 (empty now)"); }
+			else if (step == 5 && !cs.DeleteButton.isEnabled) Done = true;
 			break;
 		case "CharCreate":
 			var cc = Object.FindObjectOfType<CharaCreateScene>();
@@ -408,12 +411,14 @@ public sealed class StartRun
 			else if (state == "Confirm" && step == 2) { step++; StartHost.Tap(next, "CharCreate: next (create)"); }
 			break;
 		case "Main":
-			if (step == 0 && round == 1)
+			// In town once the menu lets input through: the Account group, then its Logout.
+			var menu = MainScene.Instance.MainMenu;
+			if (step == 0 && round == 1 && !menu.mainMenuCollider)
 			{
 				step++;
-				StartHost.Print("[host] tap main menu: log out");
-				MainScene.Instance.MainMenu.gameObject.SendMessage("OnClickLogoutInternal", null, SendMessageOptions.DontRequireReceiver);
+				StartHost.Tap(menu.GetGroup(CMainMenu.Group.Account).gameObject, "main menu: Account");
 			}
+			else if (step == 1 && round == 1) { step++; StartHost.Tap(menu.GetItem(CMainMenu.Group.Account, CMainMenu.Item.Logout).gameObject, "main menu: Logout"); }
 			// Stays past a heartbeat (10 s), then the account logs in elsewhere.
 			else if (step == 0 && round == 2 && Time.frameCount - since > 330)
 			{

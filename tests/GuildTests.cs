@@ -111,7 +111,7 @@ public class GuildTests : EngineTest
 		Assert.Equal("Hero's guild", cache.guildData.guildName);
 		Assert.Equal(me.Uid, cache.guildData.guildMasterID.Value);
 		Frames(() => cache.guideAloneGuildFlag);
-		Assert.Contains(guide.items.Values, x => x.Item1 == e_GuideKind.AloneGuild);
+		Assert.Contains(guide.items.Values, x => x.Item1 == e_GuideKind.AloneGuildLogin);
 		lock (Game.Accounts) Assert.Equal(DateTime.UtcNow.Date, me.ExpDay);
 	}
 

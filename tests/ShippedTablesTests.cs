@@ -82,6 +82,9 @@ public static class ShippedTables
 		yield return Text("icon_data/Skill.CIconData", "{\"m_texIcons\":[{\"width\":128,\"height\":64}],\"m_cIconData\":[" + string.Join(",", new[] { "0", "0.5" }.Select((x, i) =>
 			"{\"iconId\":" + new MulId(110, 0, (uint)i).Value + ",\"uv\":{\"x\":" + x + ",\"y\":0,\"width\":0.5,\"height\":1},\"textureIndex\":0}")) + "]}");
 		yield return ("iconsize_data/iconsize.CIconData", new byte[0]);
+		// The town's map: its size and grid (nothing set), no parts; the model every map preloads, without a mesh.
+		yield return Text(new MapDataId(TownMapId) + "/map.CMapDataBase", "{\"m_mapDataId\":" + TownMapId + ",\"m_width\":64,\"m_height\":64,\"m_aGridInfo\":\"" + Convert.ToBase64String(new byte[64 * 64]) + "\"}");
+		yield return Text(new MulId(1, 0, 10950) + "/README.txt", "No mesh: the model that every map preloads.");
 		yield return Script("item_const_data/item_const_data", new t_ItemConstSrcDataHeader().Pack());
 		yield return Script("item_data/item_data", new t_ItemSrcDataHeader().Pack());
 		yield return Script("MagicEffectLoader/MagicEffect", new t_MagicEffectCliHeader().Pack());
@@ -161,10 +164,11 @@ public static class ShippedTables
 		return new CharShapeSrcAggregate
 		{
 			m_charShapeList = new[] { new CharShapeSrcItem { m_id = id } },
-			m_hairStyleMList = new[] { new HairStyle() },
-			m_hairStyleFList = new[] { new HairStyle() },
-			m_hairColorList = new[] { new HairColor() },
-			m_skinColorList = new[] { new SkinColor() },
+			// As many styles and colours as the creation screen's class looks pick (hair style 3, hair colour 10, skin 2).
+			m_hairStyleMList = Enumerable.Range(0, 4).Select(_ => new HairStyle()).ToArray(),
+			m_hairStyleFList = Enumerable.Range(0, 4).Select(_ => new HairStyle()).ToArray(),
+			m_hairColorList = Enumerable.Range(0, 11).Select(_ => new HairColor()).ToArray(),
+			m_skinColorList = Enumerable.Range(0, 3).Select(_ => new SkinColor()).ToArray(),
 			m_sexMap = new[] { new DisplayingSexShape { m_val = 0, m_id = id }, new DisplayingSexShape { m_val = 1, m_id = id } },
 			m_playerClassMap = Enumerable.Range(0, 5).Select(c => new DisplayingClassShape { m_val = (sbyte)c, m_id = id }).ToArray(),
 		};

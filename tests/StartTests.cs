@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using Servers;
 using SolteRex;
@@ -21,6 +23,37 @@ public class StartTests : EngineTest
 		StartHost.Boot();
 		Assert.Equal(MainSystem.StartSceneName, Application.loadedLevelName);
 		Frames(() => Application.loadedLevelName == "Title");
+	}
+
+	// The example's round 1 against the stand-ins at the shipped addresses: server select, Title, new account, character
+	// made, the town with its main menu up, the menu's log out, Title again; no error logged on the way.
+	[Fact]
+	public void Example_StartReachesTownAndLogsOut()
+	{
+		var servers = StandIns.Start(Path.Combine(EngineHost.ResourcesRoot, "Addresses.txt"), 0, _ => { });
+		var errors = new List<string>();
+		Application.LogCallback log = (text, trace, type) => { if (type == LogType.Error || type == LogType.Exception) errors.Add(text); };
+		Application.logMessageReceived += log;
+		StartHost.Print = _ => { };
+		StartHost.Register();
+		var run = new StartRun();
+		var town = false;
+		StartHost.Boot();
+		try
+		{
+			Frames(() =>
+			{
+				run.Step();
+				town |= MainScene.Instance != null && MainScene.IsTown() && !MainScene.Instance.MainMenu.Folding;
+				return town && Application.loadedLevelName == "Title";
+			});
+		}
+		finally
+		{
+			Application.logMessageReceived -= log;
+			servers.Stop();
+		}
+		Assert.Empty(errors);
 	}
 
 	// A4 again: the stored token gets a volatile token, the game server logs the same account in.

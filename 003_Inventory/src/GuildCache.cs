@@ -186,7 +186,7 @@ public sealed class GuildCache : MonoBehaviour
                 if (guildData.getGuildMemberList().Count <= 1)
                 {
                     guideAloneGuildFlag = true;
-                    MainScene.Instance.MainMenu.GetGuide().TryAddItem(e_GuideKind.AloneGuild);
+                    MainScene.Instance.MainMenu.GetGuide().TryAddItem(e_GuideKind.AloneGuildLogin);
                 }
                 break;
             case e_AddExpTimeByFirstLoginResult.AlreadyGetExp:

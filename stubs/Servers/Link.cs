@@ -136,9 +136,7 @@ namespace Servers
 			s.Auth = new AuthServer(int.Parse(f[2]), s.Game);
 			s.Purchase = new PurchaseServer(int.Parse(f[6]));
 			foreach (var x in new StubServer[] { s.Game, s.Auth, s.Purchase }) { x.Log = log; x.Start(); }
-			// The web server at the news check's address of Resources/URI, beside Addresses.
-			foreach (var line in File.ReadAllLines(Path.Combine(Path.GetDirectoryName(addressesFile), "URI.txt")))
-				if (line.StartsWith("CheckUnreadNews=")) { s.Web = new WebServer(line.Substring(16)); s.Web.Start(); }
+			s.Web = WebServer.StartAt(Path.Combine(Path.GetDirectoryName(addressesFile), "URI.txt"));
 			return s;
 		}
 

@@ -35,5 +35,18 @@ namespace Servers
 		}
 
 		public void Stop() { http.Close(); }
+
+		/// <summary>The web server at the news check's address in the game's URI list (key=value lines), started; null if the list names none.</summary>
+		public static WebServer StartAt(string uriFile)
+		{
+			foreach (var line in System.IO.File.ReadAllLines(uriFile))
+				if (line.StartsWith("CheckUnreadNews="))
+				{
+					var w = new WebServer(line.Substring(16));
+					w.Start();
+					return w;
+				}
+			return null;
+		}
 	}
 }

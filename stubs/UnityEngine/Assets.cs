@@ -232,6 +232,7 @@ namespace UnityEngine
 
 		static object Read(System.Text.Json.JsonElement j, Type t)
 		{
+			if (t == typeof(byte[])) return j.GetBytesFromBase64();
 			if (t.IsArray)
 			{
 				var a = Array.CreateInstance(t.GetElementType(), j.GetArrayLength());
@@ -263,9 +264,9 @@ namespace UnityEngine
 				{
 					asset = (Object)Activator.CreateInstance(type, true);
 					var field = type.GetFields().FirstOrDefault(f => f.FieldType == typeof(byte[]));
-					if (field != null) field.SetValue(asset, bytes);
-					// Without a byte[] field the file holds the object's serialized fields as JSON.
-					else if (bytes.Length > 0) ReadFields(System.Text.Json.JsonDocument.Parse(bytes).RootElement, asset);
+					// A JSON file holds the object's serialized fields; any other file is its byte[] field.
+					if (bytes.Length > 0 && bytes[0] == '{') ReadFields(System.Text.Json.JsonDocument.Parse(bytes).RootElement, asset);
+					else if (field != null) field.SetValue(asset, bytes);
 					// As the engine deserializes: a serialized array is never null, at least empty.
 					foreach (var f in type.GetFields().Where(f => f.FieldType.IsArray && f.GetValue(asset) == null))
 						f.SetValue(asset, Array.CreateInstance(f.FieldType.GetElementType(), 0));
