@@ -353,4 +353,21 @@ public class DungeonTests : EngineTest
 		Assert.Equal(e_MatchingResult.HAS_NOT_RESTING_TIME, refused.m_reason);
 		Assert.InRange(refused.m_kickedRemainingTime.Value, 100, 120);
 	}
+
+	// C4, party lobby: the menu's party lobby (MainScene.TryToEnterPartyLobby) opens a party lobby of the character's own:
+	// warped to the party lobby map, then told it is a party lobby that it leads.
+	[Fact]
+	public void C4_PartyLobbyEntered()
+	{
+		var me = Enter();
+		Scene();
+		GmsvLobbyMemberStatus status = null;
+		CGmClCli.Instance.OnRecvGmsvLobbyMemberStatus += x => status = x;
+		typeof(MainScene).GetMethod("TryToEnterPartyLobby", Fields).Invoke(MainScene.Instance, null);
+		Frames(() => { lock (Game.Accounts) return me.Map.Value == Game.PartyLobbyMap.Value; });
+		CGmClCli.Instance.sendGmsvFinishWarp(new GmsvFinishWarp { m_success = true });  // as the main scene does once the lobby map is up
+		Frames(() => status != null);
+		Assert.True(status.m_partyLobby);
+		Assert.Equal(me.Uid, status.m_members.Single(m => m.leader).m_cuid.Value);
+	}
 }
