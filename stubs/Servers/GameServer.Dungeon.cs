@@ -138,6 +138,9 @@ namespace Servers
 			(P.E_PROTOCOL_GmsvRequestToShowDungeonList, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvToShowDungeonList, new GmsvToShowDungeonList {
 				dungeonListData = g.Dungeons.Keys.Select(d => new t_DungeonListData { dungeonId = new DungeonId(d), looked = c != null && c.LookedDungeons.Contains(d) }).ToArray() }.Pack())),
 			(P.E_PROTOCOL_GmsvJustLookingDungeonRequest, (g, l, a, c, b) => { c?.LookedDungeons.Add(GmsvJustLookingDungeonRequest.Unpack(b).dungeonId.Value); g.Reply(l, P.E_PROTOCOL_GmsvJustLookingDungeonResult, new GmsvJustLookingDungeonResult().Pack()); }),
+			// The guide's new-dungeon badge: an open dungeon the character has not looked at yet.
+			(P.E_PROTOCOL_GmsvOpenNewDungeonGuideRequest, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvOpenNewDungeonGuideResult, new GmsvOpenNewDungeonGuideResult {
+				ret = c != null && g.Dungeons.Keys.Any(d => !c.LookedDungeons.Contains(d)) }.Pack())),
 			(P.E_PROTOCOL_GmsvRequestDungeonRoomCount, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvReplyDungeonRoomCount, new GmsvReplyDungeonRoomCount {
 				dungeonRoomCount = g.Dungeons.Values.Select(d => d.Group).Distinct().Select(x => new DungeonRoomCount { dgid = new DungeonGroupId(x), roomCount = 0 }).ToArray() }.Pack())),
 			(P.E_PROTOCOL_GmsvRequestDungeonRewardItemInfo, (g, l, a, c, b) => { var r = GmsvRequestDungeonRewardItemInfo.Unpack(b); g.Reply(l, P.E_PROTOCOL_GmsvReplyDungeonRewardItemInfo, new GmsvReplyDungeonRewardItemInfo { groupId = r.groupId,
