@@ -378,4 +378,23 @@ public class SynthesisTests : EngineTest
 		lock (Game.Accounts) Assert.Equal((0u, 200ul), (me.Boxes[7], me.Gold));
 		Frames(() => window == null);
 	}
+
+	// D12: the contents list of a box asks its contents (the screen darkens); the stand-in's one helm is listed on the
+	// equipment tab.
+	[Fact]
+	public void D12_TreasureBoxContentsListed()
+	{
+		Enter(c => { }, typeof(ItemSrcDataLoader), typeof(ItemConstSrcDataLoader));
+		Items();
+		var scene = Scene();
+		var list = Build<TreasureBoxContentsListWindow>(root.transform, "Contents");
+		Build<UISysFontLabel>((Component)Get(list, "choiceButton"), "label");
+		EngineHost.Frame();
+		list.SetUp(new TreasureBoxId(7), "Box");
+		Assert.Equal(1, scene.Darken.Count);
+		Frames(() => scene.Darken.Count == 0);
+		Assert.Equal(TreasureBoxContentsListWindow.ContentsType.Equipment, list.SelectContentsType);
+		Assert.Single((List<ItemSrc>)Get(list, "equipmentList"));
+		Assert.False(((UISysFontLabel)Get(list, "noContentsLabel")).enabled);
+	}
 }

@@ -145,7 +145,7 @@ namespace Servers
 				g.Reply(l, P.E_PROTOCOL_GmsvSellOrGetTreasureResult, new GmsvSellOrGetTreasureResult { success = ok || uids.Length == 0 }.Pack());
 			}),
 			(P.E_PROTOCOL_GmsvGetTreasureEquipmentDetailRequest, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvGetTreasureEquipmentDetailResult, new GmsvGetTreasureEquipmentDetailResult { itemDetail = c?.Item(GmsvGetTreasureEquipmentDetailRequest.Unpack(b).itemUID) ?? new t_ItemData() }.Pack())),
-			(P.E_PROTOCOL_GmsvTreasureBoxContentsRequest, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvTreasureBoxContentsResult, new GmsvTreasureBoxContentsResult { m_contentsItems = new[] { new t_Commodity { category = e_CommodityCategory.Equip, commodityId = 1, num = 1 } } }.Pack())),
+			(P.E_PROTOCOL_GmsvTreasureBoxContentsRequest, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvTreasureBoxContentsResult, new GmsvTreasureBoxContentsResult { m_contentsItems = new[] { new t_Commodity { category = e_CommodityCategory.Item, commodityId = 1, num = 1 } } }.Pack())),
 			(P.E_PROTOCOL_GmsvCalculateTreasureBoxPriceRequest, (g, l, a, c, b) =>
 			{
 				var n = c?.Boxes.GetValueOrDefault(GmsvCalculateTreasureBoxPriceRequest.Unpack(b).m_TreasureBoxId.Value) ?? 0;
