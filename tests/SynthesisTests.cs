@@ -103,6 +103,8 @@ public class SynthesisTests : EngineTest
 		return d.gameObject;
 	});
 
+	static Type Script(string name) => typeof(MainScene).Assembly.GetType(name);
+
 	ItemInstanceSlot Slot(ItemInstance item) { var s = Make<ItemInstanceSlot>(); Set(s, "item", item); return s; }
 
 	// The item table with master id 1, a helm.
@@ -130,7 +132,7 @@ public class SynthesisTests : EngineTest
 	[Fact]
 	public void D9_GemHolderLoadsHeldGems()
 	{
-		Enter(c => c.Gems[5] = 0, typeof(MainScene).Assembly.GetType("GemSourceLoader"));
+		Enter(c => c.Gems[5] = 0, GemSources);
 		var scene = Scene();
 		var holder = new Inventory.GemHolder();
 		Assert.Equal(1, scene.Darken.Count);
@@ -178,17 +180,17 @@ public class SynthesisTests : EngineTest
 	public void D8_EvolveThenRefusedWithUsedMaterial()
 	{
 		t_ItemData b = null, m = null;
-		var me = Enter(c => { b = c.Give(1); m = c.Give(1); }, typeof(ItemSrcDataLoader), typeof(AudioLoader), typeof(MainScene).Assembly.GetType("EvoFusion.EvoFusionSourceLoader"));
+		var me = Enter(c => { b = c.Give(1); m = c.Give(1); }, typeof(ItemSrcDataLoader), typeof(AudioLoader), Script("EvoFusion.EvoFusionSourceLoader"));
 		Items();
 		Dialog();
 		var scene = Scene();
-		var view = Build<Inventory.EvolutionView>(null, "Evolution");
+		var view = Build<Inventory.EvolutionView>(root.transform, "Evolution");
 		var baseItem = (Inventory.EvolutionBaseItem)Get(view, "baseItem");
 		Set(baseItem.Icon, "item", new ItemInstance(new t_ItemData { m_uid = b.m_uid, m_srcId = b.m_srcId }));
 		var material = Build<Inventory.EvolutionMaterialListItem>(view, "Material");
 		Set(material.Icon, "item", new ItemInstance(new t_ItemData { m_uid = m.m_uid, m_srcId = m.m_srcId }));
 		((List<Inventory.EvolutionMaterialListItem>)Get(Get(view, "materialList"), "materialList")).Add(material);
-		var result = typeof(MainScene).Assembly.GetType("Inventory.EvolutionResultView");
+		var result = Script("Inventory.EvolutionResultView");
 		foreach (var used in new[] { false, true })
 		{
 			view.GetType().GetMethod("SendEvolutionRequest", Any).Invoke(view, null);
@@ -200,7 +202,7 @@ public class SynthesisTests : EngineTest
 		Assert.Single(Object.FindObjectsOfType<BasicDialog>());
 	}
 
-	static readonly Type GemSources = typeof(MainScene).Assembly.GetType("GemSourceLoader");
+	static readonly Type GemSources = Script("GemSourceLoader");
 	static void Click(Component b) => UIClickListener.Get(b.gameObject).onClick(b.gameObject);
 
 	// The gem attach view as the inventory holds it, with one socket (its slot's icon and effect sprite) and the bag holding
@@ -212,10 +214,11 @@ public class SynthesisTests : EngineTest
 		Set(GemSources.GetProperty("Instance").GetValue(null), "sources", table);
 		var holder = new GameObject("Inventory");
 		holder.SetActive(false);
-		holder.transform.parent = (root = root ?? new GameObject("Root")).transform;
+		holder.transform.parent = root.transform;
 		var view = Build<Inventory.GemAttachView>(holder.transform, "GemAttach");
 		var slot = Build<Inventory.SocketProfile>(((GameObject)Get(view, "socketsParent")).transform, "Socket0").Slot;
-		(Build<UIIconSprite>(slot, "Icon"), Build<UISprite>(slot, "EffectSprite")).ToString();
+		Build<UIIconSprite>(slot, "Icon");
+		Build<UISprite>(slot, "EffectSprite");
 		// The detach dialog's payment views are one set, as its prefab holds them.
 		var dialog = (Inventory.GemDetachConfirmDialog)Get(view, "detachConfirmDialogPrefab");
 		var select = (Inventory.SelectMethodOfPaymentView)Get(dialog, "selectView");
@@ -315,9 +318,9 @@ public class SynthesisTests : EngineTest
 		lock (Game.Accounts) Assert.Equal((1u, 0), (me.Gems[5], me.VLPoints));
 	}
 
-	static readonly Assembly Game_ = typeof(MainScene).Assembly;
+	// Build for a script class the tests cannot name (internal).
 	static Component BuildOf(string type, Component parent, string name) =>
-		(Component)typeof(EngineTest).GetMethods(BindingFlags.Static | BindingFlags.NonPublic).Single(m => m.Name == "Build" && m.IsGenericMethod).MakeGenericMethod(Game_.GetType(type)).Invoke(null, new object[] { parent, name, new string[0] });
+		(Component)typeof(EngineTest).GetMethods(BindingFlags.Static | BindingFlags.NonPublic).Single(m => m.Name == "Build" && m.IsGenericMethod).MakeGenericMethod(Script(type)).Invoke(null, new object[] { parent, name, new string[0] });
 
 	// The operate window of held box 7 (its master data set), under the scene's anchor; its result window as the prefab holds it.
 	Component OperateWindow(MainScene scene)
@@ -327,7 +330,9 @@ public class SynthesisTests : EngineTest
 		var result = BuildOf("OpenTreasureBoxResultWindow", root.transform, "Result");
 		var row = (Component)Get(result, "ListItemPrefab");
 		var name = (GameObject)Get(row, "ItemName");
-		(Build<Transform>(name.transform, "Selected"), Build<UISprite>(name.transform, "Background"), Build<ItemNamePlate>(name.transform, "Label")).ToString();
+		Build<Transform>(name.transform, "Selected");
+		Build<UISprite>(name.transform, "Background");
+		Build<ItemNamePlate>(name.transform, "Label");
 		foreach (var frame in new[] { "frame", "frame_plus" }) Build<UISlicedSprite>((Component)Get(row, "ResultItemIcon"), frame);
 		((Component)Get(result, "AutoSelectCoutionText")).gameObject.AddComponent<TweenAlpha>();
 		foreach (var b in new[] { "SelectAllButton", "SellAndCloseButton" }.Select(n => (UIImageLabelButton)Get(result, n)))

@@ -1,6 +1,6 @@
 // Stands in for the game server's synthesis, evolution, gem, storage and treasure-box requests, on the character's items.
 // Its own rules (the real ones read master tables): a material gives 10 × (its level + 1) exp, a level takes 100 exp;
-// evolution needs every material held; a treasure box yields one item of master id 1 worth 100 per box.
+// evolution needs every material held; salvaging a gem takes 5 paid points; a treasure box yields one item of master id 1 worth 100 per box.
 using System.Collections.Generic;
 using System.Linq;
 using SolteRex;
