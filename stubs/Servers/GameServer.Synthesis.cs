@@ -1,6 +1,6 @@
 // Stands in for the game server's synthesis, evolution, gem, storage and treasure-box requests, on the character's items.
 // Its own rules (the real ones read master tables): a material gives 10 × (its level + 1) exp, a level takes 100 exp;
-// evolution needs every material held; a treasure box yields one item of master id 1 worth 100 per box.
+// evolution needs every material held; salvaging a gem takes 5 paid points; a treasure box yields one item of master id 1 worth 100 per box.
 using System.Collections.Generic;
 using System.Linq;
 using SolteRex;
@@ -145,7 +145,7 @@ namespace Servers
 				g.Reply(l, P.E_PROTOCOL_GmsvSellOrGetTreasureResult, new GmsvSellOrGetTreasureResult { success = ok || uids.Length == 0 }.Pack());
 			}),
 			(P.E_PROTOCOL_GmsvGetTreasureEquipmentDetailRequest, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvGetTreasureEquipmentDetailResult, new GmsvGetTreasureEquipmentDetailResult { itemDetail = c?.Item(GmsvGetTreasureEquipmentDetailRequest.Unpack(b).itemUID) ?? new t_ItemData() }.Pack())),
-			(P.E_PROTOCOL_GmsvTreasureBoxContentsRequest, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvTreasureBoxContentsResult, new GmsvTreasureBoxContentsResult { m_contentsItems = new[] { new t_Commodity { category = e_CommodityCategory.Equip, commodityId = 1, num = 1 } } }.Pack())),
+			(P.E_PROTOCOL_GmsvTreasureBoxContentsRequest, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvTreasureBoxContentsResult, new GmsvTreasureBoxContentsResult { m_contentsItems = new[] { new t_Commodity { category = e_CommodityCategory.Item, commodityId = 1, num = 1 } } }.Pack())),
 			(P.E_PROTOCOL_GmsvCalculateTreasureBoxPriceRequest, (g, l, a, c, b) =>
 			{
 				var n = c?.Boxes.GetValueOrDefault(GmsvCalculateTreasureBoxPriceRequest.Unpack(b).m_TreasureBoxId.Value) ?? 0;
