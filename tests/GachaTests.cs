@@ -109,4 +109,40 @@ public class GachaTests : EngineTest
 			Assert.Equal(CommodityName.GetName(me.GachaRecords[0].commodity), Child<UISysFontLabel>(result.GetComponentsInChildren<Component>().First(x => x.GetType() == ResultItem), "itemName").Text);
 		}
 	}
+
+	// J1 records: the my-page's records button asks for the character's gacha payments; the record window (as its
+	// prefab holds it) lists each with its rarity and prize, and lifts the darken the button put up.
+	[Fact]
+	public void J1_RecordsListTheCharactersDraws()
+	{
+		var me = Enter();
+		var main = WindowScene();
+		scene = main.gameObject;
+		// The game ships a gacha sheet (the gacha names) in its message data; the tree's data has none, so an empty one stands.
+		((System.Collections.Generic.Dictionary<MessageDataSheetName, MessageDataSheet>)Get(MessageDataLoader.Instance, "table"))[MessageDataSheetNames.GACH] = MessageDataSheet.Empty;
+		lock (Game.Accounts) me.GachaRecords.Add(new GachaPaymentRecordForClient { paymentType = GachaPaymentType.Point, gachaId = new GachaId(1), paymentDateTime = new ServerTime(1), commodity = Game.GachaLineup[1] });
+		var records = Prefab<GachaRecordWindow>(w =>
+		{
+			var list = Child<GachaRecordList>(w, "recordList");
+			list.gameObject.AddComponent<UIDraggablePanel>().gameObject.AddComponent<UIPanel>();
+			var grid = Child<UIGridLightWeight>(list, "grid");
+			var row = (GameObject)Get(grid, "listItemPrefab");
+			row.transform.parent = null;
+			foreach (var column in new[] { "DateTime", "GachaKind", "Content" }) Build<GachaRecordColumn>(row.transform, column);
+		});
+		var go = new GameObject("MypageWindow");
+		go.SetActive(false);
+		go.transform.parent = main.Anchor.transform;
+		var page = go.AddComponent<MypageWindow>();
+		typeof(Behaviour).GetField("awoken", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(page, true);
+		page.enabled = false;
+		Set(page, "recordWindowPrefab", records);
+		go.SetActive(true);
+
+		typeof(MypageWindow).GetMethod("OnClickGachaPaymentRecordsButton", Fields).Invoke(page, new object[] { null });
+		Assert.Equal(1, main.Darken.Count);
+		Frames(() => main.Darken.Count == 0);
+		var content = page.GetComponentsInChildren<GachaRecordColumn>().Single(c => c.name == "Content");
+		Assert.Equal("C " + CommodityName.GetName(Game.GachaLineup[1]), Child<UISysFontLabel>(content, "text").Text);
+	}
 }
