@@ -333,4 +333,67 @@ public class RaidTests : EngineTest
 		Assert.Equal(4 + 1, shown.GetComponentsInChildren<PvPRankingRankListItem>().Length);
 		Assert.False(((UISysFontLabel)typeof(PvPRankingRankList).GetField("nodataLabel", Any).GetValue(shown)).enabled);
 	}
+
+	// I2: entering a running raid battle: the row's entry opens the RP choice (the server's selections), the choice is
+	// checked and confirmed, and the entry spends it; choosing more RP than is left brings the offer to pay for RP
+	// with the account's points, unpaid (none).
+	[Fact]
+	public void I2_RaidBattleEntered()
+	{
+		var c = Enter(typeof(RaidSourceLoader));
+		var battle = new RaidBattle { Uid = 1, KeyId = 3, Requester = c };
+		lock (Game.Accounts) { c.ClearedWilderness = true; c.RaidPoint = 4; Game.RaidBattles.Add(battle); }
+		Set(RaidSourceLoader.Instance, "raidKeySources", new Dictionary<RaidKeyId, RaidKeyData> { { new RaidKeyId(3), new RaidKeyData { keyId = new RaidKeyId(3) } } });
+		var scene = Scene();
+		var cam = Keep(new GameObject("Camera"));
+		cam.layer = LayerMask.NameToLayer("NGUI");
+		cam.AddComponent<Camera>();
+		cam.AddComponent<UICamera>();
+		var anchor = new GameObject("Anchor").AddComponent<UIAnchor>();
+		anchor.transform.parent = cam.transform;
+		anchor.gameObject.layer = cam.layer;
+		typeof(MainScene).GetField("_anchor", Any).SetValue(scene, anchor);
+		Seed();
+		var game = typeof(MainScene).Assembly;
+		Type Row = game.GetType("Raid.EntryableRaidBattleItem"), Choice = game.GetType("Raid.SelectingRPWindow"), Option = game.GetType("Raid.SelectingRPItem");
+		var item = Make(Row, anchor.transform, 3, x =>
+		{
+			var entry = (UIImageLabelButton)Get(x, "entryingButton");
+			entry.gameObject.AddComponent<BoxCollider>();
+			entry.label = entry.gameObject.AddComponent<UISysFontLabel>();
+			var choice = Get(x, "selectingRPWindowPrefab");
+			Fill(((Component)Get(choice, "bar")).gameObject.AddComponent<CMainMenuGauge>(), 1);
+			new GameObject("Alpha").AddComponent<UIPanelAlphaImmediate>().transform.parent = ((Component)Get(Get(choice, "darken"), "waiter")).transform;
+			((Component)Get(Get(x, "requester"), "nameButton")).gameObject.AddComponent<UILabelButton>();
+			((Component)Get(x, "bossIcon")).gameObject.AddComponent<UIIconSprite>();
+		});
+		item.gameObject.SetActive(true);
+		var now = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+		EntryingRaidBattleResult? failed = null;
+		Row.GetMethod("Initialize").Invoke(item, new object[] { new EntryableRaidBattle { uid = new RaidUID(1), keyId = new RaidKeyId(3), requester = new CharacterUID(c.Uid), endTime = new ServerTime(now + 3600) },
+			(Action<CharacterUID>)(_ => { }), (Action<EntryingRaidBattleResult>)(r => failed = r), (Action<RaidUID>)(_ => { }), scene.Darken });
+		GmsvEntryingRaidBattleResult entered = null;
+		GmsvConfirmationToPayForRaidPoint offer = null;
+		CGmClCli.Instance.OnRecvGmsvEntryingRaidBattleResult += r => entered = r;
+		CGmClCli.Instance.OnRecvGmsvConfirmationToPayForRaidPoint += r => offer = r;
+		void Click(GameObject b) => UIClickListener.Get(b).onClick(b);
+		CommonWindow Choose(int rp)
+		{
+			Click(((Component)Get(item, "entryingButton")).gameObject);
+			Component w = null;
+			Frames(() => (w = anchor.GetComponentsInChildren<MonoBehaviour>().FirstOrDefault(Choice.IsInstanceOfType)) != null && w.GetComponentsInChildren<MonoBehaviour>().Count(Option.IsInstanceOfType) == 10);
+			Choice.GetMethod("OnClickSelect", Any).Invoke(w, new object[] { new RaidPoint((uint)rp) });
+			Click((GameObject)Get(w, "decidingButton"));
+			CommonWindow yes = null;
+			Frames(() => (yes = anchor.GetComponentsInChildren<CommonWindow>().FirstOrDefault(d => d.Buttons.Count > 0)) != null);
+			return yes;
+		}
+		Click(Choose(3).Buttons[0]);
+		Frames(() => entered != null);
+		lock (Game.Accounts) Assert.Equal((EntryingRaidBattleResult.Success, 1u, true), (entered.result, c.RaidPoint, battle.Damage.ContainsKey(c)));
+		foreach (var d in anchor.GetComponentsInChildren<CommonWindow>()) Object.DestroyImmediate(d.gameObject);
+		Choose(5);
+		lock (Game.Accounts) Assert.Equal((5u, 0, 1u), (offer.requirementPoint.Value, offer.currentVLPoint.Value, c.RaidPoint));
+		Assert.Null(failed);
+	}
 }

@@ -4,7 +4,9 @@
 // Its own rules: a contest ranking orders the contest's characters by contest points (rank 1 the most); a key is used once and only after the
 // wilderness is cleared; an achievement reward is receivable once the character's kills reach its count; an entrant
 // is told each RaidDamageStep of damage it passes (with a damage reward) and its rank by damage; a battle's reward
-// (RaidRewards, by result) is taken once an entrant, after the battle ends, within the reward season.
+// (RaidRewards, by result) is taken once an entrant, after the battle ends, within the reward season; entering a
+// running battle spends the RP chosen (RaidPointMax at most), and short RP is offered for RaidPointPrice account
+// points (unpaid unless a test sets them), which fill it up.
 // The battle itself is not run here: RaidHit and RaidTimeout stand for what happens in it.
 using System;
 using System.Collections.Generic;
@@ -50,6 +52,7 @@ namespace Servers
 		ulong lastRaidUid;
 		public readonly List<GmsvPvPContestData> PvPContests = new List<GmsvPvPContestData>();
 		public uint OpenRaid = 1, RaidPointMax = 10;
+		public int RaidPointPrice = 5;
 		public RaidSeasonStatus RaidStatus = RaidSeasonStatus.Enable;
 		/// <summary>The open raid's achievement rewards: reward id → kills needed.</summary>
 		public readonly Dictionary<uint, uint> RaidAchievements = new Dictionary<uint, uint>();
@@ -99,6 +102,10 @@ namespace Servers
 			}
 		}
 
+		RaidPointNotification RaidPointNotice(Chara c) => new RaidPointNotification { raidPointNow = new RaidPoint(c?.RaidPoint ?? 0), raidPointMax = new RaidPoint(RaidPointMax), raidPointLastUpdateTime = Now(), raidPointRecoveryDuration = 300 };
+
+		RaidBattle Running(RaidUID uid) => RaidBattles.FirstOrDefault(r => r.Uid == uid.Value && r.Result == null);
+
 		RaidBattleRecord Record(RaidBattle r, Chara c) => new RaidBattleRecord { raidUID = new RaidUID(r.Uid), raidKeyId = new RaidKeyId(r.KeyId), requestorCUID = new CharacterUID(r.Requester.Uid), beginTime = r.Begin, endTime = r.End,
 			result = r.Result ?? RaidBattleFinalResult.Lose, entryNum = (byte)r.Damage.Count, bossId = new NpcStatusId(r.BossId), rewardState = r.Rewarded.Contains(c) ? RaidResultRewardState.Receive : RaidResultRewardState.Arrive };
 
@@ -142,7 +149,8 @@ namespace Servers
 			}),
 			(P.E_PROTOCOL_GmsvRaidInfoRequest, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvRaidInfoResult, new GmsvRaidInfoResult { status = g.RaidStatus, isClearedWilderness = c?.ClearedWilderness ?? false,
 				raidKeys = c?.RaidKeys.Select(k => new SendToClientRaidKeyData { keyId = new RaidKeyId(k) }).ToArray() ?? new SendToClientRaidKeyData[0],
-				raidPointNotification = new RaidPointNotification { raidPointNow = new RaidPoint(c?.RaidPoint ?? 0), raidPointMax = new RaidPoint(g.RaidPointMax), raidPointLastUpdateTime = Now(), raidPointRecoveryDuration = 300 } }.Pack())),
+				raidPointNotification = g.RaidPointNotice(c) }.Pack())),
+			(P.E_PROTOCOL_GmsvRequestRaidPoint, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvRaidPointNotify, new GmsvRaidPointNotify { raidPointNotification = g.RaidPointNotice(c) }.Pack())),
 			(P.E_PROTOCOL_GmsvReceiveRaidSeason, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvRaidSeasonResults, new GmsvRaidSeasonResults { isWithinRewardReceivableSeason = g.RaidRewardSeason }.Pack())),
 			(P.E_PROTOCOL_GmsvUseRaidKeyRequest, (g, l, a, c, b) =>
 			{
@@ -170,6 +178,33 @@ namespace Servers
 				var taken = !g.RaidRewardSeason || c == null ? new RaidBattle[0] : g.RaidBattles.Where(r => uids.Contains(r.Uid) && r.Result != null && r.Damage.ContainsKey(c) && r.Rewarded.Add(c)).ToArray();
 				g.Reply(l, P.E_PROTOCOL_GmsvRaidRewardResults, new GmsvRaidRewardResults { result = g.RaidRewardSeason ? RaidRewardReceiveResult.Success : RaidRewardReceiveResult.Failed_OutSeason,
 					rewards = taken.Select(r => new RaidRewardResult { raidUID = new RaidUID(r.Uid), commodities = new[] { g.RaidRewards[(int)r.Result] } }).ToArray() }.Pack());
+			}),
+			(P.E_PROTOCOL_GmsvRequestRPSelection, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvRPSelection, new GmsvRPSelection { raidId = new RaidId(g.OpenRaid),
+				selection = Enumerable.Range(1, (int)g.RaidPointMax).Select(i => new DisplayingRPSelection { usingRP = new RaidPoint((uint)i) }).ToArray() }.Pack())),
+			(P.E_PROTOCOL_GmsvCheckRaidPointToEntryRaidBattle, (g, l, a, c, b) =>
+			{
+				var r = GmsvCheckRaidPointToEntryRaidBattle.Unpack(b);
+				if (c == null) return;
+				if (c.RaidPoint >= r.usingRP.Value)
+					g.Reply(l, P.E_PROTOCOL_GmsvConfirmationToEntryRaidBattle, new GmsvConfirmationToEntryRaidBattle { raidUID = r.raidUID, requirementRaidPoint = r.usingRP, currentPoint = new RaidPoint(c.RaidPoint) }.Pack());
+				else
+					g.Reply(l, P.E_PROTOCOL_GmsvConfirmationToPayForRaidPoint, new GmsvConfirmationToPayForRaidPoint { raidUID = r.raidUID, requirementPoint = r.usingRP,
+						requirementVLPoint = new VLPoint(g.RaidPointPrice), currentVLPoint = new VLPoint(a.VLPoints) }.Pack());
+			}),
+			(P.E_PROTOCOL_GmsvRaidPointPaymentRequest, (g, l, a, c, b) =>
+			{
+				var result = c == null || a.VLPoints < g.RaidPointPrice ? RaidPointPaymentResult.Error : c.RaidPoint >= g.RaidPointMax ? RaidPointPaymentResult.AlreadyFull : RaidPointPaymentResult.Success;
+				if (result == RaidPointPaymentResult.Success) { a.VLPoints -= g.RaidPointPrice; c.RaidPoint = g.RaidPointMax; }
+				g.Reply(l, P.E_PROTOCOL_GmsvRaidPointPaymentRequestReply, new GmsvRaidPointPaymentRequestReply { result = result, currentPoint = new VLPoint(a.VLPoints) }.Pack());
+			}),
+			(P.E_PROTOCOL_GmsvEntryRaidBattle, (g, l, a, c, b) =>
+			{
+				var r = GmsvEntryRaidBattle.Unpack(b);
+				var battle = g.Running(r.raidUID);
+				var result = c == null || battle == null ? EntryingRaidBattleResult.NotFoundRaidBattle : !c.ClearedWilderness ? EntryingRaidBattleResult.NotClearedWilderness
+					: r.usingRP.Value == 0 || r.usingRP.Value > Math.Min(c.RaidPoint, g.RaidPointMax) ? EntryingRaidBattleResult.NotEnoughRaidPoint : EntryingRaidBattleResult.Success;
+				if (result == EntryingRaidBattleResult.Success) { c.RaidPoint -= r.usingRP.Value; battle.Damage.TryAdd(c, 0); }
+				g.Reply(l, P.E_PROTOCOL_GmsvEntryingRaidBattleResult, new GmsvEntryingRaidBattleResult { result = result }.Pack());
 			}));
 	}
 }
