@@ -143,10 +143,11 @@ public static class StartHost
 		});
 	}
 
-	// Main: the anchor, the waiter, the main menu and the HUD parts the scene drives; its windows are not built.
+	// Main: the anchor, the waiter, the main menu and the HUD parts the scene drives, and the character registry; its windows are not built.
 	static void MainSceneObjects()
 	{
 		var anchor = Anchor();
+		Obj(null, "CharManager", typeof(CharManager));
 		Scene<MainScene>(s =>
 		{
 			Set(s, "_anchor", anchor.GetComponent<UIAnchor>());
