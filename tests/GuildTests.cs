@@ -428,6 +428,35 @@ public class GuildTests : EngineTest
 		lock (Game.Accounts) Assert.Equal(2, own.Stories.Count);
 	}
 
+	// G9: the running ranking lists the character's guild with its place by guild points (second, behind a guild with
+	// more); an ended ranking is not listed.
+	[Fact]
+	public void G9_CurrentRanking()
+	{
+		Enter();
+		Common();
+		var now = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+		lock (Game.Accounts)
+		{
+			Game.GuildOf(me).Point = 5;
+			Game.GuildOf(Other(900, "Bea")).Point = 9;
+			Game.Rankings.Add(new GuildRankingDataForClient { startingTime = new ServerTime(now - 86400), endTime = new ServerTime(now + 86400) });
+			Game.Rankings.Add(new GuildRankingDataForClient { startingTime = new ServerTime(now - 86400 * 2), endTime = new ServerTime(now - 86400) });
+		}
+		var holder = new GameObject("Holder");
+		holder.SetActive(false);
+		var view = Build<GuildRankingListInSessionView>(holder.transform, "InSession");
+		var grid = (UIGrid)Get(view, "_grid");
+		var item = Build<GuildRankingListItem>(view, "Item");
+		Set(view, "_listItemPrefab", item.gameObject);
+		holder.SetActive(true);
+		view.UpdateList();
+		Frames(() => grid.GetComponentsInChildren<GuildRankingListItem>().Length > 0);
+		for (var i = 0; i < 10; i++) EngineHost.Frame();
+		var row = grid.GetComponentsInChildren<GuildRankingListItem>().Single();
+		Assert.Equal("2位", ((UISysFontLabel)Get(row, "nowRankLabel")).Text);
+	}
+
 	// The child at path under root (made as needed), carrying T.
 	static T At<T>(Component root, string path) where T : Component { return At<T>(root.gameObject, path); }
 

@@ -52,6 +52,7 @@ public static class ShippedTables
 		{ ("SYSM", 133, 0, 21), "通信エラーが発生しました。" },
 		{ ("SYS2", 18, 2, 12), "通信エラーが発生しました。再度お試しください。" },
 		{ ("AREA", 0, 0, TownMapId), "はじまりの街" },
+		{ ("GILD", 1, 8, 4), "{0}位" },
 	};
 
 	public static IEnumerable<(string Path, byte[] Data)> All()

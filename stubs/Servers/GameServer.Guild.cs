@@ -43,6 +43,8 @@ namespace Servers
 	public sealed partial class GameServer
 	{
 		public readonly List<Guild> Guilds = new List<Guild>();
+		/// <summary>The guild rankings held; those running now are current.</summary>
+		public readonly List<GuildRankingDataForClient> Rankings = new List<GuildRankingDataForClient>();
 
 		/// <summary>The character's guild, a guild of its own made first when it has none.</summary>
 		public Guild GuildOf(Chara c)
@@ -302,6 +304,17 @@ namespace Servers
 
 		/// <summary>Marks the board changed (a time past the last, even within the same second).</summary>
 		static void Touch(Guild x) { x.BoardTime = new ServerTime(Math.Max(Now().Value, x.BoardTime.Value + 1)); }
+
+		// Current rankings: the character's guild in each ranking running now, ranked by guild points among all guilds.
+		static readonly int rankingHandlers = Register(
+			(P.E_PROTOCOL_GmsvRequestCurrentGuildRankings, (g, l, a, c, b) =>
+			{
+				var now = Now().Value;
+				var x = c == null ? null : g.GuildOf(c);
+				g.Reply(l, P.E_PROTOCOL_GmsvCurrentGuildRankings, new GmsvCurrentGuildRankings { ranks = x == null ? new GuildRankForGuild[0] : g.Rankings.Where(r => r.startingTime.Value <= now && now < r.endTime.Value)
+					.Select(r => new GuildRankForGuild { rankingData = r, guildID = new GuildID(x.Id), rank = (ulong)g.Guilds.Count(y => y.Point > x.Point) + 1, points = new GuildRankingPoints(x.Point),
+						isNoPoints = x.Point == 0, characterUID = new CharacterUID(c.Uid), guildName = x.Name }).ToArray() }.Pack());
+			}));
 
 		// Invitations: any member invites a character alone in its own guild (not itself, not twice, not into a full
 		// guild) with a message up to 30; the guild's members see and cancel them; the invited accepts (joining) or rejects.
