@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using Aiming.IteratorTasks;
 using Servers;
 using SolteRex;
@@ -455,6 +456,50 @@ public class GuildTests : EngineTest
 		for (var i = 0; i < 10; i++) EngineHost.Frame();
 		var row = grid.GetComponentsInChildren<GuildRankingListItem>().Single();
 		Assert.Equal("2位", ((UISysFontLabel)Get(row, "nowRankLabel")).Text);
+	}
+
+	// G10: in the tutorial's guild choice, the character (alone in its own guild) picks a guild that takes none: the
+	// failure is shown and, once seen, the joinable guilds are offered again; it picks one and joins it, the tutorial
+	// going on. Run again,
+	// the tutorial finds the guild chosen and, the selecting flag unset, ends at once reporting every stage as skipped.
+	[Fact]
+	public void G10_JoiningGuildTutorial()
+	{
+		var cli = Enter();
+		Common();
+		Seed();
+		Guild bea, cy;
+		lock (Game.Accounts) { bea = Game.GuildOf(Other(900, "Bea")); bea.Joinable = true; cy = Game.GuildOf(Other(901, "Cy")); }
+		var holder = new GameObject("Holder");
+		holder.SetActive(false);
+		holder.transform.parent = MainScene.Instance.Anchor.transform;
+		var list = Build<JoiningGuildTutorialListWindow>(holder.transform, "List");
+		holder.SetActive(true);
+		var asm = typeof(JoiningGuildTutorial.JoiningGuildTutorialExecutor).Assembly;
+		var data = Activator.CreateInstance(asm.GetType("JoiningGuildTutorial.JoiningGuildTutorialData"), true);
+		data.GetType().GetProperty("OpenJoiningGuildTutorialListWindow").SetValue(data, (Func<JoiningGuildTutorialListWindow>)(() => list));
+		data.GetType().GetProperty("JoinableGuildList").SetValue(data, new System.Collections.Generic.List<JoinableGuild>());
+		data.GetType().GetProperty("PlayingStyle").SetValue(data, new GmsvRequestJoinableGuildList());
+		var step = Activator.CreateInstance(asm.GetType("JoiningGuildTutorial.ChoosingGuildState"), Any, null, new[] { data }, null);
+		step.GetType().GetMethod("Initialize").Invoke(step, null);
+		var join = (Action<GuildID>)Get(list, "OnJoin");
+		ResultOfJoiningGuildForTutorial? failed = null;
+		cli.OnRecvGmsvFailedToJoinGuildForTutorial += r => failed = r.result;
+		join(new GuildID(cy.Id));
+		Frames(() => failed == ResultOfJoiningGuildForTutorial.NotAllowingToJoin);
+		Yes(MainScene.Instance.Anchor);
+		Frames(() => ((UIGrid)Get(list, "grid")).GetComponentsInChildren<TutorialGuildInfo>().Length == 1);  // the guilds offered again: Bea's
+		join(new GuildID(bea.Id));
+		var update = step.GetType().GetMethod("Update");
+		Frames(() => update.Invoke(step, null) != step);
+		Assert.Equal("Bea's guild", data.GetType().GetProperty("JoiningGuildName").GetValue(data));
+		lock (Game.Accounts) Assert.Equal(new ulong[] { 900, me.Uid }, bea.Members);
+
+		var reports = 0;
+		Game.Log = m => { if (m.EndsWith("TutorialCompletionReport")) Interlocked.Increment(ref reports); };
+		var tutorial = new JoiningGuildTutorial.JoiningGuildTutorialExecutor(new CharacterUID(me.Uid)).JoinGuildTutorial();
+		tutorial.Start(new CoroutineRunner(MainSystem.Instance));
+		Frames(() => tutorial.IsDone && reports >= 6);
 	}
 
 	// The child at path under root (made as needed), carrying T.

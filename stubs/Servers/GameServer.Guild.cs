@@ -316,6 +316,29 @@ namespace Servers
 						isNoPoints = x.Point == 0, characterUID = new CharacterUID(c.Uid), guildName = x.Name }).ToArray() }.Pack());
 			}));
 
+		// Join-a-guild tutorial: it starts for one alone in its own guild (else the guild is already chosen); the guilds
+		// offered are the joinable ones with room, other than its own (an update leaves out those shown); the one chosen
+		// takes it in unless gone, full or not joinable.
+		static readonly int tutorialHandlers = Register(
+			(P.E_PROTOCOL_GmsvCheckJoiningGuildTutorial, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvResultToCheckJoiningGuildTutorial, new GmsvResultToCheckJoiningGuildTutorial {
+				result = c != null && g.GuildOf(c).Members.Count > 1 ? CheckingJoiningGuildTutorialResult.TUTORIAL_SELECT_GUILD : CheckingJoiningGuildTutorialResult.Starting }.Pack())),
+			(P.E_PROTOCOL_GmsvRequestJoinableGuildList, (g, l, a, c, b) => g.Joinable(l, c, new GuildID[0])),
+			(P.E_PROTOCOL_GmsvRequestToUpdateJoinableGuildList, (g, l, a, c, b) => g.Joinable(l, c, GmsvRequestToUpdateJoinableGuildList.Unpack(b).alreadyShowingGuilds)),
+			(P.E_PROTOCOL_GmsvRequestToJoinChosenGuildForTutorial, (g, l, a, c, b) =>
+			{
+				var x = g.Guilds.FirstOrDefault(y => y.Id == GmsvRequestToJoinChosenGuildForTutorial.Unpack(b).guildID.Value);
+				if (c == null || x == null || x == c.Guild) g.Reply(l, P.E_PROTOCOL_GmsvFailedToJoinGuildForTutorial, new GmsvFailedToJoinGuildForTutorial { result = ResultOfJoiningGuildForTutorial.RemovingGuild }.Pack());
+				else if (x.Members.Count >= x.Max) g.Reply(l, P.E_PROTOCOL_GmsvFailedToJoinGuildForTutorial, new GmsvFailedToJoinGuildForTutorial { result = ResultOfJoiningGuildForTutorial.MaxNumGuild }.Pack());
+				else if (!x.Joinable) g.Reply(l, P.E_PROTOCOL_GmsvFailedToJoinGuildForTutorial, new GmsvFailedToJoinGuildForTutorial { result = ResultOfJoiningGuildForTutorial.NotAllowingToJoin }.Pack());
+				else { g.Join(c, x); g.Reply(l, P.E_PROTOCOL_GmsvSuccessToJoinGuildForTutorial, new GmsvSuccessToJoinGuildForTutorial { guildName = x.Name }.Pack()); }
+			}));
+
+		void Joinable(Link l, Chara c, GuildID[] shown)
+		{
+			Reply(l, P.E_PROTOCOL_GmsvJoinableGuildList, new GmsvJoinableGuildList { joinableGuilds = Guilds.Where(x => x != c?.Guild && x.Joinable && x.Members.Count < x.Max && !shown.Any(s => s.Value == x.Id))
+				.Select(x => new JoinableGuild { guildID = new GuildID(x.Id), guildName = x.Name, introduction = x.Intro, level = new GuildLevel(x.Level), memberNum = (uint)x.Members.Count, maxMemberNum = x.Max }).ToArray() }.Pack());
+		}
+
 		// Invitations: any member invites a character alone in its own guild (not itself, not twice, not into a full
 		// guild) with a message up to 30; the guild's members see and cancel them; the invited accepts (joining) or rejects.
 		static readonly int invitationHandlers = Register(
