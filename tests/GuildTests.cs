@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using Aiming.IteratorTasks;
 using Servers;
 using SolteRex;
@@ -426,6 +427,79 @@ public class GuildTests : EngineTest
 		for (var i = 0; i < 50; i++) EngineHost.Frame();
 		Assert.Contains(board.GetComponentsInChildren<CommonWindow>(), w => w.TextBox != null);
 		lock (Game.Accounts) Assert.Equal(2, own.Stories.Count);
+	}
+
+	// G9: the running ranking lists the character's guild with its place by guild points (second, behind a guild with
+	// more); an ended ranking is not listed.
+	[Fact]
+	public void G9_CurrentRanking()
+	{
+		Enter();
+		Common();
+		var now = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+		lock (Game.Accounts)
+		{
+			Game.GuildOf(me).Point = 5;
+			Game.GuildOf(Other(900, "Bea")).Point = 9;
+			Game.Rankings.Add(new GuildRankingDataForClient { startingTime = new ServerTime(now - 86400), endTime = new ServerTime(now + 86400) });
+			Game.Rankings.Add(new GuildRankingDataForClient { startingTime = new ServerTime(now - 86400 * 2), endTime = new ServerTime(now - 86400) });
+		}
+		var holder = new GameObject("Holder");
+		holder.SetActive(false);
+		var view = Build<GuildRankingListInSessionView>(holder.transform, "InSession");
+		var grid = (UIGrid)Get(view, "_grid");
+		var item = Build<GuildRankingListItem>(view, "Item");
+		Set(view, "_listItemPrefab", item.gameObject);
+		holder.SetActive(true);
+		view.UpdateList();
+		Frames(() => grid.GetComponentsInChildren<GuildRankingListItem>().Length > 0);
+		for (var i = 0; i < 10; i++) EngineHost.Frame();
+		var row = grid.GetComponentsInChildren<GuildRankingListItem>().Single();
+		Assert.Equal("2位", ((UISysFontLabel)Get(row, "nowRankLabel")).Text);
+	}
+
+	// G10: in the tutorial's guild choice, the character (alone in its own guild) picks a guild that takes none: the
+	// failure is shown and, once seen, the joinable guilds are offered again; it picks one and joins it, the tutorial
+	// going on. Run again,
+	// the tutorial finds the guild chosen and, the selecting flag unset, ends at once reporting every stage as skipped.
+	[Fact]
+	public void G10_JoiningGuildTutorial()
+	{
+		var cli = Enter();
+		Common();
+		Seed();
+		Guild bea, cy;
+		lock (Game.Accounts) { bea = Game.GuildOf(Other(900, "Bea")); bea.Joinable = true; cy = Game.GuildOf(Other(901, "Cy")); }
+		var holder = new GameObject("Holder");
+		holder.SetActive(false);
+		holder.transform.parent = MainScene.Instance.Anchor.transform;
+		var list = Build<JoiningGuildTutorialListWindow>(holder.transform, "List");
+		holder.SetActive(true);
+		var asm = typeof(JoiningGuildTutorial.JoiningGuildTutorialExecutor).Assembly;
+		var data = Activator.CreateInstance(asm.GetType("JoiningGuildTutorial.JoiningGuildTutorialData"), true);
+		data.GetType().GetProperty("OpenJoiningGuildTutorialListWindow").SetValue(data, (Func<JoiningGuildTutorialListWindow>)(() => list));
+		data.GetType().GetProperty("JoinableGuildList").SetValue(data, new System.Collections.Generic.List<JoinableGuild>());
+		data.GetType().GetProperty("PlayingStyle").SetValue(data, new GmsvRequestJoinableGuildList());
+		var step = Activator.CreateInstance(asm.GetType("JoiningGuildTutorial.ChoosingGuildState"), Any, null, new[] { data }, null);
+		step.GetType().GetMethod("Initialize").Invoke(step, null);
+		var join = (Action<GuildID>)Get(list, "OnJoin");
+		ResultOfJoiningGuildForTutorial? failed = null;
+		cli.OnRecvGmsvFailedToJoinGuildForTutorial += r => failed = r.result;
+		join(new GuildID(cy.Id));
+		Frames(() => failed == ResultOfJoiningGuildForTutorial.NotAllowingToJoin);
+		Yes(MainScene.Instance.Anchor);
+		Frames(() => ((UIGrid)Get(list, "grid")).GetComponentsInChildren<TutorialGuildInfo>().Length == 1);  // the guilds offered again: Bea's
+		join(new GuildID(bea.Id));
+		var update = step.GetType().GetMethod("Update");
+		Frames(() => update.Invoke(step, null) != step);
+		Assert.Equal("Bea's guild", data.GetType().GetProperty("JoiningGuildName").GetValue(data));
+		lock (Game.Accounts) Assert.Equal(new ulong[] { 900, me.Uid }, bea.Members);
+
+		var reports = 0;
+		Game.Log = m => { if (m.EndsWith("TutorialCompletionReport")) Interlocked.Increment(ref reports); };
+		var tutorial = new JoiningGuildTutorial.JoiningGuildTutorialExecutor(new CharacterUID(me.Uid)).JoinGuildTutorial();
+		tutorial.Start(new CoroutineRunner(MainSystem.Instance));
+		Frames(() => tutorial.IsDone && reports >= 6);
 	}
 
 	// The child at path under root (made as needed), carrying T.

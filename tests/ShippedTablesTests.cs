@@ -59,6 +59,7 @@ public static class ShippedTables
 		{ ("PVP_", 4, 3, 6), "{0}/{1}/{2}～{3}/{4}/{5}" },
 		{ ("PVP_", 4, 3, 7), "圏外" },
 		{ ("PVP_", 4, 3, 8), "不明なキャラクター" },
+		{ ("GILD", 1, 8, 4), "{0}位" },
 	};
 
 	public static IEnumerable<(string Path, byte[] Data)> All()
