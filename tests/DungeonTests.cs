@@ -60,16 +60,23 @@ public class DungeonTests : EngineTest
 		return w;
 	}
 
-	// C5: an invitation from another player is listed, accepted through the game server, and taken off the server.
+	// C5: an invitation from another player is listed, accepted through the game server, and taken off the server; the
+	// dialog's yes warps the character into a party lobby.
 	[Fact]
 	public void C5_InvitationListedAndAccepted()
 	{
-		var w = Accept(Enter());
-		// The reply ends the window's wait and opens its dialog (not looked at).
+		var me = Enter();
+		var w = Accept(me);
+		// The reply ends the window's wait and opens its dialog.
 		var darken = (DarkenStack)Get(w, "darken");
 		Assert.Equal(1, darken.Count);
 		Frames(() => darken.Count == 0);
 		lock (Game.Accounts) Assert.Empty(Game.Invitations);
+		Frames(() => Object.FindObjectOfType<CommonWindow>()?.Buttons.Count == 2);
+		var yes = Object.FindObjectOfType<CommonWindow>().Buttons[0];
+		UIClickListener.Get(yes).onClick(yes);
+		Frames(() => { lock (Game.Accounts) return me.Map.Value == Game.PartyLobbyMap.Value; });
+		lock (Game.Accounts) Assert.True(Game.LobbyOf(me).Party);
 	}
 
 	// C5, refused: the invitation was withdrawn before the accept; the warning's button lists again, now empty.

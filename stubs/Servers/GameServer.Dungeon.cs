@@ -63,7 +63,7 @@ namespace Servers
 			why = index >= 3 ? e_MatchingResult.MISSING : Now().Value < c.RestingUntil ? e_MatchingResult.HAS_NOT_RESTING_TIME
 				: x != null && x.Members.Count >= LobbyCapacity ? e_MatchingResult.RoomIsFull : e_MatchingResult.Success;
 			if (why != e_MatchingResult.Success) return null;
-			LobbyOf(c)?.Members.Remove(c);
+			LeaveLobby(c);
 			if (x == null) lock (Accounts) GuildLobbies[key] = x = new Lobby();
 			x.Members.Add(c);
 			c.Map = GuildLobbyMap;
@@ -280,8 +280,15 @@ namespace Servers
 				g.Reply(l, P.E_PROTOCOL_GmsvAcceptInvitationResult, new GmsvAcceptInvitationResult { result = i < 0 ? AcceptingInvitationResult.Invalid : AcceptingInvitationResult.Success,
 					invitingPlayer = i < 0 ? new PlayerForInviting { player = r.invitingPlayer, name = "", level = new CharacterLevel(1) } : Inviting(inv.From),
 					key = new MatchingKey(r.invitingPlayer.Value), destination = i < 0 ? new DestinationFromPartyLobby() : inv.Dest }.Pack()); }),
+			// Into the inviter's party lobby (one of the character's own if the inviter has none).
 			(P.E_PROTOCOL_GmsvWarpToPartyLobbyWithAcceptance, (g, l, a, c, b) => {
 				if (c == null) return;
+				var from = g.Find(GmsvWarpToPartyLobbyWithAcceptance.Unpack(b).invitingPlayer);
+				var x = from == null ? null : g.LobbyOf(from);
+				g.LeaveLobby(c);
+				if (x == null || !x.Party) g.partyLobbies.Add(x = new Lobby { Party = true });
+				x.Members.Add(c);
+				g.TellLobby(x);
 				c.Map = g.PartyLobbyMap;
 				g.Reply(l, P.E_PROTOCOL_GmsvWarp, new GmsvWarp { m_charWarp = new t_CharWarp { m_floorUID = new FloorUID(c.Map.Value), m_floorId = c.Map } }.Pack()); }));
 
