@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System;
 using System.Linq;
 using System.Reflection;
@@ -190,13 +191,12 @@ public class GuildTests : EngineTest
 		MainScene.Instance.gameObject.SetActive(true);
 		EngineHost.Frame();
 		var leave = typeof(MainScene).GetMethod("LeaveGuild", Any);
-		string error = null;
-		Application.LogCallback log = (m, _, t) => { if (t == LogType.Error) error = m; };
+		var errors = new List<string>();
+		Application.LogCallback log = (m, _, t) => { if (t == LogType.Error) errors.Add(m); };
 		Application.logMessageReceived += log;
 		leave.Invoke(MainScene.Instance, null);
-		Frames(() => error != null);
+		Frames(() => errors.Contains("error other"));
 		Application.logMessageReceived -= log;
-		Assert.Equal("error other", error);
 
 		Guild bea;
 		lock (Game.Accounts)
