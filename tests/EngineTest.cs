@@ -39,8 +39,8 @@ public abstract class EngineTest : IDisposable
 		{
 			Object.DestroyImmediate(MainSystem.Instance.gameObject);
 		}
-		// The player's item holders and the skill cache are global objects waiting on their own client: the next test makes its own.
-		foreach (var n in new[] { "HavingItemData", "EquippedItemData", "SkillCache" }) if (GameObject.Find(n) != null) Object.DestroyImmediate(GameObject.Find(n));
+		// What a test leaves (the item holders, the caches, windows) waits on its own client: the next test makes its own.
+		foreach (var t in Object.FindObjectsOfType<Transform>().Where(t => t.parent == null)) Object.DestroyImmediate(t.gameObject);
 		Directory.SetCurrentDirectory(cwd);
 		Directory.Delete(dir, true);
 	}
