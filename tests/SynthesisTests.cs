@@ -302,8 +302,8 @@ public class SynthesisTests : EngineTest
 		Click((Component)Get(select, "useGoldButton"));
 		EngineHost.Frame();
 		Click((Component)Get(gold, "executeButton"));
-		Frames(() => Object.FindObjectOfType<BasicDialog>() != null);
-		Assert.Equal(0, scene.Darken.Count);
+		Frames(() => Object.FindObjectOfType<BasicDialog>() != null && scene.Darken.Count == 0);
+		lock (Game.Accounts) Assert.Single(helm.m_gemSockets);
 
 		var vc = (Inventory.UseVCView)Get(select, "useVcView");
 		foreach (var points in new[] { 0, 5 })
