@@ -6,6 +6,7 @@ using Servers;
 using SolteRex;
 using UnityEngine;
 using Xunit;
+using Object = UnityEngine.Object;
 
 // The start jobs (A1, A2, A4, A6, A8-A11) and M9 through the game's own client against the stand-ins; one taken-name mistake.
 [Collection("Engine")]
@@ -25,34 +26,60 @@ public class StartTests : EngineTest
 		Frames(() => Application.loadedLevelName == "Title");
 	}
 
-	// The example's round 1 against the stand-ins at the shipped addresses: server select, Title, new account, character
-	// made, the town with its main menu up, the menu's log out, Title again; no error logged on the way.
+	StandIns servers;
+	readonly List<string> errors = new List<string>();
+
+	public override void Dispose()
+	{
+		servers?.Stop();
+		base.Dispose();
+		// What the example leaves (its last scene, the caches and item holders kept across scenes) goes, as at the program's end.
+		foreach (var t in Object.FindObjectsOfType<Transform>()) if (t && t.parent == null) Object.DestroyImmediate(t.gameObject);
+	}
+
+	// Runs the example's start (StartRun's taps) against the stand-ins at the shipped addresses until `done`; errors logged are kept.
+	void RunExample(Func<bool> done, Action<string> print = null)
+	{
+		servers = StandIns.Start(Path.Combine(EngineHost.ResourcesRoot, "Addresses.txt"), 0, _ => { });
+		Application.LogCallback log = (text, trace, type) => { if (type == LogType.Error || type == LogType.Exception) errors.Add(text); };
+		Application.logMessageReceived += log;
+		StartHost.Print = print ?? (_ => { });
+		StartHost.Register();
+		var run = new StartRun();
+		StartHost.Boot();
+		try { Frames(() => { run.Step(); return done(); }); }
+		finally { Application.logMessageReceived -= log; }
+	}
+
+	// The example's round 1: server select, Title, new account, character made, the town with its main menu up, the menu's
+	// log out, Title again; no error logged on the way.
 	[Fact]
 	public void Example_StartReachesTownAndLogsOut()
 	{
-		var servers = StandIns.Start(Path.Combine(EngineHost.ResourcesRoot, "Addresses.txt"), 0, _ => { });
-		var errors = new List<string>();
-		Application.LogCallback log = (text, trace, type) => { if (type == LogType.Error || type == LogType.Exception) errors.Add(text); };
-		Application.logMessageReceived += log;
-		StartHost.Print = _ => { };
-		StartHost.Register();
-		var run = new StartRun();
 		var town = false;
-		StartHost.Boot();
-		try
+		RunExample(() =>
 		{
-			Frames(() =>
-			{
-				run.Step();
-				town |= MainScene.Instance != null && MainScene.IsTown() && !MainScene.Instance.MainMenu.Folding;
-				return town && Application.loadedLevelName == "Title";
-			});
-		}
-		finally
-		{
-			Application.logMessageReceived -= log;
-			servers.Stop();
-		}
+			town |= MainScene.Instance != null && MainScene.IsTown() && !MainScene.Instance.MainMenu.Folding;
+			return town && Application.loadedLevelName == "Title";
+		});
+		Assert.Empty(errors);
+	}
+
+	// L2: in the town, the main menu's Setting, Inquiry opens the web window at the inquiry page; its key is the account's and
+	// the character's ids (Base64 after the salt).
+	[Fact]
+	public void L2_InquiryOpensWebWindow()
+	{
+		var town = false;
+		RunExample(() => town, s => town |= s.Contains("main menu: Account"));
+		var menu = MainScene.Instance.MainMenu;
+		menu.Show();
+		StartHost.Tap(menu.GetGroup(CMainMenu.Group.Setting).gameObject, "Setting");
+		StartHost.Tap(menu.GetItem(CMainMenu.Group.Setting, CMainMenu.Item.Inquiry).gameObject, "Inquiry");
+		var page = Object.FindObjectOfType<WebWindow>().Uri.Split("?key=");
+		Assert.Equal(new URIResourceLoader().GetURI("InquiriesURI", null), page[0]);
+		var chara = servers.Game.Accounts.Values.Single().Slots[0];
+		Assert.Equal("AccountUID=" + CGmClCli.Instance.accoundUID + "&CUID=" + chara.Uid, System.Text.Encoding.UTF8.GetString(Convert.FromBase64String(System.Net.WebUtility.UrlDecode(page[1]))));
 		Assert.Empty(errors);
 	}
 
