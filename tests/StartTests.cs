@@ -83,6 +83,25 @@ public class StartTests : EngineTest
 		Assert.Empty(errors);
 	}
 
+	// L4: the debug console's completion asks the game server once for its command list; the item catalog's "createitem"
+	// gives the character the item, and a command the server lacks is answered as unknown.
+	[Fact]
+	public void L4_ServerDebugCommands()
+	{
+		var cli = Start();
+		CreateCharacter("Hero");
+		CDebugCommandMgr.SendServerDebugCommandNameListRequest();
+		Frames(() => CDebugCommandMgr.GetServerCommandList().Count > 0);
+		Assert.Equal(new[] { "createitem" }, CDebugCommandMgr.GetServerCommandList());
+		var replies = new List<string>();
+		cli.OnRecvGmsvRecvDebugCommand += r => replies.Add(r.m_MessageBody);
+		cli.sendGmsvSendDebugCommand(new GmsvSendDebugCommand { m_MessageBody = "createitem " + new ItemSrcId(2) });
+		cli.sendGmsvSendDebugCommand(new GmsvSendDebugCommand { m_MessageBody = "nosuch 1" });
+		Frames(() => replies.Count == 2);
+		lock (Game.Accounts) Assert.Equal(2u, Game.Accounts.Values.Single().Slots[0].Items.Single().m_srcId.Value);
+		Assert.Equal("unknown command: nosuch", replies[1]);
+	}
+
 	// A4 again: the stored token gets a volatile token, the game server logs the same account in.
 	[Fact]
 	public void A4_LoginAgainWithStoredToken()
