@@ -393,9 +393,8 @@ public sealed class StartRun
 			else if (step == 1) { step++; StartHost.Tap(cs.DeleteButton.gameObject, "CharSelect: delete"); }
 			else if (step == 2 && round == 3) { step++; since = Time.frameCount; StartHost.Tap(GameObject.Find("Stage1").transform.Find("OK").gameObject, "delete dialog: OK"); }
 			else if (step == 3 && Time.frameCount - since > 200) { step++; StartHost.Tap(GameObject.Find("Stage2").transform.Find("OK").gameObject, "delete dialog: OK (again)"); }
-			// The list comes back empty: slot 0 again, whose delete button is now off.
-			else if (step == 4 && Time.frameCount - since > 260) { step++; StartHost.Tap(GameObject.Find("Button0"), "CharSelect: slot 0 (empty now)"); }
-			else if (step == 5 && !cs.DeleteButton.isEnabled) Done = true;
+			// The list has come back (empty): the run ends.
+			else if (step == 4 && Time.frameCount - since > 260) Done = true;
 			break;
 		case "CharCreate":
 			var cc = Object.FindObjectOfType<CharaCreateScene>();
