@@ -1,5 +1,6 @@
 // Stands in for the game server's guild requests: guild info and inquiries (the guild cache), detail, name, introduction,
-// bonus list, leaving.
+// bonus list, leaving; search and apply; members, expelling, handing over; settings; invitations; applications and
+// history; the message board; current rankings; the join-a-guild tutorial.
 // Its own rules: a character without a guild is given one of its own (its first guild), of which it is master;
 // the guild's first-login exp is given once a day per member.
 using System;
@@ -66,6 +67,8 @@ namespace Servers
 				: new GmsvGuildInfoResult { guildInfo = g.Info(g.GuildOf(c)), guildBonusInfo = new t_GuildBonusInfo { stamina = g.GuildOf(c).Level, synthesize = g.GuildOf(c).Level / 100f }, memberInfo = g.MemberInfo(g.GuildOf(c)) }.Pack())),
 			(P.E_PROTOCOL_GmsvInquiryApplyRequest, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvInquiryApplyResult, new GmsvInquiryApplyResult { ret = c == null ? e_InquiryApplyRep.ErrorGuildIsNotFound
 				: g.GuildOf(c).Master != c.Uid ? e_InquiryApplyRep.ErrorGuildMaster : g.GuildOf(c).Applicants.Count > 0 ? e_InquiryApplyRep.ApplyTrue : e_InquiryApplyRep.ApplyFalse }.Pack())),
+			(P.E_PROTOCOL_GmsvInquiryInvitationRequest, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvInquiryInvitationResult, new GmsvInquiryInvitationResult { ret = c == null ? e_InquiryInvitationRep.ErrorGuildIsNotFound
+				: g.Guilds.Any(x => x.Invited.ContainsKey(c.Uid)) ? e_InquiryInvitationRep.InvitationTrue : e_InquiryInvitationRep.InvitationFalse }.Pack())),
 			(P.E_PROTOCOL_GmsvInquiryVariationRequest, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvInquiryVariationResult, new GmsvInquiryVariationResult { ret = c == null ? e_InquiryVariationRep.ErrorGuildIsNotFound
 				: g.GuildOf(c).History.Count > c.HistoryRead ? e_InquiryVariationRep.VariationTrue : e_InquiryVariationRep.VariationFalse }.Pack())),
 			// A notice is told once.
