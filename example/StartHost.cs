@@ -150,7 +150,7 @@ public static class StartHost
 	static void MainSceneObjects()
 	{
 		var anchor = Anchor("UI Root (2D)", typeof(UICameraAspectRatioAdjuster));
-		Obj(null, "CharManager", typeof(CharManager), typeof(EffectGenerator));
+		Obj(null, "CharManager", typeof(CharManager));
 		Part<CharacterArrowController>(anchor, "CharacterArrows");
 		Scene<MainScene>(s =>
 		{
