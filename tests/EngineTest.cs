@@ -108,7 +108,7 @@ public abstract class EngineTest : IDisposable
 			{
 				g.AddComponent(t);
 			}
-			var ms = g.AddComponent<MainSystem>();
+			var ms = g.GetComponent<MainSystem>() ?? g.AddComponent<MainSystem>();
 			var fields = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
 			typeof(MainSystem).GetField("fader", fields).SetValue(ms, g.GetComponent<TestFader>());
 			typeof(MainSystem).GetField("_clockSynchronizer", fields).SetValue(ms, g.GetComponent<ClockSynchronizer>());

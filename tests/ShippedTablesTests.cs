@@ -84,6 +84,10 @@ public static class ShippedTables
 		yield return Script("asset_gem/gem_source_table", new GemSourceTable().Pack());
 		yield return Script("asset_menu/guide_data_table", GuideData().Pack());
 		yield return Script("asset_guild/guild_setting_tag_data_list", new t_GuildSettingTagDataList().Pack());
+		// The base shape's skeleton: its bones and the name plate's point above the head, as the model's bundle holds them.
+		yield return Text(Skeleton + "/" + Skeleton + ".bone.GameObject", string.Join("\n", new[] { "Root_T/Root_S/Hip/Wast/Chst/Neck/Head/Head_gage",
+			"Root_T/Root_S/Hip/Wast/Chst/L_Shol/L_Uarm/L_Darm/L_Hand/L_Wep", "Root_T/Root_S/Hip/Wast/Chst/R_Shol/R_Uarm/R_Darm/R_Hand/R_Wep",
+			"Root_T/Root_S/Hip/L_Uleg/L_Dleg/L_Foot", "Root_T/Root_S/Hip/R_Uleg/R_Dleg/R_Foot" }));
 		yield return Text("icon_data/README.txt", "No icons: this bundle holds the CIconData atlases.");
 		// The skill icons: one atlas holding the skill slot frames (normal, bonus) that the action buttons show.
 		yield return Text("icon_data/Skill.CIconData", "{\"m_texIcons\":[{\"width\":128,\"height\":64}],\"m_cIconData\":[" + string.Join(",", new[] { "0", "0.5" }.Select((x, i) =>
@@ -162,13 +166,16 @@ public static class ShippedTables
 		};
 	}
 
-	/// <summary>One base shape (id 1) for both sexes and every class; one hair style, hair colour and skin colour.</summary>
+	/// <summary>The skeleton model of the base shape.</summary>
+	public static readonly MulId Skeleton = new MulId(2, 0, 1);
+
+	/// <summary>One base shape (id 1, the skeleton above) for both sexes and every class; one hair style, hair colour and skin colour.</summary>
 	public static CharShapeSrcAggregate CharShapes()
 	{
 		var id = new CharShapeId(1);
 		return new CharShapeSrcAggregate
 		{
-			m_charShapeList = new[] { new CharShapeSrcItem { m_id = id } },
+			m_charShapeList = new[] { new CharShapeSrcItem { m_id = id, m_tCharShape = new t_CharShape { m_hierarchyId = Skeleton.Value, m_heightScale = 1 } } },
 			m_hairStyleMList = new[] { new HairStyle() },
 			m_hairStyleFList = new[] { new HairStyle() },
 			m_hairColorList = new[] { new HairColor() },

@@ -34,7 +34,6 @@ namespace SolteRex
         CENTER,
         CENTER_CENTER,
         NAME_3,
-        OverHeadPanel,
         burnParticlePoint,
         upperbody,
     }

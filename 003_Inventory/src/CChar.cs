@@ -1163,7 +1163,7 @@ public abstract class CChar
             yield break;
         }
 
-        var tr = Model.GetTransform(e_CharBone.OverHeadPanel);
+        var tr = Model.GetTransform(e_CharBone.GAGE);
         if (tr != null) {
             var p = MainScene.Instance.GetPoolingOverheadPanel(tr);
             p.transform.localPosition = Vector3.zero;

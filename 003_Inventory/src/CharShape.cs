@@ -584,6 +584,11 @@ public sealed partial class CharShape: MonoBehaviour
 		{
 			return null;
 		}
+		// Past the bone slots the names are attach points, found by name in the model.
+		if ((int)bone >= transforms.Length)
+		{
+			return root.GetComponentsInChildren<Transform>().FirstOrDefault(x => x.name == bone.ToString());
+		}
 		return transforms[(int)bone];
 	}
 

@@ -216,7 +216,7 @@ namespace UnityEngine
 		/// Stand-in format: a bundle is a folder, each file in it one asset named by the file name
 		/// without its extension. A file whose extension names a ScriptableObject type
 		/// (e.g. "header.CSerializableScript") becomes that object with its byte[] field holding the
-		/// file; any other file becomes a TextAsset. Null when the folder does not exist.
+		/// file; "<name>.GameObject" a model (see Prefab); any other file becomes a TextAsset. Null when the folder does not exist.
 		/// </summary>
 		// Serialized fields as the engine reads them: numbers, strings, arrays, [Serializable] classes by field name,
 		// a Rect (x, y, width, height), a texture by its size.
@@ -246,6 +246,25 @@ namespace UnityEngine
 			return ReadFields(j, Activator.CreateInstance(t, true));
 		}
 
+		/// <summary>A model as a bundle holds it ("<name>.GameObject"): an object (not in the scene, as an asset) with a child
+		/// transform for each line's path, e.g. "Root_T/Root_S/HIP".</summary>
+		static GameObject Prefab(string name, string paths)
+		{
+			var outer = Engine.assetMode;
+			Engine.assetMode = true;
+			try
+			{
+				var g = new GameObject(name);
+				foreach (var path in paths.Split('\n', StringSplitOptions.RemoveEmptyEntries | StringSplitOptions.TrimEntries))
+				{
+					var t = g.transform;
+					foreach (var n in path.Split('/')) t = t.Find(n) ?? new GameObject(n) { transform = { parent = t } }.transform;
+				}
+				return g;
+			}
+			finally { Engine.assetMode = outer; }
+		}
+
 		public static AssetBundle LoadFromFile(string path)
 		{
 			if (!System.IO.Directory.Exists(path)) return null;
@@ -270,6 +289,7 @@ namespace UnityEngine
 					foreach (var f in type.GetFields().Where(f => f.FieldType.IsArray && f.GetValue(asset) == null))
 						f.SetValue(asset, Array.CreateInstance(f.FieldType.GetElementType(), 0));
 				}
+				else if (ext == "GameObject") asset = Prefab(name, System.Text.Encoding.UTF8.GetString(bytes));
 				else asset = new TextAsset(bytes);
 				asset.name = name;
 				bundle.contents[name] = asset;

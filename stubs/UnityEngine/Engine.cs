@@ -267,10 +267,13 @@ namespace UnityEngine
 			if (!wasDeferred)
 			{
 				var added = deferred; deferred = null;
-				foreach (var c in added) if (!c.dead && c.go.activeInHierarchy) Wake(c);
+				// A copy's children wake before their parents (a parent's Awake may read what a child's Awake caches); an object's
+				// components in their order.
+				foreach (var c in added.OrderByDescending(x => Depth(x.go.transform))) if (!c.dead && c.go.activeInHierarchy) Wake(c);
 			}
 			return root;
 		}
+		static int Depth(Transform t) { return t.parent == null ? 0 : 1 + Depth(t.parent); }
 		static GameObject Copy(GameObject src, Dictionary<object, object> map, Transform parent)
 		{
 			var g = new GameObject(src.name) { self = src.self, layer = src.layer, tag = src.tag };
