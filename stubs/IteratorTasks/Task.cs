@@ -105,7 +105,8 @@ namespace Aiming.IteratorTasks
 				}
 			}
 			catch (OperationCanceledException) { Finish(TaskStatus.Canceled, null); return false; }
-			catch (Exception e) { Finish(TaskStatus.Faulted, e); return false; }
+			// A fault is one more step, so that a caller checking ThrowIfError before each step sees it.
+			catch (Exception e) { Finish(TaskStatus.Faulted, e); return true; }
 			Finish(TaskStatus.RanToCompletion, null);
 			return false;
 		}
