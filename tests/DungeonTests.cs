@@ -377,4 +377,67 @@ public class DungeonTests : EngineTest
 		Assert.True(status.m_partyLobby);
 		Assert.Equal(me.Uid, status.m_members.Single(m => m.leader).m_cuid.Value);
 	}
+
+	// C4, the lobby panel (LobbyCommand) as the main scene makes it from the lobby's member status: its departure button
+	// readies the character through the game server, and the panel then offers the cancel button and locks the main menu;
+	// in the member's action dialog, the leader change hands the party lobby's lead to the other member, whereupon the
+	// destination button (the leader's) is off.
+	[Fact]
+	public void C4_LobbyReadyThenLeadHandedOn()
+	{
+		var me = Enter(typeof(AreaMapDataLoader), typeof(PvPScheduleLoader));
+		// Into a party lobby of its own (whose warp loads the main scene anew), then the main scene as the panel reads it.
+		var town = MainSystem.Instance.InterSceneParameter;
+		Scene();
+		typeof(MainScene).GetMethod("TryToEnterPartyLobby", Fields).Invoke(MainScene.Instance, null);
+		Frames(() => MainSystem.Instance.InterSceneParameter != town && !MainSystem.Instance.IsLoadingScene);
+		var anchor = Scene();
+		var main = MainScene.Instance;
+		// The main menu, which holds the panel and which the panel locks, as the host builds it (under the screen's adjuster).
+		anchor.gameObject.SetActive(false);
+		scene.AddComponent<UICameraAspectRatioAdjuster>();
+		Set(main, "_mainMenu", typeof(StartHost).GetMethod("MainMenu", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { anchor.gameObject }));
+		Build<Transform>(anchor, "CharaScreenColliderController");
+		anchor.gameObject.SetActive(true);
+		var prefabs = new GameObject("Prefabs");
+		prefabs.SetActive(false);
+		prefabs.transform.parent = scene.transform;
+		// The party lobby's panel as its prefab holds it: the start panel's buttons, waiter and background, the members' list.
+		var lobby = Build<LobbyCommand>(prefabs.transform, "PartyLobbyCommand");
+		Build<SuspendForLoadScreen>(lobby, "Waiter");
+		((Component)Get(lobby, "_panelPvPMatchTime")).gameObject.AddComponent<UIPanel>();
+		Set(lobby, "isPartyLobby", true);
+		var start = (Component)Get(lobby, "_panelStart");
+		foreach (var b in new[] { "DepartureButton", "CancelButton", "DestinationButton", "ExitButton" }) Build<UISysFontLabel>(Build<UILabelButton>(start, b), "Label");
+		Build<SuspendForLoadScreen>(start, "Waiter");
+		Build<BoxCollider>(start, "Background");
+		var members = (Component)Get(lobby, "_panelMembers");
+		Build<UISlicedSprite>(Build<Transform>(members, "ExpandButton"), "Background");
+		Build<UIGrid>(Build<UIDraggablePanel>(Build<UIPanel>(members, "ExpandPanel"), "ScrollList"), "Grid");
+		Set(main, "_partyLobbyCommandPrefab", lobby);
+		CGmClCli.Instance.OnRecvGmsvLobbyMemberStatus += (CGmClCliBase.DelegateTypeGmsvLobbyMemberStatus)Delegate.CreateDelegate(typeof(CGmClCliBase.DelegateTypeGmsvLobbyMemberStatus), main, "InitializeLobby");
+		CGmClCli.Instance.sendGmsvFinishWarp(new GmsvFinishWarp { m_success = true });
+		Frames(() => Get(main, "lobbyCommand") != null);
+		var panel = (LobbyCommand)Get(main, "lobbyCommand");
+		var ally = new Chara { Uid = 900, Name = "Ally", Class = e_Class.Fighter, Level = 7 };
+		lock (Game.Accounts) { Game.NewAccount().Slots[0] = ally; Game.LobbyOf(me).Members.Add(ally); }
+
+		start = (Component)Get(panel, "_panelStart");
+		var depart = start.transform.Find("DepartureButton").gameObject;
+		UIClickListener.Get(depart).onClick(depart);
+		Frames(() => start.transform.Find("CancelButton").gameObject.activeSelf);
+		Assert.False(depart.activeSelf);
+		Assert.False(main.MainMenu.GetGroup(CMainMenu.Group.Item).GetUsableThis());
+		lock (Game.Accounts) Assert.Contains(me, Game.LobbyOf(me).Ready);
+
+		Seed();
+		Build<UICamera>(scene.transform, "Camera");
+		// A member row's tap in a party lobby: kick, leader change, cancel.
+		typeof(LobbyCommand).GetMethod("OnClickActionButton", Fields).Invoke(panel, new object[] { null, new CharacterUID(ally.Uid) });
+		Frames(() => Object.FindObjectOfType<CommonWindow>()?.Buttons.Count == 3);
+		var lead = Object.FindObjectOfType<CommonWindow>().Buttons[1];
+		UIClickListener.Get(lead).onClick(lead);
+		Frames(() => { lock (Game.Accounts) return Game.LobbyOf(me).Members[0] == ally; });
+		Frames(() => !start.transform.Find("DestinationButton").GetComponent<UILabelButton>().isEnabled);
+	}
 }
