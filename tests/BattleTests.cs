@@ -131,7 +131,7 @@ public class BattleTests : EngineTest
 
 	// B4: in a wave dungeon the server's next wave counts down and shows its banner; a fall opens the resurrection
 	// window (no ticket: its button is off); paying with points asks the server, whose answer ends the darkening. A
-	// banner while the window is open is dropped.
+	// banner while the window is open is dropped; the mission's end closes the window.
 	[Fact]
 	public void B4_WaveDungeonWaveBannerCountdownResurrection()
 	{
@@ -170,6 +170,17 @@ public class BattleTests : EngineTest
 		Frames(() => main.Darken.Count == 0);
 		Assert.Null(Banner());
 		lock (Game.Accounts) Assert.Equal((false, 20), (me.Dead, Game.Accounts.Values.Single(a => a.Slots.Contains(me)).VLPoints));
+
+		// The mission's end (its trigger) closes the window, which puts the chat (as the Main scene holds it: its adjuster and
+		// its two open buttons) back in its place.
+		var chat = Build<DisplayAdjuster>(main.Anchor, "ChatSystem", "OpenChat", "OpenPhrase");
+		var system = chat.gameObject.AddComponent<Chat.ChatSystem>();
+		Set(system, "openChatWindowButton", chat.transform.Find("OpenChat").gameObject.AddComponent<UIImageButton>());
+		Set(system, "openFiexdPhraseButton", chat.transform.Find("OpenPhrase").gameObject.AddComponent<UIImageButton>());
+		chat.transform.localPosition = new Vector3(0, 0, -5);
+		Game.EndMission(me, false, 1000, 0);
+		Frames(() => w == null);
+		Assert.Equal(Vector3.zero, chat.transform.localPosition);
 	}
 
 	// B5: the server ends the mission; its result reaches the main scene's handler, and the main scene's opener shows it
