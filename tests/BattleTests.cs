@@ -177,10 +177,11 @@ public class BattleTests : EngineTest
 		var system = chat.gameObject.AddComponent<Chat.ChatSystem>();
 		Set(system, "openChatWindowButton", chat.transform.Find("OpenChat").gameObject.AddComponent<UIImageButton>());
 		Set(system, "openFiexdPhraseButton", chat.transform.Find("OpenPhrase").gameObject.AddComponent<UIImageButton>());
-		chat.transform.localPosition = new Vector3(0, 0, -5);
+		for (var i = 0; i < 3; i++) EngineHost.Frame();  // its adjuster's pass, which records its place
+		chat.transform.localPosition = new Vector3(1, 2, -5);
 		Game.EndMission(me, false, 1000, 0);
 		Frames(() => w == null);
-		Assert.Equal(Vector3.zero, chat.transform.localPosition);
+		Assert.Equal(Get(system, "originalPosition"), chat.transform.localPosition);
 	}
 
 	// B5: the server ends the mission; its result reaches the main scene's handler, and the main scene's opener shows it

@@ -359,4 +359,22 @@ public class SocialTests : EngineTest
 		guide.GuideCheck(e_GuideKind.Present);
 		Frames(() => guide.items.Count == 0);
 	}
+
+	// F9, banners: the menu's small banner (as the host builds it) with one banner as its list reads it from the web (the
+	// list's address, BannerCity, is not in the shipped URI list); a tap on the banner shown logs it on the game server.
+	[Fact]
+	public void F9_BannerTapLogged()
+	{
+		Enter();
+		cam = new GameObject("Menu");
+		cam.SetActive(false);  // woken once built, as in its scene
+		var w = (SmallBannerWindow)typeof(StartHost).GetMethod("Banner", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { cam });
+		cam.SetActive(true);
+		w.bannerList.Add(0, new SmallBannerWindow.BannerListData { uniqueId = 7, link = new BannerParse.ParseData.LinkData { kind = "None" } });
+		w.GetComponent<SmallBannerPageController>().SetMaxPage(1);
+		w.GetComponent<SmallBannerAnimation>().InitBannerInfo();
+		var shown = w.transform.Find("Banner1").gameObject;
+		UIClickListener.Get(shown).onClick(shown);
+		Frames(() => { lock (Game.Accounts) return me.BannerLog.Contains(7u); });
+	}
 }

@@ -1,5 +1,5 @@
 // Stands in for the game server's social requests: self-introduction, another player's equipment and skills, search, friends and friend requests, relations,
-// greetings, chat, mail, present box, the announcement schedule.
+// greetings, chat, mail, present box, the announcement schedule, the banner log.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -29,6 +29,9 @@ namespace Servers
 			Presents.Add(p);
 			return p;
 		}
+
+		/// <summary>The banners this character opened (the banner log), by id.</summary>
+		public readonly List<uint> BannerLog = new List<uint>();
 
 		/// <summary>The channel chat room; 0 before the chat login.</summary>
 		public uint Room;
@@ -250,6 +253,8 @@ namespace Servers
 				g.Reply(l, P.E_PROTOCOL_GmsvDeleteMailResult, new GmsvDeleteMailResult { success = c != null && c.Mails.RemoveAll(x => x.Head.mailID.Equals(id)) > 0 }.Pack());
 			}),
 			(P.E_PROTOCOL_GmsvCheckHasAnyUnreadMailsRequest, (g, l, a, c, b) =>
-				g.Reply(l, P.E_PROTOCOL_GmsvCheckHasAnyUnreadMailsResult, new GmsvCheckHasAnyUnreadMailsResult { hasAnyUnreadMails = c != null && c.Mails.Any(m => !m.Head.alreadyRead) }.Pack())));
+				g.Reply(l, P.E_PROTOCOL_GmsvCheckHasAnyUnreadMailsResult, new GmsvCheckHasAnyUnreadMailsResult { hasAnyUnreadMails = c != null && c.Mails.Any(m => !m.Head.alreadyRead) }.Pack())),
+			// A banner opened from the menu: logged, no reply.
+			(P.E_PROTOCOL_GmsvRequestSendBannerLog, (g, l, a, c, b) => c?.BannerLog.Add(GmsvRequestSendBannerLog.Unpack(b).id)));
 	}
 }
