@@ -267,6 +267,7 @@ public static class StartHost
 	// What a script finds by name among its children (or beside it on its own object), as its prefab holds it.
 	static void Kids(Component c)
 	{
+		if (c is UIBlink blink) Set(blink, "target", blink.transform.Find("Bar").GetComponent<UISprite>());
 		(string, Type[])[] kids = c switch
 		{
 			VirtualStick => new[] { K(null, typeof(DisplayAdjuster)), K("base"), K("stick") },

@@ -105,8 +105,7 @@ namespace Aiming.IteratorTasks
 				}
 			}
 			catch (OperationCanceledException) { Finish(TaskStatus.Canceled, null); return false; }
-			// A fault is one more step, so that a caller checking ThrowIfError before each step sees it.
-			catch (Exception e) { Finish(TaskStatus.Faulted, e); return true; }
+			catch (Exception e) { Finish(TaskStatus.Faulted, e); return false; }
 			Finish(TaskStatus.RanToCompletion, null);
 			return false;
 		}
