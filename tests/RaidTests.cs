@@ -396,4 +396,67 @@ public class RaidTests : EngineTest
 		lock (Game.Accounts) Assert.Equal((5u, 0, 1u), (offer.requirementPoint.Value, offer.currentVLPoint.Value, c.RaidPoint));
 		Assert.Null(failed);
 	}
+
+	// A prefab of T as Build makes it, an asset under name (assets do not wake); more adds parts.
+	static void Asset<T>(string name, Action<T> more = null) where T : Component =>
+		EngineHost.RegisterAsset(name, () => { var c = Build<T>(null, typeof(T).Name); more?.Invoke(c); return c.gameObject; });
+
+	// H2: on a PvP map (king rule) the controller, made as the main scene's preload makes it, shows the match: its begin
+	// starts the clock, a score fills the gauge; the conclusion offers the result button, which opens the reward window
+	// (a win); its Next lets the summaries through, and leaving the last returns to town.
+	[Fact]
+	public void H2_PvPMatchResultThenReturnToTown()
+	{
+		var c = Enter(typeof(MainScene).Assembly.GetType("CommodityDisplayDataLoader"));
+		var main = WindowScene();
+		made.Add(main.gameObject);
+		typeof(MainScene).GetProperty("CurrentMap").SetValue(main, new MapInfoSrcData(new t_AreaMapData { id = new MapId(800), pvp_map = true, rule = e_PvPRuleKind.KILL_THE_KING }));
+		var map = ScriptableObject.CreateInstance<CMapDataBase>();
+		map.m_aGridInfo = new byte[0];
+		typeof(MainScene).GetProperty("Geometry").SetValue(main, new MapGeometry(new MapResource { Data = map }));
+		made.Add(main.Geometry.Root);
+		Set(main, "_mainMenu", Build<CMainMenu>(main, "MainMenu"));
+		var button = "ResultButton" + Guid.NewGuid().ToString("N");
+		Asset<OpenResultWindow>(button, b => { ((UIBaseAnimationEventHandler)Get(b, "m_AnimHandler")).gameObject.AddComponent<Animation>(); Build<UISprite>(Build<Transform>(b, "BackgroundScaler"), "Background"); });
+		Set(main, "_resultButtonPrefab", ((GameObject)Resources.Load(button)).GetComponent<OpenResultWindow>());
+		Asset<UIPanel>("Prefab/PvPUI", p => { Build<PvPUIGauge>(p, "Gauge"); Build<PvPUITime>(p, "Time").gameObject.AddComponent<SysFontText>(); });
+		Asset<PvPMinimap>("Prefab/PvPMinimap");
+		Asset<UIBaseAnimationEventHandler>("Prefab/PvPConclusion", e => { e.gameObject.AddComponent<Animation>(); e.gameObject.AddComponent<UISprite>(); });
+		Asset<PvPRewardWindow>("Prefab/PvPRewardWindow", w => { foreach (var i in w.GetComponentsInChildren<ItemIcon>(true)) foreach (var f in new[] { "frame", "frame_plus" }) Build<UISlicedSprite>(i, f); });
+		foreach (var n in new[] { "Prefab/PvPSummaryWindow", "Prefab/PvPSummaryKillTheKingWindow" })
+			Asset<PvPSummaryWindow>(n, w => Set(w, "m_Members", new List<PvPSummaryWindowMember> { Build<PvPSummaryWindowMember>(w, "Member") }));
+		// As the main scene's preload makes it (no battle UI) and the warp into the floor sets the floor's clock.
+		typeof(MainScene).GetProperty("PvPController").SetValue(main, new PvPController(true));
+		var match = new PvPMatch { Members = { { c, e_CharGroup.PvP_Team_A } } };
+		lock (Game.Accounts) c.Map = match.Map;
+		MainSystem.Instance.ClockSynchronizer.FloorTimeOrigin = match.Floor;
+		var time = main.Anchor.GetComponentInChildren<PvPUITime>().GetComponent<SysFontText>();
+		var gauge = main.Anchor.GetComponentInChildren<PvPUIGauge>();
+
+		Game.PvPBegin(match);
+		Frames(() => time.Text != null && time.Text.StartsWith("09:"));
+		Game.PvPScore(match, e_CharGroup.PvP_Team_A, 250);
+		Frames(() => ((SysFontText)Get(gauge, "m_TextA")).Text.StartsWith("0250/"));
+		Game.PvPConclude(match);
+		OpenResultWindow shown = null;
+		Frames(() => (shown = main.Anchor.GetComponentInChildren<OpenResultWindow>()) != null);
+		var background = shown.transform.Find("BackgroundScaler/Background").gameObject;
+		UIClickListener.Get(background).onClick(background);
+		var reward = main.Anchor.GetComponentInChildren<PvPRewardWindow>();
+		Assert.Equal(("pvp_win", "250", "0"), (((UISlicedSprite)Get(reward, "resultLabel")).spriteName, ((UISysFontLabel)Get(reward, "teamAPointLabel")).Text, ((UISysFontLabel)Get(reward, "teamBPointLabel")).Text));
+		Assert.Null(main.Anchor.GetComponentInChildren<PvPSummaryWindow>());
+		var next = ((Collider)Get(reward, "m_NextButton")).gameObject;
+		UIClickListener.Get(next).onClick(next);
+		for (var i = 0; i < 2; i++)
+		{
+			PvPSummaryWindow summary = null;
+			Frames(() => (summary = main.Anchor.GetComponentInChildren<PvPSummaryWindow>()) != null);
+			Assert.Equal("Hero", ((UISysFontLabel)Get(summary.GetComponentInChildren<PvPSummaryWindowMember>(), "m_NameLabel")).Text);
+			var exit = ((Collider)Get(summary, "m_ExitButton")).gameObject;
+			UIClickListener.Get(exit).onClick(exit);
+			Object.DestroyImmediate(summary.gameObject);
+		}
+		Frames(() => { lock (Game.Accounts) return c.Map == Game.TownMap; });
+		main.PvPController.Dispose();
+	}
 }

@@ -183,7 +183,7 @@ public sealed class PvPController
 				{
 					MainScene.Instance.ShowResultButton(__=> this.ShowChangeRankResultWindow(param, delayer));
 				}
-			});
+			}).Start(new CoroutineRunner(parent));
 
 			ShowConclusionEffect(param);
 		}

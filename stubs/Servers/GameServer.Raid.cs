@@ -8,6 +8,9 @@
 // running battle spends the RP chosen (RaidPointMax at most), and short RP is offered for RaidPointPrice account
 // points (unpaid unless a test sets them), which fill it up.
 // The battle itself is not run here: RaidHit and RaidTimeout stand for what happens in it.
+// A PvP match (its teams, battle points, times) is played likewise: PvPBegin, PvPScore and PvPConclude stand for what
+// the match does; the team with more points wins (equal: a draw). A watch request lists the matches running and
+// warps the watcher into PvPWatchMap; with none running it answers NoExistGame.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -43,8 +46,60 @@ namespace Servers
 		public readonly HashSet<Chara> Rewarded = new HashSet<Chara>();
 	}
 
+	/// <summary>A PvP match: each member's team (PvP_Team_A or B), the teams' battle points, its map, its floor's start and its length.</summary>
+	public sealed class PvPMatch
+	{
+		public readonly Dictionary<Chara, e_CharGroup> Members = new Dictionary<Chara, e_CharGroup>();
+		public readonly uint[] Points = new uint[4];
+		public MapId Map = new MapId(800);
+		public ServerTime Floor = GameServer.Now();
+		public int Seconds = 600;
+	}
+
 	public sealed partial class GameServer
 	{
+		public readonly List<PvPMatch> PvPMatches = new List<PvPMatch>();
+		/// <summary>The map a watcher is warped into (a map of the kind "Watch").</summary>
+		public MapId PvPWatchMap = new MapId(900);
+
+		/// <summary>The match begins now, on its floor's clock; each member is told its team.</summary>
+		public void PvPBegin(PvPMatch m)
+		{
+			lock (Accounts)
+			{
+				PvPMatches.Add(m);
+				var begin = (Now().Value - m.Floor.Value) * 1000;
+				foreach (var x in m.Members) Push(x.Key, P.E_PROTOCOL_GmsvPvPBeginGame, new GmsvPvPBeginGame { m_beginTime = new FloorTime(begin), m_endTime = new FloorTime(begin + m.Seconds * 1000), m_group = x.Value }.Pack());
+			}
+		}
+
+		/// <summary>A team scores battle points; every member is told the points of the teams.</summary>
+		public void PvPScore(PvPMatch m, e_CharGroup team, uint points)
+		{
+			lock (Accounts)
+			{
+				m.Points[team - e_CharGroup.PvP_Team_A] += points;
+				foreach (var x in m.Members.Keys) Push(x, P.E_PROTOCOL_GmsvPvPUpdateInfo, new GmsvPvPUpdateInfo { m_bp = m.Points.ToArray(), m_switchGroup = new e_CharGroup[4] }.Pack());
+			}
+		}
+
+		/// <summary>The match ends: each member gets its team's result and the members' summary.</summary>
+		public void PvPConclude(PvPMatch m)
+		{
+			lock (Accounts)
+			{
+				PvPMatches.Remove(m);
+				var members = m.Members.Select(x => new GmsvPvPConclusionMember { m_cuid = new CharacterUID(x.Key.Uid), m_group = x.Value }).ToArray();
+				foreach (var x in m.Members)
+				{
+					var mine = m.Points[x.Value - e_CharGroup.PvP_Team_A];
+					var other = m.Points[1 - (x.Value - e_CharGroup.PvP_Team_A)];
+					Push(x.Key, P.E_PROTOCOL_GmsvPvPConclusion, new GmsvPvPConclusion { m_result = mine > other ? e_PvPResult.WIN : mine < other ? e_PvPResult.LOSE : e_PvPResult.DRAW,
+						m_bpResult = new PvpBPResult { team_A_bp = m.Points[0], team_B_bp = m.Points[1] }, m_members = members }.Pack());
+				}
+			}
+		}
+
 		public readonly List<RaidBattle> RaidBattles = new List<RaidBattle>();
 		public double RaidDamageStep = 10000;
 		/// <summary>A battle's reward to each entrant: on a win, on a loss.</summary>
@@ -117,6 +172,12 @@ namespace Servers
 		}
 
 		static readonly int raidHandlers = Register(
+			(P.E_PROTOCOL_GmsvRequestPvPFloorInSession, (g, l, a, c, b) =>
+			{
+				g.Reply(l, P.E_PROTOCOL_GmsvPvPFloorInSession, new GmsvPvPFloorInSession { floors = g.PvPMatches.Select(m => new WatchingPvPFloorData { floorUID = new FloorUID(m.Map.Value) }).ToArray() }.Pack());
+				if (!g.PvPMatches.Any()) g.Reply(l, P.E_PROTOCOL_GmsvPvPWatchResult, new GmsvPvPWatchResult { result = e_PvPWatchResult.NoExistGame }.Pack());
+				else if (c != null) g.Reply(l, P.E_PROTOCOL_GmsvWarp, WarpTo(c, g.PvPWatchMap).Pack());
+			}),
 			(P.E_PROTOCOL_GmsvPvPScheduleRequest, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvPvPSchedule, new GmsvPvPSchedule { contests = g.PvPContests.ToArray() }.Pack())),
 			(P.E_PROTOCOL_GmsvRequestPvPRatingPoints, (g, l, a, c, b) =>
 			{
