@@ -398,8 +398,11 @@ public class RaidTests : EngineTest
 	}
 
 	// A prefab of T as Build makes it, an asset under name (assets do not wake); more adds parts.
-	static void Asset<T>(string name, Action<T> more = null) where T : Component =>
+	static T Asset<T>(string name, Action<T> more = null) where T : Component
+	{
 		EngineHost.RegisterAsset(name, () => { var c = Build<T>(null, typeof(T).Name); more?.Invoke(c); return c.gameObject; });
+		return ((GameObject)Resources.Load(name)).GetComponent<T>();
+	}
 
 	// H2: on a PvP map (king rule) the controller, made as the main scene's preload makes it, shows the match: its begin
 	// starts the clock, a score fills the gauge; the conclusion offers the result button, which opens the reward window
@@ -416,9 +419,8 @@ public class RaidTests : EngineTest
 		typeof(MainScene).GetProperty("Geometry").SetValue(main, new MapGeometry(new MapResource { Data = map }));
 		made.Add(main.Geometry.Root);
 		Set(main, "_mainMenu", Build<CMainMenu>(main, "MainMenu"));
-		var button = "ResultButton" + Guid.NewGuid().ToString("N");
-		Asset<OpenResultWindow>(button, b => { ((UIBaseAnimationEventHandler)Get(b, "m_AnimHandler")).gameObject.AddComponent<Animation>(); Build<UISprite>(Build<Transform>(b, "BackgroundScaler"), "Background"); });
-		Set(main, "_resultButtonPrefab", ((GameObject)Resources.Load(button)).GetComponent<OpenResultWindow>());
+		Set(main, "_resultButtonPrefab", Asset<OpenResultWindow>("ResultButton" + Guid.NewGuid().ToString("N"),
+			b => { ((UIBaseAnimationEventHandler)Get(b, "m_AnimHandler")).gameObject.AddComponent<Animation>(); Build<UISprite>(Build<Transform>(b, "BackgroundScaler"), "Background"); }));
 		Asset<UIPanel>("Prefab/PvPUI", p => { Build<PvPUIGauge>(p, "Gauge"); Build<PvPUITime>(p, "Time").gameObject.AddComponent<SysFontText>(); });
 		Asset<PvPMinimap>("Prefab/PvPMinimap");
 		Asset<UIBaseAnimationEventHandler>("Prefab/PvPConclusion", e => { e.gameObject.AddComponent<Animation>(); e.gameObject.AddComponent<UISprite>(); });
@@ -458,5 +460,45 @@ public class RaidTests : EngineTest
 		}
 		Frames(() => { lock (Game.Accounts) return c.Map == Game.TownMap; });
 		main.PvPController.Dispose();
+	}
+
+	// H3: with no match running, the map select's watch request is refused (the stand-in answers the first commit's
+	// NoExistGame, which the window shows with its unknown-error text) in a dialog, and its darkening ends; with one
+	// running, the server warps the watcher into the watch map, where the watching menu's exit returns to town.
+	[Fact]
+	public void H3_PvPWatchRefusedThenWatchedAndLeft()
+	{
+		var c = Enter();
+		Seed();
+		var main = WindowScene();
+		made.Add(main.gameObject);
+		var select = Build<PVPMapSelect>(main.Anchor, "PVPMapSelect");
+		var darken = (DarkenStack)Get(select, "darken");
+		Frames(() => darken.Count == 0);
+		var watch = ((Component)Get(select, "watchButton")).gameObject;
+		UIClickListener.Get(watch).onClick(watch);
+		Assert.Equal(1, darken.Count);
+		CommonWindow refused = null;
+		Frames(() => (refused = select.GetComponentInChildren<CommonWindow>()) != null && refused.Buttons.Count == 1);
+		Assert.Equal(0, darken.Count);
+
+		Game.PvPBegin(new PvPMatch());
+		UIClickListener.Get(watch).onClick(watch);
+		Frames(() => MainSystem.Instance.InterSceneParameter is GmsvWarp w && w.m_charWarp.m_floorId == Game.PvPWatchMap && !MainSystem.Instance.IsLoadingScene);
+		// As the main scene wakes on the watch map.
+		main = WindowScene();
+		made.Add(main.gameObject);
+		typeof(MainScene).GetProperty("CurrentMap").SetValue(main, new MapInfoSrcData(new t_AreaMapData { id = Game.PvPWatchMap, map_type = "Watch" }));
+		Set(main, "_watchingMenuPrefab", Asset<WatchingMenu>("WatchingMenu" + Guid.NewGuid().ToString("N")));
+		Set(main, "_watchingCameraControllerPrefab", Asset<WatchingCameraController>("WatchingCamera" + Guid.NewGuid().ToString("N")));
+		typeof(MainScene).GetMethod("InitializeWatching", Fields).Invoke(main, null);
+		var menu = main.Anchor.GetComponentInChildren<WatchingMenu>();
+		var exit = ((Component)Get(menu, "exitButton")).gameObject;
+		Frames(() => Get(menu, "darken") != null);
+		UIClickListener.Get(exit).onClick(exit);
+		CommonWindow confirm = null;
+		Frames(() => (confirm = main.Anchor.GetComponentInChildren<CommonWindow>()) != null && confirm.Buttons.Count == 2);
+		UIClickListener.Get(confirm.Buttons[0]).onClick(confirm.Buttons[0]);
+		Frames(() => { lock (Game.Accounts) return c.Map == Game.TownMap; });
 	}
 }
