@@ -8,7 +8,7 @@ using UnityEngine;
 using Xunit;
 using Object = UnityEngine.Object;
 
-// The start jobs (A1, A2, A4, A6, A8-A11) and M9 through the game's own client against the stand-ins; one taken-name mistake.
+// The start jobs (A1, A2, A4, A6, A8-A11), M9 and L3's device token through the game's own client against the stand-ins; one taken-name mistake.
 [Collection("Engine")]
 public class StartTests : EngineTest
 {
@@ -112,6 +112,16 @@ public class StartTests : EngineTest
 		Frames(() => CGmClCli.Instance != first && CGmClCli.Instance.IsLogin);
 		Assert.Equal(token, LoginToken.Read());
 		Assert.Single(Game.Accounts);
+	}
+
+	// L3: after the login the push plug-in's token is kept by MainSystem and sent to the game server, which keeps it on the account.
+	[Fact]
+	public void L3_DeviceTokenReachesTheAccount()
+	{
+		Start();
+		Frames(() => { lock (Game.Accounts) return Game.Accounts.Values.Single().DeviceToken != null; });
+		Assert.Equal(AndroidGCMWrapper.GetRegistrationID(), MainSystem.Instance.DeviceToken);
+		lock (Game.Accounts) Assert.Equal(MainSystem.Instance.DeviceToken, Game.Accounts.Values.Single().DeviceToken);
 	}
 
 	// A6: the account logs in elsewhere; the server's GmsvKillSessionByOverridden closes this connection.

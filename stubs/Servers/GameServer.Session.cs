@@ -1,10 +1,16 @@
-// Stands in for the game server's session answers: the server clock (Unix seconds) and ping (M9), the invitation window's opening, a login elsewhere (A6).
+// Stands in for the game server's session answers: the server clock (Unix seconds) and ping (M9), the invitation window's opening, a login elsewhere (A6),
+// the device's push token kept on the account (L3).
 using System;
 using SolteRex;
 using P = SolteRex.CGmClCliBase.e_Protocol;
 
 namespace Servers
 {
+	public sealed partial class Account
+	{
+		public string DeviceToken;
+	}
+
 	public sealed partial class GameServer
 	{
 		static readonly int sessionHandlers = Register(
@@ -13,7 +19,8 @@ namespace Servers
 			(P.E_PROTOCOL_GmsvPingRequest, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvPingResponse, new GmsvPingResponse().Pack())),
 			// Before a first character: the invitation-code window may open.
 			(P.E_PROTOCOL_GmsvOpenInvitationCodeWindowRequest, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvOpenInvitationCodeWindowResult,
-				new GmsvOpenInvitationCodeWindowResult { result = e_InvitationCodeOperationResult.Success }.Pack())));
+				new GmsvOpenInvitationCodeWindowResult { result = e_InvitationCodeOperationResult.Success }.Pack())),
+			(P.E_PROTOCOL_GmsvDeviceToken, (g, l, a, c, b) => { lock (g.Accounts) a.DeviceToken = GmsvDeviceToken.Unpack(b).deviceToken; }));
 
 		/// <summary>The account logs in on another device: its session here gets GmsvKillSessionByOverridden, on which the client closes it.</summary>
 		public bool LogInElsewhere(ulong accountUid)
