@@ -51,52 +51,13 @@ public class BattleTests : EngineTest
 
 
 
-	static T Part<T>(GameObject parent, string name) where T : Component
-	{
-		var g = new GameObject(name);
-		g.transform.parent = parent.transform;
-		return g.GetComponent<T>() ?? g.AddComponent<T>();
-	}
-
-	// A prefab (an asset: it does not wake) built by make.
-	static T Prefab<T>(Func<GameObject, T> make) where T : Component
-	{
-		var name = typeof(T).Name + Guid.NewGuid().ToString("N");
-		EngineHost.RegisterAsset(name, () => { var g = new GameObject(typeof(T).Name); make(g); return g; });
-		return ((GameObject)Resources.Load(name)).GetComponent<T>();
-	}
-
-	// The name plate as its prefab holds it: the gauge with its bars, the labels, the disconnected notice.
-	static OverheadPanel Plate(GameObject g)
-	{
-		g.AddComponent<UIPanel>(); g.AddComponent<UIPanelAlpha>();
-		var gauge = new GameObject("Gauge");
-		gauge.transform.parent = g.transform;
-		gauge.AddComponent<CMainMenuGauge>();
-		foreach (var n in new[] { "Bar", "Inc", "Dec" }) Part<UISprite>(gauge, n);
-		Set(gauge.AddComponent<UIBlink>(), "target", gauge.GetComponentInChildren<UISprite>());
-		foreach (var n in new[] { "GaugeFrame", "GaugeBase" }) Part<UISprite>(g, n);
-		foreach (var n in new[] { "NameLabel", "GuildNameLabel", "GuildNameShadowLabel" }) Part<UISysFontLabel>(g, n);
-		Part<UIPanel>(g, "DisconnectedNotify");
-		var p = g.AddComponent<OverheadPanel>();
-		Set(p, "npcRaceFrame", Part<UISprite>(g, "RaceFrame")); Set(p, "npcRaceIcon", Part<UISprite>(Part<Transform>(g, "Race").gameObject, "RaceIcon"));
-		return p;
-	}
-
 	// B1: after the warp the server's appear builds the own player (its model from the skeleton's bundle, its name plate
 	// on the skeleton's gauge point).
 	[Fact]
 	public void B1_OwnPlayerLoads()
 	{
-		Enter(typeof(CharShapeDataLoader), typeof(ModelCache), typeof(MaterialCache), typeof(PlayerStatusLoader), typeof(ItemSrcDataLoader),
-			typeof(ItemConstSrcDataLoader), typeof(CombinationAttackLoader), typeof(SkillSrcDataLoader), typeof(MagicEffectLoader), typeof(ExpTableLoader), typeof(AreaMapDataLoader));
-		var main = Scene();
-		typeof(MainScene).GetProperty("CurrentMap").SetValue(main, AreaMapDataLoader.Instance.Maps[Game.TownMap]);
-		Set(main, "_overheadPanel", Prefab(Plate));
-		Set(main, "_actionButton", Build<ActionButton>(main, "ActionButton", "AttackButton", "SlotToggleButton", "Slider"));
-		Part<CharManager>(cam, "CharManager");
-		CGmClCli.Instance.sendGmsvFinishWarp(new GmsvFinishWarp { m_success = true });
-		Frames(() => CharManager.Instance.OwnPlayer != null);
+		Enter(OwnPlayerLoaders);
+		OwnPlayer(Scene(), cam);
 		Assert.Equal("Head_gage", CharManager.Instance.OwnPlayer.OverheadPanel.transform.parent.name);
 	}
 

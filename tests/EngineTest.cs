@@ -198,6 +198,56 @@ public abstract class EngineTest : IDisposable
 		return main;
 	}
 
+	protected static T Part<T>(GameObject parent, string name) where T : Component
+	{
+		var g = new GameObject(name);
+		g.transform.parent = parent.transform;
+		return g.GetComponent<T>() ?? g.AddComponent<T>();
+	}
+
+	// A prefab (an asset: it does not wake) built by make.
+	protected static T Prefab<T>(Func<GameObject, T> make) where T : Component
+	{
+		var name = typeof(T).Name + Guid.NewGuid().ToString("N");
+		EngineHost.RegisterAsset(name, () => { var g = new GameObject(typeof(T).Name); make(g); return g; });
+		return ((GameObject)Resources.Load(name)).GetComponent<T>();
+	}
+
+	// The name plate as its prefab holds it: the gauge with its bars, the labels, the disconnected notice.
+	protected static OverheadPanel Plate(GameObject g)
+	{
+		g.AddComponent<UIPanel>(); g.AddComponent<UIPanelAlpha>();
+		var gauge = new GameObject("Gauge");
+		gauge.transform.parent = g.transform;
+		gauge.AddComponent<CMainMenuGauge>();
+		foreach (var n in new[] { "Bar", "Inc", "Dec" }) Part<UISprite>(gauge, n);
+		Set(gauge.AddComponent<UIBlink>(), "target", gauge.GetComponentInChildren<UISprite>());
+		foreach (var n in new[] { "GaugeFrame", "GaugeBase" }) Part<UISprite>(g, n);
+		foreach (var n in new[] { "NameLabel", "GuildNameLabel", "GuildNameShadowLabel" }) Part<UISysFontLabel>(g, n);
+		Part<UIPanel>(g, "DisconnectedNotify");
+		var p = g.AddComponent<OverheadPanel>();
+		Set(p, "npcRaceFrame", Part<UISprite>(g, "RaceFrame")); Set(p, "npcRaceIcon", Part<UISprite>(Part<Transform>(g, "Race").gameObject, "RaceIcon"));
+		return p;
+	}
+
+
+	// What the own player's build reads: its model, status, items, skills and the town map.
+	protected static readonly Type[] OwnPlayerLoaders = { typeof(CharShapeDataLoader), typeof(ModelCache), typeof(MaterialCache), typeof(PlayerStatusLoader), typeof(ItemSrcDataLoader),
+		typeof(ItemConstSrcDataLoader), typeof(CombinationAttackLoader), typeof(SkillSrcDataLoader), typeof(MagicEffectLoader), typeof(ExpTableLoader), typeof(AreaMapDataLoader) };
+
+	// After Enter(OwnPlayerLoaders): the main scene's town map, name plate and action button, a CharManager under parent;
+	// the finished warp makes the server's appear build the own player.
+	protected COwnPlayer OwnPlayer(MainScene main, GameObject parent)
+	{
+		typeof(MainScene).GetProperty("CurrentMap").SetValue(main, AreaMapDataLoader.Instance.Maps[Game.TownMap]);
+		Set(main, "_overheadPanel", Prefab(Plate));
+		Set(main, "_actionButton", Build<ActionButton>(main, "ActionButton", "AttackButton", "SlotToggleButton", "Slider"));
+		Part<CharManager>(parent, "CharManager");
+		CGmClCli.Instance.sendGmsvFinishWarp(new GmsvFinishWarp { m_success = true });
+		Frames(() => CharManager.Instance.OwnPlayer != null);
+		return CharManager.Instance.OwnPlayer;
+	}
+
 	protected static void Frames(Func<bool> until)
 	{
 		// Frames are real time too, so that the stand-in servers on their threads can answer.

@@ -306,4 +306,32 @@ public class InventoryTests : EngineTest
 		Assert.Equal(ItemEquipDetail.WindowMode.Maximum, ItemDetailDataManager.Instance.WindowMode);
 		restart.SetValue(null, null);
 	}
+
+	// D3: the dress-up table puts a held two-handed weapon on (in the right hand) (the screen darkens until the reply): the stand-in wears it, its sync
+	// reaches the own player and ResultToEquip lifts the darkening; taking it off goes the same way.
+	[Fact]
+	public void D3_DressUpAndRemove()
+	{
+		var c = Enter(OwnPlayerLoaders);
+		var main = WindowScene();
+		var own = OwnPlayer(main, main.gameObject);
+		ItemSrcDataLoader.Instance.Table[new ItemSrcId(9001)] = new ItemSrc(new t_ItemSrcData { m_id = new ItemSrcId(9001), m_category = (ushort)e_ItemCategory.TwoHandWeapon });
+		t_ItemData held;
+		lock (Game.Accounts) held = c.Give(9001);
+		var panel = new GameObject("Panel");
+		panel.SetActive(false);
+		var table = Build<DressingEquipmentTable>(panel.transform, "DressingEquipmentTable");
+		foreach (var n in new[] { "0_Head", "1_Body", "2_LeftEquip", "3_RightEquip", "4_Bottom" }) Build<ItemInstanceSlot>(((GameObject)Get(table, "iconRootObject")).transform, n);
+		panel.SetActive(true);
+		var item = new ItemInstance(held);
+		table.EquipRequest(item);
+		Assert.Equal(1, main.Darken.Count);
+		Frames(() => own.DressingEquipments.GetEquipment(e_EquipType.RIGHT_EQUIP) != null && main.Darken.Count == 0);
+		lock (Game.Accounts) Assert.Equal(held.m_uid, c.Dressed[e_EquipType.RIGHT_EQUIP]);
+		table.SendRemoveRequest(item);
+		Frames(() => own.DressingEquipments.GetEquipment(e_EquipType.RIGHT_EQUIP) == null && main.Darken.Count == 0);
+		lock (Game.Accounts) Assert.Empty(c.Dressed);
+		Object.DestroyImmediate(panel);
+		Object.DestroyImmediate(main.gameObject);
+	}
 }
