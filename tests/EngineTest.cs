@@ -205,6 +205,18 @@ public abstract class EngineTest : IDisposable
 		return g.GetComponent<T>() ?? g.AddComponent<T>();
 	}
 
+	// Runs a game task on the main system until it is done; its result.
+	protected static T Run<T>(Task<T> task)
+	{
+		task.Start(new CoroutineRunner(MainSystem.Instance));
+		Frames(() => task.IsDone);
+		return task.Result;
+	}
+
+	// Taps a button as the UI kit's click listener does.
+	protected static void Click(GameObject b) { UIClickListener.Get(b).onClick(b); }
+	protected static void Click(Component b) { Click(b.gameObject); }
+
 	// A prefab (an asset: it does not wake) built by make.
 	protected static T Prefab<T>(Func<GameObject, T> make) where T : Component
 	{

@@ -43,7 +43,6 @@ public class GachaTests : EngineTest
 	{
 		foreach (var n in names) { var g = new GameObject(n); g.transform.parent = parent.transform; g.AddComponent<T>(); }
 	}
-	static void Click(Component b) { UIClickListener.Get(b.gameObject).onClick(b.gameObject); }
 
 	// J1: the main scene's gacha opener shows the server's gacha with the account's points; its lineup's draw button,
 	// with no points, offers the point shop and nothing is drawn (billing unpaid). Once the test's own call pays, the

@@ -33,13 +33,6 @@ public class GrowthTests : EngineTest
 		lock (Game.Accounts) return Game.Accounts.Values.Select(a => a.Slots[0]).First(c => c != null);
 	}
 
-	static T Run<T>(Task<T> task)
-	{
-		task.Start(new CoroutineRunner(MainSystem.Instance));
-		Frames(() => task.IsDone);
-		return task.Result;
-	}
-
 	static ushort[] Nos(System.Collections.Generic.IEnumerable<QuestNo> list) { return list.Select(q => q.Value).ToArray(); }
 
 	// K1 (and E4): the quest caches fill from the server; accept, abandon and reward (as QuestWindow sends them) move a

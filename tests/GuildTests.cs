@@ -92,13 +92,6 @@ public class GuildTests : EngineTest
 		return w;
 	}
 
-	static T Run<T>(Task<T> t)
-	{
-		t.Start(new CoroutineRunner(MainSystem.Instance));
-		Frames(() => t.IsDone);
-		return t.Result;
-	}
-
 	public override void Dispose()
 	{
 		typeof(MainScene).GetProperty("Instance").SetValue(null, null);

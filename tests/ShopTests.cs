@@ -59,16 +59,7 @@ public class ShopTests : EngineTest
 		return w;
 	}
 
-	static void Click(GameObject b) { UIClickListener.Get(b).onClick(b); }
 
-
-	// A prefab (an asset: it does not wake) built by make.
-	static T Prefab<T>(Func<GameObject, T> make) where T : Component
-	{
-		var name = typeof(T).Name + Guid.NewGuid().ToString("N");
-		EngineHost.RegisterAsset(name, () => { var g = new GameObject(typeof(T).Name); make(g); return g; });
-		return ((GameObject)Resources.Load(name)).GetComponent<T>();
-	}
 
 	// J3: the shop opens the point view with the purchase server's products on show; a tap asks the store, which
 	// answers unpaid (cancelled): nothing charged, the view stays. Once the test's own calls pay (store and server),

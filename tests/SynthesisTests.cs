@@ -111,13 +111,6 @@ public class SynthesisTests : EngineTest
 	static void Items() => typeof(ItemSrcDataLoader).GetProperty("Table").SetValue(ItemSrcDataLoader.Instance, new Dictionary<ItemSrcId, ItemSrc>
 		{ { new ItemSrcId(1), new ItemSrc(new t_ItemSrcData { m_id = new ItemSrcId(1), m_category = (ushort)e_ItemCategory.Helm }) } });
 
-	static T Run<T>(Task<T> t)
-	{
-		t.Start(new CoroutineRunner(MainSystem.Instance));
-		Frames(() => t.IsDone);
-		return t.Result;
-	}
-
 	// D12: the held and dropped treasure-box caches fill from the character's boxes.
 	[Fact]
 	public void D12_TreasureBoxCachesLoadHeldAndDropped()
@@ -203,7 +196,6 @@ public class SynthesisTests : EngineTest
 	}
 
 	static readonly Type GemSources = Script("GemSourceLoader");
-	static void Click(Component b) => UIClickListener.Get(b.gameObject).onClick(b.gameObject);
 
 	// The gem attach view as the inventory holds it, with one socket (its slot's icon and effect sprite) and the bag holding
 	// the item; gem 5, an armour gem, in the gem table. Its held gems are loaded.
