@@ -9,17 +9,13 @@ using Xunit;
 [Collection("Engine")]
 public class GrowthTests : EngineTest
 {
-	// The skill cache is a global object that another test's action button may have left, waiting on its own client.
-	public GrowthTests() { DropSkillCache(); }
 	public override void Dispose()
 	{
-		DropSkillCache();
 		if (scene != null) Object.DestroyImmediate(scene);
 		typeof(MainScene).GetProperty("Instance").SetValue(null, null);
 		base.Dispose();
 	}
 	GameObject scene;
-	static void DropSkillCache() { if (GameObject.Find("SkillCache") != null) Object.DestroyImmediate(GameObject.Find("SkillCache")); }
 
 	// Logs in a new character as the character select does: the reply makes the own player's data, the warp loads
 	// the (here empty) town scene.

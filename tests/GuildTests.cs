@@ -95,11 +95,6 @@ public class GuildTests : EngineTest
 	public override void Dispose()
 	{
 		typeof(MainScene).GetProperty("Instance").SetValue(null, null);
-		foreach (var name in new[] { "GuildCache", "Guide", "GuildCommon", "MyPageData", "Holder" })
-		{
-			var g = GameObject.Find(name);
-			if (g != null) Object.DestroyImmediate(g);
-		}
 		base.Dispose();
 	}
 

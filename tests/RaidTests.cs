@@ -22,8 +22,6 @@ public class RaidTests : EngineTest
 	public override void Dispose()
 	{
 		foreach (var g in made) if (g != null) Object.DestroyImmediate(g);
-		// Global caches the PvP result flow leaves (made for the client of this test).
-		foreach (var n in new[] { "CompletedQuestCache", "MyPageData" }) if (GameObject.Find(n) != null) Object.DestroyImmediate(GameObject.Find(n));
 		typeof(MainScene).GetProperty("Instance").SetValue(null, null);
 		typeof(CharManager).GetProperty("Instance").SetValue(null, null);
 		base.Dispose();

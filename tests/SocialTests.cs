@@ -46,9 +46,6 @@ public class SocialTests : EngineTest
 	{
 		typeof(MainScene).GetProperty("Instance").SetValue(null, null);
 		if (cam) Object.DestroyImmediate(cam);
-		// Global objects and singletons the jobs started would keep this client.
-		foreach (var global in new[] { "MyPageData", "ChatMessageManager", "CharManager", "GuildCache", "GuildCommon", "Guide", "HavingItemData" })
-			if (GameObject.Find(global) is GameObject o) Object.DestroyImmediate(o);
 		base.Dispose();
 	}
 

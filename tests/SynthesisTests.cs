@@ -21,11 +21,6 @@ public class SynthesisTests : EngineTest
 	{
 		if (root != null) Object.DestroyImmediate(root);
 		foreach (var d in Object.FindObjectsOfType<BasicDialog>()) Object.DestroyImmediate(d.gameObject);
-		foreach (var name in new[] { HavingTreasureBoxCache.OBJECT_NAME, DroppedTreasureBoxCache.OBJECT_NAME })
-		{
-			var g = GameObject.Find(name);
-			if (g != null) Object.DestroyImmediate(g);
-		}
 		typeof(MainScene).GetProperty("Instance").SetValue(null, null);
 		base.Dispose();
 	}
