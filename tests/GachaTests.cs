@@ -22,7 +22,7 @@ public class GachaTests : EngineTest
 
 	// T as its prefab holds it (an asset: it does not wake); the prefabs it holds stand apart from it, and fix adds
 	// what its scripts find by name.
-	static T Prefab<T>(Action<T> fix = null) where T : Component
+	internal static T Prefab<T>(Action<T> fix = null) where T : Component
 	{
 		var name = typeof(T).Name + Guid.NewGuid().ToString("N");
 		EngineHost.RegisterAsset(name, () =>

@@ -227,23 +227,7 @@ public class GrowthTests : EngineTest
 		LogInChara();
 		var main = WindowScene();
 		scene = main.gameObject;
-		EngineHost.RegisterAsset("Prefab/AdventureCutscene", () =>
-		{
-			var story = new GameObject("AdventureCutscene").AddComponent<Adventure.AdventureController>();
-			var background = new GameObject("Background");
-			background.transform.parent = story.transform;
-			background.AddComponent<UISlicedSprite>();
-			background.AddComponent<Garvoria.UI.Fader>().fadeOutTo = 0f;
-			var character = Build<Adventure.Character>(story, "Character", "Sprite");
-			character.transform.Find("Sprite").gameObject.AddComponent<UISlicedSprite>().gameObject.AddComponent<TweenAlpha>();
-			var text = Build<Adventure.TextFrame>(story, "TextFrame");
-			text.gameObject.AddComponent<Garvoria.UI.RecursiveTweenAlpha>();
-			(text.adventureController, text.messageLine, text.tapMark) = (story, text.gameObject.AddComponent<UISysFontLabel>(), Build<UISprite>(text, "TapMark"));
-			return story.gameObject;
-		});
-		var factory = new GameObject("AdventureFactory");
-		factory.transform.parent = scene.transform;
-		Set(main, "adventureFactory", factory.AddComponent<Adventure.AdventureFactory>());
+		AdventureCutscene(main);
 
 		var run = main.AdventureFactory.Create(main.Anchor.gameObject, Vector3.zero).Run(new MessageDataId(1, 4, 200));
 		var waited = run.ToWaitTask();

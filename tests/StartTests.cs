@@ -2,13 +2,15 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using Servers;
 using SolteRex;
 using UnityEngine;
 using Xunit;
 using Object = UnityEngine.Object;
 
-// The start jobs (A1, A2, A4, A6, A8-A11), M9 and L3's device token through the game's own client against the stand-ins; one taken-name mistake.
+// The start jobs (A1, A2, A4, A6, A8-A11), M9, L3's device token, and in the example's town L2's pages and J1's gacha tutorial,
+// through the game's own client against the stand-ins; one taken-name mistake.
 [Collection("Engine")]
 public class StartTests : EngineTest
 {
@@ -47,7 +49,7 @@ public class StartTests : EngineTest
 		StartHost.Register();
 		var run = new StartRun();
 		StartHost.Boot();
-		try { Frames(() => { run.Step(); return done(); }); }
+		try { Frames(() => { if (!done()) run.Step(); return done(); }); }
 		finally { Application.logMessageReceived -= log; }
 	}
 
@@ -81,6 +83,64 @@ public class StartTests : EngineTest
 		var chara = servers.Game.Accounts.Values.Single().Slots[0];
 		Assert.Equal("AccountUID=" + CGmClCli.Instance.accoundUID + "&CUID=" + chara.Uid, System.Text.Encoding.UTF8.GetString(Convert.FromBase64String(System.Net.WebUtility.UrlDecode(page[1]))));
 		Assert.Empty(errors);
+	}
+
+	// What the tutorials reach in the example's town, as the Main scene and the HUD's prefabs hold it: the story cut-in, the
+	// colliders that the input lock turns off (the stick's, the action button's) and the chat system with its two buttons.
+	static void TutorialHud(MainScene main)
+	{
+		AdventureCutscene(main);
+		main.VirtualStick.gameObject.AddComponent<BoxCollider>();
+		foreach (var n in new[] { "AttackButton", "Slider" }) main.ActionButton.transform.Find(n).gameObject.AddComponent<BoxCollider>();
+		var chat = new GameObject("ChatSystem");
+		chat.SetActive(false);
+		chat.transform.parent = main.Anchor.transform;
+		chat.AddComponent<DisplayAdjuster>();
+		var system = chat.AddComponent<Chat.ChatSystem>();
+		foreach (var b in new[] { "openChatWindowButton", "openFiexdPhraseButton" }) Set(system, b, Part<UIImageButton>(chat, b).gameObject.AddComponent<BoxCollider>().GetComponent<UIImageButton>());
+		chat.SetActive(true);
+	}
+
+	// L2 help: in the town, the main menu's Setting, Help waits on the help tutorial, whose story (the shipped data has no
+	// lines for it) ends and reports its completion to the game server; then the web window opens at the help page.
+	[Fact]
+	public void L2_HelpOpensWebWindowAfterItsTutorial()
+	{
+		var town = false;
+		RunExample(() => town, s => town |= s.Contains("main menu: Account"));
+		TutorialHud(MainScene.Instance);
+		var reports = 0;
+		servers.Game.Log = m => { if (m.EndsWith("TutorialCompletionReport")) Interlocked.Increment(ref reports); };
+		var menu = MainScene.Instance.MainMenu;
+		menu.Show();
+		StartHost.Tap(menu.GetGroup(CMainMenu.Group.Setting).gameObject, "Setting");
+		StartHost.Tap(menu.GetItem(CMainMenu.Group.Setting, CMainMenu.Item.Help).gameObject, "Help");
+		Assert.Null(Object.FindObjectOfType<WebWindow>());
+		WebWindow page = null;
+		Frames(() => (page = Object.FindObjectOfType<WebWindow>()) != null && reports == 1);
+		Assert.Equal(new URIResourceLoader().GetURI("HelpURI", null), page.Uri);
+	}
+
+	// J1 tutorial: in the town (the gacha tutorial check done as the town's load asks it), the main menu's Gacha opens the
+	// gacha window, which plays its tutorial's story (no lines in the shipped data: it ends and reports) and tells the game
+	// server the tutorial has started; the server's flag reaches the client, so the window will not start it again.
+	[Fact]
+	public void J1_GachaWindowStartsItsTutorial()
+	{
+		var town = false;
+		RunExample(() => town, s => town |= s.Contains("main menu: Account"));
+		var main = MainScene.Instance;
+		TutorialHud(main);
+		Set(main, "_newGachaWindowPrefab", GachaTests.Prefab<NewGachaWindow>());
+		var reports = 0;
+		servers.Game.Log = m => { if (m.EndsWith("TutorialCompletionReport")) Interlocked.Increment(ref reports); };
+		Frames(() => main.FinishInitializeGachaTutorialCheck);
+		Assert.True(NewGachaWindow.IsTutorial);
+		main.MainMenu.Show();
+		StartHost.Tap(main.MainMenu.GetGroup(CMainMenu.Group.Gacha).gameObject, "Gacha");
+		var window = main.Anchor.GetComponentInChildren<NewGachaWindow>();
+		Frames(() => !NewGachaWindow.IsTutorial && window.FinishInitialize && reports == 1);
+		lock (servers.Game.Accounts) Assert.True(servers.Game.Accounts.Values.Single().Slots[0].GachaTutorialStarted);
 	}
 
 	// L4: the debug console's completion asks the game server once for its command list; the item catalog's "createitem"

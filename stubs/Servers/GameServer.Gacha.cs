@@ -1,5 +1,6 @@
 // Stands in for the game server's gacha requests: the gacha list, a draw (paid from the account's points, which
-// nothing here credits), the payment records and the start of the gacha tutorial. Its own rules: a draw names a gacha,
+// nothing here credits), the payment records and the start of the gacha tutorial (which sets the player flag that the
+// gacha window asks before it starts the tutorial). Its own rules: a draw names a gacha,
 // one of its price lists and the price it was shown; a price in season is paid (the discount while uses remain) and
 // gives the list's count of prizes, each drawn at random from the lineup.
 using System;
@@ -49,6 +50,12 @@ namespace Servers
 			(P.E_PROTOCOL_GmsvRequestGachaDraw, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvGachaDrawResult, g.Draw(a, c, GmsvRequestGachaDraw.Unpack(b)).Pack())),
 			(P.E_PROTOCOL_GmsvRequestGachaPaymentRecords, (g, l, a, c, b) =>
 				g.Reply(l, P.E_PROTOCOL_GmsvGachaPaymentRecords, new GmsvGachaPaymentRecords { paymentRecords = c?.GachaRecords.ToArray() ?? new GachaPaymentRecordForClient[0] }.Pack())),
-			(P.E_PROTOCOL_GmsvStartGachaTutorial, (g, l, a, c, b) => { if (c != null) c.GachaTutorialStarted = true; }));
+			(P.E_PROTOCOL_GmsvStartGachaTutorial, (g, l, a, c, b) =>
+			{
+				// The start marks the gacha select tutorial seen, so the window does not start it again; the client gets all flags set.
+				if (c == null || !c.Flags.Add(PlayerFlag.GachaSelectTutorial)) return;
+				c.GachaTutorialStarted = true;
+				g.Reply(l, P.E_PROTOCOL_GmsvPlayerFlagNotify, new GmsvPlayerFlagNotify { m_flags = c.Flags.ToArray() }.Pack());
+			}));
 	}
 }
