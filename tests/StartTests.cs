@@ -85,10 +85,16 @@ public class StartTests : EngineTest
 		Assert.Empty(errors);
 	}
 
-	// What the tutorials reach in the example's town, as the Main scene and the HUD's prefabs hold it: the story cut-in, the
-	// colliders that the input lock turns off (the stick's, the action button's) and the chat system with its two buttons.
-	static void TutorialHud(MainScene main)
+	int reports;
+
+	// The example's town with what its tutorials reach, as the Main scene and the HUD's prefabs hold it: the story cut-in,
+	// the colliders that the input lock turns off (the stick's, the action button's) and the chat system with its two
+	// buttons. The game server counts the tutorial reports.
+	MainScene TutorialTown()
 	{
+		var town = false;
+		RunExample(() => town, s => town |= s.Contains("main menu: Account"));
+		var main = MainScene.Instance;
 		AdventureCutscene(main);
 		main.VirtualStick.gameObject.AddComponent<BoxCollider>();
 		foreach (var n in new[] { "AttackButton", "Slider" }) main.ActionButton.transform.Find(n).gameObject.AddComponent<BoxCollider>();
@@ -99,6 +105,8 @@ public class StartTests : EngineTest
 		var system = chat.AddComponent<Chat.ChatSystem>();
 		foreach (var b in new[] { "openChatWindowButton", "openFiexdPhraseButton" }) Set(system, b, Part<UIImageButton>(chat, b).gameObject.AddComponent<BoxCollider>().GetComponent<UIImageButton>());
 		chat.SetActive(true);
+		servers.Game.Log = m => { if (m.EndsWith("TutorialCompletionReport")) Interlocked.Increment(ref reports); };
+		return main;
 	}
 
 	// L2 help: in the town, the main menu's Setting, Help waits on the help tutorial, whose story (the shipped data has no
@@ -106,12 +114,7 @@ public class StartTests : EngineTest
 	[Fact]
 	public void L2_HelpOpensWebWindowAfterItsTutorial()
 	{
-		var town = false;
-		RunExample(() => town, s => town |= s.Contains("main menu: Account"));
-		TutorialHud(MainScene.Instance);
-		var reports = 0;
-		servers.Game.Log = m => { if (m.EndsWith("TutorialCompletionReport")) Interlocked.Increment(ref reports); };
-		var menu = MainScene.Instance.MainMenu;
+		var menu = TutorialTown().MainMenu;
 		menu.Show();
 		StartHost.Tap(menu.GetGroup(CMainMenu.Group.Setting).gameObject, "Setting");
 		StartHost.Tap(menu.GetItem(CMainMenu.Group.Setting, CMainMenu.Item.Help).gameObject, "Help");
@@ -127,13 +130,8 @@ public class StartTests : EngineTest
 	[Fact]
 	public void J1_GachaWindowStartsItsTutorial()
 	{
-		var town = false;
-		RunExample(() => town, s => town |= s.Contains("main menu: Account"));
-		var main = MainScene.Instance;
-		TutorialHud(main);
+		var main = TutorialTown();
 		Set(main, "_newGachaWindowPrefab", GachaTests.Prefab<NewGachaWindow>());
-		var reports = 0;
-		servers.Game.Log = m => { if (m.EndsWith("TutorialCompletionReport")) Interlocked.Increment(ref reports); };
 		Frames(() => main.FinishInitializeGachaTutorialCheck);
 		Assert.True(NewGachaWindow.IsTutorial);
 		main.MainMenu.Show();
