@@ -102,6 +102,21 @@ public class StartTests : EngineTest
 		Assert.Equal("unknown command: nosuch", replies[1]);
 	}
 
+	// L4: the ping overlay in the main scene, started as the main menu starts it off town, asks the game server after its
+	// 5 s wait and shows the round trip's band (fast: green).
+	[Fact]
+	public void L4_PingOverlayShowsRoundTrip()
+	{
+		Enter();
+		var ping = Build<PingDraw>(WindowScene(), "Ping");
+		var sprite = (UISprite)Get(ping, "_sprite");
+		ping.PingStart();
+		Frames(() => !ping.ResponseFlag);
+		Frames(() => ping.ResponseFlag);
+		Assert.True(sprite.enabled);
+		Assert.Equal(new Color(50 / 255f, 1, 0, 1), sprite.color);
+	}
+
 	// A4 again: the stored token gets a volatile token, the game server logs the same account in.
 	[Fact]
 	public void A4_LoginAgainWithStoredToken()
