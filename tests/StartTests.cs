@@ -8,7 +8,7 @@ using UnityEngine;
 using Xunit;
 using Object = UnityEngine.Object;
 
-// The start jobs (A1, A2, A4, A6, A8-A11), M9 and L3's device token through the game's own client against the stand-ins; one taken-name mistake.
+// The start jobs (A1, A2, A4, A6, A8-A11), M9, L3's device token and review prompt and L4's debug commands and ping overlay through the game's own client against the stand-ins; one taken-name mistake.
 [Collection("Engine")]
 public class StartTests : EngineTest
 {
@@ -100,6 +100,31 @@ public class StartTests : EngineTest
 		Frames(() => replies.Count == 2);
 		lock (Game.Accounts) Assert.Equal(2u, Game.Accounts.Values.Single().Slots[0].Items.Single().m_srcId.Value);
 		Assert.Equal("unknown command: nosuch", replies[1]);
+	}
+
+	// L3: on the town arrival the review prompt asks the game server for the account's review flags; forest 3 is cleared
+	// (after the gacha tutorial) and its prompt not yet shown, so it shows and the server marks it shown; "review" opens
+	// the store page and the server marks the account reviewed.
+	[Fact]
+	public void L3_ReviewPromptOnTownArrival()
+	{
+		Account account = null;
+		RunExample(() =>
+		{
+			lock (servers.Game.Accounts)
+			{
+				if ((account = servers.Game.Accounts.Values.SingleOrDefault()) == null) return false;
+				account.ClearedGachaTutorial = true;
+				account.ReviewCleared.Add(CaseToShowReviewWindow.FinishedForest3);
+				return account.ReviewShown.Count > 0;
+			}
+		});
+		lock (servers.Game.Accounts) Assert.Equal(new[] { CaseToShowReviewWindow.FinishedForest3 }, account.ReviewShown);
+		Frames(() => Object.FindObjectOfType<CommonWindow>()?.Buttons.Count == 2);
+		Click(Object.FindObjectOfType<CommonWindow>().Buttons[0]);
+		Frames(() => { lock (servers.Game.Accounts) return account.Reviewed; });
+		Assert.Equal(new URIResourceLoader().GetURI("ReviewURI", null), EngineHost.OpenedURL);
+		Assert.Empty(errors);
 	}
 
 	// L4: the ping overlay in the main scene, started as the main menu starts it off town, asks the game server after its

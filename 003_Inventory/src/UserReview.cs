@@ -1,32 +1,62 @@
 using System.Linq;
 using Aiming.IteratorTasks;
+using SolteRex;
 using UnityEngine;
 
 /// <summary>
-/// ストアのレビューのお願い(決まった回数ログインしたら一度だけ出す)
+/// ストアのレビューのお願い(サーバのアカウントフラグで、決まったマップをクリアした後に一度ずつ出す)
 /// </summary>
 public sealed class UserReview
 {
-	private const string LoginCountKey = "review_login_count";
-	private const string AskedKey = "review_asked";
-	private const int LoginCountToAsk = 5;
-
 	/// <summary>
-	/// 出すときは閉じるまで、出さないときはすぐ終わるタスク
+	/// サーバにフラグを問い合わせ、出すときは閉じるまで、出さないときは返事ですぐ終わるタスク
 	/// </summary>
 	public Task ShowingReviewWindowTask()
 	{
-		if (ClientSavedData.ReadString(AskedKey) != null)
+		GmsvAccountFlagForReview flags = null;
+		CGmClCliBase.DelegateTypeGmsvAccountFlagForReview received = p => flags = p;
+		CGmClCli.Instance.OnRecvGmsvAccountFlagForReview += received;
+		CGmClCli.Instance.sendGmsvRequestAccountFlagForReview(new GmsvRequestAccountFlagForReview());
+		return TaskExtension.WaitWhile(() => flags == null).ContinueWithTask(() =>
 		{
-			return Task.Empty();
-		}
-		var count = (ClientSavedData.ReadInt32(LoginCountKey) ?? 0) + 1;
-		ClientSavedData.WriteInt32(LoginCountKey, count);
-		if (count < LoginCountToAsk || MainScene.Instance == null)
+			CGmClCli.Instance.OnRecvGmsvAccountFlagForReview -= received;
+			var caseToShow = CaseToShow(flags);
+			if (caseToShow == null || MainScene.Instance == null)
+			{
+				return Task.Empty();
+			}
+			// 出したことをサーバに知らせる(同じクリアでは二度と出さない)
+			CGmClCli.Instance.sendGmsvShowReviewWindow(new GmsvShowReviewWindow { caseToShow = caseToShow.Value });
+			return ShowWindowTask();
+		});
+	}
+
+	/// <summary>
+	/// レビュー済み、ガチャのチュートリアル前なら出さない。クリア済みでまだ出していない最初のもの
+	/// </summary>
+	private static CaseToShowReviewWindow? CaseToShow(GmsvAccountFlagForReview flags)
+	{
+		if (flags.reviewed || !flags.clearedGachaTutorial)
 		{
-			return Task.Empty();
+			return null;
 		}
-		ClientSavedData.WriteString(AskedKey, bool.TrueString);
+		if (flags.clearedForest3 && !flags.showingAfterForest3)
+		{
+			return CaseToShowReviewWindow.FinishedForest3;
+		}
+		if (flags.clearedForest5 && !flags.showingAfterForest5)
+		{
+			return CaseToShowReviewWindow.FinishedForest5;
+		}
+		if (flags.clearedSleipnir && !flags.showingAfterSleipnir)
+		{
+			return CaseToShowReviewWindow.FinishedSleipnir;
+		}
+		return null;
+	}
+
+	private static Task ShowWindowTask()
+	{
 		var closed = false;
 		CommonWindow.CreateAsync(new CommonWindow.BasicDialogCreateParam
 		{
@@ -41,6 +71,7 @@ public sealed class UserReview
 					text = "レビューする",
 					onButtonClicked = w =>
 					{
+						CGmClCli.Instance.sendGmsvAcceptToReview(new GmsvAcceptToReview());
 						Application.OpenURL(new URIResourceLoader().GetURI("ReviewURI", null));
 						w.CloseDestroyDialogBackground();
 						closed = true;

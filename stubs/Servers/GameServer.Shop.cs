@@ -3,7 +3,8 @@
 // age; a serial code is 16 characters, used once an account, three wrong tries lock entry; an invitation code is the
 // character's uid in 8 digits, entered once a character, counted up to InvitationLimit an inviter; a coin type's
 // coin id is the type + 1, a prize is on sale between its times (no end time: always) and traded within its limits
-// (account first) for its coins.
+// (account first) for its coins. The review prompt's account flags: the cases the account cleared (set by the caller),
+// the cases whose prompt was shown, whether it reviewed.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -21,6 +22,9 @@ namespace Servers
 		public int SerialFailures;
 		/// <summary>Coin-shop trades by prize id.</summary>
 		public readonly Dictionary<uint, uint> Trades = new Dictionary<uint, uint>();
+		/// <summary>Review prompt: the cases cleared and the cases shown; the gacha tutorial cleared; reviewed.</summary>
+		public readonly HashSet<CaseToShowReviewWindow> ReviewCleared = new HashSet<CaseToShowReviewWindow>(), ReviewShown = new HashSet<CaseToShowReviewWindow>();
+		public bool ClearedGachaTutorial, Reviewed;
 	}
 
 	public sealed partial class Chara
@@ -65,6 +69,13 @@ namespace Servers
 		static CoinNum Coin(Chara c, e_CoinType t) { var id = (uint)t + 1; c.Coins.TryGetValue(id, out var n); return new CoinNum { id = new CoinId(id), num = n }; }
 
 		static readonly int shopHandlers = Register(
+			(P.E_PROTOCOL_GmsvRequestAccountFlagForReview, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvAccountFlagForReview, new GmsvAccountFlagForReview {
+				clearedGachaTutorial = a.ClearedGachaTutorial, reviewed = a.Reviewed,
+				clearedForest3 = a.ReviewCleared.Contains(CaseToShowReviewWindow.FinishedForest3), showingAfterForest3 = a.ReviewShown.Contains(CaseToShowReviewWindow.FinishedForest3),
+				clearedForest5 = a.ReviewCleared.Contains(CaseToShowReviewWindow.FinishedForest5), showingAfterForest5 = a.ReviewShown.Contains(CaseToShowReviewWindow.FinishedForest5),
+				clearedSleipnir = a.ReviewCleared.Contains(CaseToShowReviewWindow.FinishedSleipnir), showingAfterSleipnir = a.ReviewShown.Contains(CaseToShowReviewWindow.FinishedSleipnir) }.Pack())),
+			(P.E_PROTOCOL_GmsvShowReviewWindow, (g, l, a, c, b) => a.ReviewShown.Add(GmsvShowReviewWindow.Unpack(b).caseToShow)),
+			(P.E_PROTOCOL_GmsvAcceptToReview, (g, l, a, c, b) => a.Reviewed = true),
 			(P.E_PROTOCOL_GmsvReferenceVLPointRequest, (g, l, a, c, b) =>
 				g.Reply(l, P.E_PROTOCOL_GmsvReferenceVLPointReply, new GmsvReferenceVLPointReply { point = new VLPoint(a.VLPoints), gratisPoint = new VLPoint(0) }.Pack())),
 			(P.E_PROTOCOL_GmsvCheckBirthdayRequest, (g, l, a, c, b) =>

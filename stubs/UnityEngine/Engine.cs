@@ -20,6 +20,8 @@ namespace UnityEngine
 		public static string DataPath = System.IO.Path.Combine(AppContext.BaseDirectory, "data");
 		/// <summary>Game time each frame advances.</summary>
 		public static float FrameTime = 1f / 30;
+		/// <summary>The last page Application.OpenURL opened in the device's browser or store.</summary>
+		public static string OpenedURL;
 		public static void Frame() { Engine.Frame(); }
 		public static void RunFrames(int n) { for (int i = 0; i < n && Application.isPlaying; i++) Engine.Frame(); }
 	}

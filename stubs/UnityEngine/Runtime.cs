@@ -61,7 +61,7 @@ namespace UnityEngine
 		public static bool isEditor { get { return false; } }
 		public static SystemLanguage systemLanguage { get { return SystemLanguage.Japanese; } }
 		public static int targetFrameRate { get; set; }
-		public static void OpenURL(string url) { Console.WriteLine("OpenURL " + url); }
+		public static void OpenURL(string url) { Console.WriteLine("OpenURL " + url); EngineHost.OpenedURL = url; }
 		public static void Quit() { Engine.Quit(); }
 		public static string persistentDataPath { get { Directory.CreateDirectory(EngineHost.DataPath); return EngineHost.DataPath; } }
 	}
