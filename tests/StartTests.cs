@@ -127,6 +127,31 @@ public class StartTests : EngineTest
 		Assert.Empty(errors);
 	}
 
+	// L3's rule: an account that reviewed, or whose cleared case was shown, gets no prompt; the task ends on the reply.
+	[Fact]
+	public void L3_NoReviewPromptOnceReviewedOrShown()
+	{
+		Enter();
+		var account = Game.Accounts.Values.Single();
+		WindowScene();
+		Seed();
+		foreach (var reviewed in new[] { true, false })
+		{
+			lock (Game.Accounts)
+			{
+				account.ClearedGachaTutorial = true;
+				account.ReviewCleared.Add(CaseToShowReviewWindow.FinishedForest3);
+				account.Reviewed = reviewed;
+				if (!reviewed) account.ReviewShown.Add(CaseToShowReviewWindow.FinishedForest3);
+			}
+			var task = new UserReview().ShowingReviewWindowTask();
+			task.Start(new CoroutineRunner(MainSystem.Instance));
+			Frames(() => task.IsDone);
+			Assert.Null(task.Error);
+			Assert.Null(Object.FindObjectOfType<CommonWindow>());
+		}
+	}
+
 	// L4: the ping overlay in the main scene, started as the main menu starts it off town, asks the game server after its
 	// 5 s wait and shows the round trip's band (fast: green).
 	[Fact]
