@@ -9,8 +9,9 @@ using UnityEngine;
 using Xunit;
 using Object = UnityEngine.Object;
 
-// The start jobs (A1, A2, A4, A6, A8-A11), M9, L3's device token, and in the example's town L2's pages and J1's gacha tutorial,
-// through the game's own client against the stand-ins; one taken-name mistake.
+// The start jobs (A1, A2, A4, A6, A8-A11), M9, L3's device token and review prompt, L4's debug commands and ping overlay,
+// and in the example's town L2's pages and J1's gacha tutorial, through the game's own client against the stand-ins;
+// one taken-name mistake.
 [Collection("Engine")]
 public class StartTests : EngineTest
 {
@@ -158,6 +159,71 @@ public class StartTests : EngineTest
 		Frames(() => replies.Count == 2);
 		lock (Game.Accounts) Assert.Equal(2u, Game.Accounts.Values.Single().Slots[0].Items.Single().m_srcId.Value);
 		Assert.Equal("unknown command: nosuch", replies[1]);
+	}
+
+	// L3: on the town arrival the review prompt asks the game server for the account's review flags; forest 3 is cleared
+	// (after the gacha tutorial) and its prompt not yet shown, so it shows and the server marks it shown; "review" opens
+	// the store page and the server marks the account reviewed.
+	[Fact]
+	public void L3_ReviewPromptOnTownArrival()
+	{
+		Account account = null;
+		RunExample(() =>
+		{
+			lock (servers.Game.Accounts)
+			{
+				if ((account = servers.Game.Accounts.Values.SingleOrDefault()) == null) return false;
+				account.ClearedGachaTutorial = true;
+				account.ReviewCleared.Add(CaseToShowReviewWindow.FinishedForest3);
+				return account.ReviewShown.Count > 0;
+			}
+		});
+		lock (servers.Game.Accounts) Assert.Equal(new[] { CaseToShowReviewWindow.FinishedForest3 }, account.ReviewShown);
+		Frames(() => Object.FindObjectOfType<CommonWindow>()?.Buttons.Count == 2);
+		Click(Object.FindObjectOfType<CommonWindow>().Buttons[0]);
+		Frames(() => { lock (servers.Game.Accounts) return account.Reviewed; });
+		Assert.Equal(new URIResourceLoader().GetURI("ReviewURI", null), EngineHost.OpenedURL);
+		Assert.Empty(errors);
+	}
+
+	// L3's rule: an account that reviewed, or whose cleared case was shown, gets no prompt; the task ends on the reply.
+	[Fact]
+	public void L3_NoReviewPromptOnceReviewedOrShown()
+	{
+		Enter();
+		var account = Game.Accounts.Values.Single();
+		WindowScene();
+		Seed();
+		foreach (var reviewed in new[] { true, false })
+		{
+			lock (Game.Accounts)
+			{
+				account.ClearedGachaTutorial = true;
+				account.ReviewCleared.Add(CaseToShowReviewWindow.FinishedForest3);
+				account.Reviewed = reviewed;
+				if (!reviewed) account.ReviewShown.Add(CaseToShowReviewWindow.FinishedForest3);
+			}
+			var task = new UserReview().ShowingReviewWindowTask();
+			task.Start(new CoroutineRunner(MainSystem.Instance));
+			Frames(() => task.IsDone);
+			Assert.Null(task.Error);
+			Assert.Null(Object.FindObjectOfType<CommonWindow>());
+		}
+	}
+
+	// L4: the ping overlay in the main scene, started as the main menu starts it off town, asks the game server after its
+	// 5 s wait and shows the round trip's band (fast: green).
+	[Fact]
+	public void L4_PingOverlayShowsRoundTrip()
+	{
+		Enter();
+		var ping = Build<PingDraw>(WindowScene(), "Ping");
+		var sprite = (UISprite)Get(ping, "_sprite");
+		ping.PingStart();
+		Frames(() => !ping.ResponseFlag);
+		Frames(() => ping.ResponseFlag);
+		Assert.True(sprite.enabled);
+		Assert.Equal(new Color(50 / 255f, 1, 0, 1), sprite.color);
 	}
 
 	// A4 again: the stored token gets a volatile token, the game server logs the same account in.
