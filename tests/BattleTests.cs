@@ -210,5 +210,81 @@ public class BattleTests : EngineTest
 		Frames(() => { lock (Game.Accounts) return me.ClosedResults == 1; });
 		Assert.Null(main.Anchor.GetComponentInChildren<DungeonResultWindow.NormalDungeonResultWindow>());
 	}
+
+	// B1 (entered with OwnPlayerLoaders): the own player with the sword and the thrust in its first skill slot, on the town's
+	// grid (nothing set), with the main scene's stick, arrows, effects and damage text, and its action buttons awake as the
+	// Main scene holds them (the attack button, the slot toggle, the skill buttons with icon and cooldown); a monster of
+	// 20 HP giving 150 exp beside it.
+	(COwnPlayer, ActionButton, CChar) Field(Chara me, MainScene main)
+	{
+		lock (Game.Accounts) { me.Worn[me.Give(ShippedTables.Sword.Value).m_uid] = 3; me.Skills[ShippedTables.ThrustGroup.Value] = 1; me.SkillSlots = new[] { ShippedTables.ThrustGroup }; }
+		var stick = Build<DisplayAdjuster>(main, "VirtualStick", "base", "stick").gameObject.AddComponent<VirtualStick>();
+		stick.transform.parent = cam.transform;
+		Set(main, "_virtualStick", stick);
+		var map = ScriptableObject.CreateInstance<CMapDataBase>();
+		(map.m_width, map.m_height, map.m_aGridInfo) = (64, 64, new byte[64 * 64]);
+		typeof(MainScene).GetProperty("Geometry").SetValue(main, new MapGeometry(new MapResource { Data = map }));
+		Build<CharacterArrowController>(cam.transform, "CharacterArrowController");
+		Build<EffectGenerator>(cam.transform, "EffectGenerator");
+		Set(main, "_combatTextController", Build<CombatTextController>(cam.transform, "CombatText"));
+		var player = OwnPlayer(main, cam);
+		var buttons = main.ActionButton;
+		buttons.transform.Find("AttackButton").gameObject.AddComponent<UISprite>();
+		buttons.transform.Find("SlotToggleButton").gameObject.AddComponent<UIStateSprite>();
+		var skill = (SkillActionButton)Get(buttons, "skillButtonPrefab");
+		skill.gameObject.AddComponent<BoxCollider>();
+		Build<UIIconSprite>(skill, "Icon").gameObject.AddComponent<UISkillIcon>();
+		Build<UISkillCooldown>(skill, "Cooldown");
+		buttons.transform.parent = cam.transform;
+		var monster = new CharacterUID(Game.Spawn(me, 1, 0, 20, 150));
+		Frames(() => CharManager.Instance.Find(monster) != null && buttons.SkillButtons[0][0].Icon.Learn != null);
+		return (player, buttons, CharManager.Instance.Find(monster));
+	}
+
+	// B1: holding the attack button sends the sword's normal attack; the server's hit shows in the monster's HP and as
+	// damage text. The skill button's thrust goes out as a skill; its hit kills the monster, which disappears. While the
+	// thrust cools down its button uses nothing.
+	[Fact]
+	public void B1_AttackAndSkillHitAMonster()
+	{
+		var me = Enter(OwnPlayerLoaders);
+		var main = Scene();
+		var (player, buttons, monster) = Field(me, main);
+		var attack = buttons.transform.Find("AttackButton").gameObject;
+		UIClickListener.Get(attack).onPress(attack, true);
+		Frames(() => monster.Status.NowHP == 10);
+		UIClickListener.Get(attack).onPress(attack, false);
+		Assert.Equal("num1num0", string.Concat(main.CombatTextController.GetComponentsInChildren<DamageChar>().Select(d => d.GetComponent<UISprite>().spriteName)));
+		Frames(() => player.currentSkill == null);
+		Click(buttons.SkillButtons[0][0]);
+		Assert.Equal(ShippedTables.Thrust, player.currentSkill.Id);
+		Frames(() => CharManager.Instance.Find(monster.Uid) == null);
+		Frames(() => player.currentSkill == null);
+		Click(buttons.SkillButtons[0][0]);
+		Assert.Null(player.currentSkill);
+	}
+
+	// E4: the kill's 150 exp (level 1 takes 100) levels the own player up to 2 with 50 of the 200 that level 2 takes, as
+	// the main menu's experience gauge shows; the next kill's 30 exp add to them.
+	[Fact]
+	public void E4_KillLevelsUpAndTheExpGaugeShows()
+	{
+		var me = Enter(OwnPlayerLoaders);
+		var main = Scene();
+		var gauge = Build<CMainMenuGauge>(main, "EXPGauge");
+		// (A component of the gauge's object, as the menu's prefab holds it; the gauge caches its object only as it wakes.)
+		var exp = ((Component)gauge).gameObject.AddComponent(typeof(CMainMenu).Assembly.GetType("CMainMenuEXPGauge"));
+		exp.transform.parent = cam.transform;
+		var (_, buttons, monster) = Field(me, main);
+		var attack = buttons.transform.Find("AttackButton").gameObject;
+		UIClickListener.Get(attack).onPress(attack, true);
+		Frames(() => CharManager.Instance.Find(monster.Uid) == null && COwnPlayerData.Instance.Lv == 2);
+		Frames(() => gauge.Value == 50);
+		Assert.Equal(200u, gauge.MaxValue);
+		// A kill short of the next level adds to the gauge.
+		Game.Spawn(me, 1, 0, 10, 30);
+		Frames(() => gauge.Value == 80);
+		lock (Game.Accounts) Assert.Equal((2u, 80u), (me.Level, me.Exp));
+	}
 }
 

@@ -77,7 +77,7 @@ public static class ShippedTables
 		yield return Script("GlobalDataInbin/DungeonDocking", new t_CameraEffectDatas().Pack());
 		yield return Script("GlobalDataInbin/ClassStatusSrcDatas", new t_ClassStatusSrcDataHeader().Pack());
 		yield return Script("GlobalDataInbin/GlobalCoinDatas", new CoinSourceTable().Pack());
-		yield return Script("CombinationAttack/header", new t_CombinationAttackHeader().Pack());
+		yield return Script("CombinationAttack/header", Combinations().Pack());
 		yield return Script("CommodityIcon/CommodityIconHeader", new t_CommodityDisplayDataHeader().Pack());
 		yield return Script("EvoFusionSourceLoader/EvoFusionSource", new EvoFusionSourceData().Pack());
 		yield return Script("GachaDataLoader/GachaUrls", new GachaUrlsList().Pack());
@@ -98,7 +98,7 @@ public static class ShippedTables
 		yield return Text(new MapDataId(TownMapId) + "/map.CMapDataBase", "{\"m_mapDataId\":" + TownMapId + ",\"m_width\":64,\"m_height\":64,\"m_aGridInfo\":\"" + Convert.ToBase64String(new byte[64 * 64]) + "\"}");
 		yield return Text(new MulId(1, 0, 10950) + "/README.txt", "No mesh: the model that every map preloads.");
 		yield return Script("item_const_data/item_const_data", new t_ItemConstSrcDataHeader().Pack());
-		yield return Script("item_data/item_data", new t_ItemSrcDataHeader().Pack());
+		yield return Script("item_data/item_data", Items().Pack());
 		yield return Script("MagicEffectLoader/MagicEffect", new t_MagicEffectCliHeader().Pack());
 		yield return Script("MissionDataLoader/MissionData", new t_MissionSrcDataHeader().Pack());
 		yield return Script("ModelEffectLoader/ModelEffect", new t_ModelEffectHeader().Pack());
@@ -112,8 +112,9 @@ public static class ShippedTables
 		yield return Script("001_000_00017/RaidSeason", new RaidSeasonDataTable().Pack());
 		yield return Script("001_000_00018/RaidSettings", new RaidSettingValues().Pack());
 		yield return Script("AssetBundle/RewardData.unity3d/RewardDataCliTable", new t_RewardData().Pack());
-		yield return Script("AssetBundle/SkillSrcData.unity3d/SkillSrcDataTable", new t_SkillSrcDataCliHeader().Pack());
-		yield return Script("AssetBundle/SkillTreeTables.unity3d/ListOfClasses", MsgPackEncoder.Encode(Boxers.Box_e_Class(new e_Class[0])));
+		yield return Script("AssetBundle/SkillSrcData.unity3d/SkillSrcDataTable", Skills().Pack());
+		yield return Script("AssetBundle/SkillTreeTables.unity3d/ListOfClasses", MsgPackEncoder.Encode(Boxers.Box_e_Class(new[] { e_Class.Fighter })));
+		yield return Script("AssetBundle/SkillTreeTables.unity3d/VanilaClassTable", FighterTree().Pack());
 		yield return Script("AssetBundle/SocketRateTable.unity3d/SocketRateCliTable", new SocketRateTable().Pack());
 		yield return Script("AssetBundle/tipsdata.unity3d/TipsDataTable", new t_TipsDataHeaderCli().Pack());
 		yield return Text("balanceTreasureBoxSetting/TreasureBoxSetting.json", "{}");
@@ -152,6 +153,8 @@ public static class ShippedTables
 		var ints = new int[Count<e_CommonParameter_Int>()];
 		ints[(int)e_CommonParameter_Int.MESSAGE_SERVER_CONNECT_TIMEOUT_SEC] = 60;
 		ints[(int)e_CommonParameter_Int.GUILD_MESSAGEBOARD_MESSAGE_LEN_MAX] = 120;
+		// Experience is kept below the last level of the experience table.
+		ints[(int)e_CommonParameter_Int.EXPACCELERATION_PIT_LV] = 99;
 		return new t_CommonParameterCli
 		{
 			FloatParameters = Enumerable.Repeat(1.0, Count<e_CommonParameter_Float>()).ToArray(),
@@ -231,6 +234,39 @@ public static class ShippedTables
 				},
 			},
 		};
+	}
+
+	/// <summary>The one weapon, a one-handed sword, and its normal attack (a combination of one slash); the one skill, a
+	/// thrust for swords (10 MP, a 5 s cool time).</summary>
+	public static readonly ItemSrcId Sword = new ItemSrcId(new MulId(3, 1, 1).Value);
+	public static readonly CombinationAttackId SwordAttack = new CombinationAttackId(0, 1, 2);
+	public static readonly SkillId Slash = new SkillId(new MulId(5, 1, 1).Value), Thrust = new SkillId(new MulId(5, 1, 2).Value);
+
+	public static t_ItemSrcDataHeader Items()
+	{
+		return new t_ItemSrcDataHeader { m_aISD = new[] { new t_ItemSrcData { m_id = Sword, m_category = (ushort)e_ItemCategory.OneHandWeapon, m_weaponType = (byte)e_WeaponType.Sword, m_attackid = SwordAttack, m_atkMin = 10, m_atkMax = 10 } } };
+	}
+
+	public static t_CombinationAttackHeader Combinations()
+	{
+		return new t_CombinationAttackHeader { m_aData = new[] { new t_CombinationAttack { m_mId = SwordAttack, m_aCombination = new[] { Slash } } } };
+	}
+
+	/// <summary>The fighter's skill tree: one active group, the thrust.</summary>
+	public static readonly SkillGroupId ThrustGroup = new SkillGroupId(1);
+
+	public static SkillTreeRaw FighterTree()
+	{
+		return new SkillTreeRaw { targetClass = e_Class.Fighter, groups = new[] { new SkillGroupRaw { id = ThrustGroup, type = e_SkillType.Active, maxLevel = new SkillLevel(1),
+			steps = new[] { new SkillStepRaw { skillId = Thrust } } } } };
+	}
+
+	public static t_SkillSrcDataCliHeader Skills()
+	{
+		var sword = 1u << ((int)e_WeaponType.Sword - 1);
+		return new t_SkillSrcDataCliHeader { m_aData = new[] {
+			new t_SkillSrcDataCli { m_id = Slash, m_length = 0.5, m_cancel_timing = 0.3, m_suitableEquipDetail = sword },
+			new t_SkillSrcDataCli { m_id = Thrust, m_mp = 10, m_coolTime = 5, m_length = 0.5, m_cancel_timing = 0.3, m_combinationPriority = 1, m_suitableEquipDetail = sword } } };
 	}
 
 	static int Count<T>() where T : struct, Enum

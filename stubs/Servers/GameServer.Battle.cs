@@ -1,6 +1,9 @@
 // Stands in for the game server's field and battle requests: move, warp to an area map, return to town, revival
 // (ticket or account points; points stay unpaid unless a test sets them), closing the result window; and what the
 // server itself starts in a dungeon (the next wave, a fall, the mission's end), played by a test's call.
+// Normal attacks and skills hit the nearest monster (one a test makes appear) in reach; a kill gives its experience.
+using System;
+using System.Collections.Generic;
 using System.Linq;
 using SolteRex;
 using P = SolteRex.CGmClCliBase.e_Protocol;
@@ -122,5 +125,80 @@ namespace Servers
 				else g.Reply(l, P.E_PROTOCOL_GmsvResponseRevival, new GmsvResponseRevival { cuid = new CharacterUID(c?.Uid ?? 0), error = error }.Pack());
 			}),
 			(P.E_PROTOCOL_GmsvClosedResultWindow, (g, l, a, c, b) => { if (c != null) c.ClosedResults++; }));
+	}
+
+	public sealed partial class Chara
+	{
+		public double Hp = 100, Mp = 50, MaxHp = 100, MaxMp = 50;
+		public uint Exp;
+	}
+
+	public sealed partial class GameServer
+	{
+		/// <summary>Monsters on the field by uid: their map and place, the HP left and the experience their kill gives.</summary>
+		public readonly Dictionary<ulong, (MapId Map, float X, float Y, double Hp, uint Exp)> Monsters = new Dictionary<ulong, (MapId, float, float, double, uint)>();
+		/// <summary>What one hit takes off a monster and how far from the attacker it reaches.</summary>
+		public double HitDamage = 10;
+		public float Reach = 3;
+		/// <summary>The experience from a level to the next, as the game's experience table holds it.</summary>
+		public Func<uint, uint> NextLevelExp = lv => 100 * lv;
+		ulong lastMonster = 1UL << 32;
+
+		/// <summary>A monster (hp, the experience its kill gives) appears at (x, y) in c's map: c is told.</summary>
+		public ulong Spawn(Chara c, float x, float y, double hp, uint exp)
+		{
+			lock (Accounts)
+			{
+				var uid = ++lastMonster;
+				Monsters[uid] = (c.Map, x, y, hp, exp);
+				var npc = new t_NpcAppear();
+				npc.m_common = new t_AppearCommon { m_uid = new CharacterUID(uid), m_eCharType = (sbyte)e_CharType.Npc, m_x = x, m_y = y };
+				npc.m_basicStatus = new GmsvBasicCharStatusChanged { m_uid = npc.m_common.m_uid, m_maxHp = hp, m_level = new CharacterLevel(1), m_charGroup = (byte)e_CharGroup.NormalNpc };
+				npc.m_volatileStatus = new GmsvVolatileCharStatusChanged { m_uid = npc.m_common.m_uid, m_nowHp = hp, m_maxHp = hp };
+				npc.m_npcStatus = new GmsvNpcStatusChanged { m_uid = npc.m_common.m_uid, m_baseShapeId = new CharShapeId(1) };
+				Reply(LinkOf(c), P.E_PROTOCOL_GmsvNpcAppear, new GmsvNpcAppear { m_aNpcAppear = new[] { npc } }.Pack());
+				return uid;
+			}
+		}
+
+		/// <summary>c's own appear: its group, level, HP, MP and experience, and the weapons it wears (right hand slot 3, left 2).</summary>
+		static void Arm(t_PlayerAppear me, Chara c)
+		{
+			me.m_basicStatus = new GmsvBasicCharStatusChanged { m_uid = me.m_common.m_uid, m_name = c.Name, m_level = new CharacterLevel(c.Level), m_maxHp = c.MaxHp, m_maxMp = c.MaxMp, m_charGroup = (byte)e_CharGroup.NormalPlayer };
+			me.m_volatileStatus = new GmsvVolatileCharStatusChanged { m_uid = me.m_common.m_uid, m_nowHp = c.Hp, m_nowMp = c.Mp, m_maxHp = c.MaxHp, m_maxMp = c.MaxMp };
+			me.m_playerStatus = new GmsvPlayerStatusChanged { m_uid = me.m_common.m_uid, m_class = c.Class, m_nowExp = c.Exp };
+			ItemSrcId Hand(int slot) => c.Wearing().FirstOrDefault(i => i.m_slotNo == slot)?.m_srcId ?? new ItemSrcId();
+			me.m_equipments.m_equipments = new t_PlayerMainEquipment { m_rightHandItemSrcId = Hand(3), m_leftHandItemSrcId = Hand(2) };
+			me.m_showingEquipments = new t_PlayerShowingEquipment { m_rightHandItemSrcId = Hand(3), m_leftHandItemSrcId = Hand(2) };
+		}
+
+		// c's attack or skill (its sequence no) from (x, y): the nearest monster in reach takes a hit; at no HP left it
+		// disappears and c gets its experience, levelling up at each level's threshold.
+		void Attack(Link l, Chara c, uint sequence, float x, float y)
+		{
+			if (c == null) return;
+			Reply(l, P.E_PROTOCOL_GmsvUseSkillResult, new GmsvUseSkillResult { m_skillSequence = sequence, m_skillInstanceId = sequence, m_result = c.Dead ? e_UseSkillResult.NotUsable : e_UseSkillResult.Success }.Pack());
+			float Away(float mx, float my) => (mx - x) * (mx - x) + (my - y) * (my - y);
+			var (uid, m) = Monsters.Where(n => n.Value.Map.Equals(c.Map) && Away(n.Value.X, n.Value.Y) <= Reach * Reach).OrderBy(n => Away(n.Value.X, n.Value.Y)).FirstOrDefault();
+			if (c.Dead || m.Map == null) return;
+			m.Hp = Math.Max(0, m.Hp - HitDamage);
+			Monsters[uid] = m;
+			Reply(l, P.E_PROTOCOL_GmsvDamage, new GmsvDamage { m_uid = new CharacterUID(uid), m_attackerUID = new CharacterUID(c.Uid), m_damageType = e_DamageType.Normal, m_hp = m.Hp, m_normDamage = HitDamage }.Pack());
+			if (m.Hp > 0) return;
+			Monsters.Remove(uid);
+			Reply(l, P.E_PROTOCOL_GmsvDisappear, new GmsvDisappear { m_aUid = new[] { new CharacterUID(uid) } }.Pack());
+			c.Exp += m.Exp;
+			Reply(l, P.E_PROTOCOL_GmsvAddExp, new GmsvAddExp { m_uid = new CharacterUID(c.Uid), m_exp = m.Exp }.Pack());
+			while (c.Exp >= NextLevelExp(c.Level))
+			{
+				c.Exp -= NextLevelExp(c.Level);
+				c.Level++;
+				Reply(l, P.E_PROTOCOL_GmsvLvUp, new GmsvLvUp { m_uid = new CharacterUID(c.Uid), m_lv = new CharacterLevel(c.Level), m_nowExp = c.Exp, m_nowHP = c.Hp, m_maxHP = c.MaxHp, m_nowMP = c.Mp, m_maxMP = c.MaxMp }.Pack());
+			}
+		}
+
+		static readonly int attackHandlers = Register(
+			(P.E_PROTOCOL_GmsvUseNormalAttackRequest, (g, l, a, c, b) => { var r = GmsvUseNormalAttackRequest.Unpack(b); g.Attack(l, c, r.m_skillSequence, r.m_x, r.m_y); }),
+			(P.E_PROTOCOL_GmsvUseSkillReq, (g, l, a, c, b) => { var r = GmsvUseSkillReq.Unpack(b); g.Attack(l, c, r.m_skillSequence, r.m_x, r.m_y); }));
 	}
 }

@@ -163,6 +163,7 @@ namespace Servers
 					me.m_common.m_uid = new CharacterUID(s.C.Uid);
 					me.m_style.m_uid = me.m_common.m_uid;
 					me.m_style.m_style = s.C.Style;
+					Arm(me, s.C);
 					Reply(l, P.E_PROTOCOL_GmsvPlayerAppear, new GmsvPlayerAppear { m_aPlayerAppear = new[] { me } }.Pack());
 					if (LobbyOf(s.C) is Lobby x) TellLobby(x);
 					break;
