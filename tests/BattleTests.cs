@@ -264,6 +264,20 @@ public class BattleTests : EngineTest
 		Assert.Null(player.currentSkill);
 	}
 
+	// B1: with less MP than the thrust takes, its button shows the mask and uses nothing.
+	[Fact]
+	public void B1_SkillWithoutEnoughMpIsNotUsed()
+	{
+		var me = Enter(OwnPlayerLoaders);
+		lock (Game.Accounts) me.Mp = 5;
+		var (player, buttons, _) = Field(me, Scene());
+		var thrust = buttons.SkillButtons[0][0];
+		Click(thrust);
+		Assert.Null(player.currentSkill);
+		EngineHost.Frame();
+		Assert.NotEqual(Color.clear, ((UISprite)Get(thrust, "useableMask")).color);
+	}
+
 	// E4: the kill's 150 exp (level 1 takes 100) levels the own player up to 2 with 50 of the 200 that level 2 takes, as
 	// the main menu's experience gauge shows; the next kill's 30 exp add to them.
 	[Fact]
