@@ -210,5 +210,66 @@ public class BattleTests : EngineTest
 		Frames(() => { lock (Game.Accounts) return me.ClosedResults == 1; });
 		Assert.Null(main.Anchor.GetComponentInChildren<DungeonResultWindow.NormalDungeonResultWindow>());
 	}
-}
+	// The field the own player walks in, as the Main scene holds it: a map of enterable grids (a barricade where the test
+	// says) and the pad's stick (its base and knob; its adjuster's pass done).
+	VirtualStick Field(MainScene main, params Vector3[] barricades)
+	{
+		var data = ScriptableObject.CreateInstance<CMapDataBase>();
+		(data.m_width, data.m_height, data.m_aGridInfo) = (80, 80, Enumerable.Repeat(MapDataGridInfo.IsEnter, 80 * 80).ToArray());
+		var map = new MapResource { Data = data }.Instantiate();
+		foreach (var b in barricades) map.SetGridFlag(new t_AllocatableRectObject { m_x = (ushort)map.GetGridIndex(b).x, m_y = (ushort)map.GetGridIndex(b).y, m_h = 1, m_v = 1 }, MapDataGridInfo.IsBarricade, true);
+		typeof(MainScene).GetProperty("Geometry").SetValue(main, map);
+		var pad = Build<DisplayAdjuster>(main.Anchor, "VirtualStick", "base", "stick");
+		Set(main, "_virtualStick", pad.gameObject.AddComponent<VirtualStick>());
+		for (var i = 0; i < 3; i++) EngineHost.Frame();
+		return main.VirtualStick;
+	}
 
+	// The stick's knob pushed to its rim in direction (x, y), as a drag leaves it.
+	static void Push(VirtualStick stick, float x, float y) { stick.transform.Find("stick").localPosition = stick.transform.Find("base").localPosition + new Vector3(x, y) * 64; }
+
+	// B1: the stick pushed right runs the own player right: its move reaches the game server, whose echo it follows.
+	[Fact]
+	public void B1_StickMovesOwnPlayer()
+	{
+		var me = Enter(OwnPlayerLoaders);
+		Push(Field(Scene()), 1, 0);
+		var player = OwnPlayer(MainScene.Instance, cam);
+		Frames(() => { lock (Game.Accounts) return me.X > 5; });
+		Frames(() => player.PositionXZ.x > 5 && player.PositionXZ.z == 0);
+	}
+
+	// B1: a barricade ahead stops the run at the last free grid before it, and no further move is sent.
+	[Fact]
+	public void B1_StickStopsBeforeBarricade()
+	{
+		var me = Enter(OwnPlayerLoaders);
+		Push(Field(Scene(), new Vector3(3, 0, 0)), 1, 0);
+		var player = OwnPlayer(MainScene.Instance, cam);
+		Frames(() => player.PositionXZ.x == 2.5f && player.CurrentMoveType == e_MoveType.Stop);
+		for (var i = 0; i < 20; i++) EngineHost.Frame();
+		lock (Game.Accounts) Assert.Equal(2.5f, me.X);
+		Assert.Equal(2.5f, player.PositionXZ.x);
+	}
+
+	// B1: an item the server drops ahead of the own player lies on the field until the stick runs the player over it; then
+	// the pick-up puts it into the server's held items, which the inventory's cache then holds.
+	[Fact]
+	public void B1_RunOverDropPicksItUp()
+	{
+		var me = Enter(OwnPlayerLoaders.Concat(new[] { typeof(IconDataLoader), typeof(EffectGenerator) }).ToArray());
+		var stick = Field(Scene());
+		OwnPlayer(MainScene.Instance, cam);
+		ItemSrcDataLoader.Instance.Table[new ItemSrcId(9001)] = new ItemSrc(new t_ItemSrcData { m_id = new ItemSrcId(9001), m_category = (ushort)e_ItemCategory.Helm });
+		Game.Drop(me, 9001, 5, 0);
+		var icons = Object.FindObjectOfType<IconBillboardRenderer>();
+		Frames(() => Object.FindObjectOfType<DroppedItem>() != null && icons.Mesh.triangles.Length == 6);
+		for (var i = 0; i < 20; i++) EngineHost.Frame();
+		lock (Game.Accounts) Assert.Single(me.Drops);
+		Push(stick, 1, 0);
+		Frames(() => Object.FindObjectOfType<DroppedItem>() == null);
+		lock (Game.Accounts) Assert.Equal((0, 9001u), (me.Drops.Count, me.Items.Single().m_srcId.Value));
+		var having = COwnPlayerData.Instance.HavingItems;
+		Frames(() => having.HavingItem.Any(i => i.SrcData.Id.Value == 9001));
+	}
+}

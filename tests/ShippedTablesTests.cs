@@ -93,6 +93,8 @@ public static class ShippedTables
 		// The skill icons: one atlas holding the skill slot frames (normal, bonus) that the action buttons show.
 		yield return Text("icon_data/Skill.CIconData", "{\"m_texIcons\":[{\"width\":128,\"height\":64}],\"m_cIconData\":[" + string.Join(",", new[] { "0", "0.5" }.Select((x, i) =>
 			"{\"iconId\":" + new MulId(110, 0, (uint)i).Value + ",\"uv\":{\"x\":" + x + ",\"y\":0,\"width\":0.5,\"height\":1},\"textureIndex\":0}")) + "]}");
+		// The item icons: one atlas, which the dropped items' billboards draw from (an item without an icon of its own takes its first place).
+		yield return Text("icon_data/Item.CIconData", "{\"m_texIcons\":[{\"width\":64,\"height\":64}],\"m_cIconData\":[]}");
 		yield return ("iconsize_data/iconsize.CIconData", new byte[0]);
 		// The town's map: its size and grid (nothing set), no parts; the model every map preloads, without a mesh.
 		yield return Text(new MapDataId(TownMapId) + "/map.CMapDataBase", "{\"m_mapDataId\":" + TownMapId + ",\"m_width\":64,\"m_height\":64,\"m_aGridInfo\":\"" + Convert.ToBase64String(new byte[64 * 64]) + "\"}");
