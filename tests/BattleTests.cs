@@ -272,4 +272,19 @@ public class BattleTests : EngineTest
 		var having = COwnPlayerData.Instance.HavingItems;
 		Frames(() => having.HavingItem.Any(i => i.SrcData.Id.Value == 9001));
 	}
+
+	// B1: a confusion walks the own player by itself, its stick off, and the game server follows the places it reports; the
+	// confusion's end gives the stick back.
+	[Fact]
+	public void B1_AnarchyWalksOwnPlayer()
+	{
+		var me = Enter(OwnPlayerLoaders);
+		var stick = Field(Scene());
+		var player = OwnPlayer(MainScene.Instance, cam);
+		Game.Anarchy(me, 0, 2);
+		Frames(() => !stick.gameObject.activeSelf && player.PositionXZ.z > 1.9f && player.CurrentMoveType == e_MoveType.Stop);
+		Frames(() => { lock (Game.Accounts) return me.Y == player.PositionXZ.z; });
+		Game.EndAnarchy(me);
+		Frames(() => stick.gameObject.activeSelf);
+	}
 }

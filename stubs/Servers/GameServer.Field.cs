@@ -1,5 +1,7 @@
-// Stands in for the game server's field drops: an item that drops near a character (what the server itself starts,
-// played by a test's call) and the pick-up request, which moves the dropped items the character names into its held items.
+// Stands in for the game server's field drops and confusion: an item that drops near a character, a confusion that walks
+// it somewhere and its end (what the server itself starts, played by a test's call); the pick-up request, which moves the
+// dropped items the character names into its held items; the confused walk's reports of where it is, and its request for
+// another place when it is stuck.
 using System.Collections.Generic;
 using System.Linq;
 using SolteRex;
@@ -29,6 +31,19 @@ namespace Servers
 			}
 		}
 
+		/// <summary>c is confused: it walks on its own towards (x, y), its stick and buttons off, until EndAnarchy.</summary>
+		public void Anarchy(Chara c, float x, float y)
+		{
+			lock (Accounts) Reply(LinkOf(c), P.E_PROTOCOL_GmsvAnarchyStart, new GmsvAnarchyStart { uid = new CharacterUID(c.Uid), toPositionX = x, toPositionY = y }.Pack());
+		}
+
+		public void EndAnarchy(Chara c)
+		{
+			lock (Accounts) Reply(LinkOf(c), P.E_PROTOCOL_GmsvAnarchyEnd, new GmsvAnarchyEnd { uid = new CharacterUID(c.Uid) }.Pack());
+		}
+
+		static readonly System.Random anarchyPlaces = new System.Random();
+
 		static readonly int fieldHandlers = Register(
 			(P.E_PROTOCOL_GmsvRequestDropItemPickUp, (g, l, a, c, b) =>
 			{
@@ -40,6 +55,18 @@ namespace Servers
 					c.Give(d.m_srcId.Value);
 				}
 				g.Reply(l, P.E_PROTOCOL_GmsvDropItemDelete, new GmsvDropItemDelete { m_eKind = (sbyte)e_ItemOperateKind.Pickup, m_aItemSlotNo = picked.Select(d => d.m_slotNo).ToArray() }.Pack());
+			}),
+			(P.E_PROTOCOL_GmsvAnarchyRePosition, (g, l, a, c, b) =>
+			{
+				var r = GmsvAnarchyRePosition.Unpack(b);
+				if (c != null) (c.X, c.Y) = (r.fromPositionX, r.fromPositionY);
+			}),
+			(P.E_PROTOCOL_GmsvAnarchyResetRandomPosition, (g, l, a, c, b) =>
+			{
+				var r = GmsvAnarchyResetRandomPosition.Unpack(b);
+				if (c == null) return;
+				(c.X, c.Y) = (r.fromPositionX, r.fromPositionY);
+				g.Reply(l, P.E_PROTOCOL_GmsvAnarchyStart, new GmsvAnarchyStart { uid = new CharacterUID(c.Uid), toPositionX = c.X + anarchyPlaces.Next(-3, 4), toPositionY = c.Y + anarchyPlaces.Next(-3, 4) }.Pack());
 			}));
 	}
 }
