@@ -228,7 +228,7 @@ public class BattleTests : EngineTest
 	// The stick's knob pushed to its rim in direction (x, y), as a drag leaves it.
 	static void Push(VirtualStick stick, float x, float y) { stick.transform.Find("stick").localPosition = stick.transform.Find("base").localPosition + new Vector3(x, y) * 64; }
 
-	// B1: the stick pushed right runs the own player right: its move reaches the game server, whose echo it follows.
+	// B1: the stick pushed right runs the own player right (on the map's grids), and its moves reach the game server.
 	[Fact]
 	public void B1_StickMovesOwnPlayer()
 	{
