@@ -210,20 +210,29 @@ public class BattleTests : EngineTest
 		Frames(() => { lock (Game.Accounts) return me.ClosedResults == 1; });
 		Assert.Null(main.Anchor.GetComponentInChildren<DungeonResultWindow.NormalDungeonResultWindow>());
 	}
+	// The field the own player walks in, as the Main scene holds it: a map of enterable grids (a barricade where the test
+	// says) and the pad's stick (its base and knob; its adjuster's pass done).
+	VirtualStick Field(MainScene main, params Vector3[] barricades)
+	{
+		var data = ScriptableObject.CreateInstance<CMapDataBase>();
+		(data.m_width, data.m_height, data.m_aGridInfo) = (80, 80, Enumerable.Repeat(MapDataGridInfo.IsEnter, 80 * 80).ToArray());
+		var map = new MapResource { Data = data }.Instantiate();
+		foreach (var b in barricades) map.SetGridFlag(new t_AllocatableRectObject { m_x = (ushort)map.GetGridIndex(b).x, m_y = (ushort)map.GetGridIndex(b).y, m_h = 1, m_v = 1 }, MapDataGridInfo.IsBarricade, true);
+		typeof(MainScene).GetProperty("Geometry").SetValue(main, map);
+		var pad = Build<DisplayAdjuster>(main.Anchor, "VirtualStick", "base", "stick");
+		Set(main, "_virtualStick", pad.gameObject.AddComponent<VirtualStick>());
+		for (var i = 0; i < 3; i++) EngineHost.Frame();
+		return main.VirtualStick;
+	}
 
 	// B1 (entered with OwnPlayerLoaders): the own player with the sword and the thrust in its first skill slot, on the town's
-	// grid (nothing set), with the main scene's stick, arrows, effects and damage text, and its action buttons awake as the
+	// field, with the main scene's stick, arrows, effects and damage text, and its action buttons awake as the
 	// Main scene holds them (the attack button, the slot toggle, the skill buttons with icon and cooldown); a monster of
 	// 20 HP giving 150 exp beside it.
-	(COwnPlayer, ActionButton, CChar) Field(Chara me, MainScene main)
+	(COwnPlayer, ActionButton, CChar) Fight(Chara me, MainScene main)
 	{
 		lock (Game.Accounts) { me.Worn[me.Give(ShippedTables.Sword.Value).m_uid] = 3; me.Skills[ShippedTables.ThrustGroup.Value] = 1; me.SkillSlots = new[] { ShippedTables.ThrustGroup }; }
-		var stick = Build<DisplayAdjuster>(main, "VirtualStick", "base", "stick").gameObject.AddComponent<VirtualStick>();
-		stick.transform.parent = cam.transform;
-		Set(main, "_virtualStick", stick);
-		var map = ScriptableObject.CreateInstance<CMapDataBase>();
-		(map.m_width, map.m_height, map.m_aGridInfo) = (64, 64, new byte[64 * 64]);
-		typeof(MainScene).GetProperty("Geometry").SetValue(main, new MapGeometry(new MapResource { Data = map }));
+		Field(main);
 		Build<CharacterArrowController>(cam.transform, "CharacterArrowController");
 		Build<EffectGenerator>(cam.transform, "EffectGenerator");
 		Set(main, "_combatTextController", Build<CombatTextController>(cam.transform, "CombatText"));
@@ -249,7 +258,7 @@ public class BattleTests : EngineTest
 	{
 		var me = Enter(OwnPlayerLoaders);
 		var main = Scene();
-		var (player, buttons, monster) = Field(me, main);
+		var (player, buttons, monster) = Fight(me, main);
 		var attack = buttons.transform.Find("AttackButton").gameObject;
 		UIClickListener.Get(attack).onPress(attack, true);
 		Frames(() => monster.Status.NowHP == 10);
@@ -270,7 +279,7 @@ public class BattleTests : EngineTest
 	{
 		var me = Enter(OwnPlayerLoaders);
 		lock (Game.Accounts) me.Mp = 5;
-		var (player, buttons, _) = Field(me, Scene());
+		var (player, buttons, _) = Fight(me, Scene());
 		var thrust = buttons.SkillButtons[0][0];
 		Click(thrust);
 		Assert.Null(player.currentSkill);
@@ -289,7 +298,7 @@ public class BattleTests : EngineTest
 		// (A component of the gauge's object, as the menu's prefab holds it; the gauge caches its object only as it wakes.)
 		var exp = ((Component)gauge).gameObject.AddComponent(typeof(CMainMenu).Assembly.GetType("CMainMenuEXPGauge"));
 		exp.transform.parent = cam.transform;
-		var (_, buttons, monster) = Field(me, main);
+		var (_, buttons, monster) = Fight(me, main);
 		var attack = buttons.transform.Find("AttackButton").gameObject;
 		UIClickListener.Get(attack).onPress(attack, true);
 		Frames(() => CharManager.Instance.Find(monster.Uid) == null && COwnPlayerData.Instance.Lv == 2);
@@ -300,5 +309,67 @@ public class BattleTests : EngineTest
 		Frames(() => gauge.Value == 80);
 		lock (Game.Accounts) Assert.Equal((2u, 80u), (me.Level, me.Exp));
 	}
-}
 
+	// The stick's knob pushed to its rim in direction (x, y), as a drag leaves it.
+	static void Push(VirtualStick stick, float x, float y) { stick.transform.Find("stick").localPosition = stick.transform.Find("base").localPosition + new Vector3(x, y) * 64; }
+
+	// B1: the stick pushed right runs the own player right (on the map's grids), and its moves reach the game server.
+	[Fact]
+	public void B1_StickMovesOwnPlayer()
+	{
+		var me = Enter(OwnPlayerLoaders);
+		Push(Field(Scene()), 1, 0);
+		var player = OwnPlayer(MainScene.Instance, cam);
+		Frames(() => { lock (Game.Accounts) return me.X > 5; });
+		Frames(() => player.PositionXZ.x > 5 && player.PositionXZ.z == 0);
+	}
+
+	// B1: a barricade ahead stops the run at the last free grid before it, and no further move is sent.
+	[Fact]
+	public void B1_StickStopsBeforeBarricade()
+	{
+		var me = Enter(OwnPlayerLoaders);
+		Push(Field(Scene(), new Vector3(3, 0, 0)), 1, 0);
+		var player = OwnPlayer(MainScene.Instance, cam);
+		Frames(() => player.PositionXZ.x == 2.5f && player.CurrentMoveType == e_MoveType.Stop);
+		for (var i = 0; i < 20; i++) EngineHost.Frame();
+		lock (Game.Accounts) Assert.Equal(2.5f, me.X);
+		Assert.Equal(2.5f, player.PositionXZ.x);
+	}
+
+	// B1: an item the server drops ahead of the own player lies on the field until the stick runs the player over it; then
+	// the pick-up puts it into the server's held items, which the inventory's cache then holds.
+	[Fact]
+	public void B1_RunOverDropPicksItUp()
+	{
+		var me = Enter(OwnPlayerLoaders.Concat(new[] { typeof(IconDataLoader), typeof(EffectGenerator) }).ToArray());
+		var stick = Field(Scene());
+		OwnPlayer(MainScene.Instance, cam);
+		ItemSrcDataLoader.Instance.Table[new ItemSrcId(9001)] = new ItemSrc(new t_ItemSrcData { m_id = new ItemSrcId(9001), m_category = (ushort)e_ItemCategory.Helm });
+		Game.Drop(me, 9001, 5, 0);
+		var icons = Object.FindObjectOfType<IconBillboardRenderer>();
+		Frames(() => Object.FindObjectOfType<DroppedItem>() != null && icons.Mesh.triangles.Length == 6);
+		for (var i = 0; i < 20; i++) EngineHost.Frame();
+		lock (Game.Accounts) Assert.Single(me.Drops);
+		Push(stick, 1, 0);
+		Frames(() => Object.FindObjectOfType<DroppedItem>() == null);
+		lock (Game.Accounts) Assert.Equal((0, 9001u), (me.Drops.Count, me.Items.Single().m_srcId.Value));
+		var having = COwnPlayerData.Instance.HavingItems;
+		Frames(() => having.HavingItem.Any(i => i.SrcData.Id.Value == 9001));
+	}
+
+	// B1: a confusion walks the own player by itself, its stick off, and the game server follows the places it reports; the
+	// confusion's end gives the stick back.
+	[Fact]
+	public void B1_AnarchyWalksOwnPlayer()
+	{
+		var me = Enter(OwnPlayerLoaders);
+		var stick = Field(Scene());
+		var player = OwnPlayer(MainScene.Instance, cam);
+		Game.Anarchy(me, 0, 2);
+		Frames(() => !stick.gameObject.activeSelf && player.PositionXZ.z > 1.9f && player.CurrentMoveType == e_MoveType.Stop);
+		Frames(() => { lock (Game.Accounts) return me.Y == player.PositionXZ.z; });
+		Game.EndAnarchy(me);
+		Frames(() => stick.gameObject.activeSelf);
+	}
+}
