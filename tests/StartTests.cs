@@ -10,7 +10,7 @@ using Xunit;
 using Object = UnityEngine.Object;
 
 // The start jobs (A1, A2, A4, A6, A8-A11), M9, L3's device token and review prompt, L4's debug commands and ping overlay,
-// and in the example's town L2's pages and J1's gacha tutorial, through the game's own client against the stand-ins;
+// K3's opening movie, and in the example's town L2's pages and J1's gacha tutorial, through the game's own client against the stand-ins;
 // one taken-name mistake.
 [Collection("Engine")]
 public class StartTests : EngineTest
@@ -66,6 +66,16 @@ public class StartTests : EngineTest
 			return town && Application.loadedLevelName == "Title";
 		});
 		Assert.Empty(errors);
+	}
+
+	// K3: a new account's empty slot begins the opening; the server's answer loads CharCreate, and the opening's closing
+	// movie plays as that load destroys the objects of the scene before.
+	[Fact]
+	public void K3_OpeningMoviePlaysAsCharacterCreateLoads()
+	{
+		EngineHost.PlayedMovie = null;
+		RunExample(() => Application.loadedLevelName == "CharCreate" && !MainSystem.Instance.IsLoadingScene);
+		Assert.Equal("Movie/openinghell_clear.mp4", EngineHost.PlayedMovie);
 	}
 
 	// L2: in the town, the main menu's Setting, Inquiry opens the web window at the inquiry page; its key is the account's and

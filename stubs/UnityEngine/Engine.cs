@@ -22,6 +22,8 @@ namespace UnityEngine
 		public static float FrameTime = 1f / 30;
 		/// <summary>The last page Application.OpenURL opened in the device's browser or store.</summary>
 		public static string OpenedURL;
+		/// <summary>The last movie Handheld.PlayFullScreenMovie played full screen.</summary>
+		public static string PlayedMovie;
 		public static void Frame() { Engine.Frame(); }
 		public static void RunFrames(int n) { for (int i = 0; i < n && Application.isPlaying; i++) Engine.Frame(); }
 	}

@@ -159,7 +159,7 @@ namespace UnityEngine
 
 	public static class Handheld
 	{
-		public static bool PlayFullScreenMovie(string path, Color bgColor, FullScreenMovieControlMode controlMode, FullScreenMovieScalingMode scalingMode) { return true; }
+		public static bool PlayFullScreenMovie(string path, Color bgColor, FullScreenMovieControlMode controlMode, FullScreenMovieScalingMode scalingMode) { EngineHost.PlayedMovie = path; return true; }
 	}
 	public static class GUI { public static void DrawTexture(Rect position, Texture image) { } }
 	public static class GUILayout { public static void Label(string text) { } }
