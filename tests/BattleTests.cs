@@ -372,4 +372,24 @@ public class BattleTests : EngineTest
 		Game.EndAnarchy(me);
 		Frames(() => stick.gameObject.activeSelf);
 	}
+
+	// B1 HUD: with every loader, a warp into the battle field loads the main scene as the example holds it; its preload builds
+	// the field's battle UI (its TEXT widget from the game's Resources prefab, hidden until a value comes), and the game
+	// server's push of the monsters left shows in it.
+	[Fact]
+	public void B1_BattleUIShowsServerValue()
+	{
+		var me = Enter(typeof(Loader).Assembly.GetTypes().Where(t => t.IsSubclassOf(typeof(Loader)) && !t.IsAbstract && t != typeof(MessageDataLoader) && t != typeof(CommonParameterLoader)).ToArray());
+		StartHost.Print = _ => { };
+		StartHost.Register();
+		EngineHost.RegisterAsset("Prefab/BattleUI/TEXT", () => { var w = Build<BattleUI.Widget.TextWidget>(null, "TEXT"); w.label = Part<UISysFontLabel>(w.gameObject, "Label"); return w.gameObject; });
+		CGmClCli.Instance.sendGmsvRequestWarp(new GmsvRequestWarp { m_uid = new CharacterUID(me.Uid), m_uMapId = new MapId(ShippedTables.BattleMapId) });
+		Frames(() => MainScene.Instance?.Anchor.GetComponentInChildren<BattleUI.Widget.TextWidget>() != null);
+		var text = MainScene.Instance.Anchor.GetComponentInChildren<BattleUI.Widget.TextWidget>().label;
+		Assert.False(text.enabled);
+		Game.Spawn(me, 1, 0, 20, 0);
+		Game.Spawn(me, 2, 0, 20, 0);
+		Game.BattleUIValue(me, ShippedTables.MonstersLeft);
+		Frames(() => text.enabled && text.Text == "残り2体");
+	}
 }

@@ -60,6 +60,8 @@ public static class ShippedTables
 		{ ("PVP_", 4, 3, 7), "圏外" },
 		{ ("PVP_", 4, 3, 8), "不明なキャラクター" },
 		{ ("GILD", 1, 8, 4), "{0}位" },
+		// The battle field's HUD text (its TEXT widget's format).
+		{ ("UI__", 1, 0, 1), "残り{0}体" },
 	};
 
 	public static IEnumerable<(string Path, byte[] Data)> All()
@@ -72,7 +74,7 @@ public static class ShippedTables
 		yield return ("../Resources/Source/Global/CharShapeSrcAggregate/CharShapeSrcAggregate.bytes", CharShapes().Pack());
 
 		yield return Script("AudioLoader/SoundParam", Sounds().Pack());
-		yield return Script("BattleUIDataLoader/BattleUIData", new BattleUIData().Pack());
+		yield return Script("BattleUIDataLoader/BattleUIData", BattleUI().Pack());
 		yield return Text("BillboardEffectLoader/README.txt", "No billboard effects: this bundle holds one packed t_BillboardEffectData per effect.");
 		yield return Script("GlobalDataInbin/DungeonDocking", new t_CameraEffectDatas().Pack());
 		yield return Script("GlobalDataInbin/ClassStatusSrcDatas", new t_ClassStatusSrcDataHeader().Pack());
@@ -216,7 +218,18 @@ public static class ShippedTables
 		return new t_GuideDataList { data = Enum.GetValues<e_GuideKind>().Select(k => new t_GuideData { kind = (int)k, priority = (int)k }).ToArray() };
 	}
 
-	/// <summary>One area with the town; no dungeons.</summary>
+	/// <summary>The battle field's map, its battle UI set and the value its one widget (a TEXT) shows: the monsters left.</summary>
+	public const uint BattleMapId = 2;
+	public static readonly BattleUIWidgetSetId BattleUISet = new BattleUIWidgetSetId(1);
+	public static readonly BattleUIValueId MonstersLeft = new BattleUIValueId(1);
+
+	public static BattleUIData BattleUI()
+	{
+		var text = new BattleUIWidget { id = new BattleUIWidgetId(1), widgetType = e_BattleUIWidgetType.TEXT, anchorType = e_BattleUIAnchorType.Top, size = new t_Vector3 { x = 24 }, args = new[] { new MulId(1, 0, 1).ToString() } };
+		return new BattleUIData { widgetData = new[] { text }, widgetSetData = new[] { new BattleUIWidgetSet { setId = BattleUISet, binds = new[] { new BattleUIWidgetValueBind { widgetId = text.id, values = new[] { MonstersLeft } } } } } };
+	}
+
+	/// <summary>Two areas: the town and a battle field; no dungeons.</summary>
 	public static t_MapInfoConfigDataCli AreaMap()
 	{
 		return new t_MapInfoConfigDataCli
@@ -234,6 +247,8 @@ public static class ShippedTables
 					max_player = 50,
 					bgm_id = TownTheme,
 				},
+				// The battle field: the town's ground, with its battle UI set.
+				new t_AreaMapData { id = new MapId(BattleMapId), area_id = 2, data_id = new MapDataId(TownMapId), map_type = "Field", max_player = 50, bgm_id = TownTheme, battle_ui_setid = BattleUISet },
 			},
 		};
 	}

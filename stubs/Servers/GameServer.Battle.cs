@@ -201,4 +201,14 @@ namespace Servers
 			(P.E_PROTOCOL_GmsvUseNormalAttackRequest, (g, l, a, c, b) => { var r = GmsvUseNormalAttackRequest.Unpack(b); g.Attack(l, c, r.m_skillSequence, r.m_x, r.m_y); }),
 			(P.E_PROTOCOL_GmsvUseSkillReq, (g, l, a, c, b) => { var r = GmsvUseSkillReq.Unpack(b); g.Attack(l, c, r.m_skillSequence, r.m_x, r.m_y); }));
 	}
+
+	public sealed partial class GameServer
+	{
+		/// <summary>The battle HUD's value id: the monsters left in c's map (an Int), pushed to c.</summary>
+		public void BattleUIValue(Chara c, BattleUIValueId id)
+		{
+			lock (Accounts)
+				Reply(LinkOf(c), P.E_PROTOCOL_GmsvBattleUIValue, new GmsvBattleUIValue { id = id, type = e_BattleUIValueType.Int, value = Monsters.Values.Count(m => m.Map.Equals(c.Map)).ToString() }.Pack());
+		}
+	}
 }
