@@ -52,9 +52,10 @@ namespace Servers
 				g.Reply(l, P.E_PROTOCOL_GmsvGachaPaymentRecords, new GmsvGachaPaymentRecords { paymentRecords = c?.GachaRecords.ToArray() ?? new GachaPaymentRecordForClient[0] }.Pack())),
 			(P.E_PROTOCOL_GmsvStartGachaTutorial, (g, l, a, c, b) =>
 			{
-				// The start marks the gacha select tutorial seen, so the window does not start it again; the client gets all flags set.
+				// The start marks the gacha select tutorial seen, so the window does not start it again (nor for the account's
+				// other characters); the client gets all flags set.
 				if (c == null || !c.Flags.Add(PlayerFlag.GachaSelectTutorial)) return;
-				c.GachaTutorialStarted = true;
+				c.GachaTutorialStarted = a.ClearedGachaTutorial = true;
 				g.Reply(l, P.E_PROTOCOL_GmsvPlayerFlagNotify, new GmsvPlayerFlagNotify { m_flags = c.Flags.ToArray() }.Pack());
 			}));
 	}

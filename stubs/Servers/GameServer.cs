@@ -155,7 +155,7 @@ namespace Servers
 					Reply(l, P.E_PROTOCOL_GmsvPreloadData, new GmsvPreloadData { m_playersSex = (e_Sex)(s.C?.Style?.m_sex ?? 0) }.Pack());
 					break;
 				case P.E_PROTOCOL_GmsvIsGachaTutorialCheckRequest:
-					Reply(l, P.E_PROTOCOL_GmsvIsGachaTutorialCheckResult, new GmsvIsGachaTutorialCheckResult().Pack());
+					Reply(l, P.E_PROTOCOL_GmsvIsGachaTutorialCheckResult, new GmsvIsGachaTutorialCheckResult { isGachaTutorialAccountCharaFinishFlag = s.A?.ClearedGachaTutorial == true }.Pack());
 					break;
 				case P.E_PROTOCOL_GmsvFinishWarp:
 					if (s.C == null) break;
