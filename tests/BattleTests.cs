@@ -32,18 +32,13 @@ public class BattleTests : EngineTest
 		lock (Game.Accounts) return Game.Accounts.Values.SelectMany(a => a.Slots).First(c => c?.Uid == uid.Value);
 	}
 
-	// The main scene, asleep: its anchor under a UI camera and its darkening.
+	// The main scene (WindowScene), asleep: what is built under it does not wake; its UI camera (cam) with the anchor stays awake.
 	MainScene Scene()
 	{
-		cam = new GameObject("Camera");
-		cam.AddComponent<Camera>();
-		cam.AddComponent<UICamera>();
-		var g = new GameObject("MainScene");
-		g.SetActive(false);
-		var main = g.AddComponent<MainScene>();
-		Set(main, "_anchor", Part<UIAnchor>(cam, "Anchor"));
-		typeof(MainScene).GetProperty("Instance").SetValue(null, main);
-		typeof(MainScene).GetProperty("Darken").SetValue(main, new DarkenStack(Waiter(cam)));
+		var main = WindowScene();
+		cam = main.transform.Find("Camera").gameObject;
+		cam.transform.parent = null;
+		main.gameObject.SetActive(false);
 		return main;
 	}
 

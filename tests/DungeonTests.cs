@@ -14,29 +14,12 @@ public class DungeonTests : EngineTest
 {
 	GameObject scene;
 
-	public override void Dispose()
-	{
-		if (scene != null) Object.DestroyImmediate(scene);
-		typeof(MainScene).GetProperty("Instance").SetValue(null, null);
-		base.Dispose();
-	}
-
-	// The main scene as the windows read it; its own Awake and Update (map loading) do not run.
+	// The main scene as the windows read it, with the guilds' common parameters.
 	UIAnchor Scene()
 	{
-		scene = new GameObject("MainScene");
-		scene.SetActive(false);
-		var main = scene.AddComponent<MainScene>();
-		typeof(Behaviour).GetField("awoken", Fields).SetValue(main, true);
-		main.enabled = false;
-		scene.AddComponent<GuildCommonParameterByClient>();
-		var anchor = Build<UIAnchor>(scene.transform, "Anchor");
-		var waiter = Build<SuspendForLoadScreen>(Build<Transform>(anchor.transform, "Panel"), "ConnectionWaiter");
-		typeof(MainScene).GetField("_anchor", Fields).SetValue(main, anchor);
-		typeof(MainScene).GetProperty("Instance").SetValue(null, main);
-		scene.SetActive(true);
-		typeof(MainScene).GetProperty("Darken").SetValue(main, new DarkenStack(waiter));
-		return anchor;
+		var main = Guild(WindowScene());
+		scene = main.gameObject;
+		return main.Anchor;
 	}
 
 	// Another player's invitation to me, listed by the window (withdrawn then, if asked); its accept button is clicked.
@@ -54,7 +37,6 @@ public class DungeonTests : EngineTest
 		var accept = (GameObject)Get(item, "acceptButton");
 		Frames(() => UIClickListener.Get(accept).onClick.GetInvocationList().Length > 1);
 		Seed();
-		Build<UICamera>(scene.transform, "Camera");  // dialogs pause the UI camera of their layer while they open and close
 		if (withdrawn) lock (Game.Accounts) Game.Invitations.Clear();
 		UIClickListener.Get(accept).onClick(accept);
 		return w;
@@ -172,21 +154,6 @@ public class DungeonTests : EngineTest
 		return w.gameObject;
 	}
 
-	// The confirmations and warnings as their prefabs hold them (buttons with label and background).
-	static void Dialogs()
-	{
-		EngineHost.RegisterAsset("Prefab/Basic2ButtonDialog", () => Dialog<Basic2ButtonDialog>("LeftButton", "RightButton"));
-		EngineHost.RegisterAsset("Prefab/BasicDialog", () => Dialog<BasicDialog>("Button"));
-	}
-
-	static GameObject Dialog<T>(params string[] buttons) where T : Component
-	{
-		var d = Build<T>(null, typeof(T).Name);
-		foreach (var b in buttons.Select(n => (UIImageLabelButton)Get(d, n)))
-			(b.label, b.target) = (Build<UISysFontLabel>(b.gameObject.AddComponent<BoxCollider>(), "Label"), Build<UISprite>(b, "Background"));
-		return d.gameObject;
-	}
-
 	// Clicks yes on the confirmation that is up.
 	void Yes()
 	{
@@ -239,7 +206,6 @@ public class DungeonTests : EngineTest
 		Seed();
 		var w = Choose(me);
 		Frames(() => w.WaitUpdatingStamina && Object.FindObjectOfType<CommonWindow>()?.Buttons.Count == 2);
-		Build<UICamera>(scene.transform, "Camera");  // dialogs pause the UI camera of their layer while they open and close
 		var yes = Object.FindObjectOfType<CommonWindow>().Buttons[0];
 		UIClickListener.Get(yes).onClick(yes);
 		Frames(() => !w.WaitUpdatingStamina);
@@ -431,7 +397,6 @@ public class DungeonTests : EngineTest
 		lock (Game.Accounts) Assert.Contains(me, Game.LobbyOf(me).Ready);
 
 		Seed();
-		Build<UICamera>(scene.transform, "Camera");
 		// A member row's tap in a party lobby: kick, leader change, cancel.
 		typeof(LobbyCommand).GetMethod("OnClickActionButton", Fields).Invoke(panel, new object[] { null, new CharacterUID(ally.Uid) });
 		Frames(() => Object.FindObjectOfType<CommonWindow>()?.Buttons.Count == 3);

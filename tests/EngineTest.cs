@@ -27,6 +27,7 @@ public abstract class EngineTest : IDisposable
 
 	public virtual void Dispose()
 	{
+		typeof(MainScene).GetProperty("Instance").SetValue(null, null);
 		if (CGmClCli.Instance != null)
 		{
 			CGmClCli.Instance.SuppressDisconnectedDialog();
@@ -80,6 +81,14 @@ public abstract class EngineTest : IDisposable
 		CGmClCli.Instance.sendGmsvCharCreate(new GmsvCharCreate { m_slotNo = 0, m_name = name, m_class = e_Class.Fighter, m_style = new t_PlayerStyle(), m_invitationCode = new InvitationCode("") });
 		Frames(() => created != null);
 		return created;
+	}
+
+	// Another player's character, on an account of its own.
+	protected Chara Other(ulong uid, string name)
+	{
+		var c = new Chara { Uid = uid, Name = name, Style = new t_PlayerStyle() };
+		lock (Game.Accounts) Game.NewAccount().Slots[0] = c;
+		return c;
 	}
 
 	protected static ServerAddress Address(int authPort)
@@ -146,6 +155,18 @@ public abstract class EngineTest : IDisposable
 		return (T)Build(typeof(T), parent ? parent.transform : null, name, 0, children);
 	}
 
+	// T on a new inactive object (its Awake does not run till it is set active), filled as Build fills it.
+	protected static T Make<T>() where T : Component
+	{
+		var holder = new GameObject("Asleep");
+		holder.SetActive(false);
+		var t = Build<T>(holder.transform, typeof(T).Name);
+		t.gameObject.SetActive(false);
+		t.transform.parent = null;
+		Object.DestroyImmediate(holder);
+		return t;
+	}
+
 	static Component Build(Type type, Transform parent, string name, int depth, string[] children)
 	{
 		var g = new GameObject(name);
@@ -176,6 +197,21 @@ public abstract class EngineTest : IDisposable
 		});
 	}
 
+	// The confirmations and warnings as their prefabs hold them (buttons with label and background).
+	protected static void Dialogs()
+	{
+		EngineHost.RegisterAsset("Prefab/Basic2ButtonDialog", () => Dialog<Basic2ButtonDialog>("LeftButton", "RightButton"));
+		EngineHost.RegisterAsset("Prefab/BasicDialog", () => Dialog<BasicDialog>("Button"));
+	}
+
+	protected static GameObject Dialog<T>(params string[] buttons) where T : Component
+	{
+		var d = Build<T>(null, typeof(T).Name);
+		foreach (var b in buttons.Select(n => (UIImageLabelButton)Get(d, n)))
+			(b.label, b.target) = (Build<UISysFontLabel>(b.gameObject.AddComponent<BoxCollider>(), "Label"), Build<UISprite>(b, "Background"));
+		return d.gameObject;
+	}
+
 	// The main scene as far as windows use it: its anchor under a UI camera and its darken; its own Awake and Update
 	// do not run. The caller destroys it.
 	protected static MainScene WindowScene()
@@ -195,6 +231,14 @@ public abstract class EngineTest : IDisposable
 		typeof(MainScene).GetProperty("Instance").SetValue(null, main);
 		scene.SetActive(true);
 		typeof(MainScene).GetProperty("Darken").SetValue(main, new DarkenStack(Build<SuspendForLoadScreen>(main, "ConnectionWaiter")));
+		return main;
+	}
+
+	// The guilds' common parameters on the main scene (WindowScene); they find its connection waiter under the anchor's panel.
+	protected static MainScene Guild(MainScene main)
+	{
+		main.gameObject.AddComponent<GuildCommonParameterByClient>();
+		main.transform.Find("ConnectionWaiter").parent = Build<Transform>(main.Anchor, "Panel");
 		return main;
 	}
 

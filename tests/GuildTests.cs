@@ -31,12 +31,7 @@ public class GuildTests : EngineTest
 			cli.sendGmsvCharLogin(new GmsvCharLogin { m_uid = uid });
 			Frames(() => Application.loadedLevelName == "Main" && !MainSystem.Instance.IsLoadingScene);
 		}
-		var ms = new GameObject("Main").AddComponent<MainScene>();
-		ms.gameObject.SetActive(false);
-		typeof(MainScene).GetProperty("Instance").SetValue(null, ms);
-		var waiter = new GameObject("Waiter");
-		waiter.AddComponent<UIPanelAlphaImmediate>();
-		typeof(MainScene).GetProperty("Darken").SetValue(ms, new DarkenStack(waiter.AddComponent<SuspendForLoadScreen>()));
+		var ms = WindowScene();
 		if (!charLogin) return cli;
 		var menuObject = new GameObject("MainMenu");
 		menuObject.SetActive(false);
@@ -58,28 +53,10 @@ public class GuildTests : EngineTest
 	// scene's anchor, under a UI camera; returns the waiter.
 	SuspendForLoadScreen Common()
 	{
-		new GameObject("GuildCommon").AddComponent<GuildCommonParameterByClient>();
-		var cam = new GameObject("Camera");
-		cam.AddComponent<Camera>();
-		cam.AddComponent<UICamera>();
-		var anchor = new GameObject("Anchor").AddComponent<UIAnchor>();
-		anchor.transform.parent = cam.transform;
-		typeof(MainScene).GetField("_anchor", Any).SetValue(MainScene.Instance, anchor);
-		var panel = new GameObject("Panel");
-		panel.transform.parent = anchor.transform;
-		var w = new GameObject("ConnectionWaiter");
-		w.transform.parent = panel.transform;
-		w.AddComponent<UIPanelAlphaImmediate>();
+		Guild(MainScene.Instance);
+		new GameObject("Camera").AddComponent<UICamera>();  // the input dialogs (default layer) pause the UI camera of their layer while they close
 		EngineHost.RegisterAsset("Prefab/CommonWindowSeed", () => { var g = new GameObject("CommonWindowSeed"); g.AddComponent<CommonWindow>(); return g; });
-		return w.AddComponent<SuspendForLoadScreen>();
-	}
-
-	// Another character, of a new account. Lock Game.Accounts.
-	Chara Other(ulong uid, string name)
-	{
-		var b = new Chara { Uid = uid, Name = name, Style = new t_PlayerStyle() };
-		Game.NewAccount().Slots[0] = b;
-		return b;
+		return GuildCommonParameterByClient.Instance.Waiter;
 	}
 
 	// A dialog with a text box, as the guild windows read it.
@@ -90,12 +67,6 @@ public class GuildTests : EngineTest
 		input.text = text;
 		typeof(CommonWindow).GetField("inputField", Any).SetValue(w, input);
 		return w;
-	}
-
-	public override void Dispose()
-	{
-		typeof(MainScene).GetProperty("Instance").SetValue(null, null);
-		base.Dispose();
 	}
 
 	// G1: the cache loads the character's guild (its own, of which it is master); the day's first-login exp is given

@@ -30,43 +30,14 @@ public class InventoryTests : EngineTest
 		EngineHost.RegisterScene("Main", () => { });
 		CGmClCli.Instance.sendGmsvCharLogin(new GmsvCharLogin { m_uid = uid });
 		Frames(() => Application.loadedLevelName == "Main" && !MainSystem.Instance.IsLoadingScene);
-		var scene = new GameObject("Main");
-		scene.SetActive(false);
-		var ms = scene.AddComponent<MainScene>();
-		typeof(MainScene).GetProperty("Instance").SetValue(null, ms);
-		typeof(MainScene).GetField("_actionButton", Any).SetValue(ms, scene.AddComponent<ActionButton>());
-		var waiter = new GameObject("Waiter");
-		waiter.AddComponent<UIPanelAlphaImmediate>();
-		typeof(MainScene).GetProperty("Darken").SetValue(ms, new DarkenStack(waiter.AddComponent<SuspendForLoadScreen>()));
+		var ms = WindowScene();
+		typeof(MainScene).GetField("_actionButton", Any).SetValue(ms, ms.gameObject.AddComponent<ActionButton>());
 		var having = COwnPlayerData.Instance.HavingItems;
 		var equipping = COwnPlayerData.Instance.EquippingItemData;
 		Frames(() => having.HavingItem.Count() == srcIds.Length);
 	}
 
-	// A component on a new inactive object, each empty serialized component or object field filled by a bare one.
-	static T Make<T>() where T : Component
-	{
-		var go = new GameObject(typeof(T).Name);
-		go.SetActive(false);
-		var t = go.AddComponent<T>();
-		for (var ty = typeof(T); ty != typeof(MonoBehaviour); ty = ty.BaseType)
-			foreach (var f in ty.GetFields(Any | BindingFlags.DeclaredOnly).Where(f => f.IsDefined(typeof(SerializeField), false) && f.GetValue(t) == null))
-			{
-				var c = new GameObject(f.Name);
-				c.transform.parent = go.transform;
-				if (f.FieldType == typeof(GameObject)) f.SetValue(t, c);
-				else if (typeof(Component).IsAssignableFrom(f.FieldType) && !f.FieldType.IsAbstract) f.SetValue(t, c.AddComponent(f.FieldType));
-			}
-		return t;
-	}
-
 	static object Call(object o, string name, params object[] args) { return o.GetType().GetMethod(name, Any).Invoke(o, args); }
-
-	public override void Dispose()
-	{
-		typeof(MainScene).GetProperty("Instance").SetValue(null, null);
-		base.Dispose();
-	}
 
 	// D1: the main equipment table equips a bag item (the screen darkens); the stand-in wears it and the worn set
 	// is synced back. Equipping a worn item again sends nothing.

@@ -22,7 +22,6 @@ public class RaidTests : EngineTest
 	public override void Dispose()
 	{
 		foreach (var g in made) if (g != null) Object.DestroyImmediate(g);
-		typeof(MainScene).GetProperty("Instance").SetValue(null, null);
 		typeof(CharManager).GetProperty("Instance").SetValue(null, null);
 		base.Dispose();
 	}
@@ -40,17 +39,10 @@ public class RaidTests : EngineTest
 		lock (Game.Accounts) return Game.Accounts.Values.First().Slots[0];
 	}
 
-	// The main scene as far as the windows use it (its darkening), and raid 1's season, open now.
+	// The main scene as far as the windows use it (WindowScene), and raid 1's season, open now.
 	MainScene Scene()
 	{
-		var g = Keep(new GameObject("MainScene"));
-		g.SetActive(false);
-		var scene = g.AddComponent<MainScene>();
-		var w = Keep(new GameObject("Suspend"));
-		w.AddComponent<UIPanel>();
-		new GameObject("Alpha").AddComponent<UIPanelAlphaImmediate>().transform.parent = w.transform;
-		typeof(MainScene).GetProperty("Instance").SetValue(null, scene);
-		typeof(MainScene).GetProperty("Darken").SetValue(scene, new DarkenStack(w.AddComponent<SuspendForLoadScreen>()));
+		var scene = WindowScene();
 		var now = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
 		Keep(new GameObject("RaidSeasonLoader")).AddComponent<RaidSeasonLoader>().seasons = new Dictionary<RaidId, RaidSeason> { { new RaidId(1), new RaidSeason(new RaidSeasonData
 			{ raidId = new RaidId(1), startTime = new ServerTime(now - 86400), endTime = new ServerTime(now + 86400), rewardReceivableTimeLimit = new ServerTime(now + 2 * 86400) }) } };
@@ -209,8 +201,7 @@ public class RaidTests : EngineTest
 	{
 		var c = Enter();
 		var scene = Scene();
-		var anchor = Keep(new GameObject("Anchor")).AddComponent<UIAnchor>();
-		typeof(MainScene).GetField("_anchor", Any).SetValue(scene, anchor);
+		var anchor = scene.Anchor;
 		foreach (var (field, type) in new[] { ("raidDamageReachedNotificationPrefab", Reached), ("raidDamageRewardObtainNotificationPrefab", Obtained), ("raidTimeoutResultWindowPrefab", typeof(RaidTimeoutResultWindow)) })
 			typeof(MainScene).GetField(field, Any).SetValue(scene, Prefab(type, scene.transform));
 		Handle(scene, "GmsvRaidDamageReachedNotification", "RecvNofiticationDamageReached");
@@ -302,14 +293,7 @@ public class RaidTests : EngineTest
 			foreach (var (uid, points) in new[] { (901ul, 500u), (902ul, 400u), (903ul, 100u) })
 				Game.NewAccount().Slots[0] = new Chara { Uid = uid, Name = "P" + uid, Class = e_Class.Fighter, ContestPoints = { [7] = points } };
 		}
-		var anchor = Keep(new GameObject("Anchor")).AddComponent<UIAnchor>();
-		typeof(MainScene).GetField("_anchor", Any).SetValue(Scene(), anchor);
-		var waiter = new GameObject("ConnectionWaiter");
-		waiter.AddComponent<UIPanelAlphaImmediate>();
-		waiter.AddComponent<SuspendForLoadScreen>();
-		waiter.transform.parent = new GameObject("Panel").transform;
-		waiter.transform.parent.parent = anchor.transform;
-		new GameObject("GuildCommon").AddComponent<GuildCommonParameterByClient>().transform.parent = anchor.transform;
+		var anchor = Guild(Scene()).Anchor;
 		var holder = Keep(new GameObject("Prefabs"));
 		holder.SetActive(false);
 		var prefab = (PvPRankingRankList)Make(typeof(PvPRankingRankList), holder.transform, 3);
@@ -345,14 +329,7 @@ public class RaidTests : EngineTest
 		lock (Game.Accounts) { c.ClearedWilderness = true; c.RaidPoint = 4; Game.RaidBattles.Add(battle); }
 		Set(RaidSourceLoader.Instance, "raidKeySources", new Dictionary<RaidKeyId, RaidKeyData> { { new RaidKeyId(3), new RaidKeyData { keyId = new RaidKeyId(3) } } });
 		var scene = Scene();
-		var cam = Keep(new GameObject("Camera"));
-		cam.layer = LayerMask.NameToLayer("NGUI");
-		cam.AddComponent<Camera>();
-		cam.AddComponent<UICamera>();
-		var anchor = new GameObject("Anchor").AddComponent<UIAnchor>();
-		anchor.transform.parent = cam.transform;
-		anchor.gameObject.layer = cam.layer;
-		typeof(MainScene).GetField("_anchor", Any).SetValue(scene, anchor);
+		var anchor = scene.Anchor;
 		Seed();
 		var game = typeof(MainScene).Assembly;
 		Type Row = game.GetType("Raid.EntryableRaidBattleItem"), Choice = game.GetType("Raid.SelectingRPWindow"), Option = game.GetType("Raid.SelectingRPItem");

@@ -12,43 +12,13 @@ using Object = UnityEngine.Object;
 [Collection("Engine")]
 public class ShopTests : EngineTest
 {
-	GameObject scene;
 	// The UI layer: its camera holds the anchor that dialogs find.
 	static readonly int Ui = LayerMask.NameToLayer("NGUI");
 
 	public override void Dispose()
 	{
 		UnityPlayer.Paid = false;
-		if (scene != null) Object.DestroyImmediate(scene);
-		typeof(MainScene).GetProperty("Instance").SetValue(null, null);
 		base.Dispose();
-	}
-
-	// The main scene as far as the shop uses it: its anchor under a UI camera; its own Awake and Update do not run.
-	MainScene Scene()
-	{
-		scene = new GameObject("MainScene");
-		scene.SetActive(false);
-		var main = scene.AddComponent<MainScene>();
-		typeof(Behaviour).GetField("awoken", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(main, true);
-		main.enabled = false;
-		var cam = Part<Camera>(scene, "Camera");
-		cam.gameObject.AddComponent<UICamera>();
-		cam.gameObject.layer = Ui;
-		var anchor = Part<UIAnchor>(cam.gameObject, "Anchor");
-		anchor.gameObject.layer = Ui;
-		Set(main, "_anchor", anchor);
-		typeof(MainScene).GetProperty("Instance").SetValue(null, main);
-		scene.SetActive(true);
-		return main;
-	}
-
-
-	static T Part<T>(GameObject parent, string name) where T : Component
-	{
-		var g = new GameObject(name);
-		g.transform.parent = parent.transform;
-		return g.GetComponent<T>() ?? g.AddComponent<T>();
 	}
 
 	// The dialog (common window) under the anchor that which picks, once its buttons are there.
@@ -74,7 +44,7 @@ public class ShopTests : EngineTest
 		try
 		{
 			Enter(typeof(InAppPurchaseListener));
-			var main = Scene();
+			var main = WindowScene();
 			ServerSelectScene.LastSelectedAddress = new ServerAddress("test", "127.0.0.1", Auth.Port.ToString(), "1", "AssetBundles", "127.0.0.1", pu.Port.ToString());
 			Set(main, "_chargeVLPointViewPrefab", Prefab(g =>
 			{
@@ -118,7 +88,7 @@ public class ShopTests : EngineTest
 		lock (Game.Accounts) me.Coins[1] = 50;
 		foreach (var (id, price) in new[] { (1u, 30u), (2u, 80u) })
 			Game.CoinPrizes.Add(new t_CoinPrizeDataOne { prizeId = new PrizeId(id), coinId = new CoinId(1), needCoinNum = price, prizeItem = new t_Commodity { category = e_CommodityCategory.Money, num = 100 } });
-		var main = Scene();
+		var main = WindowScene();
 		Seed();
 		EngineHost.RegisterAsset("Prefab/BasicDialog", () =>
 		{
@@ -179,7 +149,7 @@ public class ShopTests : EngineTest
 	public void J6_LoginBonusOncePerDay()
 	{
 		var me = Enter();
-		var main = Scene();
+		var main = WindowScene();
 		Set(main, "_loginBonusWindowPrefab", Prefab(g =>
 		{
 			var w = g.AddComponent<LoginBonusWindow>();
@@ -214,7 +184,7 @@ public class ShopTests : EngineTest
 	public void J4_SerialCodeRefusedThenAccepted()
 	{
 		var me = Enter();
-		var main = Scene();
+		var main = WindowScene();
 		Seed();
 		Game.SerialCodes.Add("ABCD1234EFGH5678");
 		var codes = Build<CodeWindow>(main.Anchor, "CodeWindow");
@@ -243,7 +213,7 @@ public class ShopTests : EngineTest
 		var me = Enter();
 		var friend = new Chara { Uid = 900, Name = "Friend", Class = e_Class.Fighter, Level = 7 };
 		Game.NewAccount().Slots[0] = friend;
-		var main = Scene();
+		var main = WindowScene();
 		Seed();
 		var codes = Build<CodeWindow>(main.Anchor, "CodeWindow");
 		Component Button(string n) => (Component)typeof(CodeWindow).GetField(n, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(codes);

@@ -26,25 +26,11 @@ public class SocialTests : EngineTest
 		EngineHost.RegisterScene("Main", () => { });
 		CGmClCli.Instance.sendGmsvCharLogin(new GmsvCharLogin { m_uid = uid });
 		Frames(() => Application.loadedLevelName == "Main" && !MainSystem.Instance.IsLoadingScene);
-		var ms = new GameObject("Main").AddComponent<MainScene>();
-		ms.gameObject.SetActive(false);
-		typeof(MainScene).GetProperty("Instance").SetValue(null, ms);
-		var waiter = new GameObject("Waiter");
-		waiter.AddComponent<UIPanelAlphaImmediate>();
-		typeof(MainScene).GetProperty("Darken").SetValue(ms, new DarkenStack(waiter.AddComponent<SuspendForLoadScreen>()));
-	}
-
-	// Another player's character, on an account of its own.
-	Chara Other(string name)
-	{
-		var c = new Chara { Uid = 900, Name = name, Style = new t_PlayerStyle() };
-		lock (Game.Accounts) Game.NewAccount().Slots[0] = c;
-		return c;
+		WindowScene();
 	}
 
 	public override void Dispose()
 	{
-		typeof(MainScene).GetProperty("Instance").SetValue(null, null);
 		if (cam) Object.DestroyImmediate(cam);
 		base.Dispose();
 	}
@@ -55,7 +41,7 @@ public class SocialTests : EngineTest
 	public void F4_FriendRequestThenRelation()
 	{
 		Enter();
-		var bea = new CharacterUID(Other("Bea").Uid);
+		var bea = new CharacterUID(Other(900, "Bea").Uid);
 		var sent = 0;
 		Friend.SendFriendRequest(bea, "Bea", () => sent++);
 		Frames(() => sent == 1);
@@ -80,7 +66,7 @@ public class SocialTests : EngineTest
 	public void F3_GreetThenLogs()
 	{
 		Enter();
-		var bea = Other("Bea");
+		var bea = Other(900, "Bea");
 		var d = new GameObject("SendGreetingDialog");
 		new GameObject("CommitButton").transform.parent = d.transform;
 		new GameObject("CancelButton").transform.parent = d.transform;
@@ -150,15 +136,8 @@ public class SocialTests : EngineTest
 	public void F5_SearchCharacters()
 	{
 		Enter();
-		lock (Game.Accounts) { Other("Bea").Level = 90; me.Level = 5; }
-		var anchor = new GameObject("Anchor").AddComponent<UIAnchor>();
-		var waiter = new GameObject("ConnectionWaiter");
-		waiter.AddComponent<UIPanelAlphaImmediate>();
-		waiter.AddComponent<SuspendForLoadScreen>();
-		waiter.transform.parent = new GameObject("Panel").transform;
-		waiter.transform.parent.parent = anchor.transform;
-		typeof(MainScene).GetField("_anchor", Any).SetValue(MainScene.Instance, anchor);
-		new GameObject("GuildCommon").AddComponent<GuildCommonParameterByClient>();
+		lock (Game.Accounts) { Other(900, "Bea").Level = 90; me.Level = 5; }
+		Guild(MainScene.Instance);
 		// The level cap (the test's common parameters have none).
 		var ints = (System.Collections.IDictionary)typeof(CommonParameterLoader).GetField("m_IntParameters", Any).GetValue(CommonParameterLoader.Instance);
 		ints[(ValueWrapper<e_CommonParameter_Int>)e_CommonParameter_Int.INT_CAP_LV] = 100;
@@ -304,7 +283,7 @@ public class SocialTests : EngineTest
 	public void F2_OtherPlayersEquipmentAndSkills()
 	{
 		Enter(typeof(SkillSrcDataLoader));
-		var bea = Other("Bea");
+		var bea = Other(900, "Bea");
 		var page = Page(out var panel);
 		var go = page.gameObject;
 		Set(page, "_profilePanel", panel);

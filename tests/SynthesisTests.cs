@@ -17,14 +17,6 @@ public class SynthesisTests : EngineTest
 	const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
 	GameObject root;
 
-	public override void Dispose()
-	{
-		if (root != null) Object.DestroyImmediate(root);
-		foreach (var d in Object.FindObjectsOfType<BasicDialog>()) Object.DestroyImmediate(d.gameObject);
-		typeof(MainScene).GetProperty("Instance").SetValue(null, null);
-		base.Dispose();
-	}
-
 	// Logs in, makes and enters a character, and gives it what the test needs on the server.
 	Chara Enter(Action<Chara> give, params Type[] loaders)
 	{
@@ -42,43 +34,12 @@ public class SynthesisTests : EngineTest
 		}
 	}
 
-	// The main scene as far as the windows use it: its darkening over a load-screen panel.
+	// The main scene as far as the windows use it (WindowScene); the tests build under it (root).
 	MainScene Scene()
 	{
-		var g = new GameObject("MainScene");
-		g.SetActive(false);
-		var scene = g.AddComponent<MainScene>();
-		var w = new GameObject("Suspend");
-		w.AddComponent<UIPanel>();
-		new GameObject("Alpha").AddComponent<UIPanelAlphaImmediate>().transform.parent = w.transform;
-		// The camera: dialogs pause the UI camera of their layer while they open; sounds play where it is.
-		root = root ?? new GameObject("Root");
-		g.transform.parent = w.transform.parent = root.transform;
-		var cam = Build<UICamera>(root.transform, "Camera");
-		cam.gameObject.AddComponent<Camera>();
-		Set(scene, "_anchor", Build<UIAnchor>(cam, "Anchor"));
-		typeof(MainScene).GetProperty("Instance").SetValue(null, scene);
-		typeof(MainScene).GetProperty("Darken").SetValue(scene, new DarkenStack(w.AddComponent<SuspendForLoadScreen>()));
+		var scene = WindowScene();
+		root = scene.gameObject;
 		return scene;
-	}
-
-	// T on a new inactive object (its Awake does not run), each empty serialized object or component field filled by a bare child.
-	T Make<T>() where T : Component
-	{
-		root = root ?? new GameObject("Root");
-		var go = new GameObject(typeof(T).Name);
-		go.SetActive(false);
-		go.transform.parent = root.transform;
-		var t = go.AddComponent<T>();
-		for (var ty = typeof(T); ty != typeof(MonoBehaviour); ty = ty.BaseType)
-		foreach (var f in ty.GetFields(Any | BindingFlags.DeclaredOnly).Where(f => f.IsDefined(typeof(SerializeField), false) && f.GetValue(t) == null))
-		{
-			var c = new GameObject(f.Name);
-			c.transform.parent = go.transform;
-			if (f.FieldType == typeof(GameObject)) f.SetValue(t, c);
-			else if (typeof(Component).IsAssignableFrom(f.FieldType) && !f.FieldType.IsAbstract) f.SetValue(t, c.AddComponent(f.FieldType));
-		}
-		return t;
 	}
 
 	// The sound table knows the sound effects the views play (each sounds as the shipped town theme).
@@ -88,15 +49,6 @@ public class SynthesisTests : EngineTest
 		var theme = all.Values.First();
 		foreach (PlaySeType t in Enum.GetValues(typeof(PlaySeType))) all[AudioLoader.Instance.GetSeId(t)] = theme;
 	}
-
-	// The one-button dialog as its prefab holds it.
-	static void Dialog() => EngineHost.RegisterAsset("Prefab/BasicDialog", () =>
-	{
-		var d = Build<BasicDialog>(null, "BasicDialog");
-		var b = (UIImageLabelButton)Get(d, "Button");
-		(b.label, b.target) = (Build<UISysFontLabel>(b.gameObject.AddComponent<BoxCollider>(), "Label"), Build<UISprite>(b, "Background"));
-		return d.gameObject;
-	});
 
 	static Type Script(string name) => typeof(MainScene).Assembly.GetType(name);
 
@@ -170,7 +122,7 @@ public class SynthesisTests : EngineTest
 		t_ItemData b = null, m = null;
 		var me = Enter(c => { b = c.Give(1); m = c.Give(1); }, typeof(ItemSrcDataLoader), typeof(AudioLoader), Script("EvoFusion.EvoFusionSourceLoader"));
 		Items();
-		Dialog();
+		Dialogs();
 		var scene = Scene();
 		var view = Build<Inventory.EvolutionView>(root.transform, "Evolution");
 		var baseItem = (Inventory.EvolutionBaseItem)Get(view, "baseItem");
@@ -232,7 +184,7 @@ public class SynthesisTests : EngineTest
 		t_ItemData helm = null;
 		var me = Enter(c => { helm = c.Give(1); c.Gems[5] = 1; }, typeof(ItemSrcDataLoader), typeof(MagicEffectLoader), typeof(AudioLoader), GemSources);
 		Items();
-		Dialog();
+		Dialogs();
 		var scene = Scene();
 		// Five bonus slots make it super rare, with one gem socket.
 		var item = new ItemInstance(new t_ItemData { m_uid = helm.m_uid, m_srcId = helm.m_srcId, m_equipmentSlots = Enumerable.Range(0, 5).Select(_ => new EquipmentSlot()).ToArray() });
@@ -274,7 +226,7 @@ public class SynthesisTests : EngineTest
 			bonusEffect = new t_MagicEffect { m_uid = 1, m_id = new MagicEffectId(7) } } }; },
 			typeof(ItemSrcDataLoader), typeof(MagicEffectLoader), typeof(AudioLoader), GemSources);
 		Items();
-		Dialog();
+		Dialogs();
 		Sounds();
 		var scene = Scene();
 		GemSocket socket;
