@@ -42,10 +42,6 @@ public class BattleTests : EngineTest
 		return main;
 	}
 
-	static SuspendForLoadScreen Waiter(GameObject parent) { var w = Part<SuspendForLoadScreen>(parent, "Waiter"); w.gameObject.AddComponent<UIPanelAlphaImmediate>(); return w; }
-
-
-
 	// B1: after the warp the server's appear builds the own player (its model from the skeleton's bundle, its name plate
 	// on the skeleton's gauge point).
 	[Fact]
@@ -91,7 +87,7 @@ public class BattleTests : EngineTest
 			foreach (var (f, v) in new (string, object)[] { ("btLeft", Button("Left")), ("btRight", Button("Right")), ("windowTitle", title), ("goTimer", timer),
 				("messageLabel", Part<UISysFontLabel>(g, "Message")), ("warningLabel", Part<UISysFontLabel>(g, "Warning")), ("treasureWarningLabel", Part<UISysFontLabel>(g, "TreasureWarning")),
 				("treasureBoxBackground", Part<UISprite>(g, "TreasureBack")), ("treasureBoxList", Part<RevivalWindowTreasureBoxList>(g, "TreasureList")),
-				("treasureBoxScrollbar", Part<Transform>(g, "Scrollbar").gameObject), ("waiter", Waiter(g)) })
+				("treasureBoxScrollbar", Part<Transform>(g, "Scrollbar").gameObject), ("waiter", Build<SuspendForLoadScreen>(g.transform, "Waiter")) })
 				Set(w, f, v);
 			return w;
 		}));

@@ -26,19 +26,6 @@ public class RaidTests : EngineTest
 		base.Dispose();
 	}
 
-	// Logs in, makes and enters a character; returns it as the server holds it.
-	Chara Enter()
-	{
-		var cli = LogIn();
-		var uid = CreateCharacter("Hero").m_uid;
-		GmsvCharLoginRep rep = null;
-		cli.OnRecvGmsvCharLoginRep += r => rep = r;
-		cli.sendGmsvCharLogin(new GmsvCharLogin { m_uid = uid });
-		EngineHost.RegisterScene("Main", () => { });
-		Frames(() => rep != null && Application.loadedLevelName == "Main" && !MainSystem.Instance.IsLoadingScene);
-		lock (Game.Accounts) return Game.Accounts.Values.First().Slots[0];
-	}
-
 	// The main scene as far as the windows use it (WindowScene), and raid 1's season, open now.
 	MainScene Scene()
 	{

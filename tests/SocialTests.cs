@@ -18,14 +18,9 @@ public class SocialTests : EngineTest
 	GameObject cam;
 
 	// Logs a character into "Main", with the parts of the Main scene the windows reach (darken stack).
-	void Enter(params System.Type[] loaders)
+	new void Enter(params System.Type[] loaders)
 	{
-		LogIn(loaders);
-		var uid = CreateCharacter("Hero").m_uid;
-		lock (Game.Accounts) me = Game.Accounts.Values.First().Slots[0];
-		EngineHost.RegisterScene("Main", () => { });
-		CGmClCli.Instance.sendGmsvCharLogin(new GmsvCharLogin { m_uid = uid });
-		Frames(() => Application.loadedLevelName == "Main" && !MainSystem.Instance.IsLoadingScene);
+		me = base.Enter(loaders);
 		WindowScene();
 	}
 

@@ -20,18 +20,9 @@ public class SynthesisTests : EngineTest
 	// Logs in, makes and enters a character, and gives it what the test needs on the server.
 	Chara Enter(Action<Chara> give, params Type[] loaders)
 	{
-		var cli = LogIn(loaders);
-		var uid = CreateCharacter("Hero").m_uid;
-		GmsvCharLoginRep rep = null;
-		cli.OnRecvGmsvCharLoginRep += r => rep = r;
-		cli.sendGmsvCharLogin(new GmsvCharLogin { m_uid = uid });
-		Frames(() => rep != null);
-		lock (Game.Accounts)
-		{
-			var c = Game.Accounts.Values.SelectMany(a => a.Slots).First(x => x != null);
-			give(c);
-			return c;
-		}
+		var c = Enter(loaders);
+		lock (Game.Accounts) give(c);
+		return c;
 	}
 
 	// The main scene as far as the windows use it (WindowScene); the tests build under it (root).
