@@ -32,24 +32,15 @@ public class BattleTests : EngineTest
 		lock (Game.Accounts) return Game.Accounts.Values.SelectMany(a => a.Slots).First(c => c?.Uid == uid.Value);
 	}
 
-	// The main scene, asleep: its anchor under a UI camera and its darkening.
+	// The main scene (WindowScene), asleep: what is built under it does not wake; its UI camera (cam) with the anchor stays awake.
 	MainScene Scene()
 	{
-		cam = new GameObject("Camera");
-		cam.AddComponent<Camera>();
-		cam.AddComponent<UICamera>();
-		var g = new GameObject("MainScene");
-		g.SetActive(false);
-		var main = g.AddComponent<MainScene>();
-		Set(main, "_anchor", Part<UIAnchor>(cam, "Anchor"));
-		typeof(MainScene).GetProperty("Instance").SetValue(null, main);
-		typeof(MainScene).GetProperty("Darken").SetValue(main, new DarkenStack(Waiter(cam)));
+		var main = WindowScene();
+		cam = main.transform.Find("Camera").gameObject;
+		cam.transform.parent = null;
+		main.gameObject.SetActive(false);
 		return main;
 	}
-
-	static SuspendForLoadScreen Waiter(GameObject parent) { var w = Part<SuspendForLoadScreen>(parent, "Waiter"); w.gameObject.AddComponent<UIPanelAlphaImmediate>(); return w; }
-
-
 
 	// B1: after the warp the server's appear builds the own player (its model from the skeleton's bundle, its name plate
 	// on the skeleton's gauge point).
@@ -96,7 +87,7 @@ public class BattleTests : EngineTest
 			foreach (var (f, v) in new (string, object)[] { ("btLeft", Button("Left")), ("btRight", Button("Right")), ("windowTitle", title), ("goTimer", timer),
 				("messageLabel", Part<UISysFontLabel>(g, "Message")), ("warningLabel", Part<UISysFontLabel>(g, "Warning")), ("treasureWarningLabel", Part<UISysFontLabel>(g, "TreasureWarning")),
 				("treasureBoxBackground", Part<UISprite>(g, "TreasureBack")), ("treasureBoxList", Part<RevivalWindowTreasureBoxList>(g, "TreasureList")),
-				("treasureBoxScrollbar", Part<Transform>(g, "Scrollbar").gameObject), ("waiter", Waiter(g)) })
+				("treasureBoxScrollbar", Part<Transform>(g, "Scrollbar").gameObject), ("waiter", Build<SuspendForLoadScreen>(g.transform, "Waiter")) })
 				Set(w, f, v);
 			return w;
 		}));
