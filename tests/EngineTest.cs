@@ -213,7 +213,7 @@ public abstract class EngineTest : IDisposable
 	}
 
 	// The main scene as far as windows use it: its anchor under a UI camera and its darken; its own Awake and Update
-	// do not run. The caller destroys it.
+	// do not run. Dispose drops it.
 	protected static MainScene WindowScene()
 	{
 		var scene = new GameObject("MainScene");
