@@ -7,7 +7,7 @@ using UnityEngine;
 using Xunit;
 using Object = UnityEngine.Object;
 
-// Jobs B2 to B5 through the game's own windows, opened by the main scene's openers under a main scene that holds
+// Jobs B1 to B5 (and E4, after B1's kill) through the game's own windows, opened by the main scene's openers under a main scene that holds
 // only what they read (its anchor under a UI camera, and its darkening).
 [Collection("Engine")]
 public class BattleTests : EngineTest
