@@ -25,6 +25,8 @@ namespace Servers
 		/// <summary>The wave c's wave dungeon is at (0: not in one) and c's falls there.</summary>
 		public uint Wave;
 		public uint Falls;
+		public double Hp = 100, Mp = 50, MaxHp = 100, MaxMp = 50;
+		public uint Exp;
 	}
 
 	public sealed partial class GameServer
@@ -125,16 +127,7 @@ namespace Servers
 				else g.Reply(l, P.E_PROTOCOL_GmsvResponseRevival, new GmsvResponseRevival { cuid = new CharacterUID(c?.Uid ?? 0), error = error }.Pack());
 			}),
 			(P.E_PROTOCOL_GmsvClosedResultWindow, (g, l, a, c, b) => { if (c != null) c.ClosedResults++; }));
-	}
 
-	public sealed partial class Chara
-	{
-		public double Hp = 100, Mp = 50, MaxHp = 100, MaxMp = 50;
-		public uint Exp;
-	}
-
-	public sealed partial class GameServer
-	{
 		/// <summary>Monsters on the field by uid: their map and place, the HP left and the experience their kill gives.</summary>
 		public readonly Dictionary<ulong, (MapId Map, float X, float Y, double Hp, uint Exp)> Monsters = new Dictionary<ulong, (MapId, float, float, double, uint)>();
 		/// <summary>What one hit takes off a monster and how far from the attacker it reaches.</summary>
@@ -161,11 +154,13 @@ namespace Servers
 			}
 		}
 
-		/// <summary>c's own appear: its group, level, HP, MP and experience, and the weapons it wears (right hand slot 3, left 2).</summary>
+		/// <summary>c's own appear: its group, level, HP, MP, move speeds (the game's defaults) and experience, and the weapons it
+		/// wears (right hand slot 3, left 2).</summary>
 		static void Arm(t_PlayerAppear me, Chara c)
 		{
 			me.m_basicStatus = new GmsvBasicCharStatusChanged { m_uid = me.m_common.m_uid, m_name = c.Name, m_level = new CharacterLevel(c.Level), m_maxHp = c.MaxHp, m_maxMp = c.MaxMp, m_charGroup = (byte)e_CharGroup.NormalPlayer };
-			me.m_volatileStatus = new GmsvVolatileCharStatusChanged { m_uid = me.m_common.m_uid, m_nowHp = c.Hp, m_nowMp = c.Mp, m_maxHp = c.MaxHp, m_maxMp = c.MaxMp };
+			me.m_volatileStatus = new GmsvVolatileCharStatusChanged { m_uid = me.m_common.m_uid, m_nowHp = c.Hp, m_nowMp = c.Mp, m_maxHp = c.MaxHp, m_maxMp = c.MaxMp,
+				m_moveSpeed = new t_MoveSpeed { m_walkSpeed = DefaultMoveSpeed.Walk, m_runSpeed = DefaultMoveSpeed.Run, m_lockSpeed = DefaultMoveSpeed.Lock, m_motionSpeed = 1 } };
 			me.m_playerStatus = new GmsvPlayerStatusChanged { m_uid = me.m_common.m_uid, m_class = c.Class, m_nowExp = c.Exp };
 			ItemSrcId Hand(int slot) => c.Wearing().FirstOrDefault(i => i.m_slotNo == slot)?.m_srcId ?? new ItemSrcId();
 			me.m_equipments.m_equipments = new t_PlayerMainEquipment { m_rightHandItemSrcId = Hand(3), m_leftHandItemSrcId = Hand(2) };
@@ -200,10 +195,7 @@ namespace Servers
 		static readonly int attackHandlers = Register(
 			(P.E_PROTOCOL_GmsvUseNormalAttackRequest, (g, l, a, c, b) => { var r = GmsvUseNormalAttackRequest.Unpack(b); g.Attack(l, c, r.m_skillSequence, r.m_x, r.m_y); }),
 			(P.E_PROTOCOL_GmsvUseSkillReq, (g, l, a, c, b) => { var r = GmsvUseSkillReq.Unpack(b); g.Attack(l, c, r.m_skillSequence, r.m_x, r.m_y); }));
-	}
 
-	public sealed partial class GameServer
-	{
 		/// <summary>The battle HUD's value id: the monsters left in c's map (an Int), pushed to c.</summary>
 		public void BattleUIValue(Chara c, BattleUIValueId id)
 		{

@@ -164,7 +164,6 @@ namespace Servers
 					me.m_style.m_uid = me.m_common.m_uid;
 					me.m_style.m_style = s.C.Style;
 					Arm(me, s.C);
-					me.m_volatileStatus.m_moveSpeed = new t_MoveSpeed { m_walkSpeed = DefaultMoveSpeed.Walk, m_runSpeed = DefaultMoveSpeed.Run, m_lockSpeed = DefaultMoveSpeed.Lock, m_motionSpeed = 1 };
 					Reply(l, P.E_PROTOCOL_GmsvPlayerAppear, new GmsvPlayerAppear { m_aPlayerAppear = new[] { me } }.Pack());
 					if (LobbyOf(s.C) is Lobby x) TellLobby(x);
 					break;

@@ -212,12 +212,6 @@ namespace UnityEngine
 		public Object[] LoadAllAssets() { return contents.Values.ToArray(); }
 		public T[] LoadAllAssets<T>() where T : Object { return contents.Values.OfType<T>().ToArray(); }
 
-		/// <summary>
-		/// Stand-in format: a bundle is a folder, each file in it one asset named by the file name
-		/// without its extension. A file whose extension names a ScriptableObject type
-		/// (e.g. "header.CSerializableScript") becomes that object with its byte[] field holding the
-		/// file; "<name>.GameObject" a model (see Prefab); any other file becomes a TextAsset. Null when the folder does not exist.
-		/// </summary>
 		// Serialized fields as the engine reads them: numbers, strings, arrays, [Serializable] classes by field name,
 		// a Rect (x, y, width, height), a texture by its size.
 		static object ReadFields(System.Text.Json.JsonElement j, object o)
@@ -251,9 +245,7 @@ namespace UnityEngine
 		/// transform for each line's path, e.g. "Root_T/Root_S/HIP".</summary>
 		static GameObject Prefab(string name, string paths)
 		{
-			var outer = Engine.assetMode;
-			Engine.assetMode = true;
-			try
+			return Engine.AsAsset(() =>
 			{
 				var g = new GameObject(name);
 				foreach (var path in paths.Split('\n', StringSplitOptions.RemoveEmptyEntries | StringSplitOptions.TrimEntries))
@@ -262,10 +254,15 @@ namespace UnityEngine
 					foreach (var n in path.Split('/')) t = t.Find(n) ?? new GameObject(n) { transform = { parent = t } }.transform;
 				}
 				return g;
-			}
-			finally { Engine.assetMode = outer; }
+			});
 		}
 
+		/// <summary>
+		/// Stand-in format: a bundle is a folder, each file in it one asset named by the file name
+		/// without its extension. A file whose extension names a ScriptableObject type
+		/// (e.g. "header.CSerializableScript") becomes that object with its byte[] field holding the
+		/// file; "<name>.GameObject" a model (see Prefab); any other file becomes a TextAsset. Null when the folder does not exist.
+		/// </summary>
 		public static AssetBundle LoadFromFile(string path)
 		{
 			if (!System.IO.Directory.Exists(path)) return null;

@@ -238,10 +238,15 @@ namespace UnityEngine
 		{
 			if (built.TryGetValue(path, out var o) && o) return o;
 			if (!assets.TryGetValue(path, out var f)) return null;
+			return built[path] = AsAsset(f);
+		}
+
+		/// <summary>What make builds is an asset, not in the scene (also inside another asset's making).</summary>
+		internal static T AsAsset<T>(Func<T> make)
+		{
 			var outer = assetMode;
 			assetMode = true;
-			try { o = f(); } finally { assetMode = outer; }
-			return built[path] = o;
+			try { return make(); } finally { assetMode = outer; }
 		}
 
 		internal static void Quit()
