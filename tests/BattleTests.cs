@@ -17,19 +17,7 @@ public class BattleTests : EngineTest
 	public override void Dispose()
 	{
 		if (cam != null) Object.DestroyImmediate(cam);
-		typeof(MainScene).GetProperty("Instance").SetValue(null, null);
 		base.Dispose();
-	}
-
-	// Logs in, enters the game with a new "Hero" (the warp loads an empty town scene) and returns the server's character.
-	Chara Enter()
-	{
-		EngineHost.RegisterScene("Main", () => { });
-		LogIn();
-		var uid = CreateCharacter("Hero").m_uid;
-		CGmClCli.Instance.sendGmsvCharLogin(new GmsvCharLogin { m_uid = uid });
-		Frames(() => COwnPlayerData.Instance != null && MainSystem.Instance.InterSceneParameter is GmsvWarp && !MainSystem.Instance.IsLoadingScene);
-		lock (Game.Accounts) return Game.Accounts.Values.SelectMany(a => a.Slots).First(c => c?.Uid == uid.Value);
 	}
 
 	// The main scene (WindowScene), asleep: what is built under it does not wake; its UI camera (cam) with the anchor stays awake.

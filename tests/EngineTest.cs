@@ -70,7 +70,7 @@ public abstract class EngineTest : IDisposable
 		LogIn(loaders);
 		var uid = CreateCharacter("Hero").m_uid;
 		CGmClCli.Instance.sendGmsvCharLogin(new GmsvCharLogin { m_uid = uid });
-		Frames(() => MainSystem.Instance.InterSceneParameter is GmsvWarp && !MainSystem.Instance.IsLoadingScene);
+		Frames(() => COwnPlayerData.Instance != null && MainSystem.Instance.InterSceneParameter is GmsvWarp && !MainSystem.Instance.IsLoadingScene);
 		lock (Game.Accounts) return Game.Accounts.Values.SelectMany(a => a.Slots).First(c => c?.Uid == uid.Value);
 	}
 

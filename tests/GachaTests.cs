@@ -16,7 +16,6 @@ public class GachaTests : EngineTest
 	public override void Dispose()
 	{
 		if (scene != null) Object.DestroyImmediate(scene);
-		typeof(MainScene).GetProperty("Instance").SetValue(null, null);
 		base.Dispose();
 	}
 

@@ -12,7 +12,6 @@ public class GrowthTests : EngineTest
 	public override void Dispose()
 	{
 		if (scene != null) Object.DestroyImmediate(scene);
-		typeof(MainScene).GetProperty("Instance").SetValue(null, null);
 		base.Dispose();
 	}
 	GameObject scene;

@@ -36,8 +36,6 @@ public class StartTests : EngineTest
 	{
 		servers?.Stop();
 		base.Dispose();
-		// What the example leaves (its last scene, the caches and item holders kept across scenes) goes, as at the program's end.
-		foreach (var t in Object.FindObjectsOfType<Transform>()) if (t && t.parent == null) Object.DestroyImmediate(t.gameObject);
 	}
 
 	// Runs the example's start (StartRun's taps) against the stand-ins at the shipped addresses until `done`; errors logged are kept.
@@ -78,14 +76,20 @@ public class StartTests : EngineTest
 		Assert.Equal("Movie/openinghell_clear.mp4", EngineHost.PlayedMovie);
 	}
 
+	// The example's start run until the town's main menu is up (its items printed); the main scene.
+	MainScene Town()
+	{
+		var town = false;
+		RunExample(() => town, s => town |= s.Contains("main menu: Account"));
+		return MainScene.Instance;
+	}
+
 	// L2: in the town, the main menu's Setting, Inquiry opens the web window at the inquiry page; its key is the account's and
 	// the character's ids (Base64 after the salt).
 	[Fact]
 	public void L2_InquiryOpensWebWindow()
 	{
-		var town = false;
-		RunExample(() => town, s => town |= s.Contains("main menu: Account"));
-		var menu = MainScene.Instance.MainMenu;
+		var menu = Town().MainMenu;
 		menu.Show();
 		StartHost.Tap(menu.GetGroup(CMainMenu.Group.Setting).gameObject, "Setting");
 		StartHost.Tap(menu.GetItem(CMainMenu.Group.Setting, CMainMenu.Item.Inquiry).gameObject, "Inquiry");
@@ -103,9 +107,7 @@ public class StartTests : EngineTest
 	// buttons. The game server counts the tutorial reports.
 	MainScene TutorialTown()
 	{
-		var town = false;
-		RunExample(() => town, s => town |= s.Contains("main menu: Account"));
-		var main = MainScene.Instance;
+		var main = Town();
 		AdventureCutscene(main);
 		main.VirtualStick.gameObject.AddComponent<BoxCollider>();
 		foreach (var n in new[] { "AttackButton", "Slider" }) main.ActionButton.transform.Find(n).gameObject.AddComponent<BoxCollider>();
