@@ -28,7 +28,7 @@ public class CoreTests : EngineTest
 		Assert.Equal("通信がタイムアウトしました。タイトルに戻ります。",
 			MessageDataLoader.Instance.GetString(MessageDataSheetNames.SYSM, new MessageDataId(5, 1, 15)));
 		Assert.Equal("はじまりの街", MessageDataLoader.Instance.GetString(MessageDataSheetNames.AREA, new MessageDataId(ShippedTables.TownMapId)));
-		Assert.Equal(60u, CommonParameterLoader.Instance.getUintData(e_CommonParameter_Int.MESSAGE_SERVER_CONNECT_TIMEOUT_SEC));
+		Assert.Equal(60u, CommonParameterLoader.Instance.getUintData(e_CommonParameter_Int.RECONNECT_LIMIT_SECONDS));
 		Assert.False(bundles.HasError);
 	}
 

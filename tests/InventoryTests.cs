@@ -15,7 +15,7 @@ public class InventoryTests : EngineTest
 	const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
 	Chara me;
 
-	// Logs a character into "Main" holding one item of each master id (1: a helm, 2: a material), with the item table and the
+	// Logs a character into "Main" holding one item of each master id (1: a helm, 2: a synthesis stone), with the item table and the
 	// parts of the Main scene the inventory reaches (darken stack, action button); the held items are synced.
 	void Enter(params uint[] srcIds)
 	{
@@ -25,7 +25,7 @@ public class InventoryTests : EngineTest
 		typeof(ItemSrcDataLoader).GetProperty("Table").SetValue(ItemSrcDataLoader.Instance, new Dictionary<ItemSrcId, ItemSrc>
 		{
 			{ new ItemSrcId(1), new ItemSrc(new t_ItemSrcData { m_id = new ItemSrcId(1), m_category = (ushort)e_ItemCategory.Helm, m_cost = 1, m_sell = 30 }) },
-			{ new ItemSrcId(2), new ItemSrc(new t_ItemSrcData { m_id = new ItemSrcId(2), m_category = (ushort)e_ItemCategory.EvoFusionMaterial, m_sell = 30 }) },
+			{ new ItemSrcId(2), new ItemSrc(new t_ItemSrcData { m_id = new ItemSrcId(2), m_category = (ushort)e_ItemCategory.SynthesisMaterial, m_sell = 30 }) },
 		});
 		EngineHost.RegisterScene("Main", () => { });
 		CGmClCli.Instance.sendGmsvCharLogin(new GmsvCharLogin { m_uid = uid });
@@ -35,6 +35,13 @@ public class InventoryTests : EngineTest
 		var having = COwnPlayerData.Instance.HavingItems;
 		var equipping = COwnPlayerData.Instance.EquippingItemData;
 		Frames(() => having.HavingItem.Count() == srcIds.Length);
+	}
+
+	// A held item of a new master id in the category.
+	t_ItemData Held(Chara c, uint id, e_ItemCategory category)
+	{
+		ItemSrcDataLoader.Instance.Table[new ItemSrcId(id)] = new ItemSrc(new t_ItemSrcData { m_id = new ItemSrcId(id), m_category = (ushort)category });
+		lock (Game.Accounts) return c.Give(id);
 	}
 
 	static object Call(object o, string name, params object[] args) { return o.GetType().GetMethod(name, Any).Invoke(o, args); }
@@ -134,6 +141,21 @@ public class InventoryTests : EngineTest
 		Frames(() => label.Text == "20");
 	}
 
+	// D4: a held item put in the second sub place comes back in the sub-equipment sync, and the own player holds it
+	// there (its effective rate keyed by the place).
+	[Fact]
+	public void D4_SubEquipSynced()
+	{
+		var c = Enter(OwnPlayerLoaders);
+		var main = WindowScene();
+		var own = OwnPlayer(main, main.gameObject);
+		var held = Held(c, 9001, e_ItemCategory.Helm);
+		CGmClCli.Instance.sendGmsvEquipSubEquipment(new GmsvEquipSubEquipment { itemUID = held.m_uid, place = SubSlotPlace.Second });
+		Frames(() => own.SubEquipments?.FindEquipment(held.m_uid) != null);
+		Assert.Equal(SubSlotPlace.Second, own.SubEquipments.FindEquipment(held.m_uid).Place);
+		Object.DestroyImmediate(main.gameObject);
+	}
+
 	// The sale view on a page, over a bag table, with the items listed for sale.
 	ItemSaleView Sale(InventoryRootWindow.PageType page, HavingItemSlotTable bag, IEnumerable<ItemInstance> items)
 	{
@@ -167,7 +189,7 @@ public class InventoryTests : EngineTest
 		return table;
 	}
 
-	// D5: the sale view sells the listed bag helm and material (grouped by their box types); the stand-in pays 30
+	// D5: the sale view sells the listed bag helm and synthesis stone (grouped by their box types: armour, material); the stand-in pays 30
 	// each and answers with the player's status, on which the view takes them from the held ones and releases the darkening.
 	[Fact]
 	public void D5_SellFromBag()
@@ -279,16 +301,14 @@ public class InventoryTests : EngineTest
 	}
 
 	// D3: the dress-up table puts a held two-handed weapon on (in the right hand) (the screen darkens until the reply): the stand-in wears it, its sync
-	// reaches the own player and ResultToEquip lifts the darkening; taking it off goes the same way.
+	// reaches the own player and ResultToEquip lifts the darkening; taking it off goes the same way; a helm then shows in the head slot.
 	[Fact]
 	public void D3_DressUpAndRemove()
 	{
 		var c = Enter(OwnPlayerLoaders);
 		var main = WindowScene();
 		var own = OwnPlayer(main, main.gameObject);
-		ItemSrcDataLoader.Instance.Table[new ItemSrcId(9001)] = new ItemSrc(new t_ItemSrcData { m_id = new ItemSrcId(9001), m_category = (ushort)e_ItemCategory.TwoHandWeapon });
-		t_ItemData held;
-		lock (Game.Accounts) held = c.Give(9001);
+		var held = Held(c, 9001, e_ItemCategory.TwoHandWeapon);
 		var panel = new GameObject("Panel");
 		panel.SetActive(false);
 		var table = Build<DressingEquipmentTable>(panel.transform, "DressingEquipmentTable");
@@ -297,11 +317,17 @@ public class InventoryTests : EngineTest
 		var item = new ItemInstance(held);
 		table.EquipRequest(item);
 		Assert.Equal(1, main.Darken.Count);
-		Frames(() => own.DressingEquipments.GetEquipment(e_EquipType.RIGHT_EQUIP) != null && main.Darken.Count == 0);
-		lock (Game.Accounts) Assert.Equal(held.m_uid, c.Dressed[e_EquipType.RIGHT_EQUIP]);
+		Frames(() => own.DressingEquipments.GetEquipment(e_EquipType.RHand) != null && main.Darken.Count == 0);
+		lock (Game.Accounts) Assert.Equal(held.m_uid, c.Dressed[e_EquipType.RHand]);
 		table.SendRemoveRequest(item);
-		Frames(() => own.DressingEquipments.GetEquipment(e_EquipType.RIGHT_EQUIP) == null && main.Darken.Count == 0);
+		Frames(() => own.DressingEquipments.GetEquipment(e_EquipType.RHand) == null && main.Darken.Count == 0);
 		lock (Game.Accounts) Assert.Empty(c.Dressed);
+		// A helm goes on the head (its equip type is Head); the empty body slot shows its own blank icon.
+		held = Held(c, 9002, e_ItemCategory.Helm);
+		table.EquipRequest(new ItemInstance(held));
+		var slots = ((GameObject)Get(table, "iconRootObject")).transform;
+		Frames(() => slots.Find("0_Head").GetComponent<ItemInstanceSlot>().Item?.UniqueId == held.m_uid && main.Darken.Count == 0);
+		Assert.Equal(new MulId(100, 255, 1), ((SlotIconInfo)typeof(ItemIconSlot).GetField("iconInfo", Any).GetValue(slots.Find("1_Body").GetComponent<ItemInstanceSlot>())).IconId);
 		Object.DestroyImmediate(panel);
 		Object.DestroyImmediate(main.gameObject);
 	}

@@ -150,15 +150,17 @@ public static class ShippedTables
 
 	/// <summary>
 	/// Entry i of each list is parameter i of its kind: floats 1 (rates and scales), ints 0 except the
-	/// reconnection time limit and the guild message board's length (its text box's 120), colours white, ids zero.
+	/// reconnection time limit, the guild message board's length (its text box's 120), the level cap and the chat log's
+	/// length, colours white, ids zero.
 	/// </summary>
 	public static t_CommonParameterCli CommonParameters()
 	{
 		var ints = new int[Count<e_CommonParameter_Int>()];
-		ints[(int)e_CommonParameter_Int.MESSAGE_SERVER_CONNECT_TIMEOUT_SEC] = 60;
+		ints[(int)e_CommonParameter_Int.RECONNECT_LIMIT_SECONDS] = 60;
 		ints[(int)e_CommonParameter_Int.GUILD_MESSAGEBOARD_MESSAGE_LEN_MAX] = 120;
 		// Experience is kept below the last level of the experience table.
-		ints[(int)e_CommonParameter_Int.EXPACCELERATION_PIT_LV] = 99;
+		ints[(int)e_CommonParameter_Int.LEVEL_CAP] = 99;
+		ints[(int)e_CommonParameter_Int.CHAT_ROOM_LOG_KEEP_NUMBER] = 100;
 		return new t_CommonParameterCli
 		{
 			FloatParameters = Enumerable.Repeat(1.0, Count<e_CommonParameter_Float>()).ToArray(),

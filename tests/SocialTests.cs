@@ -88,7 +88,7 @@ public class SocialTests : EngineTest
 		Assert.Equal(bea.Uid, greeted.Result.Single().Value);
 	}
 
-	// F6: the chat manager logs in to a channel room; world chat comes back from the stand-in to the chat window's event.
+	// F6: the chat manager logs in to a channel room; area chat comes back from the stand-in to the chat window's event and the Area log.
 	// A move to a room that does not exist is refused: a channel notice, no room, the darkening ends.
 	[Fact]
 	public void F6_ChatLoginSendReceiveThenBadRoom()
@@ -100,10 +100,11 @@ public class SocialTests : EngineTest
 		var got = new List<ChatLog>();
 		chat.OnRecvChat += got.Add;
 		Frames(() => chat.CurrentRoomNo.Value == 1);
-		chat.SendPlayerChat(ChatGroup.World, "hello");
+		chat.SendPlayerChat(ChatGroup.Area, "hello");
 		Frames(() => got.OfType<PlayerChatLog>().Any());
 		var said = got.OfType<PlayerChatLog>().Single();
-		Assert.Equal(("Hero", "hello", ChatGroup.World), (said.SenderName, said.Text, said.Group));
+		Assert.Equal(("Hero", "hello", ChatGroup.Area), (said.SenderName, said.Text, said.Group));
+		Assert.Same(said, chat.GetChatLogList(ChatGroup.Area).Last());
 
 		got.Clear();
 		chat.SendMoveChannelChatRoomRequest(new ChannelChatRoomNo(99));
@@ -135,7 +136,7 @@ public class SocialTests : EngineTest
 		Guild(MainScene.Instance);
 		// The level cap (the test's common parameters have none).
 		var ints = (System.Collections.IDictionary)typeof(CommonParameterLoader).GetField("m_IntParameters", Any).GetValue(CommonParameterLoader.Instance);
-		ints[(ValueWrapper<e_CommonParameter_Int>)e_CommonParameter_Int.INT_CAP_LV] = 100;
+		ints[(ValueWrapper<e_CommonParameter_Int>)e_CommonParameter_Int.LEVEL_CAP] = 100;
 		var w = Window<CharaSearchWindow>();
 		((GameObject)typeof(CharaSearchWindow).GetField("searchButton", Any).GetValue(w)).AddComponent<UILabelButton>();
 		var uids = (List<CharacterUID>)typeof(CharaSearchWindow).GetField("uids", Any).GetValue(w);

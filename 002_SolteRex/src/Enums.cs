@@ -255,15 +255,6 @@ namespace SolteRex
 
         /// <summary>ギルド</summary>
         Guild = 2,
-        CH_ALL,
-        KIND_SYSTEM,
-        NORMAL,
-        OrgGroup,
-        PARTY,
-        System,
-        SYSTEM_AREA,
-        TOWN,
-        World,
     }
 
     /// <summary>

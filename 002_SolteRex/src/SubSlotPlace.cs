@@ -9,15 +9,5 @@ namespace SolteRex
         Second,
         Third,
         Fourth,
-        ARM,
-        BODY,
-        HEAD,
-        LEG,
-        LV10,
-        LV3,
-        LV5,
-        NONE,
-        sub_equipment_01,
-        sub_equipment_02,
     }
 }

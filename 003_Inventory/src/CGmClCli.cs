@@ -508,7 +508,7 @@ public sealed class CGmClCli : CGmClCliBase
                 continue;
             }
             var text = string.Format(MessageData.GettingDroppedTreasureBox, senderName, boxName, got.m_GotNum);
-            playerData.ChatMessageManager.AddSystemMessage(new Chat.SystemChatLog(ChatGroup.KIND_SYSTEM, text));
+            playerData.ChatMessageManager.AddSystemMessage(new Chat.SystemChatLog(ChatGroup.Area, text));
         }
         return 0;
     }

@@ -282,7 +282,7 @@ public class CNpc : CChar
 		// 召喚系NPCが死亡したら
 		if(Status.NowHP < 1)
 		{
-			COwnPlayerData.Instance.ChatMessageManager.AddSystemMessage(new Chat.SystemChatLog(ChatGroup.NORMAL, MessageDataLoader.Instance.GetString(MessageDataSheetNames.FORM, DamageMessageId)));
+			COwnPlayerData.Instance.ChatMessageManager.AddSystemMessage(new Chat.SystemChatLog(ChatGroup.Area, MessageDataLoader.Instance.GetString(MessageDataSheetNames.FORM, DamageMessageId)));
 		}
 	}
 

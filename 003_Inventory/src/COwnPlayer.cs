@@ -1118,7 +1118,7 @@ public class COwnPlayer : CPlayer
 			get
 			{
 				if (!_AttackPoint1.HasValue)
-					_AttackPoint1 = CommonParameterLoader.Instance.getIntData(e_CommonParameter_Int.ATTACK_TARGET_POINT1);
+					_AttackPoint1 = CommonParameterLoader.Instance.getIntData(e_CommonParameter_Int.ATTACK_DIRECTION_CORRECTION_POINT1);
 				return _AttackPoint1.Value;
 			}
 		}
@@ -1148,7 +1148,7 @@ public class COwnPlayer : CPlayer
 			get
 			{
 				if (!_AttackPoint2.HasValue)
-					_AttackPoint2 = CommonParameterLoader.Instance.getIntData(e_CommonParameter_Int.ATTACK_TARGET_POINT2);
+					_AttackPoint2 = CommonParameterLoader.Instance.getIntData(e_CommonParameter_Int.ATTACK_DIRECTION_CORRECTION_POINT2);
 				return _AttackPoint2.Value;
 			}
 		}
@@ -1316,7 +1316,7 @@ public class COwnPlayer : CPlayer
 			string message = string.Format(MessageDataLoader.Instance.GetString(
 				MessageDataSheetNames.FORM, TreasureBoxMessage),
 				treasureBoxPair.Key, treasureBoxPair.Value);
-			COwnPlayerData.Instance.ChatMessageManager.AddSystemMessage(new Chat.SystemChatLog(ChatGroup.SYSTEM_AREA, message));
+			COwnPlayerData.Instance.ChatMessageManager.AddSystemMessage(new Chat.SystemChatLog(ChatGroup.Area, message));
 		}
 	}
 
@@ -1331,7 +1331,7 @@ public class COwnPlayer : CPlayer
 		string message = string.Format(MessageDataLoader.Instance.GetString(
 			MessageDataSheetNames.FORM, ReturnTownMessage),
 			returnTownChar.Name);
-		COwnPlayerData.Instance.ChatMessageManager.AddSystemMessage(new Chat.SystemChatLog(ChatGroup.SYSTEM_AREA, message));
+		COwnPlayerData.Instance.ChatMessageManager.AddSystemMessage(new Chat.SystemChatLog(ChatGroup.Area, message));
 	}
 
 	protected override void ProcessMove()

@@ -242,7 +242,7 @@ public sealed class COwnPlayerData
         {
             // PvP opens once the level reaches the configured threshold; a level equal to it
             // already counts.
-            return CommonParameterLoader.Instance.getUintData(e_CommonParameter_Int.PIT_LV) <= Lv;
+            return CommonParameterLoader.Instance.getUintData(e_CommonParameter_Int.PVP_PERMIT_LEVEL) <= Lv;
         }
     }
 
@@ -344,7 +344,7 @@ public sealed class COwnPlayerData
     {
 		Debug.Log (string.Format(m_AddExpLogMessage, param.m_exp));
         // At or above the configured level, experience is pinned to 0 instead of being added.
-        uint permitLevel = CommonParameterLoader.Instance.getUintData(e_CommonParameter_Int.EXPACCELERATION_PIT_LV);
+        uint permitLevel = CommonParameterLoader.Instance.getUintData(e_CommonParameter_Int.LEVEL_CAP);
         if (permitLevel <= this.Lv)
         {
             this.NowExp = 0;

@@ -225,7 +225,7 @@ public class CPlayer : CChar
                 // The animation and base handling above still run when no chat manager exists;
                 // only the chat line is skipped.
                 if (COwnPlayerData.Instance.ChatMessageManager == null) return;
-                COwnPlayerData.Instance.ChatMessageManager.AddSystemMessage(new SystemChatLog(ChatGroup.System, presentationMessage));
+                COwnPlayerData.Instance.ChatMessageManager.AddSystemMessage(new SystemChatLog(ChatGroup.Area, presentationMessage));
             }
         }
     }
@@ -240,7 +240,7 @@ public class CPlayer : CChar
                 MessageDataLoader.Instance.GetString(MessageDataSheetNames.FORM, DeadMessageId),
                 Name);
             if (COwnPlayerData.Instance.ChatMessageManager == null) return;
-            COwnPlayerData.Instance.ChatMessageManager.AddSystemMessage(new SystemChatLog(ChatGroup.System, presentationMessage));
+            COwnPlayerData.Instance.ChatMessageManager.AddSystemMessage(new SystemChatLog(ChatGroup.Area, presentationMessage));
         }
     }
 

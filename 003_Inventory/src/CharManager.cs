@@ -76,12 +76,12 @@ public sealed class CharManager : MonoBehaviour
         // is added, so only the new notice remains.
         if (MainScene.IsTown())
         {
-            COwnPlayerData.Instance.ChatMessageManager.RemoveChatLog(SolteRex.ChatGroup.CH_ALL, ChatMessageType.System);
+            COwnPlayerData.Instance.ChatMessageManager.RemoveChatLog(SolteRex.ChatGroup.Area, ChatMessageType.System);
         }
 
         if (MainScene.IsLobby() || MainScene.IsPartyLobby() || MainScene.IsTown())
         {
-            COwnPlayerData.Instance.ChatMessageManager.AddSystemMessage(new SystemChatLog(SolteRex.ChatGroup.CH_ALL, ChatUseMessage.GetMessage(ChatUseMessage.MessageID.AreaMoveMessage)));
+            COwnPlayerData.Instance.ChatMessageManager.AddSystemMessage(new SystemChatLog(SolteRex.ChatGroup.Area, ChatUseMessage.GetMessage(ChatUseMessage.MessageID.AreaMoveMessage)));
         }
     }
 

@@ -143,7 +143,7 @@ public sealed class CharaSearchWindow : Window
     {
         get
         {
-            return CommonParameterLoader.Instance.getUintData(e_CommonParameter_Int.INT_CAP_LV);
+            return CommonParameterLoader.Instance.getUintData(e_CommonParameter_Int.LEVEL_CAP);
         }
     }
 

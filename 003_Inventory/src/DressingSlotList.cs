@@ -312,11 +312,11 @@ public class DressingSlotList : MonoBehaviour
                     leftHandSlot.Item = equipment.Value.Item;
                     leftHandSlot.Effectively = equipment.Value.Effectively;
                     break;
-                case e_EquipType.BODY:
+                case e_EquipType.UBody:
                     topsSlot.Item = equipment.Value.Item;
                     topsSlot.Effectively = equipment.Value.Effectively;
                     break;
-                case e_EquipType.BOTTOM:
+                case e_EquipType.LBody:
                     bottomsSlot.Item = equipment.Value.Item;
                     bottomsSlot.Effectively = equipment.Value.Effectively;
                     break;
@@ -327,8 +327,8 @@ public class DressingSlotList : MonoBehaviour
         types.Add(e_EquipType.Head);
         types.Add(e_EquipType.RHand);
         types.Add(e_EquipType.LHand);
-        types.Add(e_EquipType.BODY);
-        types.Add(e_EquipType.BOTTOM);
+        types.Add(e_EquipType.UBody);
+        types.Add(e_EquipType.LBody);
         types.ForEach(type =>
         {
             // A slot whose type is missing from the server data is cleared and marked not
@@ -349,11 +349,11 @@ public class DressingSlotList : MonoBehaviour
                         leftHandSlot.Item = null;
                         leftHandSlot.Effectively = false;
                         break;
-                    case e_EquipType.BODY:
+                    case e_EquipType.UBody:
                         topsSlot.Item = null;
                         topsSlot.Effectively = false;
                         break;
-                    case e_EquipType.BOTTOM:
+                    case e_EquipType.LBody:
                         bottomsSlot.Item = null;
                         bottomsSlot.Effectively = false;
                         break;

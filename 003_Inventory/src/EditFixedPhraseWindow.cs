@@ -73,7 +73,7 @@ public class EditFixedPhraseWindow : FixedPhraseWindowBase
             Destroy(gameObject);
         };
 
-        inputField.maxChars = CommonParameterLoader.Instance.getIntData(e_CommonParameter_Int.FIXED_PHRASE_MAX_LENGTH);
+        inputField.maxChars = CommonParameterLoader.Instance.getIntData(e_CommonParameter_Int.CHAT_FIXED_MESSAGE_LENGTH_MAXIMUM);
         inputField.validator += (text, next) =>
         {
             return text.Length <= inputField.maxChars + 1 ? next : '\0';

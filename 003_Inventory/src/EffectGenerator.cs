@@ -79,7 +79,7 @@ public sealed class EffectGenerator : MonoBehaviour
 		var lowerbound = GetGenerator(id).GetEffectPlayLevelLowerBound(id, playDetail);
 		if(lowerbound == e_EffectPlayLevel.EffectOff ) return false;
 		if(lowerbound == e_EffectPlayLevel.Always) return true;
-		var raidLevel = (e_EffectPlayLevel)CommonParameterLoader.Instance.getIntData(e_CommonParameter_Int.Raid_EffectPlayLevel);
+		var raidLevel = (e_EffectPlayLevel)CommonParameterLoader.Instance.getIntData(e_CommonParameter_Int.RAIDMAP_EFFECT_DISPLAY_LEVEL);
 		var displayLevel = EffectLevelSettingManager.Instance.DisplayLevel;
 		// In raid maps, the lower of the raid cap and the display level is used.
 		var playLevel = MainScene.IsRaidMap() && raidLevel < displayLevel ? raidLevel : displayLevel;

@@ -7,7 +7,7 @@ using UnityEngine;
 /// </summary>
 public class ExpStatusInfoPanel : MonoBehaviour {
 	public void ShowExpInfomation(){
-		var maxLv = CommonParameterLoader.Instance.getUintData (e_CommonParameter_Int.MAX_LEVEL);
+		var maxLv = CommonParameterLoader.Instance.getUintData (e_CommonParameter_Int.LEVEL_CAP);
 		
 		//--レベルが最大でない時は経験値表示をON--
 		if( COwnPlayerData.Instance.Lv < maxLv ){

@@ -593,7 +593,7 @@ public class Guide : MonoBehaviour
 	{
 		// This compares the received point value against the common gauge maximum, so a value
 		// equal to the maximum already counts as full.
-		var maxPoint = param.point.Value >= CommonParameterLoader.Instance.getUintData(e_CommonParameter_Int.GreetingGaugeMax) ? true : false;
+		var maxPoint = param.point.Value >= CommonParameterLoader.Instance.getUintData(e_CommonParameter_Int.MAX_RECEIVABLE_GREETINGPOINT_PER_DAY) ? true : false;
 		TryAddOrRemoveItem(e_GuideKind.GreetingPoint, GreetingPointNotified ? false : maxPoint);
 	}
 

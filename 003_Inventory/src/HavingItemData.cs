@@ -230,7 +230,7 @@ public sealed class HavingItemData : MonoBehaviour
             // and kept in the static field.
             if (0 == Capacity)
             {
-                Capacity = (uint)CommonParameterLoader.Instance.getIntData(e_CommonParameter_Int.CITY_ITEMBOX_NUMBER);
+                Capacity = (uint)CommonParameterLoader.Instance.getIntData(e_CommonParameter_Int.DEFALUT_BAG_CAPACITY);
             }
 
             return Capacity;

@@ -35,20 +35,20 @@ public sealed class IconIdData
 	};
 
 	/// <summary>
-	/// Keyed by slot number. Two equip types with the same slot number would make this initializer
-	/// throw on the duplicate key.
+	/// Keyed by slot number, one blank icon a slot in slot order (icon n for slot n). Two equip types
+	/// with the same slot number would make this initializer throw on the duplicate key.
 	/// </summary>
 	static Dictionary<ValueWrapper<int>, MulId> blankIconIdsForEquippingSlot = new Dictionary<ValueWrapper<int>, MulId>
 	{
 		{ new ValueWrapper<int>(e_EquipType.Head.SlotNo()),				new MulId(100,255,0) },
-		{ new ValueWrapper<int>(e_EquipType.SHOULDER.SlotNo()),			new MulId(100,255,1) },
-		{ new ValueWrapper<int>(e_EquipType.CHEST.SlotNo()),			new MulId(100,255,2) },
-		{ new ValueWrapper<int>(e_EquipType.Belt.SlotNo()),			new MulId(100,255,3) },
-		{ new ValueWrapper<int>(e_EquipType.LEG.SlotNo()),				new MulId(100,255,4) },
-		{ new ValueWrapper<int>(e_EquipType.FEET.SlotNo()),				new MulId(100,255,5) },
-		{ new ValueWrapper<int>(e_EquipType.ACCESSORY_1.SlotNo()),		new MulId(100,255,6) },
-		{ new ValueWrapper<int>(e_EquipType.Accessory2.SlotNo()),		new MulId(100,255,7) },
-		{ new ValueWrapper<int>(e_EquipType.ARMOR.SlotNo()),			new MulId(100,255,8) },
+		{ new ValueWrapper<int>(e_EquipType.UBody.SlotNo()),			new MulId(100,255,1) },
+		{ new ValueWrapper<int>(e_EquipType.LHand.SlotNo()),			new MulId(100,255,2) },
+		{ new ValueWrapper<int>(e_EquipType.RHand.SlotNo()),			new MulId(100,255,3) },
+		{ new ValueWrapper<int>(e_EquipType.LBody.SlotNo()),			new MulId(100,255,4) },
+		{ new ValueWrapper<int>(e_EquipType.Ring.SlotNo()),				new MulId(100,255,5) },
+		{ new ValueWrapper<int>(e_EquipType.Necklace.SlotNo()),			new MulId(100,255,6) },
+		{ new ValueWrapper<int>(e_EquipType.Belt.SlotNo()),				new MulId(100,255,7) },
+		{ new ValueWrapper<int>(e_EquipType.Wrist.SlotNo()),			new MulId(100,255,8) },
 	};
 
 	public static MulId FindClassIconId(e_Class eClass)

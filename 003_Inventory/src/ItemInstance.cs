@@ -163,30 +163,32 @@ public sealed class ItemInstance
         {
             switch( SrcData.Category )
             {
-            case e_ItemCategory.e_ItemCategory_WeaponSword:
-                return 1;
-            case e_ItemCategory.e_ItemCategory_WeaponSpear:
-                return 2;
-            case e_ItemCategory.e_ItemCategory_WeaponAx:
-                return 16;
-            case e_ItemCategory.e_ItemCategory_WeaponRod:
-                return 3;
-            case e_ItemCategory.e_ItemCategory_WeaponBattery:
-                return 19;
-            case e_ItemCategory.e_ItemCategory_WeaponRing:
-                return 4;
-            case e_ItemCategory.Shield: 
-                return 8;            
-            case e_ItemCategory.e_ItemCategory_Accessory:    
-                return 12;
-            case e_ItemCategory.Helm:     
-                return 32;            
-            case e_ItemCategory.e_ItemCategory_ArmorInner: 
-                return 64;            
-            case e_ItemCategory.e_ItemCategory_ArmorGlove: 
-                return 128;            
-            case e_ItemCategory.e_ItemCategory_ArmorClothing: 
-                return 256;            
+            case e_ItemCategory.Helm:
+                return (int)e_EquipType.Head;
+            case e_ItemCategory.Armor:
+                return (int)e_EquipType.UBody;
+            case e_ItemCategory.Fold:
+                return (int)e_EquipType.LBody;
+            case e_ItemCategory.Helm_Armor:
+                return (int)(e_EquipType.Head | e_EquipType.UBody);
+            case e_ItemCategory.Helm_Fold:
+                return (int)(e_EquipType.Head | e_EquipType.LBody);
+            case e_ItemCategory.Helm_Armor_Fold:
+                return (int)(e_EquipType.Head | e_EquipType.UBody | e_EquipType.LBody);
+            case e_ItemCategory.Shield:
+                return (int)e_EquipType.LHand;
+            case e_ItemCategory.OneHandWeapon:
+                return (int)e_EquipType.RHand;
+            case e_ItemCategory.TwoHandWeapon:
+                return (int)e_EquipType.TwoHand;
+            case e_ItemCategory.Ring:
+                return (int)e_EquipType.Ring;
+            case e_ItemCategory.Necklace:
+                return (int)e_EquipType.Necklace;
+            case e_ItemCategory.Belt:
+                return (int)e_EquipType.Belt;
+            case e_ItemCategory.Wrist:
+                return (int)e_EquipType.Wrist;
             default: return 0;
             }
         }

@@ -157,11 +157,11 @@ public sealed class ItemSrc
             return IsArmor && Category != e_ItemCategory.Shield;
         }
     }
-    public bool IsAccessory { get { return e_ItemCategory.EARRING <= Category && Category <= e_ItemCategory.Necklace; } }
-    public bool IsMaterial { get { return e_ItemCategory.EvoFusionMaterial <= Category && Category <= e_ItemCategory.MATERIAL_FUSION; } }
-    public bool IsGem { get { return Category == e_ItemCategory.GEM || Category == e_ItemCategory.GEM_COMPOSITE; } }
-    public bool IsUsedInInventory { get { return e_ItemCategory.CONSUMABLE <= Category && Category <= e_ItemCategory.IMPORTANT; } }
-    public bool IsUsedWhenPickedUp { get { return e_ItemCategory.Money <= Category && Category <= e_ItemCategory.TICKET; } }
+    public bool IsAccessory { get { return e_ItemCategory.Ring <= Category && Category <= e_ItemCategory.Wrist; } }
+    public bool IsMaterial { get { return e_ItemCategory.SynthesisMaterial <= Category && Category <= e_ItemCategory.GoldMaterial; } }
+    public bool IsGem { get { return Category == e_ItemCategory.GemWeapon || Category == e_ItemCategory.GemArmor; } }
+    public bool IsUsedInInventory { get { return e_ItemCategory.InventoryUse <= Category && Category <= e_ItemCategory.InventoryUseMax; } }
+    public bool IsUsedWhenPickedUp { get { return e_ItemCategory.PickupUse <= Category && Category <= e_ItemCategory.PickupUseMax; } }
     public bool IsEquipmentItem { get { return IsWeapon | IsArmor | IsAccessory; } }
 
     public bool EnableToEquip(e_Class c)

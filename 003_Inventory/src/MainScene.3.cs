@@ -294,7 +294,7 @@ public sealed partial class MainScene : MonoBehaviour {
 			(
 				new Chat.SystemChatLog
 				(
-					ChatGroup.OrgGroup,
+					ChatGroup.Guild,
 					Chat.ChatUseMessage.GetMessage(Chat.ChatUseMessage.MessageID.GuildLeaveMessage)
 				)
 			);

@@ -82,11 +82,11 @@ internal static class PlayerStatusCalculator
         CMagicEffectBuffer tmpMasteryBonusBuffer = new CMagicEffectBuffer();
         // In a PvP map the level used for the stat table is bounded by the matching minimum and
         // the PvP level limit. Outside PvP the seed's level is used as it is.
-        uint level_limit = CommonParameterLoader.Instance.getUintData(e_CommonParameter_Int.PVP_LEVEL_LIMIT);
+        uint level_limit = CommonParameterLoader.Instance.getUintData(e_CommonParameter_Int.PVP_LOBBY_LEVEL_RANGE);
         uint level = statusSeed.Level;
         if (MainScene.IsPvPMap())
         {
-            level = PvPCommon.CalcMatchingLimitLevel(new CharacterLevel(level), new CharacterLevel(CommonParameterLoader.Instance.getUintData(e_CommonParameter_Int.PVP_MUSEUM_MACTHING_MIN)), new CharacterLevel(level_limit)).Value;
+            level = PvPCommon.CalcMatchingLimitLevel(new CharacterLevel(level), new CharacterLevel(CommonParameterLoader.Instance.getUintData(e_CommonParameter_Int.LEVEL_CAP)), new CharacterLevel(level_limit)).Value;
         }
         // The penalty uses the currently worn total cost, and the other-slot cost is always zero
         // here. The try-on preview passes its own totals instead.

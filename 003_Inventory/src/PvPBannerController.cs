@@ -96,7 +96,7 @@ public class PvPBannerController : MonoBehaviour
     /// <param name="banner">対象バナー</param>
     private void CheckEnterablePVP(PvPBanner banner)
     {
-        uint requiredLevel = CommonParameterLoader.Instance.getUintData(e_CommonParameter_Int.IDIP_PVP_REQUIRE_LV);
+        uint requiredLevel = CommonParameterLoader.Instance.getUintData(e_CommonParameter_Int.PVP_PERMIT_LEVEL);
         // Below the configured level only the warning is shown; map selection is not opened.
         if(COwnPlayerData.Instance.Lv < requiredLevel) {
             ShowNotEnterableMessageWindow(requiredLevel);
@@ -253,7 +253,7 @@ public class PvPBannerController : MonoBehaviour
 
         // 選出されたコンテストをマップ・コンテストが混合しないように配列化
         // マップ・コンテストそれぞれが始まる時間順に並んだ配列とする
-        int takeCount = CommonParameterLoader.Instance.getIntData(e_CommonParameter_Int.PVP_VIEW_CHANGE_COUNT);
+        int takeCount = CommonParameterLoader.Instance.getIntData(e_CommonParameter_Int.PVP_BANNER_ONECONBENTION_MAX);
         // Each contest and map pair keeps only its earliest takeCount sessions, then everything is
         // merged by start time. Example: takeCount 2 with sessions at 1, 3, 5 on one map and 2 on
         // another gives 1, 2, 3.

@@ -46,7 +46,7 @@ public class PvPUIGauge : MonoBehaviour
     {
         // Teams index m_bp from TEAM_A, so TEAM_A is 0 and TEAM_B is 1.
         float size = Param.m_bp[(int)Group - (int)e_CharGroup.PvP_Team_A];
-        size /= CommonParameterLoader.Instance.getIntData(e_CommonParameter_Int.BASEPOINT);
+        size /= CommonParameterLoader.Instance.getIntData(e_CommonParameter_Int.PVP_4T_BP_MAX);
         // Capped at full, so points above BASEPOINT still draw a full gauge.
         size = Mathf.Min(size, 1.0f);
         // Worked example: 250 points with BASEPOINT 1000 gives 0.25 * 188 = 47.
@@ -62,7 +62,7 @@ public class PvPUIGauge : MonoBehaviour
     string GetBPTextString(uint BP)
     {
         // Pads to four digits, e.g. 0250/1000.
-        return string.Format("{0:0000}/{1:0000}", BP, CommonParameterLoader.Instance.getIntData(e_CommonParameter_Int.BASEPOINT));
+        return string.Format("{0:0000}/{1:0000}", BP, CommonParameterLoader.Instance.getIntData(e_CommonParameter_Int.PVP_4T_BP_MAX));
     }
 
     [SerializeField] UISlicedSprite m_GaugeA;

@@ -100,7 +100,7 @@ public class RoomSettingWindow : MonoBehaviour {
         // Setting both text and defaultText keeps the clamped value on display.
         LvLimitInput.text =
             LvLimitInput.defaultText =
-            ClampInputValue(str, 1, CommonParameterLoader.Instance.getIntData(e_CommonParameter_Int.共通_防具_キャラクターレベル_上限));
+            ClampInputValue(str, 1, CommonParameterLoader.Instance.getIntData(e_CommonParameter_Int.LEVEL_CAP));
 
         // The clamped text is a whole number of at least 1, so this uint parse succeeds.
         uint uintValue;

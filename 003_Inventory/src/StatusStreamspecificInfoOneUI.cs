@@ -243,7 +243,7 @@ public class StatusStreamspecificInfoOneUI : MonoBehaviour
 
     private void ShowExpInfomation()
     {
-        uint maxLevel = CommonParameterLoader.Instance.getUintData(e_CommonParameter_Int.CONST_PLAYER_LEVEL_MAX_NUM);
+        uint maxLevel = CommonParameterLoader.Instance.getUintData(e_CommonParameter_Int.LEVEL_CAP);
         var gauge = gameObject.FindChildObject("Guage").FindChildAs<UISlider>("slider");
 
         // At the level cap the experience line shows a fixed message and the gauge is full.

@@ -11,20 +11,20 @@ public class SubEquipment {
   /// </summary>
   private static readonly Dictionary<ValueWrapper<SubSlotPlace>, UInt32> effectiveRates = new Dictionary<ValueWrapper<SubSlotPlace>, UInt32>() {
     {
-      SubSlotPlace.HEAD.AsReferenceType(),
-      (UInt32) CommonParameterLoader.Instance.getIntData(e_CommonParameter_Int.SubEquipmentHeadRate)
+      SubSlotPlace.First.AsReferenceType(),
+      (UInt32) CommonParameterLoader.Instance.getIntData(e_CommonParameter_Int.FIRST_SUB_EQUIPMENT_EFFECTIVE_RATE)
     },
     {
-      SubSlotPlace.BODY.AsReferenceType(),
-      (UInt32) CommonParameterLoader.Instance.getIntData(e_CommonParameter_Int.SubEquipmentBodyRate)
+      SubSlotPlace.Second.AsReferenceType(),
+      (UInt32) CommonParameterLoader.Instance.getIntData(e_CommonParameter_Int.SECOND_SUB_EQUIPMENT_EFFECTIVE_RATE)
     },
     {
-      SubSlotPlace.ARM.AsReferenceType(),
-      (UInt32) CommonParameterLoader.Instance.getIntData(e_CommonParameter_Int.SubEquipmentArmRate)
+      SubSlotPlace.Third.AsReferenceType(),
+      (UInt32) CommonParameterLoader.Instance.getIntData(e_CommonParameter_Int.THIRD_SUB_EQUIPMENT_EFFECTIVE_RATE)
     },
     {
-      SubSlotPlace.LEG.AsReferenceType(),
-      (UInt32) CommonParameterLoader.Instance.getIntData(e_CommonParameter_Int.SubEquipmentLegRate)
+      SubSlotPlace.Fourth.AsReferenceType(),
+      (UInt32) CommonParameterLoader.Instance.getIntData(e_CommonParameter_Int.FOURTH_SUB_EQUIPMENT_EFFECTIVE_RATE)
     }
   };
 
@@ -32,7 +32,7 @@ public class SubEquipment {
     Item = new ItemInstance(itemData);
     Place = place;
     Type = type;
-    // The indexer throws KeyNotFoundException for any place other than HEAD, BODY, ARM or LEG.
+    // The indexer throws KeyNotFoundException for any place other than First to Fourth.
     Rate = effectiveRates[place.AsReferenceType()];
   }
 

@@ -121,8 +121,8 @@ public class SubEquipmentHolder
     /// <returns>全部使用中ならnull</returns>
     public SubSlotPlace? GetEmpty(e_EquipType type)
     {
-        // Knuckle shares the Weapon slots, so it is looked up under Weapon.
-        type = (type == e_EquipType.Knuckle) ? e_EquipType.Weapon : type;
+        // A two-handed item shares the right hand's slots, so it is looked up under RHand.
+        type = (type == e_EquipType.TwoHand) ? e_EquipType.RHand : type;
 
         if (!equipments.ContainsKey(type))
         {

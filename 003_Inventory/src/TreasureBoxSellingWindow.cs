@@ -52,7 +52,7 @@ public class TreasureBoxSellingWindow : MonoBehaviour
         }
 
         TreasureBoxPrice.Text = result.price.ToString();
-        uint moneyOverLimit = CommonParameterLoader.Instance.getUintData(e_CommonParameter_Int.TreasureBox_MoneyOverLimit);
+        uint moneyOverLimit = CommonParameterLoader.Instance.getUintData(e_CommonParameter_Int.MONEY_UPPER_LIMIT);
         // The warning shows when current money plus the quoted price would exceed the cap. For
         // example, money 900 + price 200 > cap 1000 shows it. The sale is not blocked.
         bool isOverPlayerMoney = COwnPlayerData.Instance.Money + result.price > moneyOverLimit;

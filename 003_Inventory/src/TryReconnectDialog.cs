@@ -67,7 +67,7 @@ public sealed class TryReconnectDialog : MonoBehaviour
         else
         {
             reconnectLimit += TimeSpan.FromSeconds(
-                cpl.getUintData(e_CommonParameter_Int.MESSAGE_SERVER_CONNECT_TIMEOUT_SEC));
+                cpl.getUintData(e_CommonParameter_Int.RECONNECT_LIMIT_SECONDS));
         }
         float WaittingTime = 15;
         ServerAddress lsa = TitleScene.LastUsedAddress;

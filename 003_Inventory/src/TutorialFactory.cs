@@ -1787,8 +1787,8 @@ public static class TutorialFactory
 					foreach(var key in SubEquipmentTutorial.PlazaTutorial.Keys)
 					{
 						// The comparison uses the enum order of SubSlotPlace. Every key ordered
-						// before sub_equipment_02 is reported.
-						if((SubSlotPlace)key < SubSlotPlace.sub_equipment_02)
+						// before Third is reported.
+						if((SubSlotPlace)key < SubSlotPlace.Third)
 						{
 							sendGmsvTutorialCompletionReport(SubEquipmentTutorial.PlazaTutorial[key]);
 						}
@@ -1802,8 +1802,8 @@ public static class TutorialFactory
 					// 先にクリアしていた場合の解放
 					foreach(var subSlot in SubEquipmentTutorial.PlazaTutorial.Keys)
 					{
-						// Every key ordered before sub_equipment_01 is reported.
-						if((SubSlotPlace)subSlot < SubSlotPlace.sub_equipment_01)
+						// Every key ordered before Second is reported.
+						if((SubSlotPlace)subSlot < SubSlotPlace.Second)
 						{
 							sendGmsvTutorialCompletionReport(SubEquipmentTutorial.PlazaTutorial[subSlot]);
 						}

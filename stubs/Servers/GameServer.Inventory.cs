@@ -108,7 +108,7 @@ namespace Servers
 			}),
 			(P.E_PROTOCOL_GmsvRequestToSwapBothHandDressings, (g, l, a, c, b) =>
 			{
-				if (c != null) { c.Dressed.TryGetValue(e_EquipType.RIGHT_EQUIP, out var r); c.Dressed.TryGetValue(e_EquipType.LEFT_EQUIP, out var f); c.Dressed.Remove(e_EquipType.RIGHT_EQUIP); c.Dressed.Remove(e_EquipType.LEFT_EQUIP); if (f != 0) c.Dressed[e_EquipType.RIGHT_EQUIP] = f; if (r != 0) c.Dressed[e_EquipType.LEFT_EQUIP] = r; }
+				if (c != null) { c.Dressed.TryGetValue(e_EquipType.RHand, out var r); c.Dressed.TryGetValue(e_EquipType.LHand, out var f); c.Dressed.Remove(e_EquipType.RHand); c.Dressed.Remove(e_EquipType.LHand); if (f != 0) c.Dressed[e_EquipType.RHand] = f; if (r != 0) c.Dressed[e_EquipType.LHand] = r; }
 				g.Dressings(l, c);
 				g.Reply(l, P.E_PROTOCOL_GmsvResultToEquipDressing, new GmsvResultToEquipDressing().Pack());
 			}),

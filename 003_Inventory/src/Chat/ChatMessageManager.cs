@@ -8,7 +8,7 @@ using UnityEngine;
 namespace Chat
 {
 	/// <summary>
-	/// Keeps a capped log for each chat group (Channel, World, Guild), feeds server chat events
+	/// Keeps a capped log for each chat group (Channel, Area, Guild), feeds server chat events
 	/// into it and tracks the current channel room. Room zero means no room yet.
 	/// </summary>
 	public class ChatMessageManager : MonoBehaviour
@@ -17,7 +17,7 @@ namespace Chat
 		/// Cap per group. When a group's log grows past this, the oldest entry is dropped, so each
 		/// list holds at most MaxLog entries.
 		/// </summary>
-		private static readonly int MaxLog = CommonParameterLoader.Instance.getIntData(e_CommonParameter_Int.ChatLogLimit);
+		private static readonly int MaxLog = CommonParameterLoader.Instance.getIntData(e_CommonParameter_Int.CHAT_ROOM_LOG_KEEP_NUMBER);
 		private static readonly ChannelChatRoomNo RoomZero = new ChannelChatRoomNo(0);
 		private Dictionary<ChatGroup, List<ChatLog>> chatLogLists;
 		private ChannelChatRoomNo currentRoomNo = RoomZero;
@@ -31,7 +31,7 @@ namespace Chat
 		public ChannelChatRoomNo CurrentRoomNo { get { return currentRoomNo; } }
 
 		/// <summary>
-		/// Throws for a group that has no list; only Channel, World and Guild are created in Awake.
+		/// Throws for a group that has no list; only Channel, Area and Guild are created in Awake.
 		/// </summary>
 		public IList<ChatLog> GetChatLogList(ChatGroup group)
 		{
@@ -47,7 +47,7 @@ namespace Chat
 			chatLogLists = new Dictionary<ChatGroup, List<ChatLog>>
 			{
 				{ChatGroup.Channel, new List<ChatLog>()},
-				{ChatGroup.World, new List<ChatLog>()},
+				{ChatGroup.Area, new List<ChatLog>()},
 				{ChatGroup.Guild, new List<ChatLog>()},
 			};
 		}
@@ -166,7 +166,7 @@ namespace Chat
 			{
 				// 逃亡同盟チャットの時は他のチャットにもログを流す
 				AddChatLog(playerChatLog, ChatGroup.Channel);
-				AddChatLog(playerChatLog, ChatGroup.World);
+				AddChatLog(playerChatLog, ChatGroup.Area);
 			}
 			// During a scene load the log is still stored but listeners are not notified.
 			if (MainSystem.Instance.IsLoadingScene) {
@@ -229,7 +229,7 @@ namespace Chat
 			if (MainScene.IsTown()) return;
 			foreach (var p in param.players) {
 				string message = string.Format(p.type.ToDisplayName(), p.name);
-				AddSystemMessage(new SystemChatLog(ChatGroup.World, message));
+				AddSystemMessage(new SystemChatLog(ChatGroup.Area, message));
 			}
 		}
 
@@ -237,7 +237,7 @@ namespace Chat
 		{
 			if (MainScene.IsTown()) return;
 			string message = string.Format(param.type.ToDisplayName(), param.name);
-			AddSystemMessage(new SystemChatLog(ChatGroup.World, message));
+			AddSystemMessage(new SystemChatLog(ChatGroup.Area, message));
 		}
 
 		private void RecvGmsvVariationNotice(GmsvVariationNotice param)

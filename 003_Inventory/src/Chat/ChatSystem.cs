@@ -174,7 +174,7 @@ public class ChatSystem : MonoBehaviour {
             SetButtonEnabled(false);
         }
         else {
-            CurrentChatGroup = MainScene.IsTown() ? ChatGroup.TOWN : ChatGroup.Guild;
+            CurrentChatGroup = MainScene.IsTown() ? ChatGroup.Channel : ChatGroup.Guild;
             // Reuses a global ChatMessageManager object when one exists, so messages survive
             // across chat panels.
             MessageManager = UnityExtensions.FindOrCreateGlobalGameObject(MessageManager, CHAT_MESSAGE_MANAGER_STR);

@@ -151,7 +151,7 @@ namespace Chat
 				ResizeWindow(WindowSize.Normal);
 			});
 			//文字数制限
-			inputField.maxChars = CommonParameterLoader.Instance.getIntData(e_CommonParameter_Int.TALK_MESSAGE_MAX_LENGTH);
+			inputField.maxChars = CommonParameterLoader.Instance.getIntData(e_CommonParameter_Int.CHAT_MESSAGE_LENGTH_MAXIMUM);
 			// Lets one character past maxChars through and then returns '\0', which rejects the
 			// typed character.
 			inputField.validator += inputField.validator = delegate(string text, char next) {

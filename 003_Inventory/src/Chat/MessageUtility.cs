@@ -74,13 +74,10 @@ namespace Chat
         {
             switch (group)
             {
-                case ChatGroup.System:
-                    return ColorWhite;
-
                 case ChatGroup.Area:
                     return ColorCyan;
 
-                case ChatGroup.PARTY:
+                case ChatGroup.Guild:
                     return ColorGreen;
 
                 default:

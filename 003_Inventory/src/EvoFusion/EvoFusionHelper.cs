@@ -142,7 +142,7 @@ namespace EvoFusion
 			}
 
 			// The final cap on evolution level comes from a common parameter.
-			if (item.EvoFusionLevel.Value >= CommonParameterLoader.Instance.getIntData(e_CommonParameter_Int.Click_EvofusionLevel)) {
+			if (item.EvoFusionLevel.Value >= CommonParameterLoader.Instance.getIntData(e_CommonParameter_Int.EVOFUSION_MAX_LEVEL)) {
 				return BaseEquipmentSetResult.Failed_MaxEvoLevel;
 			}
 

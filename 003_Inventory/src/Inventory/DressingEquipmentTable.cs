@@ -48,10 +48,10 @@ namespace Inventory
             dressingMap = new Dictionary<e_EquipType, ItemInstanceSlot>
             {
                 { e_EquipType.Head, iconRootObject.FindChildAs<ItemInstanceSlot>("0_Head") },
-                { e_EquipType.BODY, iconRootObject.FindChildAs<ItemInstanceSlot>("1_Body") },
-                { e_EquipType.LEFT_EQUIP, iconRootObject.FindChildAs<ItemInstanceSlot>("2_LeftEquip") },
-                { e_EquipType.RIGHT_EQUIP, iconRootObject.FindChildAs<ItemInstanceSlot>("3_RightEquip") },
-                { e_EquipType.BOTTOM, iconRootObject.FindChildAs<ItemInstanceSlot>("4_Bottom") }
+                { e_EquipType.UBody, iconRootObject.FindChildAs<ItemInstanceSlot>("1_Body") },
+                { e_EquipType.LHand, iconRootObject.FindChildAs<ItemInstanceSlot>("2_LeftEquip") },
+                { e_EquipType.RHand, iconRootObject.FindChildAs<ItemInstanceSlot>("3_RightEquip") },
+                { e_EquipType.LBody, iconRootObject.FindChildAs<ItemInstanceSlot>("4_Bottom") }
             };
             // Handlers are attached once here and detached in OnDestroy, so enable/disable cycles
             // never stack them.
@@ -223,9 +223,9 @@ namespace Inventory
             var item = dragging.Item;
             switch (slotType.Value)
             {
-                case e_EquipType.RIGHT_EQUIP:
+                case e_EquipType.RHand:
                     if (!item.SrcData.IsWeapon) return;
-                    var other = dressingHolder.GetEquipment(e_EquipType.LEFT_EQUIP);
+                    var other = dressingHolder.GetEquipment(e_EquipType.LHand);
                     // Dropping the item already in the left hand onto the right is a hand swap,
                     // not a new equip.
                     if (other != null && dragging.Item.UniqueId == other.Item.UniqueId)
@@ -234,11 +234,11 @@ namespace Inventory
                         return;
                     }
                     break;
-                case e_EquipType.LEFT_EQUIP:
+                case e_EquipType.LHand:
                     // The left hand only takes one-handed weapons or shields; two-handed weapons
                     // fit only the right.
                     if (!item.SrcData.IsOneHandedWeapon && !item.SrcData.IsShield) return;
-                    var other1 = dressingHolder.GetEquipment(e_EquipType.RIGHT_EQUIP);
+                    var other1 = dressingHolder.GetEquipment(e_EquipType.RHand);
                     if (other1 != null && dragging.Item.UniqueId == other1.Item.UniqueId)
                     {
                         SendEquipSwapRequest();
@@ -248,11 +248,11 @@ namespace Inventory
                 case e_EquipType.Head:
                     if (item.EquipType != (int)e_EquipType.Head) return;
                     break;
-                case e_EquipType.BOTTOM:
-                    if (item.EquipType != (int)e_EquipType.BOTTOM) return;
+                case e_EquipType.LBody:
+                    if (item.EquipType != (int)e_EquipType.LBody) return;
                     break;
-                case e_EquipType.BODY:
-                    if (item.EquipType != (int)e_EquipType.BODY) return;
+                case e_EquipType.UBody:
+                    if (item.EquipType != (int)e_EquipType.UBody) return;
                     break;
                 default:
                     OpenNotDressingEquippedMessageWindow();
@@ -280,15 +280,15 @@ namespace Inventory
                     dialog.transform.localPosition = Vector3.back * 30;
                     dialog.SetUp(() =>
                     {
-                        SendEquipRequest(item, e_EquipType.LEFT_EQUIP);
+                        SendEquipRequest(item, e_EquipType.LHand);
                     },
                     () =>
                     {
-                        SendEquipRequest(item, e_EquipType.RIGHT_EQUIP);
+                        SendEquipRequest(item, e_EquipType.RHand);
                     });
                     break;
                 case e_ItemCategory.TwoHandWeapon:
-                    SendEquipRequest(item, e_EquipType.RIGHT_EQUIP);
+                    SendEquipRequest(item, e_EquipType.RHand);
                     break;
                 case e_ItemCategory.Helm:
                 case e_ItemCategory.Armor:

@@ -33,14 +33,14 @@ namespace Inventory {
 
         /// <summary>
         /// Maps each sub slot unlock level to its window tutorial. The keys are wrapped in
-        /// ValueWrapper, and NONE stands for the first sub slot window tutorial.
+        /// ValueWrapper, and First stands for the first sub slot window tutorial.
         /// </summary>
         readonly Dictionary<ValueWrapper<SubSlotPlace>, TutorialFactory.TutorialID> subEquipmentTutorial =
             new Dictionary<ValueWrapper<SubSlotPlace>, TutorialFactory.TutorialID>() {
-            {SubSlotPlace.LV10, TutorialFactory.TutorialID.UNLOCK_FOURTH_SUB_EQUIPMENT_WINDOW },
-            {SubSlotPlace.LV5, TutorialFactory.TutorialID.UNLOCK_THIRD_SUB_EQUIPMENT_WINDOW },
-            {SubSlotPlace.LV3, TutorialFactory.TutorialID.UNLOCK_SECOND_SUB_EQUIPMENT_WINDOW },
-            {SubSlotPlace.NONE, TutorialFactory.TutorialID.SUB_EQUIPMENT_WINDOW }
+            {SubSlotPlace.Fourth, TutorialFactory.TutorialID.UNLOCK_FOURTH_SUB_EQUIPMENT_WINDOW },
+            {SubSlotPlace.Third, TutorialFactory.TutorialID.UNLOCK_THIRD_SUB_EQUIPMENT_WINDOW },
+            {SubSlotPlace.Second, TutorialFactory.TutorialID.UNLOCK_SECOND_SUB_EQUIPMENT_WINDOW },
+            {SubSlotPlace.First, TutorialFactory.TutorialID.SUB_EQUIPMENT_WINDOW }
         };
 
         #region MonoBehaviourイベント

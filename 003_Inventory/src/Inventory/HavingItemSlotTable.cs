@@ -54,10 +54,10 @@ namespace Inventory
             this.Equipments = new CharacterEquipments(this.havingItemData.HavingItem);
 
             // 拡張値
-            BagCapacityLimit = (uint)CommonParameterLoader.Instance.getIntData(e_CommonParameter_Int.RESERVE_INVENTORY_MAX);
+            BagCapacityLimit = (uint)CommonParameterLoader.Instance.getIntData(e_CommonParameter_Int.EXPAND_BAG_CAPACITY_LIMIT);
             // Both values come from the common parameters and are cast from int to uint, so a
             // negative setting would turn into a very large number.
-            ExpandBagCapacityStep = (uint)CommonParameterLoader.Instance.getIntData(e_CommonParameter_Int.RESERVE_INVENTORY_EXTEND);
+            ExpandBagCapacityStep = (uint)CommonParameterLoader.Instance.getIntData(e_CommonParameter_Int.EXPAND_BAG_CAPACITY_STEP);
 
             // 拡張ボタン
             UIClickListener.Get(this.expandButton.gameObject).onClick += _ => this.SendExpandCapacityRequest();

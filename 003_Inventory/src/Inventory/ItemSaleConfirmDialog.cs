@@ -84,7 +84,7 @@ namespace Inventory
 			synthesisLabel.gameObject.SetActive(saleItemList.Any(x => x.Level >= 1));
 
 			// ポケットマネー上限超過の文言
-			bool isPocketMonyFlows = CommonParameterLoader.Instance.getIntData(e_CommonParameter_Int.e_CommonParameter_Int_POKET_MONEY_MAX) < (salePrice + pocketMoney);
+			bool isPocketMonyFlows = CommonParameterLoader.Instance.getIntData(e_CommonParameter_Int.MONEY_UPPER_LIMIT) < (salePrice + pocketMoney);
 			// The sum is taken in uint, so a very large salePrice plus pocketMoney can wrap around
 			// and hide the warning.
 			pocketMonyFlowLabel.gameObject.SetActive(isPocketMonyFlows);

@@ -16,16 +16,16 @@ namespace Inventory
     {
         /// <summary>
         /// ページ番号に対応する装備種別のマップ
-        /// ページの並び順と列の並び順に依存
-        /// ページ1: 機関銃, 重機関銃, 狙撃銃
-        /// ページ2: 刀, クロウ, グレイブ
-        /// ページ3: 戦槌, 槍, クーラー
+        /// ページの並び順と列の並び順に依存（スロット番号順）
+        /// ページ1: 頭, 上半身, 左手
+        /// ページ2: 右手, 下半身, 指輪
+        /// ページ3: 首飾り, ベルト, 腕輪
         /// </summary>
         private readonly Dictionary<int, List<e_EquipType>> pageToType = new Dictionary<int, List<e_EquipType>>
         {
-            { 1, new List<e_EquipType> { e_EquipType.burst_gun_rifle, e_EquipType.burst_gun_lmg, e_EquipType.sniper_rifle } },
-            { 2, new List<e_EquipType> { e_EquipType.melee_sword, e_EquipType.melee_claw, e_EquipType.melee_glaive } },
-            { 3, new List<e_EquipType> { e_EquipType.melee_hammer, e_EquipType.melee_spear, e_EquipType.cooler } },
+            { 1, new List<e_EquipType> { e_EquipType.Head, e_EquipType.UBody, e_EquipType.LHand } },
+            { 2, new List<e_EquipType> { e_EquipType.RHand, e_EquipType.LBody, e_EquipType.Ring } },
+            { 3, new List<e_EquipType> { e_EquipType.Necklace, e_EquipType.Belt, e_EquipType.Wrist } },
         };
 
         /// <summary>
@@ -147,14 +147,14 @@ namespace Inventory
         private e_EquipType GetEquipType(int page, ListPlace place)
         {
             // Throws KeyNotFoundException for a page outside 1 to 3, e.g. page 2 with Bottom gives
-            // melee_glaive.
+            // Ring.
             return pageToType[page].ElementAt((int)place);
         }
 
         protected int GetPageNo(e_EquipType type)
         {
-            //大容量クーラーは機関銃と同じページ番号にする
-            type = type == e_EquipType.cooler_large ? e_EquipType.burst_gun_rifle : type;
+            //両手武器は右手と同じページ番号にする
+            type = type == e_EquipType.TwoHand ? e_EquipType.RHand : type;
 
             // First() throws if the type is on no page, so every sub-gear type shown here must
             // appear in pageToType or be remapped above.
