@@ -215,11 +215,7 @@ namespace SolteRex
 		Drop = 11,
 		SynthesisBase = 20,
 		SynthesisMaterial,
-		TemporaryTreasureEquipmentsStorage = 30,
-		Item,
-		ItemBox_Synthesis,
-		ROLEITEM,
-		Spice,
+		TemporaryTreasureEquipmentsStorage = 30
 	}
 
 	/// <summary>
@@ -280,34 +276,17 @@ namespace SolteRex
 		SkillReset = 529,
 		ClassChange = 530,
 		/// <summary>
-		/// Num is one more than ClassChange, the largest named value.
+		/// Num is one more than ClassChange, the largest value of the categories above.
 		/// </summary>
 		Num = 531,
-		All,
-		BOOTS,
-		CHANGE_JOB,
-		COIN,
-		CURE_AP,
-		Claw,
-		Craft,
-		DECO_HEAD,
-		EVENT,
-		FireMaterial,
-		GREETING,
-		GUILD,
-		ITEM_CATEGORY_AMULET,
-		ITEM_CATEGORY_GUARDS,
-		None,
-		PRECIOUS,
-		RESET_POINT,
-		REVIVE,
-		SCROLL,
-		STREN,
-		TICKET_BRONZE,
-		TICKET_GOLD,
-		TICKET_SILVER,
-		WaterMaterial,
-		WindMaterial,
-		eITEM_CATEGORY_DEPUTY_WEAPON,
+		/// <summary>
+		/// No category: the item catalogue's filter that shows every item. Below every category.
+		/// </summary>
+		None = -1,
+		/// <summary>
+		/// The stand-in weapon of an empty hand; outside every range above, so no rule takes it for
+		/// a weapon, armour or accessory.
+		/// </summary>
+		eITEM_CATEGORY_DEPUTY_WEAPON = 1024,
 	}
 }

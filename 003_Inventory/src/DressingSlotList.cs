@@ -138,7 +138,7 @@ public class DressingSlotList : MonoBehaviour
         }
 
         // A type mismatch is only accepted for a two-handed item dropped on the right hand, or a
-        // Claw or Craft item on the left hand.
+        // one-handed weapon on the left hand.
         if (dressingSlot.EquipType != (e_EquipType)itemSlot.Item.EquipType)
         {
             //二刀流防具の場合のみ、右手装備スロットにドラッグドロップしたら左手装備を入れ替える
@@ -146,7 +146,7 @@ public class DressingSlotList : MonoBehaviour
             {
                 //入れ替え
             }
-            else if (dressingSlot.EquipType == e_EquipType.LHand && (itemSlot.Item.SrcData.Category == e_ItemCategory.Claw || itemSlot.Item.SrcData.Category == e_ItemCategory.Craft))
+            else if (dressingSlot.EquipType == e_EquipType.LHand && itemSlot.Item.SrcData.Category == e_ItemCategory.OneHandWeapon)
             {
                 //入れ替え
             }
@@ -216,12 +216,12 @@ public class DressingSlotList : MonoBehaviour
         // or request.
         switch (itemSlot.Item.SrcData.Category)
         {
-            case e_ItemCategory.All:
+            case e_ItemCategory.Helm_Armor_Fold:
             case e_ItemCategory.Helm:
             case e_ItemCategory.Armor:
-            case e_ItemCategory.Craft:
+            case e_ItemCategory.TwoHandWeapon:
             case e_ItemCategory.Shield:
-            case e_ItemCategory.Claw:
+            case e_ItemCategory.OneHandWeapon:
                 break;
 
             default:

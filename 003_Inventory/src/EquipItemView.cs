@@ -35,20 +35,20 @@ class EquipItemView : MonoBehaviour
     private SubEquipmentHolder subEquipments;
     private List<ValueWrapper<int>> slotNoList = new List<ValueWrapper<int>>();
     private Dictionary<ValueWrapper<int>, e_EquipType> mainTypes = new Dictionary<ValueWrapper<int>, e_EquipType>() {
-        { 0, e_EquipType.Weapon },
-        { 1, e_EquipType.SubKari },
-        { 5, e_EquipType.Accessory },
-        { 6, e_EquipType.Accessory2 },
-        { 7, e_EquipType.DEF },
-        { 10, e_EquipType.Helm },
-        { 11, e_EquipType.GLOVES },
-        { 12, e_EquipType.Shoes },
-        { 13, e_EquipType.Cape }
+        { 0, e_EquipType.RHand },
+        { 1, e_EquipType.LHand },
+        { 5, e_EquipType.Ring },
+        { 6, e_EquipType.Necklace },
+        { 7, e_EquipType.UBody },
+        { 10, e_EquipType.Head },
+        { 11, e_EquipType.Wrist },
+        { 12, e_EquipType.LBody },
+        { 13, e_EquipType.Belt }
     };
     private List<List<e_EquipType>> subTypes = new List<List<e_EquipType>>() {
-        new List<e_EquipType>() { e_EquipType.Weapon, e_EquipType.SubKari, e_EquipType.Helm },
-        new List<e_EquipType>() { e_EquipType.GLOVES, e_EquipType.Shoes, e_EquipType.Cape },
-        new List<e_EquipType>() { e_EquipType.Accessory, e_EquipType.Accessory2, e_EquipType.DEF },
+        new List<e_EquipType>() { e_EquipType.RHand, e_EquipType.LHand, e_EquipType.Head },
+        new List<e_EquipType>() { e_EquipType.Wrist, e_EquipType.LBody, e_EquipType.Belt },
+        new List<e_EquipType>() { e_EquipType.Ring, e_EquipType.Necklace, e_EquipType.UBody },
     };
     private UnlockedSlotList unlockedSlots;
     /// <summary>
@@ -447,7 +447,7 @@ class EquipItemView : MonoBehaviour
             if (equipment.SrcData.IsTwoHandedWeapon)
             {
                 //武器の次に入れます(普段シールドが入れるスロット)
-                var two = mainTypes.FirstOrDefault(x => x.Value == e_EquipType.SubKari).Key;
+                var two = mainTypes.FirstOrDefault(x => x.Value == e_EquipType.LHand).Key;
 
                 var swordSlot = slots[two];
 

@@ -98,11 +98,11 @@ public class EquippingItems
         // 両手武器なら既に装備されている武器を全部返す
         if(newEquipItem.SrcData.IsTwoHandedWeapon)
         {
-            return FindListByEquipType(e_EquipType.Weapon);
+            return FindListByEquipType(e_EquipType.TwoHand);
         }
         else if(newEquipItem.SrcData.IsOneHandedWeapon)
         {
-            var equippedWeapon = FindListByEquipType(e_EquipType.Weapon);
+            var equippedWeapon = FindListByEquipType(e_EquipType.TwoHand);
 
             // 両手武器が装備されていればそれを返す
             var w = equippedWeapon.Find(x=>x.SrcData.IsTwoHandedWeapon);
@@ -160,7 +160,7 @@ public class EquippingItems
 
         // A two-handed weapon is returned for any weapon slot, so both hand slots show the same
         // item.
-        if((eTypeOnSlotNo & (int)(e_EquipType.Weapon)) != 0)
+        if((eTypeOnSlotNo & (int)(e_EquipType.TwoHand)) != 0)
         {
             var w = equippingItems.Values.FirstOrDefault(x=>x.SrcData.IsTwoHandedWeapon);
             if(w != null)

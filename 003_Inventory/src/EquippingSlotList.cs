@@ -29,13 +29,13 @@ public sealed class EquippingSlotList : MonoBehaviour {
     private static readonly List<e_EquipType> equipTypes = new List<e_EquipType> {
         e_EquipType.Head,
         e_EquipType.Necklace,
-        e_EquipType.EQUIP_TYPE_SECONDARY_WEAPON,
-        e_EquipType.EQUIP_TYPE_PRIMARY_WEAPON,
-        e_EquipType.EQUIP_TYPE_ARMOR,
-        e_EquipType.EQUIP_TYPE_BACK,
-        e_EquipType.EQUIP_TYPE_LEG,
-        e_EquipType.EQUIP_TYPE_RING1,
-        e_EquipType.EQUIP_TYPE_RING2
+        e_EquipType.LHand,
+        e_EquipType.RHand,
+        e_EquipType.UBody,
+        e_EquipType.Belt,
+        e_EquipType.LBody,
+        e_EquipType.Ring,
+        e_EquipType.Wrist
     };
 
     private GameObject characterViewFrame = null;
@@ -82,13 +82,13 @@ public sealed class EquippingSlotList : MonoBehaviour {
                     EquipWithIncorrectUID();
                     return;
                 }
-                ItemInstance equipItem = equippingItems.FindByEquipType(e_EquipType.EQUIP_TYPE_PRIMARY_WEAPON);
+                ItemInstance equipItem = equippingItems.FindByEquipType(e_EquipType.RHand);
                 // Slot numbers are bit positions, so slot 3 gives flag 8, which is compared
                 // against the e_EquipType flag values.
                 int equipType = 1 << equippingItem.Slot.SlotNo;
                 // A one-handed item dropped in the secondary slot is refused when the primary slot
                 // holds a two-handed weapon or a weapon of a different dual type.
-                if (equipType == (int)e_EquipType.EQUIP_TYPE_SECONDARY_WEAPON && equipItem != null) {
+                if (equipType == (int)e_EquipType.LHand && equipItem != null) {
                     if (droppedSlot.Item.SrcData.IsOneHandedWeapon == true && equipItem.SrcData.IsTwoHandedWeapon == true) {
                         EquipWithTwoHandedWithLeftHanded();
                         return;
@@ -270,8 +270,8 @@ public sealed class EquippingSlotList : MonoBehaviour {
         int equipType = 1 << equipSlotNo;
         // A one-handed weapon is allowed in the secondary slot when its dual type matches the
         // primary weapon's, even if its own EquipType differs.
-        if (equipType == (int)e_EquipType.EQUIP_TYPE_SECONDARY_WEAPON && newEquipItem.SrcData.IsOneHandedWeapon == true) {
-            ItemInstance equipItem = equippingItems.FindByEquipType(e_EquipType.EQUIP_TYPE_PRIMARY_WEAPON);
+        if (equipType == (int)e_EquipType.LHand && newEquipItem.SrcData.IsOneHandedWeapon == true) {
+            ItemInstance equipItem = equippingItems.FindByEquipType(e_EquipType.RHand);
             if (equipItem != null && equipItem.SrcData.DualWeaponType == newEquipItem.SrcData.DualWeaponType) {
                 return true;
             }    
@@ -279,9 +279,9 @@ public sealed class EquippingSlotList : MonoBehaviour {
         // Two-handed weapons may be dropped on the primary slot. On the secondary slot they show a
         // dialog and are refused.
         if (newEquipItem.SrcData.IsTwoHandedWeapon) {
-            if ((equipType & (int)e_EquipType.EQUIP_TYPE_PRIMARY_WEAPON) != 0) {
+            if ((equipType & (int)e_EquipType.RHand) != 0) {
                 return true;
-            } else if ((equipType & (int)e_EquipType.EQUIP_TYPE_SECONDARY_WEAPON) != 0) {
+            } else if ((equipType & (int)e_EquipType.LHand) != 0) {
                 EquipWithTwoHandedWithLeftHanded();
                 return false;
             }

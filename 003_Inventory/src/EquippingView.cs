@@ -40,15 +40,15 @@ public class EquippingView : MonoBehaviour {
 
 	private Dictionary<ValueWrapper<int>, SolteRex.e_EquipType> mainTypes =
 		new Dictionary<ValueWrapper<int>, SolteRex.e_EquipType> {
-			{ 0, SolteRex.e_EquipType.SWORD },
-			{ 1, SolteRex.e_EquipType.DAGGER },
-			{ 5, SolteRex.e_EquipType.BOW },
-			{ 6, SolteRex.e_EquipType.SPEAR },
-			{ 7, SolteRex.e_EquipType.STAFF },
-			{ 10, SolteRex.e_EquipType.TWO_HANDED_SWORD},
-			{ 11, SolteRex.e_EquipType.GLOVES },
-			{ 12, SolteRex.e_EquipType.BOOTS },
-			{ 13, SolteRex.e_EquipType.BRACER }
+			{ 0, SolteRex.e_EquipType.LHand },
+			{ 1, SolteRex.e_EquipType.RHand },
+			{ 5, SolteRex.e_EquipType.Head },
+			{ 6, SolteRex.e_EquipType.UBody },
+			{ 7, SolteRex.e_EquipType.LBody },
+			{ 10, SolteRex.e_EquipType.Ring},
+			{ 11, SolteRex.e_EquipType.Necklace },
+			{ 12, SolteRex.e_EquipType.Belt },
+			{ 13, SolteRex.e_EquipType.Wrist }
 		};
 
 	// 武器
@@ -57,19 +57,19 @@ public class EquippingView : MonoBehaviour {
 	private List<List<SolteRex.e_EquipType>> subTypes =
 		new List<List<SolteRex.e_EquipType>>() {
 			new List<SolteRex.e_EquipType> {
-				SolteRex.e_EquipType.SWORD,
-				SolteRex.e_EquipType.DAGGER,
-				SolteRex.e_EquipType.TWO_HANDED_SWORD
+				SolteRex.e_EquipType.LHand,
+				SolteRex.e_EquipType.RHand,
+				SolteRex.e_EquipType.Ring
 			},
 			new List<SolteRex.e_EquipType> {
-				SolteRex.e_EquipType.GLOVES,
-				SolteRex.e_EquipType.BOOTS,
-				SolteRex.e_EquipType.BRACER
+				SolteRex.e_EquipType.Necklace,
+				SolteRex.e_EquipType.Belt,
+				SolteRex.e_EquipType.Wrist
 			},
 			new List<SolteRex.e_EquipType> {
-				SolteRex.e_EquipType.BOW,
-				SolteRex.e_EquipType.SPEAR,
-				SolteRex.e_EquipType.STAFF
+				SolteRex.e_EquipType.Head,
+				SolteRex.e_EquipType.UBody,
+				SolteRex.e_EquipType.LBody
 			}
 		};
 
@@ -165,9 +165,9 @@ public class EquippingView : MonoBehaviour {
 			slot.Active = slot.isDraggable = true;
 			if (e.GetMaxSocketCount () == 0) { slot.FadingRed = true; }
 
-			// A two-handed weapon also fills the SWORD slot, so it shows in two slots at once.
+			// A two-handed weapon also fills the LHand slot, so it shows in two slots at once.
 			if (e.SrcData.IsTwoHandedWeapon) {
-				var twoHanded = mainTypes.FirstOrDefault (x => x.Value == e_EquipType.SWORD).Key;
+				var twoHanded = mainTypes.FirstOrDefault (x => x.Value == e_EquipType.LHand).Key;
 				var slot2 = slots [twoHanded];
 				slot2.Item = e;
 				slot2.Active = true;
@@ -402,10 +402,10 @@ public class EquippingView : MonoBehaviour {
 		if (attachTarget.Item != null) {
 			records = slots.Find (x => x.Item != null && x.Item.UniqueId == attachTarget.Item.UniqueId);
 		}
-		var tmpSword	= mainTypes.FirstOrDefault (x => x.Value == e_EquipType.SWORD).Key;
-		// These are the SWORD and DAGGER slot keys, 0 and 1; a two-handed weapon shown in both
+		var tmpSword	= mainTypes.FirstOrDefault (x => x.Value == e_EquipType.LHand).Key;
+		// These are the LHand and RHand slot keys, 0 and 1; a two-handed weapon shown in both
 		// slots takes the same SetType.
-		var tmpTwoHanded= mainTypes.FirstOrDefault (x => x.Value == e_EquipType.DAGGER).Key;
+		var tmpTwoHanded= mainTypes.FirstOrDefault (x => x.Value == e_EquipType.RHand).Key;
 		ItemSlot sword	= slots[tmpSword];	// 装備側(すでに付けてたヤツ)
 		ItemSlot twoHanded = slots[tmpTwoHanded];	// 検証側(新しく付けたヤツ)
 

@@ -15,7 +15,7 @@ public sealed class InventorySlotTableInSynthesis : IItemSlotTableBase<Synthesis
 		Sub3
 	}
 
-	private e_ItemBoxType currentType = e_ItemBoxType.ItemBox_Synthesis;
+	private e_ItemBoxType currentType = e_ItemBoxType.Equip;
 
 	private HavingItemData havingItems;
 
@@ -34,20 +34,20 @@ public sealed class InventorySlotTableInSynthesis : IItemSlotTableBase<Synthesis
 		new List<e_EquipType>
 		{
 			e_EquipType.Head,
-			e_EquipType.Equip_Bust,
+			e_EquipType.UBody,
 			e_EquipType.Belt
 		},
 		new List<e_EquipType>
 		{
-			e_EquipType.Equip_Foot,
-			e_EquipType.Equip_Arm,
+			e_EquipType.LBody,
+			e_EquipType.Wrist,
 			e_EquipType.TwoHand
 		},
 		new List<e_EquipType>
 		{
 			e_EquipType.RHand,
 			e_EquipType.LHand,
-			e_EquipType.Equip_Glove
+			e_EquipType.Ring
 		}
 	};
 
@@ -62,13 +62,13 @@ public sealed class InventorySlotTableInSynthesis : IItemSlotTableBase<Synthesis
 	private Dictionary<ValueWrapper<int>, e_EquipType> slotType = new Dictionary<ValueWrapper<int>, e_EquipType>
 	{
 		{ (ValueWrapper<int>)5, e_EquipType.Head },
-		{ (ValueWrapper<int>)6, e_EquipType.Equip_Bust },
+		{ (ValueWrapper<int>)6, e_EquipType.UBody },
 		{ (ValueWrapper<int>)10, e_EquipType.RHand },
 		{ (ValueWrapper<int>)11, e_EquipType.LHand },
-		{ (ValueWrapper<int>)12, e_EquipType.Equip_Glove },
+		{ (ValueWrapper<int>)12, e_EquipType.Ring },
 		{ (ValueWrapper<int>)15, e_EquipType.Belt },
-		{ (ValueWrapper<int>)16, e_EquipType.Equip_Foot },
-		{ (ValueWrapper<int>)17, e_EquipType.Equip_Arm },
+		{ (ValueWrapper<int>)16, e_EquipType.LBody },
+		{ (ValueWrapper<int>)17, e_EquipType.Wrist },
 		{ (ValueWrapper<int>)18, e_EquipType.TwoHand }
 	};
 
@@ -93,7 +93,7 @@ public sealed class InventorySlotTableInSynthesis : IItemSlotTableBase<Synthesis
 		{
 			// On the synthesis view each page keeps its own selection, keyed by the current page.
 			// The other item box types share a single selection.
-			if (CurrentType == e_ItemBoxType.ItemBox_Synthesis)
+			if (CurrentType == e_ItemBoxType.Equip)
 			{
 				ValueWrapper<PageName> key = (ValueWrapper<PageName>)current;
 				return m_SelectedSlots.GetOrDefault(key);
@@ -102,7 +102,7 @@ public sealed class InventorySlotTableInSynthesis : IItemSlotTableBase<Synthesis
 		}
 		set
 		{
-			if (CurrentType == e_ItemBoxType.ItemBox_Synthesis)
+			if (CurrentType == e_ItemBoxType.Equip)
 			{
 				m_SelectedSlots[(ValueWrapper<PageName>)current] = value;
 				// Setting the selection always redraws the highlight, so only the new slot stays
@@ -232,7 +232,7 @@ public sealed class InventorySlotTableInSynthesis : IItemSlotTableBase<Synthesis
 			DisableLockIcon();
 			RefreshIcons(havingItems.Gems);
 			break;
-		case e_ItemBoxType.ItemBox_Synthesis:
+		case e_ItemBoxType.Equip:
 			if (!isSorted)
 			{
 				SortEquipItemSlotNo(equippingItems.Equipments);

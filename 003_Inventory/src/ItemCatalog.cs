@@ -60,7 +60,7 @@ public class ItemCatalog : MonoBehaviour
 		};
 		UIClickListener.Get(m_AccesaryTab).onClick += _ => {
 			this.isDebugItem = false;
-			this.ChangeBoxType(SolteRex.e_ItemBoxType.ROLEITEM);
+			this.ChangeBoxType(SolteRex.e_ItemBoxType.BagAccessory);
 		};
 		UIClickListener.Get(m_MaterialTab).onClick += _ => {
 			this.isDebugItem = false;

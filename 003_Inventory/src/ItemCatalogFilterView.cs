@@ -72,17 +72,17 @@ public class ItemCatalogFilterView : MonoBehaviour
 				break;
 			// 防具、装飾品
 			case SolteRex.e_ItemBoxType.BagArmor:
-				var numA = SolteRex.e_ItemCategory.BOOTS - SolteRex.e_ItemCategory.Helm + 1;
+				var numA = SolteRex.e_ItemCategory.Shield - SolteRex.e_ItemCategory.Helm + 1;
 				list_category = Enumerable.Range((int)SolteRex.e_ItemCategory.Helm, (int)numA).ToList();
-				// Two enum ranges are joined, so values between BOOTS and DECO_HEAD are not
+				// Two enum ranges are joined, so values between Shield and Ring are not
 				// offered.
-				var numB = SolteRex.e_ItemCategory.Wrist - SolteRex.e_ItemCategory.DECO_HEAD + 1;
-				list_category.AddRange(Enumerable.Range((int)SolteRex.e_ItemCategory.DECO_HEAD, (int)numB));
+				var numB = SolteRex.e_ItemCategory.Wrist - SolteRex.e_ItemCategory.Ring + 1;
+				list_category.AddRange(Enumerable.Range((int)SolteRex.e_ItemCategory.Ring, (int)numB));
 				break;
 			// 宝石
 			case SolteRex.e_ItemBoxType.BagGem:
-				var numC = SolteRex.e_ItemCategory.SCROLL - SolteRex.e_ItemCategory.PRECIOUS + 1;
-				list_category = Enumerable.Range((int)SolteRex.e_ItemCategory.PRECIOUS, (int)numC).ToList();
+				var numC = SolteRex.e_ItemCategory.GemArmor - SolteRex.e_ItemCategory.GemWeapon + 1;
+				list_category = Enumerable.Range((int)SolteRex.e_ItemCategory.GemWeapon, (int)numC).ToList();
 				break;
 		}
 

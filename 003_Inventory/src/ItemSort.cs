@@ -329,9 +329,9 @@ public class ItemSort
     //マテリアルソートNo
     static int MaterialSortNo(e_ItemCategory category) {
         switch (category) {
-            case e_ItemCategory.WaterMaterial:      return 41;
-            case e_ItemCategory.FireMaterial:       return 42;
-            case e_ItemCategory.WindMaterial:       return 43;
+            case e_ItemCategory.SynthesisMaterial:      return 41;
+            case e_ItemCategory.EvoFusionMaterial:       return 42;
+            case e_ItemCategory.GoldMaterial:       return 43;
         }
 
         // The value 50 keeps an unlisted material category before items with no group, which get

@@ -173,13 +173,13 @@ public sealed class ItemSrc
     {
         get
         {
-            // Armor is checked first, and anything not armor, weapon, accessory or material falls
-            // into Spice.
+            // Armor is checked first, and anything not armor, weapon, accessory or material is in
+            // no bag box (Unknown).
             if (IsArmor) return e_ItemBoxType.BagArmor;
             if (IsWeapon) return e_ItemBoxType.BagWeapon;
             if (IsAccessory) return e_ItemBoxType.BagAccessory;
             if (IsMaterial) return e_ItemBoxType.BagMaterial;
-            return e_ItemBoxType.Spice;
+            return e_ItemBoxType.Unknown;
         }
     }
 }

@@ -23,18 +23,18 @@ public sealed class ItemTypicalCategoryIcon : MonoBehaviour
     /// </summary>
     private static readonly Dictionary<ValueWrapper<e_ItemCategory>, string> otherSpriteNames = new Dictionary<ValueWrapper<e_ItemCategory>, string>()
     {
-        {e_ItemCategory.CURE_AP, "icon_ap_medicine"},
-        {e_ItemCategory.TICKET_BRONZE, "icon_ticket_bronze"},
-        {e_ItemCategory.CHANGE_JOB, "icon_ticket_classchange"},
-        {e_ItemCategory.TICKET_GOLD, "icon_ticket_gold"},
-        {e_ItemCategory.GREETING, "icon_greeting"},
-        {e_ItemCategory.GUILD, "icon_guildpoint"},
-        {e_ItemCategory.COIN, "icon_coin"},
-        {e_ItemCategory.REVIVE, "icon_ticket_revival"},
-        {e_ItemCategory.TICKET_SILVER, "icon_ticket_silver"},
-        {e_ItemCategory.RESET_POINT, "icon_ticket_skillreset"},
-        {e_ItemCategory.STREN, "icon_money"},
-        {e_ItemCategory.EVENT, "icon_ticket_event"},
+        {e_ItemCategory.APPotion, "icon_ap_medicine"},
+        {e_ItemCategory.BronzeGachaTicket, "icon_ticket_bronze"},
+        {e_ItemCategory.ClassChange, "icon_ticket_classchange"},
+        {e_ItemCategory.GoldGachaTicket, "icon_ticket_gold"},
+        {e_ItemCategory.GreetingPoint, "icon_greeting"},
+        {e_ItemCategory.GuildPoint, "icon_guildpoint"},
+        {e_ItemCategory.VLPoint, "icon_coin"},
+        {e_ItemCategory.ResurrectionTicket, "icon_ticket_revival"},
+        {e_ItemCategory.SilverGachaTicket, "icon_ticket_silver"},
+        {e_ItemCategory.SkillReset, "icon_ticket_skillreset"},
+        {e_ItemCategory.Money, "icon_money"},
+        {e_ItemCategory.EventGachaTicket, "icon_ticket_event"},
     };
 
     private void Awake()

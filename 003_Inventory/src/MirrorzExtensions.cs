@@ -150,7 +150,7 @@ public static class MirrorzExtensions
         return "Armor";
       case e_ItemBoxType.BagGem:
         return "Gem";
-      case e_ItemBoxType.Item:
+      case e_ItemBoxType.BagAccessory:
         return "Accessory";
       case e_ItemBoxType.BagMaterial:
         return "Material";

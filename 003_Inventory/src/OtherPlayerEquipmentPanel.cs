@@ -15,9 +15,9 @@ public class OtherPlayerEquipmentPanel : IItemSlotTableBase<ItemSlot> {
         { 10, e_EquipType.Head        },
         { 11, e_EquipType.UBody  },
         { 12, e_EquipType.LBody  },
-        { 15, e_EquipType.ARMOR       },
-        { 16, e_EquipType.Shoes       },
-        { 17, e_EquipType.BREASTPLATE },
+        { 15, e_EquipType.Ring       },
+        { 16, e_EquipType.Necklace       },
+        { 17, e_EquipType.Wrist },
         { 18, e_EquipType.Belt        }
     };
 

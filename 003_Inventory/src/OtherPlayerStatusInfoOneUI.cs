@@ -181,7 +181,7 @@ public class OtherPlayerStatusInfoOneUI : MonoBehaviour
 
     private void ShowAttributeIcon(EquippingItems equippingData)
     {
-        ItemInstance leftWeapon = equippingData.FindByEquippedPosition(e_EquipType.kEquipType_Arm_L);
+        ItemInstance leftWeapon = equippingData.FindByEquippedPosition(e_EquipType.LHand);
         // The left mark is skipped with a two-handed weapon, matching the "-" left rows.
         if (leftWeapon != null && !equippingData.IsHaveTwoHandedWeapon)
         {
@@ -196,7 +196,7 @@ public class OtherPlayerStatusInfoOneUI : MonoBehaviour
             }
         }
 
-        ItemInstance rightWeapon = equippingData.FindByEquippedPosition(e_EquipType.kEquipType_Arm_R);
+        ItemInstance rightWeapon = equippingData.FindByEquippedPosition(e_EquipType.RHand);
         if (rightWeapon != null)
         {
             e_AttributeKind rightWeaponAttribute = rightWeapon.SrcData.AttributeAtkKind;

@@ -39,8 +39,8 @@ internal static class PlayerStatusCalculator
         // last. That way SetStatusLimit clamps the fully summed values and not an intermediate
         // one.
         result.Set(BaseStatus(statusSeed).Status);
-        ItemInstance rightWeapon = statusSeed.EquippingItems.FindByEquippedPosition(e_EquipType.Right);
-        ItemInstance leftWeapon = statusSeed.EquippingItems.FindByEquippedPosition(e_EquipType.Left);
+        ItemInstance rightWeapon = statusSeed.EquippingItems.FindByEquippedPosition(e_EquipType.RHand);
+        ItemInstance leftWeapon = statusSeed.EquippingItems.FindByEquippedPosition(e_EquipType.LHand);
         // TotalBuffer calls BaseStatus again internally, so the base status is worked out twice
         // for each call of this method.
         MagicEffectApplier.AffectMagicEffect(result, TotalBuffer(statusSeed), rightWeapon, leftWeapon);
@@ -257,8 +257,8 @@ internal static class PlayerStatusCalculator
         result.SetByPlayerStatus(PlayerStatusLoader.Instance.FindStatus(statusSeed.PlayerClass, statusSeed.Level));
         result.SetByClassStatus(ClassStatusLoader.Instance.Find(statusSeed.PlayerClass));
         CMagicEffectBuffer masteryBonusBuffer = new CMagicEffectBuffer();
-        List<SubEquipment> rightSubEquipments = subEquipmentHolder == null ? null : subEquipmentHolder.GetFromType(e_EquipType.Right);
-        List<SubEquipment> leftSubEquipments = subEquipmentHolder == null ? null : subEquipmentHolder.GetFromType(e_EquipType.Left);
+        List<SubEquipment> rightSubEquipments = subEquipmentHolder == null ? null : subEquipmentHolder.GetFromType(e_EquipType.RHand);
+        List<SubEquipment> leftSubEquipments = subEquipmentHolder == null ? null : subEquipmentHolder.GetFromType(e_EquipType.LHand);
         result.AddByEquip(ref masteryBonusBuffer, skillEffects, equipEffects, subEquipEffects, equipList, subEquipmentHolder, rightWeapon, leftWeapon, rightSubEquipments, leftSubEquipments, equipCostPenalty);
         // The mastery bonus from AddByEquip has to be merged before AffectMagicEffect, which reads
         // the whole buffer.
@@ -365,8 +365,8 @@ internal static class PlayerStatusCalculator
     /// <param name="tryEquip"></param>
     private static Tuple<List<ItemInstance>, ItemInstance, ItemInstance, bool> ChangedEquipList(EquippingItems equipping, ItemInstance tryEquip)
     {
-        ItemInstance rightWeapon = equipping.FindByEquippedPosition(e_EquipType.Right);
-        ItemInstance leftWeapon = equipping.FindByEquippedPosition(e_EquipType.Left);
+        ItemInstance rightWeapon = equipping.FindByEquippedPosition(e_EquipType.RHand);
+        ItemInstance leftWeapon = equipping.FindByEquippedPosition(e_EquipType.LHand);
         bool useRightAttack = false;
         List<ItemInstance> list = new List<ItemInstance>();
         ItemSrc srcData = tryEquip.SrcData;

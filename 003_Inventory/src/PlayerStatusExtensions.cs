@@ -53,10 +53,10 @@ public static class PlayerStatusExtensions
     {
         AddByEquip(ownStatus, ref masteryAdditionalBuffer, skillEffectContainer, equipEffectContainer, subEquipEffectContainer,
             equips.Equipments.Values.ToList(), subEquipHolder,
-            equips.FindByEquippedPosition(e_EquipType.RIGHT_WEAPON),
-            equips.FindByEquippedPosition(e_EquipType.LEFT_WEAPON),
-            subEquipHolder?.GetFromType(e_EquipType.RIGHT_WEAPON),
-            subEquipHolder?.GetFromType(e_EquipType.LEFT_WEAPON),
+            equips.FindByEquippedPosition(e_EquipType.RHand),
+            equips.FindByEquippedPosition(e_EquipType.LHand),
+            subEquipHolder?.GetFromType(e_EquipType.RHand),
+            subEquipHolder?.GetFromType(e_EquipType.LHand),
             costPenalty);
     }
     /// <summary>

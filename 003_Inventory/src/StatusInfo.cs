@@ -225,14 +225,14 @@ public class StatusInfo : MonoBehaviour {
         EquippingItemData equipps = COwnPlayerData.Instance.EquippingItemData;
 
         // 右手属性攻撃更新
-        ItemInstance equippRightItem = (false == after) ? equipps.FindByEquippedPosition(e_EquipType.WEAPON_R) : eqippedRightItem;
+        ItemInstance equippRightItem = (false == after) ? equipps.FindByEquippedPosition(e_EquipType.RHand) : eqippedRightItem;
         updateAttributeRabgeLabel(StatusType.RightAttribute, equippRightItem != null ? equippRightItem.SrcData.AttributeAtkKind : (e_AttributeKind)0,
                                     beforeStatus.RightAttributeAttackMin, beforeStatus.RightAttributeAttackMax,
                                     afterStatus.RightAttributeAttackMin, afterStatus.RightAttributeAttackMax);
         // 右手極撃率更新
         updateAfterStatusPercentLabel(statusLabels[StatusType.RightCritical].max, beforeStatus.RightCritical, afterStatus.RightCritical);
         // 左手表示
-        ItemInstance equippLeftItem = (false == after) ? equipps.FindByEquippedPosition(e_EquipType.WEAPON_L) : eqippedLeftItem;
+        ItemInstance equippLeftItem = (false == after) ? equipps.FindByEquippedPosition(e_EquipType.LHand) : eqippedLeftItem;
         // With a two-handed weapon the left attack numbers are hidden by disabling the labels
         // while the row itself stays active, keeping its title.
         bool isEquippedTwoHanded = (false == after) ? equipps.IsHaveTwoHandedWeapon : (equippLeftItem != null && equippLeftItem.SrcData.IsTwoHandedWeapon);

@@ -273,7 +273,7 @@ public class StatusStreamspecificInfoOneUI : MonoBehaviour
     {
         // The left side uses the Hand slot and the right side the Grasp slot; the left is ignored
         // under a two-handed weapon.
-        ItemInstance leftWeapon = equippingData.FindByEquippedPosition(e_EquipType.Hand);
+        ItemInstance leftWeapon = equippingData.FindByEquippedPosition(e_EquipType.LHand);
         if (leftWeapon != null && !equippingData.IsHaveTwoHandedWeapon) {
             e_AttributeKind attribute = leftWeapon.SrcData.AttributeAtkKind;
 
@@ -300,7 +300,7 @@ public class StatusStreamspecificInfoOneUI : MonoBehaviour
 
         // With no right weapon, the right title keeps its text from the ID table and is not set to
         // "-".
-        ItemInstance rightWeapon = equippingData.FindByEquippedPosition(e_EquipType.Grasp);
+        ItemInstance rightWeapon = equippingData.FindByEquippedPosition(e_EquipType.RHand);
         if (rightWeapon != null) {
             e_AttributeKind attribute = rightWeapon.SrcData.AttributeAtkKind;
 

@@ -23,14 +23,14 @@ public class SubEquipBonusHelper
     {
         // A missing weapon leaves an empty container, so later concatenations still work.
         var weaponLeftContainer = new EquipEffectContainer();
-        var weaponLeft = equips.FindByEquippedPosition(e_EquipType.LEFT_HAND_WEAPON);
+        var weaponLeft = equips.FindByEquippedPosition(e_EquipType.LHand);
         if (weaponLeft != null)
         {
             weaponLeftContainer.TakeFromEquip(weaponLeft);
         }
 
         var weaponRightContainer = new EquipEffectContainer();
-        var weaponRight = equips.FindByEquippedPosition(e_EquipType.RIGHT_HAND_WEAPON);
+        var weaponRight = equips.FindByEquippedPosition(e_EquipType.RHand);
         if (weaponRight != null)
         {
             weaponRightContainer.TakeFromEquip(weaponRight);
@@ -57,11 +57,11 @@ public class SubEquipBonusHelper
         var subEquipContainerLeft = new SubEquipEffectContainer();
         // A missing sub-equipment list becomes an empty one, so Except and TakeFromSubEquips never
         // get null.
-        var subEquipLeft = subEquipHolder.GetFromType(SolteRex.e_EquipType.LEFT_HAND_WEAPON) ?? new List<SubEquipment>();
+        var subEquipLeft = subEquipHolder.GetFromType(SolteRex.e_EquipType.LHand) ?? new List<SubEquipment>();
         subEquipContainerLeft.TakeFromSubEquips(subEquipLeft);
 
         var subEquipContainerRight = new SubEquipEffectContainer();
-        var subEquipRight = subEquipHolder.GetFromType(SolteRex.e_EquipType.RIGHT_HAND_WEAPON) ?? new List<SubEquipment>();
+        var subEquipRight = subEquipHolder.GetFromType(SolteRex.e_EquipType.RHand) ?? new List<SubEquipment>();
         subEquipContainerRight.TakeFromSubEquips(subEquipRight);
 
         var subEquipContainerArmor = new SubEquipEffectContainer();

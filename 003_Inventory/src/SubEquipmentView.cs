@@ -343,7 +343,7 @@ public class SubEquipmentView : MonoBehaviour
         if (this.Darken.Count != 0)
             return;
 
-        if (ds.Item.EquipType == (int)e_EquipType.CONSUME_ITEM)
+        if (ds.Item.EquipType == 0)
             return;
 
         var subEquipments = CharManager.Instance.OwnPlayer.SubEquipments;
@@ -362,18 +362,18 @@ public class SubEquipmentView : MonoBehaviour
             return;
         }
 
-        // WEAPON_ATTR_1 items are treated as SHOOTING_WEAPON for matching, so both kinds compete
+        // TwoHand items are treated as RHand for matching, so both kinds compete
         // for the same slots.
-        var moveType = (e_EquipType)(ds.Item.EquipType == (int)e_EquipType.WEAPON_ATTR_1 
-                                        ? (int)e_EquipType.SHOOTING_WEAPON
+        var moveType = (e_EquipType)(ds.Item.EquipType == (int)e_EquipType.TwoHand 
+                                        ? (int)e_EquipType.RHand
                                         : ds.Item.EquipType);
 
         var emptyPlace = coPlayer.SubEquipments.GetEmpty(moveType);
 
         if (s.Item != null)
         {
-            var sourceType = (e_EquipType)(s.Item.EquipType == (int)e_EquipType.WEAPON_ATTR_1 
-                                                ? (int)e_EquipType.SHOOTING_WEAPON
+            var sourceType = (e_EquipType)(s.Item.EquipType == (int)e_EquipType.TwoHand 
+                                                ? (int)e_EquipType.RHand
                                                 : s.Item.EquipType);
 
             SoundEffect.Play2dSound(PlaySeType.MoveItemSlot);

@@ -16,6 +16,12 @@ public class SubSlotList : MonoBehaviour
 
     public Action<ItemSlot> onClick = s => { };
 
+    /// <summary>
+    /// Every slot's bit, the type of a list that shows all types.
+    /// </summary>
+    const e_EquipType ALL = e_EquipType.Head | e_EquipType.UBody | e_EquipType.LHand | e_EquipType.RHand | e_EquipType.LBody
+        | e_EquipType.Ring | e_EquipType.Necklace | e_EquipType.Belt | e_EquipType.Wrist;
+
     [SerializeField] private e_EquipType type;
 
     [SerializeField] private ItemSlot firstSlot;
@@ -81,7 +87,7 @@ public class SubSlotList : MonoBehaviour
     {
         // For type ALL the filter drops every slot, so no animation task is made.
         return slots
-            .Where(x => animationList.Any(y => (SubSlotPlace) x.Key == y && (type != e_EquipType.ALL)))
+            .Where(x => animationList.Any(y => (SubSlotPlace) x.Key == y && (type != ALL)))
             .Select(x =>
             {
                 // The icon sprite is turned off once its animation completes, leaving the slot
@@ -98,12 +104,12 @@ public class SubSlotList : MonoBehaviour
         slots.ForEach(x =>
         {
             x.Value.animationIcon.icon.enabled = true;
-            if (type == e_EquipType.ALL)
+            if (type == ALL)
             {
                 x.Value.animationIcon.icon.enabled = false;
             }
 
-            if (type != e_EquipType.ALL)
+            if (type != ALL)
             {
                 x.Value.Icon.color = Color.gray;
             }
@@ -114,7 +120,7 @@ public class SubSlotList : MonoBehaviour
             .ForEach(x =>
             {
                 x.Value.animationIcon.icon.enabled = false;
-                if (type != e_EquipType.ALL)
+                if (type != ALL)
                 {
                     x.Value.Icon.color = Color.white;
                 }
@@ -125,7 +131,7 @@ public class SubSlotList : MonoBehaviour
     {
         rates.ShowSlotRateAll(false);
 
-        if (type == e_EquipType.ALL)
+        if (type == ALL)
         {
             return;
         }

@@ -292,8 +292,7 @@ namespace Inventory
                     break;
                 case e_ItemCategory.Helm:
                 case e_ItemCategory.Armor:
-                case e_ItemCategory.ITEM_CATEGORY_GUARDS:
-                case e_ItemCategory.ITEM_CATEGORY_AMULET:
+                case e_ItemCategory.Fold:
                     // Armour categories map straight to the item's own equip type value.
                     SendEquipRequest(item, (e_EquipType)item.EquipType);
                     break;

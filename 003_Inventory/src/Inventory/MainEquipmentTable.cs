@@ -92,9 +92,9 @@ namespace Inventory
             var idx = 0;
             foreach (var type in equipTypeList)
             {
-                // DEPUTY_JEWELRY_4 has no slot here, so idx does not advance for it. The slot list
+                // TwoHand (both hands) has no slot here, so idx does not advance for it. The slot list
                 // then holds one fewer entry than the enum.
-                if (type == e_EquipType.eEQUIP_DEPUTY_JEWELRY_4) continue; // EquipTable用スキップリスト
+                if (type == e_EquipType.TwoHand) continue; // EquipTable用スキップリスト
 
                 // Throws if equipTableObjects has fewer entries than the non-skipped enum values.
                 var icon = equipTableObjects[idx];
@@ -136,12 +136,12 @@ namespace Inventory
             var idx = 0;
             foreach (var type in equipTypeList)
             {
-                if (type == e_EquipType.eEQUIP_DEPUTY_JEWELRY_4) continue; // EquipTable用スキップリスト
+                if (type == e_EquipType.TwoHand) continue; // EquipTable用スキップリスト
 
                 var icon = equipTableObjects[idx];
                 icon.Reset();
                 // The dictionary is looked up by the slot index, not by the enum value. This only
-                // matches equip positions while the slots before DEPUTY_JEWELRY_4 are the only
+                // matches equip positions while the slots before TwoHand are the only
                 // ones read this way.
                 if (equipments.ContainsKey((ValueWrapper<int>)idx))
                 {
@@ -165,7 +165,7 @@ namespace Inventory
             }
 
             // 後からDELPUTY_JEWELRY_4を特殊装備枠に回す
-            var deputy_jewelry_4 = equipments.Where(x => x.Value.EquipType == (int)e_EquipType.eEQUIP_DEPUTY_JEWELRY_4);
+            var deputy_jewelry_4 = equipments.Where(x => x.Value.EquipType == (int)e_EquipType.TwoHand);
             if (!deputy_jewelry_4.Any()) return;
             // The index 3 is hard-coded. If slots are reordered in the inspector, this must change
             // with them. Only the first matching entry is shown.
@@ -248,8 +248,8 @@ namespace Inventory
             if (idx == -1) return null;
 
             // Slots 0–3 map one-to-one to the enum order; from slot 4 on the index shifts by one
-            // to step over DEPUTY_JEWELRY_4, which has no slot of its own. Example: slot 4 maps to
-            // equipTypeList[5]. This assumes DEPUTY_JEWELRY_4 is the fifth enum value.
+            // to step over TwoHand, which has no slot of its own. Example: slot 4 maps to
+            // equipTypeList[5]. TwoHand (0xc) is the fifth value in value order.
             idx = idx < 4 ? idx : idx + 1; // DEPUTY_JEWELRY_4は除外
             return equipTypeList[idx];
         }
@@ -263,7 +263,7 @@ namespace Inventory
             var droppedEquipType = ConvertSlotEquipType(dropped);
 
             //置かれた物が特殊装備欄の場合、処理終了。解除されているはず。
-            if (!droppedEquipType.HasValue || (droppedEquipType == e_EquipType.eEQUIP_DEPUTY_JEWELRY_4 && droppedEquipType != null)) return;
+            if (!droppedEquipType.HasValue || (droppedEquipType == e_EquipType.TwoHand && droppedEquipType != null)) return;
 
             //ドロップされたアイテムが、同じ手ならスワップ
             if (CheckSwapHaveWeaponToHands(dropped.Item, dragging))

@@ -62,7 +62,7 @@ namespace Inventory
         }
 
         /// <summary>
-        /// Rebuilds every slot for one equipment type; UNKNOWN greys out all slots and shows no
+        /// Rebuilds every slot for one equipment type; no type (0) greys out all slots and shows no
         /// rates.
         /// </summary>
         public void Initialize(e_EquipType type, List<SubEquipment> itemList)
@@ -83,7 +83,7 @@ namespace Inventory
                 // Reset first so parts from the previous type or page do not carry over.
                 iconSlotList[index].Reset();
 
-                if (type == e_EquipType.UNKNOWN)
+                if (type == 0)
                 {
                     iconSlotList[index].SetData(new SlotIconInfo(IconIdData.FindBlankIconId(currentType)));
                     iconSlotList[index].SetIconColor(Color.gray);

@@ -122,10 +122,10 @@ namespace Inventory
             var place = GetSlotPlace(dropped);
             if (place == null) return;
 
-            // Weapons map to WEAPON whatever their EquipType; the drop is ignored unless the
+            // Weapons map to RHand whatever their EquipType; the drop is ignored unless the
             // item's type matches the page of the target slot.
             var typeFromMaterial = dragging.Item.SrcData.IsWeapon
-                ? e_EquipType.Weapon
+                ? e_EquipType.RHand
                 : (e_EquipType) dragging.Item.EquipType;
             if (typeFromMaterial != typeFromViewPage) return;
 
