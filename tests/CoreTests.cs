@@ -50,7 +50,7 @@ public class CoreTests : EngineTest
 	{
 		var bundles = Path.Combine(dir, "bundles");
 		var common = ShippedTables.CommonParameters();
-		common.FloatParameters[(int)e_CommonParameter_Float.SELL_COEFFICIENT] = 2;
+		common.FloatParameters[(int)e_CommonParameter_Float.SYNTHESIS_STRENGTHENING_COST_COEFFICIENT] = 2;
 		WriteTable(bundles, "CommonParameterLoader/CommonParameter", common.Pack());
 		WriteTable(bundles, "item_data/item_data", new t_ItemSrcDataHeader
 		{

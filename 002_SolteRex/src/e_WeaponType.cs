@@ -51,8 +51,6 @@ namespace SolteRex
         ShortSwords,
         StaffLight,
         Sticks,
-        TwoHandMace,
-        TwoHandWand,
         Unarmed,
     }
 }

@@ -533,7 +533,7 @@ public abstract class CChar
 
         // Only a push stronger than the standard power turns the body to face the sent angle, and
         // it snaps without a lerp.
-        if (param.m_kbPower > CommonParameterLoader.Instance.getFloatData(e_CommonParameter_Float.DG_KnockBack_StandardPower))
+        if (param.m_kbPower > CommonParameterLoader.Instance.getFloatData(e_CommonParameter_Float.KNOCKBACK_TURN_POWERBORDER))
             SetBodyAngle(Angle.LookRotation(param.m_angle), false, RotationLerpSpeed);
     }
 
@@ -1085,7 +1085,7 @@ public abstract class CChar
         // replaces this one when it is ready.
         if (usingDummyAtFirst) {
             // Set to dummy
-            cloneShape.m_miFace.m_id = CommonParameterLoader.Instance.getMulIdData(e_CommonParameter_MulId.DummyHeadModel).Value;
+            cloneShape.m_miFace.m_id = CommonParameterLoader.Instance.getMulIdData(e_CommonParameter_MulId.DUMMY_MODEL_BODY).Value;
             cloneShape.m_miUpper.m_id = 0;
             cloneShape.m_miLower.m_id = 0;
             cloneShape.m_miLeft.m_id = CharShape.LeftHandDummyWeaponModelId((e_WeaponType)shape.m_weaponType).Value;

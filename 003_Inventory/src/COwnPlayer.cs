@@ -1098,7 +1098,7 @@ public class COwnPlayer : CPlayer
 			get
 			{
 				if (!_AttackDistance1.HasValue)
-					_AttackDistance1 = CommonParameterLoader.Instance.getFloatData(e_CommonParameter_Float.ATTACK_TARGET_DISTANCE1);
+					_AttackDistance1 = CommonParameterLoader.Instance.getFloatData(e_CommonParameter_Float.ATTACK_DIRECTION_CORRECTION_DISTANCE_1);
 				return _AttackDistance1.Value;
 			}
 		}
@@ -1108,7 +1108,7 @@ public class COwnPlayer : CPlayer
 			get
 			{
 				if (!_AttackAngle1.HasValue)
-					_AttackAngle1 = CommonParameterLoader.Instance.getFloatData(e_CommonParameter_Float.ATTACK_TARGET_ANGLE1);
+					_AttackAngle1 = CommonParameterLoader.Instance.getFloatData(e_CommonParameter_Float.ATTACK_DIRECTION_CORRECTION_ANGLE_1);
 				return _AttackAngle1.Value;
 			}
 		}
@@ -1128,7 +1128,7 @@ public class COwnPlayer : CPlayer
 			get
 			{
 				if (!_AttackDistance2.HasValue)
-					_AttackDistance2 = CommonParameterLoader.Instance.getFloatData(e_CommonParameter_Float.ATTACK_TARGET_DISTANCE2);
+					_AttackDistance2 = CommonParameterLoader.Instance.getFloatData(e_CommonParameter_Float.ATTACK_DIRECTION_CORRECTION_DISTANCE_2);
 				return _AttackDistance2.Value;
 			}
 		}
@@ -1138,7 +1138,7 @@ public class COwnPlayer : CPlayer
 			get
 			{
 				if (!_AttackAngle2.HasValue)
-					_AttackAngle2 = CommonParameterLoader.Instance.getFloatData(e_CommonParameter_Float.ATTACK_TARGET_ANGLE2);
+					_AttackAngle2 = CommonParameterLoader.Instance.getFloatData(e_CommonParameter_Float.ATTACK_DIRECTION_CORRECTION_ANGLE_2);
 				return _AttackAngle2.Value;
 			}
 		}
@@ -1158,7 +1158,7 @@ public class COwnPlayer : CPlayer
 			get
 			{
 				if (!_DirCorrectRate.HasValue)
-					_DirCorrectRate = CommonParameterLoader.Instance.getFloatData(e_CommonParameter_Float.ATTACK_TARGET_DIR_CORRECT_RATE);
+					_DirCorrectRate = CommonParameterLoader.Instance.getFloatData(e_CommonParameter_Float.ATTACK_DIRECTION_CORRECTION_RATE_WHILE_INPUT_MOVE);
 				return _DirCorrectRate.Value;
 			}
 		}

@@ -65,7 +65,7 @@ public class CPlayer : CChar
 
                 Model.SetPredefinedAnimation(
                     deathMotions[UnityEngine.Random.Range(0, deathMotions.Count)],
-                    1.0f, 0.0f, true, e_AttributeKind.Null);
+                    1.0f, 0.0f, true, e_AttributeKind.None);
             }
 
             Model.SetEvoEquipmentEffect(evoEquipmentEffectId, GetRelationForOwnPlayer());
@@ -195,7 +195,7 @@ public class CPlayer : CChar
 
         Model.SetPredefinedAnimation(
             e_Animation.Revive,
-            1.0f, -1.0f, false, e_AttributeKind.Null);
+            1.0f, -1.0f, false, e_AttributeKind.None);
 
         if (CharType == e_CharType.Player)
         {

@@ -69,11 +69,11 @@ public class CalcedEquipmentStatus
     protected double BaseWeight { get; set; }
     
     /// <summary>
-    /// The array is indexed by the enum value, so kinds must fall below EntryEnd.
+    /// The array is indexed by the enum value, so kinds must fall below Num.
     /// </summary>
     protected class BaseAttrDefList
     {
-        double[] values = new double[(int)e_AttributeKind.EntryEnd];
+        double[] values = new double[(int)e_AttributeKind.Num];
         public double this[e_AttributeKind kind]
         {
             get { return values[(int)kind]; }
@@ -95,7 +95,7 @@ public class CalcedEquipmentStatus
 
     public class AttrDefList
     {
-        double[] values = new double[(int)e_AttributeKind.EntryEnd];
+        double[] values = new double[(int)e_AttributeKind.Num];
         public double this[e_AttributeKind kind]
         {
             get { return values[(int)kind]; }
@@ -127,8 +127,8 @@ public class CalcedEquipmentStatus
         BaseCriticalRate = itemSrc.CriticalRate;
         EquipKind = itemSrc.AttributeAtkKind;
         
-        // The range runs from Earth up to EntryEnd, the size of the backing array.
-        for( int i = (int)e_AttributeKind.Earth ; i < (int)e_AttributeKind.EntryEnd ; ++i ) {
+        // The range runs from Earth up to Num, the size of the backing array.
+        for( int i = (int)e_AttributeKind.Earth ; i < (int)e_AttributeKind.Num ; ++i ) {
             e_AttributeKind kind = (e_AttributeKind)i;
             BaseAttrDefs[ kind ] = itemSrc.GetAttributeDef(kind);
         }
@@ -358,7 +358,7 @@ public class CalcedEquipmentStatus
         CriticalRate = CalcValue( e_CharStatus.CriticalRate, BaseCriticalRate );
         Def             = CalcValue( e_CharStatus.Def,             BaseDef );
         // The loop starts at Earth, so attribute kinds ordered before Earth keep the default of 0.
-        for( int i = (int)e_AttributeKind.Earth ; i < (int)e_AttributeKind.EntryEnd ; ++i )
+        for( int i = (int)e_AttributeKind.Earth ; i < (int)e_AttributeKind.Num ; ++i )
         {
             var kind = (e_AttributeKind)i;
             var charStatus = kind.ToCharStatusAttrDefSum();

@@ -680,21 +680,21 @@ public sealed partial class CharShape: MonoBehaviour
 		{
 		case e_WeaponType.Sword:
 		case e_WeaponType.Unarmed:
-			return CommonParameterLoader.Instance.getMulIdData(e_CommonParameter_MulId.WeaponAtWhoKnowSword);
+			return CommonParameterLoader.Instance.getMulIdData(e_CommonParameter_MulId.DUMMY_MODEL_SWORD);
 		case e_WeaponType.Katana:
 		case e_WeaponType.Fists:
 			return CommonParameterLoader.Instance.getMulIdData(e_CommonParameter_MulId.WeaponAtWhoKnowKatana);
 		case e_WeaponType.Lance:
 		case e_WeaponType.Nunchaku:
-			return CommonParameterLoader.Instance.getMulIdData(e_CommonParameter_MulId.WeaponAtWhoKnowLance);
+			return CommonParameterLoader.Instance.getMulIdData(e_CommonParameter_MulId.DUMMY_MODEL_SPEAR);
 		case e_WeaponType.Axe:
 		case e_WeaponType.Sticks:
-			return CommonParameterLoader.Instance.getMulIdData(e_CommonParameter_MulId.WeaponAtWhoKnowAxe);
+			return CommonParameterLoader.Instance.getMulIdData(e_CommonParameter_MulId.DUMMY_MODEL_AXE);
 		case e_WeaponType.Scythe:
 		case e_WeaponType.Bow:
 			return CommonParameterLoader.Instance.getMulIdData(e_CommonParameter_MulId.WeaponAtWhoKnowScythe);
 		case e_WeaponType.StaffLight:
-			return CommonParameterLoader.Instance.getMulIdData(e_CommonParameter_MulId.WeaponAtWhoKnowStaffLight);
+			return CommonParameterLoader.Instance.getMulIdData(e_CommonParameter_MulId.DUMMY_MODEL_STAFF);
 		case e_WeaponType.MagicBookLight:
 			return CommonParameterLoader.Instance.getMulIdData(e_CommonParameter_MulId.WeaponAtWhoKnowMagicBookLight);
 		case e_WeaponType.MagicCircleLight:
@@ -715,17 +715,17 @@ public sealed partial class CharShape: MonoBehaviour
 		switch (weaponType)
 		{
 		case e_WeaponType.Daggers:
-			return CommonParameterLoader.Instance.getMulIdData(e_CommonParameter_MulId.WeaponAtWhoKnowDaggers);
+			return CommonParameterLoader.Instance.getMulIdData(e_CommonParameter_MulId.DUMMY_MODEL_DAGGER);
 		case e_WeaponType.ShortSwords:
 			return CommonParameterLoader.Instance.getMulIdData(e_CommonParameter_MulId.WeaponAtWhoKnowShortSwords);
 		case e_WeaponType.Unarmed:
-			return CommonParameterLoader.Instance.getMulIdData(e_CommonParameter_MulId.WeaponAtWhoKnowSword);
+			return CommonParameterLoader.Instance.getMulIdData(e_CommonParameter_MulId.DUMMY_MODEL_SWORD);
 		case e_WeaponType.Fists:
 			return CommonParameterLoader.Instance.getMulIdData(e_CommonParameter_MulId.WeaponAtWhoKnowKatana);
 		case e_WeaponType.Nunchaku:
-			return CommonParameterLoader.Instance.getMulIdData(e_CommonParameter_MulId.WeaponAtWhoKnowLance);
+			return CommonParameterLoader.Instance.getMulIdData(e_CommonParameter_MulId.DUMMY_MODEL_SPEAR);
 		case e_WeaponType.Sticks:
-			return CommonParameterLoader.Instance.getMulIdData(e_CommonParameter_MulId.WeaponAtWhoKnowAxe);
+			return CommonParameterLoader.Instance.getMulIdData(e_CommonParameter_MulId.DUMMY_MODEL_AXE);
 		case e_WeaponType.Bow:
 			return CommonParameterLoader.Instance.getMulIdData(e_CommonParameter_MulId.WeaponAtWhoKnowScythe);
 		default:

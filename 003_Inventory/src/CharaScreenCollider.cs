@@ -29,8 +29,8 @@ public class CharaScreenCollider : MonoBehaviour
 
         var scale = Vector3.one;
         var cpl = CommonParameterLoader.Instance;
-        scale.x = cpl.getFloatData (e_CommonParameter_Float.fOVERHEAD_BUTTON_1_SCALE_X);
-        scale.y = cpl.getFloatData (e_CommonParameter_Float.fOVERHEAD_BUTTON_1_SCALE_Y);
+        scale.x = cpl.getFloatData (e_CommonParameter_Float.CHARACTER_SCREENCOLLIDER_SCALE_W);
+        scale.y = cpl.getFloatData (e_CommonParameter_Float.CHARACTER_SCREENCOLLIDER_SCALE_H);
         this.transform.localScale = scale;
         this.gameObject.layer = vs.gameObject.layer;
 

@@ -55,8 +55,8 @@ public class CharaScreenController : MonoBehaviour
         }
 
         var cpl = CommonParameterLoader.Instance;
-        this._positionOffset.x = cpl.getFloatData (e_CommonParameter_Float.OVERHEAD_BUTTON_1_OFFSET_X);
-        this._positionOffset.y = cpl.getFloatData (e_CommonParameter_Float.OVERHEAD_BUTTON_1_OFFSET_Y);
+        this._positionOffset.x = cpl.getFloatData (e_CommonParameter_Float.CHARACTER_SCREENCOLLIDER_POSITIONOFFSET_X);
+        this._positionOffset.y = cpl.getFloatData (e_CommonParameter_Float.CHARACTER_SCREENCOLLIDER_POSITIONOFFSET_Y);
     }
 
     public void CreateCollider (CPlayer player)

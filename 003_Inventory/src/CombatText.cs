@@ -180,7 +180,7 @@ public class CombatText : MonoBehaviour
 			return new Color( 1f, 0.54f, 0f );
 		case e_AttributeKind.Water:
 			return new Color( 0f, 0.86f, 1f );
-		case e_AttributeKind.Light:
+		case e_AttributeKind.Wind:
 			return new Color( 0.98f, 1f, 0.54f );
 		case e_AttributeKind.Dark:
 			return new Color( 0.86f, 0.66f, 1f );

@@ -55,8 +55,8 @@ public class DamageText : MonoBehaviour
         switch (attr)
         {
             case e_AttributeKind.Fire:  return new Color(1, 0.54f, 0, 1);
-            case e_AttributeKind.attribute_type_ice:   return new Color(0, 0.86f, 1, 1);
-            case e_AttributeKind.attribute_type_elec:  return new Color(0.98f, 1, 0.54f, 1);
+            case e_AttributeKind.Water: return new Color(0, 0.86f, 1, 1);
+            case e_AttributeKind.Wind: return new Color(0.98f, 1, 0.54f, 1);
             case e_AttributeKind.attribute_type_light: return new Color(0.86f, 0.66f, 1, 1);
             default: return Color.white;
         }

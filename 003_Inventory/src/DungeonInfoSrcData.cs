@@ -33,7 +33,7 @@ public sealed class DungeonInfoSrcData
     {
         // Rounds up, so any fractional result costs one more point: stored 10 times a factor of
         // 0.55 is 5.5, charged as 6. RequiredStamina returns the stored value without the factor.
-        get { return (uint)Mathf.Ceil((float)this.data.stamina * CommonParameterLoader.Instance.getFloatData(SolteRex.e_CommonParameter_Float.PartyDungeonStamina)); }
+        get { return (uint)Mathf.Ceil((float)this.data.stamina * CommonParameterLoader.Instance.getFloatData(SolteRex.e_CommonParameter_Float.STAMINA_COEFFICIENT_DUNGEON)); }
     }
 
     public string Name

@@ -18,7 +18,7 @@ public struct EffectPlayDetail
 	/// This is a mutable static field, so an assignment to it changes the default for every caller.
 	/// </summary>
 	public static EffectPlayDetail DefaultSetting = new EffectPlayDetail(
-		e_AttributeKind.Neutral,
+		e_AttributeKind.None,
 		e_EffectOccuredBy.Environment,
 		e_EffectOccuredBy.Environment
 		);

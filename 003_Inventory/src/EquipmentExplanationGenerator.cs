@@ -126,7 +126,7 @@ public static class EquipmentExplanationGenerator
         infoList.Add(string.Format(formatStr, typeText, valueText));
 
         // The attribute line appears only when the weapon has an attribute kind.
-        if (itemSrc.AttributeAtkKind != e_AttributeKind.NoneYet)
+        if (itemSrc.AttributeAtkKind != e_AttributeKind.None)
         {
             var attrType = StatusMessageType.AttrAtk.ToDisplayName();
             // With "#", a value of zero prints as nothing, so 0 - 12 shows " - 12".

@@ -67,8 +67,8 @@ public class ItemCatalogFilterView : MonoBehaviour
 			case SolteRex.e_ItemBoxType.BagWeapon:
 				// The range includes both ends: first 5 and last 8 gives a count of 4 and the
 				// values 5, 6, 7, 8.
-				var num = SolteRex.e_MasteryType.BOTH - SolteRex.e_MasteryType.UNARMED + 1;
-				list_category = Enumerable.Range((int)SolteRex.e_MasteryType.UNARMED, (int)num).ToList();
+				var num = SolteRex.e_ItemCategory.TwoHandWeapon - SolteRex.e_ItemCategory.OneHandWeapon + 1;
+				list_category = Enumerable.Range((int)SolteRex.e_ItemCategory.OneHandWeapon, (int)num).ToList();
 				break;
 			// 防具、装飾品
 			case SolteRex.e_ItemBoxType.BagArmor:
@@ -101,7 +101,7 @@ public class ItemCatalogFilterView : MonoBehaviour
 
 
 		// ここからMasteryの抽出
-		list_mastery = Enumerable.Range((int)SolteRex.e_MasteryType.CONFIG, 20).ToList();
+		list_mastery = Enumerable.Range((int)SolteRex.e_MasteryType.Sword, 20).ToList();
 
 		var filters_Mastery = new List<string>();
 		filters_Mastery.Add("ShowAll");

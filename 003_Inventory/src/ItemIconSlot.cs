@@ -118,7 +118,7 @@ public class ItemIconSlot : MonoBehaviour
             iconSprite.SetIcon((e_IconType)iconInfo.IconType, iconInfo.IconId);
         }
 
-        if (iconInfo.Attribute != e_AttributeKind.UNKNOWN)
+        if (iconInfo.Attribute != e_AttributeKind.None)
         {
             if (attributeMark == null)
             {

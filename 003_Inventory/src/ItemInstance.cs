@@ -212,9 +212,9 @@ public sealed class ItemInstance
 
             // Active slots are priced at the open-slot rate and sealed slots at the sealed-slot
             // rate, on top of the base price. The float parameter is read again for every slot.
-            exampPrice = EnableEquipmentSlots.Aggregate(exampPrice,(p,s)=>p+=this.CalculateSellPrice( s, loader.getFloatData(e_CommonParameter_Float.e_CommonParameter_Float_OpenSlotSellRate )));
+            exampPrice = EnableEquipmentSlots.Aggregate(exampPrice,(p,s)=>p+=this.CalculateSellPrice( s, loader.getFloatData(e_CommonParameter_Float.ENABLE_SOCKET_OR_BONUSEFFECT_RATE )));
 
-            exampPrice = SealedEquipmentSlots.Aggregate(exampPrice,(p,s)=>p+=this.CalculateSellPrice( s, loader.getFloatData(e_CommonParameter_Float.e_CommonParameter_Float_SealedSlotSellRate )));
+            exampPrice = SealedEquipmentSlots.Aggregate(exampPrice,(p,s)=>p+=this.CalculateSellPrice( s, loader.getFloatData(e_CommonParameter_Float.SEALED_SOCKET_OR_BONUSEFFECT_RATE )));
             return exampPrice;
         }
     }

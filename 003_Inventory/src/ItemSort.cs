@@ -193,14 +193,14 @@ public class ItemSort
         {
             case e_MasteryType.Axe:            return 1;
             case e_MasteryType.Sword:         return 2;
-            case e_MasteryType.KNIFE:         return 3;
+            case e_MasteryType.Dagger:        return 3;
             case e_MasteryType.GUN:           return 4;
             case e_MasteryType.FORCE:         return 5;
             case e_MasteryType.HERO_KNIFE:    return 6;
             case e_MasteryType.Staff:         return 7;
-            case e_MasteryType.NINJA_SPEER:   return 8;
+            case e_MasteryType.Spear:         return 8;
             case e_MasteryType.KATANA:        return 9;
-            case e_MasteryType.HUNT_BOW:      return 10;
+            case e_MasteryType.Crossbow:      return 10;
             case e_MasteryType.FIST:          return 11;
         }
         return 20;
@@ -212,13 +212,13 @@ public class ItemSort
         switch (type)
         {
             case e_MasteryType.KATANA:        return 1;
-            case e_MasteryType.NINJA_SPEER:   return 2;
+            case e_MasteryType.Spear:         return 2;
             case e_MasteryType.HERO_KNIFE:    return 3;
             case e_MasteryType.Sword:         return 4;
             case e_MasteryType.Axe:            return 5;
-            case e_MasteryType.HUNT_BOW:      return 6;
+            case e_MasteryType.Crossbow:      return 6;
             case e_MasteryType.GUN:           return 7;
-            case e_MasteryType.KNIFE:         return 8;
+            case e_MasteryType.Dagger:        return 8;
             case e_MasteryType.FORCE:         return 9;
             case e_MasteryType.Staff:         return 10;
             case e_MasteryType.FIST:          return 11;
@@ -232,14 +232,14 @@ public class ItemSort
         switch (type)
         {
             case e_MasteryType.FIST:          return 1;
-            case e_MasteryType.HUNT_BOW:      return 2;
+            case e_MasteryType.Crossbow:      return 2;
             case e_MasteryType.Staff:         return 3;
             case e_MasteryType.KATANA:        return 4;
-            case e_MasteryType.NINJA_SPEER:   return 5;
+            case e_MasteryType.Spear:         return 5;
             case e_MasteryType.Sword:         return 6;
             case e_MasteryType.HERO_KNIFE:    return 7;
             case e_MasteryType.GUN:           return 8;
-            case e_MasteryType.KNIFE:         return 9;
+            case e_MasteryType.Dagger:        return 9;
             case e_MasteryType.FORCE:         return 10;
             case e_MasteryType.Axe:            return 11;
         }
@@ -251,15 +251,15 @@ public class ItemSort
     {
         switch (type)
         {
-            case e_MasteryType.ARMOR:
+            case e_MasteryType.Heavy:
                 if(category == e_ItemCategory.Helm)     return 21;          //鎧 頭
                 else if (category == e_ItemCategory.Armor)    return 22;      //鎧 体
                 else                                return 23;
-            case e_MasteryType.HIDDEN_ARMOR:
+            case e_MasteryType.Light:
                 if (category == e_ItemCategory.Helm)     return 24;          //隠密鎧 頭
                 else if (category == e_ItemCategory.Armor)    return 25;      //隠密鎧 体
                 else                                return 26;
-            case e_MasteryType.MAGI_ARMOR:
+            case e_MasteryType.Robe:
                 if (category == e_ItemCategory.Helm)     return 27;          //魔導鎧 頭
                 else if (category == e_ItemCategory.Armor)    return 28;      //魔導鎧 体
                 else                                return 29;
@@ -274,15 +274,15 @@ public class ItemSort
     {
         switch (type)
         {
-            case e_MasteryType.HIDDEN_ARMOR:
+            case e_MasteryType.Light:
                 if(category == e_ItemCategory.Helm)    return 21;          //隠密鎧 頭
                 else if (category == e_ItemCategory.Armor)   return 22;      //隠密鎧 体
                 else                                return 23;
-            case e_MasteryType.MAGI_ARMOR:
+            case e_MasteryType.Robe:
                 if(category == e_ItemCategory.Helm)    return 24;          //魔導鎧 頭
                 else if (category == e_ItemCategory.Armor)   return 25;      //魔導鎧 体
                 else                                return 26;
-            case e_MasteryType.ARMOR:
+            case e_MasteryType.Heavy:
                 if(category == e_ItemCategory.Helm)    return 27;          //鎧 頭
                 else if (category == e_ItemCategory.Armor)   return 28;      //鎧 体
                 else                                return 29;
@@ -295,15 +295,15 @@ public class ItemSort
     {
         switch (type)
         {
-            case e_MasteryType.MAGI_ARMOR:
+            case e_MasteryType.Robe:
                 if (category == e_ItemCategory.Helm) return 21;          //魔導鎧 頭
                 else if(category == e_ItemCategory.Armor)   return 22;    //魔導鎧 体
                 else return 23;
-            case e_MasteryType.ARMOR:
+            case e_MasteryType.Heavy:
                 if (category == e_ItemCategory.Helm) return 24;          //鎧 頭
                 else if(category == e_ItemCategory.Armor)   return 25;    //鎧 体
                 else return 26;
-            case e_MasteryType.HIDDEN_ARMOR:
+            case e_MasteryType.Light:
                 if (category == e_ItemCategory.Helm) return 27;          //隠密鎧 頭
                 else if(category == e_ItemCategory.Armor)   return 28;    //隠密鎧 体
                 else return 29;

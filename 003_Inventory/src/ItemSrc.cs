@@ -93,8 +93,8 @@ public sealed class ItemSrc
     public Double GetAttributeDef(e_AttributeKind eKind)
     {
         // Indices are shifted by one because AllAttributeDef starts at Fire; e.g. Fire at value 1
-        // reads element 0. Kinds outside Fire to below Max give 0.
-        if (eKind < e_AttributeKind.Fire || eKind >= e_AttributeKind.Max)
+        // reads element 0. Kinds outside Fire to below Num give 0.
+        if (eKind < e_AttributeKind.Fire || eKind >= e_AttributeKind.Num)
         {
             return 0;
         }

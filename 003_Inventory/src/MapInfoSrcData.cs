@@ -28,7 +28,7 @@ public sealed class MapInfoSrcData
 	/// Stamina is scaled by a common float parameter and rounded up, so any nonzero fraction costs
 	/// a full point; e.g. stamina 5 with rate 1.1 gives 5.5, shown as 6.
 	/// </summary>
-	public uint			Stamina				{ get { return (uint)Mathf.Ceil(data.stamina * CommonParameterLoader.Instance.getFloatData(e_CommonParameter_Float.MAP_TRAVEL_SPEED_RATE)); } }
+	public uint			Stamina				{ get { return (uint)Mathf.Ceil(data.stamina * CommonParameterLoader.Instance.getFloatData(e_CommonParameter_Float.STAMINA_COEFFICIENT_MISSION)); } }
 	public EffectId		BgmId				{ get { return data.bgm_id; } }
 	public uint			NpcBaseLevel		{ get { return data.npc_base_level; } }
 	public int			NpcMaxRare			{ get { return data.npc_max_rare; } }

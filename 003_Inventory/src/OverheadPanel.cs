@@ -492,7 +492,7 @@ public sealed class OverheadPanel : MonoBehaviour
             // does not keep pushing it back.
             if (!this.ChangeEnabledExceptForHPBarTime.HasValue)
             {
-                this.ChangeEnabledExceptForHPBarTime = DateTime.Now + TimeSpan.FromSeconds(CommonParameterLoader.Instance.getFloatData(e_CommonParameter_Float.eNonvisibilityTime));
+                this.ChangeEnabledExceptForHPBarTime = DateTime.Now + TimeSpan.FromSeconds(CommonParameterLoader.Instance.getFloatData(e_CommonParameter_Float.BATTLE_ENEMY_INFO_HIDE_DELAY));
             }
             else if (this.ChangeEnabledExceptForHPBarTime <= DateTime.Now)
             {

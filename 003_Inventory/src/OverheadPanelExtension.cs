@@ -48,7 +48,7 @@ static class OverheadPanelExtension
         var v = CommonParameterLoader.Instance;
         switch (type)
         {
-            case e_AttributeKind.eAK_NORMAL: return v.getColorData(e_CommonParameter_Color.eNPC_Attribute_Normal);
+            case e_AttributeKind.None: return v.getColorData(e_CommonParameter_Color.eNPC_Attribute_Normal);
             case e_AttributeKind.Fire: return v.getColorData(e_CommonParameter_Color.eNPC_Attribute_Fire);
             case e_AttributeKind.Water: return v.getColorData(e_CommonParameter_Color.eNPC_Attribute_Water);
             case e_AttributeKind.Earth: return v.getColorData(e_CommonParameter_Color.eNPC_Attribute_Earth);

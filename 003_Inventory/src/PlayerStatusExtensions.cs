@@ -327,11 +327,11 @@ public static class PlayerStatusExtensions
         Action<e_CharStatus, double> StatusLimitMax = (st, max) => status[st] = Math.Min(status[st], max);
         Action<e_CharStatus, double> StatusLimitMin = (st, min) => status[st] = Math.Max(status[st], min);
 
-        var limitCriticalRate = CommonParameterLoader.Instance.getFloatData(e_CommonParameter_Float.RATE_CRITICAL);
+        var limitCriticalRate = CommonParameterLoader.Instance.getFloatData(e_CommonParameter_Float.PLAYER_CRIT_CAP);
         StatusLimitMax(e_CharStatus.MTR_CRITICAL_MIN, limitCriticalRate);
         StatusLimitMax(e_CharStatus.MTR_CRITICAL_MAX, limitCriticalRate);
 
-        var limitBlockRate = CommonParameterLoader.Instance.getFloatData(e_CommonParameter_Float.RATE_BLOCK);
+        var limitBlockRate = CommonParameterLoader.Instance.getFloatData(e_CommonParameter_Float.PLAYER_BLOCK_CAP);
         StatusLimitMax(e_CharStatus.BlockRate, limitBlockRate);
 
         // A minimum damage above its maximum is lowered to the maximum; for example min 120 with

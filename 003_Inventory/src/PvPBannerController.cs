@@ -73,8 +73,8 @@ public class PvPBannerController : MonoBehaviour
         // バナースクロールの設定
         CommonParameterLoader cmloader = CommonParameterLoader.Instance;
         _BannerController.OnBeginScroll += BeginScroll;
-        _BannerController.StopDuration = cmloader.getFloatData(e_CommonParameter_Float.IDIP_MOVE_PAGE_COUNT_DOWN_SECOND);
-        _BannerController.MoveDuration = cmloader.getFloatData(e_CommonParameter_Float.IDIP_MOVE_PAGE_SCROLL_SECOND);
+        _BannerController.StopDuration = cmloader.getFloatData(e_CommonParameter_Float.PVP_BANNER_WAIT_TIME);
+        _BannerController.MoveDuration = cmloader.getFloatData(e_CommonParameter_Float.PVP_BANNER_SCROLL_TIME);
         // Self-assignment is deliberate: it runs the setter so panels are switched off once the
         // carousel runs out of items.
         _BannerController.OnEmptyItems += () => Hide = Hide;

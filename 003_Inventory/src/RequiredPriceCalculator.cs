@@ -20,7 +20,7 @@ public static class RequiredPriceCalculator
 		}
         var level = baseItem.Level;
         var constraintLv = baseItem.SrcData.ConstraintLv;
-        var coefficient = CommonParameterLoader.Instance.getFloatData(e_CommonParameter_Float.SELL_COEFFICIENT);
+        var coefficient = CommonParameterLoader.Instance.getFloatData(e_CommonParameter_Float.SYNTHESIS_STRENGTHENING_COST_COEFFICIENT);
 
         // The rounded-up cost per material is multiplied by materialsNum. For example, level 4,
         // constraint 10, coefficient 2 and no bonus give 5×10×2 = 100 per material.

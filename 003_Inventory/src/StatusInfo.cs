@@ -420,11 +420,11 @@ public class StatusInfo : MonoBehaviour {
         {
             case e_AttributeKind.Fire:
                 return common.getColorData(e_CommonParameter_Color.FIRE);
-            case e_AttributeKind.ICE:
+            case e_AttributeKind.Water:
                 return common.getColorData(e_CommonParameter_Color.ICE);
-            case e_AttributeKind.THUNDER:
+            case e_AttributeKind.Wind:
                 return common.getColorData(e_CommonParameter_Color.THUNDER);
-            case e_AttributeKind.SOIL:
+            case e_AttributeKind.Earth:
                 return common.getColorData(e_CommonParameter_Color.SOIL);
             default:
                 return Color.white;
@@ -443,11 +443,11 @@ public class StatusInfo : MonoBehaviour {
         {
             case e_AttributeKind.Fire:
                  return sheet.GetString(new MessageDataId(5, 0, 112));
-            case e_AttributeKind.ICE:
+            case e_AttributeKind.Water:
                  return sheet.GetString(new MessageDataId(5, 0, 113));
-            case e_AttributeKind.THUNDER:
+            case e_AttributeKind.Wind:
                 return sheet.GetString(new MessageDataId(5, 0, 114));
-            case e_AttributeKind.SOIL:
+            case e_AttributeKind.Earth:
                 return sheet.GetString(new MessageDataId(5, 0, 115));
             default:
                 // Only reached when the row is shown with an attribute other than the four listed

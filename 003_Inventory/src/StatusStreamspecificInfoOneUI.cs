@@ -277,8 +277,8 @@ public class StatusStreamspecificInfoOneUI : MonoBehaviour
         if (leftWeapon != null && !equippingData.IsHaveTwoHandedWeapon) {
             e_AttributeKind attribute = leftWeapon.SrcData.AttributeAtkKind;
 
-            if (attribute != e_AttributeKind.nothing) {
-                // Only Fire, Earth, Water and Wind are in AttributeIconNo; any other non-nothing
+            if (attribute != e_AttributeKind.None) {
+                // Only Fire, Earth, Water and Wind are in AttributeIconNo; any other non-None
                 // kind throws here.
                 this.leftAttributeMark.State = AttributeIconNo[(ValueWrapper<e_AttributeKind>)attribute];
                 leftAttributeMark.GetComponent<UISprite>().enabled = true;
@@ -304,7 +304,7 @@ public class StatusStreamspecificInfoOneUI : MonoBehaviour
         if (rightWeapon != null) {
             e_AttributeKind attribute = rightWeapon.SrcData.AttributeAtkKind;
 
-            if (attribute != e_AttributeKind.nothing) {
+            if (attribute != e_AttributeKind.None) {
                 this.rightAttributeMark.State = AttributeIconNo[(ValueWrapper<e_AttributeKind>)attribute];
                 rightAttributeMark.GetComponent<UISprite>().enabled = true;
                 statusLabels["RightAttribute"].title.Text = AttrToMessage(attribute);

@@ -93,7 +93,7 @@ public static class TutorialConfig
         // Read from the common parameters on every access, not cached.
         get
         {
-            return GetMapIDFromCommonParameter(e_CommonParameter_MulId.LIST_MULID_0);
+            return GetMapIDFromCommonParameter(e_CommonParameter_MulId.TUTORIAL_FOREST1_ID);
         }
     }
 
@@ -104,7 +104,7 @@ public static class TutorialConfig
     {
         get
         {
-            return GetMapIDFromCommonParameter(e_CommonParameter_MulId.LIST_MULID_1);
+            return GetMapIDFromCommonParameter(e_CommonParameter_MulId.TUTORIAL_FOREST2_ID);
         }
     }
 

@@ -83,8 +83,8 @@ namespace Chat
 			// values, which are zero on first use.
 			if (!CommonParameterLoader.Instance.Loading)
 			{
-				delay = CommonParameterLoader.Instance.getFloatData(SolteRex.e_CommonParameter_Float.CHAT_DELAY);
-				speed = CommonParameterLoader.Instance.getFloatData(SolteRex.e_CommonParameter_Float.CHAT_SPEED);
+				delay = CommonParameterLoader.Instance.getFloatData(SolteRex.e_CommonParameter_Float.ANNOUNCE_TWEEN_DELAY);
+				speed = CommonParameterLoader.Instance.getFloatData(SolteRex.e_CommonParameter_Float.ANNOUNCE_TWEEN_SPEED);
 			}
 			
 			messageMgr = COwnPlayerData.Instance.ChatMessageManager;

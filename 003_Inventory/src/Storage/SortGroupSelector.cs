@@ -37,10 +37,10 @@ namespace Storage
                 case e_WeaponType.Wand: return SortGroup.Wand;
                 case e_WeaponType.TwoHandSword: return SortGroup.TwoHandSword;
                 case e_WeaponType.TwoHandAxe: return SortGroup.TwoHandAxe;
-                case e_WeaponType.TwoHandMace: return SortGroup.TwoHandMace;
+                case e_WeaponType.Hammer: return SortGroup.TwoHandMace;
                 case e_WeaponType.Spear: return SortGroup.Spear;
                 case e_WeaponType.Crossbow: return SortGroup.Crossbow;
-                case e_WeaponType.TwoHandWand: return SortGroup.TwoHandWand;
+                case e_WeaponType.Staff: return SortGroup.TwoHandWand;
                 // Weapon types not listed here, including any added later, fall into Unknown until
                 // they get a case.
                 default: return SortGroup.Unknown;
@@ -91,7 +91,7 @@ namespace Storage
                     }
                     break;
 
-                case e_MasteryType.ClothArmor:
+                case e_MasteryType.Robe:
                     switch (src.Category)
                     {
                         case e_ItemCategory.Helm: return SortGroup.ClothHelm;
