@@ -8,8 +8,5 @@ namespace SolteRex
         Green,
         Red,
         Blue,
-        MONTHLY,
-        NORMAL,
-        REMAKE,
     }
 }

@@ -9,13 +9,7 @@ namespace SolteRex
         Accepted,
         QuestCleared,
         Ended,
-        COMPLETED,
-        none,
         Off,
         On,
-        Possesion,
-        ok,
-        ok_disappear,
-        progress,
     }
 }

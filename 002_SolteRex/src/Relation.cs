@@ -8,16 +8,11 @@ namespace SolteRex
         notFriend,
         friendship,
         sendingRequest,
-        ASKED,
-        ASKING,
-        KBN_RELATION_WAITING_FOR_ACCEPTANCE,
-        None,
-        NOT,
-        OutgoingAccepted,
-        Stranger,
-        Unknown,
-        Unrelated,
-        NoneRelation,
-        MyslefRelation,
+        /// <summary>
+        /// ASKED and MyslefRelation keep clear of friendship's bit: the lobby tests relations with
+        /// HasFlag(friendship).
+        /// </summary>
+        ASKED = 4,
+        MyslefRelation = 8,
     }
 }

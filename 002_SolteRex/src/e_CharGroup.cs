@@ -19,16 +19,9 @@ namespace SolteRex
         PvP_Team_Count = 4,
         Num = 5,
         Blue = 7,
-        BlueIn,
-        CG_HUMAN,
-        CG_OBAKE,
         DROP_ITEM,
-        GROUP_B,
         INVALID,
         MONSTER,
-        NPC_SHOP,
         OTHER,
-        PVP,
-        RedIn,
     }
 }

@@ -573,7 +573,7 @@ public sealed class CharaSearchWindow : Window
                 
                 // A friend gets the relation color. The guild check below runs after it and
                 // overrides it, so a guild member who is also a friend shows the guild color.
-                if (r.Result.GetOr(characterUID, Relation.None) == Relation.friendship)
+                if (r.Result.GetOr(characterUID, Relation.notFriend) == Relation.friendship)
                 {
                     color = relationColor;
                 }

@@ -114,9 +114,9 @@ public class DungeonRoomListItem : MonoBehaviour
     {
         MyPageData.Instance.FetchRelationsAsync(uid).OnComplete(r =>
         {
-            // A uid missing from the result counts as Relation.NOT, which falls through to the
+            // A uid missing from the result counts as Relation.notFriend, which falls through to the
             // guild check.
-            var relation = r.Result.GetOr(uid, Relation.NOT);
+            var relation = r.Result.GetOr(uid, Relation.notFriend);
             if (relation == Relation.friendship)
             {
                 leaderName.color = FriendColor;

@@ -138,7 +138,7 @@ public class FriendListWindow : ListWindow
         addItem(pagescroll, x.Key, x.Value, checking.Result.SameGuildPlayers.Any(cuid => cuid == x.Key), hilights);
 
       // 依頼中
-      foreach (var x in members.Where(x => relations[x.Key].relation == Relation.KBN_RELATION_WAITING_FOR_ACCEPTANCE).OrderBy(x => relations[x.Key].requestDate.Value))
+      foreach (var x in members.Where(x => relations[x.Key].relation == Relation.sendingRequest).OrderBy(x => relations[x.Key].requestDate.Value))
         addItem(pagescroll, x.Key, x.Value, checking.Result.SameGuildPlayers.Any(cuid => cuid == x.Key), hilights);
 
       // OnClick is attached again on each refresh; every greet-to-all call is given every loaded
@@ -281,7 +281,7 @@ public class FriendListWindow : ListWindow
           UIClickListener.Get(rejectButton.gameObject).onClick = _ => Friend.RemoveFriend(cuid, m.m_name, () => Reload());
           break;
         }
-      case Relation.KBN_RELATION_WAITING_FOR_ACCEPTANCE:
+      case Relation.sendingRequest:
         {
           rejectButton.FindChildAs<UISysFontLabel>("Label").Text = MessageData.FriendButton.DeclineRequest;
           // Withdrawing a sent request uses the CANCEL reason; refusing an incoming request in the

@@ -75,7 +75,7 @@ public class GuildInvitationListInvitationView : GuildInvitationListViewBase
                 item.InvitationDate = invitation.date;
                 // Invitees who are friends show yellow; those absent from the relation result
                 // count as strangers and show white.
-                item.PlayerNameColor = t.Result.GetOr(invitation.toCharacterUID, Relation.Stranger) == Relation.friendship ? color : Color.white;
+                item.PlayerNameColor = t.Result.GetOr(invitation.toCharacterUID, Relation.notFriend) == Relation.friendship ? color : Color.white;
                 item.OnClickPlayerName += () => ShowPlayerPage(invitation.toCharacterUID);
                 item.OnDelete += () => {
                     GuildInvitationWindow.OpenInvitationCancelWindow(invitation.toCharacterUID, UpdateList);

@@ -43,7 +43,7 @@ public class GuildInvitationListInviteView : GuildInvitationListViewBase
                 item.GuildName = m.fromGuildName;
                 item.SetGuildMemberNum(m.fromGuildMemberNum, m.fromGuildmemberMaxNum);
                 item.PlayerInfo = mr.Result[m.fromCharacterUID];
-                item.PlayerNameColor = t.Result.GetOr(m.fromCharacterUID, Relation.Stranger) == Relation.friendship ? color : Color.white;
+                item.PlayerNameColor = t.Result.GetOr(m.fromCharacterUID, Relation.notFriend) == Relation.friendship ? color : Color.white;
                 item.InvitationMessage = m.message;
                 item.InvitationDate = m.date;
                 item.OnClickAgree += () => GuildInvitationWindow.OpenInvitationAssentWindow(m.fromGuildID, m.fromCharacterUID,

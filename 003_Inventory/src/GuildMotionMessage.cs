@@ -209,7 +209,7 @@ public class GuildMotionMessage : Window
 
 					// A player with no known relation counts as NONE, so only confirmed friends
 					// get the friend color.
-					if (t.Result.GetOr(one.characterUID, Relation.None) == Relation.friendship)
+					if (t.Result.GetOr(one.characterUID, Relation.notFriend) == Relation.friendship)
 					{
 						col = color;
 					}

@@ -306,7 +306,7 @@ public sealed class GuildSearchWindow : Window
                 var color = Color.white;
                 // The leader's name is tinted only when the relation is the player's own. Unknown
                 // IDs fall back to NoneRelation and stay white.
-                if (t.Result.GetOr(g.masterID, Relation.NoneRelation) == Relation.MyslefRelation)
+                if (t.Result.GetOr(g.masterID, Relation.notFriend) == Relation.MyslefRelation)
                     color = relationColor;
 
                 SetSearchItem(pagescroll, g, color);

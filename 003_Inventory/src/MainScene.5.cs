@@ -474,7 +474,7 @@ public sealed partial class MainScene : MonoBehaviour
 		var filenames = new Dictionary<QuestState, string> {
 			{ QuestState.Accepted , "Prefab/QuestAccepted" },
 			{ QuestState.QuestCleared, "Prefab/QuestClear" },
-			{ QuestState.COMPLETED, "Prefab/QuestCompleted" },
+			{ QuestState.Ended, "Prefab/QuestCompleted" },
 		};
 
 		// Only accepted, cleared and completed states have an effect; others are logged and

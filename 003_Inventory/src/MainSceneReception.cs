@@ -59,9 +59,9 @@ public sealed partial class MainScene : MonoBehaviour {
   static e_ChatTypeKind CharGroup2PvPChatType(e_CharGroup group)
   {
     switch (group) {
-    case e_CharGroup.CG_HUMAN:
+    case e_CharGroup.PvP_Team_A:
       return e_ChatTypeKind.E_CTK_PVP_HUMAN;
-    case e_CharGroup.CG_OBAKE:
+    case e_CharGroup.PvP_Team_B:
       return e_ChatTypeKind.E_CTK_PVP_DEMON;
     default:
       Debug.LogError(string.Format("unknown group:{0}", group));

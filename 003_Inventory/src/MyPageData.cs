@@ -367,7 +367,7 @@ public sealed class MyPageData : MonoBehaviour
         var result = new Dictionary<CharacterUID, Relation>();
         foreach (var cuid in cuids)
         {
-            result[cuid] = this.m_friends.GetOr(cuid, Relation.Unknown);
+            result[cuid] = this.m_friends.GetOr(cuid, Relation.notFriend);
         }
 
         onReceive(result);
@@ -376,6 +376,6 @@ public sealed class MyPageData : MonoBehaviour
 
     public Relation GetRelationFromCache(CharacterUID cuid)
     {
-        return this.m_friends.GetOr(cuid, Relation.Unknown);
+        return this.m_friends.GetOr(cuid, Relation.notFriend);
     }
 }

@@ -666,7 +666,7 @@ public sealed class OverheadPanel : MonoBehaviour
             // or PvP colour set first is not overwritten.
             if (this.Name.color == Color.white || this.Name.color == this.FriendColor)
             {
-                this.Name.color = r.Result.GetOr(this.Target.Uid, Relation.None) == Relation.friendship ? this.FriendColor : Color.white;
+                this.Name.color = r.Result.GetOr(this.Target.Uid, Relation.notFriend) == Relation.friendship ? this.FriendColor : Color.white;
             }
         }).Start(new CoroutineRunner(this));
     }

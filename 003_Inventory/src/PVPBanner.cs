@@ -159,9 +159,9 @@ public class PvPBanner : SingleBannerController.Item
 
 
     static readonly Dictionary<PvPBannerType, string> BannerNameTable = new Dictionary<PvPBannerType, string> {
-        { PvPBannerType.NORMAL, "town_banner_pvp_ver01"},
-        { PvPBannerType.MONTHLY,"town_banner_pvp_ver03" },
-        { PvPBannerType.REMAKE,"town_banner_pvp_ver02"},
+        { PvPBannerType.Green, "town_banner_pvp_ver01"},
+        { PvPBannerType.Blue,"town_banner_pvp_ver03" },
+        { PvPBannerType.Red,"town_banner_pvp_ver02"},
     };
 
     /// <summary>

@@ -89,7 +89,7 @@ public class PvPMinimap : MonoBehaviour
 		m_Texture.color = m_Color;
 		// The map is rotated by 90 - 45 = 45 degrees for GROUP_B and by -90 - 45 = -135 degrees
 		// for every other group.
-		Quaternion quaternion = Quaternion.AngleAxis((float)((group != e_CharGroup.GROUP_B) ? (-90) : 90) - 45f, Vector3.forward);
+		Quaternion quaternion = Quaternion.AngleAxis((float)((group != e_CharGroup.PvP_Team_B) ? (-90) : 90) - 45f, Vector3.forward);
 		// Converts world XZ into texture-local units, negated on both axes. Example: with a 512 px
 		// texture, a Geometry.Width of 256 and m_Scale 1, x scales by -2 * 512 / 256 = -4.
 		Vector3 s = m_Scale * new Vector3(-2f * (float)m_Material.mainTexture.width / MainScene.Instance.Geometry.Width, -2f * (float)m_Material.mainTexture.height / MainScene.Instance.Geometry.Height);

@@ -82,7 +82,7 @@ public sealed class QuestDataLoader : Loader
     }
 
     /// <summary>
-    /// None and On both read the Possesion entry; Possesion reads its own entry; Off has no
+    /// NotAccepted and On both read the Accepted entry; Accepted reads its own entry; Off has no
     /// conditions and returns null.
     /// </summary>
     private CQuestConditionalData GetCondition(CQuestDataCli questData, SolteRex.QuestState state)
@@ -92,12 +92,12 @@ public sealed class QuestDataLoader : Loader
         switch (state)
         {
             // 開封済みの場合 所持を取得する
-            case SolteRex.QuestState.none:
+            case SolteRex.QuestState.NotAccepted:
             case SolteRex.QuestState.On:
-                conditionState = SolteRex.QuestState.Possesion;
+                conditionState = SolteRex.QuestState.Accepted;
                 break;
             // 所持の場合 開封済みも取得する
-            case SolteRex.QuestState.Possesion:
+            case SolteRex.QuestState.Accepted:
                 break;
             case SolteRex.QuestState.Off:
                 return null;

@@ -65,8 +65,8 @@ public class QuestItem : MonoBehaviour
     void Update()
     {
         // 状態は外から書き換わるので毎フレーム合わせる
-        var state = State == null ? QuestState.ok_disappear : State.QuestState;
-        m_ActionButton.gameObject.SetActive(state == QuestState.none || state == QuestState.progress || state == QuestState.ok);
-        m_ActionButton.State = state == QuestState.none ? 0 : state == QuestState.progress ? 1 : 2;
+        var state = State == null ? QuestState.Ended : State.QuestState;
+        m_ActionButton.gameObject.SetActive(state == QuestState.NotAccepted || state == QuestState.Accepted || state == QuestState.QuestCleared);
+        m_ActionButton.State = state == QuestState.NotAccepted ? 0 : state == QuestState.Accepted ? 1 : 2;
     }
 }

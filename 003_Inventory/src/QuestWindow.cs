@@ -284,7 +284,7 @@ public sealed class QuestWindow : Window {
     private void BuildQuestListData() {
 
         // The order matters. Accepted quests are added first, so their BasicData wins. When the
-        // same quest is also acceptable, that block then overwrites its QuestState with none.
+        // same quest is also acceptable, that block then overwrites its QuestState with NotAccepted.
         m_QuestDataList.Clear();
 
         // 受注済みクエストの追加
@@ -301,7 +301,7 @@ public sealed class QuestWindow : Window {
             foreach (var questNo in acceptableQuestCache.AcceptableQuestList) {
                 QuestItem.QuestListState Data = AddQuestDataList(questNo, acceptableQuestCache.GetQuestBasicData(questNo));
                 Data.Acceptable = true;
-                Data.QuestState = QuestState.none;
+                Data.QuestState = QuestState.NotAccepted;
             }
         }
 
@@ -326,7 +326,7 @@ public sealed class QuestWindow : Window {
                         default: {
                                 QuestItem.QuestListState Data = AddQuestDataList(questNo, BasicData);
                                 Data.Cleared = true;
-                                Data.QuestState = QuestState.ok_disappear;
+                                Data.QuestState = QuestState.Ended;
                             }
                             break;
                     }
@@ -435,7 +435,7 @@ public sealed class QuestWindow : Window {
 
             QuestItem listItem = null;
             //受注中クエストを表示する場合、クリアした事のあるクエストと、未クリアクエストでテクスチャを使い分ける
-            if (Data.QuestState == QuestState.ok_disappear) {
+            if (Data.QuestState == QuestState.Ended) {
                 listItem = m_QuestScrollList.AddChild<QuestItem>(m_EndedQuestListItemPrefab);
             } else {
                 listItem = m_QuestScrollList.AddChild<QuestItem>(m_QuestListItemPrefab);
@@ -530,7 +530,7 @@ public sealed class QuestWindow : Window {
                         var questItem = item.GetComponent<QuestItem>();
                         if (questItem.State.BasicData.questNo == questNo) {
                             questItem.State.Accepting = true;
-                            questItem.State.QuestState = QuestState.progress;
+                            questItem.State.QuestState = QuestState.Accepted;
                             break;
                         }
                     }
@@ -984,7 +984,7 @@ public sealed class QuestWindow : Window {
         // For a quest in the ok state, a null condition is passed to get a fixed text. This check
         // comes before the null-data check, so ok quests show the text even when no condition data
         // matches.
-        if (questItem.State.QuestState == QuestState.ok) {
+        if (questItem.State.QuestState == QuestState.QuestCleared) {
             m_QuestDetailItem.ConditionText = QuestMessage.GetQuestConditionalStr((CQuestConditionalData)null);
             return;
         }
@@ -1086,15 +1086,15 @@ public sealed class QuestWindow : Window {
         }
 
         switch (questItem.State.QuestState) {
-            case QuestState.none: //受注
+            case QuestState.NotAccepted: //受注
                 CheckAcceptQuest(questItem.State.BasicData.questNo);
                 break;
 
-            case QuestState.progress://破棄
+            case QuestState.Accepted://破棄
                 CheckAbandonRequest(questItem.State.BasicData.questNo);
                 break;
 
-            case QuestState.ok://報酬受け取り
+            case QuestState.QuestCleared://報酬受け取り
                 {
                     CGmClCli cGmClCli = CGmClCli.Instance;
                     if (cGmClCli == null) {
@@ -1109,7 +1109,7 @@ public sealed class QuestWindow : Window {
                     m_Darken.Push();
                 }
                 break;
-            case QuestState.ok_disappear:
+            case QuestState.Ended:
                 break;
             default:
                 break;
@@ -1140,7 +1140,7 @@ public sealed class QuestWindow : Window {
                 //報酬受け取りのリザルトを見て、報酬が何かあるならリザルト表示
                 if (param.data.rewardMoney != 0 || param.data.rewardCommodity.Length > 0) {
                     if (MainScene.Instance != null) {
-						MainScene.Instance.ShowQuestStartEffect(param.data.questNo, QuestState.ok_disappear);
+						MainScene.Instance.ShowQuestStartEffect(param.data.questNo, QuestState.Ended);
 					}
                 }
                 break;

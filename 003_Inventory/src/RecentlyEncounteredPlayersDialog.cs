@@ -37,7 +37,7 @@ public sealed class RecentlyEncounteredPlayersDialog : MonoBehaviour
                                     // The indexer assumes the fetched relations contain every
                                     // listed cuid; a missing one would throw inside the completion
                                     // callback.
-                                    var open_asking = t.Result[m.m_cuid] == SolteRex.Relation.ASKING;
+                                    var open_asking = t.Result[m.m_cuid] == SolteRex.Relation.sendingRequest;
                                     var open_asked = t.Result[m.m_cuid] == SolteRex.Relation.ASKED;
                                     var item = _encounteredPlayerItemPrefab.InstantiateAsChildOf(grid).RemovePanel();
                                     item.FindChildAs<UISysFontLabel>("PlayerNameButton", "Label").Text = m.m_name;

@@ -191,7 +191,7 @@ public class ResultWindow : MonoBehaviour {
                     {
                         mostDamageAttacker_Name.color = guildColor;
                     }
-                    else if (dKing.Result.GetOr(damageKing.m_cuid, Relation.None) == Relation.OutgoingAccepted) //フレンドは薄緑
+                    else if (dKing.Result.GetOr(damageKing.m_cuid, Relation.notFriend) == Relation.friendship) //フレンドは薄緑
                     {
                         mostDamageAttacker_Name.color = friendColor;
                     }
@@ -203,7 +203,7 @@ public class ResultWindow : MonoBehaviour {
                     {
                         mostKiller_Name.color = guildColor;
                     }
-                    else if (kKing.Result.GetOr(killingKing.m_cuid, Relation.None) == Relation.OutgoingAccepted) //フレンドは薄緑
+                    else if (kKing.Result.GetOr(killingKing.m_cuid, Relation.notFriend) == Relation.friendship) //フレンドは薄緑
                     {
                         mostKiller_Name.color = friendColor;
                     }

@@ -114,7 +114,7 @@ namespace Servers
 			{
 				var list = c == null ? new FriendListElement[0] : c.Friends.Select(u => g.All().First(x => x.Uid == u)).Select(x => new FriendListElement {
 						characterUID = new CharacterUID(x.Uid), relation = Relation.friendship, isOnline = g.Online(x), lastOnlineTime = Now() })
-					.Concat(c.Sent.Values.Select(d => new FriendListElement { characterUID = d.receiver, relation = Relation.KBN_RELATION_WAITING_FOR_ACCEPTANCE, requestDate = d.date })).ToArray();
+					.Concat(c.Sent.Values.Select(d => new FriendListElement { characterUID = d.receiver, relation = Relation.sendingRequest, requestDate = d.date })).ToArray();
 				g.Reply(l, P.E_PROTOCOL_GmsvFriendList, new GmsvFriendList { friends = list }.Pack());
 			}),
 			(P.E_PROTOCOL_GmsvRequestFriendRequestList, (g, l, a, c, b) =>

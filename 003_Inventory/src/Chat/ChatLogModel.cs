@@ -10,7 +10,7 @@ namespace Chat
     /// </summary>
     public class PlayerChatLog : ChatLog
     {
-        public PlayerChatLog(GmClPlayerChatResult result, bool isPvP = false, e_CharGroup group = e_CharGroup.RedIn)
+        public PlayerChatLog(GmClPlayerChatResult result, bool isPvP = false, e_CharGroup group = e_CharGroup.PvP_Team_A)
             : base(
             ChatMessageType.Player,
             result.message.chatGroup,

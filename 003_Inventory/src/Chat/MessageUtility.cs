@@ -89,15 +89,15 @@ namespace Chat
         }
 
         /// <summary>
-        /// Teams other than RedIn and BlueIn fall back to the area colour.
+        /// Teams other than A and B fall back to the area colour.
         /// </summary>
         public static Color ColorToPvPGroup(e_CharGroup group)
         {
             switch (group)
             {
-                case e_CharGroup.RedIn:
+                case e_CharGroup.PvP_Team_A:
                     return ColorPvP_TeamA;
-                case e_CharGroup.BlueIn:
+                case e_CharGroup.PvP_Team_B:
                     return ColorPvP_TeamB;
                 default:
                     return ColorCyan;

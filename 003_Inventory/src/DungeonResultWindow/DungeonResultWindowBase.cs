@@ -159,7 +159,7 @@ namespace DungeonResultWindow
 							// 同じギルドに所属している場合
 							this.mostDamagePlayer.SetNameColor(guildMemberNameColor);
 						}
-						else if (dKing.Result.GetOr(mostDamageKing.m_cuid, Relation.None) == Relation.friendship)
+						else if (dKing.Result.GetOr(mostDamageKing.m_cuid, Relation.notFriend) == Relation.friendship)
 						{
 							this.mostDamagePlayer.SetNameColor(friendNameColor);
 						}
@@ -172,7 +172,7 @@ namespace DungeonResultWindow
 							// 同じギルドに所属している場合
 							this.mostKillPlayer.SetNameColor(guildMemberNameColor);
 						}
-						else if (kKing.Result.GetOr(mostKillKing.m_cuid, Relation.None) == Relation.friendship)
+						else if (kKing.Result.GetOr(mostKillKing.m_cuid, Relation.notFriend) == Relation.friendship)
 						{
 							this.mostKillPlayer.SetNameColor(friendNameColor);
 						}
