@@ -18,14 +18,6 @@ namespace SolteRex
         Revive,
         DirectId,
         Num,
-        Death,
-        Death_Idle,
-        EQUIP_ORDER,
-        KnockSignBack,
         KnockUpStand,
-        SpecificMotion,
-        StartUp,
-        standby,
-        Wait,
     }
 }

@@ -11,16 +11,5 @@ namespace SolteRex
 		OwnPlayer,
 		PartyPlayer,
 		Environment,
-		All,
-		Animation,
-		CHARA,
-		EnemyCamp,
-		Friend,
-		Mine,
-		MyCharacter,
-		PLAYER,
-		Self,
-		YourCamp,
-		Equipment,
 	}
 }

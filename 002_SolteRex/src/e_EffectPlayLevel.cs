@@ -13,9 +13,5 @@ namespace SolteRex
 		High,
 		Maximum,
 		EffectOff = 7,
-		AllRange,
-		InValid,
-		Mid0,
-		SelfOnly,
 	}
 }

@@ -20,7 +20,7 @@ public sealed class AnimationEventWrapper : MonoBehaviour
         if (boundShape != null)
         {
             IEffectPlayer player = EffectGenerator.Instance.Play(id, boundShape, 
-                new EffectPlayDetail(boundShape.CurrentAttackAttribute, boundShape.AnimationOccuredCharacter, e_EffectOccuredBy.Animation));
+                new EffectPlayDetail(boundShape.CurrentAttackAttribute, boundShape.AnimationOccuredCharacter, e_EffectOccuredBy.Environment));
             if (player != null)
             {
                 // A later play of the same id replaces the entry, so only the newest player for

@@ -53,10 +53,10 @@ public sealed class AttributeEffectGenerator : IEffectGenerator
 	
 	#region IEffectGenerator
 	/// @brief EffectId を再生するために必要な最低 PlayLevel を取得する。
-	/// AttributeEffect は常に同等のEffectを再生するため、このメソッドは常に AllRange を返す。
+	/// AttributeEffect は常に同等のEffectを再生するため、このメソッドは常に Always を返す。
 	e_EffectPlayLevel IEffectGenerator.GetEffectPlayLevelLowerBound(EffectId id, EffectPlayDetail playDetail)
 	{
-		return e_EffectPlayLevel.AllRange;
+		return e_EffectPlayLevel.Always;
 	}
 	
 	public IEffectPlayer Play(EffectId id, EffectPlayPosition position, EffectPlayDetail playDetail)

@@ -90,7 +90,7 @@ public class BillboardEffectGenerator : IEffectGenerator
 		var anim = Renderer._animations.GetOrDefault(id);
 		if (anim == null)
 		{
-			return e_EffectPlayLevel.SelfOnly;
+			return e_EffectPlayLevel.EffectOff;
 		}
 		
 		return EffectQualitySetting.GetEffectPlayLevel(anim.QualitySetting, playDetail);

@@ -181,11 +181,10 @@ public abstract class CChar
     }
 
     protected e_EffectOccuredBy GetRelationForOwnPlayer() {
-        var effectRange = e_EffectOccuredBy.Friend;
-        // Enemies of the own player get Self and the own player gets Mine; the names are as the
-        // effect system uses them.
-        if(IsEnemyForOwnPlayer()) effectRange = e_EffectOccuredBy.Self;
-        else if (COwnPlayerData.Instance.Uid == Uid) effectRange = e_EffectOccuredBy.Mine;
+        var effectRange = e_EffectOccuredBy.PartyPlayer;
+        // Enemies of the own player get Enemy, the own player OwnPlayer and the rest PartyPlayer.
+        if(IsEnemyForOwnPlayer()) effectRange = e_EffectOccuredBy.Enemy;
+        else if (COwnPlayerData.Instance.Uid == Uid) effectRange = e_EffectOccuredBy.OwnPlayer;
         return effectRange;
     }
 
@@ -208,7 +207,7 @@ public abstract class CChar
         if (CDebugCommandMgr.InvisibleEffect != CDebugCommandMgr.InvisibleEffectLevel.User) 
         {
             if (skill.EffectId.Value != MulId.Zero.Value)
-                EffectGenerator.Instance.Play(skill.EffectId, Model, new EffectPlayDetail(attr, GetRelationForOwnPlayer(), e_EffectOccuredBy.All));
+                EffectGenerator.Instance.Play(skill.EffectId, Model, new EffectPlayDetail(attr, GetRelationForOwnPlayer(), e_EffectOccuredBy.Environment));
             Model.StartCoroutine(DoGenerateMissileEffects(skill.HitData, skillId, instanceId, animationId, Model.transform.position, Model.transform.rotation));
         }
         
@@ -259,7 +258,7 @@ public abstract class CChar
 
         if (CDebugCommandMgr.InvisibleEffect != CDebugCommandMgr.InvisibleEffectLevel.User) {
             if (skill.EffectId.Value != MulId.Zero.Value)
-                EffectGenerator.Instance.Play(skill.EffectId, pos, new EffectPlayDetail(attr, GetRelationForOwnPlayer(), e_EffectOccuredBy.All));
+                EffectGenerator.Instance.Play(skill.EffectId, pos, new EffectPlayDetail(attr, GetRelationForOwnPlayer(), e_EffectOccuredBy.Environment));
             Model.StartCoroutine(DoGenerateMissileEffects(skill.HitData, skillId, instanceId, FourCC.Zero, pos, Angle.LookRotation(angle)));
         }
     }
@@ -448,8 +447,8 @@ public abstract class CChar
         bool isNpc = this is CNpc;
         
         var attacker = CharManager.Instance.Find(param.m_attackerUID);
-        // With the attacker not loaded, the effect is shown to all viewers.
-        var effectRange = attacker == null ? e_EffectOccuredBy.All : attacker.GetRelationForOwnPlayer();
+        // With the attacker not loaded, the effect counts as occurring by the environment.
+        var effectRange = attacker == null ? e_EffectOccuredBy.Environment : attacker.GetRelationForOwnPlayer();
         var data = new EffectPlayDetail(e_AttributeKind.None, effectRange, GetRelationForOwnPlayer());
         
         if (blockFlag) {
@@ -488,7 +487,7 @@ public abstract class CChar
 
         if(CDebugCommandMgr.InvisibleEffect != CDebugCommandMgr.InvisibleEffectLevel.User) {
             CChar attacker = CharManager.Instance.Find(param.m_attackerUID);
-            e_EffectOccuredBy effectRange = attacker == null ? e_EffectOccuredBy.All : attacker.GetRelationForOwnPlayer();
+            e_EffectOccuredBy effectRange = attacker == null ? e_EffectOccuredBy.Environment : attacker.GetRelationForOwnPlayer();
             if (param.m_effectId.Value != MulId.Zero.Value) {
                 EffectGenerator.Instance.Play(param.m_effectId, Model, new EffectPlayDetail((e_AttributeKind)param.m_eAttrKind, effectRange, GetRelationForOwnPlayer()));
             }
@@ -566,7 +565,7 @@ public abstract class CChar
 
         case e_DamageType.Knockback:
         case e_DamageType.KnockSignBack:
-            return e_Animation.KnockSignBack;
+            return e_Animation.KnockBack;
 
         case e_DamageType.KnockSignBackUndead:
             return e_Animation.Damage;
@@ -579,13 +578,13 @@ public abstract class CChar
         e_Animation resultAnimation = GetAnimationByDamageType(type);
 
         switch (resultAnimation) {
-        case e_Animation.KnockSignBack: {
-            Model.SetPredefinedAnimation(e_Animation.KnockSignBack);
+        case e_Animation.KnockBack: {
+            Model.SetPredefinedAnimation(e_Animation.KnockBack);
             Aiming.IteratorTasks.Task.Empty().DelayTask(param.m_kbNoMove)
                 .OnComplete(_ => {
                     // Go back to idle only if nothing else has replaced the animation in the
                     // meantime.
-                    if (Model.AnimationType == e_Animation.KnockSignBack)
+                    if (Model.AnimationType == e_Animation.KnockBack)
                         Model.SetPredefinedAnimation(e_Animation.Idle);
                 }).Start(new CoroutineRunner(Model));
             return;

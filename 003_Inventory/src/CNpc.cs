@@ -38,13 +38,13 @@ public class CNpc : CChar
 			//レア演出が起動していた場合、レア湧き演出を出す
 			if( param.m_npcStatus.m_isRare )
 			{
-				EffectGenerator.Instance.Play( RarePopEffectId, Model, new EffectPlayDetail( e_AttributeKind.None, GetRelationForOwnPlayer(), e_EffectOccuredBy.CHARA ) );
+				EffectGenerator.Instance.Play( RarePopEffectId, Model, new EffectPlayDetail( e_AttributeKind.None, GetRelationForOwnPlayer(), e_EffectOccuredBy.Environment ) );
 			}
 
 			//演出起動フラグが起動していた場合、湧き演出を出す
 			if( param.m_npcStatus.m_isAppearanceEffect )
 			{
-				EffectGenerator.Instance.Play( PopEffectId, Model, new EffectPlayDetail( e_AttributeKind.None, GetRelationForOwnPlayer(), e_EffectOccuredBy.CHARA ) );
+				EffectGenerator.Instance.Play( PopEffectId, Model, new EffectPlayDetail( e_AttributeKind.None, GetRelationForOwnPlayer(), e_EffectOccuredBy.Environment ) );
 			}
 
 			//ボスフラグが起動していた場合、警告を表示する

@@ -57,7 +57,7 @@ public sealed partial class CharShape: MonoBehaviour
 		public float CrossFadeSpeed = -1f;
 		public bool ForceAnimate;
 		public e_AttributeKind Attribute;
-		public e_EffectOccuredBy AnimationOccuredBy = e_EffectOccuredBy.YourCamp;
+		public e_EffectOccuredBy AnimationOccuredBy = e_EffectOccuredBy.Environment;
 
 		public AnimationSetting(FourCC animationId, float motionSpeed)
 		{
@@ -72,7 +72,7 @@ public sealed partial class CharShape: MonoBehaviour
 	private Dictionary<EffectId, IEffectPlayer> effects = new Dictionary<EffectId, IEffectPlayer>();
 	private IEffectPlayer evoEquipmentEffectPlayer;
 	private EffectId evoEquipmentEffectId = new EffectId(0u);
-	private e_EffectOccuredBy evoEffectOccuredBy = e_EffectOccuredBy.EnemyCamp;
+	private e_EffectOccuredBy evoEffectOccuredBy = e_EffectOccuredBy.Enemy;
 	private bool loading;
 	private List<Material> materials;
 	private List<Shader> normalShaders;
@@ -306,7 +306,7 @@ public sealed partial class CharShape: MonoBehaviour
 	{
 		get
 		{
-			return AnimationType == e_Animation.Death || AnimationType == e_Animation.Death_Idle;
+			return AnimationType == e_Animation.Dead || AnimationType == e_Animation.Dead1;
 		}
 	}
 
@@ -323,7 +323,7 @@ public sealed partial class CharShape: MonoBehaviour
 			{
 				return null;
 			}
-			return root.GetComponent<Animation>()[(AnimationType != e_Animation.SpecificMotion) ? info.name : animationId.ToString()];
+			return root.GetComponent<Animation>()[(AnimationType != e_Animation.DirectId) ? info.name : animationId.ToString()];
 		}
 	}
 
@@ -387,7 +387,7 @@ public sealed partial class CharShape: MonoBehaviour
 		{
 			// Existing players are reused for ids already running, so only newly listed ids start
 			// playing.
-			effects = effectIds.Distinct().ToDictionary((EffectId id) => id, (EffectId id) => (effects.GetOrDefault(id) ?? EffectGenerator.Instance.Play(id, this, new EffectPlayDetail(e_AttributeKind.None, occuredBy, e_EffectOccuredBy.YourCamp))));
+			effects = effectIds.Distinct().ToDictionary((EffectId id) => id, (EffectId id) => (effects.GetOrDefault(id) ?? EffectGenerator.Instance.Play(id, this, new EffectPlayDetail(e_AttributeKind.None, occuredBy, e_EffectOccuredBy.Environment))));
 		}
 		else
 		{
@@ -414,7 +414,7 @@ public sealed partial class CharShape: MonoBehaviour
 		}
 		effectIds.Distinct().ForEach(delegate(EffectId id)
 		{
-			effects[id] = effects.GetOrDefault(id) ?? EffectGenerator.Instance.Play(id, this, new EffectPlayDetail(e_AttributeKind.None, occuredBy, e_EffectOccuredBy.YourCamp));
+			effects[id] = effects.GetOrDefault(id) ?? EffectGenerator.Instance.Play(id, this, new EffectPlayDetail(e_AttributeKind.None, occuredBy, e_EffectOccuredBy.Environment));
 		});
 	}
 
@@ -442,7 +442,7 @@ public sealed partial class CharShape: MonoBehaviour
 			return;
 		}
 		StopEvoEquipmentEffect();
-		evoEquipmentEffectPlayer = EffectGenerator.Instance.Play(evoEquipmentEffectId, this, new EffectPlayDetail(e_AttributeKind.None, evoEffectOccuredBy, e_EffectOccuredBy.YourCamp));
+		evoEquipmentEffectPlayer = EffectGenerator.Instance.Play(evoEquipmentEffectId, this, new EffectPlayDetail(e_AttributeKind.None, evoEffectOccuredBy, e_EffectOccuredBy.Environment));
 	}
 
 	public void StopEvoEquipmentEffect()
@@ -766,7 +766,7 @@ public sealed partial class CharShape: MonoBehaviour
 		{
 			return;
 		}
-		string text = ((AnimationType != e_Animation.SpecificMotion) ? info.name : animationId.ToString());
+		string text = ((AnimationType != e_Animation.DirectId) ? info.name : animationId.ToString());
 		AnimationState animationState = root.GetComponent<Animation>()[text];
 		// A missing clip is still recorded as played so the warning is logged once per change
 		// rather than every frame.
@@ -834,7 +834,7 @@ public sealed partial class CharShape: MonoBehaviour
 
 	private bool IsPlayingDeadAnimation()
 	{
-		return AnimationType == e_Animation.Death || AnimationType == e_Animation.Death_Idle || isPlayingSpecialDeadAnimation;
+		return AnimationType == e_Animation.Dead || AnimationType == e_Animation.Dead1 || isPlayingSpecialDeadAnimation;
 	}
 
 	private IEnumerator DoSetPredefinedAnimation(e_Animation type, float motionSpeed, float crossFadeSpeed, bool forced, e_AttributeKind attribute)
@@ -848,13 +848,13 @@ public sealed partial class CharShape: MonoBehaviour
 			yield break;
 		}
 		// A second death request during a death animation is dropped, so death is never restarted.
-		if (IsPlayingDeadAnimation() && (type == e_Animation.Death || type == e_Animation.Death_Idle))
+		if (IsPlayingDeadAnimation() && (type == e_Animation.Dead || type == e_Animation.Dead1))
 		{
 			yield break;
 		}
-		// Any other request waits until the death animation ends, except StartUp, which may
+		// Any other request waits until the death animation ends, except Revive, which may
 		// interrupt it.
-		while (IsPlayingDeadAnimation() && type != e_Animation.StartUp)
+		while (IsPlayingDeadAnimation() && type != e_Animation.Revive)
 		{
 			yield return null;
 		}
@@ -928,7 +928,7 @@ public sealed partial class CharShape: MonoBehaviour
 		if (!animationReplacementTable.ContainsKey(name))
 		{
 			CurrentAttackAttribute = e_AttributeKind.None;
-			AnimationType = e_Animation.SpecificMotion;
+			AnimationType = e_Animation.DirectId;
 			// This flag keeps later predefined requests waiting, until AnimationType is next
 			// assigned, which clears it.
 			isPlayingSpecialDeadAnimation = true;
@@ -959,14 +959,14 @@ public sealed partial class CharShape: MonoBehaviour
 		{
 			yield break;
 		}
-		CharAnim.Info info = CharAnim.Get(e_Animation.SpecificMotion, shape);
+		CharAnim.Info info = CharAnim.Get(e_Animation.DirectId, shape);
 		if (info == null)
 		{
 			yield break;
 		}
 		CurrentAttackAttribute = setting.Attribute;
 		AnimationOccuredCharacter = setting.AnimationOccuredBy;
-		AnimationType = e_Animation.SpecificMotion;
+		AnimationType = e_Animation.DirectId;
 		animationId = animationReplacementTable.GetOr(setting.AnimationId, setting.AnimationId);
 		animationMotionSpeed = setting.MotionSpeed;
 		animationCrossFadeSpeed = setting.CrossFadeSpeed;

@@ -49,7 +49,7 @@ public static class EffectEnumParser
 		}
 		else if(strLower == "player")
 		{
-			occuredBy = e_EffectOccuredBy.PLAYER;
+			occuredBy = e_EffectOccuredBy.OwnPlayer;
 			return true;
 		}
 		else if(strLower == "party")

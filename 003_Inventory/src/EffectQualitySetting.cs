@@ -13,9 +13,9 @@ public static class EffectQualitySetting
 	
 	static EffectPlayDetail DebugChangePlayerSetting(EffectPlayDetail playDetail)
 	{
-		if(playDetail.UseCharacter == e_EffectOccuredBy.PLAYER)
+		if(playDetail.UseCharacter == e_EffectOccuredBy.OwnPlayer)
 			playDetail.UseCharacter = CDebugCommandMgr.EffectPlayerSetting;
-		if(playDetail.HitCharacter == e_EffectOccuredBy.PLAYER)
+		if(playDetail.HitCharacter == e_EffectOccuredBy.OwnPlayer)
 			playDetail.HitCharacter = CDebugCommandMgr.EffectPlayerSetting;
 
 		return playDetail;

@@ -45,7 +45,7 @@ public sealed class MissileEffect : MonoBehaviour
 			EffectGenerator.Instance.Play(
 				effectId,
 				transform.position,
-				new EffectPlayDetail(kind, occuredBy, e_EffectOccuredBy.MyCharacter));
+				new EffectPlayDetail(kind, occuredBy, e_EffectOccuredBy.Environment));
 		
 		if(effect != null)
 		{

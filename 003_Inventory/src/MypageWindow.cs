@@ -615,10 +615,10 @@ public sealed class MypageWindow : Window
             var loader = Task.Empty()
             .OnComplete(t => model.RendererEnabled = false)
             .ContinueWithTask(() => model.SetShapeAsync(CharShapeDataLoader.Instance.GenerateCharShape(myPage.m_style, myPage.m_showingEquipments)))
-            .ContinueWithTask(() => model.SetPredefinedAnimationAsync(e_Animation.standby))
+            .ContinueWithTask(() => model.SetPredefinedAnimationAsync(e_Animation.Stand))
             .OnComplete(t =>
             {
-                model.SetEvoEquipmentEffect(myPage.m_showingEquipments.m_evoEquipmentEffectId, e_EffectOccuredBy.Equipment);
+                model.SetEvoEquipmentEffect(myPage.m_showingEquipments.m_evoEquipmentEffectId, e_EffectOccuredBy.Environment);
                 model.RendererEnabled = true;
                 _waitingIcon.enabled = false;
             });

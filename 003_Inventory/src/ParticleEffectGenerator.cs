@@ -9,12 +9,12 @@ using SolteRex;
 public class ParticleEffectGenerator : IEffectGenerator
 {
     /// <summary>
-    /// An ID with no loaded source is reported as InValid so callers can skip it.
+    /// An ID with no loaded source is reported as EffectOff so callers can skip it.
     /// </summary>
     e_EffectPlayLevel IEffectGenerator.GetEffectPlayLevelLowerBound(EffectId id, EffectPlayDetail playDetail) {
         var src = ParticleEffectLoader.Instance.Get(id);
         if(src == null){
-            return e_EffectPlayLevel.InValid;
+            return e_EffectPlayLevel.EffectOff;
         }
         return EffectQualitySetting.GetEffectPlayLevel(src.QualitySetting, playDetail);
     }

@@ -7,7 +7,7 @@ public sealed class SoundEffectGenerator : IEffectGenerator
 {
 	e_EffectPlayLevel IEffectGenerator.GetEffectPlayLevelLowerBound(EffectId id, EffectPlayDetail playDetail) {
 		// Sounds always report the same level whatever the ID.
-		return e_EffectPlayLevel.Mid0;
+		return e_EffectPlayLevel.Medium;
 	}
 
 	public IEffectPlayer Play(EffectId id, EffectPlayPosition position, EffectPlayDetail playDetail) {

@@ -36,7 +36,7 @@ public class UICharShapeAnimationEventHandler : UIBaseAnimationEventHandler
 
         var charShape = GetUsedCharShape();
         var task1 = Model.SetShapeAsync(charShape);
-        var task2 = Model.SetPredefinedAnimationAsync(e_Animation.Wait);
+        var task2 = Model.SetPredefinedAnimationAsync(e_Animation.Idle);
 
         // Shape and idle animation load in parallel; ThrowOnError makes a failure in either one
         // surface instead of being dropped silently.

@@ -555,7 +555,7 @@ namespace Inventory {
                     // The equip pose is played at normal speed with -1 and false passed through to
                     // the animation call.
                     return model.SetPredefinedAnimationAsync(
-                        e_Animation.EQUIP_ORDER,
+                        e_Animation.Idle,
                         1f, -1, false);
                 })
                 .OnComplete((t) => {
