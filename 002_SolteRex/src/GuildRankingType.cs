@@ -7,6 +7,5 @@ namespace SolteRex
     {
         Normal,
         Event,
-        Tactics,
     }
 }

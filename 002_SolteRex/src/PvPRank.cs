@@ -13,7 +13,5 @@ namespace SolteRex
         DRank,
         ORank,
         NoneRank = 999,
-        Max,
-        PVP_RANK_G,
     }
 }

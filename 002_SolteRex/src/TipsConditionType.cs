@@ -9,10 +9,7 @@ namespace SolteRex
         OnLogin,
         FirstGameStart,
         UnRegisteredSmartict,
-        CS,
-        None,
         PlayerLevel,
         TIPS_CONDITION_ALL,
-        TYPE_INVALID,
     }
 }

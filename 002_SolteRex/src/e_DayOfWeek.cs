@@ -14,7 +14,5 @@ namespace SolteRex
 		Friday,
 		Saturday,
 		Allday = 999,
-		UNDEFINED,
-		none,
 	}
 }

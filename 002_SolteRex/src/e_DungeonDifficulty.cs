@@ -11,14 +11,5 @@ namespace SolteRex
 		HELL,
 		HELL1,
 		HELL2,
-		Dungeon1_1,
-		Dungeon1_2,
-		Dungeon1_3,
-		Dungeon2_3,
-		Dungeon3_3,
-		Easy,
-		Explosion,
-		Inferno,
-		Unimaginable,
 	}
 }

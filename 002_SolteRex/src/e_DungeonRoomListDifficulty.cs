@@ -13,7 +13,5 @@ namespace SolteRex
 		HELL1,
 		HELL2,
 		ALL,
-		Difficulty_NULL,
-		MAX,
 	}
 }

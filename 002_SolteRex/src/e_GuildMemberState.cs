@@ -10,9 +10,5 @@ namespace SolteRex
 		GuildMember,
 		NotGuildMember,
 		Deleted,
-		GuildAdministratorMember,
-		JOINED,
-		LEFT_FORCED,
-		RemovedGuild,
 	}
 }

@@ -17,6 +17,5 @@ namespace SolteRex
 		UltraRarePlus,
 		GodRare,
 		GodRarePlus,
-		Black,
 	}
 }

@@ -8,7 +8,5 @@ namespace SolteRex
         Left,
         Right,
         Num,
-        None,
-        SELF,
     }
 }

@@ -160,17 +160,17 @@ public abstract class CChar
     }
 
     public e_AttributeKind GetAttackAttributeBySkill(SkillSrc skill) {
-        // An explicit attribute wins; otherwise any reference side picks the right hand attribute
-        // and none picks the left.
+        // An explicit attribute wins; otherwise a reference side other than Left picks the right
+        // hand attribute and Left picks the left.
         return skill.Attribute != e_AttributeKind.None ? skill.Attribute
-             : skill.AttributeReferenceSide != e_Side.None
+             : skill.AttributeReferenceSide != e_Side.Left
              ? RightAttackAttribute
              : LeftAttackAttribute;
     }
 
     public e_AttributeKind GetAttackAttributeByHitData(SkillHitData hit) {
         return hit.Attribute != e_AttributeKind.None ? hit.Attribute
-             : hit.Side != e_Side.None
+             : hit.Side != e_Side.Left
              ? RightAttackAttribute
              : LeftAttackAttribute;
     }

@@ -351,7 +351,7 @@ public sealed class CGmClCli : CGmClCliBase
     }
     protected override int recvGmsvWarp(GmsvWarp param)
     {
-        MainSystem.Instance.LoadLevel("Main", param, SolteRex.TipsConditionType.None);
+        MainSystem.Instance.LoadLevel("Main", param, SolteRex.TipsConditionType.Param);
         return 0;
     }
     protected override int recvGmsvServerCommandListResult(GmsvServerCommandListResult param)
@@ -361,20 +361,20 @@ public sealed class CGmClCli : CGmClCliBase
     }
     protected override int recvGmsvReturnToTown(GmsvReturnToTown param)
     {
-        MainSystem.Instance.LoadLevel("Main", param.warpParameter, SolteRex.TipsConditionType.None);
+        MainSystem.Instance.LoadLevel("Main", param.warpParameter, SolteRex.TipsConditionType.Param);
         return 0;
     }
 
     protected override int recvGmsvReturnToGuildTop(GmsvReturnToGuildTop param)
     {
-        MainSystem.Instance.LoadLevel("Main", param.warpParameter, SolteRex.TipsConditionType.None);
+        MainSystem.Instance.LoadLevel("Main", param.warpParameter, SolteRex.TipsConditionType.Param);
 
         return 0;
     }
 
     protected override int recvGmsvGuildLobbyKicked(GmsvGuildLobbyKicked param)
     {
-        MainSystem.Instance.LoadLevel("Main", param.warpParameter, SolteRex.TipsConditionType.None);
+        MainSystem.Instance.LoadLevel("Main", param.warpParameter, SolteRex.TipsConditionType.Param);
 
         return 0;
     }

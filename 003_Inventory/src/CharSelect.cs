@@ -354,7 +354,7 @@ public sealed class CharSelect : MonoBehaviour
 		if (rep.m_success == true) {
 			// Success reloads this scene with the new uid, which CharacterListReceived then logs
 			// in directly.
-			MainSystem.Instance.LoadLevel(CharSelectStr, rep.m_uid, TipsConditionType.CS);
+			MainSystem.Instance.LoadLevel(CharSelectStr, rep.m_uid, TipsConditionType.OnLogin);
 		} else {
 			Debug.LogError(FailedToCreateCharacterStr);
 

@@ -492,7 +492,7 @@ public class CharaCreateScene : MonoBehaviour
             MainSystem.Instance.LoadLevel(
                 CharSelectStr,
                 rep.m_uid, 
-                TipsConditionType.TYPE_INVALID);
+                TipsConditionType.Param);
         }
         else
         {

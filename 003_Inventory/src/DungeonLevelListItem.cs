@@ -95,11 +95,11 @@ public class DungeonLevelListItem : MonoBehaviour
         switch (this.srcData.Difficulty)
         {
         case e_DungeonDifficulty.NORMAL:
-        case e_DungeonDifficulty.Dungeon1_3:
-        case e_DungeonDifficulty.Dungeon2_3:
-        case e_DungeonDifficulty.Dungeon3_3:
-        case e_DungeonDifficulty.Dungeon1_1:
-        case e_DungeonDifficulty.Dungeon1_2:
+        case e_DungeonDifficulty.HARD:
+        case e_DungeonDifficulty.EPIC:
+        case e_DungeonDifficulty.HELL:
+        case e_DungeonDifficulty.HELL1:
+        case e_DungeonDifficulty.HELL2:
             this.icon.FindChildAs<UIStateSprite>("Back").State = (int)this.srcData.Difficulty;
             break;
         default:

@@ -103,14 +103,14 @@ public class DungeonListItem : MonoBehaviour
     }
 
     /// <summary>
-    /// UNDEFINED and unknown values both return an empty string; only unknown values log an error.
+    /// Allday and unknown values both return an empty string; only unknown values log an error.
     /// </summary>
     static string GetDayOfWeekToString(e_DayOfWeek dayOfWeek)
     {
         string str = string.Empty;
         switch (dayOfWeek)
         {
-            case e_DayOfWeek.UNDEFINED:
+            case e_DayOfWeek.Allday:
                 return str;
             case e_DayOfWeek.Monday:
                 str = DungeonMessageId.GetMessage(DungeonMessageId.MessageID.DayOfWeekLabel_Monday);

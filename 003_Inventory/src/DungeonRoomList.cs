@@ -37,7 +37,7 @@ public class DungeonRoomList : Window
 
 	private DungeonList.Group dungeonSrc;
 	private DungeonRewardItemInfo[] rewardItemInfo;
-	private e_DungeonRoomListDifficulty selectedDifficulty = e_DungeonRoomListDifficulty.Difficulty_NULL;
+	private e_DungeonRoomListDifficulty selectedDifficulty = e_DungeonRoomListDifficulty.ALL;
     private UIAPRecovery apRecovery;
 	/// <summary>
 	/// 9999 marks "no pass number"; isSetPassNumber compares against it, so a real pass number of
@@ -203,8 +203,8 @@ public class DungeonRoomList : Window
 	private string DecideDifficultyButtonName()
 	{
 		// With a difficulty chosen the label is the difficulty format filled with its name; with
-		// Difficulty_NULL the plain message for that value is used.
-		return selectedDifficulty != e_DungeonRoomListDifficulty.Difficulty_NULL ?
+		// ALL the plain message for that value is used.
+		return selectedDifficulty != e_DungeonRoomListDifficulty.ALL ?
 			string.Format(DungeonRoomMessageId.GetMessage(DungeonRoomMessageId.MessageID.Difficulty),DungeonRoomMessageId.GetMessage(selectedDifficulty)) :
 			DungeonRoomMessageId.GetMessage(selectedDifficulty);
 	}

@@ -292,7 +292,7 @@ public class DungeonRoomMessageId
     }
 
     /// <summary>
-    /// Gives the difficulty label for a room list entry. MAX gets the label of the all button, and
+    /// Gives the difficulty label for a room list entry. ALL gets the label of the all button, and
     /// any other unmapped value gets a fixed English error string instead of an exception.
     /// </summary>
     public static string GetMessage(e_DungeonRoomListDifficulty eDifficulty)
@@ -316,9 +316,9 @@ public class DungeonRoomMessageId
             case e_DungeonRoomListDifficulty.HELL1:
                 messageId = MessageID.Difficulty_Hell1;
                 break;
-            // MAX here stands for "no difficulty filter", so it reuses the all button's text
+            // ALL stands for "no difficulty filter", so it reuses the all button's text
             // rather than having a label of its own.
-            case e_DungeonRoomListDifficulty.MAX:
+            case e_DungeonRoomListDifficulty.ALL:
                 messageId = MessageID.AllButton;
                 break;
             default:

@@ -76,7 +76,7 @@ public sealed class DungeonScheduleInfoSrcData
     private bool IsSittingDayOfWeek()
     {
         // A schedule with no weekday is open every day and sets no ribbon.
-        if (this.Data.dayOfWeek == e_DayOfWeek.none)
+        if (this.Data.dayOfWeek == e_DayOfWeek.Allday)
             return true;
 
         var now = MainSystem.Instance.ClockSynchronizer.ServerClock;

@@ -93,7 +93,7 @@ public class GuildDetailNewsUI : MonoBehaviour {
 
         // Only joined members get a name fetch. The name is filled in asynchronously when the
         // fetch completes, so the button label stays as it was until then.
-        if (e_GuildMemberState.JOINED == state) {
+        if (e_GuildMemberState.GuildMember == state) {
             // The coroutine runs on this component, so the callback depends on this object still
             // being active when the fetch completes.
             MyPageData.Instance.FetchMypageDataAsync(uid).OnComplete(mr => {
@@ -107,10 +107,10 @@ public class GuildDetailNewsUI : MonoBehaviour {
             nameLabel.color = Color.red;
             var nameSprite = nameButton.FindChildObject("Back").GetComponent<UISprite>();
             nameSprite.spriteName = "com_player_delete";
-            // States other than LEFT_FORCED and DELETED keep whatever label text was already
+            // States other than NotGuildMember and Deleted keep whatever label text was already
             // there.
             switch (state) {
-            case e_GuildMemberState.LEFT_FORCED:
+            case e_GuildMemberState.NotGuildMember:
                 nameLabel.Text = MessageDataLoader.Instance.GetString(this.messageInfos[messageIds.RemovedCharacter]);
                 break;
             case e_GuildMemberState.Deleted:

@@ -69,9 +69,9 @@ public class GuildHistoryOneUI : MonoBehaviour
         UISysFontLabel label = playerNameButton.FindChildObject("Label").GetComponent<UISysFontLabel>();
         UISprite sprite = playerNameButton.FindChildObject("Back").GetComponent<UISprite>();
 
-        // Only rows in the GuildAdministratorMember state stay clickable and get their name cut to
+        // Only rows in the GuildMember state stay clickable and get their name cut to
         // 8 characters; every other state is shown red with the delete sprite.
-        if (state == e_GuildMemberState.GuildAdministratorMember){
+        if (state == e_GuildMemberState.GuildMember){
             label.Text = name.Length > 8 ? name.Substring(0,8) : name;
             this.playerUID = uid;
         }

@@ -180,7 +180,7 @@ public class GuildHistoryTrend: Window
                     case e_GuildMemberState.Deleted:
                         name = MessageDataLoader.Instance.GetString(messageInfos[message.DeletedCharacter]);
                         break;
-                    case e_GuildMemberState.RemovedGuild:
+                    case e_GuildMemberState.NotGuildMember:
                         name = MessageDataLoader.Instance.GetString(messageInfos[message.RemovedCharacter]);
                         break;
                     default:

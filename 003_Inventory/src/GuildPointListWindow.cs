@@ -96,9 +96,9 @@ public class GuildPointListWindow : MonoBehaviour {
     }
 
     void RecvGmsvGuildRankingPointsFromCharacterUID(GmsvGuildRankingPointsFromCharacterUID param) {
-        // A missing tactics entry gives null, and that row keeps its previous text.
-        GuildRankingPoints guildPoint = param.dataForGuild.Where(x => x.type == GuildRankingType.Tactics).Select(x => x.points).FirstOrDefault();
-        GuildRankingPoints memberPoint = param.dataForMember.Where(x => x.type == GuildRankingType.Tactics).Select(x => x.points).FirstOrDefault();
+        // A missing normal entry gives null, and that row keeps its previous text.
+        GuildRankingPoints guildPoint = param.dataForGuild.Where(x => x.type == GuildRankingType.Normal).Select(x => x.points).FirstOrDefault();
+        GuildRankingPoints memberPoint = param.dataForMember.Where(x => x.type == GuildRankingType.Normal).Select(x => x.points).FirstOrDefault();
 
         if (guildPoint != null) {
             _listItem[ListKind.NormalGuildPoint].ItemNum.Text = guildPoint.ToString();

@@ -31,8 +31,8 @@ class LineupItem : MonoBehaviour {
 			Debug.LogError("AttributeMark is null");
 		}
 		this.slotFrame = new ItemSlotFrame(this.frame, this.framePlus);
-		// Until a commodity is assigned, the frame shows the Black grade.
-		this.slotFrame.Grade = (e_ItemGrade?)(e_ItemGrade.Black);
+		// Until a commodity is assigned, the frame shows the Common grade.
+		this.slotFrame.Grade = (e_ItemGrade?)(e_ItemGrade.Common);
 	}
 
 	/// <summary>

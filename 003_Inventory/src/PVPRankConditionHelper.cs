@@ -3,12 +3,12 @@ using SolteRex;
 public static class PVPRankConditionHelper
 {
 	/// <summary>
-	/// True only for the widest range, G up to S, which the panel shows as a label instead of
+	/// True only for the widest range, O up to S, which the panel shows as a label instead of
 	/// icons.
 	/// </summary>
 	public static bool IsAllwaysEnterable(PvPRank max, PvPRank min)
 	{
-		return min == PvPRank.PVP_RANK_G && max == PvPRank.SRank;
+		return min == PvPRank.ORank && max == PvPRank.SRank;
 	}
 
 	/// <summary>

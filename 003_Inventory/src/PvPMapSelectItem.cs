@@ -131,9 +131,9 @@ public class PVPMapSelectItem : MonoBehaviour
             // この特殊条件があるだけなので。
             if (!PlayerRank.HasValue &&
                  RequiredRankMin.HasValue &&
-                 RequiredRankMin.Value == PvPRank.Max)
+                 RequiredRankMin.Value == PvPRank.NoneRank)
             {
-                // With no player rank set, a minimum of PvPRank.Max lets the contest be entered;
+                // With no player rank set, a minimum of PvPRank.NoneRank lets the contest be entered;
                 // any other missing rank blocks play.
                 return true;
             }

@@ -70,12 +70,12 @@ public class RoomCreateWindowItem : MonoBehaviour
 
         switch (srcData.Difficulty)
         {
-            case SolteRex.e_DungeonDifficulty.Easy:
             case SolteRex.e_DungeonDifficulty.NORMAL:
             case SolteRex.e_DungeonDifficulty.HARD:
-            case SolteRex.e_DungeonDifficulty.Inferno:
-            case SolteRex.e_DungeonDifficulty.Unimaginable:
-            case SolteRex.e_DungeonDifficulty.Explosion:
+            case SolteRex.e_DungeonDifficulty.EPIC:
+            case SolteRex.e_DungeonDifficulty.HELL:
+            case SolteRex.e_DungeonDifficulty.HELL1:
+            case SolteRex.e_DungeonDifficulty.HELL2:
                 
                 // The sprite state index is the difficulty's enum value.
                 icon.FindChildAs<UIStateSprite>("Back").State = (int)srcData.Difficulty;

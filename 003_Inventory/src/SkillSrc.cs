@@ -197,8 +197,8 @@ public sealed class SkillSrc
     {
         get
         {
-            // Constant: always SELF.
-            return e_Side.SELF;
+            // Constant: always Right.
+            return e_Side.Right;
         }
     }
 

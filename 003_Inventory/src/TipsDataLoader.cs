@@ -25,7 +25,7 @@ public sealed class TipsDataLoader : Loader
     public IEnumerable<t_TipsData> Get ()
     {
         return this.m_tipsData.Where (x =>
-            x.conditionType == TipsConditionType.None &&
+            x.conditionType == TipsConditionType.Param &&
             x.conditionParam.levelMax == 0 &&
             x.conditionParam.levelMin == 0
         );
@@ -37,7 +37,7 @@ public sealed class TipsDataLoader : Loader
     /// </summary>
     public IEnumerable<t_TipsData> Get (TipsConditionType type)
     {
-        if (type == TipsConditionType.None) {
+        if (type == TipsConditionType.Param) {
             return Enumerable.Empty<t_TipsData> ();
         }
         return this.m_tipsData.Where (x => x.conditionType == type);
@@ -54,7 +54,7 @@ public sealed class TipsDataLoader : Loader
     /// </summary>
     private bool IsRelevantLevel (t_TipsData data, uint level)
     {
-        if (data.conditionType != TipsConditionType.None)
+        if (data.conditionType != TipsConditionType.Param)
             return false;
 
         if (data.conditionParam.levelMax != 0 && data.conditionParam.levelMax < level)

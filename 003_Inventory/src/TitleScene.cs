@@ -189,7 +189,7 @@ public sealed class TitleScene : MonoBehaviour
 				ServerSelectScene.LoadDeviceTokenTask().Start(new CoroutineRunner(MainSystem.Instance));
 				if (result == LoginType.Normal)
 				{
-					MainSystem.Instance.LoadLevel("CharSelect", uid, TipsConditionType.CS);
+					MainSystem.Instance.LoadLevel("CharSelect", uid, TipsConditionType.OnLogin);
 				}
 				yield break;
 			}

@@ -247,7 +247,7 @@ namespace Servers
 				var all = c == null ? new List<t_ActionHistoryInfo>() : g.GuildOf(c).History;
 				g.Reply(l, P.E_PROTOCOL_GmsvActionHistoryListResult, new GmsvActionHistoryListResult { maxPerPage = 10, total = (uint)all.Count,
 					actionHistorys = Page(Enumerable.Reverse(all), GmsvActionHistoryListRequest.Unpack(b).page).Select(h => { h.characterState = g.Find(h.characterUID) == null ? e_GuildMemberState.Deleted
-						: c.Guild.Members.Contains(h.characterUID.Value) ? e_GuildMemberState.GuildAdministratorMember : e_GuildMemberState.RemovedGuild; return h; }).ToArray() }.Pack());
+						: c.Guild.Members.Contains(h.characterUID.Value) ? e_GuildMemberState.GuildMember : e_GuildMemberState.NotGuildMember; return h; }).ToArray() }.Pack());
 			}),
 			(P.E_PROTOCOL_GmsvUpdateActionHistoryReadTime, (g, l, a, c, b) => { if (c != null) c.HistoryRead = g.GuildOf(c).History.Count; }));
 
