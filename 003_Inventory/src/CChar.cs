@@ -160,17 +160,17 @@ public abstract class CChar
     }
 
     public e_AttributeKind GetAttackAttributeBySkill(SkillSrc skill) {
-        // An explicit attribute wins; otherwise any reference side picks the right hand attribute
-        // and none picks the left.
+        // An explicit attribute wins; otherwise a reference side other than Left picks the right
+        // hand attribute and Left picks the left.
         return skill.Attribute != e_AttributeKind.None ? skill.Attribute
-             : skill.AttributeReferenceSide != e_Side.None
+             : skill.AttributeReferenceSide != e_Side.Left
              ? RightAttackAttribute
              : LeftAttackAttribute;
     }
 
     public e_AttributeKind GetAttackAttributeByHitData(SkillHitData hit) {
         return hit.Attribute != e_AttributeKind.None ? hit.Attribute
-             : hit.Side != e_Side.None
+             : hit.Side != e_Side.Left
              ? RightAttackAttribute
              : LeftAttackAttribute;
     }
@@ -181,11 +181,10 @@ public abstract class CChar
     }
 
     protected e_EffectOccuredBy GetRelationForOwnPlayer() {
-        var effectRange = e_EffectOccuredBy.Friend;
-        // Enemies of the own player get Self and the own player gets Mine; the names are as the
-        // effect system uses them.
-        if(IsEnemyForOwnPlayer()) effectRange = e_EffectOccuredBy.Self;
-        else if (COwnPlayerData.Instance.Uid == Uid) effectRange = e_EffectOccuredBy.Mine;
+        var effectRange = e_EffectOccuredBy.PartyPlayer;
+        // Enemies of the own player get Enemy, the own player OwnPlayer and the rest PartyPlayer.
+        if(IsEnemyForOwnPlayer()) effectRange = e_EffectOccuredBy.Enemy;
+        else if (COwnPlayerData.Instance.Uid == Uid) effectRange = e_EffectOccuredBy.OwnPlayer;
         return effectRange;
     }
 
@@ -208,7 +207,7 @@ public abstract class CChar
         if (CDebugCommandMgr.InvisibleEffect != CDebugCommandMgr.InvisibleEffectLevel.User) 
         {
             if (skill.EffectId.Value != MulId.Zero.Value)
-                EffectGenerator.Instance.Play(skill.EffectId, Model, new EffectPlayDetail(attr, GetRelationForOwnPlayer(), e_EffectOccuredBy.All));
+                EffectGenerator.Instance.Play(skill.EffectId, Model, new EffectPlayDetail(attr, GetRelationForOwnPlayer(), e_EffectOccuredBy.Environment));
             Model.StartCoroutine(DoGenerateMissileEffects(skill.HitData, skillId, instanceId, animationId, Model.transform.position, Model.transform.rotation));
         }
         
@@ -259,7 +258,7 @@ public abstract class CChar
 
         if (CDebugCommandMgr.InvisibleEffect != CDebugCommandMgr.InvisibleEffectLevel.User) {
             if (skill.EffectId.Value != MulId.Zero.Value)
-                EffectGenerator.Instance.Play(skill.EffectId, pos, new EffectPlayDetail(attr, GetRelationForOwnPlayer(), e_EffectOccuredBy.All));
+                EffectGenerator.Instance.Play(skill.EffectId, pos, new EffectPlayDetail(attr, GetRelationForOwnPlayer(), e_EffectOccuredBy.Environment));
             Model.StartCoroutine(DoGenerateMissileEffects(skill.HitData, skillId, instanceId, FourCC.Zero, pos, Angle.LookRotation(angle)));
         }
     }
@@ -448,8 +447,8 @@ public abstract class CChar
         bool isNpc = this is CNpc;
         
         var attacker = CharManager.Instance.Find(param.m_attackerUID);
-        // With the attacker not loaded, the effect is shown to all viewers.
-        var effectRange = attacker == null ? e_EffectOccuredBy.All : attacker.GetRelationForOwnPlayer();
+        // With the attacker not loaded, the effect counts as occurring by the environment.
+        var effectRange = attacker == null ? e_EffectOccuredBy.Environment : attacker.GetRelationForOwnPlayer();
         var data = new EffectPlayDetail(e_AttributeKind.None, effectRange, GetRelationForOwnPlayer());
         
         if (blockFlag) {
@@ -488,7 +487,7 @@ public abstract class CChar
 
         if(CDebugCommandMgr.InvisibleEffect != CDebugCommandMgr.InvisibleEffectLevel.User) {
             CChar attacker = CharManager.Instance.Find(param.m_attackerUID);
-            e_EffectOccuredBy effectRange = attacker == null ? e_EffectOccuredBy.All : attacker.GetRelationForOwnPlayer();
+            e_EffectOccuredBy effectRange = attacker == null ? e_EffectOccuredBy.Environment : attacker.GetRelationForOwnPlayer();
             if (param.m_effectId.Value != MulId.Zero.Value) {
                 EffectGenerator.Instance.Play(param.m_effectId, Model, new EffectPlayDetail((e_AttributeKind)param.m_eAttrKind, effectRange, GetRelationForOwnPlayer()));
             }
@@ -533,7 +532,7 @@ public abstract class CChar
 
         // Only a push stronger than the standard power turns the body to face the sent angle, and
         // it snaps without a lerp.
-        if (param.m_kbPower > CommonParameterLoader.Instance.getFloatData(e_CommonParameter_Float.DG_KnockBack_StandardPower))
+        if (param.m_kbPower > CommonParameterLoader.Instance.getFloatData(e_CommonParameter_Float.KNOCKBACK_TURN_POWERBORDER))
             SetBodyAngle(Angle.LookRotation(param.m_angle), false, RotationLerpSpeed);
     }
 
@@ -566,7 +565,7 @@ public abstract class CChar
 
         case e_DamageType.Knockback:
         case e_DamageType.KnockSignBack:
-            return e_Animation.KnockSignBack;
+            return e_Animation.KnockBack;
 
         case e_DamageType.KnockSignBackUndead:
             return e_Animation.Damage;
@@ -579,13 +578,13 @@ public abstract class CChar
         e_Animation resultAnimation = GetAnimationByDamageType(type);
 
         switch (resultAnimation) {
-        case e_Animation.KnockSignBack: {
-            Model.SetPredefinedAnimation(e_Animation.KnockSignBack);
+        case e_Animation.KnockBack: {
+            Model.SetPredefinedAnimation(e_Animation.KnockBack);
             Aiming.IteratorTasks.Task.Empty().DelayTask(param.m_kbNoMove)
                 .OnComplete(_ => {
                     // Go back to idle only if nothing else has replaced the animation in the
                     // meantime.
-                    if (Model.AnimationType == e_Animation.KnockSignBack)
+                    if (Model.AnimationType == e_Animation.KnockBack)
                         Model.SetPredefinedAnimation(e_Animation.Idle);
                 }).Start(new CoroutineRunner(Model));
             return;
@@ -1085,7 +1084,7 @@ public abstract class CChar
         // replaces this one when it is ready.
         if (usingDummyAtFirst) {
             // Set to dummy
-            cloneShape.m_miFace.m_id = CommonParameterLoader.Instance.getMulIdData(e_CommonParameter_MulId.DummyHeadModel).Value;
+            cloneShape.m_miFace.m_id = CommonParameterLoader.Instance.getMulIdData(e_CommonParameter_MulId.DUMMY_MODEL_BODY).Value;
             cloneShape.m_miUpper.m_id = 0;
             cloneShape.m_miLower.m_id = 0;
             cloneShape.m_miLeft.m_id = CharShape.LeftHandDummyWeaponModelId((e_WeaponType)shape.m_weaponType).Value;
