@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Linq;
 using SolteRex;
 using Xunit;
 
@@ -17,5 +19,22 @@ public class EnumTests : EngineTest
 		Assert.Equal(4u, sword.GetEffectiveBonusEffectCount());
 		var helm = CalculatorTests.Item(2, 0, 0);
 		Assert.True(helm.SrcData.IsArmor && !sword.SrcData.IsArmor);
+	}
+
+	// E4: the own player's total status (what the HP/MP gauges and the status window read) puts the class table's HP, MP
+	// and STR in MaxHP/MaxMP/Str, and runs the affect table's magic effects (the unarmed attack row as the sword's).
+	[Fact]
+	public void TotalStatusFillsDeclaredStats()
+	{
+		Enter(OwnPlayerLoaders.Append(typeof(ClassStatusLoader)).ToArray());
+		var main = WindowScene();
+		OwnPlayer(main, main.gameObject);
+		var own = COwnPlayerData.Instance;
+		var rows = new t_PlayerStatusTable { m_aData = new[] { new t_PlayerStatusTableOne { m_lv = new CharacterLevel(own.Lv), m_hp = 120, m_mana = 30, m_str = 7 } } };
+		Set(PlayerStatusLoader.Instance, "table", new Dictionary<ValueWrapper<e_Class>, PlayerStatusTable> { { (ValueWrapper<e_Class>)own.PlayerClass, new PlayerStatusTable(rows) } });
+		var attacks = (Dictionary<CombinationAttackId, CombinationAttackSrc>)Get(CombinationAttackLoader.Instance, "table");
+		attacks[new CombinationAttackId(0, 1, 1)] = attacks[ShippedTables.SwordAttack];
+		var status = own.TotalStatus;
+		Assert.Equal(new[] { 120.0, 30, 7 }, new[] { status.MaxHP, status.MaxMP, status.Str });
 	}
 }

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using SolteRex;
 
 public sealed partial class CMagicEffectBuffer
@@ -78,12 +79,12 @@ public sealed partial class CMagicEffectBuffer
 	}
 
 	/// <summary>
-	/// Indexed by the e_MagicEffect value, so every effect value used must be below 243.
+	/// Indexed by the e_MagicEffect value: one slot for every value, the ones past Num included.
 	/// </summary>
-	private One[] buffers = new One[243];
+	private One[] buffers = new One[System.Enum.GetValues(typeof(e_MagicEffect)).Cast<int>().Max() + 1];
 
 	/// <summary>
-	/// One map per effect from TARGET_DAMAGE_UP_TYPE_1 to TARGET_CONFERRAL_DAMAGE_UP_TYPE_1, keyed
+	/// One map per effect from GroupDamage to GroupHaveDamage, keyed
 	/// by the NPC target group; these effects never touch buffers.
 	/// </summary>
 	private Dictionary<NpcTargetGroupId, One>[] groupBuffers = new Dictionary<NpcTargetGroupId, One>[2];
@@ -165,9 +166,9 @@ public sealed partial class CMagicEffectBuffer
 	public int AddTerm(e_MagicEffect eEffect, NpcTargetGroupId targetGroupId, e_MagicEffectTerm eTerm, double value)
 	{
 		// 229, 230
-		if (eEffect >= e_MagicEffect.TARGET_DAMAGE_UP_TYPE_1 && eEffect <= e_MagicEffect.TARGET_CONFERRAL_DAMAGE_UP_TYPE_1) {
+		if (eEffect >= e_MagicEffect.GroupDamage && eEffect <= e_MagicEffect.GroupHaveDamage) {
 			// 効果終端のidからindexを取得
-			var index = eEffect - e_MagicEffect.TARGET_DAMAGE_UP_TYPE_1;
+			var index = eEffect - e_MagicEffect.GroupDamage;
 			var groupBufferOne = this.groupBuffers[index];
 			if (!groupBufferOne.ContainsKey(targetGroupId)) {
 				groupBufferOne.Add(targetGroupId, new One());
@@ -213,10 +214,10 @@ public sealed partial class CMagicEffectBuffer
 	private double CalcGroupInternal(double fBase, e_MagicEffect eEffect, NpcTargetGroupId groupId)
 	{
 		// Effects outside the group range give 0, not the base value.
-		if (eEffect < e_MagicEffect.TARGET_DAMAGE_UP_TYPE_1 || eEffect > e_MagicEffect.TARGET_CONFERRAL_DAMAGE_UP_TYPE_1) {
+		if (eEffect < e_MagicEffect.GroupDamage || eEffect > e_MagicEffect.GroupHaveDamage) {
 			return 0;
 		}
-		var one = this.groupBuffers[eEffect - e_MagicEffect.TARGET_DAMAGE_UP_TYPE_1];
+		var one = this.groupBuffers[eEffect - e_MagicEffect.GroupDamage];
 		if (!one.ContainsKey(groupId)) {
 			return 0;
 		}
@@ -226,12 +227,12 @@ public sealed partial class CMagicEffectBuffer
 	public double CalcGroupDamage(double fBase, NpcTargetGroupId groupId)
 	{
 
-		return this.CalcGroupInternal(fBase, e_MagicEffect.TARGET_DAMAGE_UP_TYPE_1, groupId);
+		return this.CalcGroupInternal(fBase, e_MagicEffect.GroupDamage, groupId);
 	}
 
 	public double CalcGroupHaveDamage(double fBase, NpcTargetGroupId groupId)
 	{
-		return this.CalcGroupInternal(fBase, e_MagicEffect.TARGET_CONFERRAL_DAMAGE_UP_TYPE_1, groupId);
+		return this.CalcGroupInternal(fBase, e_MagicEffect.GroupHaveDamage, groupId);
 	}
 
 	public int Length

@@ -213,60 +213,60 @@ public class CalcedEquipmentStatus
                 switch(e.Src.Effect)
                 {
                     case e_MagicEffect.EquipAtk:
-                        AddEffectToEquipWeapon( e_CharStatus.AtkMax, e );
-                        AddEffectToEquipWeapon( e_CharStatus.AtkMin, e );
+                        AddEffectToEquipWeapon( e_CharStatus.AtkMaxRight, e );
+                        AddEffectToEquipWeapon( e_CharStatus.AtkMinRight, e );
                         break;
                     case e_MagicEffect.EquipAtkMax:
-                        AddEffectToEquipWeapon( e_CharStatus.AtkMax, e );
+                        AddEffectToEquipWeapon( e_CharStatus.AtkMaxRight, e );
                         break;
                     case e_MagicEffect.EquipAtkMin:
-                        AddEffectToEquipWeapon( e_CharStatus.AtkMin, e );
+                        AddEffectToEquipWeapon( e_CharStatus.AtkMinRight, e );
                         break;
                     case e_MagicEffect.EquipAtkToAttrAtk:
                         AddAtkToAttrAtk( e );
                         break;
 
                     case e_MagicEffect.EquipWeaponEarthAttrAtkBonus:
-                        AddEffectToEquipWeapon( e_CharStatus.AttrAtkMaxEarth, e );
-                        AddEffectToEquipWeapon( e_CharStatus.AttrAtkMinEarth, e );
+                        AddEffectToEquipWeapon( e_CharStatus.AttrAtkMaxRight_Earth, e );
+                        AddEffectToEquipWeapon( e_CharStatus.AttrAtkMinRight_Earth, e );
                         break;
                     case e_MagicEffect.EquipWeaponWaterAttrAtkBonus:
-                        AddEffectToEquipWeapon( e_CharStatus.AttrAtkMaxWater, e );
-                        AddEffectToEquipWeapon( e_CharStatus.AttrAtkMinWater, e );
+                        AddEffectToEquipWeapon( e_CharStatus.AttrAtkMaxRight_Water, e );
+                        AddEffectToEquipWeapon( e_CharStatus.AttrAtkMinRight_Water, e );
                         break;
                     case e_MagicEffect.EquipWeaponFireAttrAtkBonus:
-                        AddEffectToEquipWeapon( e_CharStatus.AttrAtkMaxFire, e );
-                        AddEffectToEquipWeapon( e_CharStatus.AttrAtkMinFire, e );
+                        AddEffectToEquipWeapon( e_CharStatus.AttrAtkMaxRight_Fire, e );
+                        AddEffectToEquipWeapon( e_CharStatus.AttrAtkMinRight_Fire, e );
                         break;
                     case e_MagicEffect.EquipWeaponWindAttrAtkBonus:
-                        AddEffectToEquipWeapon( e_CharStatus.AttrAtkMaxWind, e );
-                        AddEffectToEquipWeapon( e_CharStatus.AttrAtkMinWind, e );
+                        AddEffectToEquipWeapon( e_CharStatus.AttrAtkMaxRight_Wind, e );
+                        AddEffectToEquipWeapon( e_CharStatus.AttrAtkMinRight_Wind, e );
                         break;
 
                     case e_MagicEffect.EquipWeaponEarthAttrAtkMaxBonus:
-                        AddEffectToEquipWeapon( e_CharStatus.AttrAtkMaxEarth, e );
+                        AddEffectToEquipWeapon( e_CharStatus.AttrAtkMaxRight_Earth, e );
                         break;
                     case e_MagicEffect.EquipWeaponWaterAttrAtkMaxBounus:
-                        AddEffectToEquipWeapon( e_CharStatus.AttrAtkMaxWater, e );
+                        AddEffectToEquipWeapon( e_CharStatus.AttrAtkMaxRight_Water, e );
                         break;
                     case e_MagicEffect.EquipWeaponFireAttrAtkMaxBonus:
-                        AddEffectToEquipWeapon( e_CharStatus.AttrAtkMaxFire, e );
+                        AddEffectToEquipWeapon( e_CharStatus.AttrAtkMaxRight_Fire, e );
                         break;
                     case e_MagicEffect.EquipWeaponWindAttrAtkMaxBonus:
-                        AddEffectToEquipWeapon( e_CharStatus.AttrAtkMaxWind, e );
+                        AddEffectToEquipWeapon( e_CharStatus.AttrAtkMaxRight_Wind, e );
                         break;
 
                     case e_MagicEffect.EquipWeaponEarthAttrAtkMinBonus:
-                        AddEffectToEquipWeapon( e_CharStatus.AttrAtkMinEarth, e );
+                        AddEffectToEquipWeapon( e_CharStatus.AttrAtkMinRight_Earth, e );
                         break;
                     case e_MagicEffect.EquipWeaponWaterAttrAtkMinBonus:
-                        AddEffectToEquipWeapon( e_CharStatus.AttrAtkMinWater, e );
+                        AddEffectToEquipWeapon( e_CharStatus.AttrAtkMinRight_Water, e );
                         break;
                     case e_MagicEffect.EquipWeaponFireAttrAtkMinBonus:
-                        AddEffectToEquipWeapon( e_CharStatus.AttrAtkMinFire, e );
+                        AddEffectToEquipWeapon( e_CharStatus.AttrAtkMinRight_Fire, e );
                         break;
                     case e_MagicEffect.EquipWeaponWindAttrAtkMinBonus:
-                        AddEffectToEquipWeapon( e_CharStatus.AttrAtkMinWind, e );
+                        AddEffectToEquipWeapon( e_CharStatus.AttrAtkMinRight_Wind, e );
                         break;
 
                     // An effect of any other kind is logged and dropped, and it never reaches a
@@ -342,20 +342,20 @@ public class CalcedEquipmentStatus
             }
         }
         
-        AtkMax    = CalcValue( e_CharStatus.AtkMax, BaseAtkMax );
-        AtkMin    = CalcValue( e_CharStatus.AtkMin, BaseAtkMin );
+        AtkMax    = CalcValue( e_CharStatus.AtkMaxRight, BaseAtkMax );
+        AtkMin    = CalcValue( e_CharStatus.AtkMinRight, BaseAtkMin );
         if( EquipKind != e_AttributeKind.None )
         {
             // The element-specific bonus is applied to 0 and then added to the base, so that the
             // general AttrAtk bonus scales base and element bonus together.
             var buffKindAtkMaxTotal
-                = CalcValue(EquipKind.ToCharStatusAttrAtk(e_CharStatus.AttrAtkMaxEarth), 0);
-            AttrAtkMax = CalcValue( e_CharStatus.AttrAtkMax, BaseAttrAtkMax + buffKindAtkMaxTotal );
+                = CalcValue(EquipKind.ToCharStatusAttrAtk(e_CharStatus.AttrAtkMaxRight_Top), 0);
+            AttrAtkMax = CalcValue( e_CharStatus.AttrAtkMaxRight, BaseAttrAtkMax + buffKindAtkMaxTotal );
             var buffKindAtkMinTotal
-                = CalcValue(EquipKind.ToCharStatusAttrAtk(e_CharStatus.AttrAtkMinEarth), 0);
-            AttrAtkMin = CalcValue( e_CharStatus.AttrAtkMin, BaseAttrAtkMin + buffKindAtkMinTotal );
+                = CalcValue(EquipKind.ToCharStatusAttrAtk(e_CharStatus.AttrAtkMinRight_Top), 0);
+            AttrAtkMin = CalcValue( e_CharStatus.AttrAtkMinRight, BaseAttrAtkMin + buffKindAtkMinTotal );
         }
-        CriticalRate = CalcValue( e_CharStatus.CriticalRate, BaseCriticalRate );
+        CriticalRate = CalcValue( e_CharStatus.CriticalRight, BaseCriticalRate );
         Def             = CalcValue( e_CharStatus.Def,             BaseDef );
         // The loop starts at Earth, so attribute kinds ordered before Earth keep the default of 0.
         for( int i = (int)e_AttributeKind.Earth ; i < (int)e_AttributeKind.EntryEnd ; ++i )

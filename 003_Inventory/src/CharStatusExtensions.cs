@@ -12,12 +12,12 @@ public static class CharStatusExtensions
 		{SolteRex.e_Class.Fighter,0},
 		{SolteRex.e_Class.Berserk,1},
 		{SolteRex.e_Class.Knight,2},
-		{SolteRex.e_Class.CLASS_MAGICIAN,3},
-		{SolteRex.e_Class.CLASS_WIZARD,4},
-		{SolteRex.e_Class.CLASS_BISHOP,5},
-		{SolteRex.e_Class.CLASS_PRIEST,6},
-		{SolteRex.e_Class.CLASS_DRUID,7},
-		{SolteRex.e_Class.CLASS_RANGER,8},
+		{SolteRex.e_Class.Mage,3},
+		{SolteRex.e_Class.Archmage,4},
+		{SolteRex.e_Class.Summoner,5},
+		{SolteRex.e_Class.Rogue,6},
+		{SolteRex.e_Class.Hunter,7},
+		{SolteRex.e_Class.Assassin,8},
 		{SolteRex.e_Class.CLASS_GM,0},
 	};
 	/// <summary>
@@ -30,13 +30,13 @@ public static class CharStatusExtensions
 		{SolteRex.e_Class.Berserk,new Color(1f,0,0,1)},
 		{SolteRex.e_Class.Knight,new Color(1f,0,0,1)},
 
-		{SolteRex.e_Class.CLASS_MAGICIAN,new Color(0,0.2f,1,1)},
-		{SolteRex.e_Class.CLASS_WIZARD,new Color(0,0.2f,1,1)},
-		{SolteRex.e_Class.CLASS_BISHOP,new Color(0,0.2f,1,1)},
+		{SolteRex.e_Class.Mage,new Color(0,0.2f,1,1)},
+		{SolteRex.e_Class.Archmage,new Color(0,0.2f,1,1)},
+		{SolteRex.e_Class.Summoner,new Color(0,0.2f,1,1)},
 
-		{SolteRex.e_Class.CLASS_PRIEST,new Color(0,1,0,1)},
-		{SolteRex.e_Class.CLASS_DRUID,new Color(0,1,0,1)},
-		{SolteRex.e_Class.CLASS_RANGER,new Color(0,1,0,1)},
+		{SolteRex.e_Class.Rogue,new Color(0,1,0,1)},
+		{SolteRex.e_Class.Hunter,new Color(0,1,0,1)},
+		{SolteRex.e_Class.Assassin,new Color(0,1,0,1)},
 
 		{SolteRex.e_Class.CLASS_GM,new Color(1f,0,0,1)},
 	};

@@ -589,13 +589,13 @@ public class CharaCreateScene : MonoBehaviour
                 style.m_skinColorIndex = (byte)(isMale ? 2 : 1);
                 break;
 
-            case e_Class.CLASS_SHIELD:
+            case e_Class.Mage:
                 style.m_hairStyleIndex = (byte)(isMale ? 0 : 1);
                 style.m_hairColorIndex = (byte)(isMale ? 2 : 10);
                 style.m_skinColorIndex = (byte)(isMale ? 0 : 1);
                 break;
 
-            case e_Class.CLASS_zARCHER:
+            case e_Class.Rogue:
                 style.m_hairStyleIndex = (byte)(isMale ? 1 : 2);
                 style.m_hairColorIndex = (byte)(isMale ? 4 : 0);
                 style.m_skinColorIndex = (byte)(isMale ? 2 : 0);

@@ -69,15 +69,15 @@ public class ClassSelectWindow : MonoBehaviour {
 
         title.Text = title_;
 
-        CreateItem( n++, selected, e_Class.WARRIOR );
+        CreateItem( n++, selected, e_Class.Berserk );
         CreateItem( n++, selected, e_Class.Rogue );
-        CreateItem( n++, selected, e_Class.PRIEST );
-        CreateItem( n++, selected, e_Class.WIZARD );
+        CreateItem( n++, selected, e_Class.Summoner );
+        CreateItem( n++, selected, e_Class.Archmage );
         CreateItem( n++, selected, e_Class.Fighter );
-        CreateItem( n++, selected, e_Class.THIEF );
-        CreateItem( n++, selected, e_Class.MONK );
+        CreateItem( n++, selected, e_Class.Assassin );
+        CreateItem( n++, selected, e_Class.Knight );
         CreateItem( n++, selected, e_Class.Mage );
-        CreateItem( n++, selected, e_Class.ADEPT );
+        CreateItem( n++, selected, e_Class.Hunter );
         CreateItem( n++, selected, e_Class.All );
 
         // Resetting after all items exist scrolls the list back to its start for the new contents.

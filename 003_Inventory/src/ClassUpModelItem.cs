@@ -28,12 +28,12 @@ public class ClassUpModelItem : MonoBehaviour
 	/// </summary>
 	private static readonly SortedList<e_Class, string> classTextureNames = new SortedList<e_Class, string>
 	{
-		{ e_Class.CL_FIG_NONEQUIP, "old_l_fighter"	},
-		{ e_Class.CL_ARC_NONEQUIP, "old_l_fighter_f"},
-		{ e_Class.CL_ROG_NONEQUIP, "old_l_rogue_f"	},
-		{ e_Class.CL_THI_NONEQUIP, "old_l_rogue"	},
-		{ e_Class.CL_CLE_NONEQUIP, "old_l_mage"		},
-		{ e_Class.CL_MAG_NONEQUIP, "old_l_mage_f"	}
+		{ e_Class.Berserk, "old_l_fighter"	},
+		{ e_Class.Knight, "old_l_fighter_f"},
+		{ e_Class.Hunter, "old_l_rogue_f"	},
+		{ e_Class.Assassin, "old_l_rogue"	},
+		{ e_Class.Summoner, "old_l_mage"		},
+		{ e_Class.Archmage, "old_l_mage_f"	}
 	};
 
 	private e_Class _classType;

@@ -83,7 +83,7 @@ public class CoinShopListItem : MonoBehaviour
 
 		// Only ITEM prizes get a grade; ItemGrade keeps its previous value for other categories,
 		// while the frame shows NONE.
-		if (PrizeData.prizeItem.category == e_CommodityCategory.Item)
+		if (PrizeData.prizeItem.category == e_CommodityCategory.Equip)
 		{
 			ItemSrc itemSrc = ItemSrcDataLoader.Instance.Find(new ItemSrcId(PrizeData.prizeItem.commodityId));
 			itemIcon.ItemSrcId = itemSrc.Id;

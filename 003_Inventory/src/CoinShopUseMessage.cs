@@ -24,7 +24,8 @@ public class CoinShopUseMessage
 		new Dictionary<ValueWrapper<e_CoinPrizeTradeResult>, Tuple<MessageDataSheetName, MessageDataId>>()
 	{
 		{ new ValueWrapper<e_CoinPrizeTradeResult>(e_CoinPrizeTradeResult.Success),					Tuple.Create(sheetSYS2, new MessageDataId(26, 3,  4)) },
-		{ new ValueWrapper<e_CoinPrizeTradeResult>(e_CoinPrizeTradeResult.OVER_LIMIT),			Tuple.Create(sheetSYS2, new MessageDataId(26, 3,  5)) },
+		{ new ValueWrapper<e_CoinPrizeTradeResult>(e_CoinPrizeTradeResult.FailureAccountLimit),	Tuple.Create(sheetSYS2, new MessageDataId(26, 3,  5)) },
+		{ new ValueWrapper<e_CoinPrizeTradeResult>(e_CoinPrizeTradeResult.FailureCharacterLimit),	Tuple.Create(sheetSYS2, new MessageDataId(26, 3,  5)) },
 		{ new ValueWrapper<e_CoinPrizeTradeResult>(e_CoinPrizeTradeResult.FailureCoinLack),			Tuple.Create(sheetSYS2, new MessageDataId(26, 3,  6)) },
 		{ new ValueWrapper<e_CoinPrizeTradeResult>(e_CoinPrizeTradeResult.RESULT_NG),			Tuple.Create(sheetSYS2, new MessageDataId(26, 3,  7)) },
 		{ new ValueWrapper<e_CoinPrizeTradeResult>(e_CoinPrizeTradeResult.FailureItemFull),			Tuple.Create(sheetSYS2, new MessageDataId(26, 3,  8)) },

@@ -17,8 +17,8 @@ internal static class CombinationAttackApplier
         var bRightWeapon = (rightWeapon != null && rightWeapon.SrcData.IsWeapon);
         if (bRightWeapon)
         {
-            status[e_CharStatus.MTR_DAMAGE_MIN] += K;
-            status[e_CharStatus.MTR_DAMAGE_MAX] += K;
+            status[e_CharStatus.AtkMinRight] += K;
+            status[e_CharStatus.AtkMaxRight] += K;
         }
 
         var bLeftWeapon = (leftWeapon != null && leftWeapon.SrcData.IsWeapon);
@@ -28,21 +28,21 @@ internal static class CombinationAttackApplier
             {
                 // When the left range is still empty, it is seeded from the selected weapon's base
                 // attack plus K instead of adding K to zero.
-                if (status[e_CharStatus.RANGE_WEAPON_DAMAGE_MIN] == 0 && status[e_CharStatus.RANGE_WEAPON_DAMAGE_MAX] == 0)
+                if (status[e_CharStatus.AtkMinLeft] == 0 && status[e_CharStatus.AtkMaxLeft] == 0)
                 {
-                    status[e_CharStatus.RANGE_WEAPON_DAMAGE_MIN] = SelectedWeapon.SrcData.AtkMin + K;
-                    status[e_CharStatus.RANGE_WEAPON_DAMAGE_MAX] = SelectedWeapon.SrcData.AtkMax + K;
+                    status[e_CharStatus.AtkMinLeft] = SelectedWeapon.SrcData.AtkMin + K;
+                    status[e_CharStatus.AtkMaxLeft] = SelectedWeapon.SrcData.AtkMax + K;
                 }
                 else
                 {
-                    status[e_CharStatus.RANGE_WEAPON_DAMAGE_MIN] += K;
-                    status[e_CharStatus.RANGE_WEAPON_DAMAGE_MAX] += K;
+                    status[e_CharStatus.AtkMinLeft] += K;
+                    status[e_CharStatus.AtkMaxLeft] += K;
                 }               
             }
             else
             {
-                status[e_CharStatus.RANGE_WEAPON_DAMAGE_MIN] += K;
-                status[e_CharStatus.RANGE_WEAPON_DAMAGE_MAX] += K;
+                status[e_CharStatus.AtkMinLeft] += K;
+                status[e_CharStatus.AtkMaxLeft] += K;
             }
         }
     }

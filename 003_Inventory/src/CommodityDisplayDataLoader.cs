@@ -103,7 +103,7 @@ internal class CommodityDisplayDataLoader : Loader
         // These categories take their icons from elsewhere, so they return null on purpose instead
         // of looking up icon type 0.
         if (category == e_CommodityCategory.Gem ||
-            category == e_CommodityCategory.Item ||
+            category == e_CommodityCategory.Equip ||
             category == e_CommodityCategory.TreasureBox ||
             category == e_CommodityCategory.Ticket)
         {

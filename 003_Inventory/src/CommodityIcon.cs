@@ -26,7 +26,7 @@ public static class CommodityIcon
         }
 
         // アイテムのアイコンはitemSrc.m_IconIdから引く
-        if (category == e_CommodityCategory.Item)
+        if (category == e_CommodityCategory.Equip)
         {
             var itemSrc = ItemSrcDataLoader.Instance.Find(new ItemSrcId(commodityId));
             // A missing item falls through to the error log and MulId.Zero.
@@ -47,10 +47,10 @@ public static class CommodityIcon
             if (gemSource.Value != null) return new MulId(gemSource.Value.gemKind.iconId.Value);
         }
         // SkillTicketはアイテムIDと同じなので、アイテムと同じように取得する
-        else if (category == e_CommodityCategory.SkillTicket || category == e_CommodityCategory.ItemBox)
+        else if (category == e_CommodityCategory.Ticket || category == e_CommodityCategory.ItemBox)
         {
             // These share item ids, so the lookup recurses once as Item with the same icon type.
-            return GetIconId(e_CommodityCategory.Item, commodityId, commodityIconType);
+            return GetIconId(e_CommodityCategory.Equip, commodityId, commodityIconType);
         }
         // コインアイコンはコインソースから
         else if (category == e_CommodityCategory.Coin)
@@ -153,7 +153,7 @@ public static class CommodityIcon
     /// </summary>
     public static e_IconType GetIconType(e_CommodityCategory category)
     {
-        if (category == e_CommodityCategory.Item)
+        if (category == e_CommodityCategory.Equip)
         {
             return e_IconType.Item;
         }

@@ -20,7 +20,7 @@ public static class CommodityName
     {
         // Each branch that finds nothing falls through to the warning and returns an empty string,
         // but raid_key uses First and throws on an unknown id.
-        if (category == e_CommodityCategory.Item)
+        if (category == e_CommodityCategory.Equip)
         {
             var m = ItemSrcDataLoader.Instance.Find(new ItemSrcId(commodityId));
             if (m != null)
@@ -52,7 +52,7 @@ public static class CommodityName
                 return string.Format(name.Value, GemMessageData.GetGemKindName(source.Value.gemKind.gemKindId), source.Value.gem.level.Value, num);
             }
         }
-        else if (category == e_CommodityCategory.ruby)
+        else if (category == e_CommodityCategory.Coin)
         {
             // Ruby does no not-found check. Whatever GetString returns is used directly as the
             // format string, with num as {0}.
@@ -74,7 +74,7 @@ public static class CommodityName
         {
             // These categories share item ids, so they resolve through the items branch and its
             // not-found handling.
-            return GetName(e_CommodityCategory.Item, commodityId, num);
+            return GetName(e_CommodityCategory.Equip, commodityId, num);
         }
         else if (category == e_CommodityCategory.series_point)
         {
@@ -102,7 +102,7 @@ public static class CommodityName
     /// </summary>
     public static string GetTrueName(e_CommodityCategory category, uint commodityId)
     {
-        if (category == e_CommodityCategory.Item)
+        if (category == e_CommodityCategory.Equip)
         {
             var m = ItemSrcDataLoader.Instance.Find(new ItemSrcId(commodityId));
             if (m != null)
@@ -129,7 +129,7 @@ public static class CommodityName
                 return GemMessageData.GetGemFullName(source.Value.gemKind.gemKindId, source.Value.gem.level);
             }
         }
-        else if (category == e_CommodityCategory.ruby)
+        else if (category == e_CommodityCategory.Coin)
         {
             var s = MessageDataLoader.Instance.GetString(MessageDataSheetNames.COIN, new MessageDataId(commodityId));
             // Keeps only the text before the first space, so a coin string "Ruby {0}" yields
@@ -148,7 +148,7 @@ public static class CommodityName
         }
         else if (category == e_CommodityCategory.items_for_strengthen || category == e_CommodityCategory.aih)
         {
-            return GetTrueName(e_CommodityCategory.Item, commodityId);
+            return GetTrueName(e_CommodityCategory.Equip, commodityId);
         }
         else if (category == e_CommodityCategory.series_point)
         {

@@ -47,7 +47,7 @@ public class EffectContainerBase
 
     public static bool IsMastery(e_MagicEffect e)
     {
-        return e == e_MagicEffect.MASTERY_TARGET || e == e_MagicEffect.Mastery
+        return e == e_MagicEffect.Mastery
             || (e_MagicEffect.Mastery_Top <= e && e <= e_MagicEffect.Mastery_Last)
             || (e_MagicEffect.MasteryX_Top <= e && e <= e_MagicEffect.MasteryX_Last);
     }

@@ -303,7 +303,7 @@ public sealed class EquippingSlotList : MonoBehaviour {
             var bonusEffectMagicEffectOne = new CMagicEffectOne(item.GemSockets[j].bonusEffect);
             var bonusEffectList = bonusEffectMagicEffectOne.Effects;
             for (var i = 0; i < bonusEffectList.Count; i++) {
-                if (bonusEffectList[i].Src.Effect == e_MagicEffect.MAGIC_EFFECT_AWAKE_COST) {
+                if (bonusEffectList[i].Src.Effect == e_MagicEffect.CostBonusEffect) {
                     bonusEffectCost += (int)bonusEffectList[i].Value;
                 }
             }
@@ -312,7 +312,7 @@ public sealed class EquippingSlotList : MonoBehaviour {
             // 追加での覚醒効果
             var bonusEffectList = item.EnableEquipmentSlots[j].BonusEffect.Effects;
             for (var i = 0; i < bonusEffectList.Count; i++) {
-                if (bonusEffectList[i].Src.Effect == e_MagicEffect.MAGIC_EFFECT_AWAKE_COST) {
+                if (bonusEffectList[i].Src.Effect == e_MagicEffect.CostBonusEffect) {
                     bonusEffectCost += (int)bonusEffectList[i].Value;
                 }
             }

@@ -25,7 +25,7 @@ public class FirstRewardWindowItem : MonoBehaviour
         // grade-0 label colour.
         e_ItemGrade rarity = 0;
         ItemIcon.SetByCommodity(commodity);
-        if (commodity.category == e_CommodityCategory.Item) // 素材アイテムかチェック
+        if (commodity.category == e_CommodityCategory.Equip) // 素材アイテムかチェック
         {
             var itemSrc = ItemSrcDataLoader.Instance.Find(new ItemSrcId(commodity.commodityId));
             if (!itemSrc.IsEquipmentItem)

@@ -8,16 +8,16 @@ public sealed class IconIdData
 	/// </summary>
 	static Dictionary<ValueWrapper<e_Class>, MulId> classIconIds = new Dictionary<ValueWrapper<e_Class>, MulId>
 	{
-		{ new ValueWrapper<e_Class>(e_Class.WAR),			new MulId(100,250,20) },
-		{ new ValueWrapper<e_Class>(e_Class.ARCHER),		new MulId(100,250,21) },
-		{ new ValueWrapper<e_Class>(e_Class.PRIEST),		new MulId(100,250,22) },
+		{ new ValueWrapper<e_Class>(e_Class.Fighter),		new MulId(100,250,20) },
+		{ new ValueWrapper<e_Class>(e_Class.Rogue),		new MulId(100,250,21) },
+		{ new ValueWrapper<e_Class>(e_Class.Mage),			new MulId(100,250,22) },
 	};
 	
 	static Dictionary<ValueWrapper<e_Class>, MulId> smallClassIconIds = new Dictionary<ValueWrapper<e_Class>, MulId>
 	{
-		{ new ValueWrapper<e_Class>(e_Class.WAR),			new MulId(100,250,30) },
-		{ new ValueWrapper<e_Class>(e_Class.ARCHER),		new MulId(100,250,31) },
-		{ new ValueWrapper<e_Class>(e_Class.PRIEST),		new MulId(100,250,32) },
+		{ new ValueWrapper<e_Class>(e_Class.Fighter),		new MulId(100,250,30) },
+		{ new ValueWrapper<e_Class>(e_Class.Rogue),		new MulId(100,250,31) },
+		{ new ValueWrapper<e_Class>(e_Class.Mage),			new MulId(100,250,32) },
 	};
 
 	/// <summary>

@@ -124,7 +124,7 @@ public class ItemDetailWindow : MonoBehaviour {
 		// Hidden by default; only equipment commodities turn it back on.
 		infoSwitchingButton.SetActive (false);
 
-		if(commodity.category == e_CommodityCategory.ItemSrc) //装備OK
+		if(commodity.category == e_CommodityCategory.Equip) //装備OK
 		{
 			infoSwitchingButton.SetActive (true);
 			// Equipment commodities reuse the id as an ItemSrcId and take the full equipment path.

@@ -153,7 +153,7 @@ public class ItemIcon : MonoBehaviour
         Commodity = commodity;
         itemIcon.SetIcon(CommodityIcon.GetIconType(commodity), CommodityIcon.GetIconId(commodity));
 
-        if (commodity.category == e_CommodityCategory.Item)
+        if (commodity.category == e_CommodityCategory.Equip)
         {
             var src = ItemSrcDataLoader.Instance.Find(new ItemSrcId(commodity.commodityId));
             attrIcon.Display(src);

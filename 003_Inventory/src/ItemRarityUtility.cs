@@ -33,7 +33,7 @@ public static class ItemRarityUtility
 
     public static e_ItemGrade calcItemGrade(t_Commodity commodity)
     {
-        if(commodity.category != e_CommodityCategory.Item)
+        if(commodity.category != e_CommodityCategory.Equip)
             return e_ItemGrade.Common;
 
         var src = ItemSrcDataLoader.Instance.Find( new ItemSrcId( commodity.commodityId ));

@@ -433,7 +433,7 @@ public class ItemSlot : MonoBehaviour
         // in Awake.
         Icon.IconType = CommodityIcon.GetIconType(commodity);
 
-        if (commodity.category == e_CommodityCategory.Item)
+        if (commodity.category == e_CommodityCategory.Equip)
         {
             RarityIcon.Rarity = commodity.grade;
             slotFrame.Grade = commodity.grade;

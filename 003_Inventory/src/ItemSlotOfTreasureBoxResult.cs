@@ -58,7 +58,7 @@ public class ItemSlotOfTreasureBoxResult : MonoBehaviour
         this.icon.IconId = CommodityIcon.GetIconId(commodity);
         this.icon.IconType = CommodityIcon.GetIconType(commodity);
 
-        if (commodity.category == e_CommodityCategory.Item)
+        if (commodity.category == e_CommodityCategory.Equip)
         {
             this.gradeIcon.DisplayRarityIcon = true;
             this.gradeIcon.Rarity            = commodity.grade;
@@ -71,7 +71,7 @@ public class ItemSlotOfTreasureBoxResult : MonoBehaviour
             this.gradeIcon.DisplayRarityIcon = false;
         }
 
-        if (commodity.category == e_CommodityCategory.Item)
+        if (commodity.category == e_CommodityCategory.Equip)
         {
             this.AttributeMark.Display(ItemSrcDataLoader.Instance.Find(new ItemSrcId(commodity.commodityId)));
         }

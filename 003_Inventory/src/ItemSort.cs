@@ -133,17 +133,17 @@ public class ItemSort
     /// </summary>
     static e_Class ConvertBaseClass(e_Class now) {
         switch (now) {
-            case e_Class.CGH_Warrior:
-            case e_Class.CGH_Cleric:
-            case e_Class.CGH_Valkyrie:
-                return e_Class.CGH_Warrior;
-            case e_Class.CGH_Rouge:
-            case e_Class.CGH_Ninja:
+            case e_Class.Fighter:
+            case e_Class.Berserk:
+            case e_Class.Knight:
+                return e_Class.Fighter;
+            case e_Class.Rogue:
+            case e_Class.Assassin:
             case e_Class.Hunter:
-                return e_Class.CGH_Rouge;
+                return e_Class.Rogue;
             case e_Class.Mage:
-            case e_Class.CGH_Sage:
-            case e_Class.CGH_Duelist:
+            case e_Class.Archmage:
+            case e_Class.Summoner:
                 return e_Class.Mage;
         }
 
@@ -158,9 +158,9 @@ public class ItemSort
         var baseClass = ConvertBaseClass(playerClass);
 
         switch (baseClass) {
-            case e_Class.CGH_Warrior:
+            case e_Class.Fighter:
                 return FighterWeaponSortNo(item.SrcData.MasteryType);
-            case e_Class.CGH_Rouge:
+            case e_Class.Rogue:
                 return RogueWeaponSortNo(item.SrcData.MasteryType);
             case e_Class.Mage:
                 return MageWeaponSortNo(item.SrcData.MasteryType);
@@ -176,9 +176,9 @@ public class ItemSort
         var baseClass = ConvertBaseClass(playerClass);
 
         switch (baseClass) {
-            case e_Class.CGH_Warrior:
+            case e_Class.Fighter:
                 return FighterArmorSortNo(item.SrcData.MasteryType, item.SrcData.Category);
-            case e_Class.CGH_Rouge:
+            case e_Class.Rogue:
                 return RogueArmorSortNo(item.SrcData.MasteryType, item.SrcData.Category);
             case e_Class.Mage:
                 return MageArmorSortNo(item.SrcData.MasteryType, item.SrcData.Category);

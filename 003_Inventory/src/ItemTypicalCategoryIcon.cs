@@ -71,7 +71,7 @@ public sealed class ItemTypicalCategoryIcon : MonoBehaviour
         {
             sprite.spriteName = treasureBoxIconSpriteName;
         }
-        else if (commodity.category == e_CommodityCategory.Item)
+        else if (commodity.category == e_CommodityCategory.Equip)
         {
             var itemSrc = ItemSrcDataLoader.Instance.Find(new ItemSrcId(commodity.commodityId));
 

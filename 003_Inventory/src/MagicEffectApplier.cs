@@ -45,12 +45,12 @@ internal static class MagicEffectApplier
                     continue;    
                                     
                 }
-                // Without dual wielding, left-hand stats (range damage, attribute blow damage MAX
-                // to MIN+4, and MAX critical) are left unchanged by magic effects.
-                if (charStatus != e_CharStatus.RANGE_WEAPON_DAMAGE_MAX &&
-                    charStatus != e_CharStatus.RANGE_WEAPON_DAMAGE_MIN &&
-                    (charStatus < e_CharStatus.MAGIC_BLOW_DAMAGE_MAX || charStatus > e_CharStatus.MAGIC_BLOW_DAMAGE_MIN + 4) &&
-                    charStatus != e_CharStatus.MTR_CRITICAL_MAX)
+                // Without dual wielding, left-hand stats (attack, attribute attack AttrAtkMaxLeft
+                // to AttrAtkMinLeft+4, and critical) are left unchanged by magic effects.
+                if (charStatus != e_CharStatus.AtkMaxLeft &&
+                    charStatus != e_CharStatus.AtkMinLeft &&
+                    (charStatus < e_CharStatus.AttrAtkMaxLeft || charStatus > e_CharStatus.AttrAtkMinLeft + 4) &&
+                    charStatus != e_CharStatus.CriticalLeft)
                 {
                     status[charStatus] = found.Calced(status[charStatus]);
                 }                

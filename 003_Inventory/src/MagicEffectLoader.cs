@@ -205,9 +205,9 @@ public sealed class EffectSrc
             return false;
         }
         
-        // A MASTERY_TARGET effect covers whichever weapon types are set in its target's bit mask.
+        // A Mastery effect covers whichever weapon types are set in its target's bit mask.
         // Any other effect matches only when it is exactly the mastery effect for that type.
-        if ( Effect == e_MagicEffect.MASTERY_TARGET )
+        if ( Effect == e_MagicEffect.Mastery )
         {
             if ( masteryTarget.MasteryBit.GetState( eMastery ))
             {
@@ -235,7 +235,7 @@ public sealed class EffectSrc
     /// </summary>
     public static bool IsNpcTargetGroupEffect(e_MagicEffect effect)
     {
-        return effect == e_MagicEffect.NPC_TARGET_GROUP_DMG_COEF || effect == e_MagicEffect.NPC_TARGET_GROUP_DMG_DECISION;
+        return effect == e_MagicEffect.GroupDamage || effect == e_MagicEffect.GroupHaveDamage;
     }
 
     /// <summary>
@@ -254,10 +254,10 @@ public sealed class EffectSrc
         // The array is rebuilt on every call. Only these four effects take a skill group name in
         // their message.
         e_MagicEffect[] temps = {
-            e_MagicEffect.SKILL_EFFECT_INVOKE,
-            e_MagicEffect.SKILL_PASSIVE_INVOKE,
-            e_MagicEffect.SKILL_PLUSVAL_BY_PASSIVE_A,
-            e_MagicEffect.SKILL_PLUSVAL_BY_PASSIVE_B
+            e_MagicEffect.Skill_Add,
+            e_MagicEffect.LearnSkill_LvUp,
+            e_MagicEffect.LearnSkillup_Mp,
+            e_MagicEffect.LearnSkillup_CoolTime
         };
         return temps.Contains(effect);
     }
@@ -267,12 +267,12 @@ public sealed class EffectSrc
         MasteryTargetSrc masteryTarget = MagicEffectLoader.Instance.FindMasteryTarget(id);
 
         // Shown as a percentage if the effect is flagged in the show-percent table, the term is a
-        // coefficient one (KEI_PER_LV or KEI_PER_GEM), or it is a MASTERY_TARGET whose target is
+        // coefficient one (KEI_PER_LV or KEI_PER_GEM), or it is a Mastery whose target is
         // marked Percentage.
         return MagicEffectLoader.Instance.FindShowPercentByMagicEffect(effect) ||
             term == e_MagicEffectTerm.K0 ||
             term == e_MagicEffectTerm.K1 ||
-            (effect == e_MagicEffect.MASTERY_TARGET &&
+            (effect == e_MagicEffect.Mastery &&
             masteryTarget != null &&
             masteryTarget.Percentage);
     }
@@ -291,11 +291,11 @@ public sealed class EffectSrc
         MagicEffectId reactAbnormalStateId, SkillGroupId skillGroupId)
     {
         MasteryTargetSrc masteryTarget = MagicEffectLoader.Instance.FindMasteryTarget(masteryTargetId);
-        // MASTERY_TARGET takes its name from the mastery target sheet. Every other effect reads
+        // Mastery takes its name from the mastery target sheet. Every other effect reads
         // EFKI at index 100 plus the enum value, for example 100 + 7 = 107 for the effect whose
         // value is 7.
         var message =
-            effect == e_MagicEffect.MASTERY_TARGET ? (masteryTarget == null ? string.Empty : masteryTarget.Name)
+            effect == e_MagicEffect.Mastery ? (masteryTarget == null ? string.Empty : masteryTarget.Name)
             : MessageDataLoader.Instance.GetString(MessageDataSheetNames.EFKI, new MessageDataId(0xff, 0xff, (uint)(100 + effect)));
 
         if (IsNpcTargetGroupEffect(effect))
@@ -617,16 +617,16 @@ public static class MagicEffectLoaderExtensions
     /// </summary>
     public static bool GetState(this MagicEffectMasteryBit bit, e_MagicEffect e)
     {
-        // Only effects from MASTERY_BLADE through MASTERY_MONKENHO have a bit. Anything outside
+        // Only effects from Mastery_Top through Mastery_Last have a bit. Anything outside
         // that range reads as false instead of shifting out of range.
-        if (e < e_MagicEffect.MASTERY_BLADE || e > e_MagicEffect.MASTERY_MONKENHO)
+        if (e < e_MagicEffect.Mastery_Top || e > e_MagicEffect.Mastery_Last)
         {
             return false;
         }
 
-        // The bit position is the offset from MASTERY_BLADE: MASTERY_BLADE itself is bit 0, the
+        // The bit position is the offset from Mastery_Top: Mastery_Top itself is bit 0, the
         // next enum value is bit 1, and so on.
-        var bitIndex = e - e_MagicEffect.MASTERY_BLADE;
+        var bitIndex = e - e_MagicEffect.Mastery_Top;
         return ((bit.Value & (1UL << bitIndex)) != 0 ? true : false);
     }
 

@@ -184,8 +184,8 @@ public sealed partial class MainScene : MonoBehaviour
                 }
             }
 
-            // Players of class Base_5_1 get no map theme here.
-            if (COwnPlayerData.Instance.PlayerClass != e_Class.Base_5_1)
+            // Players of the Opening class get no map theme here (the opening movie starts it).
+            if (COwnPlayerData.Instance.PlayerClass != e_Class.Opening)
             {
                 SoundManager.Instance.PlayTheme(CurrentMap.BgmId);
             }

@@ -191,9 +191,9 @@ public sealed partial class MainScene : MonoBehaviour
 				SoundManager.Instance.PlayTheme(CurrentMap.BgmId);
 			};
 
-			// Demo class players see the opening movie, which reports its start and finish to the
+			// Opening class players see the opening movie, which reports its start and finish to the
 			// server and starts the theme through its callback.
-			if (COwnPlayerData.Instance.PlayerClass == e_Class.DEMO){
+			if (COwnPlayerData.Instance.PlayerClass == e_Class.Opening){
 				CGmClCli.Instance.sendGmsvStartPrologueMovie(new GmsvStartPrologueMovie());
 				Movies.OpeningBegin.Play(bgmPlay);
 				CGmClCli.Instance.sendGmsvFinishPrologueMovie(new GmsvFinishPrologueMovie());

@@ -236,7 +236,7 @@ public sealed partial class MainScene : MonoBehaviour {
     var sysmSheet = MessageDataLoader.Instance.FindSheet(MessageDataSheetNames.SYSM);
     // States not listed here only close the previous dialog and show nothing.
     switch (param.state) {
-    case e_ChaseWarpState.RECRUITMENT_IN_PREPARATION:
+    case e_ChaseWarpState.Start:
       CommonWindow.CreateAsync(new CommonWindow.BasicDialogCreateParam {
         parent = Instance.Anchor.gameObject,
         offsetZ = -100f,
@@ -245,7 +245,7 @@ public sealed partial class MainScene : MonoBehaviour {
         _chaseWarpStateDialog = t.Result;
       }).Start(new CoroutineRunner(this));
       break;
-    case e_ChaseWarpState.RECRUITING:
+    case e_ChaseWarpState.NotFound:
       CommonWindow.CreateAsync(new CommonWindow.BasicDialogCreateParam {
         parent = Instance.Anchor.gameObject,
         offsetZ = -100f,
@@ -260,7 +260,7 @@ public sealed partial class MainScene : MonoBehaviour {
         _chaseWarpStateDialog = t.Result;
       }).Start(new CoroutineRunner(this));
       break;
-    case e_ChaseWarpState.DEFEND_DEFENSE_LOBBY:
+    case e_ChaseWarpState.NotFoundForLeader:
       CommonWindow.CreateAsync(new CommonWindow.BasicDialogCreateParam {
         parent = Instance.Anchor.gameObject,
         offsetZ = -100f,
@@ -275,7 +275,7 @@ public sealed partial class MainScene : MonoBehaviour {
         _chaseWarpStateDialog = t.Result;
       }).Start(new CoroutineRunner(this));
       break;
-    case e_ChaseWarpState.RECRUIT_FINISH_EXECUTING:
+    case e_ChaseWarpState.Found:
       CommonWindow.CreateAsync(new CommonWindow.BasicDialogCreateParam {
         parent = Instance.Anchor.gameObject,
         offsetZ = -100f,
@@ -284,7 +284,7 @@ public sealed partial class MainScene : MonoBehaviour {
         _chaseWarpStateDialog = t.Result;
       }).Start(new CoroutineRunner(this));
       break;
-    case e_ChaseWarpState.RESULT_STAND_BY_PERIOD:
+    case e_ChaseWarpState.DungeonRoomDismiss:
       CommonWindow.CreateAsync(new CommonWindow.BasicDialogCreateParam {
         parent = Instance.Anchor.gameObject,
         offsetZ = -100f,

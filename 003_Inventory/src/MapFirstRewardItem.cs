@@ -82,7 +82,7 @@ public class MapFirstRewardItem : MonoBehaviour
         m_ItemIcon.SetByCommodity(reward);
 
         // 詳細用に商品情報を設定
-        if (reward.category == e_CommodityCategory.Item) {
+        if (reward.category == e_CommodityCategory.Equip) {
             // The result is used without a null check, so every ITEM reward id must exist in
             // ItemSrc data.
             ItemSrc tempitemSrc = ItemSrcDataLoader.Instance.Find(new ItemSrcId(reward.commodityId));

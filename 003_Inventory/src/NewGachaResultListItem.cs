@@ -60,7 +60,7 @@ internal class NewGachaResultListItem : MonoBehaviour
         resultItemIcon.SetCollider(true);
         // The rarity icon is only ever shown here and never hidden, so a reused entry that is not
         // an item keeps its earlier state.
-        if (commodity.category == e_CommodityCategory.Item)
+        if (commodity.category == e_CommodityCategory.Equip)
         {
             itemGradeIcon.gameObject.SetActive(true);
             itemGradeIcon.Rarity = commodity.grade;

@@ -51,7 +51,7 @@ internal class OpenTreasureBoxResultItem : MonoBehaviour
     public bool IsAbleToSell
     {
         // Reads TreasureData, so this throws if queried before Setup has run.
-        get { return TreasureData.commodity.category == e_CommodityCategory.Item; }
+        get { return TreasureData.commodity.category == e_CommodityCategory.Equip; }
     }
     
     void Awake()
@@ -132,7 +132,7 @@ internal class OpenTreasureBoxResultItem : MonoBehaviour
 
         TreasureData = treasure;
 
-        if (treasure.commodity.category == e_CommodityCategory.Item)
+        if (treasure.commodity.category == e_CommodityCategory.Equip)
         {
             ItemGradeIcon.gameObject.SetActive(true);
             ItemGradeIcon.Rarity = treasure.commodity.grade;

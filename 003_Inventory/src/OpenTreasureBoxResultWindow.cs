@@ -127,8 +127,8 @@ class OpenTreasureBoxResultWindow : Window
             }
 
             // 次にアイテム装備
-            if (x.category == e_CommodityCategory.Item &&
-                y.category == e_CommodityCategory.Item)
+            if (x.category == e_CommodityCategory.Equip &&
+                y.category == e_CommodityCategory.Equip)
             {
                 var rarityResult = x.grade.CompareTo(y.grade);
                 if (rarityResult != 0)
@@ -138,11 +138,11 @@ class OpenTreasureBoxResultWindow : Window
                 }
                 return x.commodityId.CompareTo(y.commodityId);
             }
-            else if (x.category == e_CommodityCategory.Item)
+            else if (x.category == e_CommodityCategory.Equip)
             {
                 return -1;
             }
-            else if (y.category == e_CommodityCategory.Item)
+            else if (y.category == e_CommodityCategory.Equip)
             {
                 return 1;       // y is bigger than x
             }
@@ -246,7 +246,7 @@ class OpenTreasureBoxResultWindow : Window
     private void OnClickItemSlot(GotTreasure treasure)
     {
         // 装備品の場合専用の関数で取得
-        if (treasure.commodity.category == e_CommodityCategory.Item && treasure.itemUID != 0)
+        if (treasure.commodity.category == e_CommodityCategory.Equip && treasure.itemUID != 0)
         {
             // Darken stays pushed until the reply arrives and pops it.
             MainScene.Instance.Darken.Push();

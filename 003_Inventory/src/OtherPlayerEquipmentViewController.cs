@@ -44,12 +44,12 @@ public static class OtherPlayerEquipmentPassiveSkills
 
     private static List<LearnedSkillInstance> IncludeBonusEffectAdditonPassiveSkills(List<LearnedSkillInstance> skills, List<CMagicEffectOne> effects)
     {
-        var additionTree = SkillSrcDataLoader.Instance.GetTree(e_Class.Addition);
+        var additionTree = SkillSrcDataLoader.Instance.GetTree(e_Class.BonusEffectSkillAdd);
         var result = skills;
-        var additionEffects = effects.Where(effect => effect.Effects.Any(magicEffect => magicEffect.Src.Effect == e_MagicEffect.PassiveSkillAppend)).ToList();
+        var additionEffects = effects.Where(effect => effect.Effects.Any(magicEffect => magicEffect.Src.Effect == e_MagicEffect.Skill_Add)).ToList();
         foreach (var additionEffect in additionEffects)
         {
-            // Every effect of a matching entry is walked, not just the PassiveSkillAppend ones, so
+            // Every effect of a matching entry is walked, not just the Skill_Add ones, so
             // any other effect whose group id exists in the Addition tree is appended too.
             foreach (var magicEffect in additionEffect.Effects)
             {
@@ -75,7 +75,7 @@ public static class OtherPlayerEquipmentPassiveSkills
     {
         var tree = SkillSrcDataLoader.Instance.GetTree(statusSeed.PlayerClass);
         var result = skills;
-        var levelUpEffects = effects.Where(effect => effect.Effects.Any(magicEffect => magicEffect.Src.Effect == e_MagicEffect.PassiveSkillLevelUp)).ToList();
+        var levelUpEffects = effects.Where(effect => effect.Effects.Any(magicEffect => magicEffect.Src.Effect == e_MagicEffect.LearnSkill_LvUp)).ToList();
         foreach (var levelUpEffect in levelUpEffects)
         {
             // Every effect of a matching entry is walked, so an effect of another kind is also

@@ -1,12 +1,13 @@
+using System;
+using System.Linq;
 using SolteRex;
 
 /// <summary>
-/// Full stat set indexed by e_CharStatus. The array size fixes how many enum values fit, and an
-/// index outside it throws.
+/// Full stat set indexed by e_CharStatus, one slot for every value up to the largest (past Num).
 /// </summary>
 public sealed class PlayerStatus
 {
-	private double[] statuses = new double[(int)e_CharStatus.Num];
+	private double[] statuses = new double[Enum.GetValues(typeof(e_CharStatus)).Cast<int>().Max() + 1];
 
 	public AffectTable affectTable;
 

@@ -453,14 +453,14 @@ internal static class PlayerStatusCalculator
     private static int GetBonusEffectCost(ItemInstance item)
     {
         // Bonus cost is summed from both gem sockets and enabled equipment slots. Only
-        // UNEQUIPMENT_BONUS_COST effects count.
+        // CostBonusEffect effects count.
         int num = 0;
         for (int i = 0; i < item.GemSockets.Count; i++)
         {
             CMagicEffectOne magicEffectOne = new CMagicEffectOne(item.GemSockets[i].bonusEffect);
             foreach (Effect effect in magicEffectOne.Effects)
             {
-                if (effect.Src.Effect == e_MagicEffect.UNEQUIPMENT_BONUS_COST)
+                if (effect.Src.Effect == e_MagicEffect.CostBonusEffect)
                 {
                     // The cast to int drops any fraction in each effect value before adding, so
                     // 1.9 adds 1.
@@ -472,7 +472,7 @@ internal static class PlayerStatusCalculator
         {
             foreach (Effect slotEffect in item.EnableEquipmentSlots[j].BonusEffect.Effects)
             {
-                if (slotEffect.Src.Effect == e_MagicEffect.UNEQUIPMENT_BONUS_COST)
+                if (slotEffect.Src.Effect == e_MagicEffect.CostBonusEffect)
                 {
                     num += (int)slotEffect.Value;
                 }

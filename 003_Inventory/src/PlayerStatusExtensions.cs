@@ -14,8 +14,8 @@ public static class PlayerStatusExtensions
         e_CharStatus.Str,
         e_CharStatus.Dex,
         e_CharStatus.Int,
-        e_CharStatus.MTR_CRITICAL_MAX,
-        e_CharStatus.MTR_CRITICAL_MIN,
+        e_CharStatus.CriticalLeft,
+        e_CharStatus.CriticalRight,
         e_CharStatus.BlockRate,
         e_CharStatus.Weight,
         e_CharStatus.OTHER_CRITICAL_DAMAGERATE,
@@ -31,8 +31,8 @@ public static class PlayerStatusExtensions
     /// </summary>
     public static void SetByPlayerStatus(this PlayerStatus ownStatus, PlayerStatusSrc playerStatus)
     {
-        ownStatus[e_CharStatus.HP] = playerStatus.HP;
-        ownStatus[e_CharStatus.MP] = playerStatus.MP;
+        ownStatus[e_CharStatus.MaxHP] = playerStatus.HP;
+        ownStatus[e_CharStatus.MaxMP] = playerStatus.MP;
         ownStatus[e_CharStatus.Str] = playerStatus.Str;
         ownStatus[e_CharStatus.Dex] = playerStatus.Dex;
         ownStatus[e_CharStatus.Int] = playerStatus.Int;
@@ -40,13 +40,13 @@ public static class PlayerStatusExtensions
     }
 
     /// <summary>
-    /// The class critical bonus seeds both the right-hand (MIN) and left-hand (MAX) critical slots;
+    /// The class critical bonus seeds both the right-hand and left-hand critical slots;
     /// AddCalcedStatus later adds per-hand weapon critical rates on top of these.
     /// </summary>
     public static void SetByClassStatus(this PlayerStatus ownStatus, ClassStatusSrc classStatus)
     {
-        ownStatus[e_CharStatus.MTR_CRITICAL_MIN] = classStatus.CriticalBonus;
-        ownStatus[e_CharStatus.MTR_CRITICAL_MAX] = classStatus.CriticalBonus;
+        ownStatus[e_CharStatus.CriticalRight] = classStatus.CriticalBonus;
+        ownStatus[e_CharStatus.CriticalLeft] = classStatus.CriticalBonus;
     }
 
     public static void AddByEquip(this PlayerStatus ownStatus, ref CMagicEffectBuffer masteryAdditionalBuffer, PassiveSkillEffectContainer skillEffectContainer, EquipEffectContainer equipEffectContainer, SubEquipEffectContainer subEquipEffectContainer, EquippingItems equips, SubEquipmentHolder subEquipHolder, EquipCostPenalty costPenalty)
@@ -280,27 +280,27 @@ public static class PlayerStatusExtensions
     }
 
     /// <summary>
-    /// Right-hand values go to the MTR/BLOW slots and left-hand values to the
-    /// RANGE_WEAPON/MAGIC_BLOW slots; defence, block and weight are added once for every call
+    /// Right-hand values go to the ...Right slots and left-hand values to the
+    /// ...Left slots; defence, block and weight are added once for every call
     /// regardless of hand.
     /// </summary>
     public static void AddCalcedStatus(this PlayerStatus status, bool withRight, bool withLeft, CalcedEquipmentStatus calcedStatus)
     {
         if (withRight)
         {
-            status[e_CharStatus.MTR_DAMAGE_MAX] += calcedStatus.AtkMax;
-            status[e_CharStatus.MTR_DAMAGE_MIN] += calcedStatus.AtkMin;
-            status[e_CharStatus.MTR_CRITICAL_MIN] += calcedStatus.CriticalRate;
-            status[e_CharStatus.BLOW_DAMAGE_MAX] += calcedStatus.AttrAtkMax;
-            status[e_CharStatus.BLOW_DAMAGE_MIN] += calcedStatus.AttrAtkMin;
+            status[e_CharStatus.AtkMaxRight] += calcedStatus.AtkMax;
+            status[e_CharStatus.AtkMinRight] += calcedStatus.AtkMin;
+            status[e_CharStatus.CriticalRight] += calcedStatus.CriticalRate;
+            status[e_CharStatus.AttrAtkMaxRight] += calcedStatus.AttrAtkMax;
+            status[e_CharStatus.AttrAtkMinRight] += calcedStatus.AttrAtkMin;
         }
         if (withLeft)
         {
-            status[e_CharStatus.RANGE_WEAPON_DAMAGE_MAX] += calcedStatus.AtkMax;
-            status[e_CharStatus.RANGE_WEAPON_DAMAGE_MIN] += calcedStatus.AtkMin;
-            status[e_CharStatus.MTR_CRITICAL_MAX] += calcedStatus.CriticalRate;
-            status[e_CharStatus.MAGIC_BLOW_DAMAGE_MAX] += calcedStatus.AttrAtkMax;
-            status[e_CharStatus.MAGIC_BLOW_DAMAGE_MIN] += calcedStatus.AttrAtkMin;
+            status[e_CharStatus.AtkMaxLeft] += calcedStatus.AtkMax;
+            status[e_CharStatus.AtkMinLeft] += calcedStatus.AtkMin;
+            status[e_CharStatus.CriticalLeft] += calcedStatus.CriticalRate;
+            status[e_CharStatus.AttrAtkMaxLeft] += calcedStatus.AttrAtkMax;
+            status[e_CharStatus.AttrAtkMinLeft] += calcedStatus.AttrAtkMin;
         }
         status[e_CharStatus.Def] += calcedStatus.Def;
         // Relies on the four attribute defence stats and attribute kinds being consecutive and in
@@ -328,32 +328,32 @@ public static class PlayerStatusExtensions
         Action<e_CharStatus, double> StatusLimitMin = (st, min) => status[st] = Math.Max(status[st], min);
 
         var limitCriticalRate = CommonParameterLoader.Instance.getFloatData(e_CommonParameter_Float.RATE_CRITICAL);
-        StatusLimitMax(e_CharStatus.MTR_CRITICAL_MIN, limitCriticalRate);
-        StatusLimitMax(e_CharStatus.MTR_CRITICAL_MAX, limitCriticalRate);
+        StatusLimitMax(e_CharStatus.CriticalRight, limitCriticalRate);
+        StatusLimitMax(e_CharStatus.CriticalLeft, limitCriticalRate);
 
         var limitBlockRate = CommonParameterLoader.Instance.getFloatData(e_CommonParameter_Float.RATE_BLOCK);
         StatusLimitMax(e_CharStatus.BlockRate, limitBlockRate);
 
         // A minimum damage above its maximum is lowered to the maximum; for example min 120 with
         // max 100 becomes 100.
-        StatusLimitMax(e_CharStatus.RANGE_WEAPON_DAMAGE_MIN, status[e_CharStatus.RANGE_WEAPON_DAMAGE_MAX]);
-        StatusLimitMax(e_CharStatus.MTR_DAMAGE_MIN, status[e_CharStatus.MTR_DAMAGE_MAX]);
-        StatusLimitMax(e_CharStatus.MAGIC_BLOW_DAMAGE_MIN, status[e_CharStatus.MAGIC_BLOW_DAMAGE_MAX]);
-        StatusLimitMax(e_CharStatus.BLOW_DAMAGE_MIN, status[e_CharStatus.BLOW_DAMAGE_MAX]);
+        StatusLimitMax(e_CharStatus.AtkMinLeft, status[e_CharStatus.AtkMaxLeft]);
+        StatusLimitMax(e_CharStatus.AtkMinRight, status[e_CharStatus.AtkMaxRight]);
+        StatusLimitMax(e_CharStatus.AttrAtkMinLeft, status[e_CharStatus.AttrAtkMaxLeft]);
+        StatusLimitMax(e_CharStatus.AttrAtkMinRight, status[e_CharStatus.AttrAtkMaxRight]);
 
         // Assumes the four attribute damage pairs follow MAX and MIN in the same enum order,
         // offset 1 to 4.
         for (int i = 1; i <= 4; ++i)
         {
-            StatusLimitMax(e_CharStatus.MAGIC_BLOW_DAMAGE_MIN + i, status[e_CharStatus.MAGIC_BLOW_DAMAGE_MAX + i]);
+            StatusLimitMax(e_CharStatus.AttrAtkMinLeft + i, status[e_CharStatus.AttrAtkMaxLeft + i]);
         }
         for (int i = 1; i <= 4; ++i)
         {
-            StatusLimitMax(e_CharStatus.BLOW_DAMAGE_MIN + i, status[e_CharStatus.BLOW_DAMAGE_MAX + i]);
+            StatusLimitMax(e_CharStatus.AttrAtkMinRight + i, status[e_CharStatus.AttrAtkMaxRight + i]);
         }
 
         // HP is floored at 1, not 0, so a computed status never starts with zero health.
-        StatusLimitMin(e_CharStatus.HP, 1);
+        StatusLimitMin(e_CharStatus.MaxHP, 1);
         foreach (var type in zeroMins)
         {
             StatusLimitMin(type, 0);

@@ -341,7 +341,7 @@ public class ResultWindow : MonoBehaviour {
         var item = AddRewardItem();
         var icon = item.GetComponentInChildren<ItemIcon>();
         icon.SetByCommodity(reward);
-        if(reward.category == e_CommodityCategory.Item)
+        if(reward.category == e_CommodityCategory.Equip)
         {
             ItemSrc attribute = ItemSrcDataLoader.Instance.Find(new ItemSrcId(reward.commodityId));
             if (!attribute.IsEquipmentItem)

@@ -77,7 +77,7 @@ public sealed class SkillCache : MonoBehaviour
         CurrentSkillPoint = param.unassignedSkillPoints;
         AllSkillPoint = param.totalSkillPoints;
         Tree = SkillSrcDataLoader.Instance.GetTree(param.targetClass);
-        BonusEffectTree = SkillSrcDataLoader.Instance.GetTree(e_Class.eClass_BonusEffect);
+        BonusEffectTree = SkillSrcDataLoader.Instance.GetTree(e_Class.BonusEffectSkillAdd);
 
         var all = new List<LearnedSkillInstance>();
         var learned = new List<LearnedSkillInstance>();

@@ -364,11 +364,11 @@ public partial class SkillInformationView : MonoBehaviour
     }
 
     /// <summary>
-    /// 魔法効果の指す武器スプライト名。MASTERY_TARGET はマスタリビットの立った武器すべて。武器マスタリでなければ null
+    /// 魔法効果の指す武器スプライト名。Mastery はマスタリビットの立った武器すべて。武器マスタリでなければ null
     /// </summary>
     private IEnumerable<string> MasteryEffectToSpriteNames(e_MagicEffect effect, MagicEffectMasteryBit bit)
     {
-        var effects = effect == e_MagicEffect.MASTERY_TARGET
+        var effects = effect == e_MagicEffect.Mastery
             ? System.Enum.GetValues(typeof(e_MagicEffect)).Cast<e_MagicEffect>().Where(e => bit.GetState(e))
             : new[] { effect };
         var names = effects.Select(e => MasteryEffectToSpriteName(e)).DropNull().ToList();

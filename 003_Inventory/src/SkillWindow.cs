@@ -1365,7 +1365,7 @@ public sealed class SkillWindow : Window
 			return;
 		}
 
-		// Only skills of class SPECIAL_NEUTRAL may enter the bonus slot, whichever side of the
+		// Only skills of class BonusEffectSkillAdd may enter the bonus slot, whichever side of the
 		// drop the bonus slot is on; any other class plays a warning sound and leaves every slot
 		// unchanged.
 		if(dropped.name == BonusSkillSlotName && dragged.GetComponent<UISkillIcon>() != null)
@@ -1373,7 +1373,7 @@ public sealed class SkillWindow : Window
 			var sIcon = dragged.GetComponent<UISkillIcon>().Learn;
 			if(sIcon != null)
 			{
-				if(sIcon.Class != e_Class.SPECIAL_NEUTRAL)
+				if(sIcon.Class != e_Class.BonusEffectSkillAdd)
 				{
 					SoundEffect.Play2dSound( PlaySeType.WarningEquipCost );
 					return;
@@ -1385,7 +1385,7 @@ public sealed class SkillWindow : Window
 			var sIcon = dropped.GetComponent<UISkillIcon>().Learn;
 			if(sIcon != null)
 			{
-				if(sIcon.Class != e_Class.SPECIAL_NEUTRAL)
+				if(sIcon.Class != e_Class.BonusEffectSkillAdd)
 				{
 					SoundEffect.Play2dSound( PlaySeType.WarningEquipCost );
 					return;

@@ -40,7 +40,7 @@ public class SlotIconInfo
     {
         // Item commodities take their grade from the item data; any other kind is shown as Common
         // with a commodity icon.
-        if (commodity.category == e_CommodityCategory.Item)
+        if (commodity.category == e_CommodityCategory.Equip)
         {
             var itemSrc = ItemSrcDataLoader.Instance.Find(new ItemSrcId(commodity.commodityId));
             SetData(itemSrc, ItemRarityUtility.calcItemGrade(itemSrc));

@@ -74,7 +74,7 @@ public class TreasureBoxContentsListItem : MonoBehaviour {
 			return;
 		}
 
-		if (commodity.category == e_CommodityCategory.Item)
+		if (commodity.category == e_CommodityCategory.Equip)
 		{
 		   var t = ItemSrcDataLoader.Instance.Find(new ItemSrcId(commodity.commodityId));
 		   // An unknown item id leaves the row with whatever the prefab labels already hold.

@@ -101,7 +101,7 @@ public class TreasureBoxContentsListWindow : MonoBehaviour
 		// Items split by whether they are materials: materials go to the other tab and everything
 		// else to equipment. Unknown item or gem ids are dropped.
 		result.m_contentsItems.ForEach(x => {
-			if (x.category == e_CommodityCategory.Item)
+			if (x.category == e_CommodityCategory.Equip)
 			{
 				var itm = ItemSrcDataLoader.Instance.Find(new ItemSrcId(x.commodityId));
 				if (itm == null) return;

@@ -70,7 +70,7 @@ class WaveBanner : MonoBehaviour
         var itemGrade = reward.grade;
 
         // 達成報酬が装備品の場合はレアリティ計算を行う。
-        if (reward.category == e_CommodityCategory.Item)
+        if (reward.category == e_CommodityCategory.Equip)
         {
             itemGrade = ItemRarityUtility.calcItemGrade(reward);
 

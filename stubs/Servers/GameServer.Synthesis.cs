@@ -134,7 +134,7 @@ namespace Servers
 				var n = c != null && c.Boxes.GetValueOrDefault(id) >= r.m_Num ? r.m_Num : 0;
 				if (n > 0) c.Boxes[id] -= n;
 				var got = Enumerable.Range(0, (int)n).Select(_ => c.Give(1)).Select(i => new GotTreasure { itemUID = i.m_uid, price = BoxPrice,
-					commodity = new t_Commodity { category = e_CommodityCategory.Item, commodityId = i.m_srcId.Value, num = 1 } }).ToArray();
+					commodity = new t_Commodity { category = e_CommodityCategory.Equip, commodityId = i.m_srcId.Value, num = 1 } }).ToArray();
 				g.Reply(l, P.E_PROTOCOL_GmsvGetTreasureBoxInItem, new GmsvGetTreasureBoxInItem { m_TreasureBoxId = r.m_TreasureBoxId, m_OpenNum = n, m_CreatedItemData = got }.Pack());
 			}),
 			(P.E_PROTOCOL_GmsvSellOrGetTreasureRequest, (g, l, a, c, b) =>
@@ -145,7 +145,7 @@ namespace Servers
 				g.Reply(l, P.E_PROTOCOL_GmsvSellOrGetTreasureResult, new GmsvSellOrGetTreasureResult { success = ok || uids.Length == 0 }.Pack());
 			}),
 			(P.E_PROTOCOL_GmsvGetTreasureEquipmentDetailRequest, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvGetTreasureEquipmentDetailResult, new GmsvGetTreasureEquipmentDetailResult { itemDetail = c?.Item(GmsvGetTreasureEquipmentDetailRequest.Unpack(b).itemUID) ?? new t_ItemData() }.Pack())),
-			(P.E_PROTOCOL_GmsvTreasureBoxContentsRequest, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvTreasureBoxContentsResult, new GmsvTreasureBoxContentsResult { m_contentsItems = new[] { new t_Commodity { category = e_CommodityCategory.Item, commodityId = 1, num = 1 } } }.Pack())),
+			(P.E_PROTOCOL_GmsvTreasureBoxContentsRequest, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvTreasureBoxContentsResult, new GmsvTreasureBoxContentsResult { m_contentsItems = new[] { new t_Commodity { category = e_CommodityCategory.Equip, commodityId = 1, num = 1 } } }.Pack())),
 			(P.E_PROTOCOL_GmsvCalculateTreasureBoxPriceRequest, (g, l, a, c, b) =>
 			{
 				var n = c?.Boxes.GetValueOrDefault(GmsvCalculateTreasureBoxPriceRequest.Unpack(b).m_TreasureBoxId.Value) ?? 0;

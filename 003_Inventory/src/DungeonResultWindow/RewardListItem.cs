@@ -22,7 +22,7 @@ namespace DungeonResultWindow
 			this.icon.SetByCommodity(reward);
 			// Non-item rewards and non-equipment items keep the normal grade's name color.
 			e_ItemGrade itemGrade = e_ItemGrade.Common;
-			bool flag = reward.category == e_CommodityCategory.Item;
+			bool flag = reward.category == e_CommodityCategory.Equip;
 			if (flag)
 			{
 				// Only equipment gets a rarity from its grade. Other items hide the rarity icon
