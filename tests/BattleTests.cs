@@ -86,7 +86,7 @@ public class BattleTests : EngineTest
 		Assert.Equal("AccountPointPurchase 0/0", State(unpaid));
 		Object.DestroyImmediate(unpaid.gameObject);
 
-		lock (Game.Accounts) Game.Accounts.Values.Single(a => a.Slots.Contains(me)).VLPoints = 30;
+		lock (Game.Accounts) Game.AccountOf(me).VLPoints = 30;
 		var paid = main.InstantiateRevivalWindow();
 		Frames(() => paid.isActive);
 		Assert.Equal("AccountPointUse 10/30", State(paid));
@@ -110,7 +110,7 @@ public class BattleTests : EngineTest
 	public void B4_WaveDungeonWaveBannerCountdownResurrection()
 	{
 		var me = Enter(typeof(RewardDataLoader));
-		lock (Game.Accounts) Game.Accounts.Values.Single(a => a.Slots.Contains(me)).VLPoints = 30;
+		lock (Game.Accounts) Game.AccountOf(me).VLPoints = 30;
 		var main = Scene();
 		var bannerType = typeof(MainScene).Assembly.GetType("WaveBanner");
 		var parts = new object[] { Asset(typeof(WaveDungeonResurrectionWindow)), Asset(bannerType, typeof(Animation)), Asset(typeof(PvPCountDown), typeof(TweenScale), typeof(TweenColor)) };
@@ -143,7 +143,7 @@ public class BattleTests : EngineTest
 		Assert.Equal(1, main.Darken.Count);
 		Frames(() => main.Darken.Count == 0);
 		Assert.Null(Banner());
-		lock (Game.Accounts) Assert.Equal((false, 20), (me.Dead, Game.Accounts.Values.Single(a => a.Slots.Contains(me)).VLPoints));
+		lock (Game.Accounts) Assert.Equal((false, 20), (me.Dead, Game.AccountOf(me).VLPoints));
 
 		// The mission's end (its trigger) closes the window, which puts the chat (as the Main scene holds it: its adjuster and
 		// its two open buttons) back in its place.

@@ -208,13 +208,13 @@ public class GrowthTests : EngineTest
 		Frames(() => (opened = window.GetComponentInChildren<ChargeVLPointController>()) != null);
 		lock (Game.Accounts) Assert.Equal(e_Class.Fighter, me.Class);
 
-		lock (Game.Accounts) me.VLPoints = 600;
+		lock (Game.Accounts) Game.AccountOf(me).VLPoints = 600;
 		Call(opened, "Close");
 		Frames(() => Equals(Get(window, "_paymentType"), ClassChangeWindow.PaymentType.VLPoint));
 		UIClickListener.Get(ok.gameObject).onClick(ok.gameObject);
 		Frames(() => window == null);
 		Assert.Equal(e_Class.Rogue, COwnPlayerData.Instance.PlayerClass);
-		lock (Game.Accounts) Assert.Equal(100, me.VLPoints);
+		lock (Game.Accounts) Assert.Equal(100, Game.AccountOf(me).VLPoints);
 	}
 
 	// K3: the main scene's story cut-in (as its Resources prefab holds it) runs a script of the message data: background,

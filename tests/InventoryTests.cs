@@ -22,11 +22,11 @@ public class InventoryTests : EngineTest
 		LogIn(typeof(ItemSrcDataLoader), typeof(ItemConstSrcDataLoader), typeof(AudioLoader));
 		var uid = CreateCharacter("inv").m_uid;
 		lock (Game.Accounts) { me = Game.Accounts.Values.First().Slots[0]; foreach (var id in srcIds) me.Give(id); }
-		typeof(ItemSrcDataLoader).GetProperty("Table").SetValue(ItemSrcDataLoader.Instance, new Dictionary<ItemSrcId, ItemSrc>
-		{
-			{ new ItemSrcId(1), new ItemSrc(new t_ItemSrcData { m_id = new ItemSrcId(1), m_category = (ushort)e_ItemCategory.Helm, m_cost = 1, m_sell = 30 }) },
-			{ new ItemSrcId(2), new ItemSrc(new t_ItemSrcData { m_id = new ItemSrcId(2), m_category = (ushort)e_ItemCategory.EvoFusionMaterial, m_sell = 30 }) },
-		});
+		// The same table on the client and the server.
+		var table = new[] { new t_ItemSrcData { m_id = new ItemSrcId(1), m_category = (ushort)e_ItemCategory.Helm, m_cost = 1, m_sell = 25 },
+			new t_ItemSrcData { m_id = new ItemSrcId(2), m_category = (ushort)e_ItemCategory.EvoFusionMaterial, m_sell = 35 } };
+		lock (Game.Accounts) foreach (var d in table) Game.ItemTable[d.m_id.Value] = d;
+		typeof(ItemSrcDataLoader).GetProperty("Table").SetValue(ItemSrcDataLoader.Instance, table.ToDictionary(d => d.m_id, d => new ItemSrc(d)));
 		EngineHost.RegisterScene("Main", () => { });
 		CGmClCli.Instance.sendGmsvCharLogin(new GmsvCharLogin { m_uid = uid });
 		Frames(() => Application.loadedLevelName == "Main" && !MainSystem.Instance.IsLoadingScene);
@@ -89,10 +89,10 @@ public class InventoryTests : EngineTest
 		Call(d, "OnExecute", (GameObject)null);
 		Frames(() => MainScene.Instance.Darken.Count == 0);
 		Assert.Equal(0u, got);
-		lock (Game.Accounts) me.VLPoints = 10;
+		lock (Game.Accounts) Game.AccountOf(me).VLPoints = 10;
 		Call(d, "OnExecute", (GameObject)null);
 		Frames(() => got == 60);
-		lock (Game.Accounts) Assert.Equal(0, me.VLPoints);
+		lock (Game.Accounts) Assert.Equal(0, Game.AccountOf(me).VLPoints);
 	}
 
 	// D2: the inventory view locks a held item (the screen darkens until the answer); the stand-in keeps the lock.
@@ -167,8 +167,8 @@ public class InventoryTests : EngineTest
 		return table;
 	}
 
-	// D5: the sale view sells the listed bag helm and material (grouped by their box types); the stand-in pays 30
-	// each and answers with the player's status, on which the view takes them from the held ones and releases the darkening.
+	// D5: the sale view sells the listed bag helm and material (grouped by their box types); the stand-in pays their
+	// prices (25 and 35) and answers with the player's status, on which the view takes them from the held ones and releases the darkening.
 	[Fact]
 	public void D5_SellFromBag()
 	{
@@ -181,7 +181,7 @@ public class InventoryTests : EngineTest
 		Assert.Empty(COwnPlayerData.Instance.HavingItems.HavingItem);
 	}
 
-	// D5 from storage: the table shows the storage's items; the stand-in sells the listed one (30) and the view takes
+	// D5 from storage: the table shows the storage's items; the stand-in sells the listed one at its price (35) and the view takes
 	// it from the table on the result.
 	[Fact]
 	public void D5_SellFromStorage()
@@ -193,7 +193,7 @@ public class InventoryTests : EngineTest
 		var item = new ItemInstance(kept);
 		bag.Refresh(new CharacterEquipments(new[] { item }), 100);
 		Call(Sale(InventoryRootWindow.PageType.Storage, bag, new[] { item }), "SendStorageItemSaleRequest");
-		Frames(() => { lock (Game.Accounts) return me.Gold == 30; });
+		Frames(() => { lock (Game.Accounts) return me.Gold == 35; });
 		Frames(() => bag.NowItemCount() == 0);
 		lock (Game.Accounts) Assert.Empty(me.Storage);
 	}
@@ -232,7 +232,7 @@ public class InventoryTests : EngineTest
 		Frames(() => MainScene.Instance.Darken.Count == 0);
 		var dialog = view.GetComponentsInChildren<StorageExpandConfirmDialog>().Single(d => d.transform.parent == view.transform);
 		Assert.True(((GameObject)Get(dialog, "buyVLPointView")).activeSelf);
-		lock (Game.Accounts) me.VLPoints = 10;
+		lock (Game.Accounts) Game.AccountOf(me).VLPoints = 10;
 		Call(dialog, "OnExecute", (GameObject)null);
 		Frames(() => view.StorageItemTable.Capacity == 110);
 		Object.DestroyImmediate(camera.gameObject);

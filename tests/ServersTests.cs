@@ -100,13 +100,13 @@ public class ServersTests : IDisposable
 	[Fact]
 	public void PurchaseUnpaidUnlessSet()
 	{
-		var pu = new PurchaseServer(0);
+		var pu = new PurchaseServer(0, game);
 		pu.Start();
 		var c = new Pu();
 		c.OnRecvPacket += (id, b) => { if (id > 1 || id < 0) c.Dispatch(id, b); };
 		c.BeginSecureConnect("127.0.0.1", pu.Port, Pins(), delegate { });
 		Open(c, c.In);
-		var req = new PurchaseChargeVLPoint { accountUID = 7, receipt = "r" };
+		var req = new PurchaseChargeVLPoint { accountUID = game.NewAccount().Uid, receipt = "r" };
 		Assert.Equal(e_PurchaseCodeChargeResult.InvalidReceipt, Await<PurchaseChargeVLPointResponseFailure>(c, c.In, () => c.sendPurchaseChargeVLPoint(req)).result);
 		pu.PaidPoints = 100;
 		Assert.Equal(100, Await<PurchaseChargeVLPointResponse>(c, c.In, () => c.sendPurchaseChargeVLPoint(req)).response.UserPoint.Value);

@@ -37,7 +37,7 @@ public class ShopTests : EngineTest
 	[Fact]
 	public void J3_ChargeViewUnpaidStaysPaidCharges()
 	{
-		var pu = new PurchaseServer(0) { Products = new[] {
+		var pu = new PurchaseServer(0, Game) { Products = new[] {
 			new VLPointProductMaster { ProductId = new PuClProductId("vc100"), Price = new PuClVLPrice(120), Point = new PuClVLPoint(100), GratisPoint = new PuClVLPoint(5), IsExhibition = true, Description = "100" },
 			new VLPointProductMaster { ProductId = new PuClProductId("old"), IsExhibition = false } } };
 		pu.Start();

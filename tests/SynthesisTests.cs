@@ -49,6 +49,9 @@ public class SynthesisTests : EngineTest
 	static void Items() => typeof(ItemSrcDataLoader).GetProperty("Table").SetValue(ItemSrcDataLoader.Instance, new Dictionary<ItemSrcId, ItemSrc>
 		{ { new ItemSrcId(1), new ItemSrc(new t_ItemSrcData { m_id = new ItemSrcId(1), m_category = (ushort)e_ItemCategory.Helm }) } });
 
+	// Box 7 on the stand-in holds the helm.
+	static readonly t_Commodity[] Helm = { new t_Commodity { category = e_CommodityCategory.Item, commodityId = 1, num = 1 } };
+
 	// D12: the held and dropped treasure-box caches fill from the character's boxes.
 	[Fact]
 	public void D12_TreasureBoxCachesLoadHeldAndDropped()
@@ -238,14 +241,14 @@ public class SynthesisTests : EngineTest
 		var vc = (Inventory.UseVCView)Get(select, "useVcView");
 		foreach (var points in new[] { 0, 5 })
 		{
-			lock (Game.Accounts) me.VLPoints = points;
+			lock (Game.Accounts) Game.AccountOf(me).VLPoints = points;
 			Click((Component)Get(select, "useVcButton"));
 			Frames(() => scene.Darken.Count == 0 && vc.gameObject.activeSelf);
 			Assert.Equal(points == 0, ((GameObject)Get(vc, "buyVCView")).activeSelf);
 			Click((Component)Get(vc, points == 0 ? "buyVCCancelButton" : "executeButton"));
 		}
 		Frames(() => scene.Darken.Count == 0 && item.GemSockets.Count == 0);
-		lock (Game.Accounts) Assert.Equal((1u, 0), (me.Gems[5], me.VLPoints));
+		lock (Game.Accounts) Assert.Equal((1u, 0), (me.Gems[5], Game.AccountOf(me).VLPoints));
 	}
 
 	// Build for a script class the tests cannot name (internal).
@@ -279,6 +282,7 @@ public class SynthesisTests : EngineTest
 	public void D12_OpenTreasureBoxAndSellWhatCameOut()
 	{
 		var me = Enter(c => c.Boxes[7] = 2, typeof(ItemSrcDataLoader), typeof(AudioLoader), typeof(TreasureBoxDataLoader));
+		Game.TreasureBoxContents[7] = Helm;
 		Items();
 		Sounds();
 		var scene = Scene();
@@ -314,12 +318,13 @@ public class SynthesisTests : EngineTest
 		Frames(() => window == null);
 	}
 
-	// D12: the contents list of a box asks its contents (the screen darkens); the stand-in's one helm is listed on the
+	// D12: the contents list of a box asks its contents (the screen darkens); the box's one helm is listed on the
 	// equipment tab.
 	[Fact]
 	public void D12_TreasureBoxContentsListed()
 	{
 		Enter(c => { }, typeof(ItemSrcDataLoader), typeof(ItemConstSrcDataLoader));
+		Game.TreasureBoxContents[7] = Helm;
 		Items();
 		var scene = Scene();
 		var list = Build<TreasureBoxContentsListWindow>(root.transform, "Contents");

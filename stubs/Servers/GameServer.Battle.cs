@@ -1,7 +1,8 @@
 // Stands in for the game server's field and battle requests: move, warp to an area map, return to town, revival
 // (ticket or account points; points stay unpaid unless a test sets them), closing the result window; and what the
 // server itself starts in a dungeon (the next wave, a fall, the mission's end), played by a test's call.
-// Normal attacks and skills hit the nearest monster (one a test makes appear) in reach; a kill gives its experience.
+// Normal attacks and skills hit the nearest monster (one a test makes appear) in reach for the worn weapon's attack (the item
+// table's; none: the level), a skill taking its MP; a kill gives its experience. A warp to an area map takes its stamina.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -12,7 +13,7 @@ namespace Servers
 {
 	public sealed partial class Account
 	{
-		/// <summary>Paid account (VL) points: 0, unpaid, unless a test's own call sets them.</summary>
+		/// <summary>Paid account (VL) points, the one balance: 0, unpaid, unless a test's own call sets them or a paid charge credits them.</summary>
 		public int VLPoints;
 	}
 
@@ -37,7 +38,8 @@ namespace Servers
 		/// <summary>Falls a wave dungeon allows; waiting time (ms) before a revival.</summary>
 		public uint WaveFalls = 3, WaveRevivalWait = 10000;
 
-		Link LinkOf(Chara c) { return Accounts.Values.First(a => a.Slots.Contains(c)).Link; }
+		public Account AccountOf(Chara c) { return Accounts.Values.First(a => a.Slots.Contains(c)); }
+		Link LinkOf(Chara c) { return AccountOf(c).Link; }
 
 		/// <summary>The next wave of c's wave dungeon begins: its countdown, then its banner.</summary>
 		public void NextWave(Chara c)
@@ -55,7 +57,7 @@ namespace Servers
 		{
 			lock (Accounts)
 			{
-				var a = Accounts.Values.First(x => x.Slots.Contains(c));
+				var a = AccountOf(c);
 				c.Dead = true;
 				c.Falls++;
 				Reply(a.Link, P.E_PROTOCOL_GmsvOpenWaveDungeonResurrectionWindow, new GmsvOpenWaveDungeonResurrectionWindow { deathCount = WaveFalls - c.Falls, cost = new VLPoint(RevivalPrice),
@@ -92,17 +94,23 @@ namespace Servers
 				(c.X, c.Y) = (r.m_toX, r.m_toY);
 				g.Reply(l, P.E_PROTOCOL_GmsvMove, new GmsvMove { m_uid = new CharacterUID(c.Uid), m_eMoveType = r.m_eMoveType, m_angle = r.m_angle, m_fromX = r.m_fromX, m_fromY = r.m_fromY, m_toX = r.m_toX, m_toY = r.m_toY }.Pack());
 			}),
+			// Enough stamina for the map: confirm; else as for a dungeon, a potion or the price in points.
 			(P.E_PROTOCOL_GmsvHaveNeedfulStaminaOfSelectedAreaMap, (g, l, a, c, b) =>
 			{
 				var r = GmsvHaveNeedfulStaminaOfSelectedAreaMap.Unpack(b);
-				g.Reply(l, P.E_PROTOCOL_GmsvConfirmWarpToAreaMap, new GmsvConfirmWarpToAreaMap { m_cuid = r.m_cuid, m_mapId = r.m_mapId, m_isParty = r.m_isParty }.Pack());
+				var need = g.MapStamina(r.m_mapId);
+				if (c == null || c.Stamina >= need) g.Reply(l, P.E_PROTOCOL_GmsvConfirmWarpToAreaMap, new GmsvConfirmWarpToAreaMap { m_cuid = r.m_cuid, m_mapId = r.m_mapId, m_isParty = r.m_isParty }.Pack());
+				else g.NeedStamina(l, a, c, need);
 			}),
 			(P.E_PROTOCOL_GmsvRequestWarp, (g, l, a, c, b) =>
 			{
 				var r = GmsvRequestWarp.Unpack(b);
-				var ok = c != null && r.m_uid.Value == c.Uid;
+				var ok = c != null && r.m_uid.Value == c.Uid && c.Stamina >= g.MapStamina(r.m_uMapId);
 				g.Reply(l, P.E_PROTOCOL_GmsvResponseToRequestWarp, new GmsvResponseToRequestWarp { m_result = ok ? e_RequestWarpResult.Success : e_RequestWarpResult.Failure }.Pack());
-				if (ok) g.Reply(l, P.E_PROTOCOL_GmsvWarp, WarpTo(c, r.m_uMapId).Pack());
+				if (!ok) return;
+				c.Stamina -= g.MapStamina(r.m_uMapId);
+				g.Stamina(l, c);
+				g.Reply(l, P.E_PROTOCOL_GmsvWarp, WarpTo(c, r.m_uMapId).Pack());
 			}),
 			(P.E_PROTOCOL_GmsvReturnToTownRequest, (g, l, a, c, b) =>
 			{
@@ -120,8 +128,9 @@ namespace Servers
 					: e_RevivalError.InvalidKind;
 				if (error == e_RevivalError.None)
 				{
-					if (kind == e_RevivalKind.RevivalTicket) c.RevivalTickets--; else a.VLPoints -= g.RevivalPrice;
+					if (kind == e_RevivalKind.RevivalTicket) g.Ticket(l, TicketKind.Revival, --c.RevivalTickets); else a.VLPoints -= g.RevivalPrice;
 					c.Dead = false;
+					g.Reply(l, P.E_PROTOCOL_GmsvSomeoneRevivalNotify, new GmsvSomeoneRevivalNotify { m_uid = new CharacterUID(c.Uid), m_x = c.X, m_y = c.Y, m_kind = kind }.Pack());
 				}
 				if (c != null && c.Wave > 0) g.Reply(l, P.E_PROTOCOL_GmsvWaveDungeonResurrectionResponse, new GmsvWaveDungeonResurrectionResponse { characterUID = new CharacterUID(c.Uid), error = error }.Pack());
 				else g.Reply(l, P.E_PROTOCOL_GmsvResponseRevival, new GmsvResponseRevival { cuid = new CharacterUID(c?.Uid ?? 0), error = error }.Pack());
@@ -130,8 +139,7 @@ namespace Servers
 
 		/// <summary>Monsters on the field by uid: their map and place, the HP left and the experience their kill gives.</summary>
 		public readonly Dictionary<ulong, (MapId Map, float X, float Y, double Hp, uint Exp)> Monsters = new Dictionary<ulong, (MapId, float, float, double, uint)>();
-		/// <summary>What one hit takes off a monster and how far from the attacker it reaches.</summary>
-		public double HitDamage = 10;
+		/// <summary>How far from the attacker a hit reaches.</summary>
 		public float Reach = 3;
 		/// <summary>The experience from a level to the next, as the game's experience table holds it.</summary>
 		public Func<uint, uint> NextLevelExp = lv => 100 * lv;
@@ -161,24 +169,30 @@ namespace Servers
 			me.m_basicStatus = new GmsvBasicCharStatusChanged { m_uid = me.m_common.m_uid, m_name = c.Name, m_level = new CharacterLevel(c.Level), m_maxHp = c.MaxHp, m_maxMp = c.MaxMp, m_charGroup = (byte)e_CharGroup.NormalPlayer };
 			me.m_volatileStatus = new GmsvVolatileCharStatusChanged { m_uid = me.m_common.m_uid, m_nowHp = c.Hp, m_nowMp = c.Mp, m_maxHp = c.MaxHp, m_maxMp = c.MaxMp,
 				m_moveSpeed = new t_MoveSpeed { m_walkSpeed = DefaultMoveSpeed.Walk, m_runSpeed = DefaultMoveSpeed.Run, m_lockSpeed = DefaultMoveSpeed.Lock, m_motionSpeed = 1 } };
-			me.m_playerStatus = new GmsvPlayerStatusChanged { m_uid = me.m_common.m_uid, m_class = c.Class, m_nowExp = c.Exp };
+			me.m_playerStatus = new GmsvPlayerStatusChanged { m_uid = me.m_common.m_uid, m_class = c.Class, m_nowExp = c.Exp, m_money = (uint)c.Gold };
 			ItemSrcId Hand(int slot) => c.Wearing().FirstOrDefault(i => i.m_slotNo == slot)?.m_srcId ?? new ItemSrcId();
 			me.m_equipments.m_equipments = new t_PlayerMainEquipment { m_rightHandItemSrcId = Hand(3), m_leftHandItemSrcId = Hand(2) };
 			me.m_showingEquipments = new t_PlayerShowingEquipment { m_rightHandItemSrcId = Hand(3), m_leftHandItemSrcId = Hand(2) };
 		}
 
-		// c's attack or skill (its sequence no) from (x, y): the nearest monster in reach takes a hit; at no HP left it
-		// disappears and c gets its experience, levelling up at each level's threshold.
-		void Attack(Link l, Chara c, uint sequence, float x, float y)
+		// c's attack or skill (its sequence no, the MP it takes) from (x, y): the MP goes; the nearest monster in reach takes a hit
+		// of the right-hand weapon's attack; at no HP left it disappears and c gets its experience, levelling up at each level's threshold.
+		void Attack(Link l, Chara c, uint sequence, float x, float y, double mp = 0)
 		{
 			if (c == null) return;
-			Reply(l, P.E_PROTOCOL_GmsvUseSkillResult, new GmsvUseSkillResult { m_skillSequence = sequence, m_skillInstanceId = sequence, m_result = c.Dead ? e_UseSkillResult.NotUsable : e_UseSkillResult.Success }.Pack());
+			var usable = !c.Dead && c.Mp >= mp;
+			Reply(l, P.E_PROTOCOL_GmsvUseSkillResult, new GmsvUseSkillResult { m_skillSequence = sequence, m_skillInstanceId = sequence, m_result = usable ? e_UseSkillResult.Success : e_UseSkillResult.NotUsable }.Pack());
+			if (!usable) return;
+			c.Mp -= mp;
+			if (mp > 0) Reply(l, P.E_PROTOCOL_GmsvDamage, new GmsvDamage { m_uid = new CharacterUID(c.Uid), m_attackerUID = new CharacterUID(c.Uid), m_damageType = e_DamageType.MP, m_hp = c.Mp, m_normDamage = mp }.Pack());
 			float Away(float mx, float my) => (mx - x) * (mx - x) + (my - y) * (my - y);
 			var (uid, m) = Monsters.Where(n => n.Value.Map.Equals(c.Map) && Away(n.Value.X, n.Value.Y) <= Reach * Reach).OrderBy(n => Away(n.Value.X, n.Value.Y)).FirstOrDefault();
-			if (c.Dead || m.Map == null) return;
-			m.Hp = Math.Max(0, m.Hp - HitDamage);
+			if (m.Map == null) return;
+			var weapon = c.Wearing().Where(i => i.m_slotNo == 3).Select(i => ItemTable.GetValueOrDefault(i.m_srcId.Value)).FirstOrDefault(w => w != null);
+			var damage = weapon == null ? c.Level : (weapon.m_atkMin + weapon.m_atkMax) / 2;
+			m.Hp = Math.Max(0, m.Hp - damage);
 			Monsters[uid] = m;
-			Reply(l, P.E_PROTOCOL_GmsvDamage, new GmsvDamage { m_uid = new CharacterUID(uid), m_attackerUID = new CharacterUID(c.Uid), m_damageType = e_DamageType.Normal, m_hp = m.Hp, m_normDamage = HitDamage }.Pack());
+			Reply(l, P.E_PROTOCOL_GmsvDamage, new GmsvDamage { m_uid = new CharacterUID(uid), m_attackerUID = new CharacterUID(c.Uid), m_damageType = e_DamageType.Normal, m_hp = m.Hp, m_normDamage = damage }.Pack());
 			if (m.Hp > 0) return;
 			Monsters.Remove(uid);
 			Reply(l, P.E_PROTOCOL_GmsvDisappear, new GmsvDisappear { m_aUid = new[] { new CharacterUID(uid) } }.Pack());
@@ -194,7 +208,17 @@ namespace Servers
 
 		static readonly int attackHandlers = Register(
 			(P.E_PROTOCOL_GmsvUseNormalAttackRequest, (g, l, a, c, b) => { var r = GmsvUseNormalAttackRequest.Unpack(b); g.Attack(l, c, r.m_skillSequence, r.m_x, r.m_y); }),
-			(P.E_PROTOCOL_GmsvUseSkillReq, (g, l, a, c, b) => { var r = GmsvUseSkillReq.Unpack(b); g.Attack(l, c, r.m_skillSequence, r.m_x, r.m_y); }));
+			(P.E_PROTOCOL_GmsvUseSkillReq, (g, l, a, c, b) => { var r = GmsvUseSkillReq.Unpack(b); g.Attack(l, c, r.m_skillSequence, r.m_x, r.m_y, g.SkillTable.GetValueOrDefault(r.m_id.Value)?.m_mp ?? 0); }));
+
+		/// <summary>c dies where it stands: its client is asked to open the revival window (or revive by itself), its time limit the wait before a revival.</summary>
+		public void Die(Chara c)
+		{
+			lock (Accounts)
+			{
+				c.Dead = true;
+				Reply(LinkOf(c), P.E_PROTOCOL_GmsvOpenRevivalWindowOrAutoRevival, new GmsvOpenRevivalWindowOrAutoRevival { m_clock = new FloorTime((int)WaveRevivalWait) }.Pack());
+			}
+		}
 
 		/// <summary>The battle HUD's value id: the monsters left in c's map (an Int), pushed to c.</summary>
 		public void BattleUIValue(Chara c, BattleUIValueId id)

@@ -151,18 +151,19 @@ namespace Servers
 				var id = GmsvHaveNeedfulStaminaOfSelectedDungeon.Unpack(b).m_dungeonId;
 				if (c == null || !g.Dungeons.TryGetValue(id.Value, out var d)) g.Reply(l, P.E_PROTOCOL_GmsvNotEnoughStamina, new GmsvNotEnoughStamina().Pack());
 				else if (c.Stamina >= d.Stamina) g.Reply(l, P.E_PROTOCOL_GmsvConfirmWarpToDungeonLobby, new GmsvConfirmWarpToDungeonLobby { m_dungeonId = id }.Pack());
-				else if (c.APPotions > 0) g.Reply(l, P.E_PROTOCOL_GmsvConfirmUseAPPotion, new GmsvConfirmUseAPPotion { m_RequireStamina = d.Stamina }.Pack());
-				else g.Reply(l, P.E_PROTOCOL_GmsvStaminaPaymentInformation, new GmsvStaminaPaymentInformation { m_RequireStamina = d.Stamina, m_PointNow = new VLPoint(0), m_RequirePoint = new VLPoint((int)g.StaminaPrice) }.Pack()); }),
+				else g.NeedStamina(l, a, c, d.Stamina); }),
 			(P.E_PROTOCOL_GmsvRefreshStamina, (g, l, a, c, b) => {
 				if (c == null || c.APPotions == 0) { g.Reply(l, P.E_PROTOCOL_GmsvNotEnoughStamina, new GmsvNotEnoughStamina().Pack()); return; }
 				c.APPotions--; c.Stamina = g.MaxStamina; g.Stamina(l, c); }),
-			// Paying is refused: the stand-in credits no VC.
-			(P.E_PROTOCOL_GmsvStaminaPaymentRequest, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvNotEnoughStamina, new GmsvNotEnoughStamina().Pack())),
+			// Paying takes the price from the account's points and fills the stamina; short of points it is refused.
+			(P.E_PROTOCOL_GmsvStaminaPaymentRequest, (g, l, a, c, b) => {
+				if (c == null || a.VLPoints < g.StaminaPrice) { g.Reply(l, P.E_PROTOCOL_GmsvNotEnoughStamina, new GmsvNotEnoughStamina().Pack()); return; }
+				a.VLPoints -= (int)g.StaminaPrice; c.Stamina = g.MaxStamina; g.Stamina(l, c); }),
 			// Entry takes the stamina (told as the payment made), then warps to the dungeon's lobby.
 			(P.E_PROTOCOL_GmsvDungeonLobbyEntryRequest, (g, l, a, c, b) => {
 				var id = GmsvDungeonLobbyEntryRequest.Unpack(b).m_dungeonId;
 				if (c == null || !g.Dungeons.TryGetValue(id.Value, out var d) || c.Stamina < d.Stamina) { g.Reply(l, P.E_PROTOCOL_GmsvNotEnoughStamina, new GmsvNotEnoughStamina().Pack()); return; }
-				g.Reply(l, P.E_PROTOCOL_GmsvStaminaPaymentInformation, new GmsvStaminaPaymentInformation { m_RequireStamina = d.Stamina, m_PointNow = new VLPoint(0), m_RequirePoint = new VLPoint(0) }.Pack());
+				g.Reply(l, P.E_PROTOCOL_GmsvStaminaPaymentInformation, new GmsvStaminaPaymentInformation { m_RequireStamina = d.Stamina, m_PointNow = new VLPoint(a.VLPoints), m_RequirePoint = new VLPoint(0) }.Pack());
 				g.EnterDungeon(l, c, id); }),
 			// Rooms: the list shows the open rooms (no pass number) of the group's dungeons; auto-join takes the first the character may join.
 			(P.E_PROTOCOL_GmsvRequestDungeonRoomList, (g, l, a, c, b) => { var q = GmsvRequestDungeonRoomList.Unpack(b); g.Reply(l, P.E_PROTOCOL_GmsvReplyDungeonRoomList, new GmsvReplyDungeonRoomList {
@@ -291,6 +292,16 @@ namespace Servers
 				g.TellLobby(x);
 				c.Map = g.PartyLobbyMap;
 				g.Reply(l, P.E_PROTOCOL_GmsvWarp, new GmsvWarp { m_charWarp = new t_CharWarp { m_floorUID = new FloorUID(c.Map.Value), m_floorId = c.Map } }.Pack()); }));
+
+		/// <summary>c lacks the stamina needed: a potion if c has one, else the price in the account's points.</summary>
+		void NeedStamina(Link l, Account a, Chara c, uint need)
+		{
+			if (c.APPotions > 0) Reply(l, P.E_PROTOCOL_GmsvConfirmUseAPPotion, new GmsvConfirmUseAPPotion { m_RequireStamina = need }.Pack());
+			else Reply(l, P.E_PROTOCOL_GmsvStaminaPaymentInformation, new GmsvStaminaPaymentInformation { m_RequireStamina = need, m_PointNow = new VLPoint(a.VLPoints), m_RequirePoint = new VLPoint((int)StaminaPrice) }.Pack());
+		}
+
+		/// <summary>The stamina an area map takes (the area map table's; none for a map it does not hold).</summary>
+		uint MapStamina(MapId map) { return AreaMaps.GetValueOrDefault(map.Value)?.stamina ?? 0; }
 
 		void Stamina(Link l, Chara c)
 		{

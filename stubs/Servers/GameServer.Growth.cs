@@ -1,5 +1,6 @@
-// Stands in for the game server's growth requests: skill status, learning, slots and resets; class up and
-// same-tier class change; quests (list, accept, abandon, reward with its money pushed to the status, cleared flags);
+// Stands in for the game server's growth requests: skill status, learning (groups of the class's tree up to their
+// maximum level), slots and resets; class up and same-tier class change; the tickets (synced at character login,
+// told on each change); quests (list, accept, abandon, reward with its money pushed to the status, cleared flags);
 // tutorial reports to player flags; the prologue movie's start and finish.
 using System;
 using System.Collections.Generic;
@@ -55,7 +56,9 @@ namespace Servers
 			{
 				var r = GmsvLearnSkillRequest.Unpack(b);
 				c = Me(a, c);
-				var ok = c != null && r.requestList.All(i => i.addLevel.Value > 0) && r.requestList.Sum(i => i.addLevel.Value) <= c.UnassignedSkillPoints;
+				var tree = c == null ? null : g.SkillTrees.GetValueOrDefault(c.Class);
+				var ok = c != null && r.requestList.All(i => i.addLevel.Value > 0 && tree?.groups.FirstOrDefault(x => x.id.Value == i.skillGroupId.Value) is SkillGroupRaw gr
+					&& c.Skills.GetValueOrDefault(i.skillGroupId.Value) + i.addLevel.Value <= gr.maxLevel.Value) && r.requestList.Sum(i => i.addLevel.Value) <= c.UnassignedSkillPoints;
 				if (ok) foreach (var i in r.requestList) c.Skills[i.skillGroupId.Value] = c.Skills.GetValueOrDefault(i.skillGroupId.Value) + i.addLevel.Value;
 				g.Reply(l, P.E_PROTOCOL_GmsvLearnSkillResult, new GmsvLearnSkillResult { requestId = r.requestId, success = ok }.Pack());
 				if (ok) g.SkillStatus(l, c);
@@ -72,19 +75,19 @@ namespace Servers
 			{
 				c = Me(a, c);
 				var ok = c != null && c.SkillResetTickets > 0;
-				if (ok) { c.SkillResetTickets--; c.Skills.Clear(); c.SkillSlots = new SkillGroupId[0]; }
+				if (ok) { g.Ticket(l, TicketKind.SkillReset, --c.SkillResetTickets); c.Skills.Clear(); c.SkillSlots = new SkillGroupId[0]; }
 				g.Reply(l, P.E_PROTOCOL_GmsvSkillResetTicketResult, new GmsvSkillResetTicketResult { result = ok ? SkillResetResult.Success : SkillResetResult.Error }.Pack());
 			}),
 			(P.E_PROTOCOL_GmsvTryToSkillResetByVLPoint, (g, l, a, c, b) =>
 			{
-				var have = Me(a, c)?.VLPoints ?? 0;
+				var have = a.VLPoints;
 				g.Reply(l, P.E_PROTOCOL_GmsvResponseSkillResetByVLPoint, new GmsvResponseSkillResetByVLPoint { success = have >= g.SkillResetPrice, usablePoint = new VLPoint(have), requirePoint = new VLPoint(g.SkillResetPrice) }.Pack());
 			}),
 			(P.E_PROTOCOL_GmsvSkillResetPaymentRequest, (g, l, a, c, b) =>
 			{
 				c = Me(a, c);
-				var ok = c != null && c.VLPoints >= g.SkillResetPrice;
-				if (ok) { c.VLPoints -= g.SkillResetPrice; c.Skills.Clear(); c.SkillSlots = new SkillGroupId[0]; }
+				var ok = c != null && a.VLPoints >= g.SkillResetPrice;
+				if (ok) { a.VLPoints -= g.SkillResetPrice; c.Skills.Clear(); c.SkillSlots = new SkillGroupId[0]; }
 				g.Reply(l, P.E_PROTOCOL_GmsvSkillResetPaymentRequestReply, new GmsvSkillResetPaymentRequestReply { result = ok ? SkillResetResult.Success : SkillResetResult.Error }.Pack());
 			}),
 			(P.E_PROTOCOL_GmsvIsPossibleToChangeToHigherClass, (g, l, a, c, b) =>
@@ -108,11 +111,11 @@ namespace Servers
 			}),
 			(P.E_PROTOCOL_GmsvRequestChangeableSameClasses, (g, l, a, c, b) =>
 				g.Reply(l, P.E_PROTOCOL_GmsvResponseChangeableSameClasses, new GmsvResponseChangeableSameClasses { classes = SameTier(Me(a, c)?.Class ?? 0) }.Pack())),
-			(P.E_PROTOCOL_GmsvSameClassChangeTicketRequest, (g, l, a, c, b) => g.ChangeSameClass(l, Me(a, c), GmsvSameClassChangeTicketRequest.Unpack(b).targetClass, false)),
-			(P.E_PROTOCOL_GmsvSameClassChangePaymentRequest, (g, l, a, c, b) => g.ChangeSameClass(l, Me(a, c), GmsvSameClassChangePaymentRequest.Unpack(b).targetClass, true)),
+			(P.E_PROTOCOL_GmsvSameClassChangeTicketRequest, (g, l, a, c, b) => g.ChangeSameClass(l, a, Me(a, c), GmsvSameClassChangeTicketRequest.Unpack(b).targetClass, false)),
+			(P.E_PROTOCOL_GmsvSameClassChangePaymentRequest, (g, l, a, c, b) => g.ChangeSameClass(l, a, Me(a, c), GmsvSameClassChangePaymentRequest.Unpack(b).targetClass, true)),
 			(P.E_PROTOCOL_GmsvTryToSameClassChangeByVLPoint, (g, l, a, c, b) =>
 			{
-				var have = Me(a, c)?.VLPoints ?? 0;
+				var have = a.VLPoints;
 				g.Reply(l, P.E_PROTOCOL_GmsvResponseSameClassChangeByVLPoint, new GmsvResponseSameClassChangeByVLPoint { success = have >= g.ClassChangePrice, usablePoint = new VLPoint(have), requirePoint = new VLPoint(g.ClassChangePrice) }.Pack());
 			}),
 			(P.E_PROTOCOL_GmsvAcceptableQuestListRequest, (g, l, a, c, b) =>
@@ -156,7 +159,7 @@ namespace Servers
 				if (ok) { c.Quests.Remove(no.Value); c.QuestsDone.Add(no.Value); c.Gold += g.QuestRewards[no.Value]; }
 				g.Reply(l, P.E_PROTOCOL_GmsvReceiveQuestRewardReply, new GmsvReceiveQuestRewardReply { data = ok ? Quest(g, no.Value) : new QuestBasicData { questNo = no }, result = ok ? ReceiveQuestRewardResult.Accepted : ReceiveQuestRewardResult.notReceivable }.Pack());
 				// The reward money reaches the own player's status.
-				if (ok) g.Reply(l, P.E_PROTOCOL_GmsvPlayerStatusChanged, new GmsvPlayerStatusChanged { m_uid = new CharacterUID(c.Uid), m_class = c.Class, m_money = (uint)c.Gold }.Pack());
+				if (ok) g.Money(l, c);
 			}),
 			(P.E_PROTOCOL_GmsvTutorialCompletionReport, (g, l, a, c, b) =>
 			{
@@ -168,11 +171,21 @@ namespace Servers
 			(P.E_PROTOCOL_GmsvStartPrologueMovie, (g, l, a, c, b) => { if ((c = Me(a, c)) != null) c.PrologueStarted = true; }),
 			(P.E_PROTOCOL_GmsvFinishPrologueMovie, (g, l, a, c, b) => { if ((c = Me(a, c)) != null) c.PrologueFinished = c.PrologueStarted; }));
 
-		void ChangeSameClass(Link l, Chara c, e_Class target, bool paid)
+		void ChangeSameClass(Link l, Account a, Chara c, e_Class target, bool paid)
 		{
-			var ok = c != null && SameTier(c.Class).Contains(target) && (paid ? c.VLPoints >= ClassChangePrice : c.ClassChangeTickets > 0);
-			if (ok) { c.Class = target; if (paid) c.VLPoints -= ClassChangePrice; else c.ClassChangeTickets--; }
+			var ok = c != null && SameTier(c.Class).Contains(target) && (paid ? a.VLPoints >= ClassChangePrice : c.ClassChangeTickets > 0);
+			if (ok) { c.Class = target; if (paid) a.VLPoints -= ClassChangePrice; else Ticket(l, TicketKind.ClassChange, --c.ClassChangeTickets); }
 			Reply(l, P.E_PROTOCOL_GmsvResponseChangingSameClass, new GmsvResponseChangingSameClass { result = ok ? ResultToChangingSameClass.Success : ResultToChangingSameClass.Failure, afterClass = c?.Class ?? 0 }.Pack());
 		}
+
+		/// <summary>c's tickets, as the client's ticket table holds them: sent at the character's login.</summary>
+		void Tickets(Link l, Chara c)
+		{
+			Reply(l, P.E_PROTOCOL_GmsvSynchronizeTickets, new GmsvSynchronizeTickets { tickets = new[] { (TicketKind.Revival, c.RevivalTickets), (TicketKind.SkillReset, c.SkillResetTickets), (TicketKind.ClassChange, c.ClassChangeTickets) }
+				.Select(t => new TicketData { name = t.Item1, amount = t.Item2 }).ToArray() }.Pack());
+		}
+
+		/// <summary>One ticket's new count, told to the client.</summary>
+		void Ticket(Link l, TicketName name, int amount) { Reply(l, P.E_PROTOCOL_GmsvNoticeTicket, new GmsvNoticeTicket { ticket = new TicketData { name = name, amount = amount } }.Pack()); }
 	}
 }

@@ -74,11 +74,12 @@ namespace Servers
 			(P.E_PROTOCOL_GmsvRequestSyncHavingItems, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvReplySyncHavingItems, new GmsvReplySyncHavingItems { itemDataList = c?.Bag() ?? new t_ItemData[0], capacity = c?.BagCapacity ?? 0 }.Pack())),
 			(P.E_PROTOCOL_GmsvRequestSyncEquippingItems, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvReplySyncEquippingItems, new GmsvReplySyncEquippingItems { itemDataList = c?.Wearing() ?? new t_ItemData[0] }.Pack())),
 
-			// Sale (no reply of its own: the new money comes in the player's status), paid only when every item is in the bag.
+			// Sale (no reply of its own: the new money comes in the player's status) at the items' prices, paid only when every item is in the bag.
 			(P.E_PROTOCOL_GmsvSellEquipments, (g, l, a, c, b) =>
 			{
 				var uids = GmsvSellEquipments.Unpack(b).sellEquipments.SelectMany(x => x.itemUIDs).ToList();
-				if (c != null && uids.All(u => c.Item(u) != null && !c.Worn.ContainsKey(u) && !c.Item(u).locked) && c.Take(uids)) c.Gold += (ulong)(ItemPrice * uids.Count);
+				var price = (ulong)uids.Sum(u => c?.Item(u) is t_ItemData i ? g.SellPrice(i) : 0);
+				if (c != null && uids.All(u => c.Item(u) != null && !c.Worn.ContainsKey(u) && !c.Item(u).locked) && c.Take(uids)) c.Gold += price;
 				g.Money(l, c);
 			}),
 			// Sale from storage: its own result, then the player's status; paid only when every item is in storage and unlocked.
@@ -86,16 +87,16 @@ namespace Servers
 			{
 				var sold = GmsvSellInStorageItemsRequest.Unpack(b).itemUIDs.Select(u => c?.Storage.FirstOrDefault(i => i.m_uid == u)).ToList();
 				var ok = sold.Count > 0 && sold.All(i => i != null && !i.locked);
-				if (ok) { sold.ForEach(i => c.Storage.Remove(i)); c.Gold += (ulong)(ItemPrice * sold.Count); }
+				if (ok) { sold.ForEach(i => c.Storage.Remove(i)); c.Gold += (ulong)sold.Sum(i => g.SellPrice(i)); }
 				g.Reply(l, P.E_PROTOCOL_GmsvSellInStorageItemsResult, new GmsvSellInStorageItemsResult { success = ok }.Pack());
 				g.Money(l, c);
 			}),
 			// Bag expansion costs paid points (none unless a test sets them).
-			(P.E_PROTOCOL_GmsvInquireCostToExpandBagRequest, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvInquireCostToExpandBagResult, new GmsvInquireCostToExpandBagResult { usablePoint = new VLPoint(c?.VLPoints ?? 0), requirePoint = new VLPoint(BagPointCost) }.Pack())),
+			(P.E_PROTOCOL_GmsvInquireCostToExpandBagRequest, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvInquireCostToExpandBagResult, new GmsvInquireCostToExpandBagResult { usablePoint = new VLPoint(a.VLPoints), requirePoint = new VLPoint(BagPointCost) }.Pack())),
 			(P.E_PROTOCOL_GmsvExpandBagCapacityRequest, (g, l, a, c, b) =>
 			{
-				var state = c == null || c.VLPoints < BagPointCost ? ExpandBagCapacityState.Failure_ShortagePoint : c.BagCapacity >= BagLimit ? ExpandBagCapacityState.Failure_ReachedCapacityLimit : ExpandBagCapacityState.Success;
-				if (state == ExpandBagCapacityState.Success) { c.VLPoints -= BagPointCost; c.BagCapacity += BagStep; }
+				var state = c == null || a.VLPoints < BagPointCost ? ExpandBagCapacityState.Failure_ShortagePoint : c.BagCapacity >= BagLimit ? ExpandBagCapacityState.Failure_ReachedCapacityLimit : ExpandBagCapacityState.Success;
+				if (state == ExpandBagCapacityState.Success) { a.VLPoints -= BagPointCost; c.BagCapacity += BagStep; }
 				g.Reply(l, P.E_PROTOCOL_GmsvExpandBagCapacityResult, new GmsvExpandBagCapacityResult { state = state, capacity = c?.BagCapacity ?? 0 }.Pack());
 			}),
 			// Dress-up: put on a held item at the slot asked for, swap the hands, take off; isFilled stays false (the bag has room).
@@ -153,13 +154,14 @@ namespace Servers
 			}),
 			(P.E_PROTOCOL_GmsvGachaEquipmentDetailRequest, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvGachaEquipmentDetailResult, new GmsvGachaEquipmentDetailResult { itemDetail = c?.Item(GmsvGachaEquipmentDetailRequest.Unpack(b).itemUID) ?? new t_ItemData() }.Pack())));
 
-		const int ItemPrice = 30, BagPointCost = 10, BagStep = 10, BagLimit = 200;
+		const int BagPointCost = 10, BagStep = 10, BagLimit = 200;
 
 		static uint Power(Chara c) { return c == null ? 0 : (uint)c.Items.Where(i => c.Worn.ContainsKey(i.m_uid) || c.Sub.ContainsValue(i.m_uid)).Sum(i => 10 * (i.m_level + 1)); }
 
+		/// <summary>c's status, which the client copies whole: class, experience and money.</summary>
 		void Money(Link l, Chara c)
 		{
-			if (c != null) Reply(l, P.E_PROTOCOL_GmsvPlayerStatusChanged, new GmsvPlayerStatusChanged { m_uid = new CharacterUID(c.Uid), m_class = c.Class, m_money = (uint)c.Gold }.Pack());
+			if (c != null) Reply(l, P.E_PROTOCOL_GmsvPlayerStatusChanged, new GmsvPlayerStatusChanged { m_uid = new CharacterUID(c.Uid), m_class = c.Class, m_nowExp = c.Exp, m_money = (uint)c.Gold }.Pack());
 		}
 
 		void Dressings(Link l, Chara c)

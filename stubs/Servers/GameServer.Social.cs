@@ -211,7 +211,7 @@ namespace Servers
 					&& (q.searchClassKind == e_Class.All || x.Class == q.searchClassKind)).Select(x => new CharacterUID(x.Uid)).ToArray();
 				g.Reply(l, P.E_PROTOCOL_GmsvSearchCharacterResult, new GmsvSearchCharacterResult { uids = hits, totalNum = (uint)hits.Length }.Pack());
 			}),
-			// Present box: pages from 1; receiving takes the present out of the box.
+			// Present box: pages from 1; receiving takes the present out of the box and pays it out.
 			(P.E_PROTOCOL_GmsvRefreshPresentList, (g, l, a, c, b) =>
 			{
 				var page = (int)Math.Max(1, GmsvRefreshPresentList.Unpack(b).currentPageNum);
@@ -223,6 +223,7 @@ namespace Servers
 				var u = GmsvRequestReceivePresent.Unpack(b).presentUID;
 				var p = c?.Presents.FirstOrDefault(x => x.presentUID.Equals(u));
 				c?.Presents.Remove(p);
+				if (p != null) g.PayOut(l, c, new[] { p });
 				g.Reply(l, P.E_PROTOCOL_GmsvReplyReceivePresent, new GmsvReplyReceivePresent { presentUID = u, type = new PresentType(""), commodity = p?.commodity ?? new t_Commodity(),
 					result = p == null ? PresentReceiveResult.NotFoundPresent : PresentReceiveResult.Success }.Pack());
 			}),
@@ -232,6 +233,7 @@ namespace Servers
 				var ps = us.Select(u => c?.Presents.FirstOrDefault(x => x.presentUID.Equals(u))).ToArray();
 				foreach (var p in ps) c?.Presents.Remove(p);
 				var got = ps.Where(p => p != null).ToArray();
+				g.PayOut(l, c, got);
 				g.Reply(l, P.E_PROTOCOL_GmsvReplyReceiveFullPresentInPage, new GmsvReplyReceiveFullPresentInPage { presentUIDList = got.Select(p => p.presentUID).ToArray(),
 					commodities = got.Select(p => p.commodity).ToArray(), presentTypes = got.Select(p => new PresentType("")).ToArray(), result = got.Length < us.Length ? (uint)PresentReceiveResult.NotFoundPresent : 0 }.Pack());
 			}),
@@ -256,5 +258,14 @@ namespace Servers
 				g.Reply(l, P.E_PROTOCOL_GmsvCheckHasAnyUnreadMailsResult, new GmsvCheckHasAnyUnreadMailsResult { hasAnyUnreadMails = c != null && c.Mails.Any(m => !m.Head.alreadyRead) }.Pack())),
 			// A banner opened from the menu: logged, no reply.
 			(P.E_PROTOCOL_GmsvRequestSendBannerLog, (g, l, a, c, b) => c?.BannerLog.Add(GmsvRequestSendBannerLog.Unpack(b).id)));
+
+		// The presents' money and items reach c (the money in its status).
+		void PayOut(Link l, Chara c, PresentData[] got)
+		{
+			foreach (var x in got.Select(p => p.commodity))
+				if (x.category == e_CommodityCategory.Money) c.Gold += (ulong)x.num;
+				else if (x.category == e_CommodityCategory.Equip || x.category == e_CommodityCategory.Item) for (var i = 0; i < x.num; i++) c.Give(x.commodityId);
+			if (got.Any(p => p.commodity.category == e_CommodityCategory.Money)) Money(l, c);
+		}
 	}
 }

@@ -1,6 +1,7 @@
 // Stands in for the game server's synthesis, evolution, gem, storage and treasure-box requests, on the character's items.
 // Its own rules (the real ones read master tables): a material gives 10 × (its level + 1) exp, a level takes 100 exp;
-// evolution needs every material held; salvaging a gem takes 5 paid points; a treasure box yields one item of master id 1 worth 100 per box.
+// synthesis and gem detach cost the gold the client shows (from the item and magic-effect tables and the common parameters);
+// evolution needs every material held; salvaging a gem takes 5 paid points; a treasure box yields one item of its contents worth 100 per box.
 using System.Collections.Generic;
 using System.Linq;
 using SolteRex;
@@ -12,8 +13,7 @@ namespace Servers
 	{
 		public readonly List<t_ItemData> Storage = new List<t_ItemData>();
 		public uint StorageCapacity = 100;
-		/// <summary>Paid points (none unless a test sets them), loose gems and treasure boxes by id.</summary>
-		public int VLPoints;
+		/// <summary>Loose gems and treasure boxes by id.</summary>
 		public readonly Dictionary<uint, uint> Gems = new Dictionary<uint, uint>(), Boxes = new Dictionary<uint, uint>(), Dropped = new Dictionary<uint, uint>();
 		ulong lastEffectUid;
 
@@ -34,6 +34,8 @@ namespace Servers
 	public sealed partial class GameServer
 	{
 		const int StoragePointCost = 10, StorageStep = 10, BoxPrice = 100, SalvagePointCost = 5;
+		/// <summary>What each treasure box (by id) holds; opening one gives its items in turn.</summary>
+		public readonly Dictionary<uint, t_Commodity[]> TreasureBoxContents = new Dictionary<uint, t_Commodity[]>();
 
 		static readonly int synthesisHandlers = Register(
 			(P.E_PROTOCOL_GmsvRunSynthesisRequest, (g, l, a, c, b) =>
@@ -41,13 +43,17 @@ namespace Servers
 				var r = GmsvRunSynthesisRequest.Unpack(b);
 				var item = c?.Item(r.baseItemUID);
 				var mats = r.materialItemUIDs.Select(u => c?.Item(u)).ToList();
-				if (item == null || mats.Contains(item) || !c.Take(r.materialItemUIDs)) { g.Reply(l, P.E_PROTOCOL_GmsvRunSynthesisRequestIsAborted, new GmsvRunSynthesisRequestIsAborted().Pack()); return; }
+				// As RequiredPriceCalculator.CalcSynthesisPrice: (level + 1) × the item's constraint level × the sell coefficient, a material.
+				var price = item == null ? 0 : (ulong)System.Math.Ceiling((item.m_level + 1d) * (g.ItemTable.GetValueOrDefault(item.m_srcId.Value)?.m_constraintLv ?? 0) * g.Parameter(e_CommonParameter_Float.SELL_COEFFICIENT)) * (ulong)mats.Count;
+				if (item == null || mats.Contains(item) || c.Gold < price || !c.Take(r.materialItemUIDs)) { g.Reply(l, P.E_PROTOCOL_GmsvRunSynthesisRequestIsAborted, new GmsvRunSynthesisRequestIsAborted().Pack()); return; }
 				var exp = (uint)mats.Sum(m => 10 * (m.m_level + 1));
 				var before = item.m_level;
 				item.m_exp += exp;
 				item.m_level += item.m_exp / 100;
 				item.m_exp %= 100;
+				c.Gold -= price;
 				g.Reply(l, P.E_PROTOCOL_GmsvRunSynthesisResult, new GmsvRunSynthesisResult { addedExperience = exp, grewLevel = item.m_level - before, targetItemData = item }.Pack());
+				g.Money(l, c);
 			}),
 			(P.E_PROTOCOL_GmsvRequestEvoFusionExecute, (g, l, a, c, b) =>
 			{
@@ -73,19 +79,24 @@ namespace Servers
 			{
 				var r = GmsvDetachGem.Unpack(b);
 				var item = c?.Item(r.itemUid);
-				var ok = item != null && item.m_gemSockets.Any(s => s.bonusEffect.m_uid == r.bonusEffectUid);
-				if (ok) item.m_gemSockets = item.m_gemSockets.Where(s => s.bonusEffect.m_uid != r.bonusEffectUid).ToArray();
-				g.Reply(l, P.E_PROTOCOL_GmsvDetachGemResult, new GmsvDetachGemResult { result = ok ? e_GemDetachResult.Success : e_GemDetachResult.WriteError, itemUid = r.itemUid, bonusEffectUid = r.bonusEffectUid }.Pack());
+				var socket = item?.m_gemSockets.FirstOrDefault(s => s.bonusEffect.m_uid == r.bonusEffectUid);
+				// As UseGoldView shows it: the effect's constraint level × its sell rate × the salvage rate a level.
+				var effect = socket == null ? null : g.MagicEffects.GetValueOrDefault(socket.bonusEffect.m_id.Value);
+				var price = effect == null ? 0 : (ulong)System.Math.Max(System.Math.Ceiling(effect.m_constraintLv * effect.m_sellRate * g.Parameter(e_CommonParameter_Float.e_CPF_GOLD_SALVAGE_RATE_PER_LEVEL)), 0);
+				var result = socket == null ? e_GemDetachResult.WriteError : c.Gold < price ? e_GemDetachResult.CostOver : e_GemDetachResult.Success;
+				if (result == e_GemDetachResult.Success) { item.m_gemSockets = item.m_gemSockets.Where(s => s != socket).ToArray(); c.Gold -= price; }
+				g.Reply(l, P.E_PROTOCOL_GmsvDetachGemResult, new GmsvDetachGemResult { result = result, itemUid = r.itemUid, bonusEffectUid = r.bonusEffectUid }.Pack());
+				if (result == e_GemDetachResult.Success) g.Money(l, c);
 			}),
-			(P.E_PROTOCOL_GmsvInquireSalvageGem, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvInquireSalvageGemResult, new GmsvInquireSalvageGemResult { success = c?.VLPoints >= SalvagePointCost, usablePoint = new VLPoint(c?.VLPoints ?? 0), requirePoint = new VLPoint(SalvagePointCost) }.Pack())),
+			(P.E_PROTOCOL_GmsvInquireSalvageGem, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvInquireSalvageGemResult, new GmsvInquireSalvageGemResult { success = a.VLPoints >= SalvagePointCost, usablePoint = new VLPoint(a.VLPoints), requirePoint = new VLPoint(SalvagePointCost) }.Pack())),
 			(P.E_PROTOCOL_GmsvSalvageGem, (g, l, a, c, b) =>
 			{
 				var r = GmsvSalvageGem.Unpack(b);
 				var socket = c?.Item(r.itemUid)?.m_gemSockets.FirstOrDefault(s => s.bonusEffect.m_uid == r.bonusEffectUid);
-				var result = socket == null ? e_GemSalvageResult.Error : c.VLPoints < SalvagePointCost ? e_GemSalvageResult.CostOver : e_GemSalvageResult.Success;
+				var result = socket == null ? e_GemSalvageResult.Error : a.VLPoints < SalvagePointCost ? e_GemSalvageResult.CostOver : e_GemSalvageResult.Success;
 				if (result == e_GemSalvageResult.Success)
 				{
-					c.VLPoints -= SalvagePointCost;
+					a.VLPoints -= SalvagePointCost;
 					var item = c.Item(r.itemUid);
 					item.m_gemSockets = item.m_gemSockets.Where(s => s != socket).ToArray();
 					c.Gems[socket.gemId.Value] = c.Gems.GetValueOrDefault(socket.gemId.Value) + 1;
@@ -115,11 +126,11 @@ namespace Servers
 					}
 				g.Reply(l, P.E_PROTOCOL_GmsvCompleteSyncStorageEquipments, new GmsvCompleteSyncStorageEquipments().Pack());
 			}),
-			(P.E_PROTOCOL_GmsvInquireCostToExpandStorageRequest, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvInquireCostToExpandStorageResult, new GmsvInquireCostToExpandStorageResult { usablePoint = new VLPoint(c?.VLPoints ?? 0), requirePoint = new VLPoint(StoragePointCost) }.Pack())),
+			(P.E_PROTOCOL_GmsvInquireCostToExpandStorageRequest, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvInquireCostToExpandStorageResult, new GmsvInquireCostToExpandStorageResult { usablePoint = new VLPoint(a.VLPoints), requirePoint = new VLPoint(StoragePointCost) }.Pack())),
 			(P.E_PROTOCOL_GmsvExpandStorageCapacityRequest, (g, l, a, c, b) =>
 			{
-				var state = c == null ? ExpandStorageCapacityState.Failure_LoadedStorageDataNotFound : c.VLPoints < StoragePointCost ? ExpandStorageCapacityState.Failure_ShortagePoint : ExpandStorageCapacityState.Success;
-				if (state == ExpandStorageCapacityState.Success) { c.VLPoints -= StoragePointCost; c.StorageCapacity += StorageStep; }
+				var state = c == null ? ExpandStorageCapacityState.Failure_LoadedStorageDataNotFound : a.VLPoints < StoragePointCost ? ExpandStorageCapacityState.Failure_ShortagePoint : ExpandStorageCapacityState.Success;
+				if (state == ExpandStorageCapacityState.Success) { a.VLPoints -= StoragePointCost; c.StorageCapacity += StorageStep; }
 				g.Reply(l, P.E_PROTOCOL_GmsvExpandStorageCapacityResult, new GmsvExpandStorageCapacityResult { state = state, capacity = c?.StorageCapacity ?? 0 }.Pack());
 			}),
 
@@ -131,9 +142,10 @@ namespace Servers
 			{
 				var r = GmsvOpenTreasureBoxRequest.Unpack(b);
 				var id = r.m_TreasureBoxId.Value;
-				var n = c != null && c.Boxes.GetValueOrDefault(id) >= r.m_Num ? r.m_Num : 0;
+				var inside = g.TreasureBoxContents.GetValueOrDefault(id)?.Where(x => x.category == e_CommodityCategory.Item || x.category == e_CommodityCategory.Equip).ToArray() ?? new t_Commodity[0];
+				var n = c != null && inside.Length > 0 && c.Boxes.GetValueOrDefault(id) >= r.m_Num ? r.m_Num : 0;
 				if (n > 0) c.Boxes[id] -= n;
-				var got = Enumerable.Range(0, (int)n).Select(_ => c.Give(1)).Select(i => new GotTreasure { itemUID = i.m_uid, price = BoxPrice,
+				var got = Enumerable.Range(0, (int)n).Select(k => c.Give(inside[(c.Boxes[id] + k) % inside.Length].commodityId)).Select(i => new GotTreasure { itemUID = i.m_uid, price = BoxPrice,
 					commodity = new t_Commodity { category = e_CommodityCategory.Item, commodityId = i.m_srcId.Value, num = 1 } }).ToArray();
 				g.Reply(l, P.E_PROTOCOL_GmsvGetTreasureBoxInItem, new GmsvGetTreasureBoxInItem { m_TreasureBoxId = r.m_TreasureBoxId, m_OpenNum = n, m_CreatedItemData = got }.Pack());
 			}),
@@ -145,7 +157,7 @@ namespace Servers
 				g.Reply(l, P.E_PROTOCOL_GmsvSellOrGetTreasureResult, new GmsvSellOrGetTreasureResult { success = ok || uids.Length == 0 }.Pack());
 			}),
 			(P.E_PROTOCOL_GmsvGetTreasureEquipmentDetailRequest, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvGetTreasureEquipmentDetailResult, new GmsvGetTreasureEquipmentDetailResult { itemDetail = c?.Item(GmsvGetTreasureEquipmentDetailRequest.Unpack(b).itemUID) ?? new t_ItemData() }.Pack())),
-			(P.E_PROTOCOL_GmsvTreasureBoxContentsRequest, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvTreasureBoxContentsResult, new GmsvTreasureBoxContentsResult { m_contentsItems = new[] { new t_Commodity { category = e_CommodityCategory.Item, commodityId = 1, num = 1 } } }.Pack())),
+			(P.E_PROTOCOL_GmsvTreasureBoxContentsRequest, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvTreasureBoxContentsResult, new GmsvTreasureBoxContentsResult { m_contentsItems = g.TreasureBoxContents.GetValueOrDefault(GmsvTreasureBoxContentsRequest.Unpack(b).m_boxId.Value) ?? new t_Commodity[0] }.Pack())),
 			(P.E_PROTOCOL_GmsvCalculateTreasureBoxPriceRequest, (g, l, a, c, b) =>
 			{
 				var n = c?.Boxes.GetValueOrDefault(GmsvCalculateTreasureBoxPriceRequest.Unpack(b).m_TreasureBoxId.Value) ?? 0;

@@ -148,6 +148,7 @@ namespace Servers
 					Reply(l, P.E_PROTOCOL_GmsvCharLoginRep, new GmsvCharLoginRep { m_uid = cl, m_success = ch != null, m_class = ch?.Class ?? 0, m_invitationCode = new InvitationCode(ch != null ? InvitationCodeOf(ch) : "") }.Pack());
 					if (ch == null) break;
 					sessions[l] = (a, ch);
+					Tickets(l, ch);
 					Reply(l, P.E_PROTOCOL_GmsvPlayerFlagNotify, new GmsvPlayerFlagNotify { m_flags = ch.Flags.ToArray() }.Pack());
 					Reply(l, P.E_PROTOCOL_GmsvWarp, new GmsvWarp { m_charWarp = new t_CharWarp { m_floorUID = new FloorUID(ch.Map.Value), m_floorId = ch.Map } }.Pack());
 					break;

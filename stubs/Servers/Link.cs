@@ -134,7 +134,7 @@ namespace Servers
 			var f = File.ReadAllLines(addressesFile)[0].Split('\t');
 			var s = new StandIns { Game = new GameServer(gamePort) };
 			s.Auth = new AuthServer(int.Parse(f[2]), s.Game);
-			s.Purchase = new PurchaseServer(int.Parse(f[6]));
+			s.Purchase = new PurchaseServer(int.Parse(f[6]), s.Game);
 			foreach (var x in new StubServer[] { s.Game, s.Auth, s.Purchase }) { x.Log = log; x.Start(); }
 			s.Web = WebServer.StartAt(Path.Combine(Path.GetDirectoryName(addressesFile), "URI.txt"));
 			return s;

@@ -1,6 +1,7 @@
-// Stands in for the purchase server (TLS): answers unpaid, nothing credited, unless a test sets PaidPoints.
+// Stands in for the purchase server (TLS): answers unpaid, nothing credited, unless a test sets PaidPoints; a paid charge
+// credits the points to the game server's account that the receipt's account uid names.
 using System;
-using System.Collections.Generic;
+using System.Linq;
 using SolteRex;
 using P = SolteRex.CPuClCliBase.e_Protocol;
 
@@ -11,10 +12,10 @@ namespace Servers
 		/// <summary>Points one receipt credits. 0, the default, answers every receipt as invalid; only tests set it.</summary>
 		public int PaidPoints;
 		public VLPointProductMaster[] Products = new VLPointProductMaster[0];
-		readonly Dictionary<ulong, int> balance = new Dictionary<ulong, int>();
+		readonly GameServer game;
 
-		/// <summary>Port 0 takes a free one.</summary>
-		public PurchaseServer(int port) : base(port, true) { }
+		/// <summary>Port 0 takes a free one. The points go to the accounts of game.</summary>
+		public PurchaseServer(int port, GameServer game) : base(port, true) { this.game = game; }
 
 		protected override void Handle(Link l, int id, byte[] b)
 		{
@@ -29,13 +30,13 @@ namespace Servers
 				break;
 			case P.E_PROTOCOL_PurchaseChargeVLPoint:
 				var c = PurchaseChargeVLPoint.Unpack(b);
-				if (PaidPoints <= 0) { Reply(l, P.E_PROTOCOL_PurchaseChargeVLPointResponseFailure, new PurchaseChargeVLPointResponseFailure { result = e_PurchaseCodeChargeResult.InvalidReceipt }.Pack()); break; }
+				if (PaidPoints <= 0 || Account(c.accountUID) == null) { Reply(l, P.E_PROTOCOL_PurchaseChargeVLPointResponseFailure, new PurchaseChargeVLPointResponseFailure { result = e_PurchaseCodeChargeResult.InvalidReceipt }.Pack()); break; }
 				Reply(l, P.E_PROTOCOL_PurchaseChargeVLPointResponse, new PurchaseChargeVLPointResponse { response = {
 					UserPoint = Credit(c.accountUID, PaidPoints), VaryPoint = new PuClVLPoint(PaidPoints), TransactionId = new PuClTransactionId(Guid.NewGuid().ToString()) } }.Pack());
 				break;
 			case P.E_PROTOCOL_PurchaseChargeVLPointForGooglePlay:
 				var g = PurchaseChargeVLPointForGooglePlay.Unpack(b);
-				if (PaidPoints <= 0) { Reply(l, P.E_PROTOCOL_PurchaseChargeVLPointForGooglePlayResponseFailure, new PurchaseChargeVLPointForGooglePlayResponseFailure { result = e_PurchaseCodeChargeResult.InvalidReceipt }.Pack()); break; }
+				if (PaidPoints <= 0 || Account(g.accountUID) == null) { Reply(l, P.E_PROTOCOL_PurchaseChargeVLPointForGooglePlayResponseFailure, new PurchaseChargeVLPointForGooglePlayResponseFailure { result = e_PurchaseCodeChargeResult.InvalidReceipt }.Pack()); break; }
 				var n = PaidPoints * g.receipts.Length;
 				Reply(l, P.E_PROTOCOL_PurchaseChargeVLPointForGooglePlayResponse, new PurchaseChargeVLPointForGooglePlayResponse { response = {
 					UserPoint = Credit(g.accountUID, n), VaryPoint = new PuClVLPoint(n), ProductId = new PuClProductId(ProductOf(g.receipts)) } }.Pack());
@@ -50,13 +51,11 @@ namespace Servers
 			catch (Exception) { return ""; }
 		}
 
+		Account Account(ulong uid) { lock (game.Accounts) return game.Accounts.Values.FirstOrDefault(a => a.Uid == uid); }
+
 		PuClVLPoint Credit(ulong account, int points)
 		{
-			lock (balance)
-			{
-				balance.TryGetValue(account, out var v);
-				return new PuClVLPoint(balance[account] = v + points);
-			}
+			lock (game.Accounts) return new PuClVLPoint(Account(account).VLPoints += points);
 		}
 	}
 }

@@ -1,0 +1,32 @@
+// Stands in for the game server's master tables: the shipped ones beside the program (AssetBundles/, as the client's loaders
+// read them): items by master id, skills by id, the classes' skill trees, magic effects, the common parameters, the area maps. A test may add to them.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using SolteRex;
+
+namespace Servers
+{
+	public sealed partial class GameServer
+	{
+		public readonly Dictionary<uint, t_ItemSrcData> ItemTable = Table("item_data/item_data", t_ItemSrcDataHeader.Unpack)?.m_aISD.ToDictionary(x => x.m_id.Value) ?? new Dictionary<uint, t_ItemSrcData>();
+		public readonly Dictionary<uint, t_SkillSrcDataCli> SkillTable = Table("AssetBundle/SkillSrcData.unity3d/SkillSrcDataTable", t_SkillSrcDataCliHeader.Unpack)?.m_aData.ToDictionary(x => x.m_id.Value) ?? new Dictionary<uint, t_SkillSrcDataCli>();
+		public readonly Dictionary<e_Class, SkillTreeRaw> SkillTrees = new[] { "VanilaClassTable", "AdvanceClassTable", "SuperClassTable" }
+			.Select(t => Table("AssetBundle/SkillTreeTables.unity3d/" + t, SkillTreeRaw.Unpack)).Where(t => t != null).ToDictionary(t => t.targetClass);
+		public readonly Dictionary<uint, t_MagicEffectSrcCli> MagicEffects = Table("MagicEffectLoader/MagicEffect", t_MagicEffectCliHeader.Unpack)?.m_aData.ToDictionary(x => x.m_id.Value) ?? new Dictionary<uint, t_MagicEffectSrcCli>();
+		readonly double[] floatParameters = Table("CommonParameterLoader/CommonParameter", t_CommonParameterCli.Unpack)?.FloatParameters ?? new double[0];
+		public readonly Dictionary<uint, t_AreaMapData> AreaMaps = Table("AreaMapData/AreaMapDataCli", t_MapInfoConfigDataCli.Unpack)?.areas.ToDictionary(x => x.id.Value) ?? new Dictionary<uint, t_AreaMapData>();
+
+		static T Table<T>(string asset, Func<byte[], T> unpack) where T : class
+		{
+			var f = Path.Combine(AppContext.BaseDirectory, "AssetBundles", asset + ".CSerializableScript");
+			return File.Exists(f) ? unpack(File.ReadAllBytes(f)) : null;
+		}
+
+		double Parameter(e_CommonParameter_Float f) { return (int)f < floatParameters.Length ? floatParameters[(int)f] : 0; }
+
+		/// <summary>What an item sells for: its master's price (nothing for an item the table does not hold).</summary>
+		uint SellPrice(t_ItemData i) { return ItemTable.TryGetValue(i.m_srcId.Value, out var s) ? s.m_sell : 0; }
+	}
+}
