@@ -18,10 +18,14 @@ public class GrowthTests : EngineTest
 
 	// Logs in a new character as the character select does: the reply makes the own player's data, the warp loads
 	// the (here empty) town scene.
-	Chara LogInChara(params System.Type[] loaders)
+	Chara LogInChara(params System.Type[] loaders) { return LogInChara(c => { }, loaders); }
+
+	// The same, the server's character given what the test needs before its login.
+	Chara LogInChara(System.Action<Chara> give, params System.Type[] loaders)
 	{
 		LogIn(loaders);
 		var created = CreateCharacter("Hero");
+		lock (Game.Accounts) give(Game.Accounts.Values.Select(a => a.Slots[0]).First(c => c != null));
 		EngineHost.RegisterScene("Main", () => { });
 		CGmClCli.Instance.sendGmsvCharLogin(new GmsvCharLogin { m_uid = created.m_uid });
 		Frames(() => COwnPlayerData.Instance != null && Application.loadedLevelName == "Main" && !MainSystem.Instance.IsLoadingScene);
@@ -32,7 +36,7 @@ public class GrowthTests : EngineTest
 
 	// K1 (and E4): the quest caches fill from the server; accept, abandon and reward (as QuestWindow sends them) move a
 	// quest between them; accepting over the limit is refused and leaves the caches as they were; the reward's money
-	// reaches the own player's status.
+	// reaches the own player's status, which keeps the character's experience.
 	[Fact]
 	public void K1_QuestsAcceptAbandonRewardThroughCaches()
 	{
@@ -59,11 +63,12 @@ public class GrowthTests : EngineTest
 		Frames(() => acceptable.AcceptableQuestList.Count == 2);
 		Assert.Equal(new ushort[] { 2 }, Nos(accepted.AcceptedQuestList));
 
-		lock (Game.Accounts) me.Quests[2] = QuestState.QuestCleared;
+		lock (Game.Accounts) { me.Quests[2] = QuestState.QuestCleared; me.Exp = 40; }
 		CGmClCli.Instance.sendGmsvReceiveQuestReward(new GmsvReceiveQuestReward { questNo = new QuestNo(2) });
 		Frames(() => completed.CompletedQuestList != null && completed.CompletedQuestList.Count == 1 && accepted.AcceptedQuestList.Count == 0);
 		Assert.Equal(new ushort[] { 2 }, Nos(completed.CompletedQuestList));
 		Frames(() => COwnPlayerData.Instance.Money == 200);
+		Assert.Equal(40u, COwnPlayerData.Instance.NowExp);
 	}
 
 	// K2 and E4: a tutorial's completion report sets the player flag of that name, which reaches the own player's
@@ -147,38 +152,36 @@ public class GrowthTests : EngineTest
 		lock (Game.Accounts) Assert.Equal(e_Class.Berserk, me.Class);
 	}
 
-	// E3: the class-change window refuses a submit before a payment is known; with a ticket it sends the change
-	// under the main scene's darken, and the reply sets the own player's class, spends the ticket and closes it.
+	// E3: the class-change window refuses a submit before a payment is known; the class-change ticket synced at the
+	// character's login makes a chosen class take the ticket, and its OK sends the change under the main scene's
+	// darken; the reply sets the own player's class and closes it, and the server's notice leaves no ticket.
 	[Fact]
 	public void E3_ClassChangeWindowByTicket()
 	{
-		var me = LogInChara();
-		lock (Game.Accounts) me.ClassChangeTickets = 1;
-		scene = WindowScene().gameObject;
-		var window = ClassWindow<ClassChangeWindow, ClassChangeDetailView>();
+		var me = LogInChara(c => c.ClassChangeTickets = 1);
+		var main = WindowScene();
+		scene = main.gameObject;
+		var (window, ok) = ChangeWindow(main);
 
 		Call(window, "OnSubmit", e_Class.Rogue);
 		for (var i = 0; i < 20; i++) EngineHost.Frame();
 		Assert.True(window != null);
 		lock (Game.Accounts) Assert.Equal(e_Class.Fighter, me.Class);
 
-		Call(window, "SendGmsvRequestChangingClass", e_Class.Rogue, true);
+		typeof(ClassUpWindow).GetMethod("OnSelectClass", Fields).Invoke(window, new object[] { e_Class.Rogue });
+		Assert.Equal(ClassChangeWindow.PaymentType.Ticket, Get(window, "_paymentType"));
+		UIClickListener.Get(ok.gameObject).onClick(ok.gameObject);
 		Frames(() => window == null);
 		Assert.Equal(e_Class.Rogue, COwnPlayerData.Instance.PlayerClass);
 		lock (Game.Accounts) Assert.Equal(0, me.ClassChangeTickets);
+		Assert.Equal(0, COwnPlayerData.Instance.CountableItems[TicketKind.ClassChange].Value);
 	}
 
-	// E3 paid: with no ticket the chosen class asks the server for points; with none the OK opens the point shop
-	// (billing unpaid: nothing changes). Once the test's own call pays, closing the shop asks again and the OK
-	// changes the class for the points.
-	[Fact]
-	public void E3_ClassChangeByPointsUnpaidThenPaid()
+	// The class-change window as its prefab holds it (its detail view the change one, its shop a prefab), woken once
+	// whole under the main scene; its detail view's OK.
+	static (ClassChangeWindow, UIButton) ChangeWindow(MainScene main)
 	{
-		var me = LogInChara(typeof(InAppPurchaseListener));
-		var main = WindowScene();
-		scene = main.gameObject;
 		Seed();
-		// The window as its prefab holds it (its detail view the change one, its shop a prefab), woken once whole.
 		var holder = new GameObject("Holder");
 		holder.SetActive(false);
 		holder.transform.parent = main.transform;
@@ -199,6 +202,19 @@ public class GrowthTests : EngineTest
 		new GameObject("Label").AddComponent<UISysFontLabel>().transform.parent = ((Component)typeof(ClassUpDetailView).GetField("_scrollContents", Fields).GetValue(detail)).transform;
 		holder.SetActive(true);
 		EngineHost.Frame();
+		return (window, ok);
+	}
+
+	// E3 paid: with no ticket the chosen class asks the server for points; with none the OK opens the point shop
+	// (billing unpaid: nothing changes). Once the test's own call pays, closing the shop asks again and the OK
+	// changes the class for the points.
+	[Fact]
+	public void E3_ClassChangeByPointsUnpaidThenPaid()
+	{
+		var me = LogInChara(typeof(InAppPurchaseListener));
+		var main = WindowScene();
+		scene = main.gameObject;
+		var (window, ok) = ChangeWindow(main);
 
 		// A card's select (the select view hands the class on).
 		typeof(ClassUpWindow).GetMethod("OnSelectClass", Fields).Invoke(window, new object[] { e_Class.Rogue });

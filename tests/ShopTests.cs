@@ -33,7 +33,8 @@ public class ShopTests : EngineTest
 
 	// J3: the shop opens the point view with the purchase server's products on show; a tap asks the store, which
 	// answers unpaid (cancelled): nothing charged, the view stays. Once the test's own calls pay (store and server),
-	// the tap charges the points, the store purchase is consumed and the view closes.
+	// the tap charges the points to the game server's account, the store purchase is consumed and the view closes; a
+	// revival (B3) is then paid with those points, and the server tells the revival.
 	[Fact]
 	public void J3_ChargeViewUnpaidStaysPaidCharges()
 	{
@@ -43,7 +44,7 @@ public class ShopTests : EngineTest
 		pu.Start();
 		try
 		{
-			Enter(typeof(InAppPurchaseListener));
+			var me = Enter(typeof(InAppPurchaseListener));
 			var main = WindowScene();
 			ServerSelectScene.LastSelectedAddress = new ServerAddress("test", "127.0.0.1", Auth.Port.ToString(), "1", "AssetBundles", "127.0.0.1", pu.Port.ToString());
 			Set(main, "_chargeVLPointViewPrefab", Prefab(g =>
@@ -74,6 +75,15 @@ public class ShopTests : EngineTest
 			Frames(() => view == null);
 			Assert.Equal(100, charged.VaryPoint.Value);
 			Assert.Equal("", UnityPlayer.currentActivity.getPurchases());
+			lock (Game.Accounts) Assert.Equal(100, Game.AccountOf(me).VLPoints);
+
+			Game.Die(me);
+			GmsvSomeoneRevivalNotify revived = null;
+			CGmClCli.Instance.OnRecvGmsvSomeoneRevivalNotify += r => revived = r;
+			CGmClCli.Instance.sendGmsvRequestRevival(new GmsvRequestRevival { m_eRevivalKind = e_RevivalKind.AccountPoint });
+			Frames(() => revived != null);
+			Assert.Equal(me.Uid, revived.m_uid.Value);
+			lock (Game.Accounts) Assert.Equal((false, 100 - Game.RevivalPrice), (me.Dead, Game.AccountOf(me).VLPoints));
 		}
 		finally { pu.Stop(); }
 	}

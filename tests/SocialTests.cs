@@ -235,8 +235,9 @@ public class SocialTests : EngineTest
 		Assert.Equal("Hello all", mine.Result.m_comment);
 	}
 
-	// F8: the present box lists the first page; a present opened from it is received and taken out of the box; opening
-	// it again is refused (not found), and the box, listed again, ends its wait.
+	// F8: the present box lists the first page; a present opened from it is received and taken out of the box, and its
+	// gold reaches the character and the own player's money; opening it again is refused (not found), and the box, listed
+	// again, ends its wait.
 	[Fact]
 	public void F8_PresentBoxReceive()
 	{
@@ -265,7 +266,8 @@ public class SocialTests : EngineTest
 		UIClickListener.Get(button).onClick(button);
 		Frames(() => got != null && darken.Count == 0);
 		Assert.Equal(PresentReceiveResult.Success, got.result);
-		lock (Game.Accounts) Assert.Empty(me.Presents);
+		lock (Game.Accounts) Assert.Equal((0, 100ul), (me.Presents.Count, me.Gold));
+		Frames(() => COwnPlayerData.Instance.Money == 100);
 		got = null;
 		open.Invoke(box, new object[] { gift.presentUID });
 		Frames(() => got != null && darken.Count == 0);
