@@ -199,7 +199,7 @@ public class InventoryTests : EngineTest
 	}
 
 	// D10: the storage view loads the (empty) storage; a double-click on a bag item moves it in, and the layout
-	// sync has the stand-in keep it there. The storage table's expand asks the cost: with no paid points it offers
+	// sync has the stand-in keep it there and push the bag without it; a double-click on it in storage takes it back. The storage table's expand asks the cost: with no paid points it offers
 	// the purchase; with points (set here) the expansion goes through and the table takes the new capacity.
 	[Fact]
 	public void D10_DepositAndExpandStorage()
@@ -228,6 +228,15 @@ public class InventoryTests : EngineTest
 		view.SendSyncEquipments();
 		Frames(() => MainScene.Instance.Darken.Count == 0);
 		lock (Game.Accounts) Assert.Equal(helm.UniqueId, me.Storage.Single().m_uid);
+		// The bag table rebuilt from the pushed bag (as it is on each change while shown) does not list it again.
+		bag.Refresh();
+		Assert.Equal(0, bag.NowItemCount());
+		// Taken back out: the bag holds it again.
+		Call(view, "OnDoubleClickStorageIcon", slot);
+		view.SendSyncEquipments();
+		Frames(() => MainScene.Instance.Darken.Count == 0);
+		lock (Game.Accounts) Assert.Empty(me.Storage);
+		Assert.Equal(helm.UniqueId, COwnPlayerData.Instance.HavingItems.HavingItem.Single().UniqueId);
 		Call(view.StorageItemTable, "SendExpandStorageRequest");
 		Frames(() => MainScene.Instance.Darken.Count == 0);
 		var dialog = view.GetComponentsInChildren<StorageExpandConfirmDialog>().Single(d => d.transform.parent == view.transform);

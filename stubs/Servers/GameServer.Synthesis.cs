@@ -104,7 +104,8 @@ namespace Servers
 				g.Reply(l, P.E_PROTOCOL_GmsvSalvageGemResult, new GmsvSalvageGemResult { result = result, itemUid = r.itemUid, bonusEffectUid = r.bonusEffectUid, gemId = socket?.gemId ?? new GemId() }.Pack());
 			}),
 
-			// Storage: load (refused with no character), the bag/storage layout the client sends, expansion for points.
+			// Storage: load (refused with no character), the bag/storage layout the client sends (the new bag pushed before the
+			// completion: the client's held items come only from it), expansion for points.
 			(P.E_PROTOCOL_GmsvLoadStorageEquipments, (g, l, a, c, b) =>
 			{
 				if (c == null) g.Reply(l, P.E_PROTOCOL_GmsvFailToLoadCharacterStorage, new GmsvFailToLoadCharacterStorage().Pack());
@@ -124,6 +125,7 @@ namespace Servers
 						item.m_slotNo = x.slotNo;
 						to.Add(item);
 					}
+				g.Reply(l, P.E_PROTOCOL_GmsvReplySyncHavingItems, new GmsvReplySyncHavingItems { itemDataList = c.Bag(), capacity = c.BagCapacity }.Pack());
 				g.Reply(l, P.E_PROTOCOL_GmsvCompleteSyncStorageEquipments, new GmsvCompleteSyncStorageEquipments().Pack());
 			}),
 			(P.E_PROTOCOL_GmsvInquireCostToExpandStorageRequest, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvInquireCostToExpandStorageResult, new GmsvInquireCostToExpandStorageResult { usablePoint = new VLPoint(a.VLPoints), requirePoint = new VLPoint(StoragePointCost) }.Pack())),
