@@ -70,6 +70,7 @@ namespace Servers
 			lock (Accounts)
 			{
 				var me = new t_ResultPlayerInfo { m_lv = new CharacterLevel(c.Level), m_name = c.Name, m_class = c.Class, m_cuid = new CharacterUID(c.Uid) };
+				if (cleared) ClearMission(c, c.Map, clearTime);
 				Reply(LinkOf(c), P.E_PROTOCOL_GmsvOccur, new GmsvOccur { m_triggerStateFlag = cleared ? 32u : 2048u }.Pack());
 				Reply(LinkOf(c), P.E_PROTOCOL_GmsvResultInfo, new GmsvResultInfo { m_clearTime = new MilliSeconds(clearTime), m_maxDamagePlayer = me, m_maxKillPlayer = me, m_rewardMoney = money,
 					hasWaveCount = c.Wave > 0, waveCount = (int)c.Wave }.Pack());

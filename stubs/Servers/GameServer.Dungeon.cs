@@ -131,6 +131,7 @@ namespace Servers
 		void Join(Link l, Chara c, Room r)
 		{
 			r.Members.Add(c);
+			Meet(r.Members);
 			EnterDungeon(l, c, new DungeonId(r.Dungeon));
 		}
 
@@ -222,6 +223,7 @@ namespace Servers
 				if (GmsvLobbyReadyRequest.Unpack(b).m_ready) x.Ready.Add(c); else x.Ready.Remove(c);
 				g.TellLobby(x);
 				if (x.Ready.Count < x.Members.Count || x.Destination.m_mapId.Value == 0 && x.Destination.m_dungeonId.Value == 0) return;
+				g.Meet(x.Members);
 				foreach (var m in x.Members.ToArray())
 				{
 					x.Members.Remove(m);

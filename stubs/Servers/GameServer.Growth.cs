@@ -18,6 +18,8 @@ namespace Servers
 		public readonly HashSet<ushort> QuestsDone = new HashSet<ushort>();
 		public readonly HashSet<PlayerFlag> Flags = new HashSet<PlayerFlag>();
 		public bool PrologueStarted, PrologueFinished;
+		/// <summary>The missions cleared, by map: the best clear, and when it was first cleared (its first reward).</summary>
+		public readonly Dictionary<uint, (t_MissionResult Best, ServerTime First)> Missions = new Dictionary<uint, (t_MissionResult, ServerTime)>();
 		/// <summary>One skill point a level; learnt levels cost one each.</summary>
 		public int UnassignedSkillPoints => (int)Level - (int)Skills.Values.Sum(v => v);
 	}
@@ -27,6 +29,54 @@ namespace Servers
 		/// <summary>Quests by number with their reward money; at most MaxAcceptedQuests at once.</summary>
 		public readonly Dictionary<ushort, uint> QuestRewards = new Dictionary<ushort, uint> { { 1, 100 }, { 2, 200 }, { 3, 300 } };
 		public int MaxAcceptedQuests = 2, ClassUpLevel = 20, SkillResetPrice = 500, ClassChangePrice = 500;
+		/// <summary>Quest numbers by quest id (QuestId.Value), as the quest data pairs them.</summary>
+		public readonly Dictionary<uint, ushort> QuestNos = new Dictionary<uint, ushort>();
+
+		/// <summary>The player flag a tutorial report sets, as the tutorials' table pairs them; other reports set the flag of the same name.</summary>
+		static readonly Dictionary<TutorialCompletionReport, PlayerFlag> tutorialFlags = new Dictionary<TutorialCompletionReport, PlayerFlag>
+		{
+			{ TutorialCompletionReport.synthesisCountTutorialCompleted, PlayerFlag.completeSynthesisTutorial },
+			{ TutorialCompletionReport.warehouseTutorialCompleted, PlayerFlag.completeWarehouseTutorial },
+			{ TutorialCompletionReport.sellTutorialCompleted, PlayerFlag.completeSellTutorial },
+			{ TutorialCompletionReport.AttributionItemTutorialCompleted, PlayerFlag.completeCountAttributeTutorial },
+			{ TutorialCompletionReport.bulkSellTutorialCompleted, PlayerFlag.completeBulkSellTutorial },
+			{ TutorialCompletionReport.presentTutorialCompleted, PlayerFlag.tutorialCompletionPresent },
+			{ TutorialCompletionReport.reviveTutorialCompleted, PlayerFlag.completeReviveTutorial },
+			{ TutorialCompletionReport.completeGuildTutorial, PlayerFlag.completeGuildTutorial },
+			{ TutorialCompletionReport.completeInvitationTutorial, PlayerFlag.flagInvitationTutorialEnd },
+			{ TutorialCompletionReport.chargeSkillTutorialCompleted, PlayerFlag.recieveChargeTutorial },
+			{ TutorialCompletionReport.selectAreaTutorialCompleted, PlayerFlag.selectAreaTutorialEnd },
+			{ TutorialCompletionReport.completeDungeonTutorial, PlayerFlag.completeDungeonTutorial },
+			{ TutorialCompletionReport.completeGuildMenuTutorial, PlayerFlag.ableToOpenGuildWindow },
+			{ TutorialCompletionReport.viewingSynthesisWindowCompleted, PlayerFlag.completeViewingSynthesisWindow },
+			{ TutorialCompletionReport.completeGuideMenuTutorial, PlayerFlag.tutorial19_Complete },
+			{ TutorialCompletionReport.completeCreateGuildTutorial, PlayerFlag.tutorial20_Complete },
+			{ TutorialCompletionReport.completeGuildInfoTutorial, PlayerFlag.tutorial23_Complete },
+			{ TutorialCompletionReport.completeGuildRankingTutorial, PlayerFlag.tutorial24_Complete },
+			{ TutorialCompletionReport.completeSearchGuildTutorial, PlayerFlag.tutorial21_Complete },
+			{ TutorialCompletionReport.completeGuildMemberListTutorial, PlayerFlag.tutorial22_Complete },
+			{ TutorialCompletionReport.completeDressupTutorial, PlayerFlag.tutorial25_Complete },
+			{ TutorialCompletionReport.completeOtherPlayerMypageTutorial, PlayerFlag.tutorial26_Complete },
+			{ TutorialCompletionReport.completeGemTutorial, PlayerFlag.tutorial28_Complete },
+			{ TutorialCompletionReport.completeGachaWindowTutorial, PlayerFlag.tutorial29_Complete },
+			{ TutorialCompletionReport.completeSubEquipmentLockTutorial, PlayerFlag.tutorial30_Complete },
+			{ TutorialCompletionReport.completeSubEquipmentWindowTutorial, PlayerFlag.flagSubEquipmentWindowTutorial },
+			{ TutorialCompletionReport.completeNewGachaTutorial, PlayerFlag.tutorial17_Complete },
+			{ TutorialCompletionReport.sub_equipment_02_unlock_tutorial, PlayerFlag.tutorial31_Complete },
+			{ TutorialCompletionReport.sub_equipment_03_unlock_tutorial, PlayerFlag.tutorial32_Complete },
+			{ TutorialCompletionReport.sub_equipment_04_unlock_tutorial, PlayerFlag.tutorial33_Complete },
+			{ TutorialCompletionReport.sub_equipment_equip_tutorial, PlayerFlag.tutorial34_Complete },
+			{ TutorialCompletionReport.sub_equipment_lock_tutorial, PlayerFlag.tutorial35_Complete },
+			{ TutorialCompletionReport.sub_equipment_cancel_tutorial, PlayerFlag.tutorial36_Complete },
+			{ TutorialCompletionReport.sub_equipment_unlock_eqmin_tutorial, PlayerFlag.tutorial37_Complete },
+			{ TutorialCompletionReport.sub_equipment_dungeon_tutorial, PlayerFlag.tutorial38_Complete },
+			{ TutorialCompletionReport.sub_equipment_no_permit_tutorial, PlayerFlag.tutorial39_Complete },
+			{ TutorialCompletionReport.completePVPWindowTutorial, PlayerFlag.tutorial15_Complete },
+			{ TutorialCompletionReport.completeForestFirstClearTutorial, PlayerFlag.tutorial07_Complete },
+			{ TutorialCompletionReport.completeClassUpGuide01Tutorial, PlayerFlag.tutorial41_Complete },
+			{ TutorialCompletionReport.completeClassUp02Tutorial, PlayerFlag.tutorial42_Complete },
+			{ TutorialCompletionReport.completeClassUpCountTutorial, PlayerFlag.tutorial43_Complete },
+		};
 
 		// A base class goes up to base + 10 or base + 13 (Fighter → Berserk, Knight); a class changes to the two
 		// others of its row (Fighter, Rogue, Mage; Berserk, Hunter, Archmage; Knight, Assassin, Summoner).
@@ -160,13 +210,33 @@ namespace Servers
 			}),
 			(P.E_PROTOCOL_GmsvTutorialCompletionReport, (g, l, a, c, b) =>
 			{
-				// A report sets the player flag of the same name, if there is one, and the client gets all flags set.
+				// A report sets its player flag, and the client gets all flags set.
 				var r = GmsvTutorialCompletionReport.Unpack(b).TutorialCompletionReportID;
-				if ((c = Me(a, c)) == null || !Enum.TryParse<PlayerFlag>(r.ToString(), out var f) || !c.Flags.Add(f)) return;
+				if ((c = Me(a, c)) == null || !tutorialFlags.TryGetValue(r, out var f) && !Enum.TryParse(r.ToString(), out f) || !c.Flags.Add(f)) return;
 				g.Reply(l, P.E_PROTOCOL_GmsvPlayerFlagNotify, new GmsvPlayerFlagNotify { m_flags = c.Flags.ToArray() }.Pack());
+			}),
+			// A tutorial's quest, known by id, is accepted when still acceptable, and the client told.
+			(P.E_PROTOCOL_GmsvAutomaticallyAcceptQuestByTutorial, (g, l, a, c, b) =>
+			{
+				if ((c = Me(a, c)) == null || !g.QuestNos.TryGetValue(GmsvAutomaticallyAcceptQuestByTutorial.Unpack(b).questId.Value, out var no) || !g.Acceptable(c).Any(q => q.questNo.Value == no)) return;
+				c.Quests[no] = QuestState.Accepted;
+				g.Reply(l, P.E_PROTOCOL_GmsvAutoAcceptedQuest, new GmsvAutoAcceptedQuest { acceptedQuestInfo = new AcceptedQuestInfo { data = Quest(g, no), questState = QuestState.Accepted } }.Pack());
+			}),
+			(P.E_PROTOCOL_GmsvQueryClearedMissions, (g, l, a, c, b) =>
+			{
+				var m = g.Find(GmsvQueryClearedMissions.Unpack(b).m_cuid)?.Missions.Values.ToArray() ?? new (t_MissionResult, ServerTime)[0];
+				g.Reply(l, P.E_PROTOCOL_GmsvTellClearedMissions, new GmsvTellClearedMissions { m_missions = m.Select(x => x.Item1).ToArray(),
+					m_rewardReceiveTimes = m.Select(x => new t_MissionRewardReceiveTime { m_mapId = x.Item1.m_mapId, m_firstRewardReceiveTime = x.Item2 }).ToArray() }.Pack());
 			}),
 			(P.E_PROTOCOL_GmsvStartPrologueMovie, (g, l, a, c, b) => { if ((c = Me(a, c)) != null) c.PrologueStarted = true; }),
 			(P.E_PROTOCOL_GmsvFinishPrologueMovie, (g, l, a, c, b) => { if ((c = Me(a, c)) != null) c.PrologueFinished = c.PrologueStarted; }));
+
+		/// <summary>c clears the mission of map in clearTime ms: its best clear kept, its first clear time set once.</summary>
+		public static void ClearMission(Chara c, MapId map, uint clearTime)
+		{
+			var had = c.Missions.TryGetValue(map.Value, out var m);
+			if (!had || clearTime < m.Best.m_clearTime.Value) c.Missions[map.Value] = (new t_MissionResult { m_mapId = map, m_clearTime = new MilliSeconds(clearTime) }, had ? m.First : Now());
+		}
 
 		void ChangeSameClass(Link l, Chara c, e_Class target, bool paid)
 		{

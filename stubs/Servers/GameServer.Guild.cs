@@ -39,6 +39,10 @@ namespace Servers
 		public DateTime ExpDay;
 		public e_NotifyKind Notice;
 		public int HistoryRead;
+		/// <summary>The guild points this character earned its guild; when it last read the board and the current rankings.</summary>
+		public ulong RankingPoint;
+		public ServerTime BoardSeen = new ServerTime();
+		public int RankingsSeen;
 	}
 
 	public sealed partial class GameServer
@@ -81,7 +85,7 @@ namespace Servers
 			(P.E_PROTOCOL_GmsvAddExpTimeByFirstLoginRequest, (g, l, a, c, b) =>
 			{
 				var r = c == null ? e_AddExpTimeByFirstLoginResult.ErrorMemberIsNotFound : c.ExpDay == DateTime.UtcNow.Date ? e_AddExpTimeByFirstLoginResult.AlreadyGetExp : e_AddExpTimeByFirstLoginResult.Success;
-				if (r == e_AddExpTimeByFirstLoginResult.Success) { c.ExpDay = DateTime.UtcNow.Date; g.GuildOf(c).Point++; }
+				if (r == e_AddExpTimeByFirstLoginResult.Success) { c.ExpDay = DateTime.UtcNow.Date; g.GuildOf(c).Point++; c.RankingPoint++; }
 				g.Reply(l, P.E_PROTOCOL_GmsvAddExpTimeByFirstLoginResult, new GmsvAddExpTimeByFirstLoginResult { ret = r }.Pack());
 			}),
 
@@ -265,6 +269,7 @@ namespace Servers
 				var q = GmsvRequestGuildMessageBoardStories.Unpack(b);
 				var x = g.Guilds.FirstOrDefault(y => y.Id == q.guildId.Value);
 				var same = x == null || x.BoardTime.Value == q.lastUpdatedDateTime.Value && x.BoardTime.Value != 0;
+				if (c != null && x == c.Guild) c.BoardSeen = x.BoardTime;
 				g.Reply(l, P.E_PROTOCOL_GmsvReplyGuildMessageBoardStories, new GmsvReplyGuildMessageBoardStories { guildId = q.guildId, noChange = same, lastUpdatedDateTime = x?.BoardTime ?? q.lastUpdatedDateTime,
 					stories = same ? new MessageBoardStoryParam[0] : x.Stories.Select(y => { y.isLeaveMember = !x.Members.Contains(y.posterId.Value); return y; }).ToArray() }.Pack());
 			}),
@@ -308,16 +313,92 @@ namespace Servers
 		/// <summary>Marks the board changed (a time past the last, even within the same second).</summary>
 		static void Touch(Guild x) { x.BoardTime = new ServerTime(Math.Max(Now().Value, x.BoardTime.Value + 1)); }
 
-		// Current rankings: the character's guild in each ranking running now, ranked by guild points among all guilds.
+		// Rankings: the character's guild in each ranking running now (current) or ended (past), ranked by guild points among
+		// all guilds; the character in each begun, ranked by the guild points it earned among all characters. Rankers: the top
+		// ten and those two places around the own. Points: the guild's (and the member's) in each kind of ranking running now.
 		static readonly int rankingHandlers = Register(
 			(P.E_PROTOCOL_GmsvRequestCurrentGuildRankings, (g, l, a, c, b) =>
 			{
-				var now = Now().Value;
-				var x = c == null ? null : g.GuildOf(c);
-				g.Reply(l, P.E_PROTOCOL_GmsvCurrentGuildRankings, new GmsvCurrentGuildRankings { ranks = x == null ? new GuildRankForGuild[0] : g.Rankings.Where(r => r.startingTime.Value <= now && now < r.endTime.Value)
-					.Select(r => new GuildRankForGuild { rankingData = r, guildID = new GuildID(x.Id), rank = (ulong)g.Guilds.Count(y => y.Point > x.Point) + 1, points = new GuildRankingPoints(x.Point),
-						isNoPoints = x.Point == 0, characterUID = new CharacterUID(c.Uid), guildName = x.Name }).ToArray() }.Pack());
-			}));
+				g.Reply(l, P.E_PROTOCOL_GmsvCurrentGuildRankings, new GmsvCurrentGuildRankings { ranks = g.Ranks(c, r => Running(r)) }.Pack());
+				if (c != null) c.RankingsSeen = Now().Value;
+			}),
+			(P.E_PROTOCOL_GmsvRequestPastGuildRankings, (g, l, a, c, b) =>
+				g.Reply(l, P.E_PROTOCOL_GmsvPastGuildRankings, new GmsvPastGuildRankings { ranks = g.Ranks(c, r => r.endTime.Value <= Now().Value) }.Pack())),
+			(P.E_PROTOCOL_GmsvRequestPersonalGuildRankings, (g, l, a, c, b) =>
+				g.Reply(l, P.E_PROTOCOL_GmsvPersonalGuildRankings, new GmsvPersonalGuildRankings { ranks = c == null ? new GuildRankForIndividual[0] : g.Rankings.Where(r => r.startingTime.Value <= Now().Value)
+					.Select(r => new GuildRankForIndividual { rankingData = r, rank = Place(g.All(), c, y => y.RankingPoint), points = new GuildRankingPoints(c.RankingPoint), isNoPoints = c.RankingPoint == 0 }).ToArray() }.Pack())),
+			(P.E_PROTOCOL_GmsvRequestGuildRankingRankers, (g, l, a, c, b) =>
+			{
+				var q = GmsvRequestGuildRankingRankers.Unpack(b);
+				var top = Rankers(g.Guilds, c == null ? null : g.GuildOf(c), x => x.Point, (x, n) => new GuildRankingRanker { guildID = new GuildID(x.Id), guildName = x.Name, rank = n, points = new GuildRankingPoints(x.Point) }, out var around);
+				g.Reply(l, P.E_PROTOCOL_GmsvGuildRankingRankers, new GmsvGuildRankingRankers { myGuildID = new GuildID(c?.Guild?.Id ?? 0), rankingData = g.Ranking(q.type, q.startingTime, q.endTime), topRankers = top, aroundMine = around }.Pack());
+			}),
+			(P.E_PROTOCOL_GmsvRequestPersonalGuildRankingRankers, (g, l, a, c, b) =>
+			{
+				var q = GmsvRequestPersonalGuildRankingRankers.Unpack(b);
+				var top = Rankers(g.All(), c, x => x.RankingPoint, (x, n) => new PersonalGuildRankingRanker { characterUID = new CharacterUID(x.Uid), rank = n, points = new GuildRankingPoints(x.RankingPoint) }, out var around);
+				g.Reply(l, P.E_PROTOCOL_GmsvPersonalGuildRankingRankers, new GmsvPersonalGuildRankingRankers { myCharacterUID = new CharacterUID(c?.Uid ?? 0), rankingData = g.Ranking(q.type, q.startingTime, q.endTime), topRankers = top, aroundMine = around }.Pack());
+			}),
+			(P.E_PROTOCOL_GmsvRequestGuildRankingPoints, (g, l, a, c, b) =>
+			{
+				var id = GmsvRequestGuildRankingPoints.Unpack(b).guildID;
+				g.Reply(l, P.E_PROTOCOL_GmsvGuildRankingPoints, new GmsvGuildRankingPoints { guildID = id, data = g.Points(g.Guilds.FirstOrDefault(x => x.Id == id.Value)?.Point) }.Pack());
+			}),
+			(P.E_PROTOCOL_GmsvRequestGuildRankingPointsFromCharacterUID, (g, l, a, c, b) =>
+			{
+				var u = GmsvRequestGuildRankingPointsFromCharacterUID.Unpack(b).characterUID;
+				var t = g.Find(u);
+				g.Reply(l, P.E_PROTOCOL_GmsvGuildRankingPointsFromCharacterUID, new GmsvGuildRankingPointsFromCharacterUID { characterUID = u,
+					dataForGuild = g.Points(t == null ? null : g.GuildOf(t).Point), dataForMember = g.Points(t?.RankingPoint) }.Pack());
+			}),
+			// The guide's ranking badges: an event ranking running, a normal ranking begun since the character last looked.
+			(P.E_PROTOCOL_GmsvRequestGuildRankingGuideNotification, (g, l, a, c, b) =>
+				g.Reply(l, P.E_PROTOCOL_GmsvGuildRankingGuideNotification, new GmsvGuildRankingGuideNotification { notification = new GuildRankingGuideNotification {
+					isOpenEvent = c != null && g.Rankings.Any(r => Running(r) && r.type == GuildRankingType.Event),
+					isOpenNewNormal = c != null && g.Rankings.Any(r => Running(r) && r.type == GuildRankingType.Normal && r.startingTime.Value > c.RankingsSeen) } }.Pack())),
+			// The guide's board badge: told only while the own guild's board has changed since the character last read it.
+			(P.E_PROTOCOL_GmsvRequestGuildMessageBoardGuideNotification, (g, l, a, c, b) =>
+			{
+				if (c != null && g.GuildOf(c).BoardTime.Value > c.BoardSeen.Value) g.Reply(l, P.E_PROTOCOL_GmsvGuildMessageBoardGuideNotification, new GmsvGuildMessageBoardGuideNotification().Pack());
+			}),
+			// The own guild's three lobbies: members in each and room for how many.
+			(P.E_PROTOCOL_GmsvGuildLobbiesInfoRequest, (g, l, a, c, b) =>
+				g.Reply(l, P.E_PROTOCOL_GmsvGuildLobbiesInfoReply, c == null ? new GmsvGuildLobbiesInfoReply { m_result = e_GuildLobbiesInfoRequestResult.NotBelong }.Pack()
+					: new GmsvGuildLobbiesInfoReply { m_guildLobbiesInfo = Enumerable.Range(0, 3).Select(i => new t_GuildLobbyInfo { m_limitCount = (uint)g.LobbyCapacity,
+						m_memberCount = (uint)(g.GuildLobbies.TryGetValue((g.GuildOf(c).Id, (uint)i), out var x) ? x.Members.Count : 0) }).ToArray() }.Pack())));
+
+		static bool Running(GuildRankingDataForClient r) { var now = Now().Value; return r.startingTime.Value <= now && now < r.endTime.Value; }
+
+		GuildRankForGuild[] Ranks(Chara c, Func<GuildRankingDataForClient, bool> which)
+		{
+			var x = c == null ? null : GuildOf(c);
+			return x == null ? new GuildRankForGuild[0] : Rankings.Where(which).Select(r => new GuildRankForGuild { rankingData = r, guildID = new GuildID(x.Id), rank = Place(Guilds, x, y => y.Point),
+				points = new GuildRankingPoints(x.Point), isNoPoints = x.Point == 0, characterUID = new CharacterUID(c.Uid), guildName = x.Name }).ToArray();
+		}
+
+		/// <summary>The place of one among all by points: one more than those with more.</summary>
+		static ulong Place<T>(IEnumerable<T> all, T one, Func<T, ulong> points) { return (ulong)all.Count(y => points(y) > points(one)) + 1; }
+
+		/// <summary>The top ten of all by points, and (out) those two places around mine.</summary>
+		static R[] Rankers<T, R>(IEnumerable<T> all, T mine, Func<T, ulong> points, Func<T, ulong, R> ranker, out R[] around)
+		{
+			var list = all.OrderByDescending(points).ToList();
+			var at = list.IndexOf(mine);
+			around = at < 0 ? new R[0] : list.Skip(Math.Max(0, at - 2)).Take(5).Select(y => ranker(y, Place(list, y, points))).ToArray();
+			return list.Take(10).Select(y => ranker(y, Place(list, y, points))).ToArray();
+		}
+
+		/// <summary>The held ranking of the kind and dates asked, else one as asked.</summary>
+		GuildRankingDataForClient Ranking(GuildRankingType type, ServerTime start, ServerTime end)
+		{
+			return Rankings.FirstOrDefault(r => r.type == type && r.startingTime.Value == start.Value && r.endTime.Value == end.Value) ?? new GuildRankingDataForClient { type = type, startingTime = start, endTime = end };
+		}
+
+		/// <summary>The points in each kind of ranking running now (none for an unknown holder).</summary>
+		GuildRankingPointData[] Points(ulong? points)
+		{
+			return points == null ? new GuildRankingPointData[0] : Rankings.Where(Running).Select(r => r.type).Distinct().Select(t => new GuildRankingPointData { type = t, points = new GuildRankingPoints(points.Value) }).ToArray();
+		}
 
 		// Join-a-guild tutorial: it starts for one alone in its own guild (else the guild is already chosen); the guilds
 		// offered are the joinable ones with room, other than its own (an update leaves out those shown); the one chosen

@@ -35,6 +35,12 @@ namespace Servers
 
 		/// <summary>The channel chat room; 0 before the chat login.</summary>
 		public uint Room;
+		/// <summary>Characters whose chat this character blocks.</summary>
+		public readonly HashSet<ulong> Blocked = new HashSet<ulong>();
+		/// <summary>Players met in a party or dungeon room, the latest first.</summary>
+		public readonly List<t_EncounterData> Encounters = new List<t_EncounterData>();
+		/// <summary>Guide notices cleared on my page: how many invitations, greetings (and whether the own invitation) were there then.</summary>
+		public readonly Dictionary<e_GuideType, int> GuidesSeen = new Dictionary<e_GuideType, int>();
 
 		public MailHeader Mail(string title, string sender, string text)
 		{
@@ -49,6 +55,8 @@ namespace Servers
 		/// <summary>Channel chat rooms are 1 to ChatRooms; the chat said so far, each with its room (0: not channel chat).</summary>
 		public uint ChatRooms = 10;
 		public int PresentPageSize = 10;
+		/// <summary>Words a fixed phrase may not hold.</summary>
+		public readonly HashSet<string> NGWords = new HashSet<string>();
 		readonly List<(uint Room, PlayerMessage M)> chatLog = new List<(uint, PlayerMessage)>();
 
 		/// <summary>The announcement told on request (at first none); showable while the clock is within its dates.</summary>
@@ -65,6 +73,23 @@ namespace Servers
 		internal static ServerTime Now() { return new ServerTime((int)DateTimeOffset.UtcNow.ToUnixTimeSeconds()); }
 		Chara Find(CharacterUID u) { return All().FirstOrDefault(x => x.Uid == u.Value); }
 		bool Online(Chara x) { return Accounts.Values.Any(a => a.Link != null && a.Slots.Contains(x)); }
+
+		/// <summary>Each of the party meets the others: they go first in its encounters, once each.</summary>
+		public void Meet(IEnumerable<Chara> party)
+		{
+			var all = party.ToArray();
+			foreach (var c in all)
+				foreach (var o in all.Where(o => o != c))
+				{
+					c.Encounters.RemoveAll(e => e.m_encounterCUID.Value == o.Uid);
+					c.Encounters.Insert(0, new t_EncounterData { m_cuid = new CharacterUID(c.Uid), m_encounterCUID = new CharacterUID(o.Uid), m_name = o.Name, m_class = (byte)o.Class, m_level = new CharacterLevel(o.Level), m_insertTime = Now() });
+				}
+		}
+
+		// The guide notices my page clears (the greeting log, the page, the signature) and what each counts: greetings
+		// received, characters invited with the own code, and (0 or 1) the code this character was invited with.
+		static readonly (e_GuideType Guide, e_GuideType Clear)[] guideClears = { (e_GuideType.Greet, e_GuideType.CheckMyPageGreetingLog), (e_GuideType.BeFound, e_GuideType.CheckMyPage), (e_GuideType.Found, e_GuideType.MyPageSignatureEdit) };
+		static int GuideCount(Chara c, e_GuideType t) { return t == e_GuideType.Greet ? c.Greetings.Count : t == e_GuideType.BeFound ? c.Invited : c.InvitedBy != 0 ? 1 : 0; }
 
 		void MoveRoom(Link l, Chara c, uint room)
 		{
@@ -157,7 +182,7 @@ namespace Servers
 			// Chat login and room moves: room 0 asks for any room (the first); a room out of range answers 0 (not moved).
 			(P.E_PROTOCOL_GmsvChatLogin, (g, l, a, c, b) => g.MoveRoom(l, c, GmsvChatLogin.Unpack(b).requestNo.Value)),
 			(P.E_PROTOCOL_GmsvMoveChannelChatRoomRequest, (g, l, a, c, b) => g.MoveRoom(l, c, GmsvMoveChannelChatRoomRequest.Unpack(b).requestNo.Value)),
-			// Channel chat reaches the characters in the sender's room, guild chat the sender (no guilds here), the rest everyone online.
+			// Channel chat reaches the characters in the sender's room, guild chat the sender's guild, the rest everyone online; none who block the sender.
 			(P.E_PROTOCOL_GmClPlayerChat, (g, l, a, c, b) =>
 			{
 				var q = GmClPlayerChat.Unpack(b);
@@ -165,7 +190,7 @@ namespace Servers
 				var m = new PlayerMessage { time = Now(), chatGroup = q.chatGroup, cuid = new CharacterUID(c.Uid), name = c.Name, text = q.text };
 				var room = q.chatGroup == ChatGroup.Channel ? c.Room : 0;
 				g.chatLog.Add((room, m));
-				foreach (var s in g.sessions.Where(s => s.Value.C != null && (q.chatGroup == ChatGroup.Guild ? s.Value.C == c : room == 0 || s.Value.C.Room == room)).ToArray())
+				foreach (var s in g.sessions.Where(s => s.Value.C != null && (q.chatGroup == ChatGroup.Guild ? g.GuildOf(c).Members.Contains(s.Value.C.Uid) : room == 0 || s.Value.C.Room == room) && !s.Value.C.Blocked.Contains(c.Uid)).ToArray())
 					g.Reply(s.Key, P.E_PROTOCOL_GmClPlayerChatResult, new GmClPlayerChatResult { recieveCUID = new CharacterUID(s.Value.C.Uid), message = m }.Pack());
 			}),
 			// Channel chat of the own room said after the given time, sent again.
@@ -255,6 +280,47 @@ namespace Servers
 			(P.E_PROTOCOL_GmsvCheckHasAnyUnreadMailsRequest, (g, l, a, c, b) =>
 				g.Reply(l, P.E_PROTOCOL_GmsvCheckHasAnyUnreadMailsResult, new GmsvCheckHasAnyUnreadMailsResult { hasAnyUnreadMails = c != null && c.Mails.Any(m => !m.Head.alreadyRead) }.Pack())),
 			// A banner opened from the menu: logged, no reply.
-			(P.E_PROTOCOL_GmsvRequestSendBannerLog, (g, l, a, c, b) => c?.BannerLog.Add(GmsvRequestSendBannerLog.Unpack(b).id)));
+			(P.E_PROTOCOL_GmsvRequestSendBannerLog, (g, l, a, c, b) => c?.BannerLog.Add(GmsvRequestSendBannerLog.Unpack(b).id)),
+			// Which of the players given share the character's guild.
+			(P.E_PROTOCOL_GmsvRequestToCheckSameGuildForPlayers, (g, l, a, c, b) =>
+				g.Reply(l, P.E_PROTOCOL_GmsvResultOfSameGuildPlayers, new GmsvResultOfSameGuildPlayers { players = c == null ? new CharacterUID[0]
+					: GmsvRequestToCheckSameGuildForPlayers.Unpack(b).players.Where(u => u.Value != c.Uid && g.GuildOf(c).Members.Contains(u.Value)).ToArray() }.Pack())),
+			// The asked character's encounters since the time the client has cached (exclusive).
+			(P.E_PROTOCOL_GmsvRequestEncounterData, (g, l, a, c, b) =>
+			{
+				var q = GmsvRequestEncounterData.Unpack(b).m_request;
+				g.Reply(l, P.E_PROTOCOL_GmsvReplyEncounterData, new GmsvReplyEncounterData { m_response = new CharacterTimePair { cuid = q.cuid, time = Now() },
+					m_aEncounterData = g.Find(q.cuid)?.Encounters.Where(x => x.m_insertTime.Value > q.time.Value).ToArray() ?? new t_EncounterData[0] }.Pack());
+			}),
+			// Chat blocking: another existing character, blocked once; unblocking one blocked.
+			(P.E_PROTOCOL_GmsvConfirmationToChatBlock, (g, l, a, c, b) =>
+				g.Reply(l, P.E_PROTOCOL_GmsvConfirmationToChatBlockResult, new GmsvConfirmationToChatBlockResult { isBlocked = c != null && c.Blocked.Contains(GmsvConfirmationToChatBlock.Unpack(b).confirmCUID.Value) }.Pack())),
+			(P.E_PROTOCOL_GmsvChatBlockRequest, (g, l, a, c, b) =>
+			{
+				var t = g.Find(GmsvChatBlockRequest.Unpack(b).blockedCUID);
+				g.Reply(l, P.E_PROTOCOL_GmsvChatBlockRequestResult, new GmsvChatBlockRequestResult { success = c != null && t != null && t != c && c.Blocked.Add(t.Uid) }.Pack());
+			}),
+			(P.E_PROTOCOL_GmsvResetChatBlockingRequest, (g, l, a, c, b) =>
+				g.Reply(l, P.E_PROTOCOL_GmsvResetChatBlockingRequestResult, new GmsvResetChatBlockingRequestResult { success = c != null && c.Blocked.Remove(GmsvResetChatBlockingRequest.Unpack(b).blockedCUID.Value) }.Pack())),
+			(P.E_PROTOCOL_GmsvChatBlockedUserListRequest, (g, l, a, c, b) =>
+				g.Reply(l, P.E_PROTOCOL_GmsvChatBlockedUserListRequestResult, new GmsvChatBlockedUserListRequestResult { chatBlockedUsers = c?.Blocked.Select(u => new CharacterUID(u)).ToArray() ?? new CharacterUID[0] }.Pack())),
+			// A fixed phrase comes back trimmed; one holding an NG word is refused.
+			(P.E_PROTOCOL_GmsvCorrectFixedPhraseRequest, (g, l, a, c, b) =>
+			{
+				var t = (GmsvCorrectFixedPhraseRequest.Unpack(b).m_MessageBody ?? "").Trim();
+				g.Reply(l, P.E_PROTOCOL_GmsvCorrectFixedPhraseResult, new GmsvCorrectFixedPhraseResult { m_isNGWord = g.NGWords.Any(t.Contains), m_MessageBody = t }.Pack());
+			}),
+			// Guide notices: one is on while its count has grown since my page cleared it (the checker of invitations sent asks with the first type).
+			(P.E_PROTOCOL_GmsvToBeFoundInvitationCodeRequest, (g, l, a, c, b) =>
+			{
+				var t = GmsvToBeFoundInvitationCodeRequest.Unpack(b).type;
+				if (t == e_GuideType.ToInvitation) t = e_GuideType.BeFound;
+				g.Reply(l, P.E_PROTOCOL_GmsvToBeFoundInvitationCodeResult, new GmsvToBeFoundInvitationCodeResult { type = t,
+					ret = c != null && guideClears.Any(x => x.Guide == t) && GuideCount(c, t) > c.GuidesSeen.GetValueOrDefault(t) }.Pack());
+			}),
+			(P.E_PROTOCOL_GmsvDeleteGuideNotifyInvitationCodeRequest, (g, l, a, c, b) =>
+			{
+				foreach (var x in guideClears.Where(x => c != null && GmsvDeleteGuideNotifyInvitationCodeRequest.Unpack(b).type.Contains(x.Clear))) c.GuidesSeen[x.Guide] = GuideCount(c, x.Guide);
+			}));
 	}
 }
