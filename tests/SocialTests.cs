@@ -348,4 +348,71 @@ public class SocialTests : EngineTest
 		UIClickListener.Get(shown).onClick(shown);
 		Frames(() => { lock (Game.Accounts) return me.BannerLog.Contains(7u); });
 	}
+	// F3, recently met: a guild member met in a dungeon room is listed by the encountered-players dialog (my encounters,
+	// then the same-guild check), its name in the same-guild colour.
+	[Fact]
+	public void F3_EncounteredGuildMemberListed()
+	{
+		Enter();
+		var bea = Other(900, "Bea");
+		lock (Game.Accounts) { Game.Join(bea, Game.GuildOf(me)); Game.Meet(new[] { me, bea }); }
+		var row = Prefab(g =>
+		{
+			Part<UISysFontLabel>(Part<UILabelButton>(g, "PlayerNameButton").gameObject, "Label");
+			foreach (var n in new[] { "LevelLabel", "ClassLabel" }) Part<UISysFontLabel>(g, n);
+			var greet = Part<UILabelButton>(g, "DoGreetButton");
+			greet.label = Part<UISysFontLabel>(greet.gameObject, "Label").gameObject;
+			Part<UILabelButton>(g, "FriendRequestButton");
+			Part<UIStateSprite>(g, "ClassIcon").gameObject.AddComponent<ClassIcon>();
+			return g.transform;
+		});
+		var dialog = Prefab(g =>
+		{
+			Part<UIGrid>(Part<UIDraggablePanel>(Part<Transform>(g, "PlayerView").gameObject, "Scroll").gameObject, "Grid");
+			Part<UISysFontLabel>(g, "NoDataLabel");
+			Part<UILabelButton>(g, "GreetAllButton");
+			var d = g.AddComponent<RecentlyEncounteredPlayersDialog>();
+			Set(d, "_encounteredPlayerItemPrefab", row.gameObject);
+			Set(d, "_closeButton", Part<Transform>(g, "CloseButton").gameObject);
+			Set(d, "m_waiter", Build<SuspendForLoadScreen>(g.transform, "Waiter"));
+			return d;
+		});
+		var shown = Run(dialog.InstantiateShowAsync(MainScene.Instance.Anchor.gameObject, new CharacterUID(me.Uid)));
+		var grid = shown.GetComponentInChildren<UIGrid>();
+		Frames(() => grid.transform.childCount > 0);
+		var name = grid.transform.GetChild(0).Find("PlayerNameButton/Label").GetComponent<UISysFontLabel>();
+		Assert.Equal(("Bea", CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.C_FORMAL_PALADIN)), (name.Text, name.color));
+	}
+	// F6, guild chat: Bea, of my guild and logged in on her own client, speaks in guild chat; my chat manager receives it.
+	[Fact]
+	public void F6_GuildChatReachesMember()
+	{
+		Enter();
+		var bea = Other(900, "Bea");
+		lock (Game.Accounts)
+		{
+			Game.Join(bea, Game.GuildOf(me));
+			bea.Map = Game.TownMap;
+			var hers = Game.Accounts.Values.Single(x => x.Slots[0] == bea);
+			(hers.Volatile, hers.Nonce) = ("v", "n");
+		}
+		new GameObject("CharManager").AddComponent<CharManager>();
+		ChatMessageManager chat = null;
+		chat = chat.FindOrCreateGlobalGameObject("ChatMessageManager");
+		var got = new List<PlayerChatLog>();
+		chat.OnRecvChat += x => { if (x is PlayerChatLog p) got.Add(p); };
+		var her = new CGmClCliBase();
+		var (accepted, inTown) = (false, false);
+		her.OnRecvPacket += (id, b) => { if (id > 1 || id < 0) her.Dispatch(id, b); accepted |= id == 0; };
+		her.OnRecvGmsvWarp += _ => inTown = true;
+		her.BeginConnect("127.0.0.1", Game.Port, delegate { });
+		Frames(() => { her.Update(); return accepted; });
+		her.sendGmsvTryAccountLogin(new GmsvTryAccountLogin { signedTemporaryToken = System.Convert.ToBase64String(System.Security.Cryptography.SHA1.HashData(System.Text.Encoding.UTF8.GetBytes("vn"))) });
+		her.sendGmsvCharLogin(new GmsvCharLogin { m_uid = new CharacterUID(bea.Uid) });
+		Frames(() => { her.Update(); return inTown; });
+		her.sendGmClPlayerChat(new GmClPlayerChat { chatGroup = ChatGroup.Guild, text = "hi guild" });
+		Frames(() => { her.Update(); return got.Any(); });
+		Assert.Equal(("Bea", "hi guild", ChatGroup.Guild), (got[0].SenderName, got[0].Text, got[0].Group));
+		her.Dispose();
+	}
 }
