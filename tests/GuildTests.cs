@@ -389,7 +389,7 @@ public class GuildTests : EngineTest
 	}
 
 	// G9: the running ranking lists the character's guild with its place by guild points (second, behind a guild with
-	// more); an ended ranking is not listed.
+	// more); an ended ranking is not listed there but in the history, with the same place.
 	[Fact]
 	public void G9_CurrentRanking()
 	{
@@ -415,6 +415,13 @@ public class GuildTests : EngineTest
 		for (var i = 0; i < 10; i++) EngineHost.Frame();
 		var row = grid.GetComponentsInChildren<GuildRankingListItem>().Single();
 		Assert.Equal("2位", ((UISysFontLabel)Get(row, "nowRankLabel")).Text);
+
+		var history = Build<GuildRankingListHistoryView>(holder.transform, "History");
+		var rows = (UIGrid)Get(history, "_grid");
+		Set(history, "_listItemPrefab", Build<PastGuildRankingListItem>(history, "Item").gameObject);
+		history.UpdateList();
+		Frames(() => rows.GetComponentsInChildren<PastGuildRankingListItem>().Length > 0);
+		Assert.Equal("2位", ((UISysFontLabel)Get(rows.GetComponentsInChildren<PastGuildRankingListItem>().Single(), "rankLabel")).Text);
 	}
 
 	// G10: in the tutorial's guild choice, the character (alone in its own guild) picks a guild that takes none: the
