@@ -66,16 +66,34 @@ public class GrowthTests : EngineTest
 		Frames(() => COwnPlayerData.Instance.Money == 200);
 	}
 
-	// K2 and E4: a tutorial's completion report sets the player flag of that name, which reaches the own player's
-	// flag memory that the tutorials ask.
+	// K2 and E4: a tutorial's completion report sets the player flag the tutorials' table pairs with it (of another
+	// name), which reaches the own player's flag memory that the tutorials ask. The treasure tutorial's quest, accepted
+	// on the tutorial's request, reaches the accepted-quest cache.
 	[Fact]
-	public void K2_TutorialReportSetsPlayerFlag()
+	public void K2_TutorialReportSetsPairedFlagAndAcceptsQuest()
 	{
 		LogInChara();
-		Assert.False(TutorialFactory.IsPlayerFlag(PlayerFlag.completeDungeonTutorial));
-		TutorialFactory.sendGmsvTutorialCompletionReport(TutorialCompletionReport.completeDungeonTutorial);
-		Frames(() => TutorialFactory.IsPlayerFlag(PlayerFlag.completeDungeonTutorial));
 		Assert.False(TutorialFactory.IsPlayerFlag(PlayerFlag.completeSellTutorial));
+		TutorialFactory.sendGmsvTutorialCompletionReport(TutorialCompletionReport.sellTutorialCompleted);
+		Frames(() => TutorialFactory.IsPlayerFlag(PlayerFlag.completeSellTutorial));
+		Assert.False(TutorialFactory.IsPlayerFlag(PlayerFlag.completeDungeonTutorial));
+
+		var accepted = Run(AcceptedQuestCache.Load());
+		lock (Game.Accounts) Game.QuestNos[TutorialConfig.treasureBoxQuest.Value] = 3;
+		CGmClCli.Instance.sendGmsvAutomaticallyAcceptQuestByTutorial(new GmsvAutomaticallyAcceptQuestByTutorial { questId = TutorialConfig.treasureBoxQuest });
+		Frames(() => accepted.AcceptedQuestList.Count == 1);
+		Assert.Equal(new ushort[] { 3 }, Nos(accepted.AcceptedQuestList));
+	}
+
+	// K1: a mission cleared in battle is in the cleared-mission cache (the tutorials and maps read it) with its time.
+	[Fact]
+	public void K1_ClearedMissionCacheLoaded()
+	{
+		var me = LogInChara(typeof(AreaMapDataLoader));  // the cache looks its maps up
+		lock (Game.Accounts) me.Map = TutorialConfig.MissionForest5;
+		Game.EndMission(me, true, 90000, 0);
+		var cache = Run(ClearedMissionCache.Load());
+		Assert.Equal(System.TimeSpan.FromSeconds(90), cache.Results[TutorialConfig.MissionForest5].Time);
 	}
 
 	// E1: the skill cache reads the character's points; a paid reset is refused, as billing answers unpaid.
