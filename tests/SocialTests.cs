@@ -331,6 +331,29 @@ public class SocialTests : EngineTest
 		Frames(() => guide.items.Count == 0);
 	}
 
+	// F9, greeting and guild badges: a greeting received, the own guild's board changed and an event ranking running
+	// each list their guide; the greeting log's clearing (as my page sends it on opening the log) takes the greet one off.
+	[Fact]
+	public void F9_GuideListsGreetingAndGuildNews()
+	{
+		Enter(typeof(GuideDataLoader));
+		var now = (int)System.DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+		lock (Game.Accounts)
+		{
+			me.Greetings.Add(new t_GreetData { m_name = "Bea", m_insertTime = new ServerTime(now) });
+			Game.GuildOf(me).BoardTime = new ServerTime(now);
+			Game.Rankings.Add(new GuildRankingDataForClient { type = GuildRankingType.Event, startingTime = new ServerTime(now - 60), endTime = new ServerTime(now + 86400) });
+		}
+		typeof(MainScene).GetProperty("CurrentMap").SetValue(MainScene.Instance, new MapInfoSrcData(new t_AreaMapData { town_map = true }));
+		var guide = Build<Guide>(null, "Guide");
+		foreach (var k in new[] { e_GuideKind.Greet, e_GuideKind.UpdateGuildMessageBoard, e_GuideKind.EventGuildRanking }) guide.GuideCheck(k);
+		Frames(() => guide.items.Count == 3);
+		CGmClCli.Instance.sendGmsvDeleteGuideNotifyInvitationCodeRequest(new GmsvDeleteGuideNotifyInvitationCodeRequest { type = new[] { e_GuideType.CheckMyPageGreetingLog, e_GuideType.CheckMyPage, e_GuideType.MyPageSignatureEdit } });
+		guide.GuideCheck(e_GuideKind.Greet);
+		Frames(() => guide.items.Count == 2);
+		Assert.DoesNotContain(guide.items.Values, x => x.Item1 == e_GuideKind.Greet);
+	}
+
 	// F9, banners: the menu's small banner (as the host builds it) with one banner as its list reads it from the web (the
 	// list's address, BannerCity, is not in the shipped URI list); a tap on the banner shown logs it on the game server.
 	[Fact]
