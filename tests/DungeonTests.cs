@@ -22,11 +22,12 @@ public class DungeonTests : EngineTest
 		return main.Anchor;
 	}
 
-	// Another player's invitation to me, listed by the window (withdrawn then, if asked); its accept button is clicked.
+	// Another player's invitation to me from its party lobby, listed by the window (withdrawn then, if asked); its accept button is clicked.
 	PartyInvitationListWindow Accept(Chara me, bool withdrawn = false)
 	{
 		var ally = new Chara { Uid = 900, Name = "Ally", Class = e_Class.Fighter, Level = 7 };
 		Game.NewAccount().Slots[0] = ally;
+		lock (Game.Accounts) Game.EnterPartyLobby(ally);
 		Game.Invite(ally, me, "come", new DestinationFromPartyLobby { dungeonId = new DungeonId(5) });
 		var w = Build<PartyInvitationListWindow>(Scene(), "PartyInvitationListWindow");
 		Build<UISysFontLabel>((Component)Get(Get(w, "itemPrefab"), "playerButton"), "Label");
@@ -43,7 +44,7 @@ public class DungeonTests : EngineTest
 	}
 
 	// C5: an invitation from another player is listed, accepted through the game server, and taken off the server; the
-	// dialog's yes warps the character into a party lobby.
+	// dialog's yes warps the character into the inviter's party lobby.
 	[Fact]
 	public void C5_InvitationListedAndAccepted()
 	{
@@ -58,7 +59,7 @@ public class DungeonTests : EngineTest
 		var yes = Object.FindObjectOfType<CommonWindow>().Buttons[0];
 		UIClickListener.Get(yes).onClick(yes);
 		Frames(() => { lock (Game.Accounts) return me.Map.Value == Game.PartyLobbyMap.Value; });
-		lock (Game.Accounts) Assert.True(Game.LobbyOf(me).Party);
+		lock (Game.Accounts) Assert.Equal(new[] { "Ally", "Hero" }, Game.LobbyOf(me).Members.Select(m => m.Name));
 	}
 
 	// C5, refused: the invitation was withdrawn before the accept; the warning's button lists again, now empty.

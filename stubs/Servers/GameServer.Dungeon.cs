@@ -1,6 +1,8 @@
 // Stands in for the game server's dungeon requests: the dungeon list, rewards and room counts, stamina (AP) check,
 // potion and pay recovery, entry into a dungeon's lobby (a warp), dungeon rooms (list, create, pass number, join, auto-join), guild and party lobbies
 // (enter, member status, ready, destination, kick, leader, back), and party invitations (send, list, accept, warp to the party lobby).
+// An automatic invitation goes to the guild's members online outside the lobby. A completed dungeon (DungeonCompleted,
+// played by a test's call) leads on to the next stage it names; a party's next destination is taken for the members.
 using System.Collections.Generic;
 using System.Linq;
 using SolteRex;
@@ -14,6 +16,8 @@ namespace Servers
 		/// <summary>Kicked from a guild lobby: it may enter none again before this time (server seconds).</summary>
 		public int RestingUntil;
 		public readonly HashSet<uint> LookedDungeons = new HashSet<uint>();
+		/// <summary>The next stage of c's completed dungeon (none: back to town).</summary>
+		public (DungeonId Dungeon, MapId Map)? NextStage;
 	}
 
 	public sealed partial class GameServer
@@ -69,6 +73,45 @@ namespace Servers
 			c.Map = GuildLobbyMap;
 			TellLobby(x);
 			return x;
+		}
+
+		/// <summary>Puts c into a party lobby of its own (it leads) on the party lobby map.</summary>
+		public Lobby EnterPartyLobby(Chara c)
+		{
+			LeaveLobby(c);
+			var x = new Lobby { Party = true };
+			x.Members.Add(c);
+			partyLobbies.Add(x);
+			c.Map = PartyLobbyMap;
+			return x;
+		}
+
+		/// <summary>Enough stamina: confirm; else a potion if the character has one; else the price in VC.</summary>
+		void CheckStamina(Link l, Chara c, uint need, System.Action confirm)
+		{
+			if (c == null) Reply(l, P.E_PROTOCOL_GmsvNotEnoughStamina, new GmsvNotEnoughStamina().Pack());
+			else if (c.Stamina >= need) confirm();
+			else if (c.APPotions > 0) Reply(l, P.E_PROTOCOL_GmsvConfirmUseAPPotion, new GmsvConfirmUseAPPotion { m_RequireStamina = need }.Pack());
+			else Reply(l, P.E_PROTOCOL_GmsvStaminaPaymentInformation, new GmsvStaminaPaymentInformation { m_RequireStamina = need, m_PointNow = new VLPoint(0), m_RequirePoint = new VLPoint((int)StaminaPrice) }.Pack());
+		}
+
+		/// <summary>Sets the destination of c's lobby, telling c the result and the members the lobby.</summary>
+		void SelectDestination(Link l, Chara c, t_LobbyDestination d)
+		{
+			var x = c == null ? null : LobbyOf(c);
+			if (x != null) x.Destination = d;
+			Reply(l, P.E_PROTOCOL_GmsvGuildLobbyDestinationSelectResult, new GmsvGuildLobbyDestinationSelectResult { m_result = x != null, m_destination = d }.Pack());
+			if (x != null) TellLobby(x);
+		}
+
+		/// <summary>c's dungeon is completed; its next stage is on next (none: c goes back to town).</summary>
+		public void DungeonCompleted(Chara c, DungeonId dungeon, MapId next = null)
+		{
+			lock (Accounts)
+			{
+				c.NextStage = next == null ? null : (dungeon, next);
+				Reply(LinkOf(c), P.E_PROTOCOL_GmsvCompleteDungeon, new GmsvCompleteDungeon { dungeonId = dungeon }.Pack());
+			}
 		}
 
 		IEnumerable<Link> LinksOf(Chara c) { return sessions.Where(s => s.Value.C == c).Select(s => s.Key).ToArray(); }
@@ -146,13 +189,10 @@ namespace Servers
 			(P.E_PROTOCOL_GmsvRequestDungeonRewardItemInfo, (g, l, a, c, b) => { var r = GmsvRequestDungeonRewardItemInfo.Unpack(b); g.Reply(l, P.E_PROTOCOL_GmsvReplyDungeonRewardItemInfo, new GmsvReplyDungeonRewardItemInfo { groupId = r.groupId,
 				rewardInfo = g.Dungeons.Where(d => d.Value.Group == r.groupId.Value).Select(d => new DungeonRewardItemInfo { dungeonId = new DungeonId(d.Key), pickupRewardItems = new PickupRewardItemData() }).ToArray() }.Pack()); }),
 			(P.E_PROTOCOL_GmsvRequestStaminaNotify, (g, l, a, c, b) => g.Stamina(l, c)),
-			// Enough stamina: confirm; else a potion if the character has one; else the price in VC.
 			(P.E_PROTOCOL_GmsvHaveNeedfulStaminaOfSelectedDungeon, (g, l, a, c, b) => {
 				var id = GmsvHaveNeedfulStaminaOfSelectedDungeon.Unpack(b).m_dungeonId;
-				if (c == null || !g.Dungeons.TryGetValue(id.Value, out var d)) g.Reply(l, P.E_PROTOCOL_GmsvNotEnoughStamina, new GmsvNotEnoughStamina().Pack());
-				else if (c.Stamina >= d.Stamina) g.Reply(l, P.E_PROTOCOL_GmsvConfirmWarpToDungeonLobby, new GmsvConfirmWarpToDungeonLobby { m_dungeonId = id }.Pack());
-				else if (c.APPotions > 0) g.Reply(l, P.E_PROTOCOL_GmsvConfirmUseAPPotion, new GmsvConfirmUseAPPotion { m_RequireStamina = d.Stamina }.Pack());
-				else g.Reply(l, P.E_PROTOCOL_GmsvStaminaPaymentInformation, new GmsvStaminaPaymentInformation { m_RequireStamina = d.Stamina, m_PointNow = new VLPoint(0), m_RequirePoint = new VLPoint((int)g.StaminaPrice) }.Pack()); }),
+				if (!g.Dungeons.TryGetValue(id.Value, out var d)) g.Reply(l, P.E_PROTOCOL_GmsvNotEnoughStamina, new GmsvNotEnoughStamina().Pack());
+				else g.CheckStamina(l, c, d.Stamina, () => g.Reply(l, P.E_PROTOCOL_GmsvConfirmWarpToDungeonLobby, new GmsvConfirmWarpToDungeonLobby { m_dungeonId = id }.Pack())); }),
 			(P.E_PROTOCOL_GmsvRefreshStamina, (g, l, a, c, b) => {
 				if (c == null || c.APPotions == 0) { g.Reply(l, P.E_PROTOCOL_GmsvNotEnoughStamina, new GmsvNotEnoughStamina().Pack()); return; }
 				c.APPotions--; c.Stamina = g.MaxStamina; g.Stamina(l, c); }),
@@ -208,11 +248,7 @@ namespace Servers
 			// A party lobby of one's own (key 0), led by the entrant.
 			(P.E_PROTOCOL_GmsvEnterToPartyLobby, (g, l, a, c, b) => {
 				if (c == null) return;
-				g.LeaveLobby(c);
-				var x = new Lobby { Party = true };
-				x.Members.Add(c);
-				g.partyLobbies.Add(x);
-				c.Map = g.PartyLobbyMap;
+				g.EnterPartyLobby(c);
 				g.Reply(l, P.E_PROTOCOL_GmsvWarp, WarpTo(c).Pack()); }),
 			// Ready (or not); when all are ready and a destination is set, all go there.
 			(P.E_PROTOCOL_GmsvLobbyReadyRequest, (g, l, a, c, b) => {
@@ -233,12 +269,26 @@ namespace Servers
 				var need = g.Dungeons.TryGetValue(d.m_dungeonId.Value, out var dg) ? dg.Stamina : 0;
 				if (c == null || c.Stamina < need) g.Reply(l, P.E_PROTOCOL_GmsvNotEnoughStamina, new GmsvNotEnoughStamina().Pack());
 				else g.Reply(l, P.E_PROTOCOL_GmsvConfirmDestinationAtGuildLobby, new GmsvConfirmDestinationAtGuildLobby { m_destination = d }.Pack()); }),
-			(P.E_PROTOCOL_GmsvGuildLobbyDestinationSelect, (g, l, a, c, b) => {
+			(P.E_PROTOCOL_GmsvGoToNextStage, (g, l, a, c, b) => {
+				if (c == null) return;
+				var next = c.NextStage;
+				c.NextStage = null;
+				g.Reply(l, P.E_PROTOCOL_GmsvWarp, new GmsvWarp { m_dungeonId = next?.Dungeon ?? new DungeonId(), m_charWarp = WarpTo(c, next?.Map ?? g.TownMap).m_charWarp }.Pack()); }),
+			// The room's members (or the character alone) go on to the map together.
+			(P.E_PROTOCOL_GmsvSelectNextDestinationOfParty, (g, l, a, c, b) => {
+				if (c == null) return;
+				var map = GmsvSelectNextDestinationOfParty.Unpack(b).mapId;
+				var party = g.Rooms.FirstOrDefault(r => r.Members.Contains(c))?.Members.ToArray() ?? new[] { c };
+				g.Reply(l, P.E_PROTOCOL_GmsvResultToSelectNextDestinationOfParty, new GmsvResultToSelectNextDestinationOfParty { mapId = map, players = party.Select(m => new CharacterUID(m.Uid)).ToArray() }.Pack());
+				foreach (var m in party) foreach (var ml in g.LinksOf(m)) g.Reply(ml, P.E_PROTOCOL_GmsvWarp, WarpTo(m, map).Pack()); }),
+			(P.E_PROTOCOL_GmsvGuildLobbyDestinationSelect, (g, l, a, c, b) => g.SelectDestination(l, c, GmsvGuildLobbyDestinationSelect.Unpack(b).m_destination)),
+			// The leader's new leader lacks stamina: the lobby's destination is dropped.
+			(P.E_PROTOCOL_GmsvResetDestinationAtPartyLobby, (g, l, a, c, b) => {
 				var x = c == null ? null : g.LobbyOf(c);
-				var d = GmsvGuildLobbyDestinationSelect.Unpack(b).m_destination;
-				if (x != null) x.Destination = d;
-				g.Reply(l, P.E_PROTOCOL_GmsvGuildLobbyDestinationSelectResult, new GmsvGuildLobbyDestinationSelectResult { m_result = x != null, m_destination = d }.Pack());
-				if (x != null) g.TellLobby(x); }),
+				if (x == null) return;
+				x.Destination = new t_LobbyDestination();
+				x.Ready.Clear();
+				g.TellLobby(x); }),
 			// The leader kicks a member back to town; it may not enter again for a while.
 			(P.E_PROTOCOL_GmsvGuildLobbyKickRequest, (g, l, a, c, b) => {
 				var x = c == null ? null : g.LobbyOf(c);
@@ -260,33 +310,42 @@ namespace Servers
 				g.LeaveLobby(c);
 				c.Map = g.TownMap;
 				g.Reply(l, P.E_PROTOCOL_GmsvReturnToGuildTop, new GmsvReturnToGuildTop { warpParameter = WarpTo(c) }.Pack()); }),
-			// Invitations: anyone else logged in may be invited.
-			(P.E_PROTOCOL_GmsvRequestToPossibleInvitedGuildMembers, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvPossibleInvitedGuildMembers, new GmsvPossibleInvitedGuildMembers().Pack())),
+			// Invitations: the guild's other members, or anyone else.
+			(P.E_PROTOCOL_GmsvRequestToPossibleInvitedGuildMembers, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvPossibleInvitedGuildMembers, new GmsvPossibleInvitedGuildMembers {
+				members = c == null ? new CharacterUID[0] : g.GuildOf(c).Members.Where(u => u != c.Uid).Select(u => new CharacterUID(u)).ToArray() }.Pack())),
 			(P.E_PROTOCOL_GmsvRequestToPossibleInvitedFriendsWithoutGuildMembers, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvPossibleInvitedFriendsWithoutGuildMembers, new GmsvPossibleInvitedFriendsWithoutGuildMembers {
 				friends = g.All().Where(x => x != c).Select(x => new CharacterUID(x.Uid)).ToArray() }.Pack())),
 			(P.E_PROTOCOL_GmsvInviteToParty, (g, l, a, c, b) => {
 				var sent = GmsvInviteToParty.Unpack(b).invitations.Where(i => c != null && g.Invite(c, g.All().FirstOrDefault(x => x.Uid == i.invitedPlayer.Value), i.wordForInvitation, i.destination)).ToArray();
 				g.Reply(l, P.E_PROTOCOL_GmsvResultToInviteToParty, new GmsvResultToInviteToParty { result = sent.Length > 0 ? InvitingToPartyLobbyResult.Success : InvitingToPartyLobbyResult.Nobody,
 					destination = sent.Select(i => i.destination).FirstOrDefault() ?? new DestinationFromPartyLobby(), successNumber = (uint)sent.Length, totalNumber = (uint)sent.Length }.Pack()); }),
+			(P.E_PROTOCOL_GmsvInviteAutomaticToParty, (g, l, a, c, b) => {
+				var r = GmsvInviteAutomaticToParty.Unpack(b);
+				var x = c == null ? null : g.LobbyOf(c);
+				var to = c == null ? new Chara[0] : g.GuildOf(c).Members.Select(u => g.Find(new CharacterUID(u))).Where(m => m != null && g.Online(m) && x?.Members.Contains(m) != true).ToArray();
+				var sent = to.Count(m => g.Invite(c, m, r.wordForInvitation, r.destination));
+				g.Reply(l, P.E_PROTOCOL_GmsvResultToInviteToParty, new GmsvResultToInviteToParty { result = sent > 0 ? InvitingToPartyLobbyResult.Success : InvitingToPartyLobbyResult.Nobody,
+					destination = r.destination, successNumber = (uint)sent, totalNumber = (uint)to.Length, isAutomatic = true }.Pack()); }),
 			(P.E_PROTOCOL_GmsvRequestInvitationToMe, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvInvitationToMe, new GmsvInvitationToMe {
 				invitations = g.Invitations.Where(i => i.To == c).Select(i => new InvitationInformation { gmsvNo = new GameNo(1), key = new MatchingKey(i.From.Uid), invitingPlayer = Inviting(i.From), invitedPlayer = new CharacterUID(c.Uid),
 					wordForInvitation = i.Word, destination = i.Dest, invitingTime = i.Time }).ToArray() }.Pack())),
-			// An invitation is taken once; one no longer there is invalid.
+			// An invitation is taken once; one no longer there, or whose inviter is in no party lobby, is invalid.
 			(P.E_PROTOCOL_GmsvAcceptInvitation, (g, l, a, c, b) => {
 				var r = GmsvAcceptInvitation.Unpack(b);
 				var i = g.Invitations.FindIndex(x => x.To == c && x.From.Uid == r.invitingPlayer.Value && x.Time.Value == r.invitingTime.Value);
 				var inv = i < 0 ? default : g.Invitations[i];
 				if (i >= 0) g.Invitations.RemoveAt(i);
+				if (i >= 0 && g.LobbyOf(inv.From)?.Party != true) i = -1;
 				g.Reply(l, P.E_PROTOCOL_GmsvAcceptInvitationResult, new GmsvAcceptInvitationResult { result = i < 0 ? AcceptingInvitationResult.Invalid : AcceptingInvitationResult.Success,
 					invitingPlayer = i < 0 ? new PlayerForInviting { player = r.invitingPlayer, name = "", level = new CharacterLevel(1) } : Inviting(inv.From),
 					key = new MatchingKey(r.invitingPlayer.Value), destination = i < 0 ? new DestinationFromPartyLobby() : inv.Dest }.Pack()); }),
-			// Into the inviter's party lobby (one of the character's own if the inviter has none).
+			// Into the inviter's party lobby (none: the character stays where it is).
 			(P.E_PROTOCOL_GmsvWarpToPartyLobbyWithAcceptance, (g, l, a, c, b) => {
 				if (c == null) return;
 				var from = g.Find(GmsvWarpToPartyLobbyWithAcceptance.Unpack(b).invitingPlayer);
 				var x = from == null ? null : g.LobbyOf(from);
+				if (x == null || !x.Party) return;
 				g.LeaveLobby(c);
-				if (x == null || !x.Party) g.partyLobbies.Add(x = new Lobby { Party = true });
 				x.Members.Add(c);
 				g.TellLobby(x);
 				c.Map = g.PartyLobbyMap;

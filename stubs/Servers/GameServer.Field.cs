@@ -1,7 +1,8 @@
 // Stands in for the game server's field drops and confusion: an item that drops near a character, a confusion that walks
 // it somewhere and its end (what the server itself starts, played by a test's call); the pick-up request, which moves the
 // dropped items the character names into its held items; the confused walk's reports of where it is, and its request for
-// another place when it is stuck.
+// another place when it is stuck. The demon lord human's death (DemonLordHumanDies) is told at each appear until the
+// character closes its window.
 using System.Collections.Generic;
 using System.Linq;
 using SolteRex;
@@ -13,6 +14,7 @@ namespace Servers
 	{
 		/// <summary>Items dropped for c that still lie on the field, by their uid.</summary>
 		public readonly Dictionary<ulong, t_DropItemData> Drops = new Dictionary<ulong, t_DropItemData>();
+		public bool DemonLordHumanDied;
 	}
 
 	public sealed partial class GameServer
@@ -42,9 +44,19 @@ namespace Servers
 			lock (Accounts) Reply(LinkOf(c), P.E_PROTOCOL_GmsvAnarchyEnd, new GmsvAnarchyEnd { uid = new CharacterUID(c.Uid) }.Pack());
 		}
 
+		public void DemonLordHumanDies(Chara c)
+		{
+			lock (Accounts)
+			{
+				c.DemonLordHumanDied = true;
+				if (LinkOf(c) is Link l) Reply(l, P.E_PROTOCOL_GmsvNotifyDyingDemonLordHuman, new GmsvNotifyDyingDemonLordHuman().Pack());
+			}
+		}
+
 		static readonly System.Random anarchyPlaces = new System.Random();
 
 		static readonly int fieldHandlers = Register(
+			(P.E_PROTOCOL_GmsvCloseNotifingToDieDemonLordHumanWindow, (g, l, a, c, b) => { if (c != null) c.DemonLordHumanDied = false; }),
 			(P.E_PROTOCOL_GmsvRequestDropItemPickUp, (g, l, a, c, b) =>
 			{
 				if (c == null) return;

@@ -1,5 +1,8 @@
 // Stands in for the game server's inventory requests: held and worn items, equip, dress-up, sub-equipment, lock,
 // new-item mark, sale (bag or storage), bag capacity and item details.
+// The stand-in holds no item table: EquipTypes gives an item master's equip type (the dress-up slot it goes to by itself,
+// the type its sub-equipment is listed under) where a test sets one. Sub-equipment goes only to unlocked places (the
+// first at the start; UnlockSubSlot opens more); the slot numbers the bag's equipment is sorted in are kept.
 using System.Collections.Generic;
 using System.Linq;
 using SolteRex;
@@ -18,6 +21,8 @@ namespace Servers
 		/// <summary>Dress-up items by slot, and sub-equipment by slot place (all of one type).</summary>
 		public readonly Dictionary<e_EquipType, ulong> Dressed = new Dictionary<e_EquipType, ulong>();
 		public readonly Dictionary<SubSlotPlace, ulong> Sub = new Dictionary<SubSlotPlace, ulong>();
+		/// <summary>Sub-equipment places unlocked, and those whose unlocking c has seen.</summary>
+		public readonly List<SubSlotPlace> Unlocked = new List<SubSlotPlace> { SubSlotPlace.First }, UnlockSeen = new List<SubSlotPlace>();
 		static ulong lastItemUid = 1000;
 
 		/// <summary>Adds a new item of the given master id to the bag and returns it.</summary>
@@ -36,6 +41,20 @@ namespace Servers
 
 	public sealed partial class GameServer
 	{
+		public readonly Dictionary<uint, e_EquipType> EquipTypes = new Dictionary<uint, e_EquipType>();
+
+		/// <summary>Unlocks a sub-equipment place of c's, telling c.</summary>
+		public void UnlockSubSlot(Chara c, SubSlotPlace p)
+		{
+			lock (Accounts)
+			{
+				if (!c.Unlocked.Contains(p)) c.Unlocked.Add(p);
+				if (LinkOf(c) is Link l) Reply(l, P.E_PROTOCOL_GmsvUnlockedSlotList, UnlockedOf(c).Pack());
+			}
+		}
+
+		static GmsvUnlockedSlotList UnlockedOf(Chara c) { return new GmsvUnlockedSlotList { unlockedList = c.Unlocked.ToArray(), alreadyAnimatingList = c.UnlockSeen.ToArray() }; }
+
 		static int SlotOf(int equipType) { var n = 0; while ((equipType & 1 << n) == 0) n++; return n; }
 
 		// Without master data the stand-in takes the slot from the request's equip type (its lowest bit, as the client's
@@ -99,12 +118,19 @@ namespace Servers
 				g.Reply(l, P.E_PROTOCOL_GmsvExpandBagCapacityResult, new GmsvExpandBagCapacityResult { state = state, capacity = c?.BagCapacity ?? 0 }.Pack());
 			}),
 			// Dress-up: put on a held item at the slot asked for, swap the hands, take off; isFilled stays false (the bag has room).
-			(P.E_PROTOCOL_GmsvRequestToEquipDressingBySlot, (g, l, a, c, b) =>
+			(P.E_PROTOCOL_GmsvRequestToEquipDressingBySlot, (g, l, a, c, b) => { var r = GmsvRequestToEquipDressingBySlot.Unpack(b); g.Dress(l, c, r.itemUID, r.type); }),
+			// By itself: at the slot of the item's equip type (none known: nothing is put on).
+			(P.E_PROTOCOL_GmsvRequestToEquipDressingByAutomation, (g, l, a, c, b) =>
 			{
-				var r = GmsvRequestToEquipDressingBySlot.Unpack(b);
-				if (c?.Item(r.itemUID) != null) { foreach (var k in c.Dressed.Where(x => x.Value == r.itemUID).Select(x => x.Key).ToList()) c.Dressed.Remove(k); c.Dressed[r.type] = r.itemUID; }
-				g.Dressings(l, c);
-				g.Reply(l, P.E_PROTOCOL_GmsvResultToEquipDressing, new GmsvResultToEquipDressing().Pack());
+				var uid = GmsvRequestToEquipDressingByAutomation.Unpack(b).itemUID;
+				var i = c?.Item(uid);
+				g.Dress(l, c, uid, i != null && g.EquipTypes.TryGetValue(i.m_srcId.Value, out var t) ? t : (e_EquipType?)null);
+			}),
+			// The bag's weapons and armour keep the slot numbers they are sorted in.
+			(P.E_PROTOCOL_GmsvSyncEquipmentSlotNo, (g, l, a, c, b) =>
+			{
+				foreach (var n in GmsvSyncEquipmentSlotNo.Unpack(b).nos) if (c?.Item(n.itemUID) is t_ItemData i && !c.Worn.ContainsKey(i.m_uid)) i.m_slotNo = n.slotNo;
+				g.Reply(l, P.E_PROTOCOL_GmsvCompleteSyncSlotNo, new GmsvCompleteSyncSlotNo().Pack());
 			}),
 			(P.E_PROTOCOL_GmsvRequestToSwapBothHandDressings, (g, l, a, c, b) =>
 			{
@@ -123,6 +149,8 @@ namespace Servers
 			// Sub-equipment: a held item at a slot place (automatic: the first free one), swap two places, take off.
 			(P.E_PROTOCOL_GmsvEquipSubEquipment, (g, l, a, c, b) => { var r = GmsvEquipSubEquipment.Unpack(b); g.SubEquip(l, c, r.itemUID, r.place); }),
 			(P.E_PROTOCOL_GmsvAutomaticallyEquipSubEquipment, (g, l, a, c, b) => g.SubEquip(l, c, GmsvAutomaticallyEquipSubEquipment.Unpack(b).itemUID, null)),
+			// The unlocking of every unlocked place has been seen.
+			(P.E_PROTOCOL_GmsvCompleteUnlock, (g, l, a, c, b) => { if (c != null) { c.UnlockSeen.Clear(); c.UnlockSeen.AddRange(c.Unlocked); } }),
 			(P.E_PROTOCOL_GmsvSwapSubEquipment, (g, l, a, c, b) =>
 			{
 				var r = GmsvSwapSubEquipment.Unpack(b);
@@ -167,16 +195,31 @@ namespace Servers
 			if (c != null) Reply(l, P.E_PROTOCOL_GmsvSyncDressingData, new GmsvSyncDressingData { dressings = c.Dressed.Select(x => new DressingData { type = x.Key, itemData = c.Item(x.Value), effectively = true }).ToArray() }.Pack());
 		}
 
-		void SubEquipments(Link l, Chara c)
+		// Puts a held item on at the slot (none: the one of its equip type; none known: nothing is put on).
+		void Dress(Link l, Chara c, ulong uid, e_EquipType? type)
 		{
-			if (c != null) Reply(l, P.E_PROTOCOL_GmsvSyncSubEquipments, new GmsvSyncSubEquipments { equipments = new[] { new SubEquipmentDataList { equipments = c.Sub.Select(x => new SubEquipmentData { place = x.Key, itemData = c.Item(x.Value) }).ToArray() } } }.Pack());
+			if (c?.Item(uid) != null && type != null) { foreach (var k in c.Dressed.Where(x => x.Value == uid).Select(x => x.Key).ToList()) c.Dressed.Remove(k); c.Dressed[type.Value] = uid; }
+			Dressings(l, c);
+			Reply(l, P.E_PROTOCOL_GmsvResultToEquipDressing, new GmsvResultToEquipDressing().Pack());
 		}
 
-		// Puts a held item on at the place (none: the first free one); refused when worn, already on, or no place is free.
+		// The sub-equipment, listed by the items' equip types.
+		GmsvSyncSubEquipments SubEquipmentsOf(Chara c)
+		{
+			return new GmsvSyncSubEquipments { equipments = c.Sub.GroupBy(x => EquipTypes.GetValueOrDefault(c.Item(x.Value).m_srcId.Value)).Select(t => new SubEquipmentDataList { type = t.Key,
+				equipments = t.Select(x => new SubEquipmentData { place = x.Key, itemData = c.Item(x.Value) }).ToArray() }).ToArray() };
+		}
+
+		void SubEquipments(Link l, Chara c)
+		{
+			if (c != null) Reply(l, P.E_PROTOCOL_GmsvSyncSubEquipments, SubEquipmentsOf(c).Pack());
+		}
+
+		// Puts a held item on at the place (none: the first free one); refused when worn, already on, or no unlocked place is free.
 		void SubEquip(Link l, Chara c, ulong uid, SubSlotPlace? place)
 		{
-			var free = new[] { SubSlotPlace.First, SubSlotPlace.Second, SubSlotPlace.Third, SubSlotPlace.Fourth }.Where(p => !(c?.Sub.ContainsKey(p) ?? true)).Cast<SubSlotPlace?>().FirstOrDefault();
-			var at = place ?? free;
+			var free = new[] { SubSlotPlace.First, SubSlotPlace.Second, SubSlotPlace.Third, SubSlotPlace.Fourth }.Where(p => c != null && c.Unlocked.Contains(p) && !c.Sub.ContainsKey(p)).Cast<SubSlotPlace?>().FirstOrDefault();
+			var at = place != null && c != null && c.Unlocked.Contains(place.Value) ? place : place == null ? free : null;
 			if (c?.Item(uid) != null && !c.Worn.ContainsKey(uid) && !c.Sub.ContainsValue(uid) && at != null) c.Sub[at.Value] = uid;
 			SubEquipments(l, c);
 			Reply(l, P.E_PROTOCOL_GmsvResultOfEquipSubEquipment, new GmsvResultOfEquipSubEquipment().Pack());

@@ -11,6 +11,10 @@
 // A PvP match (its teams, battle points, times) is played likewise: PvPBegin, PvPScore and PvPConclude stand for what
 // the match does; the team with more points wins (equal: a draw). A watch request lists the matches running and
 // warps the watcher into PvPWatchMap; with none running it answers NoExistGame.
+// The entryable list splits the running battles of the difficulty asked: those of the character, of battles it entered,
+// of its guild or friends (no random) and the rest (random). An RP potion fills RP up. A PvP contest open now is entered
+// through a party lobby bound for its map, taking PvPStamina's stamina for the map; a fallen member revives by a ticket,
+// account points (RevivalPrice) or its team's battle points (PvPRevivalBP), and the match is told.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -30,7 +34,7 @@ namespace Servers
 		public readonly List<uint> RaidsMade = new List<uint>();
 		public readonly HashSet<uint> RaidRewardsTaken = new HashSet<uint>();
 		public bool ClearedWilderness, RaidIconBlink = true;
-		public uint RaidKills, RaidPoint = 10;
+		public uint RaidKills, RaidPoint = 10, RPPotions;
 	}
 
 	/// <summary>A raid battle a key made: its boss, times, and the damage each entrant dealt.</summary>
@@ -42,6 +46,8 @@ namespace Servers
 		public ServerTime Begin, End;
 		public double BossHp = 100000;
 		public RaidBattleFinalResult? Result;
+		public EntryableRaidDifficulty Difficulty = EntryableRaidDifficulty.Normal;
+		public Chara LastHit;
 		public readonly Dictionary<Chara, double> Damage = new Dictionary<Chara, double>();
 		public readonly HashSet<Chara> Rewarded = new HashSet<Chara>();
 	}
@@ -59,6 +65,9 @@ namespace Servers
 	public sealed partial class GameServer
 	{
 		public readonly List<PvPMatch> PvPMatches = new List<PvPMatch>();
+		/// <summary>The stamina a PvP map takes, by map id (none listed: none), and the battle points a revival takes.</summary>
+		public readonly Dictionary<uint, uint> PvPStamina = new Dictionary<uint, uint>();
+		public uint PvPRevivalBP = 100;
 		/// <summary>The map a watcher is warped into (a map of the kind "Watch").</summary>
 		public MapId PvPWatchMap = new MapId(900);
 
@@ -133,6 +142,7 @@ namespace Servers
 				var r = RaidBattles.First(x => x.Result == null && x.Damage.ContainsKey(c));
 				var before = Math.Floor(r.Damage[c] / RaidDamageStep);
 				r.Damage[c] += damage;
+				r.LastHit = c;
 				var step = Math.Floor(r.Damage[c] / RaidDamageStep);
 				if (step > before)
 				{
@@ -171,6 +181,23 @@ namespace Servers
 			Reply(l, P.E_PROTOCOL_GmsvReceiveRaidAchievementRewardResult, new GmsvReceiveRaidAchievementRewardResult { rewardIds = got.Select(i => new RaidAchievementRewardId(i)).ToArray() }.Pack());
 		}
 
+		// An ended battle's reward, taken once by an entrant.
+		static bool Take(RaidBattle r, Chara c) => r.Result != null && r.Damage.ContainsKey(c) && r.Rewarded.Add(c);
+
+		RaidRewardResult RewardOf(RaidBattle r) => new RaidRewardResult { raidUID = new RaidUID(r.Uid), commodities = new[] { RaidRewards[(int)r.Result] } };
+
+		// The battle's entrants by damage (rank 1 the most), c picked up.
+		RaidDamageRankingDataToShow Ranking(RaidBattle r, Chara c)
+		{
+			var ranked = r == null ? new List<KeyValuePair<Chara, double>>() : r.Damage.OrderByDescending(x => x.Value).ToList();
+			var rankers = ranked.Select((x, i) => new RaidDamageRankingRanker { cuid = new CharacterUID(x.Key.Uid), name = x.Key.Name, level = new CharacterLevel(x.Key.Level), class_ = x.Key.Class, damage = (uint)x.Value, rank = (uint)i + 1 }).ToArray();
+			return new RaidDamageRankingDataToShow { rankers = rankers, pickedUpRanker = rankers.FirstOrDefault(x => x.cuid.Value == c?.Uid) ?? new RaidDamageRankingRanker() };
+		}
+
+		EntryableRaidBattle Entryable(RaidBattle r, Chara c) => new EntryableRaidBattle { uid = new RaidUID(r.Uid), requester = new CharacterUID(r.Requester.Uid), keyId = new RaidKeyId(r.KeyId), endTime = r.End,
+			bossId = new NpcStatusId(r.BossId), bossHPNo = 1, bossHPValue = Math.Max(0, r.BossHp - r.Damage.Values.Sum()), bossHPPercentage = Math.Max(0, 1 - r.Damage.Values.Sum() / r.BossHp) * 100,
+			isAlreadyEntried = r.Damage.ContainsKey(c), isSameGuild = c.Guild != null && c.Guild == r.Requester.Guild, isFriend = c.Friends.Contains(r.Requester.Uid) };
+
 		static readonly int raidHandlers = Register(
 			(P.E_PROTOCOL_GmsvRequestPvPFloorInSession, (g, l, a, c, b) =>
 			{
@@ -199,6 +226,84 @@ namespace Servers
 					topRankers = ranked.Take(10).Select(x => g.Ranker(x, s, ranked.IndexOf(x) + 1)).ToArray(),
 					aroundMine = me < 0 ? new PvPContestPointRanker[0] : ranked.Skip(Math.Max(0, me - 2)).Take(5).Select(x => g.Ranker(x, s, ranked.IndexOf(x) + 1)).ToArray() }.Pack());
 			}),
+			(P.E_PROTOCOL_GmsvRequestEntryableRaidBattleList, (g, l, a, c, b) =>
+			{
+				var d = GmsvRequestEntryableRaidBattleList.Unpack(b).difficulty;
+				var all = c == null ? new EntryableRaidBattle[0] : g.RaidBattles.Where(r => r.Result == null && (d == EntryableRaidDifficulty.Unspecified || r.Difficulty == d)).Select(r => g.Entryable(r, c)).ToArray();
+				var mine = all.Where(x => x.requester.Value == c.Uid || x.isAlreadyEntried || x.isSameGuild || x.isFriend).ToArray();
+				g.Reply(l, P.E_PROTOCOL_GmsvEntryableRaidBattleListForNoRandom, new GmsvEntryableRaidBattleListForNoRandom { list = mine }.Pack());
+				g.Reply(l, P.E_PROTOCOL_GmsvEntryableRaidBattleListForRandom, new GmsvEntryableRaidBattleListForRandom { list = all.Except(mine).ToArray() }.Pack());
+			}),
+			(P.E_PROTOCOL_GmsvShowHoldingRaidDamageRankingRequest, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvShowRaidDamageRankingResult, new GmsvShowRaidDamageRankingResult {
+				data = g.Ranking(g.Running(GmsvShowHoldingRaidDamageRankingRequest.Unpack(b).raidUID), c) }.Pack())),
+			(P.E_PROTOCOL_GmsvShowFinishedRaidDamageRankingRequest, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvShowRaidDamageRankingResult, new GmsvShowRaidDamageRankingResult {
+				data = g.Ranking(g.RaidBattles.FirstOrDefault(r => r.Uid == GmsvShowFinishedRaidDamageRankingRequest.Unpack(b).raidUID.Value && r.Result != null), c) }.Pack())),
+			// An ended battle the character entered, as its battle record shows it.
+			(P.E_PROTOCOL_GmsvShowRaidFinalResultRequest, (g, l, a, c, b) =>
+			{
+				var u = GmsvShowRaidFinalResultRequest.Unpack(b).raidUID;
+				var r = g.RaidBattles.FirstOrDefault(x => x.Uid == u.Value && x.Result != null && c != null && x.Damage.ContainsKey(c));
+				g.Reply(l, P.E_PROTOCOL_GmsvRaidFinalResult, (r == null ? new GmsvRaidFinalResult { raidUID = u, requestor = RaidFinalResultRequestor.BattleRecord } : new GmsvRaidFinalResult { raidUID = u, requestor = RaidFinalResultRequestor.BattleRecord,
+					rewardState = g.Record(r, c).rewardState, result = r.Result.Value, totalTime = new ServerTime(r.End.Value - r.Begin.Value),
+					info = new RaidBattleResultInfo { requestorCUID = new CharacterUID(r.Requester.Uid), lastHitCUID = new CharacterUID(r.LastHit?.Uid ?? 0), totalEntrant = (uint)r.Damage.Count },
+					rewardInfo = new RaidBattleRewardInfo { rewards = new[] { new RaidBattleReward { kind = e_RaidRewardKind.Entrant, commodities = g.RewardOf(r).commodities } } } }).Pack());
+			}),
+			(P.E_PROTOCOL_GmsvReceiveOneRaidRewardRequest, (g, l, a, c, b) =>
+			{
+				var q = GmsvReceiveOneRaidRewardRequest.Unpack(b);
+				var r = g.RaidBattles.FirstOrDefault(x => x.Uid == q.raidUID.Value);
+				var result = !g.RaidRewardSeason ? RaidRewardReceiveResult.Failed_OutSeason : r != null && c != null && Take(r, c) ? RaidRewardReceiveResult.Success : RaidRewardReceiveResult.Failed;
+				if (q.requestor == RaidFinalResultRequestor.RaidMap) g.Reply(l, P.E_PROTOCOL_GmsvReceiveOneRaidRewardResult, new GmsvReceiveOneRaidRewardResult { result = result }.Pack());
+				else g.Reply(l, P.E_PROTOCOL_GmsvReceiveRaidRewardResultForBattleRecord, new GmsvReceiveRaidRewardResultForBattleRecord { bossId = new NpcStatusId(r?.BossId ?? 0), result = result,
+					reward = result == RaidRewardReceiveResult.Success ? g.RewardOf(r) : new RaidRewardResult { raidUID = q.raidUID } }.Pack());
+			}),
+			// An RP potion fills RP up.
+			(P.E_PROTOCOL_GmsvRefreshRaidPoint, (g, l, a, c, b) =>
+			{
+				var result = c == null || c.RPPotions == 0 ? RaidPointRefreshResult.Failed : c.RaidPoint >= g.RaidPointMax ? RaidPointRefreshResult.AlreadyFull : RaidPointRefreshResult.Success;
+				if (result == RaidPointRefreshResult.Success) { c.RPPotions--; c.RaidPoint = g.RaidPointMax; }
+				g.Reply(l, P.E_PROTOCOL_GmsvRefreshRaidPointReply, new GmsvRefreshRaidPointReply { result = result, currentRPPotionNum = c?.RPPotions ?? 0 }.Pack());
+			}),
+			(P.E_PROTOCOL_GmsvPvPRevivalRequest, (g, l, a, c, b) =>
+			{
+				var kind = GmsvPvPRevivalRequest.Unpack(b).m_eRevivalKind;
+				var m = g.PvPMatches.FirstOrDefault(x => c != null && x.Members.ContainsKey(c));
+				var team = m == null ? 0 : m.Members[c] - e_CharGroup.PvP_Team_A;
+				var error = m == null || !c.Dead ? e_RevivalError.NotDied
+					: kind == e_RevivalKind.RevivalTicket ? (c.RevivalTickets > 0 ? e_RevivalError.None : e_RevivalError.RevivalTicketShortage)
+					: kind == e_RevivalKind.VC ? (a.VLPoints >= g.RevivalPrice ? e_RevivalError.None : e_RevivalError.AccountPointShortage)
+					: kind == e_RevivalKind.PvPBP ? (m.Points[team] >= g.PvPRevivalBP ? e_RevivalError.None : e_RevivalError.BPShortage) : e_RevivalError.InvalidKind;
+				g.Reply(l, P.E_PROTOCOL_GmsvPvPResponseRevival, new GmsvPvPResponseRevival { cuid = new CharacterUID(c?.Uid ?? 0), error = error }.Pack());
+				if (error != e_RevivalError.None) return;
+				if (kind == e_RevivalKind.RevivalTicket) c.RevivalTickets--; else if (kind == e_RevivalKind.VC) a.VLPoints -= g.RevivalPrice; else m.Points[team] -= g.PvPRevivalBP;
+				c.Dead = false;
+				foreach (var x in m.Members.Keys)
+				{
+					if (kind == e_RevivalKind.PvPBP) g.Push(x, P.E_PROTOCOL_GmsvPvPUpdateInfo, new GmsvPvPUpdateInfo { m_bp = m.Points.ToArray(), m_switchGroup = new e_CharGroup[4] }.Pack());
+					g.Push(x, P.E_PROTOCOL_GmsvSomeoneRevivalNotify, new GmsvSomeoneRevivalNotify { m_uid = new CharacterUID(c.Uid), m_x = c.X, m_y = c.Y, m_kind = kind }.Pack());
+				}
+			}),
+			// A contest open now is entered through a party lobby of the character's own, bound for the contest's map.
+			(P.E_PROTOCOL_GmsvEnterToPvPLobby, (g, l, a, c, b) =>
+			{
+				var q = GmsvEnterToPvPLobby.Unpack(b);
+				var contest = g.PvPContests.FirstOrDefault(x => x.contestUID.Value == q.contestUID.Value && x.mapID.Value == q.mapID.Value);
+				var now = Now().Value;
+				if (c == null || contest == null || contest.beginDateTime.Value > now || contest.endDateTime.Value != 0 && contest.endDateTime.Value <= now)
+				{
+					g.Reply(l, P.E_PROTOCOL_GmsvFailToEnterToPvPLobby, new GmsvFailToEnterToPvPLobby { reason = contest == null ? ReasonFailedToEnterToPvPLobby.MATCO_NGID_NOT_FOUND : ReasonFailedToEnterToPvPLobby.FinishedContest }.Pack());
+					return;
+				}
+				g.EnterPartyLobby(c).Destination = new t_LobbyDestination { m_mapId = q.mapID };
+				g.Reply(l, P.E_PROTOCOL_GmsvWarp, WarpTo(c).Pack());
+			}),
+			(P.E_PROTOCOL_GmsvHaveNeedfulStaminaOfSelectedDestinationPvP, (g, l, a, c, b) =>
+			{
+				var q = GmsvHaveNeedfulStaminaOfSelectedDestinationPvP.Unpack(b);
+				g.CheckStamina(l, c, g.PvPStamina.GetValueOrDefault(q.m_mapId.Value), () => g.Reply(l, P.E_PROTOCOL_GmsvConfirmDestinationAtGuildLobbyPvP,
+					new GmsvConfirmDestinationAtGuildLobbyPvP { m_uid = q.m_uid, m_id = q.m_id, m_mapId = q.m_mapId }.Pack()));
+			}),
+			(P.E_PROTOCOL_GmsvGuildLobbyDestinationSelectPvP, (g, l, a, c, b) => g.SelectDestination(l, c, new t_LobbyDestination { m_mapId = GmsvGuildLobbyDestinationSelectPvP.Unpack(b).m_mapId })),
 			(P.E_PROTOCOL_GmsvRaidOpenCheckRequest, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvRaidOpenCheckResult,
 				new GmsvRaidOpenCheckResult { raidID = new RaidId(g.OpenRaid), status = g.RaidStatus, blink = c != null && c.RaidIconBlink }.Pack())),
 			// The blink stops unless no reward has been taken yet while some are receivable.
@@ -236,9 +341,9 @@ namespace Servers
 			(P.E_PROTOCOL_GmsvReceiveRaidRewards, (g, l, a, c, b) =>
 			{
 				var uids = GmsvReceiveRaidRewards.Unpack(b).raidUIDs.Select(u => u.Value).ToList();
-				var taken = !g.RaidRewardSeason || c == null ? new RaidBattle[0] : g.RaidBattles.Where(r => uids.Contains(r.Uid) && r.Result != null && r.Damage.ContainsKey(c) && r.Rewarded.Add(c)).ToArray();
+				var taken = !g.RaidRewardSeason || c == null ? new RaidBattle[0] : g.RaidBattles.Where(r => uids.Contains(r.Uid) && Take(r, c)).ToArray();
 				g.Reply(l, P.E_PROTOCOL_GmsvRaidRewardResults, new GmsvRaidRewardResults { result = g.RaidRewardSeason ? RaidRewardReceiveResult.Success : RaidRewardReceiveResult.Failed_OutSeason,
-					rewards = taken.Select(r => new RaidRewardResult { raidUID = new RaidUID(r.Uid), commodities = new[] { g.RaidRewards[(int)r.Result] } }).ToArray() }.Pack());
+					rewards = taken.Select(g.RewardOf).ToArray() }.Pack());
 			}),
 			(P.E_PROTOCOL_GmsvRequestRPSelection, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvRPSelection, new GmsvRPSelection { raidId = new RaidId(g.OpenRaid),
 				selection = Enumerable.Range(1, (int)g.RaidPointMax).Select(i => new DisplayingRPSelection { usingRP = new RaidPoint((uint)i) }).ToArray() }.Pack())),
@@ -248,6 +353,8 @@ namespace Servers
 				if (c == null) return;
 				if (c.RaidPoint >= r.usingRP.Value)
 					g.Reply(l, P.E_PROTOCOL_GmsvConfirmationToEntryRaidBattle, new GmsvConfirmationToEntryRaidBattle { raidUID = r.raidUID, requirementRaidPoint = r.usingRP, currentPoint = new RaidPoint(c.RaidPoint) }.Pack());
+				else if (c.RPPotions > 0)
+					g.Reply(l, P.E_PROTOCOL_GmsvConfirmationToUseRPPotion, new GmsvConfirmationToUseRPPotion { raidUID = r.raidUID, requirementPoint = r.usingRP, potionNum = c.RPPotions }.Pack());
 				else
 					g.Reply(l, P.E_PROTOCOL_GmsvConfirmationToPayForRaidPoint, new GmsvConfirmationToPayForRaidPoint { raidUID = r.raidUID, requirementPoint = r.usingRP,
 						requirementVLPoint = new VLPoint(g.RaidPointPrice), currentVLPoint = new VLPoint(a.VLPoints) }.Pack());

@@ -1,5 +1,5 @@
 // Stands in for the game server's session answers: the server clock (Unix seconds) and ping (M9), the invitation window's opening, a login elsewhere (A6),
-// the device's push token kept on the account (L3).
+// the device's push token kept on the account (L3); a continued login's end of warp, done as a warp's.
 using System;
 using SolteRex;
 using P = SolteRex.CGmClCliBase.e_Protocol;
@@ -20,7 +20,8 @@ namespace Servers
 			// Before a first character: the invitation-code window may open.
 			(P.E_PROTOCOL_GmsvOpenInvitationCodeWindowRequest, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvOpenInvitationCodeWindowResult,
 				new GmsvOpenInvitationCodeWindowResult { result = e_InvitationCodeOperationResult.Success }.Pack())),
-			(P.E_PROTOCOL_GmsvDeviceToken, (g, l, a, c, b) => { lock (g.Accounts) a.DeviceToken = GmsvDeviceToken.Unpack(b).deviceToken; }));
+			(P.E_PROTOCOL_GmsvDeviceToken, (g, l, a, c, b) => { lock (g.Accounts) a.DeviceToken = GmsvDeviceToken.Unpack(b).deviceToken; }),
+			(P.E_PROTOCOL_GmsvContinueFinish, (g, l, a, c, b) => g.Appear(l, c)));
 
 		/// <summary>The account logs in on another device: its session here gets GmsvKillSessionByOverridden, on which the client closes it.</summary>
 		public bool LogInElsewhere(ulong accountUid)

@@ -1,6 +1,7 @@
 // Stands in for the game server's synthesis, evolution, gem, storage and treasure-box requests, on the character's items.
 // Its own rules (the real ones read master tables): a material gives 10 × (its level + 1) exp, a level takes 100 exp;
 // evolution needs every material held; salvaging a gem takes 5 paid points; a treasure box yields one item of master id 1 worth 100 per box.
+// A box is confirmed once its category (BoxCategories) is looked at; items put in temporary storage are told until the notice is seen.
 using System.Collections.Generic;
 using System.Linq;
 using SolteRex;
@@ -15,6 +16,9 @@ namespace Servers
 		/// <summary>Paid points (none unless a test sets them), loose gems and treasure boxes by id.</summary>
 		public int VLPoints;
 		public readonly Dictionary<uint, uint> Gems = new Dictionary<uint, uint>(), Boxes = new Dictionary<uint, uint>(), Dropped = new Dictionary<uint, uint>();
+		public readonly HashSet<uint> ConfirmedBoxes = new HashSet<uint>();
+		/// <summary>Items were put in temporary storage and c has not yet seen the notice.</summary>
+		public bool TreasuresStored;
 		ulong lastEffectUid;
 
 		/// <summary>Removes the items and gives true when all are held in the bag.</summary>
@@ -28,11 +32,13 @@ namespace Servers
 
 		internal GemSocket Socket(t_ItemData item, uint gem, byte no) { return new GemSocket { itemUid = item.m_uid, gemId = new GemId(gem), socketNo = no, bonusEffect = new t_MagicEffect { m_uid = ++lastEffectUid } }; }
 
-		internal static TreasureBox[] List(Dictionary<uint, uint> boxes) { return boxes.Where(x => x.Value > 0).Select(x => new TreasureBox { m_TreasureBoxId = new TreasureBoxId(x.Key), m_Num = x.Value }).ToArray(); }
+		internal static TreasureBox[] List(Dictionary<uint, uint> boxes, HashSet<uint> confirmed = null) { return boxes.Where(x => x.Value > 0).Select(x => new TreasureBox { m_TreasureBoxId = new TreasureBoxId(x.Key), m_Num = x.Value, m_Confirmed = confirmed?.Contains(x.Key) == true }).ToArray(); }
 	}
 
 	public sealed partial class GameServer
 	{
+		/// <summary>Treasure boxes' categories, by box id.</summary>
+		public readonly Dictionary<uint, uint> BoxCategories = new Dictionary<uint, uint>();
 		const int StoragePointCost = 10, StorageStep = 10, BoxPrice = 100, SalvagePointCost = 5;
 
 		static readonly int synthesisHandlers = Register(
@@ -124,9 +130,15 @@ namespace Servers
 			}),
 
 			// Treasure boxes: held and dropped lists, open (an item a box, kept until sold or taken), contents, price, sale.
-			(P.E_PROTOCOL_GmsvHavingTreasureBoxesRequest, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvSyncHavingTreasureBoxes, new GmsvSyncHavingTreasureBoxes { m_TreasureBoxes = c == null ? new TreasureBox[0] : Chara.List(c.Boxes) }.Pack())),
+			(P.E_PROTOCOL_GmsvHavingTreasureBoxesRequest, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvSyncHavingTreasureBoxes, new GmsvSyncHavingTreasureBoxes { m_TreasureBoxes = c == null ? new TreasureBox[0] : Chara.List(c.Boxes, c.ConfirmedBoxes) }.Pack())),
+			(P.E_PROTOCOL_GmsvTreasureBoxConfirmedCategory, (g, l, a, c, b) =>
+			{
+				var cat = GmsvTreasureBoxConfirmedCategory.Unpack(b).m_categoryId.Value;
+				if (c != null) c.ConfirmedBoxes.UnionWith(c.Boxes.Keys.Where(x => g.BoxCategories.TryGetValue(x, out var y) && y == cat));
+			}),
 			(P.E_PROTOCOL_GmsvDroppedTreasureBoxesRequest, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvSyncDroppedTreasureBoxes, new GmsvSyncDroppedTreasureBoxes { m_TreasureBoxes = c == null ? new TreasureBox[0] : Chara.List(c.Dropped) }.Pack())),
-			(P.E_PROTOCOL_GmsvCheckTemporaryTreasureStorageRequest, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvCheckTemporaryTreasureStorageResult, new GmsvCheckTemporaryTreasureStorageResult().Pack())),
+			(P.E_PROTOCOL_GmsvCheckTemporaryTreasureStorageRequest, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvCheckTemporaryTreasureStorageResult, new GmsvCheckTemporaryTreasureStorageResult { storedAnyItems = c?.TreasuresStored == true }.Pack())),
+			(P.E_PROTOCOL_GmsvCheckTemporaryTreasureStorageNotification, (g, l, a, c, b) => { if (c != null) c.TreasuresStored = false; }),
 			(P.E_PROTOCOL_GmsvOpenTreasureBoxRequest, (g, l, a, c, b) =>
 			{
 				var r = GmsvOpenTreasureBoxRequest.Unpack(b);

@@ -158,14 +158,7 @@ namespace Servers
 					Reply(l, P.E_PROTOCOL_GmsvIsGachaTutorialCheckResult, new GmsvIsGachaTutorialCheckResult { isGachaTutorialAccountCharaFinishFlag = s.A?.ClearedGachaTutorial == true }.Pack());
 					break;
 				case P.E_PROTOCOL_GmsvFinishWarp:
-					if (s.C == null) break;
-					var me = new t_PlayerAppear();
-					me.m_common.m_uid = new CharacterUID(s.C.Uid);
-					me.m_style.m_uid = me.m_common.m_uid;
-					me.m_style.m_style = s.C.Style;
-					Arm(me, s.C);
-					Reply(l, P.E_PROTOCOL_GmsvPlayerAppear, new GmsvPlayerAppear { m_aPlayerAppear = new[] { me } }.Pack());
-					if (LobbyOf(s.C) is Lobby x) TellLobby(x);
+					Appear(l, s.C);
 					break;
 				case P.E_PROTOCOL_GmsvCharLogout:
 					var lo = GmsvCharLogout.Unpack(b).m_uid;
@@ -178,6 +171,22 @@ namespace Servers
 					break;
 				}
 			}
+		}
+
+		/// <summary>The warp is done: c appears (and is told its lobby and what it has yet to see).</summary>
+		void Appear(Link l, Chara c)
+		{
+			if (c == null) return;
+			var me = new t_PlayerAppear();
+			me.m_common.m_uid = new CharacterUID(c.Uid);
+			me.m_style.m_uid = me.m_common.m_uid;
+			me.m_style.m_style = c.Style;
+			Arm(me, c);
+			me.m_subEquipments = SubEquipmentsOf(c);
+			me.m_unlockedSlotList = UnlockedOf(c);
+			Reply(l, P.E_PROTOCOL_GmsvPlayerAppear, new GmsvPlayerAppear { m_aPlayerAppear = new[] { me } }.Pack());
+			if (LobbyOf(c) is Lobby x) TellLobby(x);
+			if (c.DemonLordHumanDied) Reply(l, P.E_PROTOCOL_GmsvNotifyDyingDemonLordHuman, new GmsvNotifyDyingDemonLordHuman().Pack());
 		}
 
 		IEnumerable<Chara> All() { return Accounts.Values.SelectMany(x => x.Slots).Where(c => c != null); }
