@@ -191,9 +191,9 @@ namespace Servers
 				var r = t == null ? RequestOtherPlayerEquipmentInfoResult.TargetPlayerIsNotFound : RequestOtherPlayerEquipmentInfoResult.Success;
 				g.Reply(l, P.E_PROTOCOL_GmsvReplyOtherPlayerEquipment, new GmsvReplyOtherPlayerEquipment { ownerUID = u, result = r, equipItemList = t?.Wearing() ?? new t_ItemData[0] }.Pack());
 				g.Reply(l, P.E_PROTOCOL_GmsvReplyOtherPlayerSubEquipment, new GmsvReplyOtherPlayerSubEquipment { ownerUID = u, result = r, subEquipItemList = t == null ? new SubEquipmentDataList[0]
-					: new[] { new SubEquipmentDataList { equipments = t.Sub.Select(x => new SubEquipmentData { place = x.Key, itemData = t.Item(x.Value) }).ToArray() } } }.Pack());
+					: g.SubEquipmentsOf(t).equipments }.Pack());
 				g.Reply(l, P.E_PROTOCOL_GmsvReplyOtherPlayerDressingEquipment, new GmsvReplyOtherPlayerDressingEquipment { ownerUID = u, result = r, dressingEquipItemList = t?.Dressed.Values.Select(t.Item).ToArray() ?? new t_ItemData[0] }.Pack());
-				g.Reply(l, P.E_PROTOCOL_GmsvReplyOtherPlayerSubEquipmentUnlockSlots, new GmsvReplyOtherPlayerSubEquipmentUnlockSlots { ownerUID = u, result = r, subSlotPlaceList = t?.Sub.Keys.ToArray() ?? new SubSlotPlace[0] }.Pack());
+				g.Reply(l, P.E_PROTOCOL_GmsvReplyOtherPlayerSubEquipmentUnlockSlots, new GmsvReplyOtherPlayerSubEquipmentUnlockSlots { ownerUID = u, result = r, subSlotPlaceList = t?.Unlocked.ToArray() ?? new SubSlotPlace[0] }.Pack());
 			}),
 			(P.E_PROTOCOL_GmsvRequestOtherPlayerLearnedSkills, (g, l, a, c, b) =>
 			{
