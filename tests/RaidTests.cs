@@ -361,6 +361,54 @@ public class RaidTests : EngineTest
 		Assert.Null(failed);
 	}
 
+	// I2: the entryable list of a difficulty lists the running battles of it, the own first, and leaves out the others;
+	// a row's ranking button shows the battle's entrants by damage, the character picked up.
+	[Fact]
+	public void I2_EntryableRaidListAndDamageRanking()
+	{
+		var settings = typeof(MainScene).Assembly.GetType("Raid.RaidSettingsLoader");
+		var c = Enter(typeof(RaidSourceLoader), settings);
+		var rival = Other(901, "Rival");
+		var now = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+		var battles = new[] { (rival, EntryableRaidDifficulty.Normal), (c, EntryableRaidDifficulty.Normal), (rival, EntryableRaidDifficulty.Hard) }.Select((x, i) =>
+			new RaidBattle { Uid = (ulong)i + 1, KeyId = 3, Requester = x.Item1, Difficulty = x.Item2, Begin = new ServerTime(now), End = new ServerTime(now + 3600) }).ToList();
+		lock (Game.Accounts) { Game.RaidBattles.AddRange(battles); battles[0].Damage[c] = 200; battles[0].Damage[rival] = 500; }
+		Set(RaidSourceLoader.Instance, "raidKeySources", new Dictionary<RaidKeyId, RaidKeyData> { { new RaidKeyId(3), new RaidKeyData { keyId = new RaidKeyId(3) } } });
+		var loader = settings.GetProperty("Instance").GetValue(null);
+		Frames(() => settings.GetProperty("Settings").GetValue(loader) != null);
+		((Dictionary<RaidSettingIntegerValueKind, int>)settings.GetProperty("Settings").GetValue(loader))[RaidSettingIntegerValueKind.EntryableListMaxNum] = 10;
+		var scene = Scene();
+		var game = typeof(MainScene).Assembly;
+		var list = Make(game.GetType("Raid.EntryableRaidBattleList"), scene.Anchor.transform, 3, x =>
+		{
+			new GameObject("Bar").AddComponent<UIScrollBar>().transform.parent = x.transform;
+			Set(x.gameObject.AddComponent<Garvoria.UI.DarkenComponent>(), "waiter", Build<SuspendForLoadScreen>(x, "Waiter"));
+			var row = (Component)Get(x, "itemPrefab");
+			((Component)Get(Get(row, "requester"), "nameButton")).gameObject.AddComponent<UILabelButton>();
+			((Component)Get(row, "bossIcon")).gameObject.AddComponent<UIIconSprite>();
+			((UIImageLabelButton)Get(row, "entryingButton")).label = row.gameObject.AddComponent<UISysFontLabel>();
+			var ranking = (Component)Get(x, "damageRankingPrefab");
+			var rank = (GameObject)Get(ranking, "pickedUpItem");
+			foreach (var n in new[] { "Rank", "Level", "Damage", "Name" }) new GameObject(n).AddComponent<UISysFontLabel>().transform.parent = rank.transform;
+			new GameObject("ClassIcon").AddComponent<ClassIcon>().transform.parent = rank.transform;
+			Set(ranking, "itemPrefab", rank);
+		});
+		list.gameObject.SetActive(true);
+		list.GetType().GetMethod("Initialize").Invoke(list, new object[] { scene.Anchor.gameObject, (Action<CharacterUID>)(_ => { }) });
+		list.GetType().GetMethod("SelectDifficulty", Any).Invoke(list, new object[] { EntryableRaidDifficulty.Normal });
+		Type Row = game.GetType("Raid.EntryableRaidBattleItem");
+		Component[] Rows() => ((Component)Get(list, "grid")).GetComponentsInChildren<MonoBehaviour>().Where(Row.IsInstanceOfType).ToArray();
+		Frames(() => Rows().Length == 2);
+		Assert.Equal(new ulong[] { 2, 1 }, Rows().Select(r => ((RaidUID)Get(r, "raidUID")).Value));
+		Click(((Component)Get(Rows()[1], "damageRankingButton")).gameObject);
+		Component shown = null;
+		Frames(() => (shown = scene.Anchor.GetComponentsInChildren<MonoBehaviour>().FirstOrDefault(game.GetType("Raid.DamageRankList").IsInstanceOfType)) != null);
+		string Text(GameObject row, string n) => row.transform.Find(n).GetComponent<UISysFontLabel>().Text;
+		var rows = ((UIGrid)Get(shown, "grid")).transform.Cast<Transform>().Select(t => (Text(t.gameObject, "Rank"), Text(t.gameObject, "Name"), Text(t.gameObject, "Damage")));
+		Assert.Equal(new[] { ("1", "Rival", "500"), ("2", "Hero", "200") }, rows);
+		Assert.Equal("2", Text((GameObject)Get(shown, "pickedUpItem"), "Rank"));
+	}
+
 	// A prefab of T as Build makes it, an asset under name (assets do not wake); more adds parts.
 	static T Asset<T>(string name, Action<T> more = null) where T : Component
 	{
