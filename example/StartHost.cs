@@ -47,7 +47,11 @@ public static class StartHost
 		}));
 		EngineHost.RegisterScene("Main", MainSceneObjects);
 		EngineHost.RegisterScene("DestroyMainSystem", () => Scene<DestroyMainSystem>(null));
-		EngineHost.RegisterScene("Error", () => Scene<ErrorSceneController>(s => Fill(s, Anchor(), 2)));
+		EngineHost.RegisterScene("Error", () => Scene<ErrorSceneController>(s =>
+		{
+			Fill(s, Anchor(), 2);
+			((Component)Field(typeof(ErrorSceneController), "confirmButton").GetValue(s)).gameObject.AddComponent<BoxCollider>();
+		}));
 	}
 
 	/// <summary>Starts the game as the engine does: loads the start scene.</summary>
@@ -156,6 +160,7 @@ public static class StartHost
 		{
 			Set(s, "_anchor", anchor.GetComponent<UIAnchor>(), "_mainMenu", MainMenu(anchor), "_overheadPanel", Prefab<OverheadPanel>(),
 				"_revivalWindow", Prefab<RevivalWindow>(), "_raidRevivalWindow", Prefab<RaidRevivalWindow>(), "webWindowPrefab", Prefab<WebWindow>(),
+				"mapTitleEffectPrefab", Prefab<UIBaseAnimationEventHandler>(),
 				"_screenController", Part<CharaScreenController>(anchor, "ScreenController", "_selectMypageList", Prefab<ShowMypageList>()));
 			Fill(s, anchor, 3, f => f.Name is "_waiter" or "_virtualStick" or "_actionButton" or "_combatTextController" or "announcer" or "displayDamageEffect");
 		});
@@ -176,7 +181,7 @@ public static class StartHost
 		Set(guide.GetComponent<Guide>(), "guideButton", guideButton);
 		Set(guide.GetComponent<GuideAnimation>(), "info", info.GetComponent<InfomationPanel>(), "label", Obj(info, "Label", typeof(UISysFontLabel)).GetComponent<UISysFontLabel>(),
 			"blinkNewIcon", Obj(guide, "BlinkNewIcon", typeof(UISprite)));
-		Set(menu, "m_TweenFrame", g.GetComponent<TweenPosition>(), "m_guideButton", guideButton, "raidIcon", Part<RaidIconAnimation>(g, "RaidIcon").gameObject,
+		Set(menu, "m_TweenFrame", g.GetComponent<TweenPosition>(), "m_guideButton", guideButton, "m_MenuButton", Obj(g, "MenuButton", typeof(BoxCollider)), "raidIcon", Part<RaidIconAnimation>(g, "RaidIcon").gameObject,
 			"banner", Banner(g));
 		var groups = Obj(g, "Groups", typeof(CMainMenuPulldownController));
 		Set(groups.GetComponent<CMainMenuPulldownController>(), "m_Mainmenu", menu);
@@ -268,6 +273,8 @@ public static class StartHost
 	static void Kids(Component c)
 	{
 		if (c is UIBlink blink) Set(blink, "target", blink.transform.Find("Bar").GetComponent<UISprite>());
+		// An effect's animation: one clip, whose end the handler reports.
+		if (c is UIBaseAnimationEventHandler effect) _ = effect.GetComponent<Animation>()[effect.name];
 		(string, Type[])[] kids = c switch
 		{
 			VirtualStick => new[] { K(null, typeof(DisplayAdjuster)), K("base"), K("stick") },

@@ -9,7 +9,7 @@ using UnityEngine;
 using Xunit;
 using Object = UnityEngine.Object;
 
-// The start jobs (A1, A2, A4, A6, A8-A11), M9, L3's device token and review prompt, L4's debug commands and ping overlay,
+// The start jobs (A1-A11), M9, L3's device token and review prompt, L4's debug commands and ping overlay,
 // K3's opening movie, and in the example's town L2's pages and J1's gacha tutorial, through the game's own client against the stand-ins;
 // one taken-name mistake.
 [Collection("Engine")]
@@ -64,6 +64,31 @@ public class StartTests : EngineTest
 			return town && Application.loadedLevelName == "Title";
 		});
 		Assert.Empty(errors);
+	}
+
+	// The scenes loaded from now on, in order, while frames run until `done`.
+	List<string> Scenes(Func<bool> done)
+	{
+		var scenes = new List<string> { Application.loadedLevelName };
+		Frames(() =>
+		{
+			if (scenes.Last() != Application.loadedLevelName) scenes.Add(Application.loadedLevelName);
+			return done();
+		});
+		return scenes;
+	}
+
+	// A7: an exception in CharSelect takes the player to the Error scene; its confirm button goes on through DestroyMainSystem
+	// to a new Title, which makes its MainSystem again.
+	[Fact]
+	public void A7_ExceptionGoesThroughErrorSceneToTitle()
+	{
+		RunExample(() => Application.loadedLevelName == "CharSelect" && !MainSystem.Instance.IsLoadingScene);
+		Debug.LogException(new InvalidOperationException("test"));
+		var scenes = Scenes(() => Application.loadedLevelName == "Error" && !MainSystem.Instance.Fader.IsFading);
+		StartHost.Tap(GameObject.Find("confirmButton"), "Error: confirm");
+		scenes.AddRange(Scenes(() => Application.loadedLevelName == "Title" && MainSystem.Instance?.Started == true).Skip(1));
+		Assert.Equal(new[] { "CharSelect", "Error", "DestroyMainSystem", "Title" }, scenes);
 	}
 
 	// K3: a new account's empty slot begins the opening; the server's answer loads CharCreate, and the opening's closing
