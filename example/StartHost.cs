@@ -19,7 +19,9 @@ public static class StartHost
 		EngineHost.RegisterAsset("AddressItem", () => { var g = Obj(null, "AddressItem", typeof(UIDragPanelContents), typeof(BoxCollider)); Obj(g, "Label", typeof(UISysFontLabel)); return g; });
 		EngineHost.RegisterAsset("Prefab/FrameAnchor", () => Obj(null, "FrameAnchor", typeof(UIAnchor)));
 		EngineHost.RegisterScene(MainSystem.StartSceneName, ServerSelect);
-		EngineHost.RegisterScene("Title", () => Scene<TitleScene>(s => Set(s, "mainSystemPrefab", MainSystemAsset, "startButton", Obj(Anchor(), "StartButton", typeof(BoxCollider)))));
+		foreach (var t in new[] { typeof(Basic2ButtonDialog), typeof(BasicDialog) })
+			EngineHost.RegisterAsset("Prefab/" + t.Name, () => { var g = Obj(null, t.Name, t); Fill(g.GetComponent(t), g, 2); return g; });
+		EngineHost.RegisterScene("Title", TitleSceneObjects);
 		EngineHost.RegisterScene("CharSelect", CharSelectScene);
 		EngineHost.RegisterScene("CharCreate", () => Scene<CharaCreateScene>(s =>
 		{
@@ -107,6 +109,34 @@ public static class StartHost
 		Obj(Obj(anchor, "ScrollPanel", typeof(UIPanel), typeof(UIDraggablePanel)), "Grid", typeof(UIGrid));
 		Scene<ServerSelectScene>(s => Set(s, "addressItemPrefab", ((GameObject)Resources.Load("AddressItem")).GetComponent<UIDragPanelContents>(),
 			"uiBasePanel", panel.GetComponent<UIPanel>(), "mainSystemPrefab", MainSystemAsset, "uiCamera", anchor.transform.parent.GetComponent<Camera>()));
+	}
+
+	// Title: the start button, the menu with its buttons, web window and account window (closed, with its closed confirmation),
+	// the scene script with the MainSystem prefab and the terms of service.
+	static void TitleSceneObjects()
+	{
+		var anchor = Anchor();
+		var menu = Obj(anchor, "TitleMenu");
+		var account = Obj(menu, "AccountControlWindow");
+		account.SetActive(false);
+		var confirm = Obj(account, "ConfirmDeleteSaveDataWindow");
+		confirm.SetActive(false);
+		Buttons(confirm.AddComponent<ConfirmDeleteSaveDataWindow>());
+		Buttons(account.AddComponent<AccountControlWindow>(), "confirmDeleteSaveDataWindow", confirm);
+		Buttons(menu.AddComponent<TitleMenu>(), "webWindow", Prefab<WebWindow>(), "accountContorlWindow", account);
+		Scene<TitleScene>(s =>
+		{
+			Set(s, "mainSystemPrefab", MainSystemAsset, "startButton", Obj(anchor, "StartButton", typeof(BoxCollider)));
+			Fill(s, anchor, 2);
+		});
+	}
+
+	// A window with the given fields; its other objects its own, the buttons among them with colliders.
+	static void Buttons(Component c, params object[] pairs)
+	{
+		Set(c, pairs);
+		Fill(c, c.gameObject, 1);
+		foreach (var f in c.GetType().GetFields(All).Where(f => f.Name.EndsWith("Button"))) ((GameObject)f.GetValue(c)).AddComponent<BoxCollider>();
 	}
 
 	// CharSelect: base panel with its named buttons, three slot buttons, the delete dialog.
@@ -285,11 +315,14 @@ public static class StartHost
 			OverheadPanel => new[] { K(null, typeof(UIPanel)), K("Gauge", typeof(CMainMenuGauge), typeof(UIBlink)), K("GaugeFrame", typeof(UISprite)), K("GaugeBase", typeof(UISprite)),
 				K("NameLabel", typeof(UISysFontLabel)), K("GuildNameLabel", typeof(UISysFontLabel)), K("GuildNameShadowLabel", typeof(UISysFontLabel)), K("DisconnectedNotify", typeof(UIPanel)) },
 			CMainMenuGauge => new[] { K("Bar", typeof(UISprite)), K("Inc", typeof(UISprite)), K("Dec", typeof(UISprite)) },
+			WebWindow => new[] { K("CloseButton", typeof(BoxCollider)) },
+			UIImageLabelButton => new[] { K(null, typeof(BoxCollider)), K("Label", typeof(UISysFontLabel)), K("Background", typeof(UISprite)) },
 			_ => new (string, Type[])[0],
 		};
 		foreach (var (name, comps) in kids)
 			if (name == null) foreach (var t in comps) c.gameObject.AddComponent(t);
 			else foreach (var k in Obj(c.gameObject, name, comps).GetComponents<MonoBehaviour>()) Kids(k);
+		if (c is UIImageLabelButton b) (b.label, b.target) = (b.GetComponentInChildren<UISysFontLabel>(), b.GetComponentInChildren<UISprite>());
 	}
 
 	static (string, Type[]) K(string name, params Type[] comps) { return (name, comps); }
@@ -392,7 +425,9 @@ public sealed class StartRun
 		switch (now)
 		{
 		case "Title":
-			if (step++ == 0) StartHost.Tap(GameObject.Find("StartButton"), "Title: start (log in)");
+			var terms = Object.FindObjectOfType<TermsOfServiceDialog>();
+			if (terms != null) StartHost.Tap(((Component)Get(terms, "agreeButton")).gameObject, "terms of service: agree");
+			else if (step++ == 0) StartHost.Tap(GameObject.Find("StartButton"), "Title: start (log in)");
 			break;
 		case "CharSelect":
 			var cs = Object.FindObjectOfType<CharSelect>();

@@ -66,6 +66,52 @@ public class StartTests : EngineTest
 		Assert.Empty(errors);
 	}
 
+	// The example's start up to its Title, where the device holds a token of an account on the server; the start tapped, the
+	// terms of service (not yet agreed on this device) shown.
+	Account TermsShown()
+	{
+		RunExample(() => Application.loadedLevelName == "Title" && MainSystem.Instance?.Started == true);
+		var account = servers.Game.NewAccount();
+		LoginToken.Write(account.Token);
+		var start = GameObject.Find("StartButton");
+		Frames(() => start.GetComponent<UIClickListener>() != null);
+		StartHost.Tap(start, "Title: start");
+		Frames(() => Object.FindObjectOfType<TermsOfServiceDialog>() != null);
+		EngineHost.Frame();
+		return account;
+	}
+
+	static GameObject Terms(string button) { return ((Component)Get(Object.FindObjectOfType<TermsOfServiceDialog>(), button)).gameObject; }
+
+	// A3: agreeing to the terms logs in, asking the auth server to update the account's agreement.
+	[Fact]
+	public void A3_AgreeingToTermsLogsIn()
+	{
+		var account = TermsShown();
+		StartHost.Tap(Terms("agreeButton"), "terms: agree");
+		Frames(() => Application.loadedLevelName == "CharSelect");
+		Assert.Equal(account.Uid, CGmClCli.Instance.accoundUID.Value);
+		lock (servers.Game.Accounts) Assert.NotNull(account.AgreedToc);
+	}
+
+	// A3: the terms' inquiries open the inquiries page, as the title menu's do; not agreeing closes the terms, and no login starts.
+	[Fact]
+	public void A3_NotAgreeingToTermsDoesNotLogIn()
+	{
+		TermsShown();
+		var asked = 0;
+		servers.Auth.Log = _ => Interlocked.Increment(ref asked);
+		StartHost.Tap(Terms("inquiriesButton"), "terms: inquiries");
+		Assert.StartsWith(new URIResourceLoader().GetURI("InquiriesURI", null) + "?key=", Object.FindObjectOfType<WebWindow>().Uri);
+		EngineHost.Frame();
+		StartHost.Tap(Terms("dontAgreeButton"), "terms: don't agree");
+		var frames = 0;
+		Frames(() => ++frames > 100);
+		Assert.Null(Object.FindObjectOfType<TermsOfServiceDialog>());
+		Assert.Equal(0, asked);
+		Assert.Null(CGmClCli.Instance);
+	}
+
 	// The scenes loaded from now on, in order, while frames run until `done`.
 	List<string> Scenes(Func<bool> done)
 	{

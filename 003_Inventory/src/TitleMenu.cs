@@ -184,7 +184,7 @@ public class TitleMenu : MonoBehaviour
         accountContorlWindow.SetActive(true);
     }
 
-    private void ShowInquiries()
+    public void ShowInquiries()
     {
         // Builds "AccountUID=…&CUID=…", Base64-encodes its UTF-8 bytes, prefixes
         // WebWindow.SaltForWebAPI, then URL-escapes the result, since Base64 output can contain

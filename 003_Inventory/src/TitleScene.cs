@@ -116,6 +116,8 @@ public sealed class TitleScene : MonoBehaviour
 		if (termsOfServiceDialogPrefab != null && ClientSavedData.ReadString(AgreedTocKey) == null)
 		{
 			var dialog = termsOfServiceDialogPrefab.InstantiateAsChildOf(CommonWindow.FindGlobalUIAnchor());
+			// 問い合わせはタイトルメニューと同じページを開く
+			dialog.OnClickInquiries += () => FindObjectOfType<TitleMenu>().ShowInquiries();
 			dialog.OnClosedDialog += status =>
 			{
 				if (status == TermsOfServiceDialog.InquiriesDialogCloseStatus.Agree)

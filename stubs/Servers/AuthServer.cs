@@ -6,6 +6,12 @@ using P = SolteRex.CMgClCliBase.e_Protocol;
 
 namespace Servers
 {
+	public sealed partial class Account
+	{
+		/// <summary>When the account's user last agreed to the terms of service (a login that asks to update it).</summary>
+		public DateTime? AgreedToc;
+	}
+
 	public sealed class AuthServer : StubServer
 	{
 		readonly GameServer game;
@@ -30,6 +36,7 @@ namespace Servers
 						Reply(l, P.E_PROTOCOL_AuthIssueVolatileTokenFailed, new AuthIssueVolatileTokenFailed { why = SelectAccountErrorCode.NoSuchToken }.Pack());
 						break;
 					}
+					if (r.isUpdateToc) a.AgreedToc = DateTime.UtcNow;
 					a.Volatile = Convert.ToBase64String(RandomNumberGenerator.GetBytes(24));
 					a.Nonce = r.nonce;
 					Reply(l, P.E_PROTOCOL_AuthResponseVolatileToken, new AuthResponseVolatileToken { volatileToken = a.Volatile, gameHost = "127.0.0.1", gamePort = (uint)game.Port, accountUID = a.Uid }.Pack());
