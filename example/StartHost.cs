@@ -68,7 +68,7 @@ public static class StartHost
 
 	static MainSystem MainSystemAsset { get { return ((GameObject)Resources.Load("MainSystem")).GetComponent<MainSystem>(); } }
 
-	// The MainSystem prefab (its fader's curtain and the analytics prefab are assets beside it): the system, its fader and clock, the bundle loader, the effect generator the effect loaders register with, and every master-data loader.
+	// The MainSystem prefab (its fader's curtain, the reconnect dialog and the analytics prefab are assets beside it): the system, its fader and clock, the bundle loader, the effect generator the effect loaders register with, and every master-data loader.
 	static Object MainSystemPrefab()
 	{
 		var g = Obj(null, "MainSystem", typeof(MainSystem), typeof(NguiScreenFader), typeof(ClockSynchronizer), typeof(AssetBundleLoader),
@@ -76,7 +76,8 @@ public static class StartHost
 		foreach (var t in typeof(Loader).Assembly.GetTypes().Where(t => t.IsSubclassOf(typeof(Loader)) && !t.IsAbstract).OrderBy(t => t.Name))
 			if (g.GetComponent(t) == null) g.AddComponent(t);
 		Set(g.GetComponent<NguiScreenFader>(), "curtainRootPrefab", FadeRootPrefab().GetComponent<UIRoot>());
-		Set(g.GetComponent<MainSystem>(), "fader", g.GetComponent<NguiScreenFader>(), "_clockSynchronizer", g.GetComponent<ClockSynchronizer>());
+		Set(g.GetComponent<MainSystem>(), "fader", g.GetComponent<NguiScreenFader>(), "_clockSynchronizer", g.GetComponent<ClockSynchronizer>(),
+			"_tryReconnectDialogPrefab", Prefab<TryReconnectDialog>());
 		Set(g.GetComponent<ErrorReporter>(), "gameAnalyticsPrefabs", Obj(null, "GameAnalytics", typeof(GameAnalyticsSDK.GameAnalytics)).GetComponent<GameAnalyticsSDK.GameAnalytics>());
 		return g;
 	}

@@ -331,6 +331,21 @@ public class StartTests : EngineTest
 		lock (Game.Accounts) Assert.Equal(MainSystem.Instance.DeviceToken, Game.Accounts.Values.Single().DeviceToken);
 	}
 
+	// A6: in the example's town the game server drops the link; the reconnect dialog logs in again as a continued login,
+	// which brings the character back into Main, and closes.
+	[Fact]
+	public void A6_DroppedLinkReconnectsThroughDialog()
+	{
+		var before = Town();
+		var account = servers.Game.Accounts.Values.Single();
+		lock (servers.Game.Accounts) account.Link.Close();
+		Frames(() => Object.FindObjectOfType<TryReconnectDialog>() != null);
+		Frames(() => MainScene.Instance != before && MainSystem.Instance.InterSceneParameter is GmsvContinueLoginOK && CharManager.Instance?.OwnPlayer != null);
+		Assert.Null(Object.FindObjectOfType<TryReconnectDialog>());
+		Assert.Equal(account.Slots[0].Uid, COwnPlayerData.Instance.Uid.Value);
+		Assert.True(CGmClCli.Instance.HasConnected);
+	}
+
 	// A6: the account logs in elsewhere; the server's GmsvKillSessionByOverridden closes this connection.
 	[Fact]
 	public void A6_ForcedLogoutClosesTheSession()

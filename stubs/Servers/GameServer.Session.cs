@@ -1,6 +1,7 @@
-// Stands in for the game server's session answers: the server clock (Unix seconds) and ping (M9), the invitation window's opening, a login elsewhere (A6),
+// Stands in for the game server's session answers: the server clock (Unix seconds) and ping (M9), the invitation window's opening, a login elsewhere and a continued login (A6),
 // the device's push token kept on the account (L3).
 using System;
+using System.Linq;
 using SolteRex;
 using P = SolteRex.CGmClCliBase.e_Protocol;
 
@@ -9,6 +10,8 @@ namespace Servers
 	public sealed partial class Account
 	{
 		public string DeviceToken;
+		/// <summary>The character in play when the account's link dropped; a continued login (A6) brings it back.</summary>
+		public Chara Dropped;
 	}
 
 	public sealed partial class GameServer
@@ -21,6 +24,15 @@ namespace Servers
 			(P.E_PROTOCOL_GmsvOpenInvitationCodeWindowRequest, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvOpenInvitationCodeWindowResult,
 				new GmsvOpenInvitationCodeWindowResult { result = e_InvitationCodeOperationResult.Success }.Pack())),
 			(P.E_PROTOCOL_GmsvDeviceToken, (g, l, a, c, b) => { lock (g.Accounts) a.DeviceToken = GmsvDeviceToken.Unpack(b).deviceToken; }));
+
+		/// <summary>A continued login: the character comes back on its map, preloaded, with no mission result to show; then its flags, as after a character login.</summary>
+		void Continue(Link l, Chara c)
+		{
+			Reply(l, P.E_PROTOCOL_GmsvContinueLoginOK, new GmsvContinueLoginOK { serverIdentity = "stand-in", character = new CharacterUID(c.Uid), invitationCode = new InvitationCode(InvitationCodeOf(c)),
+				warp = new GmsvWarp { m_charWarp = new t_CharWarp { m_floorUID = new FloorUID(c.Map.Value), m_floorId = c.Map } },
+				preload = new GmsvPreloadData { m_playersSex = (e_Sex)(c.Style?.m_sex ?? 0) } }.Pack());
+			Reply(l, P.E_PROTOCOL_GmsvPlayerFlagNotify, new GmsvPlayerFlagNotify { m_flags = c.Flags.ToArray() }.Pack());
+		}
 
 		/// <summary>The account logs in on another device: its session here gets GmsvKillSessionByOverridden, on which the client closes it.</summary>
 		public bool LogInElsewhere(ulong accountUid)

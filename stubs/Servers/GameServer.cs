@@ -76,7 +76,7 @@ namespace Servers
 		{
 			lock (Accounts)
 			{
-				if (sessions.TryGetValue(l, out var s) && s.A.Link == l) s.A.Link = null;
+				if (sessions.TryGetValue(l, out var s) && s.A.Link == l) (s.A.Link, s.A.Dropped) = (null, s.C);
 				sessions.Remove(l);
 			}
 		}
@@ -92,14 +92,15 @@ namespace Servers
 				switch ((P)id)
 				{
 				case P.E_PROTOCOL_GmsvTryAccountLogin:
-					var sig = GmsvTryAccountLogin.Unpack(b).signedTemporaryToken;
-					a = Accounts.Values.FirstOrDefault(x => x.Volatile != null && Sign(x.Volatile, x.Nonce) == sig);
+					var login = GmsvTryAccountLogin.Unpack(b);
+					a = Accounts.Values.FirstOrDefault(x => x.Volatile != null && Sign(x.Volatile, x.Nonce) == login.signedTemporaryToken);
 					if (a == null) { Reply(l, P.E_PROTOCOL_GmsvLoginFailed, new GmsvLoginFailed { reason = e_LoginFailedReason.NotFoundAccount }.Pack()); break; }
 					a.Volatile = null;
 					if (a.Link != null) try { Reply(a.Link, P.E_PROTOCOL_GmsvKillSessionByOverridden, new GmsvKillSessionByOverridden().Pack()); a.Link.Close(); } catch (Exception) { }
 					a.Link = l;
-					sessions[l] = (a, null);
-					Reply(l, P.E_PROTOCOL_GmsvAccountLoginOK, new GmsvAccountLoginOK { serverIdentity = "stand-in" }.Pack());
+					sessions[l] = (a, login.continueing ? a.Dropped : null);
+					if (sessions[l].C != null) Continue(l, a.Dropped);
+					else Reply(l, P.E_PROTOCOL_GmsvAccountLoginOK, new GmsvAccountLoginOK { serverIdentity = "stand-in" }.Pack());
 					break;
 				case P.E_PROTOCOL_GmsvRequestPlayerList:
 					Reply(l, P.E_PROTOCOL_GmsvPlayerList, new GmsvPlayerList { m_success = true, m_playerList = a.Slots.Select(c => c == null
@@ -158,6 +159,7 @@ namespace Servers
 					Reply(l, P.E_PROTOCOL_GmsvIsGachaTutorialCheckResult, new GmsvIsGachaTutorialCheckResult { isGachaTutorialAccountCharaFinishFlag = s.A?.ClearedGachaTutorial == true }.Pack());
 					break;
 				case P.E_PROTOCOL_GmsvFinishWarp:
+				case P.E_PROTOCOL_GmsvContinueFinish:
 					if (s.C == null) break;
 					var me = new t_PlayerAppear();
 					me.m_common.m_uid = new CharacterUID(s.C.Uid);
