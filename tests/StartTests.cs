@@ -66,6 +66,13 @@ public class StartTests : EngineTest
 		Assert.Empty(errors);
 	}
 
+	// Frames until the Title's start button takes taps (its scene started); the button.
+	static GameObject TitleReady()
+	{
+		Frames(() => Application.loadedLevelName == "Title" && GameObject.Find("StartButton")?.GetComponent<UIClickListener>() != null);
+		return GameObject.Find("StartButton");
+	}
+
 	// The example's start up to its Title, where the device holds a token of an account on the server; the start tapped, the
 	// terms of service (not yet agreed on this device) shown.
 	Account TermsShown()
@@ -73,9 +80,7 @@ public class StartTests : EngineTest
 		RunExample(() => Application.loadedLevelName == "Title" && MainSystem.Instance?.Started == true);
 		var account = servers.Game.NewAccount();
 		LoginToken.Write(account.Token);
-		var start = GameObject.Find("StartButton");
-		Frames(() => start.GetComponent<UIClickListener>() != null);
-		StartHost.Tap(start, "Title: start");
+		StartHost.Tap(TitleReady(), "Title: start");
 		Frames(() => Object.FindObjectOfType<TermsOfServiceDialog>() != null);
 		EngineHost.Frame();
 		return account;
@@ -110,6 +115,52 @@ public class StartTests : EngineTest
 		Assert.Null(Object.FindObjectOfType<TermsOfServiceDialog>());
 		Assert.Equal(0, asked);
 		Assert.Null(CGmClCli.Instance);
+	}
+
+	// A5: on the Title, the menu's account window and its button `button`; the portal page the auth server sends the device to
+	// is signed in by `user` (null: the sign-in fails) and the device hands the link back to the game.
+	void Transfer(string button, string user)
+	{
+		var menu = Object.FindObjectOfType<TitleMenu>();
+		StartHost.Tap((GameObject)Get(menu, "accountOptionButton"), "Title: account");
+		EngineHost.Frame();
+		EngineHost.OpenedURL = null;
+		StartHost.Tap((GameObject)Get(Object.FindObjectOfType<AccountControlWindow>(), button), "account: " + button);
+		Frames(() => EngineHost.OpenedURL != null && MainSystem.Instance.Fader.IsBlackedOut);
+		EngineHost.Launch(servers.Auth.Portal.SignIn(EngineHost.OpenedURL, user));
+	}
+
+	// A5: after a login and a return to Title (MainSystem.GoToTitle), the account window registers the account with the portal
+	// user; on a new device (no token) it salvages that account, whose uid the next login has.
+	[Fact]
+	public void A5_RegisterThenSalvageOnNewDevice()
+	{
+		RunExample(() => Application.loadedLevelName == "CharSelect" && !MainSystem.Instance.IsLoadingScene);
+		var account = servers.Game.Accounts.Values.Single();
+		MainSystem.Instance.GoToTitle();
+		TitleReady();
+		Transfer("registButton", "hero@portal");
+		// Bound, and the Title loaded again (its account window closed).
+		Frames(() => { lock (servers.Game.Accounts) return account.PortalUser == "hero@portal" && Object.FindObjectOfType<AccountControlWindow>() == null; });
+		LoginToken.Delete();
+		TitleReady();
+		Transfer("resumeButton", "hero@portal");
+		Frames(() => LoginToken.Read() == account.Token);
+		StartHost.Tap(TitleReady(), "Title: start");
+		Frames(() => Application.loadedLevelName == "CharSelect");
+		Assert.Equal(account.Uid, CGmClCli.Instance.accoundUID.Value);
+	}
+
+	// A5: the portal's sign-in fails; the auth server says so and the Title fades back in, with no token on the device.
+	[Fact]
+	public void A5_PortalFailureFadesBackIn()
+	{
+		RunExample(() => Application.loadedLevelName == "Title" && MainSystem.Instance?.Started == true);
+		TitleReady();
+		Transfer("resumeButton", null);
+		Frames(() => !MainSystem.Instance.Fader.IsBlackedOut && !MainSystem.Instance.Fader.IsFading);
+		Assert.True(string.IsNullOrEmpty(LoginToken.Read()));
+		Assert.Equal("Title", Application.loadedLevelName);
 	}
 
 	// The scenes loaded from now on, in order, while frames run until `done`.

@@ -83,6 +83,8 @@ public sealed class TitleScene : MonoBehaviour
 			yield break;
 		}
 		LastUsedAddress = address;
+		// アカウントの窓口はシーン間パラメータから接続先を読む
+		MainSystem.Instance.InterSceneParameter = address;
 		// 作り直した MainSystem のバンドル置き場もサーバ選択と同じにする
 		AssetBundleLoader.Instance.AssetBasePath = address.Asset;
 		_lastUsedAccountUID = ClientSavedData.ReadUInt64("lastusedaccount") ?? 0;

@@ -24,6 +24,8 @@ namespace UnityEngine
 		public static string OpenedURL;
 		/// <summary>The last movie Handheld.PlayFullScreenMovie played full screen.</summary>
 		public static string PlayedMovie;
+		/// <summary>The device opens the app by a link (another app's way back to it); the app reads it as its launch parameter.</summary>
+		public static void Launch(string url) { PlayerPrefs.Write("ExecParameter", url); }
 		public static void Frame() { Engine.Frame(); }
 		public static void RunFrames(int n) { for (int i = 0; i < n && Application.isPlaying; i++) Engine.Frame(); }
 	}

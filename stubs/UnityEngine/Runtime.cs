@@ -95,10 +95,14 @@ namespace UnityEngine
 				.ToDictionary(p => Uri.UnescapeDataString(p[0]), p => Uri.UnescapeDataString(p[1])) : new Dictionary<string, string>();
 		}
 		public static string GetString(string key) { return Read().TryGetValue(key, out var v) ? v : ""; }
-		public static void DeleteKey(string key)
+		public static void DeleteKey(string key) { Write(key, null); }
+		// Sets a key (the host's launch link, EngineHost.Launch); null deletes it.
+		internal static void Write(string key, string value)
 		{
 			var d = Read();
-			if (d.Remove(key)) System.IO.File.WriteAllLines(File, d.Select(p => Uri.EscapeDataString(p.Key) + "\t" + Uri.EscapeDataString(p.Value)));
+			if (value != null) d[key] = value;
+			else if (!d.Remove(key)) return;
+			System.IO.File.WriteAllLines(File, d.Select(p => Uri.EscapeDataString(p.Key) + "\t" + Uri.EscapeDataString(p.Value)));
 		}
 	}
 
