@@ -19,7 +19,9 @@ public static class StartHost
 		EngineHost.RegisterAsset("AddressItem", () => { var g = Obj(null, "AddressItem", typeof(UIDragPanelContents), typeof(BoxCollider)); Obj(g, "Label", typeof(UISysFontLabel)); return g; });
 		EngineHost.RegisterAsset("Prefab/FrameAnchor", () => Obj(null, "FrameAnchor", typeof(UIAnchor)));
 		EngineHost.RegisterScene(MainSystem.StartSceneName, ServerSelect);
-		EngineHost.RegisterScene("Title", () => Scene<TitleScene>(s => Set(s, "mainSystemPrefab", MainSystemAsset, "startButton", Obj(Anchor(), "StartButton", typeof(BoxCollider)))));
+		foreach (var t in new[] { typeof(Basic2ButtonDialog), typeof(BasicDialog) })
+			EngineHost.RegisterAsset("Prefab/" + t.Name, () => { var g = Obj(null, t.Name, t); Fill(g.GetComponent(t), g, 2); return g; });
+		EngineHost.RegisterScene("Title", TitleSceneObjects);
 		EngineHost.RegisterScene("CharSelect", CharSelectScene);
 		EngineHost.RegisterScene("CharCreate", () => Scene<CharaCreateScene>(s =>
 		{
@@ -47,7 +49,11 @@ public static class StartHost
 		}));
 		EngineHost.RegisterScene("Main", MainSceneObjects);
 		EngineHost.RegisterScene("DestroyMainSystem", () => Scene<DestroyMainSystem>(null));
-		EngineHost.RegisterScene("Error", () => Scene<ErrorSceneController>(s => Fill(s, Anchor(), 2)));
+		EngineHost.RegisterScene("Error", () => Scene<ErrorSceneController>(s =>
+		{
+			Fill(s, Anchor(), 2);
+			((Component)Field(typeof(ErrorSceneController), "confirmButton").GetValue(s)).gameObject.AddComponent<BoxCollider>();
+		}));
 	}
 
 	/// <summary>Starts the game as the engine does: loads the start scene.</summary>
@@ -62,7 +68,7 @@ public static class StartHost
 
 	static MainSystem MainSystemAsset { get { return ((GameObject)Resources.Load("MainSystem")).GetComponent<MainSystem>(); } }
 
-	// The MainSystem prefab (its fader's curtain and the analytics prefab are assets beside it): the system, its fader and clock, the bundle loader, the effect generator the effect loaders register with, and every master-data loader.
+	// The MainSystem prefab (its fader's curtain, the reconnect dialog and the analytics prefab are assets beside it): the system, its fader and clock, the bundle loader, the effect generator the effect loaders register with, and every master-data loader.
 	static Object MainSystemPrefab()
 	{
 		var g = Obj(null, "MainSystem", typeof(MainSystem), typeof(NguiScreenFader), typeof(ClockSynchronizer), typeof(AssetBundleLoader),
@@ -70,7 +76,8 @@ public static class StartHost
 		foreach (var t in typeof(Loader).Assembly.GetTypes().Where(t => t.IsSubclassOf(typeof(Loader)) && !t.IsAbstract).OrderBy(t => t.Name))
 			if (g.GetComponent(t) == null) g.AddComponent(t);
 		Set(g.GetComponent<NguiScreenFader>(), "curtainRootPrefab", FadeRootPrefab().GetComponent<UIRoot>());
-		Set(g.GetComponent<MainSystem>(), "fader", g.GetComponent<NguiScreenFader>(), "_clockSynchronizer", g.GetComponent<ClockSynchronizer>());
+		Set(g.GetComponent<MainSystem>(), "fader", g.GetComponent<NguiScreenFader>(), "_clockSynchronizer", g.GetComponent<ClockSynchronizer>(),
+			"_tryReconnectDialogPrefab", Prefab<TryReconnectDialog>());
 		Set(g.GetComponent<ErrorReporter>(), "gameAnalyticsPrefabs", Obj(null, "GameAnalytics", typeof(GameAnalyticsSDK.GameAnalytics)).GetComponent<GameAnalyticsSDK.GameAnalytics>());
 		return g;
 	}
@@ -103,6 +110,34 @@ public static class StartHost
 		Obj(Obj(anchor, "ScrollPanel", typeof(UIPanel), typeof(UIDraggablePanel)), "Grid", typeof(UIGrid));
 		Scene<ServerSelectScene>(s => Set(s, "addressItemPrefab", ((GameObject)Resources.Load("AddressItem")).GetComponent<UIDragPanelContents>(),
 			"uiBasePanel", panel.GetComponent<UIPanel>(), "mainSystemPrefab", MainSystemAsset, "uiCamera", anchor.transform.parent.GetComponent<Camera>()));
+	}
+
+	// Title: the start button, the menu with its buttons, web window and account window (closed, with its closed confirmation),
+	// the scene script with the MainSystem prefab and the terms of service.
+	static void TitleSceneObjects()
+	{
+		var anchor = Anchor();
+		var menu = Obj(anchor, "TitleMenu");
+		var account = Obj(menu, "AccountControlWindow");
+		account.SetActive(false);
+		var confirm = Obj(account, "ConfirmDeleteSaveDataWindow");
+		confirm.SetActive(false);
+		Buttons(confirm.AddComponent<ConfirmDeleteSaveDataWindow>());
+		Buttons(account.AddComponent<AccountControlWindow>(), "confirmDeleteSaveDataWindow", confirm);
+		Buttons(menu.AddComponent<TitleMenu>(), "webWindow", Prefab<WebWindow>(), "accountContorlWindow", account);
+		Scene<TitleScene>(s =>
+		{
+			Set(s, "mainSystemPrefab", MainSystemAsset, "startButton", Obj(anchor, "StartButton", typeof(BoxCollider)));
+			Fill(s, anchor, 2);
+		});
+	}
+
+	// A window with the given fields; its other objects its own, the buttons among them with colliders.
+	static void Buttons(Component c, params object[] pairs)
+	{
+		Set(c, pairs);
+		Fill(c, c.gameObject, 1);
+		foreach (var f in c.GetType().GetFields(All).Where(f => f.Name.EndsWith("Button"))) ((GameObject)f.GetValue(c)).AddComponent<BoxCollider>();
 	}
 
 	// CharSelect: base panel with its named buttons, three slot buttons, the delete dialog.
@@ -156,6 +191,7 @@ public static class StartHost
 		{
 			Set(s, "_anchor", anchor.GetComponent<UIAnchor>(), "_mainMenu", MainMenu(anchor), "_overheadPanel", Prefab<OverheadPanel>(),
 				"_revivalWindow", Prefab<RevivalWindow>(), "_raidRevivalWindow", Prefab<RaidRevivalWindow>(), "webWindowPrefab", Prefab<WebWindow>(),
+				"mapTitleEffectPrefab", Prefab<UIBaseAnimationEventHandler>(),
 				"_screenController", Part<CharaScreenController>(anchor, "ScreenController", "_selectMypageList", Prefab<ShowMypageList>()));
 			Fill(s, anchor, 3, f => f.Name is "_waiter" or "_virtualStick" or "_actionButton" or "_combatTextController" or "announcer" or "displayDamageEffect");
 		});
@@ -176,7 +212,7 @@ public static class StartHost
 		Set(guide.GetComponent<Guide>(), "guideButton", guideButton);
 		Set(guide.GetComponent<GuideAnimation>(), "info", info.GetComponent<InfomationPanel>(), "label", Obj(info, "Label", typeof(UISysFontLabel)).GetComponent<UISysFontLabel>(),
 			"blinkNewIcon", Obj(guide, "BlinkNewIcon", typeof(UISprite)));
-		Set(menu, "m_TweenFrame", g.GetComponent<TweenPosition>(), "m_guideButton", guideButton, "raidIcon", Part<RaidIconAnimation>(g, "RaidIcon").gameObject,
+		Set(menu, "m_TweenFrame", g.GetComponent<TweenPosition>(), "m_guideButton", guideButton, "m_MenuButton", Obj(g, "MenuButton", typeof(BoxCollider)), "raidIcon", Part<RaidIconAnimation>(g, "RaidIcon").gameObject,
 			"banner", Banner(g));
 		var groups = Obj(g, "Groups", typeof(CMainMenuPulldownController));
 		Set(groups.GetComponent<CMainMenuPulldownController>(), "m_Mainmenu", menu);
@@ -268,6 +304,8 @@ public static class StartHost
 	static void Kids(Component c)
 	{
 		if (c is UIBlink blink) Set(blink, "target", blink.transform.Find("Bar").GetComponent<UISprite>());
+		// An effect's animation: one clip, whose end the handler reports.
+		if (c is UIBaseAnimationEventHandler effect) _ = effect.GetComponent<Animation>()[effect.name];
 		(string, Type[])[] kids = c switch
 		{
 			VirtualStick => new[] { K(null, typeof(DisplayAdjuster)), K("base"), K("stick") },
@@ -278,11 +316,14 @@ public static class StartHost
 			OverheadPanel => new[] { K(null, typeof(UIPanel)), K("Gauge", typeof(CMainMenuGauge), typeof(UIBlink)), K("GaugeFrame", typeof(UISprite)), K("GaugeBase", typeof(UISprite)),
 				K("NameLabel", typeof(UISysFontLabel)), K("GuildNameLabel", typeof(UISysFontLabel)), K("GuildNameShadowLabel", typeof(UISysFontLabel)), K("DisconnectedNotify", typeof(UIPanel)) },
 			CMainMenuGauge => new[] { K("Bar", typeof(UISprite)), K("Inc", typeof(UISprite)), K("Dec", typeof(UISprite)) },
+			WebWindow => new[] { K("CloseButton", typeof(BoxCollider)) },
+			UIImageLabelButton => new[] { K(null, typeof(BoxCollider)), K("Label", typeof(UISysFontLabel)), K("Background", typeof(UISprite)) },
 			_ => new (string, Type[])[0],
 		};
 		foreach (var (name, comps) in kids)
 			if (name == null) foreach (var t in comps) c.gameObject.AddComponent(t);
 			else foreach (var k in Obj(c.gameObject, name, comps).GetComponents<MonoBehaviour>()) Kids(k);
+		if (c is UIImageLabelButton b) (b.label, b.target) = (b.GetComponentInChildren<UISysFontLabel>(), b.GetComponentInChildren<UISprite>());
 	}
 
 	static (string, Type[]) K(string name, params Type[] comps) { return (name, comps); }
@@ -385,7 +426,9 @@ public sealed class StartRun
 		switch (now)
 		{
 		case "Title":
-			if (step++ == 0) StartHost.Tap(GameObject.Find("StartButton"), "Title: start (log in)");
+			var terms = Object.FindObjectOfType<TermsOfServiceDialog>();
+			if (terms != null) StartHost.Tap(((Component)Get(terms, "agreeButton")).gameObject, "terms of service: agree");
+			else if (step++ == 0) StartHost.Tap(GameObject.Find("StartButton"), "Title: start (log in)");
 			break;
 		case "CharSelect":
 			var cs = Object.FindObjectOfType<CharSelect>();

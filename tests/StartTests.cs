@@ -9,7 +9,7 @@ using UnityEngine;
 using Xunit;
 using Object = UnityEngine.Object;
 
-// The start jobs (A1, A2, A4, A6, A8-A11), M9, L3's device token and review prompt, L4's debug commands and ping overlay,
+// The start jobs (A1-A11), M9, L3's device token and review prompt, L4's debug commands and ping overlay,
 // K3's opening movie, and in the example's town L2's pages and J1's gacha tutorial, through the game's own client against the stand-ins;
 // one taken-name mistake.
 [Collection("Engine")]
@@ -64,6 +64,128 @@ public class StartTests : EngineTest
 			return town && Application.loadedLevelName == "Title";
 		});
 		Assert.Empty(errors);
+	}
+
+	// Frames until the Title's start button takes taps (its scene started); the button.
+	static GameObject TitleReady()
+	{
+		Frames(() => Application.loadedLevelName == "Title" && GameObject.Find("StartButton")?.GetComponent<UIClickListener>() != null);
+		return GameObject.Find("StartButton");
+	}
+
+	// The example's start up to its Title, where the device holds a token of an account on the server; the start tapped, the
+	// terms of service (not yet agreed on this device) shown.
+	Account TermsShown()
+	{
+		RunExample(() => Application.loadedLevelName == "Title" && MainSystem.Instance?.Started == true);
+		var account = servers.Game.NewAccount();
+		LoginToken.Write(account.Token);
+		StartHost.Tap(TitleReady(), "Title: start");
+		Frames(() => Object.FindObjectOfType<TermsOfServiceDialog>() != null);
+		EngineHost.Frame();
+		return account;
+	}
+
+	static GameObject Terms(string button) { return ((Component)Get(Object.FindObjectOfType<TermsOfServiceDialog>(), button)).gameObject; }
+
+	// A3: agreeing to the terms logs in, asking the auth server to update the account's agreement.
+	[Fact]
+	public void A3_AgreeingToTermsLogsIn()
+	{
+		var account = TermsShown();
+		StartHost.Tap(Terms("agreeButton"), "terms: agree");
+		Frames(() => Application.loadedLevelName == "CharSelect");
+		Assert.Equal(account.Uid, CGmClCli.Instance.accoundUID.Value);
+		lock (servers.Game.Accounts) Assert.NotNull(account.AgreedToc);
+	}
+
+	// A3: the terms' inquiries open the inquiries page, as the title menu's do; not agreeing closes the terms, and no login starts.
+	[Fact]
+	public void A3_NotAgreeingToTermsDoesNotLogIn()
+	{
+		TermsShown();
+		var asked = 0;
+		servers.Auth.Log = _ => Interlocked.Increment(ref asked);
+		StartHost.Tap(Terms("inquiriesButton"), "terms: inquiries");
+		Assert.StartsWith(new URIResourceLoader().GetURI("InquiriesURI", null) + "?key=", Object.FindObjectOfType<WebWindow>().Uri);
+		EngineHost.Frame();
+		StartHost.Tap(Terms("dontAgreeButton"), "terms: don't agree");
+		var frames = 0;
+		Frames(() => ++frames > 100);
+		Assert.Null(Object.FindObjectOfType<TermsOfServiceDialog>());
+		Assert.Equal(0, asked);
+		Assert.Null(CGmClCli.Instance);
+	}
+
+	// A5: on the Title, the menu's account window and its button `button`; the portal page the auth server sends the device to
+	// is signed in by `user` (null: the sign-in fails) and the device hands the link back to the game.
+	void Transfer(string button, string user)
+	{
+		var menu = Object.FindObjectOfType<TitleMenu>();
+		StartHost.Tap((GameObject)Get(menu, "accountOptionButton"), "Title: account");
+		EngineHost.Frame();
+		EngineHost.OpenedURL = null;
+		StartHost.Tap((GameObject)Get(Object.FindObjectOfType<AccountControlWindow>(), button), "account: " + button);
+		Frames(() => EngineHost.OpenedURL != null && MainSystem.Instance.Fader.IsBlackedOut);
+		EngineHost.Launch(servers.Auth.Portal.SignIn(EngineHost.OpenedURL, user));
+	}
+
+	// A5: after a login and a return to Title (MainSystem.GoToTitle), the account window registers the account with the portal
+	// user; on a new device (no token) it salvages that account, whose uid the next login has.
+	[Fact]
+	public void A5_RegisterThenSalvageOnNewDevice()
+	{
+		RunExample(() => Application.loadedLevelName == "CharSelect" && !MainSystem.Instance.IsLoadingScene);
+		var account = servers.Game.Accounts.Values.Single();
+		MainSystem.Instance.GoToTitle();
+		TitleReady();
+		Transfer("registButton", "hero@portal");
+		// Bound, and the Title loaded again (its account window closed).
+		Frames(() => { lock (servers.Game.Accounts) return account.PortalUser == "hero@portal" && Object.FindObjectOfType<AccountControlWindow>() == null; });
+		LoginToken.Delete();
+		TitleReady();
+		Transfer("resumeButton", "hero@portal");
+		Frames(() => LoginToken.Read() == account.Token);
+		StartHost.Tap(TitleReady(), "Title: start");
+		Frames(() => Application.loadedLevelName == "CharSelect");
+		Assert.Equal(account.Uid, CGmClCli.Instance.accoundUID.Value);
+	}
+
+	// A5: the portal's sign-in fails; the auth server says so and the Title fades back in, with no token on the device.
+	[Fact]
+	public void A5_PortalFailureFadesBackIn()
+	{
+		RunExample(() => Application.loadedLevelName == "Title" && MainSystem.Instance?.Started == true);
+		TitleReady();
+		Transfer("resumeButton", null);
+		Frames(() => !MainSystem.Instance.Fader.IsBlackedOut && !MainSystem.Instance.Fader.IsFading);
+		Assert.True(string.IsNullOrEmpty(LoginToken.Read()));
+		Assert.Equal("Title", Application.loadedLevelName);
+	}
+
+	// The scenes loaded from now on, in order, while frames run until `done`.
+	List<string> Scenes(Func<bool> done)
+	{
+		var scenes = new List<string> { Application.loadedLevelName };
+		Frames(() =>
+		{
+			if (scenes.Last() != Application.loadedLevelName) scenes.Add(Application.loadedLevelName);
+			return done();
+		});
+		return scenes;
+	}
+
+	// A7: an exception in CharSelect takes the player to the Error scene; its confirm button goes on through DestroyMainSystem
+	// to a new Title, which makes its MainSystem again.
+	[Fact]
+	public void A7_ExceptionGoesThroughErrorSceneToTitle()
+	{
+		RunExample(() => Application.loadedLevelName == "CharSelect" && !MainSystem.Instance.IsLoadingScene);
+		Debug.LogException(new InvalidOperationException("test"));
+		var scenes = Scenes(() => Application.loadedLevelName == "Error" && !MainSystem.Instance.Fader.IsFading);
+		StartHost.Tap(GameObject.Find("confirmButton"), "Error: confirm");
+		scenes.AddRange(Scenes(() => Application.loadedLevelName == "Title" && MainSystem.Instance?.Started == true).Skip(1));
+		Assert.Equal(new[] { "CharSelect", "Error", "DestroyMainSystem", "Title" }, scenes);
 	}
 
 	// K3: a new account's empty slot begins the opening; the server's answer loads CharCreate, and the opening's closing
@@ -258,6 +380,21 @@ public class StartTests : EngineTest
 		Frames(() => { lock (Game.Accounts) return Game.Accounts.Values.Single().DeviceToken != null; });
 		Assert.Equal(AndroidGCMWrapper.GetRegistrationID(), MainSystem.Instance.DeviceToken);
 		lock (Game.Accounts) Assert.Equal(MainSystem.Instance.DeviceToken, Game.Accounts.Values.Single().DeviceToken);
+	}
+
+	// A6: in the example's town the game server drops the link; the reconnect dialog logs in again as a continued login,
+	// which brings the character back into Main, and closes.
+	[Fact]
+	public void A6_DroppedLinkReconnectsThroughDialog()
+	{
+		var before = Town();
+		var account = servers.Game.Accounts.Values.Single();
+		lock (servers.Game.Accounts) account.Link.Close();
+		Frames(() => Object.FindObjectOfType<TryReconnectDialog>() != null);
+		Frames(() => MainScene.Instance != before && MainSystem.Instance.InterSceneParameter is GmsvContinueLoginOK && CharManager.Instance?.OwnPlayer != null);
+		Assert.Null(Object.FindObjectOfType<TryReconnectDialog>());
+		Assert.Equal(account.Slots[0].Uid, COwnPlayerData.Instance.Uid.Value);
+		Assert.True(CGmClCli.Instance.HasConnected);
 	}
 
 	// A6: the account logs in elsewhere; the server's GmsvKillSessionByOverridden closes this connection.
