@@ -84,11 +84,9 @@ public class DungeonTests : EngineTest
 		area.Dungeons[new DungeonId(5)] = new DungeonInfoSrcData(new t_DungeonData { id = new DungeonId(5), group_id = new DungeonGroupId(1), stamina = 10, mode = (byte)e_DungeonMode.DUNGEON_1_OF_1_WAVE });
 		area.DungeonGroups[new DungeonGroupId(1)] = new DungeonGroupInfoSrcData(new t_DungeonGroupData { group_id = new DungeonGroupId(1), type = e_DungeonType.NORMAL });
 		Game.Dungeons[5] = (1, 10);
-		// Past the window's tutorial: it reads the tutorial table at its id's ordinal, which holds the synthesis window's
-		// flag; the dungeon tutorial's report brings the client all flags set.
-		lock (Game.Accounts) me.Flags.Add(PlayerFlag.completeViewingSynthesisWindow);
+		// Past the window's tutorial: the player has done it (its report sets its flag).
 		CGmClCli.Instance.sendGmsvTutorialCompletionReport(new GmsvTutorialCompletionReport { TutorialCompletionReportID = TutorialCompletionReport.completeDungeonTutorial });
-		Frames(() => TutorialFactory.IsPlayerFlag(PlayerFlag.completeViewingSynthesisWindow));
+		Frames(() => TutorialFactory.IsPlayerFlag(PlayerFlag.completeDungeonTutorial));
 		var anchor = Scene();
 		if (town) typeof(MainScene).GetProperty("CurrentMap").SetValue(MainScene.Instance, new MapInfoSrcData(new t_AreaMapData { town_map = true }));
 		var prefabs = new GameObject("Prefabs");

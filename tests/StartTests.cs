@@ -122,8 +122,8 @@ public class StartTests : EngineTest
 		return main;
 	}
 
-	// L2 help: in the town, the main menu's Setting, Help waits on the help tutorial, whose story (the shipped data has no
-	// lines for it) ends and reports its completion to the game server; then the web window opens at the help page.
+	// L2 help: in the town, the main menu's Setting, Help waits on the help tutorial, whose story (its table row has no
+	// lines and no report) ends; then the web window opens at the help page.
 	[Fact]
 	public void L2_HelpOpensWebWindowAfterItsTutorial()
 	{
@@ -133,8 +133,8 @@ public class StartTests : EngineTest
 		StartHost.Tap(menu.GetItem(CMainMenu.Group.Setting, CMainMenu.Item.Help).gameObject, "Help");
 		Assert.Null(Object.FindObjectOfType<WebWindow>());
 		WebWindow page = null;
-		Frames(() => (page = Object.FindObjectOfType<WebWindow>()) != null && reports == 1);
-		Assert.Equal(new URIResourceLoader().GetURI("HelpURI", null), page.Uri);
+		Frames(() => (page = Object.FindObjectOfType<WebWindow>()) != null);
+		Assert.Equal((new URIResourceLoader().GetURI("HelpURI", null), 0), (page.Uri, reports));
 	}
 
 	// J1 tutorial: in the town (the gacha tutorial check done as the town's load asks it), the main menu's Gacha opens the

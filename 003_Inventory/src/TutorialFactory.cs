@@ -77,53 +77,49 @@ public static class TutorialFactory
 	/// </summary>
 	static readonly List<TutorialDefault> TutorialDefaultTable = new List<TutorialDefault>
 	{
+		new TutorialDefault{ MessageID = new MessageDataId(0, 0, 0) }, // GREET
 		new TutorialDefault{ Flag = PlayerFlag.completeSynthesisTutorial,		MessageID = new MessageDataId(1, 2, 1300),	Report = TutorialCompletionReport.synthesisCountTutorialCompleted }, // SYNTHESIS
 		new TutorialDefault{ Flag = PlayerFlag.completeWarehouseTutorial,		MessageID = new MessageDataId(1, 2, 1700),	Report = TutorialCompletionReport.warehouseTutorialCompleted }, // WAREHOUSE
 		new TutorialDefault{ Flag = PlayerFlag.completeSellTutorial,			MessageID = new MessageDataId(1, 2, 1600),	Report = TutorialCompletionReport.sellTutorialCompleted }, // SELL
-		new TutorialDefault{ Flag = PlayerFlag.completeCountAttributeTutorial,	MessageID = new MessageDataId(1, 2, 1400),	Report = TutorialCompletionReport.AttributionItemTutorialCompleted }, // ATTRIBUTE
 		new TutorialDefault{ Flag = PlayerFlag.completeBulkSellTutorial,		MessageID = new MessageDataId(1, 2, 1500),	Report = TutorialCompletionReport.bulkSellTutorialCompleted }, // SELL_WINDOW
+		new TutorialDefault{ Flag = PlayerFlag.completeCountAttributeTutorial,	MessageID = new MessageDataId(1, 2, 1400),	Report = TutorialCompletionReport.AttributionItemTutorialCompleted }, // ATTRIBUTE
 		new TutorialDefault{ Flag = PlayerFlag.tutorialCompletionPresent,  		MessageID = new MessageDataId(1, 2, 1900),	Report = TutorialCompletionReport.presentTutorialCompleted }, // PRESENT
 		new TutorialDefault{ Flag = PlayerFlag.completeReviveTutorial,			MessageID = new MessageDataId(1, 2, 2000),	Report = TutorialCompletionReport.reviveTutorialCompleted }, // REVIVE
 		new TutorialDefault{ Flag = PlayerFlag.completeGuildTutorial,			MessageID = new MessageDataId(1, 2, 3600),	Report = TutorialCompletionReport.completeGuildTutorial }, // GUILD
-		// ロビー完了チュートリアルは特殊処理を行うので、テーブルから消した ROBBY
+		new TutorialDefault{ MessageID = new MessageDataId(0, 0, 0) }, // ロビー完了チュートリアルは特殊処理を行うので、テーブルは空 ROBBY
 		new TutorialDefault{ Flag = PlayerFlag.flagInvitationTutorialEnd,		MessageID = new MessageDataId(1, 2, 2400),	Report = TutorialCompletionReport.completeInvitationTutorial }, // INVITATION
 		new TutorialDefault{ Flag = PlayerFlag.recieveChargeTutorial,			MessageID = new MessageDataId(1, 2, 2500),	Report = TutorialCompletionReport.chargeSkillTutorialCompleted }, // CHARGE
 		new TutorialDefault{ Flag = PlayerFlag.selectAreaTutorialEnd,			MessageID = new MessageDataId(1, 2, 2600),	Report = TutorialCompletionReport.selectAreaTutorialCompleted }, // SELECT_AREA
+		new TutorialDefault{ MessageID = new MessageDataId(0, 0, 0) }, // MISSION_RESULT
+		new TutorialDefault{ MessageID = new MessageDataId(0, 0, 0) }, // GET_TREASURE
 		new TutorialDefault{ Flag = PlayerFlag.completeDungeonTutorial,			MessageID = new MessageDataId(1, 2, 2700),	Report = TutorialCompletionReport.completeDungeonTutorial }, // DUNGEON_WINDOW
 		new TutorialDefault{ MessageID = new MessageDataId(0, 0, 0) }, // スキルスロットが溢れたか判断を続ける TUTORIAL_ID_SKILL_SLOT_OVER
 		new TutorialDefault{ MessageID = new MessageDataId(0, 0, 0) }, // 上と同様に続行 TUTORIAL_ID_MYPAGE_WINDOW
 		new TutorialDefault{ Flag = PlayerFlag.ableToOpenGuildWindow,			MessageID = new MessageDataId(1, 2, 400),	Report = TutorialCompletionReport.completeGuildMenuTutorial }, // GUILD_MENU
 		new TutorialDefault{ Flag = PlayerFlag.completeViewingSynthesisWindow,	MessageID = new MessageDataId(1, 2, 1100),	Report = TutorialCompletionReport.viewingSynthesisWindowCompleted }, // SYNTHESIS_WINDOW
-
-		// ヘルプウィンドウのチュートリアルは、フラグはないのでコメント HELP_WINDOW
+		new TutorialDefault{ MessageID = new MessageDataId(0, 0, 0) }, // ヘルプウィンドウのチュートリアルは、フラグはないので空 HELP_WINDOW
+		new TutorialDefault{ MessageID = new MessageDataId(0, 0, 0) }, // CHAT
 		new TutorialDefault{ Flag = PlayerFlag.tutorial19_Complete,				MessageID = new MessageDataId(1, 2, 3400),	Report = TutorialCompletionReport.completeGuideMenuTutorial }, // GUIDE_WINDOW
 		new TutorialDefault{ Flag = PlayerFlag.tutorial20_Complete,				MessageID = new MessageDataId(1, 2, 3100),	Report = TutorialCompletionReport.completeCreateGuildTutorial }, // GUILD_SETTING
-		new TutorialDefault{ Flag = PlayerFlag.tutorial23_Complete,				MessageID = new MessageDataId(1, 2, 2400),	Report = TutorialCompletionReport.completeGuildInfoTutorial },
-		new TutorialDefault{ Flag = PlayerFlag.tutorial24_Complete,				MessageID = new MessageDataId(1, 2, 3200),	Report = TutorialCompletionReport.completeGuildRankingTutorial },
 		new TutorialDefault{ Flag = PlayerFlag.tutorial21_Complete,				MessageID = new MessageDataId(1, 2, 2900),	Report = TutorialCompletionReport.completeSearchGuildTutorial }, // GUILD_SEARCH
 		new TutorialDefault{ Flag = PlayerFlag.tutorial22_Complete,				MessageID = new MessageDataId(1, 2, 3000),	Report = TutorialCompletionReport.completeGuildMemberListTutorial }, // CHARACTER_SEARCH
 		new TutorialDefault{ Flag = PlayerFlag.tutorial25_Complete,				MessageID = new MessageDataId(1, 2, 3900),	Report = TutorialCompletionReport.completeDressupTutorial }, // DRESSING_EQUIPMENT_WINDOW
-		new TutorialDefault{ Flag = PlayerFlag.tutorial26_Complete,				MessageID = new MessageDataId(1, 2, 3300),	Report = TutorialCompletionReport.completeOtherPlayerMypageTutorial },
 		new TutorialDefault{ Flag = PlayerFlag.tutorial28_Complete,				MessageID = new MessageDataId(1, 2, 4200),	Report = TutorialCompletionReport.completeGemTutorial }, // GEM
 		new TutorialDefault{ Flag = PlayerFlag.tutorial29_Complete,				MessageID = new MessageDataId(1, 2, 4300),	Report = TutorialCompletionReport.completeGachaWindowTutorial }, // TUTORIAL_GACHA (新ガチャチュートリアル)
 		new TutorialDefault{ Flag = PlayerFlag.tutorial30_Complete,				MessageID = new MessageDataId(1, 2, 4600),	Report = TutorialCompletionReport.completeSubEquipmentLockTutorial }, // LOCK_SUB_EQUIPMENT
 		new TutorialDefault{ Flag = PlayerFlag.flagSubEquipmentWindowTutorial,	MessageID = new MessageDataId(1, 2, 6200),	Report = TutorialCompletionReport.completeSubEquipmentWindowTutorial }, // SUB_EQUIPMENT
-		new TutorialDefault{ Flag = PlayerFlag.tutorial17_Complete,				MessageID = new MessageDataId(1, 2, 6700),	Report = TutorialCompletionReport.completeNewGachaTutorial }, // 見習い冒険者が🌲の街をクリアしたら
-
 		new TutorialDefault{ Flag = PlayerFlag.tutorial31_Complete,				MessageID = new MessageDataId(1, 2, 4700),	Report = TutorialCompletionReport.sub_equipment_02_unlock_tutorial }, // sub_equipment02解放
 		new TutorialDefault{ Flag = PlayerFlag.tutorial32_Complete,				MessageID = new MessageDataId(1, 2, 4900),	Report = TutorialCompletionReport.sub_equipment_03_unlock_tutorial }, // sub_equipment03解放
 		new TutorialDefault{ Flag = PlayerFlag.tutorial33_Complete,				MessageID = new MessageDataId(1, 2, 5100),	Report = TutorialCompletionReport.sub_equipment_04_unlock_tutorial }, // sub_equipment04解放
-		new TutorialDefault{ Flag = PlayerFlag.tutorial34_Complete,				MessageID = new MessageDataId(1, 2, 5300),	Report = TutorialCompletionReport.sub_equipment_equip_tutorial }, // sub_equipment装備
-		new TutorialDefault{ Flag = PlayerFlag.tutorial35_Complete,				MessageID = new MessageDataId(1, 2, 5500),	Report = TutorialCompletionReport.sub_equipment_lock_tutorial }, // sub_equipmentロック
-		new TutorialDefault{ Flag = PlayerFlag.tutorial36_Complete,				MessageID = new MessageDataId(1, 2, 5600),	Report = TutorialCompletionReport.sub_equipment_cancel_tutorial }, // sub_equipment装備解除
-		new TutorialDefault{ Flag = PlayerFlag.tutorial37_Complete,				MessageID = new MessageDataId(1, 2, 5700),	Report = TutorialCompletionReport.sub_equipment_unlock_eqmin_tutorial }, // sub_equipment一時解放_防具メインEq
-		new TutorialDefault{ Flag = PlayerFlag.tutorial38_Complete,				MessageID = new MessageDataId(1, 2, 5800),	Report = TutorialCompletionReport.sub_equipment_dungeon_tutorial }, // sub_equipmentダンジョンでの注意
-		new TutorialDefault{ Flag = PlayerFlag.tutorial39_Complete,				MessageID = new MessageDataId(1, 2, 5900),	Report = TutorialCompletionReport.sub_equipment_no_permit_tutorial }, // sub_equipment不許可
-		new TutorialDefault{ Flag = PlayerFlag.tutorial15_Complete,				MessageID = new MessageDataId(1, 2, 6300),	Report = TutorialCompletionReport.completePVPWindowTutorial }, // PVP
-		new TutorialDefault{ Flag = PlayerFlag.tutorial07_Complete,				MessageID = new MessageDataId(1, 2, 6000),	Report = TutorialCompletionReport.completeForestFirstClearTutorial }, // 森の街初回クリア
-		new TutorialDefault{ Flag = PlayerFlag.tutorial41_Complete,				MessageID = new MessageDataId(1, 2, 6800),	Report = TutorialCompletionReport.completeClassUpGuide01Tutorial }, // 序盤ステージ戦闘時クラスアップガイド
-		new TutorialDefault{ Flag = PlayerFlag.tutorial42_Complete,				MessageID = new MessageDataId(1, 2, 6900),	Report = TutorialCompletionReport.completeClassUp02Tutorial }, // プラチナダイス入手時クラスアップガイド
-		new TutorialDefault{ Flag = PlayerFlag.tutorial43_Complete,				MessageID = new MessageDataId(1, 2, 7000),	Report = TutorialCompletionReport.completeClassUpCountTutorial }, // クラスアップ回数説明チュートリアル
+		new TutorialDefault{ MessageID = new MessageDataId(0, 0, 0) }, // GUILDBONUS_WINDOW
+		new TutorialDefault{ Flag = PlayerFlag.tutorial23_Complete,				MessageID = new MessageDataId(1, 2, 2400),	Report = TutorialCompletionReport.completeGuildInfoTutorial }, // GUILDINFO_WINDOW
+		new TutorialDefault{ Flag = PlayerFlag.tutorial26_Complete,				MessageID = new MessageDataId(1, 2, 3300),	Report = TutorialCompletionReport.completeOtherPlayerMypageTutorial }, // OTHER_PLAYER_MYPAGE_WINDOW
+		new TutorialDefault{ Flag = PlayerFlag.tutorial24_Complete,				MessageID = new MessageDataId(1, 2, 3200),	Report = TutorialCompletionReport.completeGuildRankingTutorial }, // GUILDRANKING_WINDOW
+		new TutorialDefault{ MessageID = new MessageDataId(0, 0, 0) }, // PASTGUILDRANKING_WINDOW
+		new TutorialDefault{ MessageID = new MessageDataId(0, 0, 0) }, // GUILDMESSAGEBOARD_WINDOW
+		new TutorialDefault{ MessageID = new MessageDataId(0, 0, 0) }, // GET_EVOFUSION_ITEM
+		new TutorialDefault{ MessageID = new MessageDataId(0, 0, 0) }, // GET_MAXLEVEL_EVOFUSION_ITEM
+		new TutorialDefault{ MessageID = new MessageDataId(0, 0, 0) }, // EVOFUSION_WINDOW
 	};
 
 	static TutorialFactory()
