@@ -50,7 +50,7 @@ public class SynthesisTests : EngineTest
 		{ { new ItemSrcId(1), new ItemSrc(new t_ItemSrcData { m_id = new ItemSrcId(1), m_category = (ushort)e_ItemCategory.Helm }) } });
 
 	// Box 7 on the stand-in holds the helm.
-	static readonly t_Commodity[] Helm = { new t_Commodity { category = e_CommodityCategory.Item, commodityId = 1, num = 1 } };
+	static readonly t_Commodity[] Helm = { new t_Commodity { category = e_CommodityCategory.Equip, commodityId = 1, num = 1 } };
 
 	// D12: the held and dropped treasure-box caches fill from the character's boxes.
 	[Fact]

@@ -330,7 +330,7 @@ namespace Servers
 		{
 			foreach (var x in got.Select(p => p.commodity))
 				if (x.category == e_CommodityCategory.Money) c.Gold += (ulong)x.num;
-				else if (x.category == e_CommodityCategory.Equip || x.category == e_CommodityCategory.Item) for (var i = 0; i < x.num; i++) c.Give(x.commodityId);
+				else if (x.category == e_CommodityCategory.Equip) for (var i = 0; i < x.num; i++) c.Give(x.commodityId);
 			if (got.Any(p => p.commodity.category == e_CommodityCategory.Money)) Money(l, c);
 		}
 	}

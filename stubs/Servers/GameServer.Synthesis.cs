@@ -50,7 +50,7 @@ namespace Servers
 				var item = c?.Item(r.baseItemUID);
 				var mats = r.materialItemUIDs.Select(u => c?.Item(u)).ToList();
 				// As RequiredPriceCalculator.CalcSynthesisPrice: (level + 1) × the item's constraint level × the sell coefficient, a material.
-				var price = item == null ? 0 : (ulong)System.Math.Ceiling((item.m_level + 1d) * (g.ItemTable.GetValueOrDefault(item.m_srcId.Value)?.m_constraintLv ?? 0) * g.Parameter(e_CommonParameter_Float.SELL_COEFFICIENT)) * (ulong)mats.Count;
+				var price = item == null ? 0 : (ulong)System.Math.Ceiling((item.m_level + 1d) * (g.ItemTable.GetValueOrDefault(item.m_srcId.Value)?.m_constraintLv ?? 0) * g.Parameter(e_CommonParameter_Float.SYNTHESIS_STRENGTHENING_COST_COEFFICIENT)) * (ulong)mats.Count;
 				if (item == null || mats.Contains(item) || c.Gold < price || !c.Take(r.materialItemUIDs)) { g.Reply(l, P.E_PROTOCOL_GmsvRunSynthesisRequestIsAborted, new GmsvRunSynthesisRequestIsAborted().Pack()); return; }
 				var exp = (uint)mats.Sum(m => 10 * (m.m_level + 1));
 				var before = item.m_level;
