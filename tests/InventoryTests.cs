@@ -141,7 +141,7 @@ public class InventoryTests : EngineTest
 		Frames(() => label.Text == "20");
 	}
 
-	// D4: a held item put in the second sub place comes back in the sub-equipment sync, and the own player holds it
+	// D4: a held item put in the second sub place, once unlocked, comes back in the sub-equipment sync, and the own player holds it
 	// there (its effective rate keyed by the place).
 	[Fact]
 	public void D4_SubEquipSynced()
@@ -150,6 +150,7 @@ public class InventoryTests : EngineTest
 		var main = WindowScene();
 		var own = OwnPlayer(main, main.gameObject);
 		var held = Held(c, 9001, e_ItemCategory.Helm);
+		Game.UnlockSubSlot(c, SubSlotPlace.Second);
 		CGmClCli.Instance.sendGmsvEquipSubEquipment(new GmsvEquipSubEquipment { itemUID = held.m_uid, place = SubSlotPlace.Second });
 		Frames(() => own.SubEquipments?.FindEquipment(held.m_uid) != null);
 		Assert.Equal(SubSlotPlace.Second, own.SubEquipments.FindEquipment(held.m_uid).Place);
