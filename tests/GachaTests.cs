@@ -118,7 +118,7 @@ public class GachaTests : EngineTest
 		scene = main.gameObject;
 		// The game ships a gacha sheet (the gacha names) in its message data; the tree's data has none, so an empty one stands.
 		((System.Collections.Generic.Dictionary<MessageDataSheetName, MessageDataSheet>)Get(MessageDataLoader.Instance, "table"))[MessageDataSheetNames.GACH] = MessageDataSheet.Empty;
-		lock (Game.Accounts) me.GachaRecords.Add(new GachaPaymentRecordForClient { paymentType = GachaPaymentType.Point, gachaId = new GachaId(1), paymentDateTime = new ServerTime(1), commodity = Game.GachaLineup[1] });
+		lock (Game.Accounts) me.GachaRecords.Add(new GachaPaymentRecordForClient { paymentType = GachaPaymentType.VLPoint, gachaId = new GachaId(1), paymentDateTime = new ServerTime(1), commodity = Game.GachaLineup[1] });
 		var records = Prefab<GachaRecordWindow>(w =>
 		{
 			var list = Child<GachaRecordList>(w, "recordList");

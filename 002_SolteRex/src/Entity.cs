@@ -19,18 +19,7 @@ namespace SolteRex {
         NotDied,
         RaidRematch,
         Time,
-        System,
-        AUTO_SACRIFICE_STONE,
-        AUTO_TOWN,
-        CONVERSATION,
-        GLOBAL_WATCHDOG,
-        ONCE_ONLY_BEST_RESULT,
-        OUT_OF_QUES,
-        RESPAWN,
-        RequireVLPoint,
-        SACRIFICE_STONE,
-        TOWN,
-        VC,
+        System
     }
 
     /// <summary>

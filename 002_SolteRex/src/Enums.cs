@@ -289,7 +289,6 @@ namespace SolteRex
         /// The player is already joining a guild, so the tutorial is not started.
         /// </summary>
         AlreadyJoining = 1,
-        TUTORIAL_SELECT_GUILD,
     }
 
     /// <summary>
@@ -303,8 +302,6 @@ namespace SolteRex
 
         /// <summary>取り消し</summary>
         Cancel = 1,
-        NOT_ALLOW,
-        REJECT_REQUEST,
     }
 
     /// <summary>
@@ -374,7 +371,6 @@ namespace SolteRex
         /// This is the highest value and covers failures that fit no other case.
         /// </summary>
         Unknown = 5,
-        target_story_id_notfound,
     }
 
     /// <summary>入室プレイヤーメッセージ種別</summary>
@@ -439,8 +435,8 @@ namespace SolteRex
 
         /// <summary>終了した</summary>
         Finished = 5,
-        Failure_Corrupted,
-        Failure_OverFriendlyRaidEntryingLimit,
+        Failure_Corrupted = 6,
+        Failure_OverFriendlyRaidEntryingLimit = 7,
     }
 
     /// <summary>常時発動効果種別</summary>
@@ -577,15 +573,6 @@ namespace SolteRex
 
         /// <summary>チュートリアル時の支払い</summary>
         Tutorial = 6,
-        Free,
-        Money,
-        Point,
-        ticket,
-        TutorialMoney,
-        grade_a_ticket,
-        grade_b_ticket,
-        grade_c_ticket,
-        none,
     }
 
     /// <summary>ガチャの景品の排出確率種別</summary>
@@ -633,13 +620,10 @@ namespace SolteRex
 
         /// <summary>原因不明</summary>
         UnknownError = 10,
-        ExchangeMessage,
-        failedToSpendOwnedCommodities,
-        inventoryOverflow,
-        notEnoughFreeContinueCount,
-        playerFlagError,
-        stockNotFound,
-        tutorialComplete,
+        inventoryOverflow = 11,
+        playerFlagError = 12,
+        stockNotFound = 13,
+        tutorialComplete = 14,
     }
 
     /// <summary>

@@ -757,7 +757,7 @@ public static class CDebugCommandMgr
     {
         CharacterUID charUID = new CharacterUID(UInt64.Parse(param[1]));
         string name = "debug";
-        DeclineFriendRequestReason reason = DeclineFriendRequestReason.NOT_ALLOW;
+        DeclineFriendRequestReason reason = DeclineFriendRequestReason.Decline;
 
         Friend.DeclineFriendRequest(charUID, name, reason, callback: () => { return; });
     }

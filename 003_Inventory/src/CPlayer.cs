@@ -202,17 +202,17 @@ public class CPlayer : CChar
             string presentationMessage = string.Empty;
             switch (param.m_kind)
             {
-                case e_RevivalKind.AUTO_TOWN:
-                case e_RevivalKind.AUTO_SACRIFICE_STONE:
+                case e_RevivalKind.AutoAccountPoint:
+                case e_RevivalKind.AutoRevivalTicket:
                     presentationMessage = MessageDataLoader.Instance.GetString(MessageDataSheetNames.FORM, AutoRevivalMessageId);
                     break;
 
-                case e_RevivalKind.TOWN:
-                case e_RevivalKind.SACRIFICE_STONE:
-                case e_RevivalKind.OUT_OF_QUES:
-                case e_RevivalKind.CONVERSATION:
-                case e_RevivalKind.GLOBAL_WATCHDOG:
-                case e_RevivalKind.RESPAWN:
+                case e_RevivalKind.AccountPoint:
+                case e_RevivalKind.RevivalTicket:
+                case e_RevivalKind.PvPConclusion:
+                case e_RevivalKind.Tutorial:
+                case e_RevivalKind.System:
+                case e_RevivalKind.Time:
                     presentationMessage = MessageDataLoader.Instance.GetString(MessageDataSheetNames.FORM, RevivalMessageId);
                     break;
             }

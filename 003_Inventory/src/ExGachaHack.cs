@@ -31,9 +31,9 @@ public sealed class GachaConfirmDialog : MonoBehaviour
 
 	public static readonly Dictionary<ValueWrapper<GachaPaymentType>, string> paymentTypeToPaymentIconSpriteName = new Dictionary<ValueWrapper<GachaPaymentType>, string>
 	{
-		{ (ValueWrapper<GachaPaymentType>)GachaPaymentType.ticket, "icon_greeting" },
-		{ (ValueWrapper<GachaPaymentType>)GachaPaymentType.Money, "icon_money" },
-		{ (ValueWrapper<GachaPaymentType>)GachaPaymentType.TutorialMoney, "icon_money" },
+		{ (ValueWrapper<GachaPaymentType>)GachaPaymentType.GreetingPoint, "icon_greeting" },
+		{ (ValueWrapper<GachaPaymentType>)GachaPaymentType.VLPoint, "icon_money" },
+		{ (ValueWrapper<GachaPaymentType>)GachaPaymentType.Tutorial, "icon_money" },
 		{ (ValueWrapper<GachaPaymentType>)GachaPaymentType.GoldTicket, "icon_ticket_gold" },
 		{ (ValueWrapper<GachaPaymentType>)GachaPaymentType.SilverTicket, "icon_ticket_silver" },
 		{ (ValueWrapper<GachaPaymentType>)GachaPaymentType.BronzeTicket, "icon_ticket_bronze" },
@@ -167,8 +167,8 @@ public sealed class GachaConfirmDialog : MonoBehaviour
 	}
 
 
-	// Starts at the point payment, whose icons the prefab holds (the dictionary has none for it).
-	private GachaPaymentType _PaymentType = GachaPaymentType.Point;
+	// Starts at the VL point payment, whose icons the prefab holds (the setter sets icons only on a change).
+	private GachaPaymentType _PaymentType = GachaPaymentType.VLPoint;
 	private uint? _Price;
 	private int? _HaveValue;
 	private int? _AfterValue;
@@ -360,8 +360,8 @@ public sealed class GachaConfirmDialog : MonoBehaviour
 internal static class GachaWindowExtension
 {
 	/// <summary>
-	/// Maps a draw failure to its display text; inventoryOverflow and failedToSpendOwnedCommodities
-	/// share one message.
+	/// Maps a draw failure to its display text; inventoryOverflow and VLPointShortage share one
+	/// message.
 	/// </summary>
 	public static string ToDisplayName(this GachaValidation type)
 	{
@@ -372,9 +372,9 @@ internal static class GachaWindowExtension
 			return sheet.GetString(new MessageDataId(160, 0, 1));
 		case GachaValidation.inventoryOverflow:
 			return sheet.GetString(new MessageDataId(160, 0, 2));
-		case GachaValidation.failedToSpendOwnedCommodities:
+		case GachaValidation.VLPointShortage:
 			return sheet.GetString(new MessageDataId(160, 0, 2));
-		case GachaValidation.notEnoughFreeContinueCount:
+		case GachaValidation.DrawLimit:
 			return sheet.GetString(new MessageDataId(160, 0, 3));
 		case GachaValidation.PriceNotFound:
 			return sheet.GetString(new MessageDataId(160, 0, 4));
@@ -491,7 +491,7 @@ public class GachaRecordList : MonoBehaviour
 		dateTime.Text = serverDateTime.ToString("yyyy/MM/dd HH:mm:ss");
 		var gahyaKind = item.FindChildAs<GachaRecordColumn>("GachaKind");
 		// Tutorial draws use a fixed name; other kinds look up the name by the gacha id's value.
-		gahyaKind.Text = record.paymentType == GachaPaymentType.TutorialMoney ? dataSheet.GetString(new MessageDataId(3, 1, 1)) : dataSheet.GetString(new MessageDataId(record.gachaId.Value));
+		gahyaKind.Text = record.paymentType == GachaPaymentType.Tutorial ? dataSheet.GetString(new MessageDataId(3, 1, 1)) : dataSheet.GetString(new MessageDataId(record.gachaId.Value));
 		var content = item.FindChildAs<GachaRecordColumn>("Content");
 		string itemName = CommodityName.GetName(record.commodity);
 		string rarityText = string.Empty;

@@ -448,7 +448,7 @@ public class GuildMessageBoard : Window
         var text = string.Empty;
         switch (result)
         {
-            case EditGuildMessageBoardStoryResult.target_story_id_notfound:
+            case EditGuildMessageBoardStoryResult.OutdatedStory:
                 if (isDeleted)
                 {
                     text = MessageDataLoader.Instance.GetString(MessageDataSheetNames.GILD, outDatedStoryDeletedMessageId);

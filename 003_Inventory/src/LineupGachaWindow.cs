@@ -220,7 +220,7 @@ public class LineupGachaWindow : Window {
     private void UpdateHaveNumUI() { 
         var type = NewGachaWindow.GetGachaPaymentType(Data);
         switch (type) {
-            case GachaPaymentType.Point:
+            case GachaPaymentType.VLPoint:
                 buttonPayment.SetActive(true);
                 haveNumState.State = 0;
                 // Paid and free points are added together, so the shown balance is their sum.
@@ -248,7 +248,7 @@ public class LineupGachaWindow : Window {
                 haveNumState.State = (int)GachaPaymentType.EventTicket;
                 haveNumLabel.Text = EventTicketCount.ToString("0");
                 break;
-            case GachaPaymentType.Free:
+            case GachaPaymentType.Tutorial:
                 break;
             default:
                 Debug.LogError("error GachaPaymentType : " + type);
@@ -261,7 +261,7 @@ public class LineupGachaWindow : Window {
         var type = NewGachaWindow.GetGachaPaymentType(Data);
         switch (type)
         {
-            case GachaPaymentType.Point:
+            case GachaPaymentType.VLPoint:
                 return (VLPoint + GratisVLPoint).Value;
             case GachaPaymentType.GreetingPoint:
                 return GreetingPoint.Value;
@@ -273,7 +273,7 @@ public class LineupGachaWindow : Window {
                 return BronzeTicketCount;
             case GachaPaymentType.EventTicket:
                 return EventTicketCount;
-            case GachaPaymentType.Free:
+            case GachaPaymentType.Tutorial:
             default:
                 return 0;
         }
@@ -351,7 +351,7 @@ public class LineupGachaWindow : Window {
         // Point prices keep the button enabled even when the balance is short, so the click can
         // lead to the top-up dialog; tickets and greeting points cannot be topped up from here and
         // disable the button instead.
-        if (d.paymentType != GachaPaymentType.Point && GetHaveNum() < amount) {
+        if (d.paymentType != GachaPaymentType.VLPoint && GetHaveNum() < amount) {
             priceButton.Button.isEnabled = false;
         }
         // A drawLimitNum of 0 or less means no limit; the button is disabled only once drawCount
@@ -491,7 +491,7 @@ public class LineupGachaWindow : Window {
     }
 
     private void OpenShortagePointWindow(GachaPaymentType type) {
-        if (type == GachaPaymentType.Point) {
+        if (type == GachaPaymentType.VLPoint) {
             var dialog = requiredPurchaseDialogPrefab.InstantiateAsChildOf(MainScene.Instance.Anchor.gameObject);
             dialog.transform.localPosition = Vector3.back * 500;
             // This points the player to top-up, because only points can be bought.
@@ -504,7 +504,7 @@ public class LineupGachaWindow : Window {
                 // Greeting points use the exchange message, and every ticket type shares the
                 // ticket shortage message.
                 ticketName = type == GachaPaymentType.GreetingPoint ? 
-                    GachaWindowExtension.ToDisplayName(GachaValidation.ExchangeMessage) : GachaWindowExtension.ToDisplayName(GachaValidation.TicketShortage);
+                    GachaWindowExtension.ToDisplayName(GachaValidation.GreetingPointShortage) : GachaWindowExtension.ToDisplayName(GachaValidation.TicketShortage);
             }
             var dialog = BasicDialog.Instantiate(500.0f);
             dialog.Setup(

@@ -240,31 +240,31 @@ public class LineupGachaWindowButtonItem : MonoBehaviour
     {
         switch (Price.paymentType)
         {
-            case GachaPaymentType.Point:
+            case GachaPaymentType.VLPoint:
                 {
                 beforePriceIcon.State = (int)PaymentType.VLPoint;
                 afterPriceIcon.State = (int)PaymentType.VLPoint;
                 break;
                 }
-            case GachaPaymentType.ticket:
+            case GachaPaymentType.GreetingPoint:
                 {
                 beforePriceIcon.State = (int)PaymentType.GreetingPoint;
                 afterPriceIcon.State = (int)PaymentType.GreetingPoint;
                 break;
                 }
-            case GachaPaymentType.grade_a_ticket:
+            case GachaPaymentType.GoldTicket:
                 {
                 beforePriceIcon.State = (int)PaymentType.GoldTicket;
                 afterPriceIcon.State = (int)PaymentType.GoldTicket;
                 break;
                 }
-            case GachaPaymentType.grade_b_ticket:
+            case GachaPaymentType.SilverTicket:
                 {
                 beforePriceIcon.State = (int)PaymentType.SilverTicket;
                 afterPriceIcon.State = (int)PaymentType.SilverTicket;
                 break;
                 }
-            case GachaPaymentType.grade_c_ticket:
+            case GachaPaymentType.BronzeTicket:
                 {
                 beforePriceIcon.State = (int)PaymentType.BronzeTicket;
                 afterPriceIcon.State = (int)PaymentType.BronzeTicket;
@@ -277,7 +277,7 @@ public class LineupGachaWindowButtonItem : MonoBehaviour
                 break;
                 }
             // The none type leaves the icons in whatever state they already had.
-            case GachaPaymentType.none:
+            case GachaPaymentType.Tutorial:
                 break;
             default:
                 {
@@ -292,27 +292,27 @@ public class LineupGachaWindowButtonItem : MonoBehaviour
     {
         switch (Price.paymentType)
         {
-            case GachaPaymentType.Point:
+            case GachaPaymentType.VLPoint:
                 {
                 buttonPriceIcon.State = (int)PaymentType.VLPoint;
                 break;
                 }
-            case GachaPaymentType.ticket:
+            case GachaPaymentType.GreetingPoint:
                 {
                 buttonPriceIcon.State = (int)PaymentType.GreetingPoint;
                 break;
                 }
-            case GachaPaymentType.grade_a_ticket:
+            case GachaPaymentType.GoldTicket:
                 {
                 buttonPriceIcon.State = (int)PaymentType.GoldTicket;
                 break;
                 }
-            case GachaPaymentType.grade_b_ticket:
+            case GachaPaymentType.SilverTicket:
                 {
                 buttonPriceIcon.State = (int)PaymentType.SilverTicket;
                 break;
                 }
-            case GachaPaymentType.grade_c_ticket:
+            case GachaPaymentType.BronzeTicket:
                 {
                 buttonPriceIcon.State = (int)PaymentType.BronzeTicket;
                 break;
@@ -322,7 +322,7 @@ public class LineupGachaWindowButtonItem : MonoBehaviour
                 buttonPriceIcon.State = (int)PaymentType.EventTicket;
                 break;
                 }
-            case GachaPaymentType.none:
+            case GachaPaymentType.Tutorial:
                 break;
             default:
                 {

@@ -847,7 +847,7 @@ public sealed class MypageWindow : Window
             case Relation.sendingRequest:
                 friendButtonLabel.Text = MessageData.FriendButton.DeclineRequest;
                 UIClickListener.Get(friendButton.gameObject).onClick = delegate(GameObject _){
-                    Friend.DeclineFriendRequest(cuid,name,DeclineFriendRequestReason.REJECT_REQUEST,()=>{
+                    Friend.DeclineFriendRequest(cuid,name,DeclineFriendRequestReason.Decline,()=>{
                         this.UpdateRelation(Relation.notFriend,cuid,name);
                     });
                 };

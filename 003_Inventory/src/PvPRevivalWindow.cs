@@ -442,7 +442,7 @@ public class PvPRevivalWindow : MonoBehaviour
 
 	private void onClickAccountPoint()
 	{
-		sendGmsvPvPRevivalRequest(e_RevivalKind.VC);
+		sendGmsvPvPRevivalRequest(e_RevivalKind.AccountPoint);
 	}
 
 	private void onClickBP()

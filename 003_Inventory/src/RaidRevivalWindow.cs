@@ -483,7 +483,7 @@ public class RaidRevivalWindow : MonoBehaviour
     {
         CGmClCli.Instance.sendGmsvRequestRevival(new GmsvRequestRevival()
         {
-            m_eRevivalKind = e_RevivalKind.RequireVLPoint,
+            m_eRevivalKind = e_RevivalKind.AccountPoint,
         });
 
 

@@ -1521,7 +1521,7 @@ public static class TutorialFactory
 						// the first response, so each revive tutorial listens only once.
 						CGmClCli.Instance.OnRecvGmsvResponseRevival += OnRecvGmsvResponseRevival;
 						var param = new GmsvRequestRevival();
-		        	    param.m_eRevivalKind = e_RevivalKind.ONCE_ONLY_BEST_RESULT;
+		        	    param.m_eRevivalKind = e_RevivalKind.Tutorial;
 		        	    CGmClCli.Instance.sendGmsvRequestRevival(param);
 		            })
 		        .Run(new MessageDataId(1, 2, 2100));

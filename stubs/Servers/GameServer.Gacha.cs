@@ -22,7 +22,7 @@ namespace Servers
 		/// <summary>The gachas on offer; by default one on the rare tab: one draw for 300 points, for 30 days from now.</summary>
 		public readonly List<GachaForClient> Gachas = new List<GachaForClient> { new GachaForClient { id = new GachaId(1), gachaWindowTabKind = GachaWindowTabKind.Special,
 			priceLists = new[] { new GachaPriceListForClient { priceId = new GachaPriceId(1), count = 1, prices = new[] { new GachaPriceForClient { id = new GachaPriceId(1),
-				paymentType = GachaPaymentType.Point, amount = 300, afterDiscountAmount = 300, startsAt = Now(), endsAt = new ServerTime(Now().Value + 30 * 86400) } } } } } };
+				paymentType = GachaPaymentType.VLPoint, amount = 300, afterDiscountAmount = 300, startsAt = Now(), endsAt = new ServerTime(Now().Value + 30 * 86400) } } } } } };
 		/// <summary>What a draw can give.</summary>
 		public t_Commodity[] GachaLineup = Enumerable.Range(1, 3).Select(i => new t_Commodity { category = e_CommodityCategory.Money, num = 1000 * i }).ToArray();
 		readonly Random gachaRandom = new Random();
@@ -35,7 +35,7 @@ namespace Servers
 			var now = Now().Value;
 			var result = c == null || price == null ? GachaValidation.PriceNotFound
 				: now < price.startsAt.Value || now > price.endsAt.Value ? GachaValidation.OutOfSeason
-				: price.paymentType != GachaPaymentType.Point ? GachaValidation.InvalidKind
+				: price.paymentType != GachaPaymentType.VLPoint ? GachaValidation.InvalidKind
 				: a.VLPoints < amount ? GachaValidation.VLPointShortage : GachaValidation.Success;
 			if (result != GachaValidation.Success) return new GmsvGachaDrawResult { validation = result, gachaPriceId = r.gachaPriceId };
 			a.VLPoints -= (int)amount;

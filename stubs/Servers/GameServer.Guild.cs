@@ -324,7 +324,7 @@ namespace Servers
 		// takes it in unless gone, full or not joinable.
 		static readonly int tutorialHandlers = Register(
 			(P.E_PROTOCOL_GmsvCheckJoiningGuildTutorial, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvResultToCheckJoiningGuildTutorial, new GmsvResultToCheckJoiningGuildTutorial {
-				result = c != null && g.GuildOf(c).Members.Count > 1 ? CheckingJoiningGuildTutorialResult.TUTORIAL_SELECT_GUILD : CheckingJoiningGuildTutorialResult.Starting }.Pack())),
+				result = c != null && g.GuildOf(c).Members.Count > 1 ? CheckingJoiningGuildTutorialResult.AlreadyJoining : CheckingJoiningGuildTutorialResult.Starting }.Pack())),
 			(P.E_PROTOCOL_GmsvRequestJoinableGuildList, (g, l, a, c, b) => g.Joinable(l, c, new GuildID[0])),
 			(P.E_PROTOCOL_GmsvRequestToUpdateJoinableGuildList, (g, l, a, c, b) => g.Joinable(l, c, GmsvRequestToUpdateJoinableGuildList.Unpack(b).alreadyShowingGuilds)),
 			(P.E_PROTOCOL_GmsvRequestToJoinChosenGuildForTutorial, (g, l, a, c, b) =>

@@ -94,9 +94,9 @@ namespace JoiningGuildTutorial
                 this.nextStep = new IntroducingGuildStep(this.Data);
                 this.waitingResult = false;
             }
-            else if (this.result == CheckingJoiningGuildTutorialResult.TUTORIAL_SELECT_GUILD)
+            else if (this.result == CheckingJoiningGuildTutorialResult.AlreadyJoining)
             {
-                // A select-guild result without the local selecting flag means the tutorial is
+                // An already-joining result without the local selecting flag means the tutorial is
                 // treated as done and every stage is reported with skipping.
                 if(!TutorialFactory.IsPlayerFlag(PlayerFlag.TUTORIAL_SELECTING_GUILD))
                 {
