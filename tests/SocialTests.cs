@@ -299,6 +299,44 @@ public class SocialTests : EngineTest
 		Assert.NotNull(((PlayerStatusSeed)Get(view, "_statusSeed")).LearnedSkills);
 	}
 
+	// F6, blocking: my page on Bea asks whether she is blocked (no: the block button); blocking her, confirmed, is kept
+	// on the server and the page, asking again after the result, shows the unblock button; unblocking turns it back.
+	[Fact]
+	public void F6_BlockThenUnblockFromMyPage()
+	{
+		Enter();
+		Dialogs();
+		var bea = Other(900, "Bea");
+		var page = Page(out var panel);
+		var button = Build<UILabelButton>(panel, "ChatBlockButton");
+		button.gameObject.AddComponent<BoxCollider>();
+		button.label = Build<UISysFontLabel>(button, "Label").gameObject;
+		var state = Build<UIStateSprite>(button, "Background");
+		Set(page, "_profilePanel", panel);
+		Set(page, "darken", MainScene.Instance.Darken);
+		Set(page, "currentTargetUid", new CharacterUID(bea.Uid));
+		page.gameObject.SetActive(true);
+		void Ok<T>(string field) where T : Component
+		{
+			T d = null;
+			Frames(() => (d = Object.FindObjectOfType<T>()) != null && MainScene.Instance.Darken.Count == 0);
+			Click((Component)Get(d, field));
+			Object.DestroyImmediate(d.gameObject);
+		}
+		typeof(MypageWindow).GetMethod("SendConfirmationToChatBlock", Any).Invoke(page, null);
+		Frames(() => button.isEnabled);
+		Assert.Equal(1, state.State);
+		Click(button);
+		Ok<Basic2ButtonDialog>("LeftButton");
+		Ok<BasicDialog>("Button");
+		Frames(() => button.isEnabled && state.State == 0);
+		lock (Game.Accounts) Assert.Contains(bea.Uid, me.Blocked);
+		Click(button);
+		Ok<BasicDialog>("Button");
+		Frames(() => button.isEnabled && state.State == 1);
+		lock (Game.Accounts) Assert.Empty(me.Blocked);
+	}
+
 	// F9: the character select scene asks the announcement schedule; the stand-in's announcement, within its dates, is
 	// shown by the scene's announcer.
 	[Fact]
