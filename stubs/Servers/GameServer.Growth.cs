@@ -1,6 +1,6 @@
 // Stands in for the game server's growth requests: skill status, learning, slots and resets; class up and
 // same-tier class change; quests (list, accept, abandon, reward with its money pushed to the status, cleared flags);
-// tutorial reports to player flags; the prologue movie's start and finish.
+// a tutorial's quest accepted for it; cleared missions; tutorial reports to player flags; the prologue movie's start and finish.
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,6 +1,7 @@
 // Stands in for the game server's guild requests: guild info and inquiries (the guild cache), detail, name, introduction,
 // bonus list, leaving; search and apply; members, expelling, handing over; settings; invitations; applications and
-// history; the message board; current rankings; the join-a-guild tutorial.
+// history; the message board; rankings (current, past, personal, rankers, points) and their guide badges; the guild's
+// lobbies; the join-a-guild tutorial.
 // Its own rules: a character without a guild is given one of its own (its first guild), of which it is master;
 // the guild's first-login exp is given once a day per member.
 using System;

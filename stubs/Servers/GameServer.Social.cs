@@ -1,5 +1,6 @@
 // Stands in for the game server's social requests: self-introduction, another player's equipment and skills, search, friends and friend requests, relations,
-// greetings, chat, mail, present box, the announcement schedule, the banner log.
+// greetings, encounters, same-guild checks, chat (blocking, fixed phrases), mail, present box, the announcement schedule, the banner log,
+// the guide's invitation and greeting notices.
 using System;
 using System.Collections.Generic;
 using System.Linq;
