@@ -392,7 +392,7 @@ public static class StartHost
 }
 
 /// <summary>Plays the user of the start: taps what the screen waits on, one tap per frame, and prints scene loads.
-/// Round 1: server select → Title (new account) → CharSelect (empty) → CharCreate → auto-login → Main → log out → Title.
+/// Round 1: server select → Title (terms of service agreed, new account) → CharSelect (empty) → CharCreate → auto-login → Main → log out → Title.
 /// Round 2: log in again → pick the character → Main → the account logs in elsewhere (Elsewhere) → dialog OK → Title.
 /// Round 3: log in → delete the character → the list comes back empty.</summary>
 public sealed class StartRun
