@@ -271,11 +271,11 @@ namespace Servers
 				var team = m == null ? 0 : m.Members[c] - e_CharGroup.PvP_Team_A;
 				var error = m == null || !c.Dead ? e_RevivalError.NotDied
 					: kind == e_RevivalKind.RevivalTicket ? (c.RevivalTickets > 0 ? e_RevivalError.None : e_RevivalError.RevivalTicketShortage)
-					: kind == e_RevivalKind.VC ? (a.VLPoints >= g.RevivalPrice ? e_RevivalError.None : e_RevivalError.AccountPointShortage)
+					: kind == e_RevivalKind.AccountPoint ? (a.VLPoints >= g.RevivalPrice ? e_RevivalError.None : e_RevivalError.AccountPointShortage)
 					: kind == e_RevivalKind.PvPBP ? (m.Points[team] >= g.PvPRevivalBP ? e_RevivalError.None : e_RevivalError.BPShortage) : e_RevivalError.InvalidKind;
 				g.Reply(l, P.E_PROTOCOL_GmsvPvPResponseRevival, new GmsvPvPResponseRevival { cuid = new CharacterUID(c?.Uid ?? 0), error = error }.Pack());
 				if (error != e_RevivalError.None) return;
-				if (kind == e_RevivalKind.RevivalTicket) c.RevivalTickets--; else if (kind == e_RevivalKind.VC) a.VLPoints -= g.RevivalPrice; else m.Points[team] -= g.PvPRevivalBP;
+				if (kind == e_RevivalKind.RevivalTicket) c.RevivalTickets--; else if (kind == e_RevivalKind.AccountPoint) a.VLPoints -= g.RevivalPrice; else m.Points[team] -= g.PvPRevivalBP;
 				c.Dead = false;
 				foreach (var x in m.Members.Keys)
 				{
