@@ -39,7 +39,7 @@ public class CharaSearchResultItem : MonoBehaviour {
 		{
 			get
 			{
-				return CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.has_friend_character);
+				return CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.CharacterNameColor_Friend);
 			}
 		}
 
@@ -47,7 +47,7 @@ public class CharaSearchResultItem : MonoBehaviour {
 		{
 			get
 			{
-				return CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.guild_member_character);
+				return CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.CharacterNameColor_GuildMember);
 			}
 		}
 

@@ -568,8 +568,8 @@ public sealed class CharaSearchWindow : Window
                     return;
                 }
                 Color color = Color.white;
-                Color relationColor = CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.COLOR_RELATION);
-                Color guildColor = CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.COLOR_GUILD);
+                Color relationColor = CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.CharacterNameColor_Friend);
+                Color guildColor = CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.CharacterNameColor_GuildMember);
                 
                 // A friend gets the relation color. The guild check below runs after it and
                 // overrides it, so a guild member who is also a friend shows the guild color.

@@ -167,8 +167,8 @@ public class CombatText : MonoBehaviour
 		case e_DamageType.InstantDeath_Critical:
 			return CommonParameterLoader.Instance.getColorData( e_CommonParameter_Color.DANM_COLOR_INSTANT_DEATH );
 		default:
-			return ch.IsEnemyForOwnPlayer()? CommonParameterLoader.Instance.getColorData( e_CommonParameter_Color.DANM_COLOR_ENEMY ):
-				CommonParameterLoader.Instance.getColorData( e_CommonParameter_Color.DANM_COLOR_LV );
+			return ch.IsEnemyForOwnPlayer()? CommonParameterLoader.Instance.getColorData( e_CommonParameter_Color.Damage_Number ):
+				CommonParameterLoader.Instance.getColorData( e_CommonParameter_Color.Have_Damage_Number );
 		}
 	}
 

@@ -77,8 +77,8 @@ public class DamageText : MonoBehaviour
                 return CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.FieldAttack);
             default:
                 return ch.IsEnemyForOwnPlayer()
-                    ? CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.EnemyNormalAttack)
-                    : CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.NormalAttack);
+                    ? CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.Damage_Number)
+                    : CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.Have_Damage_Number);
         }
     }
 
@@ -120,18 +120,18 @@ public class DamageText : MonoBehaviour
 
     private static Color GetBlockColorByCharType(CChar ch) =>
         ch.IsEnemyForOwnPlayer()
-            ? CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.BattleBlockIcon)
-            : CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.EnemyBlockIcon);
+            ? CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.Block_Sprite)
+            : CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.Blocked_Sprite);
 
     private static Color GetResistColorByCharType(CChar ch) =>
         ch.IsEnemyForOwnPlayer()
-            ? CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.BattleResistIcon)
-            : CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.EnemyResistIcon);
+            ? CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.Resist_Sprite)
+            : CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.Resisted_Sprite);
 
     private static Color GetCriticalColorByCharType(CChar ch) =>
         ch.IsEnemyForOwnPlayer()
-            ? CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.BattleCriticalIcon)
-            : CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.EnemyCriticalIcon);
+            ? CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.Critical_Sprite)
+            : CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.Have_Critical_Sprite);
 
     private static float GetBlockOrResistScaleByCharType(CChar ch) =>
         ch.IsEnemyForOwnPlayer() ? 0.6f : 0.8f;

@@ -45,7 +45,7 @@ public class DungeonRoomListItem : MonoBehaviour
         {
             // The color is looked up on first use only and cached afterwards, so changing the
             // table while running has no effect on this row.
-            _FriendColor = _FriendColor ?? CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.OUTCHARA_NAME_FRIENDLY2);
+            _FriendColor = _FriendColor ?? CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.CharacterNameColor_Friend);
             return _FriendColor.Value;
         }
     }
@@ -56,7 +56,7 @@ public class DungeonRoomListItem : MonoBehaviour
     {
         get
         {
-            _GuildColor = _GuildColor ?? CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.OUTCHARA_NAME_GUILD_MEMBER);
+            _GuildColor = _GuildColor ?? CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.CharacterNameColor_GuildMember);
             return _GuildColor.Value;
         }
     }

@@ -189,7 +189,7 @@ public class GuildMotionMessage : Window
 		MyPageData.Instance.FetchRelationsAsync(members.Keys)
 			.OnComplete(t =>
 			{
-				var color = CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.FRIEND);
+				var color = CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.CharacterNameColor_Friend);
 				foreach(var one in param.applys)
 				{
 					UIDragPanelContents obj = pagescroll.AddChild<UIDragPanelContents>(motionMessageOnePrefab);

@@ -222,8 +222,8 @@ public class GuildMotionMessageOneUI : MonoBehaviour
     /// <param name="isFriend">自分の友達か</param>
     public void changePlayerNameColor(bool isSameGuild, bool isFriend)
     {
-        Color freindColor = CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.FRIEND_MENU_LABEL_DEFAULT);
-        Color sameGuildColor = CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.GUILD_MENU_LABEL_DEFAULT);
+        Color freindColor = CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.CharacterNameColor_Friend);
+        Color sameGuildColor = CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.CharacterNameColor_GuildMember);
         Color outcomeColor = Color.white;
 
         // A guild member's color wins over a friend's color; a player who is neither keeps white.

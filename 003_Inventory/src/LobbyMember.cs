@@ -111,8 +111,8 @@ public sealed class LobbyMember
 	/// </summary>
 	public void SetToBeSameGuildAndFriend(bool isSameGuild, bool isFriend, e_LobbyMemberStatus status)
 	{
-		Color friend = CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.MYPAGE_NAME_DISPLAY_FRIEND);
-		Color sameGuild = CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.MYPAGE_NAME_DISPLAY_SAME_GUILD);
+		Color friend = CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.CharacterNameColor_Friend);
+		Color sameGuild = CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.CharacterNameColor_GuildMember);
 
 		if (status == e_LobbyMemberStatus.Disconnect)
 		{

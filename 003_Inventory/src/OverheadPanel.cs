@@ -713,11 +713,11 @@ public sealed class OverheadPanel : MonoBehaviour
     /// <summary>
     /// These colours are looked up once on first use and cached for this plate's lifetime.
     /// </summary>
-    Color FriendColor => (this._FriendColor = this._FriendColor ?? CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.eFriend_NameColor)).Value;
+    Color FriendColor => (this._FriendColor = this._FriendColor ?? CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.CharacterNameColor_Friend)).Value;
 
     Color? _GuildColor;
-    Color GuildMemberColor => (this._GuildColor = this._GuildColor ?? CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.eGuild_Character_NameColor)).Value;
+    Color GuildMemberColor => (this._GuildColor = this._GuildColor ?? CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.CharacterNameColor_GuildMember)).Value;
 
     Color? _GuildNameColor;
-    Color GuildNameColor => (this._GuildNameColor = this._GuildNameColor ?? CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.eGuildName_Window_Char_UpText_NameColor)).Value;
+    Color GuildNameColor => (this._GuildNameColor = this._GuildNameColor ?? CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.CharacterNameColor_GuildName)).Value;
 }

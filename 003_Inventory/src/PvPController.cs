@@ -56,7 +56,7 @@ public sealed class PvPController
 		{e_CharGroup.MONSTER, CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.PvP_TeamA)},
 		{e_CharGroup.NormalPlayer, CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.PvP_TeamA)},
 		{e_CharGroup.NormalNpc, CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.PvP_TeamB)},
-		{e_CharGroup.NPC_SHOP, CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.PVP_TEAM_C)},
+		{e_CharGroup.NPC_SHOP, CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.PvP_Icon_TowerDefault)},
 		{e_CharGroup.DROP_ITEM, Color.yellow},
 		{e_CharGroup.OTHER, Color.black},
 	};

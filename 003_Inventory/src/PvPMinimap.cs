@@ -177,7 +177,7 @@ public class PvPMinimap : MonoBehaviour
 		Vector3 vector = m_CharcterIconTransrator * new Vector3(c.PositionXZ.x, c.PositionXZ.z, 0f);
 		// Colour order: dead characters take the dead colour, then the own player takes the own
 		// colour, then all others take their team colour.
-		Color c2 = (!c.IsDead) ? ((ownPlayer != c) ? PvPController.GetTeamColor(c.CharGroup) : CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.MINIMAP_MARKER_OWN)) : CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.MINIMAP_MARKER_DEAD);
+		Color c2 = (!c.IsDead) ? ((ownPlayer != c) ? PvPController.GetTeamColor(c.CharGroup) : CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.PvP_Icon_Myself)) : CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.PvP_Icon_Dead);
 		bool isMap = MainScene.IsWatchMap();
 		bool flag = (c.CharGroup != ownPlayer.CharGroup && c.CharType == e_CharType.Player) || c.CheckInvisibleForHide();
 		bool flag2 = c == ownPlayer;

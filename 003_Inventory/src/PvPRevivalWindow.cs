@@ -275,7 +275,7 @@ public class PvPRevivalWindow : MonoBehaviour
 		{
 			onClickBP();
 		};
-		_disableColor = CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.BUTTON_DISABLE_BACKGROUND);
+		_disableColor = CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.Button_Disable);
 		// The buttons stay disabled until Update applies the real conditions.
 		setEnabledButton(m_ButtonRevivalTicket, enable: false);
 		setEnabledButton(m_ButtonAccountPoint, enable: false);

@@ -126,9 +126,9 @@ public class PvPRewardWindow : MonoBehaviour
 		RewardGuildPoint = param.m_guildPoint;
 		Result = param.m_result;
 		teamAPointLabel.Text = param.m_bpResult.team_A_bp.ToString();
-		teamAPointLabel.color = CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.PVP_RESULT_TEAM_A);
+		teamAPointLabel.color = CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.PvP_TeamA);
 		teamBPointLabel.Text = param.m_bpResult.team_B_bp.ToString();
-		teamBPointLabel.color = CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.PVP_RESULT_TEAM_B);
+		teamBPointLabel.color = CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.PvP_TeamB);
 	}
 
 	private void Awake()

@@ -138,11 +138,11 @@ public sealed class RecentMessagesDialog : MonoBehaviour
         Color white = Color.white;
         if (isGuildMember)
         {
-            white = CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.MYPAGE_SAME_TEAM_MEMBER_NAME);
+            white = CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.CharacterNameColor_GuildMember);
         }
         else if (isFriend)
         {
-            white = CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.MYPAGE_FRIEND_NAME);
+            white = CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.CharacterNameColor_Friend);
         }
         UISysFontLabel uisysFontLabel = nameObject.FindChildAs<UISysFontLabel>(new string[]
         {

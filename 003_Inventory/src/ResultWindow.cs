@@ -179,8 +179,8 @@ public class ResultWindow : MonoBehaviour {
                     killingKing.m_guildId != new GuildID(0ul) &&
                     killingKing.m_cuid != COwnPlayerData.Instance.Uid &&
                     killingKing.m_guildId == guild.Result.guildData.guildInfo.guildID;
-                var friendColor = CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.FRIENDCOLOR);
-                var guildColor = CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.GUILDCOLOR);
+                var friendColor = CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.CharacterNameColor_Friend);
+                var guildColor = CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.CharacterNameColor_GuildMember);
                 // The name text is set only inside the callback, so the label keeps its prefab
                 // text until relations arrive. Colour is only ever set, never reset, so it stays
                 // the prefab colour when neither relation holds.

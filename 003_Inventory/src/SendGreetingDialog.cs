@@ -49,8 +49,8 @@ public sealed class SendGreetingDialog : MonoBehaviour
                     // フレンドかどうかの情報を加える
                     foreach (var m in o.currentTargets)
                     {
-                        var highlightColor = CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.FriendHighlightColor);
-                        var sameGuildColor = CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.GuildNameColor);
+                        var highlightColor = CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.CharacterNameColor_Friend);
+                        var sameGuildColor = CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.CharacterNameColor_GuildMember);
                         var isSameGuildPlayer = sameGuildPlayers.Any(cuid => cuid == m.m_cuid);
                         var isFriend = t.Result.GetOrDefault(m.m_cuid) == Relation.friendship;
                         var item = _greetTargetPlayerPrefab.InstantiateAsChildOf(grid).RemovePanel();

@@ -79,11 +79,11 @@ public sealed class StatusCombatText : CombatText
 		switch(type)
 		{
 		case StatusType.Block:
-			return target.IsEnemyForOwnPlayer() ? CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.Block_Enemy) : CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.Block_Player);
+			return target.IsEnemyForOwnPlayer() ? CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.Block_Sprite) : CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.Blocked_Sprite);
 		case StatusType.Resist:
-			return target.IsEnemyForOwnPlayer() ? CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.Resist_Enemy) : CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.Resist_Player);
+			return target.IsEnemyForOwnPlayer() ? CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.Resist_Sprite) : CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.Resisted_Sprite);
 		case StatusType.Critical:
-			return target.IsEnemyForOwnPlayer() ? CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.Critical_Enemy) : CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.Critical_Player);
+			return target.IsEnemyForOwnPlayer() ? CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.Critical_Sprite) : CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.Have_Critical_Sprite);
 		default:
 			return Color.white;
 		}

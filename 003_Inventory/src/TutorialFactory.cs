@@ -1342,7 +1342,7 @@ public static class TutorialFactory
 	                skillWindow.SetTutorialMode();
 	                // 閉じるボタンを押せないようにする
 	                skillWindow.CloseButtonListener.Enabled = false;
-	                Color disableColor = CommonParameterLoader.Instance.getColorData( e_CommonParameter_Color.DESABLE );
+	                Color disableColor = CommonParameterLoader.Instance.getColorData( e_CommonParameter_Color.Label_Disable );
 
 	                UIButton closeButton = window.FindChildAs<UIButton>( "CloseButton" );
 	                UISprite closeButtonSprite = closeButton.GetComponent<UISprite>();
@@ -2054,7 +2054,7 @@ public static class TutorialFactory
 		UISysFontLabel lbl = button.GetComponentInChildren<UISysFontLabel>();
 		if (lbl != null)
 		{
-            lbl.color = !flg ? CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.DESABLE) : Color.white;
+            lbl.color = !flg ? CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.Label_Disable) : Color.white;
 		}
 		UISprite spl = button.GetComponentInChildren<UISprite>();
 		if (spl != null)

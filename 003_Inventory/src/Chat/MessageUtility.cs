@@ -26,23 +26,23 @@ namespace Chat
                                                                 e_CommonParameter_Color.ColorCode_ChatText_SystemColor);
 
         private static readonly Color ColorGreen = CommonParameterLoader.Instance.getColorData(
-                                                                e_CommonParameter_Color.ColorCode_ChatText_MemberColor);
+                                                                e_CommonParameter_Color.ChatColor_Party);
 
         private static readonly Color ColorYellow =
             CommonParameterLoader.Instance.getColorData(
-                e_CommonParameter_Color.ColorCode_ChatText_ServerColor);
+                e_CommonParameter_Color.ChatColor_System_Yellow);
 
         private static readonly Color ColorPink =
             CommonParameterLoader.Instance.getColorData(
-                e_CommonParameter_Color.ColorCode_ChatText_SeasonEventColor);
+                e_CommonParameter_Color.ChatColor_System_Pink);
 
         private static readonly Color ColorPvP_TeamA =
             CommonParameterLoader.Instance.getColorData(
-                e_CommonParameter_Color.ColorCode_ChatText_PVP_TeamA_inChatAnnounce);
+                e_CommonParameter_Color.ChatColor_PVP_Team_A);
 
         private static readonly Color ColorPvP_TeamB =
             CommonParameterLoader.Instance.getColorData(
-                e_CommonParameter_Color.ColorCode_ChatText_PVP_TeamB_inChatAnnounce);
+                e_CommonParameter_Color.ChatColor_PVP_Team_B);
 
         public static Color ChatAnnounceTextColor
         {

@@ -146,8 +146,8 @@ namespace DungeonResultWindow
 						&& mostKillKing.m_cuid != COwnPlayerData.Instance.Uid
 						&& mostKillKing.m_guildId == guild.Result.guildData.guildInfo.guildID;
 
-					var friendNameColor = CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.FRIEND);
-					var guildMemberNameColor = CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.GuildMember);
+					var friendNameColor = CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.CharacterNameColor_Friend);
+					var guildMemberNameColor = CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.CharacterNameColor_GuildMember);
 
 					// 取得した各プレイヤとフレンドかどうかをチェックしてフレンドなら色を替える
 					MyPageData.Instance.FetchRelationsAsync(mostDamageKing.m_cuid)

@@ -49,8 +49,8 @@ namespace Raid
             }).Start(new CoroutineRunner(this));
 
             var defaultColor = Color.white;
-            var sameGuildColor = CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.YEL16);
-            var friendColor = CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.YEL15);
+            var sameGuildColor = CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.CharacterNameColor_GuildMember);
+            var friendColor = CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.CharacterNameColor_Friend);
             // Same guild wins over friend; the requester's own raid always uses the default
             // colour.
             var nameColor = battle.isSameGuild ? sameGuildColor : battle.isFriend ? friendColor : defaultColor;

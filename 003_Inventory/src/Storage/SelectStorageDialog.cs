@@ -135,11 +135,11 @@ namespace Storage
             switch (characterSlotNo)
             {
                 case 0:
-                    return CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.MyCharName1);
+                    return CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.Storage_FirstCharSlotCharacterNameEnableColor);
                 case 1:
-                    return CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.MyCharName2);
+                    return CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.Storage_SecondCharSlotCharacterNameEnableColor);
                 case 2:
-                    return CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.MyCharName3);
+                    return CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.Storage_ThirdCharSlotCharacterNameEnableColor);
             }
 
             return Color.white;
@@ -150,11 +150,11 @@ namespace Storage
             switch (characterSlotNo)
             {
                 case 0:
-                    return CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.MyCharName1_Disable);
+                    return CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.Storage_FirstCharSlotCharacterNameDisableColor);
                 case 1:
-                    return CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.MyCharName2_Disable);
+                    return CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.Storage_SecondCharSlotCharacterNameDisableColor);
                 case 2:
-                    return CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.MyCharName3_Disable);
+                    return CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.Storage_ThirdCharSlotCharacterNameDisableColor);
             }
             return Color.white;
         }

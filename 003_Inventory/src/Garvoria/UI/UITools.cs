@@ -18,7 +18,7 @@ namespace Garvoria.UI
 		public static void SetImageButtonEnabled(UIImageButton button , bool enabled)
 		{
 			//パレット的な目で見た目パラメータ取ってきて書き換え
-			button.target.color = enabled ? Color.white : CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.DISABLE);
+			button.target.color = enabled ? Color.white : CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.Button_Disable);
 
 			//タップを受け付けるかどうか
 			button.GetComponent<Collider>().enabled = enabled;
