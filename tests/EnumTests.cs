@@ -1,10 +1,13 @@
 using System.Collections.Generic;
 using System.Linq;
 using SolteRex;
+using UnityEngine;
+using Object = UnityEngine.Object;
 using Xunit;
 
 // Issue 5: values named by the callers' other schemes run through the first commit's own code: an item's grade
 // (from its slot count) keys its max level and open bonus slots; the armour filter starts at Helm.
+// Issue 21: members appended to the enums read as the declared members of the same meaning (stats, classes).
 [Collection("Engine")]
 public class EnumTests : EngineTest
 {
@@ -36,5 +39,22 @@ public class EnumTests : EngineTest
 		attacks[new CombinationAttackId(0, 1, 1)] = attacks[ShippedTables.SwordAttack];
 		var status = own.TotalStatus;
 		Assert.Equal(new[] { 120.0, 30, 7 }, new[] { status.MaxHP, status.MaxMP, status.Str });
+	}
+
+	// A8: the character select lists a Mage with the class icon and colour of the magician family (slot 3, blue), keyed
+	// by the class the server sends.
+	[Fact]
+	public void CharSelectShowsMageFamilyIcon()
+	{
+		LogIn();
+		CreateCharacter("Hero");
+		lock (Game.Accounts) Game.Accounts.Values.Single().Slots[0].Class = e_Class.Mage;
+		StartHost.Print = _ => { };
+		StartHost.Register();
+		Application.LoadLevel("CharSelect");
+		Frames(() => Object.FindObjectsOfType<UISysFontLabel>().Any(l => l.name == "LevelLabel" && l.enabled && l.Text.StartsWith("LV")));
+		var slot = Object.FindObjectsOfType<UISysFontLabel>().Single(l => l.name == "LevelLabel" && l.enabled && l.Text.StartsWith("LV")).transform.parent.gameObject;
+		Assert.Equal(3, slot.FindChildAs<UIStateSprite>("ClassIcon").State);
+		Assert.Equal(new Color(0, 0.2f, 1, 1), slot.FindChildAs<UISysFontLabel>("ClassLabel").color);
 	}
 }
