@@ -42,8 +42,8 @@ public sealed class AffectTable
 			Add(eStatus, eMagic);
 		};
 		// Pairs two enum ranges position by position, so both ranges must be contiguous and in the
-		// same order. For example, four stats from CSTAT_DEF_FIRE to CSTAT_DEF_WIND pair with four
-		// effects from CMAG_EFFIREDEF to CMAG_EFWINDDEF, first with first. If the range sizes
+		// same order. For example, four stats from AttrDefSum_Fire to AttrDefSum_Wind pair with four
+		// effects from AttrDef_Fire to AttrDef_Wind, first with first. If the range sizes
 		// differ, it logs an error and adds nothing.
 		Action<e_CharStatus, e_CharStatus, e_MagicEffect, e_MagicEffect> AffectStatusRange = delegate (e_CharStatus eStatusTop, e_CharStatus eStatusLast, e_MagicEffect eMagicTop, e_MagicEffect eMagicLast)
 		{
@@ -167,8 +167,8 @@ public sealed class AffectTable
 		AffectStatus(e_CharStatus.AtkMaxRight, e_MagicEffect.CMAG_NEFUP_ATT_MAX);
 		AffectStatus(e_CharStatus.AtkMinRight, e_MagicEffect.CMAG_NEFUP_ATT);
 		AffectStatus(e_CharStatus.AtkMinRight, e_MagicEffect.CMAG_NEFUP_ATT_MIN);
-		// On the right hand, the attribute max effect lands on CSTAT_ATT_RIGHT_WATER and the min
-		// effect on CSTAT_ATT_RIGHT_EARTH. This matches the PlayerStatus accessors.
+		// On the right hand, the attribute max and min effects land on AttrAtkMaxRight and
+		// AttrAtkMinRight, which the PlayerStatus accessors read.
 		AffectStatus(e_CharStatus.AttrAtkMaxRight, e_MagicEffect.AttrAtk);
 		AffectStatus(e_CharStatus.AttrAtkMaxRight, e_MagicEffect.AttrAtkMax);
 		AffectStatus(e_CharStatus.AttrAtkMinRight, e_MagicEffect.AttrAtk);
@@ -188,8 +188,7 @@ public sealed class AffectTable
 		AffectStatus(e_CharStatus.AtkMaxLeft, e_MagicEffect.CMAG_NEFUP_ATT_MAX);
 		AffectStatus(e_CharStatus.AtkMinLeft, e_MagicEffect.CMAG_NEFUP_ATT);
 		AffectStatus(e_CharStatus.AtkMinLeft, e_MagicEffect.CMAG_NEFUP_ATT_MIN);
-		// On the left hand, the attribute max effect lands on CSTAT_ATT_LEFT_FIRE and the min
-		// effect on CSTAT_ATT_LEFT_WIND, unlike the right hand.
+		// On the left hand they land on AttrAtkMaxLeft and AttrAtkMinLeft.
 		AffectStatus(e_CharStatus.AttrAtkMaxLeft, e_MagicEffect.AttrAtk);
 		AffectStatus(e_CharStatus.AttrAtkMaxLeft, e_MagicEffect.AttrAtkMax);
 		AffectStatus(e_CharStatus.AttrAtkMinLeft, e_MagicEffect.AttrAtk);

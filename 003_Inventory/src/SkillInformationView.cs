@@ -369,7 +369,7 @@ public partial class SkillInformationView : MonoBehaviour
     private IEnumerable<string> MasteryEffectToSpriteNames(e_MagicEffect effect, MagicEffectMasteryBit bit)
     {
         var effects = effect == e_MagicEffect.Mastery
-            ? System.Enum.GetValues(typeof(e_MagicEffect)).Cast<e_MagicEffect>().Where(e => bit.GetState(e))
+            ? System.Enum.GetValues(typeof(e_MagicEffect)).Cast<e_MagicEffect>().Where(e => bit.GetState(e)).Distinct()
             : new[] { effect };
         var names = effects.Select(e => MasteryEffectToSpriteName(e)).DropNull().ToList();
         return names.Any() ? names : null;
