@@ -443,7 +443,6 @@ namespace SolteRex
 		DANM_COLOR_HEAL_PHYS = 94,
 		DANM_COLOR_INSTANT_DEATH = 95,
 		E_GUILD_RANKING_BUTTON_TEXT = 99,
-		FIRE = 104,
 		FieldAttack = 108,
 		FlyingAttack = 109,
 		FlyingAttackSplash = 110,

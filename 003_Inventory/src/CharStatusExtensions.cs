@@ -21,8 +21,8 @@ public static class CharStatusExtensions
 		{SolteRex.e_Class.CLASS_GM,0},
 	};
 	/// <summary>
-	/// Classes share colours in groups of three: fighter, berserker and knight red; magician,
-	/// wizard and bishop blue; priest, druid and ranger green. GM uses the red of the first group.
+	/// Classes share colours in groups of three: fighter, berserker and knight red; mage,
+	/// archmage and summoner blue; rogue, hunter and assassin green. GM uses the red of the first group.
 	/// </summary>
 	public static Dictionary<ValueWrapper<SolteRex.e_Class>,Color> classColor = new Dictionary<ValueWrapper<SolteRex.e_Class>,Color>()
 	{

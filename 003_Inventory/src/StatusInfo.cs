@@ -419,7 +419,7 @@ public class StatusInfo : MonoBehaviour {
         switch (attr)
         {
             case e_AttributeKind.Fire:
-                return common.getColorData(e_CommonParameter_Color.FIRE);
+                return common.getColorData(e_CommonParameter_Color.Npc_Attr_Fire);
             case e_AttributeKind.ICE:
                 return common.getColorData(e_CommonParameter_Color.ICE);
             case e_AttributeKind.THUNDER:
