@@ -269,6 +269,22 @@ public class InventoryTests : EngineTest
 		Assert.NotEmpty((List<GameObject>)Get(Get(detail, "detailList"), "itemInfoList"));
 	}
 
+	// D11: a chat link to an item that no longer exists asks its details (the screen darkens); the stand-in answers
+	// no item, on which the chat window shows the not-exist dialog instead of a detail window.
+	[Fact]
+	public void D11_ChatLinkToGoneItemShowsNotExist()
+	{
+		Enter(1);
+		Dialogs();
+		ulong gone;
+		lock (Game.Accounts) { gone = me.Items.Single().m_uid; me.Items.Clear(); }
+		Call(Make<Chat.ChatWindow>(), "SendItemDetailRequest", new CharacterUID(me.Uid), gone, 0u);
+		Assert.Equal(1, MainScene.Instance.Darken.Count);
+		Frames(() => MainScene.Instance.Darken.Count == 0);
+		Assert.NotNull(MainScene.Instance.Anchor.GetComponentInChildren<BasicDialog>());
+		Assert.Null(MainScene.Instance.Anchor.GetComponentInChildren<ItemDetailWindow>());
+	}
+
 	// L1: what the settings keep on the device reaches the game's readers: the sound manager takes the saved
 	// volume as it wakes, and the item detail size saved (as on closing the inventory) is read back after a restart.
 	[Fact]
