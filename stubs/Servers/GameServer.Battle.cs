@@ -1,6 +1,7 @@
 // Stands in for the game server's field and battle requests: move, warp to an area map, return to town, revival
-// (ticket or account points; points stay unpaid unless a test sets them), closing the result window; and what the
-// server itself starts in a dungeon (the next wave, a fall, the mission's end), played by a test's call.
+// (ticket or account points; points stay unpaid unless a test sets them or a paid charge credits them; a revival is
+// told), closing the result window; and what the server itself starts (a death, and in a dungeon the next wave, a fall,
+// the mission's end), played by a test's call.
 // Normal attacks and skills hit the nearest monster (one a test makes appear) in reach for the worn weapon's attack (the item
 // table's; none: the level), a skill taking its MP; a kill gives its experience. A warp to an area map takes its stamina.
 using System;
