@@ -30,13 +30,13 @@ namespace Servers
 				break;
 			case P.E_PROTOCOL_PurchaseChargeVLPoint:
 				var c = PurchaseChargeVLPoint.Unpack(b);
-				if (PaidPoints <= 0 || Account(c.accountUID) == null) { Reply(l, P.E_PROTOCOL_PurchaseChargeVLPointResponseFailure, new PurchaseChargeVLPointResponseFailure { result = e_PurchaseCodeChargeResult.InvalidReceipt }.Pack()); break; }
+				if (PaidPoints <= 0 || AccountOf(c.accountUID) == null) { Reply(l, P.E_PROTOCOL_PurchaseChargeVLPointResponseFailure, new PurchaseChargeVLPointResponseFailure { result = Refusal }.Pack()); break; }
 				Reply(l, P.E_PROTOCOL_PurchaseChargeVLPointResponse, new PurchaseChargeVLPointResponse { response = {
 					UserPoint = Credit(c.accountUID, PaidPoints), VaryPoint = new PuClVLPoint(PaidPoints), TransactionId = new PuClTransactionId(Guid.NewGuid().ToString()) } }.Pack());
 				break;
 			case P.E_PROTOCOL_PurchaseChargeVLPointForGooglePlay:
 				var g = PurchaseChargeVLPointForGooglePlay.Unpack(b);
-				if (PaidPoints <= 0 || Account(g.accountUID) == null) { Reply(l, P.E_PROTOCOL_PurchaseChargeVLPointForGooglePlayResponseFailure, new PurchaseChargeVLPointForGooglePlayResponseFailure { result = e_PurchaseCodeChargeResult.InvalidReceipt }.Pack()); break; }
+				if (PaidPoints <= 0 || AccountOf(g.accountUID) == null) { Reply(l, P.E_PROTOCOL_PurchaseChargeVLPointForGooglePlayResponseFailure, new PurchaseChargeVLPointForGooglePlayResponseFailure { result = Refusal }.Pack()); break; }
 				var n = PaidPoints * g.receipts.Length;
 				Reply(l, P.E_PROTOCOL_PurchaseChargeVLPointForGooglePlayResponse, new PurchaseChargeVLPointForGooglePlayResponse { response = {
 					UserPoint = Credit(g.accountUID, n), VaryPoint = new PuClVLPoint(n), ProductId = new PuClProductId(ProductOf(g.receipts)) } }.Pack());
@@ -51,11 +51,14 @@ namespace Servers
 			catch (Exception) { return ""; }
 		}
 
-		Account Account(ulong uid) { lock (game.Accounts) return game.Accounts.Values.FirstOrDefault(a => a.Uid == uid); }
+		// Unpaid: the receipt is invalid; paid, for an account the game server does not hold: the points cannot be credited.
+		e_PurchaseCodeChargeResult Refusal => PaidPoints <= 0 ? e_PurchaseCodeChargeResult.InvalidReceipt : e_PurchaseCodeChargeResult.UpdateVLPointFailure;
+
+		Account AccountOf(ulong uid) { lock (game.Accounts) return game.Accounts.Values.FirstOrDefault(a => a.Uid == uid); }
 
 		PuClVLPoint Credit(ulong account, int points)
 		{
-			lock (game.Accounts) return new PuClVLPoint(Account(account).VLPoints += points);
+			lock (game.Accounts) return new PuClVLPoint(AccountOf(account).VLPoints += points);
 		}
 	}
 }
