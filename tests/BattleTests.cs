@@ -105,19 +105,21 @@ public class BattleTests : EngineTest
 
 	// B4: in a wave dungeon the server's next wave counts down and shows its banner; a fall opens the resurrection
 	// window (no ticket: its button is off); paying with points asks the server, whose answer ends the darkening. A
-	// banner while the window is open is dropped; the mission's end closes the window.
+	// banner while the window is open is dropped; the mission's end closes the window, and its failed effect ends in the
+	// game-over window, whose button opens the wave result window.
 	[Fact]
 	public void B4_WaveDungeonWaveBannerCountdownResurrection()
 	{
-		var me = Enter(typeof(RewardDataLoader));
+		var me = Enter(typeof(RewardDataLoader), typeof(GuideDataLoader));
 		lock (Game.Accounts) Game.Accounts.Values.Single(a => a.Slots.Contains(me)).VLPoints = 30;
 		var main = Scene();
 		var bannerType = typeof(MainScene).Assembly.GetType("WaveBanner");
-		var parts = new object[] { Asset(typeof(WaveDungeonResurrectionWindow)), Asset(bannerType, typeof(Animation)), Asset(typeof(PvPCountDown), typeof(TweenScale), typeof(TweenColor)) };
+		var parts = new object[] { Asset(typeof(WaveDungeonResurrectionWindow)), Asset(bannerType, typeof(Animation)), Asset(typeof(PvPCountDown), typeof(TweenScale), typeof(TweenColor)),
+			Asset(typeof(DungeonResultWindow.WaveDungeonResultWindow)) };
 		var prefab = Prefab(g =>
 		{
 			var c = g.AddComponent<WaveDungeonController>();
-			Set(c, "resurrectionWindowPrefab", parts[0]); Set(c, "waveBannerPrefab", parts[1]); Set(c, "pvpCountDownPrefab", parts[2]);
+			Set(c, "resurrectionWindowPrefab", parts[0]); Set(c, "waveBannerPrefab", parts[1]); Set(c, "pvpCountDownPrefab", parts[2]); Set(c, "resultWindowPrefab", parts[3]);
 			return c;
 		});
 		Component Banner() => main.Anchor.GetComponentsInChildren<MonoBehaviour>().FirstOrDefault(x => x.GetType() == bannerType);
@@ -153,34 +155,59 @@ public class BattleTests : EngineTest
 		Set(system, "openFiexdPhraseButton", chat.transform.Find("OpenPhrase").gameObject.AddComponent<UIImageButton>());
 		for (var i = 0; i < 3; i++) EngineHost.Frame();  // its adjuster's pass, which records its place
 		chat.transform.localPosition = new Vector3(1, 2, -5);
+		// As the main scene's warp into the wave dungeon sets it.
+		typeof(MainScene).GetProperty("IsWaveDungeon").SetValue(main, true);
+		typeof(MainScene).GetProperty("CurrentMap").SetValue(main, new MapInfoSrcData(new t_AreaMapData()));
+		Dialogs();
+		Ending(main);
 		Game.EndMission(me, false, 1000, 0);
 		Frames(() => w == null);
 		Assert.Equal(Get(system, "originalPosition"), chat.transform.localPosition);
+		BasicDialog over = null;
+		Frames(() => (over = main.Anchor.GetComponentInChildren<BasicDialog>()) != null);
+		Assert.Null(main.Anchor.GetComponentInChildren<DungeonResultWindow.WaveDungeonResultWindow>());
+		Click((Component)Get(over, "Button"));
+		Frames(() => main.Anchor.GetComponentInChildren<DungeonResultWindow.WaveDungeonResultWindow>() != null);
 	}
 
-	// B5: the server ends the mission; its result reaches the main scene's handler, and the main scene's opener shows it
-	// in the normal dungeon result window (clear time, the top player); Next tells the server the window was closed.
+	// The end of a mission as the main scene's Awake subscribes it (the server's occur, its result request and info) and its
+	// Resources hold it (the clear and the failed effect: a sprite whose one clip plays by itself); its main menu as the
+	// host builds it. The scene is awake for its tasks (its own Awake and Update still do not run).
+	void Ending(MainScene main)
+	{
+		var cli = CGmClCli.Instance;
+		cli.OnRecvGmsvOccur += (CGmClCliBase.DelegateTypeGmsvOccur)Delegate.CreateDelegate(typeof(CGmClCliBase.DelegateTypeGmsvOccur), main, "OccurReceived");
+		cli.OnRecvGmsvOpenResultWindowRequest += (CGmClCliBase.DelegateTypeGmsvOpenResultWindowRequest)Delegate.CreateDelegate(typeof(CGmClCliBase.DelegateTypeGmsvOpenResultWindowRequest), main, "OpenResultReceived");
+		cli.OnRecvGmsvResultInfo += (CGmClCliBase.DelegateTypeGmsvResultInfo)Delegate.CreateDelegate(typeof(CGmClCliBase.DelegateTypeGmsvResultInfo), main, "ResultInfoReceived");
+		foreach (var n in new[] { "Prefab/MissionClear", "Prefab/Raid/MissionFailed" })
+			EngineHost.RegisterAsset(n, () => { var g = new GameObject(n); _ = g.AddComponent<Animation>()["Play"]; g.AddComponent<UISprite>(); g.AddComponent<UISpriteAnimationEventHandler>(); return g; });
+		EngineHost.RegisterAsset("Prefab/FrameAnchor", () => new GameObject("FrameAnchor").AddComponent<UIAnchor>().gameObject);
+		cam.AddComponent<UIRoot>();
+		cam.AddComponent<UICameraAspectRatioAdjuster>();
+		var menu = Build<Transform>(cam.transform, "Menu").gameObject;
+		menu.SetActive(false);
+		Set(main, "_mainMenu", typeof(StartHost).GetMethod("MainMenu", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { menu }));
+		menu.SetActive(true);
+		main.gameObject.SetActive(true);
+	}
+
+	// B5: the server ends the mission; its result reaches the main scene's handlers, whose clear effect ends and opens the
+	// normal dungeon result window (clear time, the top player); Next tells the server the window was closed.
 	[Fact]
 	public void B5_MissionResultWindowShowsResultAndCloses()
 	{
-		var me = Enter(typeof(AreaMapDataLoader), typeof(AudioLoader));
+		var me = Enter(typeof(AreaMapDataLoader), typeof(AudioLoader), typeof(GuideDataLoader));
 		var main = Scene();
 		typeof(MainScene).GetProperty("CurrentMap").SetValue(main, AreaMapDataLoader.Instance.Maps[Game.TownMap]);
-		Set(main, "_mainMenu", Build<CMainMenu>(main, "MainMenu"));
 		var window = (DungeonResultWindow.NormalDungeonResultWindow)Asset(typeof(DungeonResultWindow.NormalDungeonResultWindow));
 		var star = (GameObject)Get(Get(window, "clearRank"), "rankStarIconPrefab");
 		Part<UISprite>(star, "Star"); Part<UISprite>(star, "Grow");
 		Set(main, "normalDungeonResultWindowPrefab", window);
-		// As the main scene's Awake subscribes it.
-		CGmClCli.Instance.OnRecvGmsvResultInfo += (CGmClCliBase.DelegateTypeGmsvResultInfo)Delegate.CreateDelegate(typeof(CGmClCliBase.DelegateTypeGmsvResultInfo), main, "ResultInfoReceived");
+		Ending(main);
 
 		Game.EndMission(me, true, 83400, 0);
-		Frames(() => Get(main, "_resultInfo") != null);
-		var boxes = DroppedTreasureBoxCache.Load(false);
-		boxes.Start(new CoroutineRunner(MainSystem.Instance));
-		Frames(() => boxes.IsDone);
-		typeof(MainScene).GetMethod("OpenNormalDungeonResultWindow", Fields).Invoke(main, new object[] { boxes.Result });
-		var shown = main.Anchor.GetComponentInChildren<DungeonResultWindow.NormalDungeonResultWindow>();
+		DungeonResultWindow.NormalDungeonResultWindow shown = null;
+		Frames(() => (shown = main.Anchor.GetComponentInChildren<DungeonResultWindow.NormalDungeonResultWindow>()) != null);
 		Assert.Equal("01:23.4", ((UISysFontLabel)Get(Get(shown, "clearTime"), "label")).Text);
 		Assert.Equal("Hero", ((UISysFontLabel)Get(typeof(DungeonResultWindow.DungeonResultWindowBase).GetField("mostKillPlayer", Fields).GetValue(shown), "nameLabel")).Text);
 

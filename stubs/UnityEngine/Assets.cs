@@ -93,9 +93,11 @@ namespace UnityEngine
 	public class AudioClip : Object { }
 
 	// Clips are placeholders with no length: a state reached by name exists, and plays out at once, raising its events.
+	// The first clip plays by itself before the first frame's Update (play automatically).
 	public class Animation : Behaviour, IEnumerable
 	{
-		readonly List<AnimationState> states = new List<AnimationState>();
+		List<AnimationState> states = new List<AnimationState>();
+		internal bool started;
 		public AnimationCullingType cullingType { get; set; }
 		public AnimationState this[string name]
 		{

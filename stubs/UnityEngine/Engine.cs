@@ -196,6 +196,8 @@ namespace UnityEngine
 			Time.now += Time.delta;
 			inFrame = true;
 			foreach (var b in Live()) if (Runs(b) && !b.started) { b.started = true; Send(b, "Start", null, false); }
+			foreach (var a in objects.ToList().SelectMany(g => g.comps.ToList()).OfType<Animation>())
+				if (!a.dead && a.enabled && a.awoken && a.go.activeInHierarchy && !a.started) { a.started = true; a.Play(); }
 			foreach (var b in Live()) if (Runs(b) && b.started) Send(b, "Update", null, false);
 			RunCoroutines(false);
 			foreach (var b in Live()) if (Runs(b) && b.started) Send(b, "LateUpdate", null, false);
