@@ -155,7 +155,7 @@ public static class StartHost
 		Scene<MainScene>(s =>
 		{
 			Set(s, "_anchor", anchor.GetComponent<UIAnchor>(), "_mainMenu", MainMenu(anchor), "_overheadPanel", Prefab<OverheadPanel>(),
-				"_revivalWindow", Prefab<RevivalWindow>(), "_raidRevivalWindow", Prefab<RaidRevivalWindow>(), "webWindowPrefab", Prefab<WebWindow>(),
+				"_revivalWindow", Prefab<RevivalWindow>(), "_raidRevivalWindow", Prefab<RaidRevivalWindow>(), "webWindowPrefab", Prefab<WebWindow>(), "_settingWindowPrefab", SettingWindowPrefab(),
 				"_screenController", Part<CharaScreenController>(anchor, "ScreenController", "_selectMypageList", Prefab<ShowMypageList>()));
 			Fill(s, anchor, 3, f => f.Name is "_waiter" or "_virtualStick" or "_actionButton" or "_combatTextController" or "announcer" or "displayDamageEffect");
 		});
@@ -245,6 +245,14 @@ public static class StartHost
 		Kids(c);
 		Fill(c, c.gameObject, 2);
 		return c;
+	}
+
+	// The settings window as its prefab holds it: its sliders and boxes, and the close button with its collider.
+	static SettingWindow SettingWindowPrefab()
+	{
+		var w = Prefab<SettingWindow>();
+		((GameObject)Field(typeof(SettingWindow), "closeButton").GetValue(w)).AddComponent<BoxCollider>();
+		return w;
 	}
 
 	// A prefab asset of type t: built once, filled as a part is (depth levels), never woken until instantiated.

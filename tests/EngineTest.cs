@@ -27,6 +27,14 @@ public abstract class EngineTest : IDisposable
 
 	public virtual void Dispose()
 	{
+		Shutdown();
+		Directory.SetCurrentDirectory(cwd);
+		Directory.Delete(dir, true);
+	}
+
+	// Ends the client's run as quitting does (its connection, the test's own stand-ins, every object); the saved data stay.
+	protected void Shutdown()
+	{
 		typeof(MainScene).GetProperty("Instance").SetValue(null, null);
 		if (CGmClCli.Instance != null)
 		{
@@ -42,8 +50,6 @@ public abstract class EngineTest : IDisposable
 		}
 		// What a test leaves (the item holders, the caches, windows) waits on its own client: the next test makes its own.
 		foreach (var t in Object.FindObjectsOfType<Transform>().Where(t => t.parent == null)) Object.DestroyImmediate(t.gameObject);
-		Directory.SetCurrentDirectory(cwd);
-		Directory.Delete(dir, true);
 	}
 
 	protected readonly GameServer Game = new GameServer(0);

@@ -38,10 +38,11 @@ public class StartTests : EngineTest
 		base.Dispose();
 	}
 
-	// Runs the example's start (StartRun's taps) against the stand-ins at the shipped addresses until `done`; errors logged are kept.
+	// Runs the example's start (StartRun's taps) against the stand-ins at the shipped addresses (started once a test) until `done`;
+	// errors logged are kept.
 	void RunExample(Func<bool> done, Action<string> print = null)
 	{
-		servers = StandIns.Start(Path.Combine(EngineHost.ResourcesRoot, "Addresses.txt"), 0, _ => { });
+		servers ??= StandIns.Start(Path.Combine(EngineHost.ResourcesRoot, "Addresses.txt"), 0, _ => { });
 		Application.LogCallback log = (text, trace, type) => { if (type == LogType.Error || type == LogType.Exception) errors.Add(text); };
 		Application.logMessageReceived += log;
 		StartHost.Print = print ?? (_ => { });
@@ -98,6 +99,40 @@ public class StartTests : EngineTest
 		var chara = servers.Game.Accounts.Values.Single().Slots[0];
 		Assert.Equal("AccountUID=" + CGmClCli.Instance.accoundUID + "&CUID=" + chara.Uid, System.Text.Encoding.UTF8.GetString(Convert.FromBase64String(System.Net.WebUtility.UrlDecode(page[1]))));
 		Assert.Empty(errors);
+	}
+
+	// L1 settings: in the town, the main menu's Setting opens the settings window; its BGM slider sets the volume of the
+	// theme that plays, its guild name box the setting the name plates read, its effect slider the level the effects read;
+	// its close button closes it. The next start (on the same saved data) plays the theme at that volume, and the window
+	// shows the values.
+	[Fact]
+	public void L1_SettingsReachTheirReadersAndStay()
+	{
+		SettingWindow Open(MainScene main)
+		{
+			main.MainMenu.Show();
+			StartHost.Tap(main.MainMenu.GetGroup(CMainMenu.Group.Setting).gameObject, "Setting");
+			StartHost.Tap(main.MainMenu.GetItem(CMainMenu.Group.Setting, CMainMenu.Item.Setting).gameObject, "Setting");
+			EngineHost.Frame();
+			return main.Anchor.GetComponentInChildren<SettingWindow>();
+		}
+		AudioSource Theme() => (AudioSource)Get(Get(Garvoria.EffectX.SoundManager.Instance, "_themeChannel"), "_activeAudioSource");
+		var main = Town();
+		var full = Theme().volume;
+		var w = Open(main);
+		((UISlider)Get(w, "bgmSlider")).sliderValue = 0.25f;
+		Assert.Equal(full * 0.25f, Theme().volume);
+		((UICheckbox)Get(w, "guildNameCheckBox")).isChecked = false;
+		((UISlider)Get(w, "effectLevelSlider")).sliderValue = 0.5f;
+		Assert.Equal((false, e_EffectPlayLevel.Medium), (ClientDisplaySettingManager.Instance.IsDisplayGuildName, EffectLevelSettingManager.Instance.DisplayLevel));
+		StartHost.Tap((GameObject)Get(w, "closeButton"), "Close");
+		Frames(() => w == null);
+
+		Shutdown();
+		main = Town();
+		Assert.Equal(full * 0.25f, Theme().volume);
+		w = Open(main);
+		Assert.Equal((0.25f, false, 0.5f), (((UISlider)Get(w, "bgmSlider")).sliderValue, ((UICheckbox)Get(w, "guildNameCheckBox")).isChecked, ((UISlider)Get(w, "effectLevelSlider")).sliderValue));
 	}
 
 	int reports;

@@ -20,5 +20,6 @@ public sealed class EffectLevelSettingManager
 	public e_EffectPlayLevel DisplayLevel
 	{
 		get { return (e_EffectPlayLevel)(ClientSavedData.ReadInt32(DisplayLevelKey) ?? (int)e_EffectPlayLevel.Maximum); }
+		set { ClientSavedData.WriteInt32(DisplayLevelKey, (int)value); }
 	}
 }

@@ -233,8 +233,22 @@ public class UISlider : IgnoreTimeScale
 	float mValue = 1f;
 	Vector2 mSize;
 
+	public delegate void OnValueChange(float val);
+	// Raised when the value changes (a drag on the thumb sets sliderValue).
+	public OnValueChange onValueChange;
 	public Vector2 fullSize { get { return mSize; } set { mSize = value; Show(); } }
-	public float sliderValue { get { return mValue; } set { mValue = Mathf.Clamp01(value); Show(); } }
+	public float sliderValue
+	{
+		get { return mValue; }
+		set
+		{
+			var v = Mathf.Clamp01(value);
+			var changed = v != mValue;
+			mValue = v;
+			Show();
+			if (changed && onValueChange != null) onValueChange(v);
+		}
+	}
 	void Awake() { if (foreground != null) mSize = foreground.localScale; }
 	void Show()
 	{
