@@ -10,8 +10,8 @@ using Xunit;
 using Object = UnityEngine.Object;
 
 // The start jobs (A1, A2, A4, A6, A8-A11), M9, L3's device token and review prompt, L4's debug commands and ping overlay,
-// K3's opening movie, and in the example's town L2's pages and J1's gacha tutorial, through the game's own client against the stand-ins;
-// one taken-name mistake.
+// K3's opening movie, and in the example's town L1's settings, L2's pages, J1's gacha tutorial and the dungeon window's tutorial, through
+// the game's own client against the stand-ins; one taken-name mistake.
 [Collection("Engine")]
 public class StartTests : EngineTest
 {
@@ -170,6 +170,18 @@ public class StartTests : EngineTest
 		WebWindow page = null;
 		Frames(() => (page = Object.FindObjectOfType<WebWindow>()) != null);
 		Assert.Equal((new URIResourceLoader().GetURI("HelpURI", null), 0), (page.Uri, reports));
+	}
+
+	// A tutorial reads its own row of the tutorial table: the dungeon window's plays its story (no lines in the shipped data)
+	// and reports the dungeon tutorial, whose flag the server then sets (not the synthesis window's, the row it read before).
+	[Fact]
+	public void DungeonWindowTutorialReportsItsOwnFlag()
+	{
+		TutorialTown();
+		TutorialFactory.CreateAndRun(TutorialFactory.TutorialID.DUNGEON_WINDOW);
+		Frames(() => TutorialFactory.IsPlayerFlag(PlayerFlag.completeDungeonTutorial));
+		Assert.Equal(1, reports);
+		Assert.False(TutorialFactory.IsPlayerFlag(PlayerFlag.completeViewingSynthesisWindow));
 	}
 
 	// J1 tutorial: in the town (the gacha tutorial check done as the town's load asks it), the main menu's Gacha opens the
