@@ -10,8 +10,8 @@ using Xunit;
 using Object = UnityEngine.Object;
 
 // The start jobs (A1-A11), M9, L3's device token and review prompt, L4's debug commands and ping overlay,
-// K3's opening movie, and in the example's town L2's pages and J1's gacha tutorial, through the game's own client against the stand-ins;
-// one taken-name mistake.
+// K3's opening movie, and in the example's town L1's settings, L2's pages, J1's gacha tutorial and the dungeon window's tutorial, through
+// the game's own client against the stand-ins; one taken-name mistake.
 [Collection("Engine")]
 public class StartTests : EngineTest
 {
@@ -38,10 +38,11 @@ public class StartTests : EngineTest
 		base.Dispose();
 	}
 
-	// Runs the example's start (StartRun's taps) against the stand-ins at the shipped addresses until `done`; errors logged are kept.
+	// Runs the example's start (StartRun's taps) against the stand-ins at the shipped addresses (started once a test) until `done`;
+	// errors logged are kept.
 	void RunExample(Func<bool> done, Action<string> print = null)
 	{
-		servers = StandIns.Start(Path.Combine(EngineHost.ResourcesRoot, "Addresses.txt"), 0, _ => { });
+		servers ??= StandIns.Start(Path.Combine(EngineHost.ResourcesRoot, "Addresses.txt"), 0, _ => { });
 		Application.LogCallback log = (text, trace, type) => { if (type == LogType.Error || type == LogType.Exception) errors.Add(text); };
 		Application.logMessageReceived += log;
 		StartHost.Print = print ?? (_ => { });
@@ -222,6 +223,40 @@ public class StartTests : EngineTest
 		Assert.Empty(errors);
 	}
 
+	// L1 settings: in the town, the main menu's Setting opens the settings window; its BGM slider sets the volume of the
+	// theme that plays, its guild name box the setting the name plates read, its effect slider the level the effects read;
+	// its close button closes it. The next start (on the same saved data) plays the theme at that volume, and the window
+	// shows the values.
+	[Fact]
+	public void L1_SettingsReachTheirReadersAndStay()
+	{
+		SettingWindow Open(MainScene main)
+		{
+			main.MainMenu.Show();
+			StartHost.Tap(main.MainMenu.GetGroup(CMainMenu.Group.Setting).gameObject, "Setting");
+			StartHost.Tap(main.MainMenu.GetItem(CMainMenu.Group.Setting, CMainMenu.Item.Setting).gameObject, "Setting");
+			EngineHost.Frame();
+			return main.Anchor.GetComponentInChildren<SettingWindow>();
+		}
+		AudioSource Theme() => (AudioSource)Get(Get(Garvoria.EffectX.SoundManager.Instance, "_themeChannel"), "_activeAudioSource");
+		var main = Town();
+		var full = Theme().volume;
+		var w = Open(main);
+		((UISlider)Get(w, "bgmSlider")).sliderValue = 0.25f;
+		Assert.Equal(full * 0.25f, Theme().volume);
+		((UICheckbox)Get(w, "guildNameCheckBox")).isChecked = false;
+		((UISlider)Get(w, "effectLevelSlider")).sliderValue = 0.5f;
+		Assert.Equal((false, e_EffectPlayLevel.Medium), (ClientDisplaySettingManager.Instance.IsDisplayGuildName, EffectLevelSettingManager.Instance.DisplayLevel));
+		StartHost.Tap((GameObject)Get(w, "closeButton"), "Close");
+		Frames(() => w == null);
+
+		Shutdown();
+		main = Town();
+		Assert.Equal(full * 0.25f, Theme().volume);
+		w = Open(main);
+		Assert.Equal((0.25f, false, 0.5f), (((UISlider)Get(w, "bgmSlider")).sliderValue, ((UICheckbox)Get(w, "guildNameCheckBox")).isChecked, ((UISlider)Get(w, "effectLevelSlider")).sliderValue));
+	}
+
 	int reports;
 
 	// The example's town with what its tutorials reach, as the Main scene and the HUD's prefabs hold it: the story cut-in,
@@ -257,6 +292,18 @@ public class StartTests : EngineTest
 		WebWindow page = null;
 		Frames(() => (page = Object.FindObjectOfType<WebWindow>()) != null);
 		Assert.Equal((new URIResourceLoader().GetURI("HelpURI", null), 0), (page.Uri, reports));
+	}
+
+	// A tutorial reads its own row of the tutorial table: the dungeon window's plays its story (no lines in the shipped data)
+	// and reports the dungeon tutorial, whose flag the server then sets (not the synthesis window's, the row it read before).
+	[Fact]
+	public void DungeonWindowTutorialReportsItsOwnFlag()
+	{
+		TutorialTown();
+		TutorialFactory.CreateAndRun(TutorialFactory.TutorialID.DUNGEON_WINDOW);
+		Frames(() => TutorialFactory.IsPlayerFlag(PlayerFlag.completeDungeonTutorial));
+		Assert.Equal(1, reports);
+		Assert.False(TutorialFactory.IsPlayerFlag(PlayerFlag.completeViewingSynthesisWindow));
 	}
 
 	// J1 tutorial: in the town (the gacha tutorial check done as the town's load asks it), the main menu's Gacha opens the
