@@ -252,10 +252,7 @@ public class RaidTests : EngineTest
 			role.AddComponent<UISprite>();
 			role.AddComponent<UISysFontLabel>();
 			((Component)typeof(BattleRecordItem).GetField("actionButton", Any).GetValue(item)).gameObject.AddComponent<UISysFontLabel>();
-			var row = (GameObject)typeof(CommodityList).GetField("itemPrefab", Any).GetValue(typeof(BattleRecordPage).GetField("commodityListPrefab", Any).GetValue(x));
-			var icon = Build<ItemIcon>(row.transform, "Icon");
-			foreach (var f in new[] { "frame", "frame_plus" }) new GameObject(f).AddComponent<UISlicedSprite>().transform.parent = icon.transform;
-			new GameObject("Text").AddComponent<UISysFontLabel>().transform.parent = row.transform;
+			Rows(Get(x, "commodityListPrefab"));
 			((Component)typeof(BattleRecordPage).GetField("allReceiveButton", Any).GetValue(x)).gameObject.AddComponent<BoxCollider>();
 		});
 		var button = (UIImageLabelButton)typeof(BattleRecordPage).GetField("allReceiveButton", Any).GetValue(records);
@@ -407,6 +404,47 @@ public class RaidTests : EngineTest
 		var rows = ((UIGrid)Get(shown, "grid")).transform.Cast<Transform>().Select(t => (Text(t.gameObject, "Rank"), Text(t.gameObject, "Name"), Text(t.gameObject, "Damage")));
 		Assert.Equal(new[] { ("1", "Rival", "500"), ("2", "Hero", "200") }, rows);
 		Assert.Equal("2", Text((GameObject)Get(shown, "pickedUpItem"), "Rank"));
+	}
+
+	// A commodity list's row as its prefab holds it: the item icon with its frames, and the text.
+	static void Rows(object list)
+	{
+		var row = (GameObject)typeof(CommodityList).GetField("itemPrefab", Any).GetValue(list);
+		var icon = Build<ItemIcon>(row.transform, "Icon");
+		foreach (var f in new[] { "frame", "frame_plus" }) new GameObject(f).AddComponent<UISlicedSprite>().transform.parent = icon.transform;
+		new GameObject("Text").AddComponent<UISysFontLabel>().transform.parent = row.transform;
+	}
+
+	// I4: an ended battle's final result (as its battle record asks for it) opens the result window, which waits for the
+	// damage ranking (the character's own damage shown); its reward button takes the battle's reward, once.
+	[Fact]
+	public void I4_RaidFinalResultRewardReceived()
+	{
+		var c = Enter(typeof(MainScene).Assembly.GetType("CommodityDisplayDataLoader"));
+		var scene = Scene();
+		var now = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+		var battle = new RaidBattle { Uid = 4, Requester = c, Begin = new ServerTime(now - 300), End = new ServerTime(now - 60), Result = RaidBattleFinalResult.Win };
+		lock (Game.Accounts) { battle.Damage[c] = 1234; Game.RaidBattles.Add(battle); }
+		GmsvRaidFinalResult result = null;
+		CGmClCli.Instance.OnRecvGmsvRaidFinalResult += r => result = r;
+		CGmClCli.Instance.sendGmsvShowRaidFinalResultRequest(new GmsvShowRaidFinalResultRequest { raidUID = new RaidUID(4) });
+		Frames(() => result != null);
+		Assert.Equal((RaidBattleFinalResult.Win, RaidResultRewardState.Arrive, 1u), (result.result, result.rewardState, result.info.totalEntrant));
+		var w = Make<RaidFinalResultWindow>(scene.Anchor.transform, 4, x =>
+		{
+			var button = (UIImageLabelButton)Get(x, "rewardReceiveButton");
+			button.label = button.gameObject.AddComponent<UISysFontLabel>();
+			button.gameObject.AddComponent<BoxCollider>();
+			new GameObject("Table").AddComponent<UITable>().transform.parent = ((Component)Get(Get(x, "battleRewardsContent"), "rewardPrefab")).transform;
+			Rows(Get(x, "commodityListPrefab"));
+		});
+		w.Setup(result, new Dictionary<CharacterUID, t_MypageData>());
+		Frames(() => scene.Darken.Count == 0);
+		Assert.Equal(1234u, ((RaidBattleResultsContent)Get(w, "battleResultsContent")).MyRank.damage);
+		Click(((Component)Get(w, "rewardReceiveButton")).gameObject);
+		Frames(() => scene.Anchor.GetComponentInChildren<CommodityList>() != null && scene.Darken.Count == 0);
+		Assert.Single(scene.Anchor.GetComponentInChildren<CommodityList>().GetComponentsInChildren<ItemIcon>());
+		lock (Game.Accounts) Assert.Contains(c, battle.Rewarded);
 	}
 
 	// A prefab of T as Build makes it, an asset under name (assets do not wake); more adds parts.
