@@ -447,6 +447,30 @@ public class RaidTests : EngineTest
 		lock (Game.Accounts) Assert.Contains(c, battle.Rewarded);
 	}
 
+	// H1: the PvP banner's invitation checks the stamina the contest's map takes (short: the offer to pay) and, with
+	// enough, enters the contest's lobby: a party lobby of the character's, bound for the map, which it is warped to.
+	[Fact]
+	public void H1_PvPLobbyEntered()
+	{
+		var c = Enter();
+		Seed();
+		var scene = Scene();
+		var now = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+		var contest = new GmsvPvPContestData { contestUID = new PvPContestUID(5), scheduleID = new PvPScheduleId(1), mapID = new MapId(800), beginDateTime = new ServerTime(now - 60), endDateTime = new ServerTime(now + 3600) };
+		lock (Game.Accounts) { Game.PvPContests.Add(contest); Game.PvPStamina[800] = 120; }
+		var w = Build<PvPBannerInvitationWindow>(scene.Anchor, "PvPBannerInvitationWindow");
+		Set(w, "_ContestData", contest);
+		GmsvStaminaPaymentInformation offer = null;
+		CGmClCli.Instance.OnRecvGmsvStaminaPaymentInformation += p => offer = p;
+		Click((Component)Get(w, "_ConfirmButton"));
+		Frames(() => offer != null);
+		Assert.Equal(120u, offer.m_RequireStamina);
+		lock (Game.Accounts) Game.PvPStamina[800] = 30;
+		Click((Component)Get(w, "_ConfirmButton"));
+		Frames(() => MainSystem.Instance.InterSceneParameter is GmsvWarp x && x.m_charWarp.m_floorId == Game.PartyLobbyMap && !MainSystem.Instance.IsLoadingScene);
+		lock (Game.Accounts) Assert.Equal((true, 800u), (Game.LobbyOf(c).Party, Game.LobbyOf(c).Destination.m_mapId.Value));
+	}
+
 	// A prefab of T as Build makes it, an asset under name (assets do not wake); more adds parts.
 	static T Asset<T>(string name, Action<T> more = null) where T : Component
 	{

@@ -13,7 +13,7 @@
 // warps the watcher into PvPWatchMap; with none running it answers NoExistGame.
 // The entryable list splits the running battles of the difficulty asked: those of the character, of battles it entered,
 // of its guild or friends (no random) and the rest (random). An RP potion fills RP up. A PvP contest open now is entered
-// through a party lobby bound for its map, taking PvPStamina's stamina for the map; a fallen member revives by a ticket,
+// through a party lobby bound for its map (the stamina the map takes checked first, PvPStamina); a fallen member revives by a ticket,
 // account points (RevivalPrice) or its team's battle points (PvPRevivalBP), and the match is told.
 using System;
 using System.Collections.Generic;
@@ -289,7 +289,7 @@ namespace Servers
 				var q = GmsvEnterToPvPLobby.Unpack(b);
 				var contest = g.PvPContests.FirstOrDefault(x => x.contestUID.Value == q.contestUID.Value && x.mapID.Value == q.mapID.Value);
 				var now = Now().Value;
-				if (c == null || contest == null || contest.beginDateTime.Value > now || contest.endDateTime.Value != 0 && contest.endDateTime.Value <= now)
+				if (c == null || contest == null || contest.beginDateTime.Value > now || contest.endDateTime.Value != 0 && contest.endDateTime.Value < now)
 				{
 					g.Reply(l, P.E_PROTOCOL_GmsvFailToEnterToPvPLobby, new GmsvFailToEnterToPvPLobby { reason = contest == null ? ReasonFailedToEnterToPvPLobby.MATCO_NGID_NOT_FOUND : ReasonFailedToEnterToPvPLobby.FinishedContest }.Pack());
 					return;
