@@ -340,4 +340,36 @@ public class InventoryTests : EngineTest
 		CGmClCli.Instance.sendGmsvCompleteUnlock(null);  // as the sub-equipment view sends it once the unlock animations end
 		Frames(() => { lock (Game.Accounts) return c.UnlockSeen.Count == 2; });
 	}
+
+	// D3: a held helm dropped on the dress-up figure goes on by itself, at the slot of its equip type (the screen
+	// darkens until the reply); one whose type the server does not know puts nothing on, and the darkening still ends.
+	[Fact]
+	public void D3_DressUpByItself()
+	{
+		var c = Enter(OwnPlayerLoaders.Append(typeof(AudioLoader)).ToArray());
+		var main = WindowScene();
+		var own = OwnPlayer(main, main.gameObject);
+		foreach (var id in new[] { 9004u, 9005u }) ItemSrcDataLoader.Instance.Table[new ItemSrcId(id)] = new ItemSrc(new t_ItemSrcData { m_id = new ItemSrcId(id), m_category = (ushort)e_ItemCategory.Helm });
+		t_ItemData[] held;
+		lock (Game.Accounts) { held = new[] { c.Give(9005), c.Give(9004) }; Game.EquipTypes[9004] = e_EquipType.Head; }
+		CGmClCli.Instance.sendGmsvRequestSyncHavingItems(new GmsvRequestSyncHavingItems());
+		Frames(() => COwnPlayerData.Instance.HavingItems.HavingItem.Count() == 2);
+		// The shipped sound table holds only the town theme: the drop's sound is given the theme's; UI sounds play at the camera.
+		new GameObject("Camera").AddComponent<Camera>();
+		var sounds = Garvoria.EffectX.SoundManager.Instance.allSoundData;
+		sounds[AudioLoader.Instance.GetSeId(PlaySeType.MoveItemSlot)] = sounds.Values.First();
+		var list = Build<DressingSlotList>(main, "DressingSlotList");
+		list.DarkenStack = main.Darken;
+		Frames(() => true);
+		foreach (var item in held)
+		{
+			var slot = Make<ItemSlot>();
+			Set(slot, "item", COwnPlayerData.Instance.HavingItems.HavingItem.Single(i => i.UniqueId == item.m_uid));
+			list.EquipByAutomation(main.gameObject, slot.gameObject);
+			Assert.Equal(1, main.Darken.Count);
+			Frames(() => main.Darken.Count == 0);
+		}
+		Assert.Equal(held[1].m_uid, own.DressingEquipments.GetEquipment(e_EquipType.Head).Item.UniqueId);
+		lock (Game.Accounts) Assert.Equal(new[] { e_EquipType.Head }, c.Dressed.Keys);
+	}
 }
