@@ -62,6 +62,21 @@ public class DungeonTests : EngineTest
 		lock (Game.Accounts) Assert.Equal(new[] { "Ally", "Hero" }, Game.LobbyOf(me).Members.Select(m => m.Name));
 	}
 
+	// C5: the inviting list's guild tab lists the character's guild mates (not itself, not outsiders), their rows named.
+	[Fact]
+	public void C5_GuildMatesListedForInviting()
+	{
+		var me = Enter();
+		var mate = Other(901, "Mate");
+		Other(902, "Outsider");
+		lock (Game.Accounts) { var guild = Game.GuildOf(me); guild.Members.Add(mate.Uid); mate.Guild = guild; }
+		var w = Build<PartyInvitingListWindow>(Scene(), "PartyInvitingListWindow");
+		Build<UISysFontLabel>((Component)Get(Get(w, "itemPrefab"), "playerButton"), "Label");
+		var grid = (UIGrid)Get(w, "grid");
+		Frames(() => grid.GetComponentsInChildren<PartyInvitingListItem>().Length == 1 && ((Component)Get(grid.GetComponentInChildren<PartyInvitingListItem>(), "playerButton")).GetComponentInChildren<UISysFontLabel>().Text == "Mate");
+		Assert.False(((Component)Get(w, "noDataLabel")).gameObject.activeSelf);
+	}
+
 	// C5, refused: the invitation was withdrawn before the accept; the warning's button lists again, now empty.
 	[Fact]
 	public void C5_WithdrawnInvitationRefused()
