@@ -77,6 +77,24 @@ public class DungeonTests : EngineTest
 		Assert.False(((Component)Get(w, "noDataLabel")).gameObject.activeSelf);
 	}
 
+	// C2: a completed dungeon asks to go on; the confirmation warps the character to the next stage the server named,
+	// and after the last stage back to town.
+	[Fact]
+	public void C2_CompletedDungeonGoesOnToNextStage()
+	{
+		var me = Enter();
+		Seed();
+		foreach (var next in new[] { new MapId(102), null })
+		{
+			Scene();  // the main scene as the warp's load leaves it
+			Game.DungeonCompleted(me, new DungeonId(5), next);
+			CommonWindow ask = null;
+			Frames(() => (ask = Object.FindObjectOfType<CommonWindow>()) != null && ask.Buttons.Count == 1);
+			Click(ask.Buttons[0]);
+			Frames(() => MainSystem.Instance.InterSceneParameter is GmsvWarp w && w.m_charWarp.m_floorId == (next ?? Game.TownMap) && !MainSystem.Instance.IsLoadingScene);
+		}
+	}
+
 	// C5, refused: the invitation was withdrawn before the accept; the warning's button lists again, now empty.
 	[Fact]
 	public void C5_WithdrawnInvitationRefused()
