@@ -304,7 +304,7 @@ public class RaidTests : EngineTest
 
 	// I2: entering a running raid battle: the row's entry opens the RP choice (the server's selections), the choice is
 	// checked and confirmed, and the entry spends it; choosing more RP than is left brings the offer to pay for RP
-	// with the account's points, unpaid (none).
+	// with the account's points, unpaid (none), or, with an RP potion held, the offer to use it, which fills RP up.
 	[Fact]
 	public void I2_RaidBattleEntered()
 	{
@@ -355,6 +355,11 @@ public class RaidTests : EngineTest
 		foreach (var d in anchor.GetComponentsInChildren<CommonWindow>()) Object.DestroyImmediate(d.gameObject);
 		Choose(5);
 		lock (Game.Accounts) Assert.Equal((5u, 0, 1u), (offer.requirementPoint.Value, offer.currentVLPoint.Value, c.RaidPoint));
+		foreach (var d in anchor.GetComponentsInChildren<CommonWindow>()) Object.DestroyImmediate(d.gameObject);
+		lock (Game.Accounts) c.RPPotions = 1;
+		Click(Choose(5).Buttons[0]);
+		Frames(() => { lock (Game.Accounts) return c.RaidPoint == Game.RaidPointMax; });
+		lock (Game.Accounts) Assert.Equal(0u, c.RPPotions);
 		Assert.Null(failed);
 	}
 
