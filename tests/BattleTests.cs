@@ -352,6 +352,19 @@ public class BattleTests : EngineTest
 		Frames(() => stick.gameObject.activeSelf);
 	}
 
+	// B1: the demon lord human's death is told with its story; once the story ends the server keeps its window closed.
+	[Fact]
+	public void B1_DemonLordHumanDeathToldUntilClosed()
+	{
+		var me = Enter();
+		var main = WindowScene();
+		AdventureCutscene(main);
+		CGmClCli.Instance.OnRecvGmsvNotifyDyingDemonLordHuman += (CGmClCliBase.DelegateTypeGmsvNotifyDyingDemonLordHuman)Delegate.CreateDelegate(typeof(CGmClCliBase.DelegateTypeGmsvNotifyDyingDemonLordHuman), main, "ReceiveNotifyDyingDemonLordHuman");
+		Game.DemonLordHumanDies(me);
+		lock (Game.Accounts) Assert.True(me.DemonLordHumanDied);
+		Frames(() => { lock (Game.Accounts) return !me.DemonLordHumanDied; });
+	}
+
 	// B1 HUD: with every loader, a warp into the battle field loads the main scene as the example holds it; its preload builds
 	// the field's battle UI (its TEXT widget from the game's Resources prefab, hidden until a value comes), and the game
 	// server's push of the monsters left shows in it.
