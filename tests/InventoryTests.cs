@@ -359,10 +359,7 @@ public class InventoryTests : EngineTest
 	}
 
 	// D4: the first sub-equipment place is unlocked from the start, so a held item goes there by itself (the own
-	// player is told its sub-equipment under the item's type); the next waits for its place's unlocking, whose
-	// animation, once played, the server keeps as seen. (The tables that send the automatic equip page the item by
-	// the appended sub-equipment types, which no item category gives yet, and the own player's holder takes places
-	// by the appended HEAD..LEG: the requests go out here as they send them, the reply is read as it comes.)
+	// player holds it there); the next waits for its place's unlocking, whose animation, once played, the server keeps as seen.
 	[Fact]
 	public void D4_SubEquipmentPlacesUnlockedAndFilled()
 	{
@@ -371,20 +368,13 @@ public class InventoryTests : EngineTest
 		var own = OwnPlayer(main, main.gameObject);
 		CGmClCli.Instance.OnRecvGmsvUnlockedSlotList += (CGmClCliBase.DelegateTypeGmsvUnlockedSlotList)System.Delegate.CreateDelegate(typeof(CGmClCliBase.DelegateTypeGmsvUnlockedSlotList), main, "UpdateUnlockedSlots");
 		Assert.Equal(new[] { SubSlotPlace.First }, own.UnlockedSlotList.UnlockedList);
-		ItemSrcDataLoader.Instance.Table[new ItemSrcId(9003)] = new ItemSrc(new t_ItemSrcData { m_id = new ItemSrcId(9003), m_category = (ushort)e_ItemCategory.e_ItemCategory_WeaponSword });
-		t_ItemData[] items;
-		lock (Game.Accounts) { items = new[] { c.Give(9003), c.Give(9003) }; Game.EquipTypes[9003] = e_EquipType.melee_sword; }
-		GmsvSyncSubEquipments synced = null;
-		var holder = CGmClCli.Instance.OnRecvGmsvSyncSubEquipments;  // read before the holder's, which throws on First..Fourth
-		CGmClCli.Instance.OnRecvGmsvSyncSubEquipments = p => synced = p;
-		CGmClCli.Instance.OnRecvGmsvSyncSubEquipments += holder;
-		foreach (var item in items)
+		var items = new[] { Held(c, 9003, e_ItemCategory.OneHandWeapon), Held(c, 9003, e_ItemCategory.OneHandWeapon) };
+		lock (Game.Accounts) Game.EquipTypes[9003] = e_EquipType.RHand;
+		foreach (var (item, place) in new[] { (items[0], SubSlotPlace.First), (items[1], SubSlotPlace.Second) })
 		{
-			synced = null;
 			CGmClCli.Instance.sendGmsvAutomaticallyEquipSubEquipment(new GmsvAutomaticallyEquipSubEquipment { itemUID = item.m_uid });
-			Frames(() => synced != null);
-			Assert.Equal(e_EquipType.melee_sword, synced.equipments.Single().type);
-			Assert.Contains(item.m_uid, synced.equipments.Single().equipments.Select(x => x.itemData.m_uid));
+			Frames(() => own.SubEquipments?.FindEquipment(item.m_uid) != null);
+			Assert.Equal(place, own.SubEquipments.FindEquipment(item.m_uid).Place);
 			Game.UnlockSubSlot(c, SubSlotPlace.Second);
 			Frames(() => own.UnlockedSlotList.IsUnlocked(SubSlotPlace.Second));
 		}
