@@ -323,7 +323,7 @@ public class DungeonTests : EngineTest
 		lock (Game.Accounts) me.RestingUntil = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds() + 120;
 		enter.Invoke(main, new object[] { 1u });
 		Frames(() => refused != null);
-		Assert.Equal(e_MatchingResult.HAS_NOT_RESTING_TIME, refused.m_reason);
+		Assert.Equal(e_MatchingResult.Kicked, refused.m_reason);
 		Assert.InRange(refused.m_kickedRemainingTime.Value, 100, 120);
 	}
 

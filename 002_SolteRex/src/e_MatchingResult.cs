@@ -12,7 +12,6 @@ namespace SolteRex
         MatchingClosed,
         Failed_IssuedPassNumber,
         Unknown,
-        HAS_NOT_RESTING_TIME,
         MISSING,
         NOT_HAS_GUILD,
         PARTY_LOBBY_OR_TRAINING_KW,

@@ -13,6 +13,5 @@ namespace SolteRex
         ERROR_UNKNOWN,
         ERROR_NOT_QUALIFIED_LIGHT_LUCK,
         ERROR_NOT_QUALIFIED_STATUS,
-        ERROR_PASSNUMBER_NOT_MATCH,
     }
 }

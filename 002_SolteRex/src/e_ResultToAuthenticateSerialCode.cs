@@ -11,7 +11,5 @@ namespace SolteRex
         Invalid,
         ThirdFailure,
         ExpiringFailure,
-        ERROR_LIMIT,
-        ERROR_OVER,
     }
 }

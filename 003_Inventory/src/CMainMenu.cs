@@ -735,7 +735,7 @@ public class CMainMenu : MonoBehaviour
 
         yield return new WaitForSeconds(3.0f);
         var guide = m_guideButton.transform.parent.gameObject.GetComponent<Guide>();
-        guide.GuideCheck(e_GuideKind.InitialFeature, true);
+        guide.GuideCheck(e_GuideKind.All, true);
 
         mainMenuCollider = false;
 

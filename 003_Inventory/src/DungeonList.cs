@@ -331,7 +331,7 @@ public class DungeonList : Window
         GuildPageBaseUI pageBaseUI = pageBase.GetComponent<GuildPageBaseUI>();
         pageBaseUI.onCloseButton += () =>
         {
-			MainScene.Instance.MainMenu.GetGuide().GuideCheck(e_GuideKind.GUIDE_KIND_DUNGEON, false );
+			MainScene.Instance.MainMenu.GetGuide().GuideCheck(e_GuideKind.OpenNewDungeon, false );
             Close();
         };
 

@@ -97,7 +97,7 @@ public class DungeonSelectWindow : MonoBehaviour
 				MainScene.Instance.MainMenu.SetNewIcon(CMainMenu.Group.World, CMainMenu.Item.Guild_Count, false);
 				MainScene.Instance.MainMenu.CheckNewIcon();
 			}
-			MainScene.Instance.MainMenu.GetGuide().GuideCheck(e_GuideKind.chose_dungeon, false);
+			MainScene.Instance.MainMenu.GetGuide().GuideCheck(e_GuideKind.OpenNewDungeon, false);
 			UnityEngine.Object.Destroy(base.gameObject);
 		});
 		TutorialFactory.CreateAndRun(TutorialFactory.TutorialID.DUNGEON_WINDOW);

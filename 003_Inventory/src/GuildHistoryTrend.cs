@@ -74,7 +74,7 @@ public class GuildHistoryTrend: Window
         ui.onCloseButton += () =>
         {
             CGmClCli.Instance.sendGmsvUpdateActionHistoryReadTime(new GmsvUpdateActionHistoryReadTime());
-            MainScene.Instance.MainMenu.GetGuide().GuideCheck(e_GuideKind.NewGuildHistory, false);
+            MainScene.Instance.MainMenu.GetGuide().GuideCheck(e_GuideKind.GuildVariation, false);
             Close();
         };
 

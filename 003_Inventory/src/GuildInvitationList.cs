@@ -44,7 +44,7 @@ public class GuildInvitationList : Window
 
     protected override void OnDestroy()
     {
-        MainScene.Instance.MainMenu.GetGuide().GuideCheck(SolteRex.e_GuideKind.NewGuildNewEntry, false);
+        MainScene.Instance.MainMenu.GetGuide().GuideCheck(SolteRex.e_GuideKind.GuideInvitaion, false);
         // Both views unhook from the network client so no list result reaches a destroyed view.
         _invitationView.GmClCliAction(isAttach: false);
         _inviteView.GmClCliAction(isAttach: false);

@@ -104,7 +104,7 @@ public class InputPassnumberWindow : MonoBehaviour
                 Close();
                 break;
 
-            case e_ReplyPassNumberDungeonRoom.ERROR_PASSNUMBER_NOT_MATCH:
+            case e_ReplyPassNumberDungeonRoom.ERROR_NOT_ROOM:
                 CreateBasicDialog(DungeonRoomMessageId.GetMessage(DungeonRoomMessageId.MessageID.NoMatchPasswordError));
                 break;
 

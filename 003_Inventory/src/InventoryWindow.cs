@@ -501,8 +501,8 @@ public class InventoryWindow : Window
 	
 	protected override void OnDestroy()
 	{
-		MainScene.Instance.MainMenu.GetGuide().GuideCheck(e_GuideKind.Equipment,false);
-		MainScene.Instance.MainMenu.GetGuide().GuideCheck(e_GuideKind.Sell,false);
+		MainScene.Instance.MainMenu.GetGuide().GuideCheck(e_GuideKind.WeaponsFull,false);
+		MainScene.Instance.MainMenu.GetGuide().GuideCheck(e_GuideKind.ArmorsFull,false);
 		
 		// Handlers attached in Awake to long-lived objects are removed here so these objects do
 		// not call back into a destroyed window.

@@ -120,7 +120,7 @@ public sealed partial class MainScene : MonoBehaviour {
       var name = data == null ? string.Empty : data.m_name;
       // This message is the default for any reason not matched below.
       var reason_message = MessageDataLoader.Instance.GetString(MessageDataSheetNames.GILD, new MessageDataId(1, 4, 8));
-      if (x.m_reason == e_MatchingResult.HAS_NOT_RESTING_TIME) {
+      if (x.m_reason == e_MatchingResult.Kicked) {
         var time = (int)x.m_kickedRemainingTime;
         // Splits the remaining kicked time into minutes and seconds. For example, 125 becomes 2
         // min 5 s.

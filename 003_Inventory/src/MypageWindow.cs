@@ -247,7 +247,7 @@ public sealed class MypageWindow : Window
             }
             else
             {
-                MainScene.Instance.MainMenu.GetGuide().GuideCheck(SolteRex.e_GuideKind.FRIEND, false);
+                MainScene.Instance.MainMenu.GetGuide().GuideCheck(SolteRex.e_GuideKind.FriendRequest, false);
                 this.Close();
             }
         });

@@ -143,7 +143,7 @@ public sealed class QuestWindow : Window {
     }
 
     protected override void OnDestroy() {
-        MainScene.Instance.MainMenu.GetGuide().GuideCheck(e_GuideKind.Window_Quest, false);
+        MainScene.Instance.MainMenu.GetGuide().GuideCheck(e_GuideKind.ClearedQuest, false);
 
         // Only acceptedQuestCache is checked, although all three are unsubscribed. The load chain
         // sets accepted first, then acceptable, then completed.
@@ -654,13 +654,13 @@ public sealed class QuestWindow : Window {
 
             case QuestWindowNotifyType.AcceptableQuestList:
                 Refresh();
-                MainScene.Instance.MainMenu.GetGuide().GuideCheck(e_GuideKind.QuestTutorial, false);
+                MainScene.Instance.MainMenu.GetGuide().GuideCheck(e_GuideKind.ClearedQuest, false);
                 break;
 
             case QuestWindowNotifyType.ReceiveReward:
             case QuestWindowNotifyType.UpdateQuestClearFlag:
                 Refresh();
-                MainScene.Instance.MainMenu.GetGuide().GuideCheck(e_GuideKind.QuestTutorial, false);
+                MainScene.Instance.MainMenu.GetGuide().GuideCheck(e_GuideKind.ClearedQuest, false);
                 break;
 
             default:

@@ -202,7 +202,7 @@ public sealed class RecentMessagesDialog : MonoBehaviour
     {
         // Closing the dialog clears these three guide checks with false, whether or not the rows
         // finished loading.
-        MainScene.Instance.MainMenu.GetGuide().GuideCheck(e_GuideKind.MESSAGECONFIRM, false);
+        MainScene.Instance.MainMenu.GetGuide().GuideCheck(e_GuideKind.Greet, false);
         MainScene.Instance.MainMenu.GetGuide().GuideCheck(e_GuideKind.FRIENDGREET, false);
         MainScene.Instance.MainMenu.GetGuide().GuideCheck(e_GuideKind.GUILDGREET, false);
         onClose.Invoke();

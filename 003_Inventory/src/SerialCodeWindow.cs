@@ -176,9 +176,9 @@ public class SerialCodeWindow
     /// </summary>
     private void OpenErrorWindow(e_ResultToAuthenticateSerialCode r, SerialCode code, ServerTime expiringTime)
     {
-        if (r == e_ResultToAuthenticateSerialCode.ERROR_OVER)
+        if (r == e_ResultToAuthenticateSerialCode.AlreadyUsed)
             OpenAlreadyUsedCodeWindow(code);
-        else if (r == e_ResultToAuthenticateSerialCode.ERROR_LIMIT)
+        else if (r == e_ResultToAuthenticateSerialCode.ThirdFailure)
             OpenThirdFailureWindow();
         else if (r == e_ResultToAuthenticateSerialCode.Invalid)
             OpenInvalidCodeWindow();

@@ -493,7 +493,7 @@ public sealed class SkillWindow : Window
 
 	protected override void OnDestroy()
 	{
-		MainScene.Instance.MainMenu.GetGuide().GuideCheck( e_GuideKind.MENU_TICKET, false ); //「やりなおしチケット」がもらえる GS-70900-PB
+		MainScene.Instance.MainMenu.GetGuide().GuideCheck( e_GuideKind.SpareSkillPoint, false ); //「やりなおしチケット」がもらえる GS-70900-PB
 
 		CGmClCli.Instance.OnRecvGmsvSkillResetTicketResult -= OnRecvGmsvSkillResetTicketResult;
 		CGmClCli.Instance.OnRecvGmsvSkillResetPaymentRequestReply -= OnRecvGmsvSkillResetPaymentRequestReply;

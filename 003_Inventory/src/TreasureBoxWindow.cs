@@ -382,8 +382,8 @@ public sealed class TreasureBoxWindow : Window {
     // Method: OnDestroy
     protected override void OnDestroy()
     {
-        MainScene.Instance.MainMenu.GetGuide().GuideCheck(e_GuideKind.TREASURE_BOX_OPEN, false);
-        MainScene.Instance.MainMenu.GetGuide().GuideCheck(e_GuideKind.TREASURE_BOX_2_OPEN, false);
+        MainScene.Instance.MainMenu.GetGuide().GuideCheck(e_GuideKind.NewTreasureBox, false);
+        MainScene.Instance.MainMenu.GetGuide().GuideCheck(e_GuideKind.NewTreasureBox, false);
         // The cache is tested with its implicit bool conversion; it stays unset when the initial
         // load never completed.
         if (havingTreasureBoxCache)

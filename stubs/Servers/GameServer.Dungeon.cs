@@ -60,7 +60,7 @@ namespace Servers
 		{
 			var key = (GuildOf(c).Id, index);
 			GuildLobbies.TryGetValue(key, out var x);
-			why = index >= 3 ? e_MatchingResult.MISSING : Now().Value < c.RestingUntil ? e_MatchingResult.HAS_NOT_RESTING_TIME
+			why = index >= 3 ? e_MatchingResult.MISSING : Now().Value < c.RestingUntil ? e_MatchingResult.Kicked
 				: x != null && x.Members.Count >= LobbyCapacity ? e_MatchingResult.RoomIsFull : e_MatchingResult.Success;
 			if (why != e_MatchingResult.Success) return null;
 			LeaveLobby(c);
@@ -176,7 +176,7 @@ namespace Servers
 				var pass = GmsvRequestDungeonRoomPassNumber.Unpack(b).passnumber.Value;
 				var r = g.Rooms.FirstOrDefault(x => x.Pass == pass && x.Members.Count > 0);
 				g.Reply(l, P.E_PROTOCOL_GmsvReplyDungeonRoomPassNumber, new GmsvReplyDungeonRoomPassNumber { roomInfo = r == null ? new DungeonRoomInfo() : g.Info(r),
-					result = r == null ? e_ReplyPassNumberDungeonRoom.ERROR_PASSNUMBER_NOT_MATCH : r.Members.Count >= g.RoomCapacity ? e_ReplyPassNumberDungeonRoom.ERROR_MEMBER_OBER : e_ReplyPassNumberDungeonRoom.SUCCESS }.Pack()); }),
+					result = r == null ? e_ReplyPassNumberDungeonRoom.ERROR_NOT_ROOM : r.Members.Count >= g.RoomCapacity ? e_ReplyPassNumberDungeonRoom.ERROR_MEMBER_OBER : e_ReplyPassNumberDungeonRoom.SUCCESS }.Pack()); }),
 			// Creating a room enters it as its leader (its pass number told once there).
 			(P.E_PROTOCOL_GmsvRequestCreateDungeonRoom, (g, l, a, c, b) => {
 				var q = GmsvRequestCreateDungeonRoom.Unpack(b);
@@ -204,7 +204,7 @@ namespace Servers
 				if (x != null) { g.Reply(l, P.E_PROTOCOL_GmsvWarp, WarpTo(c).Pack()); return; }
 				var leader = g.GuildLobbies.TryGetValue((g.GuildOf(c).Id, GmsvGuildLobbyEntryRequest.Unpack(b).m_lobbyIndex), out var y) && y.Members.Count > 0 ? y.Members[0].Uid : 0;
 				g.Reply(l, P.E_PROTOCOL_GmsvGuildLobbyEntryFailure, new GmsvGuildLobbyEntryFailure { m_reason = why, m_leaderCUID = new CharacterUID(leader),
-					m_kickedRemainingTime = new ServerTime(why == e_MatchingResult.HAS_NOT_RESTING_TIME ? c.RestingUntil - Now().Value : 0) }.Pack()); }),
+					m_kickedRemainingTime = new ServerTime(why == e_MatchingResult.Kicked ? c.RestingUntil - Now().Value : 0) }.Pack()); }),
 			// A party lobby of one's own (key 0), led by the entrant.
 			(P.E_PROTOCOL_GmsvEnterToPartyLobby, (g, l, a, c, b) => {
 				if (c == null) return;

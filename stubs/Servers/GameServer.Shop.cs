@@ -102,10 +102,10 @@ namespace Servers
 			{
 				var code = GmsvRequestToAuthenticateSerialCode.Unpack(b).serialCode ?? new SerialCode("");
 				var v = code.Value ?? "";
-				var result = a.SerialFailures >= 3 ? e_ResultToAuthenticateSerialCode.ERROR_LIMIT
+				var result = a.SerialFailures >= 3 ? e_ResultToAuthenticateSerialCode.ThirdFailure
 					: v.Length != 16 || !v.All(char.IsLetterOrDigit) ? e_ResultToAuthenticateSerialCode.Invalid
 					: !g.SerialCodes.Contains(v) ? e_ResultToAuthenticateSerialCode.NoExistence
-					: !a.UsedSerialCodes.Add(v) ? e_ResultToAuthenticateSerialCode.ERROR_OVER : e_ResultToAuthenticateSerialCode.Success;
+					: !a.UsedSerialCodes.Add(v) ? e_ResultToAuthenticateSerialCode.AlreadyUsed : e_ResultToAuthenticateSerialCode.Success;
 				if (result == e_ResultToAuthenticateSerialCode.Invalid || result == e_ResultToAuthenticateSerialCode.NoExistence) a.SerialFailures++;
 				g.Reply(l, P.E_PROTOCOL_GmsvResultToAuthenticateSerialCode, new GmsvResultToAuthenticateSerialCode { serialCode = new SerialCode(v), result = result }.Pack());
 			}),
