@@ -76,13 +76,14 @@ public class DungeonTests : EngineTest
 
 
 	// The dungeon list as the menu opens it (outside town: levels; in town: rooms and the pass number button), with dungeon 5
-	// (group 1, 10 stamina) in the tables and open on the server; its row, level list, room list and pass number prefabs
+	// (group 1, 10 stamina, scheduled all day) in the tables and open on the server; its row, level list, room list and pass number prefabs
 	// built as they hold them, kept inactive.
 	DungeonList List(Chara me, bool town = false)
 	{
 		var area = AreaMapDataLoader.Instance;
 		area.Dungeons[new DungeonId(5)] = new DungeonInfoSrcData(new t_DungeonData { id = new DungeonId(5), group_id = new DungeonGroupId(1), stamina = 10, mode = (byte)e_DungeonMode.DUNGEON_1_OF_1_WAVE });
 		area.DungeonGroups[new DungeonGroupId(1)] = new DungeonGroupInfoSrcData(new t_DungeonGroupData { group_id = new DungeonGroupId(1), type = e_DungeonType.NORMAL });
+		area.DungeonSchedule.Add(new DungeonScheduleInfoSrcData(new t_DungeonSchedule { group_id = new DungeonGroupId(1), dayOfWeek = e_DayOfWeek.Allday }));
 		Game.Dungeons[5] = (1, 10);
 		// Past the window's tutorial: it reads the tutorial table at its id's ordinal, which holds the synthesis window's
 		// flag; the dungeon tutorial's report brings the client all flags set.

@@ -31,8 +31,8 @@ public class GrowthTests : EngineTest
 	static ushort[] Nos(System.Collections.Generic.IEnumerable<QuestNo> list) { return list.Select(q => q.Value).ToArray(); }
 
 	// K1 (and E4): the quest caches fill from the server; accept, abandon and reward (as QuestWindow sends them) move a
-	// quest between them; accepting over the limit is refused and leaves the caches as they were; the reward's money
-	// reaches the own player's status.
+	// quest between them (an accepted quest's list row offers abandoning); accepting over the limit is refused and leaves
+	// the caches as they were; the reward's money reaches the own player's status.
 	[Fact]
 	public void K1_QuestsAcceptAbandonRewardThroughCaches()
 	{
@@ -47,6 +47,13 @@ public class GrowthTests : EngineTest
 		Frames(() => accepted.AcceptedQuestList.Count == 2);
 		Assert.Equal(new ushort[] { 3 }, Nos(acceptable.AcceptableQuestList));
 		Assert.Equal(100u, accepted.GetQuestBasicData(new QuestNo(1)).rewardMoney);
+		// The list row of an accepted quest (its state as the server sent it) offers abandoning: button 1.
+		var row = Build<QuestItem>(null, "QuestItem");
+		row.State = new QuestItem.QuestListState { QuestState = accepted.GetQuestConditionIndex(new QuestNo(2)) };
+		EngineHost.Frame();
+		var action = (UIStateSprite)Get(row, "m_ActionButton");
+		Assert.True(action.gameObject.activeSelf);
+		Assert.Equal(1, action.State);
 
 		GmsvAcceptQuestReply refused = null;
 		CGmClCli.Instance.OnRecvGmsvAcceptQuestReply += r => refused = r;

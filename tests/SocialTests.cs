@@ -30,20 +30,22 @@ public class SocialTests : EngineTest
 		base.Dispose();
 	}
 
-	// F4 (+F1 relations): a friend request goes out, the relation cache then reads it as sent; the same request again
-	// is refused (already sending) and only logged.
+	// F4 (+F1 relations): a stranger reads as not a friend; a friend request goes out, the relation cache then reads it
+	// as sent; the same request again is refused (already sending) and only logged.
 	[Fact]
 	public void F4_FriendRequestThenRelation()
 	{
 		Enter();
 		var bea = new CharacterUID(Other(900, "Bea").Uid);
+		var cid = new CharacterUID(Other(901, "Cid").Uid);
 		var sent = 0;
 		Friend.SendFriendRequest(bea, "Bea", () => sent++);
 		Frames(() => sent == 1);
-		var rel = MyPageData.Instance.FetchRelationsAsync(bea);
+		var rel = MyPageData.Instance.FetchRelationsAsync(new[] { bea, cid });
 		rel.Start(new CoroutineRunner(MainSystem.Instance));
 		Frames(() => rel.IsDone);
 		Assert.Equal(Relation.sendingRequest, rel.Result[bea]);
+		Assert.Equal(Relation.notFriend, rel.Result[cid]);
 
 		string warning = null;
 		Application.LogCallback log = (m, _, t) => { if (t == LogType.Warning) warning = m; };
