@@ -8,8 +8,5 @@ namespace SolteRex
 		Equip,
 		Remove,
 		Swap,
-		AUTO,
-		EQUIP_REQUEST_TYPE_NONE,
-		eEQUIP_REQ_TYPE_CHANGE_ARM,
 	}
 }

@@ -13,8 +13,6 @@ namespace SolteRex
         Warp,
         Blow,
         Num,
-        GRID,
-        NOTFIND,
         StepBack,
     }
 }

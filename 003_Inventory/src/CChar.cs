@@ -824,7 +824,6 @@ public abstract class CChar
             break;
         case e_MoveType.Walk:
         case e_MoveType.Run:
-        case e_MoveType.GRID:
         case e_MoveType.Lock: {
             if (IsDead) break;
             var moveDistance = GetMoveSpeed(CurrentMoveType) * Time.deltaTime;
@@ -923,7 +922,6 @@ public abstract class CChar
         case e_MoveType.Walk:
             return _walkSpeed;
         case e_MoveType.Run:
-        case e_MoveType.GRID:
             return _runSpeed;
         case e_MoveType.Lock:
             return _lockSpeed;

@@ -214,7 +214,7 @@ public class CNpc : CChar
 	{
 		LockedTargetUid = target;
 		// Since the lock already drives the facing, the rotation passed here is only identity.
-		base.RecvMoveTo( e_MoveType.NOTFIND, from, to, Quaternion.identity );
+		base.RecvMoveTo( e_MoveType.Lock, from, to, Quaternion.identity );
 	}
 
 	public void HateChanged( bool haveHate )

@@ -143,7 +143,7 @@ public class COwnPlayer : CPlayer
 		var target = FindFarthestEnterableGrid(PositionXZ, idealTarget);
 		if (target != null)
 		{
-			BeginMove(e_MoveType.GRID, target.Value, Quaternion.LookRotation(delta));
+			BeginMove(e_MoveType.Run, target.Value, Quaternion.LookRotation(delta));
 		}
 		else
 		{
@@ -224,8 +224,8 @@ public class COwnPlayer : CPlayer
 				}
 			}
 		}
-		// From idle, grid moves shorter than 1 unit are not sent.
-		if (CurrentMoveType == e_MoveType.Stop && type == e_MoveType.GRID)
+		// From idle, runs (grid moves) shorter than 1 unit are not sent.
+		if (CurrentMoveType == e_MoveType.Stop && type == e_MoveType.Run)
 		{
 			var linearMove = positionTo - from;
 			if (linearMove.sqrMagnitude < 1f)

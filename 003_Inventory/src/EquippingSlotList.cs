@@ -101,14 +101,14 @@ public sealed class EquippingSlotList : MonoBehaviour {
                 if (CheckEquipPlace(droppedSlot.Item, equippingItem.Slot.SlotNo) != true) {
                     return;
                 }
-                // The default request type is NONE. It becomes SWAP only when both the occupant
+                // The default request type is Equip. It becomes Swap only when both the occupant
                 // and the dropped item are equipped one-handed weapons.
-                var equipRequestType = e_EquipRequestType.EQUIP_REQUEST_TYPE_NONE;
+                var equipRequestType = e_EquipRequestType.Equip;
                 if (equippingItem.Slot.Item != null) {
                     if (CheckSwapHaveWeaponToHands(equippingItem.Slot.Item, droppedSlot.Item) == true) {
                         equipRequestType = e_EquipRequestType.Swap;
                     } else {
-                        equipRequestType = e_EquipRequestType.EQUIP_REQUEST_TYPE_NONE;
+                        equipRequestType = e_EquipRequestType.Equip;
                     }
                 }
                 if (droppedSlot.Equipable == false) {
@@ -173,7 +173,7 @@ public sealed class EquippingSlotList : MonoBehaviour {
                 CGmClCli.Instance.sendGmsvTutorialCompletionReport(new GmsvTutorialCompletionReport { TutorialCompletionReportID = TutorialCompletionReport.EXCEED_EQUIPMENT_COST });
                 CreateCautionWindow(MessageDataLoader.Instance.GetString(MessageDataSheetNames.SYS2, new MessageDataId(5u, 0u, 4u)));
             }
-            SendRequestEquipItem(droppedSlot.Item.UniqueId, e_EquipRequestType.EQUIP_REQUEST_TYPE_NONE, droppedSlot.Item.SrcData.BoxType, -1);
+            SendRequestEquipItem(droppedSlot.Item.UniqueId, e_EquipRequestType.Equip, droppedSlot.Item.SrcData.BoxType, -1);
             SoundEffect.Play2dSound(PlaySeType.MoveItemSlot);
         }
     }

@@ -269,7 +269,7 @@ namespace Inventory
             if (CheckSwapHaveWeaponToHands(dropped.Item, dragging))
             {
                 //完全入れ替え
-                Equip(dragging, e_EquipRequestType.eEQUIP_REQ_TYPE_CHANGE_ARM, (short)dragging.EquipType);
+                Equip(dragging, e_EquipRequestType.Swap, (short)dragging.EquipType);
                 return;
             }
             // The code below reads leftHandItem.SrcData without a null check, so it expects the

@@ -96,10 +96,10 @@ namespace Inventory
 
         public void Equip(ItemInstance item, e_EquipRequestType requestType)
         {
-            // Request types other than AUTO and REMOVE are ignored.
+            // Request types other than Equip and Remove are ignored.
             switch (requestType)
             {
-                case e_EquipRequestType.AUTO:
+                case e_EquipRequestType.Equip:
                     SendEquipRequest(item);
                     break;
                 case e_EquipRequestType.Remove:
