@@ -18,4 +18,13 @@ public class EnumTests : EngineTest
 		var helm = CalculatorTests.Item(2, 0, 0);
 		Assert.True(helm.SrcData.IsArmor && !sword.SrcData.IsArmor);
 	}
+
+	// Issue 21: two swords in hand take the swords' dual weapon type (BladeX), the animation table's weapon index.
+	[Fact]
+	public void DualSwordsShapeTakesTheirDualType()
+	{
+		StartMainSystem("AssetBundles", typeof(CharShapeDataLoader), typeof(ItemSrcDataLoader));
+		var shape = CharShapeDataLoader.Instance.GenerateCharShape(null, new t_PlayerShowingEquipment { m_leftHandItemSrcId = ShippedTables.Sword, m_rightHandItemSrcId = ShippedTables.Sword });
+		Assert.Equal((sbyte)e_WeaponType.BladeX, shape.m_weaponType);
+	}
 }

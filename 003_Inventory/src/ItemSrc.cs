@@ -67,12 +67,12 @@ public sealed class ItemSrc
         {
             switch( WeaponType )
             {
-                case e_WeaponType.SHORT:    return e_WeaponType.SHORT_x2;
-                case e_WeaponType.Sword:    return e_WeaponType.SWORD_x2;
-                case e_WeaponType.LARGE:    return e_WeaponType.LARGE_x2;
-                case e_WeaponType.CHAIN:    return e_WeaponType.CHAIN_x2;
-                case e_WeaponType.POLE:     return e_WeaponType.POLE_x2;
-                default:                    return e_WeaponType.NORMAL;
+                case e_WeaponType.Dagger:   return e_WeaponType.DaggerX;
+                case e_WeaponType.Sword:    return e_WeaponType.BladeX;
+                case e_WeaponType.Axe:      return e_WeaponType.AxeX;
+                case e_WeaponType.Mace:     return e_WeaponType.MaceX;
+                case e_WeaponType.Wand:     return e_WeaponType.WandX;
+                default:                    return e_WeaponType.None;
             }
         }
     }
