@@ -81,7 +81,7 @@ public class DungeonTests : EngineTest
 	DungeonList List(Chara me, bool town = false)
 	{
 		var area = AreaMapDataLoader.Instance;
-		area.Dungeons[new DungeonId(5)] = new DungeonInfoSrcData(new t_DungeonData { id = new DungeonId(5), group_id = new DungeonGroupId(1), stamina = 10, mode = (byte)e_DungeonMode.DUNGEON_1_OF_1_WAVE });
+		area.Dungeons[new DungeonId(5)] = new DungeonInfoSrcData(new t_DungeonData { id = new DungeonId(5), group_id = new DungeonGroupId(1), stamina = 10, mode = (byte)e_DungeonMode.WAVE });
 		area.DungeonGroups[new DungeonGroupId(1)] = new DungeonGroupInfoSrcData(new t_DungeonGroupData { group_id = new DungeonGroupId(1), type = e_DungeonType.NORMAL });
 		area.DungeonSchedule.Add(new DungeonScheduleInfoSrcData(new t_DungeonSchedule { group_id = new DungeonGroupId(1), dayOfWeek = e_DayOfWeek.Allday }));
 		Game.Dungeons[5] = (1, 10);

@@ -7,6 +7,5 @@ namespace SolteRex
 	{
 		NORMAL,
 		WAVE,
-		DUNGEON_1_OF_1_WAVE,
 	}
 }

@@ -8,10 +8,8 @@ namespace SolteRex
 		ToInvitation,
 		FromInvitation,
 		Greet,
-		BeFound,
 		CheckMyPage,
 		CheckMyPageGreetingLog,
-		Found,
 		MyPageSignatureEdit,
 	}
 }

@@ -8,8 +8,6 @@ namespace SolteRex
         NoExistGame,
         NotAvailable,
         Error,
-        WATCH_RESULT_ERROR_UNKNOWN,
-        WATCH_RESULT_NG_END_SESSION,
         WATCH_RESULT_OK,
     }
 }

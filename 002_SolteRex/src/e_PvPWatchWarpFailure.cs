@@ -7,6 +7,5 @@ namespace SolteRex
     {
         NoExistFloor,
         Error,
-        CANDIDATE_NOT_FOUND,
     }
 }

@@ -84,9 +84,9 @@ public class DungeonRewardAndDropItemsInfo : MonoBehaviour
             return;
         }
 
-        // Single-wave dungeons show no first-clear reward; their panel is hidden by
+        // Wave dungeons show no first-clear reward; their panel is hidden by
         // ChangeWindowStyle.
-        if (dungeonSrcData.DungeonMode == e_DungeonMode.DUNGEON_1_OF_1_WAVE)
+        if (dungeonSrcData.DungeonMode == e_DungeonMode.WAVE)
         {
             SetPickupDropItem(info.pickupRewardItems);
         }
@@ -254,7 +254,7 @@ public class DungeonRewardAndDropItemsInfo : MonoBehaviour
 
     void ChangeWindowStyle(SolteRex.e_DungeonMode dungeonMode)
     {
-        if (dungeonMode == SolteRex.e_DungeonMode.DUNGEON_1_OF_1_WAVE)
+        if (dungeonMode == SolteRex.e_DungeonMode.WAVE)
         {
             firstRewardPanel.gameObject.SetActive(false);
             pickupDropItemPanel.gameObject.SetActive(true);

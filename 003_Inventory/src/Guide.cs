@@ -533,10 +533,10 @@ public class Guide : MonoBehaviour
 	{
 		switch (param.type)
 		{
-			case e_GuideType.BeFound:
+			case e_GuideType.ToInvitation:
 				TryAddOrRemoveItem(e_GuideKind.ToInvitationCode, param.ret);
 				break;
-			case e_GuideType.Found:
+			case e_GuideType.FromInvitation:
 				TryAddOrRemoveItem(e_GuideKind.FromInvitationCode, param.ret);
 				break;
 			case e_GuideType.Greet:
@@ -775,7 +775,7 @@ public class Guide : MonoBehaviour
 		{
 			CGmClCli.Instance.sendGmsvToBeFoundInvitationCodeRequest(new GmsvToBeFoundInvitationCodeRequest()
 				{
-					type = e_GuideType.Found
+					type = e_GuideType.FromInvitation
 				});
 		}
 	}

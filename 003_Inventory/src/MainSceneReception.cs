@@ -363,7 +363,7 @@ public sealed partial class MainScene : MonoBehaviour {
     // Any result not in this map is shown with the UNKNOWN message, so the lookup below cannot
     // throw.
     var watchResultMessages = new Dictionary<e_PvPWatchWarpFailure, MessageDataId> {
-      {e_PvPWatchWarpFailure.CANDIDATE_NOT_FOUND, new MessageDataId(3, 3, 2) },
+      {e_PvPWatchWarpFailure.NoExistFloor, new MessageDataId(3, 3, 2) },
       {e_PvPWatchWarpFailure.Error, new MessageDataId(3, 3, 4) },
     };
     var result = param.result;

@@ -66,7 +66,7 @@ public class PVPMapSelect : MonoBehaviour
 	private Dictionary<PvPScheduleId, PvPRatingData> myPvPRatingPointCache = new Dictionary<PvPScheduleId, PvPRatingData>();
 
 	/// <summary>
-	/// Any watch result not listed here is shown with the WATCH_RESULT_ERROR_UNKNOWN text.
+	/// Any watch result not listed here is shown with the Error text.
 	/// </summary>
 	private Dictionary<e_PvPWatchResult, MessageDataId> watchResultMessages = new Dictionary<e_PvPWatchResult, MessageDataId>
 	{
@@ -75,11 +75,11 @@ public class PVPMapSelect : MonoBehaviour
 			new MessageDataId(3u, 3u, 1u)
 		},
 		{
-			e_PvPWatchResult.WATCH_RESULT_NG_END_SESSION,
+			e_PvPWatchResult.NoExistGame,
 			new MessageDataId(3u, 3u, 3u)
 		},
 		{
-			e_PvPWatchResult.WATCH_RESULT_ERROR_UNKNOWN,
+			e_PvPWatchResult.Error,
 			new MessageDataId(3u, 3u, 4u)
 		}
 	};
@@ -336,7 +336,7 @@ public class PVPMapSelect : MonoBehaviour
 		e_PvPWatchResult watchResult = param.result;
 		if (!this.watchResultMessages.ContainsKey(watchResult))
 		{
-			watchResult = e_PvPWatchResult.WATCH_RESULT_ERROR_UNKNOWN;
+			watchResult = e_PvPWatchResult.Error;
 		}
 		MessageDataSheet messageDataSheet = MessageDataLoader.Instance.FindSheet(MessageDataSheetNames.SYSM);
 		MessageDataSheet messageDataSheet2 = MessageDataLoader.Instance.FindSheet(MessageDataSheetNames.PVP_);
