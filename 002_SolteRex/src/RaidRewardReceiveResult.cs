@@ -8,6 +8,5 @@ namespace SolteRex
         Success,
         Failed,
         Failed_OutSeason,
-        RaidReceiveRewardResult_TurnSeason,
     }
 }

@@ -15,7 +15,6 @@ namespace SolteRex
         InvalidServer,
         RaidlimitTimeOver,
         DONT_TUTORIAL_COMPLETE,
-        DontRevivalAlreadyTutorial,
         Other,
     }
 }

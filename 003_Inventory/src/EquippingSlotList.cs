@@ -429,13 +429,13 @@ public sealed class EquippingSlotList : MonoBehaviour {
                 break;
             case e_EquipItemResultSV.EQUIPITEM_RESULT_NOT_TWOHANDED:
                 break;
-            case e_EquipItemResultSV.EQUIPITEM_RESULT_NOT_TWOHANDED_EQUIP_FROM_RIGHT_FREE:
+            case e_EquipItemResultSV.EmptyRightHanded:
                 RemoveEquipmentWithEmptyRightHanded();
                 break;
-            case e_EquipItemResultSV.EQUIPITEM_RESULT_TWOHANDED_EQUIP:
+            case e_EquipItemResultSV.TwoHandedWithSield:
                 EquipWithTwoHandedWithSield();
                 break;
-            case e_EquipItemResultSV.EQUIPITEM_RESULT_NOHANDED_EQUIP:
+            case e_EquipItemResultSV.TwoHandedWithLeftHanded:
                 EquipWithTwoHandedWithLeftHanded();
                 break;
             case e_EquipItemResultSV.IncorrectUID:

@@ -473,7 +473,7 @@ public class RevivalWindow : MonoBehaviour
                 // 累積ポイントが足りない
                 RetryOrGoTown(MessageDataLoader.Instance.GetString(sheet, messageIdAccountPointShortage));
                 break;
-            case e_RevivalError.DontRevivalAlreadyTutorial:
+            case e_RevivalError.DoneTutorial:
                 // チュートリアル受注済み
                 RetryOrGoTown(MessageDataLoader.Instance.GetString(sheet, messageIdDoneTutorial));
                 break;

@@ -215,7 +215,7 @@ namespace Raid
 			if (param.result == RaidRewardReceiveResult.Success) {
 				ShowCommodityList(param.reward, param.bossId);
 			}
-			else if (param.result == RaidRewardReceiveResult.RaidReceiveRewardResult_TurnSeason) {
+			else if (param.result == RaidRewardReceiveResult.Failed_OutSeason) {
 				BattleRecordPage.ShowOutSeasonErrorDialog();
 			}
 
