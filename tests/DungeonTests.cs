@@ -110,13 +110,14 @@ public class DungeonTests : EngineTest
 
 
 	// The dungeon list as the menu opens it (outside town: levels; in town: rooms and the pass number button), with dungeon 5
-	// (group 1, 10 stamina) in the tables and open on the server; its row, level list, room list and pass number prefabs
+	// (group 1, 10 stamina, scheduled all day) in the tables and open on the server; its row, level list, room list and pass number prefabs
 	// built as they hold them, kept inactive.
 	DungeonList List(Chara me, bool town = false)
 	{
 		var area = AreaMapDataLoader.Instance;
-		area.Dungeons[new DungeonId(5)] = new DungeonInfoSrcData(new t_DungeonData { id = new DungeonId(5), group_id = new DungeonGroupId(1), stamina = 10, mode = (byte)e_DungeonMode.DUNGEON_1_OF_1_WAVE });
+		area.Dungeons[new DungeonId(5)] = new DungeonInfoSrcData(new t_DungeonData { id = new DungeonId(5), group_id = new DungeonGroupId(1), stamina = 10, mode = (byte)e_DungeonMode.WAVE });
 		area.DungeonGroups[new DungeonGroupId(1)] = new DungeonGroupInfoSrcData(new t_DungeonGroupData { group_id = new DungeonGroupId(1), type = e_DungeonType.NORMAL });
+		area.DungeonSchedule.Add(new DungeonScheduleInfoSrcData(new t_DungeonSchedule { group_id = new DungeonGroupId(1), dayOfWeek = e_DayOfWeek.Allday }));
 		Game.Dungeons[5] = (1, 10);
 		// Past the window's tutorial: the player has done it (its report sets its flag).
 		CGmClCli.Instance.sendGmsvTutorialCompletionReport(new GmsvTutorialCompletionReport { TutorialCompletionReportID = TutorialCompletionReport.completeDungeonTutorial });
@@ -355,7 +356,7 @@ public class DungeonTests : EngineTest
 		lock (Game.Accounts) me.RestingUntil = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds() + 120;
 		enter.Invoke(main, new object[] { 1u });
 		Frames(() => refused != null);
-		Assert.Equal(e_MatchingResult.HAS_NOT_RESTING_TIME, refused.m_reason);
+		Assert.Equal(e_MatchingResult.Kicked, refused.m_reason);
 		Assert.InRange(refused.m_kickedRemainingTime.Value, 100, 120);
 	}
 

@@ -57,4 +57,13 @@ public class EnumTests : EngineTest
 		Assert.Equal(3, slot.FindChildAs<UIStateSprite>("ClassIcon").State);
 		Assert.Equal(new Color(0, 0.2f, 1, 1), slot.FindChildAs<UISysFontLabel>("ClassLabel").color);
 	}
+
+	// Issue 21: two swords in hand take the swords' dual weapon type (BladeX), the animation table's weapon index.
+	[Fact]
+	public void DualSwordsShapeTakesTheirDualType()
+	{
+		StartMainSystem("AssetBundles", typeof(CharShapeDataLoader), typeof(ItemSrcDataLoader));
+		var shape = CharShapeDataLoader.Instance.GenerateCharShape(null, new t_PlayerShowingEquipment { m_leftHandItemSrcId = ShippedTables.Sword, m_rightHandItemSrcId = ShippedTables.Sword });
+		Assert.Equal((sbyte)e_WeaponType.BladeX, shape.m_weaponType);
+	}
 }
