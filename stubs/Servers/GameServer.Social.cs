@@ -89,8 +89,8 @@ namespace Servers
 
 		// The guide notices my page clears (the greeting log, the page, the signature) and what each counts: greetings
 		// received, characters invited with the own code, and (0 or 1) the code this character was invited with.
-		static readonly (e_GuideType Guide, e_GuideType Clear)[] guideClears = { (e_GuideType.Greet, e_GuideType.CheckMyPageGreetingLog), (e_GuideType.BeFound, e_GuideType.CheckMyPage), (e_GuideType.Found, e_GuideType.MyPageSignatureEdit) };
-		static int GuideCount(Chara c, e_GuideType t) { return t == e_GuideType.Greet ? c.Greetings.Count : t == e_GuideType.BeFound ? c.Invited : c.InvitedBy != 0 ? 1 : 0; }
+		static readonly (e_GuideType Guide, e_GuideType Clear)[] guideClears = { (e_GuideType.Greet, e_GuideType.CheckMyPageGreetingLog), (e_GuideType.ToInvitation, e_GuideType.CheckMyPage), (e_GuideType.FromInvitation, e_GuideType.MyPageSignatureEdit) };
+		static int GuideCount(Chara c, e_GuideType t) { return t == e_GuideType.Greet ? c.Greetings.Count : t == e_GuideType.ToInvitation ? c.Invited : c.InvitedBy != 0 ? 1 : 0; }
 
 		void MoveRoom(Link l, Chara c, uint room)
 		{
@@ -313,11 +313,10 @@ namespace Servers
 				var t = (GmsvCorrectFixedPhraseRequest.Unpack(b).m_MessageBody ?? "").Trim();
 				g.Reply(l, P.E_PROTOCOL_GmsvCorrectFixedPhraseResult, new GmsvCorrectFixedPhraseResult { m_isNGWord = g.NGWords.Any(t.Contains), m_MessageBody = t }.Pack());
 			}),
-			// Guide notices: one is on while its count has grown since my page cleared it (the checker of invitations sent asks with the first type).
+			// Guide notices: one is on while its count has grown since my page cleared it.
 			(P.E_PROTOCOL_GmsvToBeFoundInvitationCodeRequest, (g, l, a, c, b) =>
 			{
 				var t = GmsvToBeFoundInvitationCodeRequest.Unpack(b).type;
-				if (t == e_GuideType.ToInvitation) t = e_GuideType.BeFound;
 				g.Reply(l, P.E_PROTOCOL_GmsvToBeFoundInvitationCodeResult, new GmsvToBeFoundInvitationCodeResult { type = t,
 					ret = c != null && guideClears.Any(x => x.Guide == t) && GuideCount(c, t) > c.GuidesSeen.GetValueOrDefault(t) }.Pack());
 			}),
