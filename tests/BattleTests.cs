@@ -65,6 +65,23 @@ public class BattleTests : EngineTest
 	{
 		var me = Enter();
 		var main = Scene();
+		Revival(main);
+		string State(RevivalWindow w) { return Get(w, "windowType") + " " + ((VLPoint)Get(w, "requirePoint")).Value + "/" + ((VLPoint)Get(w, "usablePoint")).Value; }
+
+		var unpaid = main.InstantiateRevivalWindow();
+		Frames(() => unpaid.isActive);
+		Assert.Equal("AccountPointPurchase 0/0", State(unpaid));
+		Object.DestroyImmediate(unpaid.gameObject);
+
+		lock (Game.Accounts) Game.AccountOf(me).VLPoints = 30;
+		var paid = main.InstantiateRevivalWindow();
+		Frames(() => paid.isActive);
+		Assert.Equal("AccountPointUse 10/30", State(paid));
+	}
+
+	// The main scene's revival window prefab, as it holds its buttons, labels, treasure list and waiter.
+	internal static void Revival(MainScene main)
+	{
 		Set(main, "_revivalWindow", Prefab(g =>
 		{
 			var w = g.AddComponent<RevivalWindow>();
@@ -79,17 +96,6 @@ public class BattleTests : EngineTest
 				Set(w, f, v);
 			return w;
 		}));
-		string State(RevivalWindow w) { return Get(w, "windowType") + " " + ((VLPoint)Get(w, "requirePoint")).Value + "/" + ((VLPoint)Get(w, "usablePoint")).Value; }
-
-		var unpaid = main.InstantiateRevivalWindow();
-		Frames(() => unpaid.isActive);
-		Assert.Equal("AccountPointPurchase 0/0", State(unpaid));
-		Object.DestroyImmediate(unpaid.gameObject);
-
-		lock (Game.Accounts) Game.AccountOf(me).VLPoints = 30;
-		var paid = main.InstantiateRevivalWindow();
-		Frames(() => paid.isActive);
-		Assert.Equal("AccountPointUse 10/30", State(paid));
 	}
 
 	// A prefab (an asset: it does not wake) of t as Build makes it, with more parts added; its buttons carry colliders.

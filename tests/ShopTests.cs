@@ -44,8 +44,20 @@ public class ShopTests : EngineTest
 		pu.Start();
 		try
 		{
-			var me = Enter(typeof(InAppPurchaseListener));
+			var me = Enter(OwnPlayerLoaders.Append(typeof(InAppPurchaseListener)).ToArray());
+			// A player past the tutorials: its flags reach the client with its revive tutorial's report.
+			lock (Game.Accounts) me.Flags.UnionWith(new[] { PlayerFlag.TUTORIAL, PlayerFlag.flagGuildTutorialComplete });
+			CGmClCli.Instance.sendGmsvTutorialCompletionReport(new GmsvTutorialCompletionReport { TutorialCompletionReportID = TutorialCompletionReport.reviveTutorialCompleted });
+			Frames(() => TutorialFactory.IsPlayerFlag(PlayerFlag.completeReviveTutorial));
 			var main = WindowScene();
+			// As the main scene's warp sets it: floor times count from the warp's server time.
+			MainSystem.Instance.ClockSynchronizer.FloorTimeOrigin = ((GmsvWarp)MainSystem.Instance.InterSceneParameter).m_charWarp.m_serverTime;
+			var own = OwnPlayer(main, main.transform.Find("Camera").gameObject);
+			// Its model's death motions, as the model's bundle holds them: they play for a second.
+			var motions = own.Model.Root.AddComponent<Animation>();
+			foreach (var n in new[] { "ded0", "ded1" }) motions[n].clip.length = 1;
+			Set(main, "_mainMenu", typeof(StartHost).GetMethod("MainMenu", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { main.Anchor.gameObject }));
+			BattleTests.Revival(main);
 			ServerSelectScene.LastSelectedAddress = new ServerAddress("test", "127.0.0.1", Auth.Port.ToString(), "1", "AssetBundles", "127.0.0.1", pu.Port.ToString());
 			Set(main, "_chargeVLPointViewPrefab", Prefab(g =>
 			{
@@ -78,11 +90,11 @@ public class ShopTests : EngineTest
 			lock (Game.Accounts) Assert.Equal(100, Game.AccountOf(me).VLPoints);
 
 			Game.Die(me);
-			GmsvSomeoneRevivalNotify revived = null;
-			CGmClCli.Instance.OnRecvGmsvSomeoneRevivalNotify += r => revived = r;
-			CGmClCli.Instance.sendGmsvRequestRevival(new GmsvRequestRevival { m_eRevivalKind = e_RevivalKind.AccountPoint });
-			Frames(() => revived != null);
-			Assert.Equal(me.Uid, revived.m_uid.Value);
+			RevivalWindow w = null;
+			Frames(() => (w = main.Anchor.GetComponentInChildren<RevivalWindow>()) != null && w.isActive);
+			Assert.True(own.IsDead && w.RemainingTime > TimeSpan.Zero);
+			Click((Component)Get(w, "btLeft"));
+			Frames(() => !own.IsDead);
 			lock (Game.Accounts) Assert.Equal((false, 100 - Game.RevivalPrice), (me.Dead, Game.AccountOf(me).VLPoints));
 		}
 		finally { pu.Stop(); }

@@ -29,6 +29,8 @@ namespace Servers
 		public uint Falls;
 		public double Hp = 100, Mp = 50, MaxHp = 100, MaxMp = 50;
 		public uint Exp;
+		/// <summary>When c's floor began (its last warp); the floor times c is sent count from it.</summary>
+		public ServerTime FloorStart = new ServerTime();
 	}
 
 	public sealed partial class GameServer
@@ -85,7 +87,7 @@ namespace Servers
 		{
 			c.Map = map;
 			c.Dead = false;
-			return new GmsvWarp { m_charWarp = new t_CharWarp { m_floorUID = new FloorUID(map.Value), m_floorId = map } };
+			return WarpTo(c);
 		}
 
 		static readonly int battleHandlers = Register(
@@ -212,13 +214,15 @@ namespace Servers
 			(P.E_PROTOCOL_GmsvUseNormalAttackRequest, (g, l, a, c, b) => { var r = GmsvUseNormalAttackRequest.Unpack(b); g.Attack(l, c, r.m_skillSequence, r.m_x, r.m_y); }),
 			(P.E_PROTOCOL_GmsvUseSkillReq, (g, l, a, c, b) => { var r = GmsvUseSkillReq.Unpack(b); g.Attack(l, c, r.m_skillSequence, r.m_x, r.m_y, g.SkillTable.GetValueOrDefault(r.m_id.Value)?.m_mp ?? 0); }));
 
-		/// <summary>c dies where it stands: its client is asked to open the revival window (or revive by itself), its time limit the wait before a revival.</summary>
+		/// <summary>c dies where it stands: its client is told, then asked to open the revival window (or revive by itself), its time limit
+		/// (floor time) the wait before a revival from now.</summary>
 		public void Die(Chara c)
 		{
 			lock (Accounts)
 			{
 				c.Dead = true;
-				Reply(LinkOf(c), P.E_PROTOCOL_GmsvOpenRevivalWindowOrAutoRevival, new GmsvOpenRevivalWindowOrAutoRevival { m_clock = new FloorTime((int)WaveRevivalWait) }.Pack());
+				Reply(LinkOf(c), P.E_PROTOCOL_GmsvSomeoneDiedNotify, new GmsvSomeoneDiedNotify { m_uid = new CharacterUID(c.Uid) }.Pack());
+				Reply(LinkOf(c), P.E_PROTOCOL_GmsvOpenRevivalWindowOrAutoRevival, new GmsvOpenRevivalWindowOrAutoRevival { m_clock = new FloorTime((Now().Value - c.FloorStart.Value) * 1000 + (int)WaveRevivalWait) }.Pack());
 			}
 		}
 

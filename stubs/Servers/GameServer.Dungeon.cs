@@ -134,7 +134,8 @@ namespace Servers
 		}
 
 		/// <summary>The warp to c's map, as the messages that carry one hold it.</summary>
-		static GmsvWarp WarpTo(Chara c) { return new GmsvWarp { m_charWarp = new t_CharWarp { m_floorUID = new FloorUID(c.Map.Value), m_floorId = c.Map } }; }
+		/// <summary>c's warp to its map, whose floor begins now: floor times count from its server time.</summary>
+		static GmsvWarp WarpTo(Chara c) { c.FloorStart = Now(); return new GmsvWarp { m_charWarp = new t_CharWarp { m_floorUID = new FloorUID(c.Map.Value), m_floorId = c.Map, m_serverTime = c.FloorStart } }; }
 
 		/// <summary>Opens a room led by c (the caller has taken its stamina).</summary>
 		public Room OpenRoom(Chara c, uint dungeon, bool withPass = false, uint level = 1, string comment = "")
@@ -167,7 +168,7 @@ namespace Servers
 			c.Stamina -= Dungeons[id.Value].Stamina;
 			c.Map = DungeonLobbyMap;
 			Stamina(l, c);
-			Reply(l, P.E_PROTOCOL_GmsvWarp, new GmsvWarp { m_dungeonId = id, m_charWarp = new t_CharWarp { m_floorUID = new FloorUID(c.Map.Value), m_floorId = c.Map } }.Pack());
+			Reply(l, P.E_PROTOCOL_GmsvWarp, new GmsvWarp { m_dungeonId = id, m_charWarp = WarpTo(c).m_charWarp }.Pack());
 		}
 
 		void Join(Link l, Chara c, Room r)
@@ -352,7 +353,7 @@ namespace Servers
 				x.Members.Add(c);
 				g.TellLobby(x);
 				c.Map = g.PartyLobbyMap;
-				g.Reply(l, P.E_PROTOCOL_GmsvWarp, new GmsvWarp { m_charWarp = new t_CharWarp { m_floorUID = new FloorUID(c.Map.Value), m_floorId = c.Map } }.Pack()); }));
+				g.Reply(l, P.E_PROTOCOL_GmsvWarp, WarpTo(c).Pack()); }));
 
 		/// <summary>c lacks the stamina needed: a potion if c has one, else the price in the account's points.</summary>
 		void NeedStamina(Link l, Account a, Chara c, uint need)

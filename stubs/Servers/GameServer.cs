@@ -151,7 +151,7 @@ namespace Servers
 					sessions[l] = (a, ch);
 					Tickets(l, ch);
 					Reply(l, P.E_PROTOCOL_GmsvPlayerFlagNotify, new GmsvPlayerFlagNotify { m_flags = ch.Flags.ToArray() }.Pack());
-					Reply(l, P.E_PROTOCOL_GmsvWarp, new GmsvWarp { m_charWarp = new t_CharWarp { m_floorUID = new FloorUID(ch.Map.Value), m_floorId = ch.Map } }.Pack());
+					Reply(l, P.E_PROTOCOL_GmsvWarp, WarpTo(ch).Pack());
 					break;
 				case P.E_PROTOCOL_GmsvRequestPreloadData:
 					Reply(l, P.E_PROTOCOL_GmsvPreloadData, new GmsvPreloadData { m_playersSex = (e_Sex)(s.C?.Style?.m_sex ?? 0) }.Pack());

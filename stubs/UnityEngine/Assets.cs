@@ -92,8 +92,8 @@ namespace UnityEngine
 	public class AudioListener : Behaviour { }
 	public class AudioClip : Object { }
 
-	// Clips are placeholders with no length: a state reached by name exists, and plays out at once, raising its events.
-	// The first clip plays by itself before the first frame's Update (play automatically).
+	// Clips are placeholders, with no length unless given one: a state reached by name exists, and plays out at once, raising its
+	// events; its time runs on with the frames. The first clip plays by itself before the first frame's Update (play automatically).
 	public class Animation : Behaviour, IEnumerable
 	{
 		List<AnimationState> states = new List<AnimationState>();
@@ -123,6 +123,7 @@ namespace UnityEngine
 		public void Blend(string name, float targetWeight) { this[name].weight = targetWeight; }
 		public void CrossFade(string name, float fadeLength) { Play(name); }
 		public void Rewind() { foreach (var s in states) s.time = 0; }
+		internal void Advance(float delta) { foreach (var s in states) s.time += delta * s.speed; }
 		public void Stop() { Rewind(); }
 		public IEnumerator GetEnumerator() { return states.ToList().GetEnumerator(); }
 	}
@@ -133,7 +134,7 @@ namespace UnityEngine
 		public string name { get; private set; }
 		public AnimationClip clip { get; private set; }
 		public float time { get; set; }
-		public float length { get { return 0; } }
+		public float length { get { return clip.length; } }
 		public float normalizedTime { get { return length == 0 ? 1 : time / length; } set { time = value * length; } }
 		public float speed { get; set; } = 1;
 		public float weight { get; set; }
@@ -141,6 +142,8 @@ namespace UnityEngine
 	}
 	public class AnimationClip : Object
 	{
+		/// <summary>Seconds; a placeholder clip has none, a test's model may give its clips one.</summary>
+		public float length { get; set; }
 		internal readonly List<AnimationEvent> events = new List<AnimationEvent>();
 		public void AddEvent(AnimationEvent evt) { events.Add(evt); }
 	}

@@ -199,7 +199,7 @@ namespace UnityEngine
 			inFrame = true;
 			foreach (var b in Live()) if (Runs(b) && !b.started) { b.started = true; Send(b, "Start", null, false); }
 			foreach (var a in objects.ToList().SelectMany(g => g.comps.ToList()).OfType<Animation>())
-				if (!a.dead && a.enabled && a.awoken && a.go.activeInHierarchy && !a.started) { a.started = true; a.Play(); }
+				if (!a.dead && a.enabled && a.awoken && a.go.activeInHierarchy) { if (a.started) a.Advance(Time.delta); else { a.started = true; a.Play(); } }
 			foreach (var b in Live()) if (Runs(b) && b.started) Send(b, "Update", null, false);
 			RunCoroutines(false);
 			foreach (var b in Live()) if (Runs(b) && b.started) Send(b, "LateUpdate", null, false);
