@@ -51,6 +51,8 @@ public static class ShippedTables
 		{ ("SYSM", 5, 1, 15), "通信がタイムアウトしました。タイトルに戻ります。" },
 		{ ("SYSM", 133, 0, 21), "通信エラーが発生しました。" },
 		{ ("SYS2", 18, 2, 12), "通信エラーが発生しました。再度お試しください。" },
+		{ ("SYS2", 18, 2, 6), "招待できるギルドメンバーがいません。" },
+		{ ("SYSM", 90, 2, 3), "{0}をクリアしました！" },
 		{ ("AREA", 0, 0, TownMapId), "はじまりの街" },
 		// The PvP contest ranking (PvPRankingRankList, PvPRankingRankListItem).
 		{ ("PVP_", 4, 3, 0), "{0}位" },
@@ -136,6 +138,7 @@ public static class ShippedTables
 		// The guide's scrolling notices (Guide).
 		{ ("GUID", 2, 5, 1), "プレゼントが届いています。" },
 		{ ("GUID", 2, 7, 1), "挨拶ポイントが上限に達しています。" },
+		{ ("GUID", 2, 10, 1), "スタミナが最大まで回復しています。" },
 		{ ("GUID", 2, 14, 1), "ギルドメンバーが誰もログインしていません。" },
 		{ ("GUID", 2, 17, 1), "挨拶が届いています。" },
 		{ ("GUID", 2, 18, 3), "イベントギルドランキングが開催中です。" },
@@ -282,6 +285,9 @@ public static class ShippedTables
 		{ ("SYSM", 50, 0, 6), "最多撃破" },
 		{ ("SYS2", 35, 1, 1), "残り復活回数：{0}回" },
 		{ ("SYS2", 35, 1, 5), "{0}VCで復活" },
+		{ ("SYS2", 35, 2, 0), "ゲームオーバー" },
+		{ ("SYS2", 35, 2, 1), "復活回数の上限（{0}回）に達しました。" },
+		{ ("SYS2", 35, 2, 2), "結果へ" },
 		// Revival after death (RevivalWindow).
 		{ ("WNDW", 3, 1, 2), "町に戻る" },
 		{ ("WNDW", 3, 1, 5), "戦闘不能" },
@@ -291,6 +297,7 @@ public static class ShippedTables
 		{ ("WNDW", 3, 1, 103), "VCが足りません。購入しますか？" },
 		// PvP: the watch refusal and leaving the watch (PVPMapSelect, WatchingMenu).
 		{ ("PVP_", 3, 3, 4), "観戦できませんでした。" },
+		{ ("PVP_", 3, 3, 3), "観戦できる試合がありません。" },
 		{ ("PVP_", 5, 1, 1), "観戦を終了しますか？" },
 		// Raid: menu, raid points and keys (RaidMenuWindow, RaidPointBar, RaidMenuWindowKeys).
 		{ ("RAID", 1, 0, 0), "ノーマル" },
@@ -313,6 +320,8 @@ public static class ShippedTables
 		{ ("RAID", 1, 1, 41), "RPが足りません。（必要RP：{0}）" },
 		{ ("RAID", 1, 1, 44), "{0}VCを使用してRPを回復しますか？" },
 		{ ("RAID", 1, 1, 45), "（所持VC：{0}）" },
+		{ ("RAID", 1, 1, 42), "RP回復薬を使用しますか？" },
+		{ ("RAID", 1, 1, 43), "（所持数：{0}個）" },
 		{ ("RAID", 1, 1, 53), "Lv{0}" },
 		{ ("RAID", 1, 9, 2), "RP {0}" },
 		{ ("GILD", 1, 12, 10), "Lv{0}" },
@@ -324,6 +333,14 @@ public static class ShippedTables
 		{ ("RAID", 1, 1, 79), "報酬内訳" },
 		{ ("RAID", 1, 1, 80), "報酬はプレゼントボックスに送られます。" },
 		{ ("RAID", 1, 1, 81), "{0}の討伐報酬" },
+		{ ("RAID", 1, 1, 73), "報酬を受け取る" },
+		// Raid: the final result (RaidFinalResultWindow, RaidBattleResultsContent, RaidBattleRewardItem).
+		{ ("RAID", 1, 4, 3), "{0}人" },
+		{ ("RAID", 1, 4, 9), "参加人数" },
+		{ ("RAID", 1, 4, 15), "{0}分{1:00}秒" },
+		{ ("RAID", 1, 4, 19), "最大貢献者" },
+		{ ("RAID", 1, 4, 25), "参加報酬" },
+		{ ("RAID", 1, 4, 27), "自分の与ダメージ" },
 		// Raid: achievements (RaidAchievementMediator, RaidAchievementItem).
 		{ ("RAID", 1, 1, 100), "受取期限：{0}" },
 		{ ("RAID", 1, 1, 101), "討伐数：{0}/{1}" },
