@@ -55,7 +55,7 @@ public sealed class PvPController
 	{
 		{e_CharGroup.MONSTER, CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.PvP_TeamA)},
 		{e_CharGroup.NormalPlayer, CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.PvP_TeamA)},
-		{e_CharGroup.NormalNpc, CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.PvP_TeamB)},
+		{e_CharGroup.PvP_Team_B, CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.PvP_TeamB)},
 		{e_CharGroup.PvP_Team_C, CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.PvP_Icon_TowerDefault)},
 		{e_CharGroup.DROP_ITEM, Color.yellow},
 		{e_CharGroup.OTHER, Color.black},
