@@ -81,7 +81,7 @@ public class CoinShopListItem : MonoBehaviour
 		UISlicedSprite framePlus = itemIcon.FindChildAs<UISlicedSprite>("frame_plus");
 		ItemSlotFrame normalFrame = new ItemSlotFrame(frame, framePlus);
 
-		// Only ITEM prizes get a grade; ItemGrade keeps its previous value for other categories,
+		// Only Equip prizes get a grade; ItemGrade keeps its previous value for other categories,
 		// while the frame shows NONE.
 		if (PrizeData.prizeItem.category == e_CommodityCategory.Equip)
 		{

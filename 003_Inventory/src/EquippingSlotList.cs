@@ -294,7 +294,7 @@ public sealed class EquippingSlotList : MonoBehaviour {
     }
   
     /// <summary>
-    /// Adds up MAGIC_EFFECT_AWAKE_COST values from the gem socket bonuses and from the enabled
+    /// Adds up CostBonusEffect values from the gem socket bonuses and from the enabled
     /// equipment slot bonuses. Each value is truncated to int before it is added.
     /// </summary>
     private int GetBonusEffectCost(ItemInstance item) {

@@ -207,7 +207,7 @@ public class GuildMotionMessage : Window
 					com.setMotionMessage(one.message);
 					var col = Color.white;
 
-					// A player with no known relation counts as NONE, so only confirmed friends
+					// A player with no known relation counts as notFriend, so only confirmed friends
 					// get the friend color.
 					if (t.Result.GetOr(one.characterUID, Relation.notFriend) == Relation.friendship)
 					{

@@ -305,7 +305,7 @@ public sealed class GuildSearchWindow : Window
                 var relationColor = CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.MasterPlayerColor);
                 var color = Color.white;
                 // The leader's name is tinted only when the relation is the player's own. Unknown
-                // IDs fall back to NoneRelation and stay white.
+                // IDs fall back to notFriend and stay white.
                 if (t.Result.GetOr(g.masterID, Relation.notFriend) == Relation.MyslefRelation)
                     color = relationColor;
 

@@ -87,7 +87,7 @@ public class PvPMinimap : MonoBehaviour
 		base.transform.localPosition += Vector3.forward * 30f;
 		m_Material.mainTexture = MainScene.Instance.Geometry.Minimap;
 		m_Texture.color = m_Color;
-		// The map is rotated by 90 - 45 = 45 degrees for GROUP_B and by -90 - 45 = -135 degrees
+		// The map is rotated by 90 - 45 = 45 degrees for PvP_Team_B and by -90 - 45 = -135 degrees
 		// for every other group.
 		Quaternion quaternion = Quaternion.AngleAxis((float)((group != e_CharGroup.PvP_Team_B) ? (-90) : 90) - 45f, Vector3.forward);
 		// Converts world XZ into texture-local units, negated on both axes. Example: with a 512 px

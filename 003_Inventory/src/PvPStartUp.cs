@@ -42,7 +42,7 @@ public class PvPStartUp : MonoBehaviour
         set
         {
             m_BeginTime = value;
-            // Setting BeginTime also moves the countdown start back by PVP_READY_COUNT seconds, so
+            // Setting BeginTime also moves the countdown start back by BATTLE_START_COUNTDOWN_TIME seconds, so
             // BeginTime must be set before the countdown can appear.
             m_CountdownStartTime = value - TimeSpan.FromSeconds(CommonParameterLoader.Instance.getData(e_CommonParameter_Float.BATTLE_START_COUNTDOWN_TIME));
         }

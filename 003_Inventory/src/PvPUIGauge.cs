@@ -2,7 +2,7 @@ using SolteRex;
 using UnityEngine;
 
 /// <summary>
-/// Per-team point gauges and "points/BASEPOINT" text, refreshed on each server update.
+/// Per-team point gauges and "points/PVP_4T_BP_MAX" text, refreshed on each server update.
 /// </summary>
 public class PvPUIGauge : MonoBehaviour
 {
@@ -47,9 +47,9 @@ public class PvPUIGauge : MonoBehaviour
         // Teams index m_bp from TEAM_A, so TEAM_A is 0 and TEAM_B is 1.
         float size = Param.m_bp[(int)Group - (int)e_CharGroup.PvP_Team_A];
         size /= CommonParameterLoader.Instance.getIntData(e_CommonParameter_Int.PVP_4T_BP_MAX);
-        // Capped at full, so points above BASEPOINT still draw a full gauge.
+        // Capped at full, so points above PVP_4T_BP_MAX still draw a full gauge.
         size = Mathf.Min(size, 1.0f);
-        // Worked example: 250 points with BASEPOINT 1000 gives 0.25 * 188 = 47.
+        // Worked example: 250 points with PVP_4T_BP_MAX 1000 gives 0.25 * 188 = 47.
         size *= GAUGE_SIZE;
         return Mathf.Ceil(size);
     }

@@ -100,7 +100,7 @@ public sealed class RecentMessagesDialog : MonoBehaviour
                     if (mypage != null)
                     {
                         bool isGuildMember = sameGuildPlayers.Any((CharacterUID cuid) => cuid == m.m_greeterCUID);
-                        // A sender missing from the relations result counts as Unrelated, not as a
+                        // A sender missing from the relations result counts as notFriend, not as a
                         // friend.
                         bool isFriend = t.Result.GetOr(m.m_greeterCUID, Relation.notFriend) == Relation.friendship;
                         GameObject gameObject = _pageScroll.AddChild(_messageItemPrefab).RemovePanel();

@@ -271,7 +271,7 @@ public class StatusStreamspecificInfoOneUI : MonoBehaviour
 
     private void ShowAttributeIcon(EquippingItems equippingData)
     {
-        // The left side uses the Hand slot and the right side the Grasp slot; the left is ignored
+        // The left side uses the LHand slot and the right side the RHand slot; the left is ignored
         // under a two-handed weapon.
         ItemInstance leftWeapon = equippingData.FindByEquippedPosition(e_EquipType.LHand);
         if (leftWeapon != null && !equippingData.IsHaveTwoHandedWeapon) {

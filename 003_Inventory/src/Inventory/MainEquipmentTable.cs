@@ -164,7 +164,7 @@ namespace Inventory
                 ++idx;
             }
 
-            // 後からDELPUTY_JEWELRY_4を特殊装備枠に回す
+            // 後からTwoHand(両手持ち)を特殊装備枠に回す
             var deputy_jewelry_4 = equipments.Where(x => x.Value.EquipType == (int)e_EquipType.TwoHand);
             if (!deputy_jewelry_4.Any()) return;
             // The index 3 is hard-coded. If slots are reordered in the inspector, this must change
@@ -250,7 +250,7 @@ namespace Inventory
             // Slots 0–3 map one-to-one to the enum order; from slot 4 on the index shifts by one
             // to step over TwoHand, which has no slot of its own. Example: slot 4 maps to
             // equipTypeList[5]. TwoHand (0xc) is the fifth value in value order.
-            idx = idx < 4 ? idx : idx + 1; // DEPUTY_JEWELRY_4は除外
+            idx = idx < 4 ? idx : idx + 1; // TwoHandは除外
             return equipTypeList[idx];
         }
 
