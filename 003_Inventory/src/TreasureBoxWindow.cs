@@ -383,7 +383,6 @@ public sealed class TreasureBoxWindow : Window {
     protected override void OnDestroy()
     {
         MainScene.Instance.MainMenu.GetGuide().GuideCheck(e_GuideKind.NewTreasureBox, false);
-        MainScene.Instance.MainMenu.GetGuide().GuideCheck(e_GuideKind.NewTreasureBox, false);
         // The cache is tested with its implicit bool conversion; it stays unset when the initial
         // load never completed.
         if (havingTreasureBoxCache)
