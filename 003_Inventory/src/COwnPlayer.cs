@@ -492,7 +492,7 @@ public class COwnPlayer : CPlayer
 	{
 		base.UpdateBasicStatus(param);
 		COwnPlayerData.Instance.OnRecvUpdateBasicStatus(param);
-		FollowCamera.GetCameraExtension<PVPCamera>().Enable = e_CharGroup.PvP_Team_Before < CharGroup && CharGroup < e_CharGroup.PvP_Team_After;
+		FollowCamera.GetCameraExtension<PVPCamera>().Enable = e_CharGroup.PvP_Team_B == CharGroup;
 	}
 
 	private bool IsEnterableGrid(Vector3 grid)
