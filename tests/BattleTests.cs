@@ -79,25 +79,6 @@ public class BattleTests : EngineTest
 		Assert.Equal("AccountPointUse 10/30", State(paid));
 	}
 
-	// The main scene's revival window prefab, as it holds its buttons, labels, treasure list and waiter.
-	internal static void Revival(MainScene main)
-	{
-		Set(main, "_revivalWindow", Prefab(g =>
-		{
-			var w = g.AddComponent<RevivalWindow>();
-			UIButtonColor Button(string n) { var b = Part<UIButtonColor>(g, n); b.gameObject.AddComponent<BoxCollider>(); Part<UISprite>(b.gameObject, "Background"); Part<UISysFontLabel>(b.gameObject, "Label"); return b; }
-			var title = Part<Transform>(g, "Title").gameObject;
-			Part<UISlicedSprite>(title, "Back"); Part<UISysFontLabel>(title, "Label");
-			var timer = Part<Transform>(g, "Timer").gameObject; Part<UISysFontLabel>(timer, "Label");
-			foreach (var (f, v) in new (string, object)[] { ("btLeft", Button("Left")), ("btRight", Button("Right")), ("windowTitle", title), ("goTimer", timer),
-				("messageLabel", Part<UISysFontLabel>(g, "Message")), ("warningLabel", Part<UISysFontLabel>(g, "Warning")), ("treasureWarningLabel", Part<UISysFontLabel>(g, "TreasureWarning")),
-				("treasureBoxBackground", Part<UISprite>(g, "TreasureBack")), ("treasureBoxList", Part<RevivalWindowTreasureBoxList>(g, "TreasureList")),
-				("treasureBoxScrollbar", Part<Transform>(g, "Scrollbar").gameObject), ("waiter", Build<SuspendForLoadScreen>(g.transform, "Waiter")) })
-				Set(w, f, v);
-			return w;
-		}));
-	}
-
 	// A prefab (an asset: it does not wake) of t as Build makes it, with more parts added; its buttons carry colliders.
 	static Component Asset(Type t, params Type[] more)
 	{
@@ -181,10 +162,9 @@ public class BattleTests : EngineTest
 	// host builds it. The scene is awake for its tasks (its own Awake and Update still do not run).
 	void Ending(MainScene main)
 	{
-		var cli = CGmClCli.Instance;
-		cli.OnRecvGmsvOccur += (CGmClCliBase.DelegateTypeGmsvOccur)Delegate.CreateDelegate(typeof(CGmClCliBase.DelegateTypeGmsvOccur), main, "OccurReceived");
-		cli.OnRecvGmsvOpenResultWindowRequest += (CGmClCliBase.DelegateTypeGmsvOpenResultWindowRequest)Delegate.CreateDelegate(typeof(CGmClCliBase.DelegateTypeGmsvOpenResultWindowRequest), main, "OpenResultReceived");
-		cli.OnRecvGmsvResultInfo += (CGmClCliBase.DelegateTypeGmsvResultInfo)Delegate.CreateDelegate(typeof(CGmClCliBase.DelegateTypeGmsvResultInfo), main, "ResultInfoReceived");
+		Handle(main, "GmsvOccur", "OccurReceived");
+		Handle(main, "GmsvOpenResultWindowRequest", "OpenResultReceived");
+		Handle(main, "GmsvResultInfo", "ResultInfoReceived");
 		foreach (var n in new[] { "Prefab/MissionClear", "Prefab/Raid/MissionFailed" })
 			EngineHost.RegisterAsset(n, () => { var g = new GameObject(n); _ = g.AddComponent<Animation>()["Play"]; g.AddComponent<UISprite>(); g.AddComponent<UISpriteAnimationEventHandler>(); return g; });
 		EngineHost.RegisterAsset("Prefab/FrameAnchor", () => new GameObject("FrameAnchor").AddComponent<UIAnchor>().gameObject);
@@ -192,7 +172,7 @@ public class BattleTests : EngineTest
 		cam.AddComponent<UICameraAspectRatioAdjuster>();
 		var menu = Build<Transform>(cam.transform, "Menu").gameObject;
 		menu.SetActive(false);
-		Set(main, "_mainMenu", typeof(StartHost).GetMethod("MainMenu", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { menu }));
+		MainMenu(main, menu);
 		menu.SetActive(true);
 		main.gameObject.SetActive(true);
 	}
@@ -392,7 +372,7 @@ public class BattleTests : EngineTest
 		var me = Enter();
 		var main = WindowScene();
 		AdventureCutscene(main);
-		CGmClCli.Instance.OnRecvGmsvNotifyDyingDemonLordHuman += (CGmClCliBase.DelegateTypeGmsvNotifyDyingDemonLordHuman)Delegate.CreateDelegate(typeof(CGmClCliBase.DelegateTypeGmsvNotifyDyingDemonLordHuman), main, "ReceiveNotifyDyingDemonLordHuman");
+		Handle(main, "GmsvNotifyDyingDemonLordHuman", "ReceiveNotifyDyingDemonLordHuman");
 		Game.DemonLordHumanDies(me);
 		lock (Game.Accounts) Assert.True(me.DemonLordHumanDied);
 		Frames(() => { lock (Game.Accounts) return !me.DemonLordHumanDied; });

@@ -69,7 +69,7 @@ public class DungeonTests : EngineTest
 		var me = Enter();
 		var mate = Other(901, "Mate");
 		Other(902, "Outsider");
-		lock (Game.Accounts) { var guild = Game.GuildOf(me); guild.Members.Add(mate.Uid); mate.Guild = guild; }
+		lock (Game.Accounts) Game.Join(mate, Game.GuildOf(me));
 		var w = Build<PartyInvitingListWindow>(Scene(), "PartyInvitingListWindow");
 		Build<UISysFontLabel>((Component)Get(Get(w, "itemPrefab"), "playerButton"), "Label");
 		var grid = (UIGrid)Get(w, "grid");
@@ -395,7 +395,7 @@ public class DungeonTests : EngineTest
 		// The main menu, which holds the panel and which the panel locks, as the host builds it (under the screen's adjuster).
 		anchor.gameObject.SetActive(false);
 		scene.AddComponent<UICameraAspectRatioAdjuster>();
-		Set(main, "_mainMenu", typeof(StartHost).GetMethod("MainMenu", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { anchor.gameObject }));
+		MainMenu(main, anchor.gameObject);
 		Build<Transform>(anchor, "CharaScreenColliderController");
 		anchor.gameObject.SetActive(true);
 		var prefabs = new GameObject("Prefabs");
@@ -414,7 +414,7 @@ public class DungeonTests : EngineTest
 		Build<UISlicedSprite>(Build<Transform>(members, "ExpandButton"), "Background");
 		Build<UIGrid>(Build<UIDraggablePanel>(Build<UIPanel>(members, "ExpandPanel"), "ScrollList"), "Grid");
 		Set(main, "_partyLobbyCommandPrefab", lobby);
-		CGmClCli.Instance.OnRecvGmsvLobbyMemberStatus += (CGmClCliBase.DelegateTypeGmsvLobbyMemberStatus)Delegate.CreateDelegate(typeof(CGmClCliBase.DelegateTypeGmsvLobbyMemberStatus), main, "InitializeLobby");
+		Handle(main, "GmsvLobbyMemberStatus", "InitializeLobby");
 		CGmClCli.Instance.sendGmsvFinishWarp(new GmsvFinishWarp { m_success = true });
 		Frames(() => Get(main, "lobbyCommand") != null);
 		var panel = (LobbyCommand)Get(main, "lobbyCommand");

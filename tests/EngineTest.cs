@@ -70,14 +70,19 @@ public abstract class EngineTest : IDisposable
 	}
 
 	// Logs in, makes "Hero" and enters the game with it (the warp loads the main scene); returns the server's character.
-	protected Chara Enter(params Type[] loaders)
+	protected Chara Enter(params Type[] loaders) { return Enter(c => { }, loaders); }
+
+	// The same, the server's character given what the test needs before its login.
+	protected Chara Enter(Action<Chara> give, params Type[] loaders)
 	{
 		EngineHost.RegisterScene("Main", () => { });
 		LogIn(loaders);
 		var uid = CreateCharacter("Hero").m_uid;
+		Chara me;
+		lock (Game.Accounts) give(me = Game.Accounts.Values.SelectMany(a => a.Slots).First(c => c?.Uid == uid.Value));
 		CGmClCli.Instance.sendGmsvCharLogin(new GmsvCharLogin { m_uid = uid });
 		Frames(() => COwnPlayerData.Instance != null && MainSystem.Instance.InterSceneParameter is GmsvWarp && !MainSystem.Instance.IsLoadingScene);
-		lock (Game.Accounts) return Game.Accounts.Values.SelectMany(a => a.Slots).First(c => c?.Uid == uid.Value);
+		return me;
 	}
 
 	protected GmsvCharCreateRep CreateCharacter(string name)
@@ -152,6 +157,7 @@ public abstract class EngineTest : IDisposable
 
 	protected static object Get(object o, string field) => o.GetType().GetField(field, Fields).GetValue(o);
 	protected static void Set(object o, string field, object v) => o.GetType().GetField(field, Fields).SetValue(o, v);
+	protected static object Call(object o, string name, params object[] args) => o.GetType().GetMethod(name, Fields).Invoke(o, args);
 
 	// T on a new object as its prefab holds it: each empty [SerializeField] object or component (other than windows
 	// it opens) gets a child of the field's name carrying it (the game's own scripts filled the same way); named
@@ -278,6 +284,27 @@ public abstract class EngineTest : IDisposable
 		Set(main, "adventureFactory", factory.AddComponent<Adventure.AdventureFactory>());
 	}
 
+	// The scene's own handler of a reply (as MainScene.Awake subscribes it).
+	protected static void Handle(MainScene scene, string reply, string handler)
+	{
+		var f = typeof(CGmClCliBase).GetField("OnRecv" + reply);
+		f.SetValue(CGmClCli.Instance, Delegate.Combine((Delegate)f.GetValue(CGmClCli.Instance), Delegate.CreateDelegate(f.FieldType, scene, handler)));
+	}
+
+	// The main scene's main menu as the example's host builds it, under parent.
+	protected static void MainMenu(MainScene main, GameObject parent)
+	{
+		Set(main, "_mainMenu", typeof(StartHost).GetMethod("MainMenu", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { parent }));
+	}
+
+	// The sound table knows the sound effects the views play (each sounds as the shipped town theme).
+	protected static void Sounds()
+	{
+		var all = Garvoria.EffectX.SoundManager.Instance.allSoundData;
+		var theme = all.Values.First();
+		foreach (PlaySeType t in Enum.GetValues(typeof(PlaySeType))) all[AudioLoader.Instance.GetSeId(t)] = theme;
+	}
+
 	// Runs a game task on the main system until it is done; its result.
 	protected static T Run<T>(Task<T> task)
 	{
@@ -315,6 +342,25 @@ public abstract class EngineTest : IDisposable
 		return p;
 	}
 
+
+	// The main scene's revival window prefab, as it holds its buttons, labels, treasure list and waiter.
+	protected static void Revival(MainScene main)
+	{
+		Set(main, "_revivalWindow", Prefab(g =>
+		{
+			var w = g.AddComponent<RevivalWindow>();
+			UIButtonColor Button(string n) { var b = Part<UIButtonColor>(g, n); b.gameObject.AddComponent<BoxCollider>(); Part<UISprite>(b.gameObject, "Background"); Part<UISysFontLabel>(b.gameObject, "Label"); return b; }
+			var title = Part<Transform>(g, "Title").gameObject;
+			Part<UISlicedSprite>(title, "Back"); Part<UISysFontLabel>(title, "Label");
+			var timer = Part<Transform>(g, "Timer").gameObject; Part<UISysFontLabel>(timer, "Label");
+			foreach (var (f, v) in new (string, object)[] { ("btLeft", Button("Left")), ("btRight", Button("Right")), ("windowTitle", title), ("goTimer", timer),
+				("messageLabel", Part<UISysFontLabel>(g, "Message")), ("warningLabel", Part<UISysFontLabel>(g, "Warning")), ("treasureWarningLabel", Part<UISysFontLabel>(g, "TreasureWarning")),
+				("treasureBoxBackground", Part<UISprite>(g, "TreasureBack")), ("treasureBoxList", Part<RevivalWindowTreasureBoxList>(g, "TreasureList")),
+				("treasureBoxScrollbar", Part<Transform>(g, "Scrollbar").gameObject), ("waiter", Build<SuspendForLoadScreen>(g.transform, "Waiter")) })
+				Set(w, f, v);
+			return w;
+		}));
+	}
 
 	// What the own player's build reads: its model, status, items, skills and the town map.
 	protected static readonly Type[] OwnPlayerLoaders = { typeof(CharShapeDataLoader), typeof(ModelCache), typeof(MaterialCache), typeof(PlayerStatusLoader), typeof(ItemSrcDataLoader),

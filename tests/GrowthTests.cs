@@ -16,22 +16,6 @@ public class GrowthTests : EngineTest
 	}
 	GameObject scene;
 
-	// Logs in a new character as the character select does: the reply makes the own player's data, the warp loads
-	// the (here empty) town scene.
-	Chara LogInChara(params System.Type[] loaders) { return LogInChara(c => { }, loaders); }
-
-	// The same, the server's character given what the test needs before its login.
-	Chara LogInChara(System.Action<Chara> give, params System.Type[] loaders)
-	{
-		LogIn(loaders);
-		var created = CreateCharacter("Hero");
-		lock (Game.Accounts) give(Game.Accounts.Values.Select(a => a.Slots[0]).First(c => c != null));
-		EngineHost.RegisterScene("Main", () => { });
-		CGmClCli.Instance.sendGmsvCharLogin(new GmsvCharLogin { m_uid = created.m_uid });
-		Frames(() => COwnPlayerData.Instance != null && Application.loadedLevelName == "Main" && !MainSystem.Instance.IsLoadingScene);
-		lock (Game.Accounts) return Game.Accounts.Values.Select(a => a.Slots[0]).First(c => c != null);
-	}
-
 	static ushort[] Nos(System.Collections.Generic.IEnumerable<QuestNo> list) { return list.Select(q => q.Value).ToArray(); }
 
 	// K1 (and E4): the quest caches fill from the server; accept, abandon and reward (as QuestWindow sends them) move a
@@ -40,7 +24,7 @@ public class GrowthTests : EngineTest
 	[Fact]
 	public void K1_QuestsAcceptAbandonRewardThroughCaches()
 	{
-		var me = LogInChara();
+		var me = Enter();
 		var acceptable = Run(AcceptableQuestCache.Load());
 		var accepted = Run(AcceptedQuestCache.Load());
 		var completed = Run(CompletedQuestCache.Load());
@@ -84,7 +68,7 @@ public class GrowthTests : EngineTest
 	[Fact]
 	public void K2_TutorialReportSetsPairedFlagAndAcceptsQuest()
 	{
-		LogInChara();
+		Enter();
 		Assert.False(TutorialFactory.IsPlayerFlag(PlayerFlag.completeSellTutorial));
 		TutorialFactory.sendGmsvTutorialCompletionReport(TutorialCompletionReport.sellTutorialCompleted);
 		Frames(() => TutorialFactory.IsPlayerFlag(PlayerFlag.completeSellTutorial));
@@ -101,7 +85,7 @@ public class GrowthTests : EngineTest
 	[Fact]
 	public void K1_ClearedMissionCacheLoaded()
 	{
-		var me = LogInChara(typeof(AreaMapDataLoader));  // the cache looks its maps up
+		var me = Enter(typeof(AreaMapDataLoader));  // the cache looks its maps up
 		lock (Game.Accounts) me.Map = TutorialConfig.MissionForest5;
 		Game.EndMission(me, true, 90000, 0);
 		var cache = Run(ClearedMissionCache.Load());
@@ -112,7 +96,7 @@ public class GrowthTests : EngineTest
 	[Fact]
 	public void E1_SkillStatusThenUnpaidReset()
 	{
-		var me = LogInChara(typeof(SkillSrcDataLoader));
+		var me = Enter(typeof(SkillSrcDataLoader));
 		lock (Game.Accounts) me.Level = 5;
 		var skills = Run(SkillCache.Load());
 		Assert.Equal(5, skills.AllSkillPoint.Value);
@@ -158,17 +142,12 @@ public class GrowthTests : EngineTest
 		return window;
 	}
 
-	static void Call(object o, string name, params object[] args)
-	{
-		o.GetType().GetMethod(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(o, args);
-	}
-
 	// E2: the class-up window sends the chosen higher class, as its dialog's OK does; the reply sets the own
 	// player's class and closes the window.
 	[Fact]
 	public void E2_ClassUpWindowChangesOwnClass()
 	{
-		var me = LogInChara();
+		var me = Enter();
 		lock (Game.Accounts) me.Level = 20;
 		var window = ClassWindow<ClassUpWindow, ClassUpDetailView>();
 		Call(window, "SendGmsvRequestChangingToHigherClass", e_Class.Berserk, true);
@@ -183,7 +162,7 @@ public class GrowthTests : EngineTest
 	[Fact]
 	public void E3_ClassChangeWindowByTicket()
 	{
-		var me = LogInChara(c => c.ClassChangeTickets = 1);
+		var me = Enter(c => c.ClassChangeTickets = 1);
 		var main = WindowScene();
 		scene = main.gameObject;
 		var (window, ok) = ChangeWindow(main);
@@ -236,7 +215,7 @@ public class GrowthTests : EngineTest
 	[Fact]
 	public void E3_ClassChangeByPointsUnpaidThenPaid()
 	{
-		var me = LogInChara(typeof(InAppPurchaseListener));
+		var me = Enter(typeof(InAppPurchaseListener));
 		var main = WindowScene();
 		scene = main.gameObject;
 		var (window, ok) = ChangeWindow(main);
@@ -264,7 +243,7 @@ public class GrowthTests : EngineTest
 	[Fact]
 	public void K3_StoryCutInEndsWhenScriptHasNoLines()
 	{
-		LogInChara();
+		Enter();
 		var main = WindowScene();
 		scene = main.gameObject;
 		AdventureCutscene(main);

@@ -44,8 +44,6 @@ public class InventoryTests : EngineTest
 		lock (Game.Accounts) return c.Give(id);
 	}
 
-	static object Call(object o, string name, params object[] args) { return o.GetType().GetMethod(name, Any).Invoke(o, args); }
-
 	// D1: the main equipment table equips a bag item (the screen darkens); the stand-in wears it and the worn set
 	// is synced back. Equipping a worn item again sends nothing.
 	[Fact]
@@ -242,10 +240,9 @@ public class InventoryTests : EngineTest
 		var slot = Make<ItemInstanceSlot>();
 		var helm = COwnPlayerData.Instance.HavingItems.HavingItem.Single();
 		Set(slot, "item", helm);
-		// The shipped sound table holds only the town theme: the slot's sound is given the theme's; UI sounds play at the camera.
+		// UI sounds play at the camera.
 		var camera = new GameObject("Camera").AddComponent<Camera>();
-		var sounds = Garvoria.EffectX.SoundManager.Instance.allSoundData;
-		sounds[AudioLoader.Instance.GetSeId(PlaySeType.MoveItemSlot)] = sounds.Values.First();
+		Sounds();
 		Call(view, "OnDoubleClickBagIcon", slot);
 		Assert.True(view.NeedSyncEquipments());
 		view.SendSyncEquipments();
@@ -366,7 +363,7 @@ public class InventoryTests : EngineTest
 		var c = Enter(OwnPlayerLoaders);
 		var main = WindowScene();
 		var own = OwnPlayer(main, main.gameObject);
-		CGmClCli.Instance.OnRecvGmsvUnlockedSlotList += (CGmClCliBase.DelegateTypeGmsvUnlockedSlotList)System.Delegate.CreateDelegate(typeof(CGmClCliBase.DelegateTypeGmsvUnlockedSlotList), main, "UpdateUnlockedSlots");
+		Handle(main, "GmsvUnlockedSlotList", "UpdateUnlockedSlots");
 		Assert.Equal(new[] { SubSlotPlace.First }, own.UnlockedSlotList.UnlockedList);
 		var items = new[] { Held(c, 9003, e_ItemCategory.OneHandWeapon), Held(c, 9003, e_ItemCategory.OneHandWeapon) };
 		lock (Game.Accounts) Game.EquipTypes[9003] = e_EquipType.RHand;
@@ -391,15 +388,13 @@ public class InventoryTests : EngineTest
 		var c = Enter(OwnPlayerLoaders.Append(typeof(AudioLoader)).ToArray());
 		var main = WindowScene();
 		var own = OwnPlayer(main, main.gameObject);
-		foreach (var id in new[] { 9004u, 9005u }) ItemSrcDataLoader.Instance.Table[new ItemSrcId(id)] = new ItemSrc(new t_ItemSrcData { m_id = new ItemSrcId(id), m_category = (ushort)e_ItemCategory.Helm });
-		t_ItemData[] held;
-		lock (Game.Accounts) { held = new[] { c.Give(9005), c.Give(9004) }; Game.EquipTypes[9004] = e_EquipType.Head; }
+		var held = new[] { Held(c, 9005, e_ItemCategory.Helm), Held(c, 9004, e_ItemCategory.Helm) };
+		lock (Game.Accounts) Game.EquipTypes[9004] = e_EquipType.Head;
 		CGmClCli.Instance.sendGmsvRequestSyncHavingItems(new GmsvRequestSyncHavingItems());
 		Frames(() => COwnPlayerData.Instance.HavingItems.HavingItem.Count() == 2);
-		// The shipped sound table holds only the town theme: the drop's sound is given the theme's; UI sounds play at the camera.
+		// UI sounds play at the camera.
 		new GameObject("Camera").AddComponent<Camera>();
-		var sounds = Garvoria.EffectX.SoundManager.Instance.allSoundData;
-		sounds[AudioLoader.Instance.GetSeId(PlaySeType.MoveItemSlot)] = sounds.Values.First();
+		Sounds();
 		var list = Build<DressingSlotList>(main, "DressingSlotList");
 		list.DarkenStack = main.Darken;
 		Frames(() => true);

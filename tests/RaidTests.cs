@@ -174,13 +174,6 @@ public class RaidTests : EngineTest
 		Assert.Equal(4u, w._RaidPointBar.GetComponent<CMainMenuGauge>().Value);
 	}
 
-	// The scene's own handler of a reply (as MainScene.Awake subscribes it).
-	static void Handle(MainScene scene, string reply, string handler)
-	{
-		var f = typeof(CGmClCliBase).GetField("OnRecv" + reply);
-		f.SetValue(CGmClCli.Instance, Delegate.Combine((Delegate)f.GetValue(CGmClCli.Instance), Delegate.CreateDelegate(f.FieldType, scene, handler)));
-	}
-
 	// I5: in a raid battle, damage short of a step shows nothing; passing one shows the step's digits and the damage
 	// reward; the battle's time-out opens the time-out window with the entrants, RP and the boss HP left.
 	[Fact]

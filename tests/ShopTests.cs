@@ -56,8 +56,8 @@ public class ShopTests : EngineTest
 			// Its model's death motions, as the model's bundle holds them: they play for a second.
 			var motions = own.Model.Root.AddComponent<Animation>();
 			foreach (var n in new[] { "ded0", "ded1" }) motions[n].clip.length = 1;
-			Set(main, "_mainMenu", typeof(StartHost).GetMethod("MainMenu", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { main.Anchor.gameObject }));
-			BattleTests.Revival(main);
+			MainMenu(main, main.Anchor.gameObject);
+			Revival(main);
 			ServerSelectScene.LastSelectedAddress = new ServerAddress("test", "127.0.0.1", Auth.Port.ToString(), "1", "AssetBundles", "127.0.0.1", pu.Port.ToString());
 			Set(main, "_chargeVLPointViewPrefab", Prefab(g =>
 			{
@@ -183,7 +183,7 @@ public class ShopTests : EngineTest
 			return w;
 		}));
 		var cli = CGmClCli.Instance;
-		cli.OnRecvGmsvShowLoginBonusCondition += (CGmClCliBase.DelegateTypeGmsvShowLoginBonusCondition)Delegate.CreateDelegate(typeof(CGmClCliBase.DelegateTypeGmsvShowLoginBonusCondition), main, "ShowLoginBonusWindow");
+		Handle(main, "GmsvShowLoginBonusCondition", "ShowLoginBonusWindow");
 		cli.sendGmsvTakeLoginBonus(new GmsvTakeLoginBonus());
 		Frames(() => main.Anchor.GetComponentInChildren<LoginBonusWindow>() != null);
 		var shown = main.Anchor.GetComponentInChildren<LoginBonusWindow>();

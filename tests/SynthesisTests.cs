@@ -17,28 +17,12 @@ public class SynthesisTests : EngineTest
 	const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
 	GameObject root;
 
-	// Logs in, makes and enters a character, and gives it what the test needs on the server.
-	Chara Enter(Action<Chara> give, params Type[] loaders)
-	{
-		var c = Enter(loaders);
-		lock (Game.Accounts) give(c);
-		return c;
-	}
-
 	// The main scene as far as the windows use it (WindowScene); the tests build under it (root).
 	MainScene Scene()
 	{
 		var scene = WindowScene();
 		root = scene.gameObject;
 		return scene;
-	}
-
-	// The sound table knows the sound effects the views play (each sounds as the shipped town theme).
-	static void Sounds()
-	{
-		var all = Garvoria.EffectX.SoundManager.Instance.allSoundData;
-		var theme = all.Values.First();
-		foreach (PlaySeType t in Enum.GetValues(typeof(PlaySeType))) all[AudioLoader.Instance.GetSeId(t)] = theme;
 	}
 
 	static Type Script(string name) => typeof(MainScene).Assembly.GetType(name);
