@@ -534,8 +534,8 @@ public class RaidTests : EngineTest
 		main.PvPController.Dispose();
 	}
 
-	// H3: with no match running, the map select's watch request is refused (the stand-in answers the first commit's
-	// NoExistGame, which the window shows with its unknown-error text) in a dialog, and its darkening ends; with one
+	// H3: with no match running, the map select's watch request is refused (the stand-in answers NoExistGame,
+	// which the window shows with its own text) in a dialog, and its darkening ends; with one
 	// running, the server warps the watcher into the watch map, where the watching menu's exit returns to town.
 	[Fact]
 	public void H3_PvPWatchRefusedThenWatchedAndLeft()
