@@ -139,22 +139,6 @@ public class InventoryTests : EngineTest
 		Frames(() => label.Text == "20");
 	}
 
-	// D4: a held item put in the second sub place, once unlocked, comes back in the sub-equipment sync, and the own player holds it
-	// there (its effective rate keyed by the place).
-	[Fact]
-	public void D4_SubEquipSynced()
-	{
-		var c = Enter(OwnPlayerLoaders);
-		var main = WindowScene();
-		var own = OwnPlayer(main, main.gameObject);
-		var held = Held(c, 9001, e_ItemCategory.Helm);
-		Game.UnlockSubSlot(c, SubSlotPlace.Second);
-		CGmClCli.Instance.sendGmsvEquipSubEquipment(new GmsvEquipSubEquipment { itemUID = held.m_uid, place = SubSlotPlace.Second });
-		Frames(() => own.SubEquipments?.FindEquipment(held.m_uid) != null);
-		Assert.Equal(SubSlotPlace.Second, own.SubEquipments.FindEquipment(held.m_uid).Place);
-		Object.DestroyImmediate(main.gameObject);
-	}
-
 	// The sale view on a page, over a bag table, with the items listed for sale.
 	ItemSaleView Sale(InventoryRootWindow.PageType page, HavingItemSlotTable bag, IEnumerable<ItemInstance> items)
 	{
@@ -305,16 +289,12 @@ public class InventoryTests : EngineTest
 		Assert.Null(MainScene.Instance.Anchor.GetComponentInChildren<ItemDetailWindow>());
 	}
 
-	// L1: what the settings keep on the device reaches the game's readers: the sound manager takes the saved
-	// volume as it wakes, and the item detail size saved (as on closing the inventory) is read back after a restart.
+	// L1: the item detail size saved (as on closing the inventory) is read back after a restart (the volume's way from
+	// the settings window to the sound manager, saved and read again, is StartTests' L1).
 	[Fact]
 	public void L1_SavedSettingsReachTheirReaders()
 	{
 		StartMainSystem("AssetBundles");
-		ClientVolumeManager.Instance.BgmVolume = 0.25f;
-		var sound = new GameObject("Sound").AddComponent<Garvoria.EffectX.SoundManager>();
-		Assert.Equal(0.25f, (float)Get(sound, "_themeVolume"));
-		Object.DestroyImmediate(sound.gameObject);
 		var restart = typeof(ItemDetailDataManager).GetField("instance", BindingFlags.Static | BindingFlags.NonPublic);
 		ItemDetailDataManager.Instance.WindowMode = ItemEquipDetail.WindowMode.Maximum;
 		ItemDetailDataManager.Instance.Save();
@@ -356,7 +336,7 @@ public class InventoryTests : EngineTest
 	}
 
 	// D4: the first sub-equipment place is unlocked from the start, so a held item goes there by itself (the own
-	// player holds it there); the next waits for its place's unlocking, whose animation, once played, the server keeps as seen.
+	// player holds it there, its effective rate keyed by the place); the next waits for its place's unlocking, whose animation, once played, the server keeps as seen.
 	[Fact]
 	public void D4_SubEquipmentPlacesUnlockedAndFilled()
 	{
