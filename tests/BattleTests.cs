@@ -58,25 +58,17 @@ public class BattleTests : EngineTest
 		lock (Game.Accounts) Assert.Equal(Game.TownMap, me.Map);
 	}
 
-	// B3: without paid points the revival window offers to buy them (the server answers unpaid); once the test's own
-	// call pays, it offers the points against the price.
+	// B3: without paid points the revival window offers to buy them (the server answers unpaid). (With points it offers
+	// and pays them: ShopTests' J3, after the charge.)
 	[Fact]
-	public void B3_RevivalWindowUnpaidOffersPurchasePaidOffersPoints()
+	public void B3_RevivalWindowUnpaidOffersPurchase()
 	{
-		var me = Enter();
+		Enter();
 		var main = Scene();
 		Revival(main);
-		string State(RevivalWindow w) { return Get(w, "windowType") + " " + ((VLPoint)Get(w, "requirePoint")).Value + "/" + ((VLPoint)Get(w, "usablePoint")).Value; }
-
 		var unpaid = main.InstantiateRevivalWindow();
 		Frames(() => unpaid.isActive);
-		Assert.Equal("AccountPointPurchase 0/0", State(unpaid));
-		Object.DestroyImmediate(unpaid.gameObject);
-
-		lock (Game.Accounts) Game.AccountOf(me).VLPoints = 30;
-		var paid = main.InstantiateRevivalWindow();
-		Frames(() => paid.isActive);
-		Assert.Equal("AccountPointUse 10/30", State(paid));
+		Assert.Equal("AccountPointPurchase 0/0", Get(unpaid, "windowType") + " " + ((VLPoint)Get(unpaid, "requirePoint")).Value + "/" + ((VLPoint)Get(unpaid, "usablePoint")).Value);
 	}
 
 	// A prefab (an asset: it does not wake) of t as Build makes it, with more parts added; its buttons carry colliders.
