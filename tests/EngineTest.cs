@@ -297,6 +297,14 @@ public abstract class EngineTest : IDisposable
 		Set(main, "_mainMenu", typeof(StartHost).GetMethod("MainMenu", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { parent }));
 	}
 
+	// After LogIn: the character select as the example's host holds it, loaded.
+	protected static void CharSelect()
+	{
+		StartHost.Print = _ => { };
+		StartHost.Register();
+		Application.LoadLevel("CharSelect");
+	}
+
 	// The sound table knows the sound effects the views play (each sounds as the shipped town theme).
 	protected static void Sounds()
 	{

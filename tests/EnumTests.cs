@@ -49,9 +49,7 @@ public class EnumTests : EngineTest
 		LogIn();
 		CreateCharacter("Hero");
 		lock (Game.Accounts) Game.Accounts.Values.Single().Slots[0].Class = e_Class.Mage;
-		StartHost.Print = _ => { };
-		StartHost.Register();
-		Application.LoadLevel("CharSelect");
+		CharSelect();
 		Frames(() => Object.FindObjectsOfType<UISysFontLabel>().Any(l => l.name == "LevelLabel" && l.enabled && l.Text.StartsWith("LV")));
 		var slot = Object.FindObjectsOfType<UISysFontLabel>().Single(l => l.name == "LevelLabel" && l.enabled && l.Text.StartsWith("LV")).transform.parent.gameObject;
 		Assert.Equal(3, slot.FindChildAs<UIStateSprite>("ClassIcon").State);

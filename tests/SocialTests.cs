@@ -351,9 +351,7 @@ public class SocialTests : EngineTest
 		CreateCharacter("Hero");
 		var now = System.DateTimeOffset.UtcNow.ToUnixTimeSeconds();
 		lock (Game.Accounts) Game.Announcement = new AnnouncementSchedule { message = "Maintenance at five", startDate = new ServerTime((int)now - 60), endDate = new ServerTime((int)now + 3600), numberOfReplications = 2 };
-		StartHost.Print = _ => { };
-		StartHost.Register();
-		Application.LoadLevel("CharSelect");
+		CharSelect();
 		Frames(() => Object.FindObjectOfType<Announcer>()?.Current == "Maintenance at five");
 	}
 
