@@ -44,8 +44,6 @@ public class InventoryTests : EngineTest
 		lock (Game.Accounts) return c.Give(id);
 	}
 
-	static object Call(object o, string name, params object[] args) { return o.GetType().GetMethod(name, Any).Invoke(o, args); }
-
 	// D1: the main equipment table equips a bag item (the screen darkens); the stand-in wears it and the worn set
 	// is synced back. Equipping a worn item again sends nothing.
 	[Fact]
@@ -141,22 +139,6 @@ public class InventoryTests : EngineTest
 		Frames(() => label.Text == "20");
 	}
 
-	// D4: a held item put in the second sub place, once unlocked, comes back in the sub-equipment sync, and the own player holds it
-	// there (its effective rate keyed by the place).
-	[Fact]
-	public void D4_SubEquipSynced()
-	{
-		var c = Enter(OwnPlayerLoaders);
-		var main = WindowScene();
-		var own = OwnPlayer(main, main.gameObject);
-		var held = Held(c, 9001, e_ItemCategory.Helm);
-		Game.UnlockSubSlot(c, SubSlotPlace.Second);
-		CGmClCli.Instance.sendGmsvEquipSubEquipment(new GmsvEquipSubEquipment { itemUID = held.m_uid, place = SubSlotPlace.Second });
-		Frames(() => own.SubEquipments?.FindEquipment(held.m_uid) != null);
-		Assert.Equal(SubSlotPlace.Second, own.SubEquipments.FindEquipment(held.m_uid).Place);
-		Object.DestroyImmediate(main.gameObject);
-	}
-
 	// The sale view on a page, over a bag table, with the items listed for sale.
 	ItemSaleView Sale(InventoryRootWindow.PageType page, HavingItemSlotTable bag, IEnumerable<ItemInstance> items)
 	{
@@ -242,10 +224,9 @@ public class InventoryTests : EngineTest
 		var slot = Make<ItemInstanceSlot>();
 		var helm = COwnPlayerData.Instance.HavingItems.HavingItem.Single();
 		Set(slot, "item", helm);
-		// The shipped sound table holds only the town theme: the slot's sound is given the theme's; UI sounds play at the camera.
+		// UI sounds play at the camera.
 		var camera = new GameObject("Camera").AddComponent<Camera>();
-		var sounds = Garvoria.EffectX.SoundManager.Instance.allSoundData;
-		sounds[AudioLoader.Instance.GetSeId(PlaySeType.MoveItemSlot)] = sounds.Values.First();
+		Sounds();
 		Call(view, "OnDoubleClickBagIcon", slot);
 		Assert.True(view.NeedSyncEquipments());
 		view.SendSyncEquipments();
@@ -308,16 +289,12 @@ public class InventoryTests : EngineTest
 		Assert.Null(MainScene.Instance.Anchor.GetComponentInChildren<ItemDetailWindow>());
 	}
 
-	// L1: what the settings keep on the device reaches the game's readers: the sound manager takes the saved
-	// volume as it wakes, and the item detail size saved (as on closing the inventory) is read back after a restart.
+	// L1: the item detail size saved (as on closing the inventory) is read back after a restart (the volume's way from
+	// the settings window to the sound manager, saved and read again, is StartTests' L1).
 	[Fact]
 	public void L1_SavedSettingsReachTheirReaders()
 	{
 		StartMainSystem("AssetBundles");
-		ClientVolumeManager.Instance.BgmVolume = 0.25f;
-		var sound = new GameObject("Sound").AddComponent<Garvoria.EffectX.SoundManager>();
-		Assert.Equal(0.25f, (float)Get(sound, "_themeVolume"));
-		Object.DestroyImmediate(sound.gameObject);
 		var restart = typeof(ItemDetailDataManager).GetField("instance", BindingFlags.Static | BindingFlags.NonPublic);
 		ItemDetailDataManager.Instance.WindowMode = ItemEquipDetail.WindowMode.Maximum;
 		ItemDetailDataManager.Instance.Save();
@@ -359,14 +336,14 @@ public class InventoryTests : EngineTest
 	}
 
 	// D4: the first sub-equipment place is unlocked from the start, so a held item goes there by itself (the own
-	// player holds it there); the next waits for its place's unlocking, whose animation, once played, the server keeps as seen.
+	// player holds it there, its effective rate keyed by the place); the next waits for its place's unlocking, whose animation, once played, the server keeps as seen.
 	[Fact]
 	public void D4_SubEquipmentPlacesUnlockedAndFilled()
 	{
 		var c = Enter(OwnPlayerLoaders);
 		var main = WindowScene();
 		var own = OwnPlayer(main, main.gameObject);
-		CGmClCli.Instance.OnRecvGmsvUnlockedSlotList += (CGmClCliBase.DelegateTypeGmsvUnlockedSlotList)System.Delegate.CreateDelegate(typeof(CGmClCliBase.DelegateTypeGmsvUnlockedSlotList), main, "UpdateUnlockedSlots");
+		Handle(main, "GmsvUnlockedSlotList", "UpdateUnlockedSlots");
 		Assert.Equal(new[] { SubSlotPlace.First }, own.UnlockedSlotList.UnlockedList);
 		var items = new[] { Held(c, 9003, e_ItemCategory.OneHandWeapon), Held(c, 9003, e_ItemCategory.OneHandWeapon) };
 		lock (Game.Accounts) Game.EquipTypes[9003] = e_EquipType.RHand;
@@ -391,15 +368,13 @@ public class InventoryTests : EngineTest
 		var c = Enter(OwnPlayerLoaders.Append(typeof(AudioLoader)).ToArray());
 		var main = WindowScene();
 		var own = OwnPlayer(main, main.gameObject);
-		foreach (var id in new[] { 9004u, 9005u }) ItemSrcDataLoader.Instance.Table[new ItemSrcId(id)] = new ItemSrc(new t_ItemSrcData { m_id = new ItemSrcId(id), m_category = (ushort)e_ItemCategory.Helm });
-		t_ItemData[] held;
-		lock (Game.Accounts) { held = new[] { c.Give(9005), c.Give(9004) }; Game.EquipTypes[9004] = e_EquipType.Head; }
+		var held = new[] { Held(c, 9005, e_ItemCategory.Helm), Held(c, 9004, e_ItemCategory.Helm) };
+		lock (Game.Accounts) Game.EquipTypes[9004] = e_EquipType.Head;
 		CGmClCli.Instance.sendGmsvRequestSyncHavingItems(new GmsvRequestSyncHavingItems());
 		Frames(() => COwnPlayerData.Instance.HavingItems.HavingItem.Count() == 2);
-		// The shipped sound table holds only the town theme: the drop's sound is given the theme's; UI sounds play at the camera.
+		// UI sounds play at the camera.
 		new GameObject("Camera").AddComponent<Camera>();
-		var sounds = Garvoria.EffectX.SoundManager.Instance.allSoundData;
-		sounds[AudioLoader.Instance.GetSeId(PlaySeType.MoveItemSlot)] = sounds.Values.First();
+		Sounds();
 		var list = Build<DressingSlotList>(main, "DressingSlotList");
 		list.DarkenStack = main.Darken;
 		Frames(() => true);

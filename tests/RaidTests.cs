@@ -174,13 +174,6 @@ public class RaidTests : EngineTest
 		Assert.Equal(4u, w._RaidPointBar.GetComponent<CMainMenuGauge>().Value);
 	}
 
-	// The scene's own handler of a reply (as MainScene.Awake subscribes it).
-	static void Handle(MainScene scene, string reply, string handler)
-	{
-		var f = typeof(CGmClCliBase).GetField("OnRecv" + reply);
-		f.SetValue(CGmClCli.Instance, Delegate.Combine((Delegate)f.GetValue(CGmClCli.Instance), Delegate.CreateDelegate(f.FieldType, scene, handler)));
-	}
-
 	// I5: in a raid battle, damage short of a step shows nothing; passing one shows the step's digits and the damage
 	// reward; the battle's time-out opens the time-out window with the entrants, RP and the boss HP left.
 	[Fact]
@@ -541,8 +534,8 @@ public class RaidTests : EngineTest
 		main.PvPController.Dispose();
 	}
 
-	// H3: with no match running, the map select's watch request is refused (the stand-in answers the first commit's
-	// NoExistGame, which the window shows with its unknown-error text) in a dialog, and its darkening ends; with one
+	// H3: with no match running, the map select's watch request is refused (the stand-in answers NoExistGame,
+	// which the window shows with its own text) in a dialog, and its darkening ends; with one
 	// running, the server warps the watcher into the watch map, where the watching menu's exit returns to town.
 	[Fact]
 	public void H3_PvPWatchRefusedThenWatchedAndLeft()
