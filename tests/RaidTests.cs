@@ -462,7 +462,7 @@ public class RaidTests : EngineTest
 		var scene = Scene();
 		var now = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
 		var contest = new GmsvPvPContestData { contestUID = new PvPContestUID(5), scheduleID = new PvPScheduleId(1), mapID = new MapId(800), beginDateTime = new ServerTime(now - 60), endDateTime = new ServerTime(now + 3600) };
-		lock (Game.Accounts) { Game.PvPContests.Add(contest); Game.PvPStamina[800] = 120; }
+		lock (Game.Accounts) { Game.PvPContests.Add(contest); Game.AreaMaps[800] = new t_AreaMapData { id = new MapId(800), pvp_map = true, stamina = 120 }; }
 		var w = Build<PvPBannerInvitationWindow>(scene.Anchor, "PvPBannerInvitationWindow");
 		Set(w, "_ContestData", contest);
 		GmsvStaminaPaymentInformation offer = null;
@@ -470,7 +470,7 @@ public class RaidTests : EngineTest
 		Click((Component)Get(w, "_ConfirmButton"));
 		Frames(() => offer != null);
 		Assert.Equal(120u, offer.m_RequireStamina);
-		lock (Game.Accounts) Game.PvPStamina[800] = 30;
+		lock (Game.Accounts) Game.AreaMaps[800].stamina = 30;
 		Click((Component)Get(w, "_ConfirmButton"));
 		Frames(() => MainSystem.Instance.InterSceneParameter is GmsvWarp x && x.m_charWarp.m_floorId == Game.PartyLobbyMap && !MainSystem.Instance.IsLoadingScene);
 		lock (Game.Accounts) Assert.Equal((true, 800u), (Game.LobbyOf(c).Party, Game.LobbyOf(c).Destination.m_mapId.Value));

@@ -102,9 +102,7 @@ namespace Servers
 			(P.E_PROTOCOL_GmsvHaveNeedfulStaminaOfSelectedAreaMap, (g, l, a, c, b) =>
 			{
 				var r = GmsvHaveNeedfulStaminaOfSelectedAreaMap.Unpack(b);
-				var need = g.MapStamina(r.m_mapId);
-				if (c == null || c.Stamina >= need) g.Reply(l, P.E_PROTOCOL_GmsvConfirmWarpToAreaMap, new GmsvConfirmWarpToAreaMap { m_cuid = r.m_cuid, m_mapId = r.m_mapId, m_isParty = r.m_isParty }.Pack());
-				else g.NeedStamina(l, a, c, need);
+				g.CheckStamina(l, a, c, g.MapStamina(r.m_mapId), () => g.Reply(l, P.E_PROTOCOL_GmsvConfirmWarpToAreaMap, new GmsvConfirmWarpToAreaMap { m_cuid = r.m_cuid, m_mapId = r.m_mapId, m_isParty = r.m_isParty }.Pack()));
 			}),
 			(P.E_PROTOCOL_GmsvRequestWarp, (g, l, a, c, b) =>
 			{
@@ -126,20 +124,26 @@ namespace Servers
 			(P.E_PROTOCOL_GmsvRequestRevival, (g, l, a, c, b) =>
 			{
 				var kind = GmsvRequestRevival.Unpack(b).m_eRevivalKind;
-				var error = c == null || !c.Dead ? e_RevivalError.NotDied
-					: kind == e_RevivalKind.RevivalTicket ? (c.RevivalTickets > 0 ? e_RevivalError.None : e_RevivalError.RevivalTicketShortage)
-					: kind == e_RevivalKind.AccountPoint ? (a.VLPoints >= g.RevivalPrice ? e_RevivalError.None : e_RevivalError.AccountPointShortage)
-					: e_RevivalError.InvalidKind;
-				if (error == e_RevivalError.None)
-				{
-					if (kind == e_RevivalKind.RevivalTicket) g.Ticket(l, TicketKind.Revival, --c.RevivalTickets); else a.VLPoints -= g.RevivalPrice;
-					c.Dead = false;
-					g.Reply(l, P.E_PROTOCOL_GmsvSomeoneRevivalNotify, new GmsvSomeoneRevivalNotify { m_uid = new CharacterUID(c.Uid), m_x = c.X, m_y = c.Y, m_kind = kind }.Pack());
-				}
+				var error = g.Revive(l, a, c, c != null && c.Dead, kind);
+				if (error == e_RevivalError.None) g.Reply(l, P.E_PROTOCOL_GmsvSomeoneRevivalNotify, new GmsvSomeoneRevivalNotify { m_uid = new CharacterUID(c.Uid), m_x = c.X, m_y = c.Y, m_kind = kind }.Pack());
 				if (c != null && c.Wave > 0) g.Reply(l, P.E_PROTOCOL_GmsvWaveDungeonResurrectionResponse, new GmsvWaveDungeonResurrectionResponse { characterUID = new CharacterUID(c.Uid), error = error }.Pack());
 				else g.Reply(l, P.E_PROTOCOL_GmsvResponseRevival, new GmsvResponseRevival { cuid = new CharacterUID(c?.Uid ?? 0), error = error }.Pack());
 			}),
 			(P.E_PROTOCOL_GmsvClosedResultWindow, (g, l, a, c, b) => { if (c != null) c.ClosedResults++; }));
+
+		// c's revival of the kind, when it has died: refused short of a ticket, the account's points or (PvP) its team's battle
+		// points in bp; else paid (a ticket's new count told) and c lives again.
+		e_RevivalError Revive(Link l, Account a, Chara c, bool died, e_RevivalKind kind, uint[] bp = null, int team = 0)
+		{
+			var error = !died ? e_RevivalError.NotDied
+				: kind == e_RevivalKind.RevivalTicket ? (c.RevivalTickets > 0 ? e_RevivalError.None : e_RevivalError.RevivalTicketShortage)
+				: kind == e_RevivalKind.AccountPoint ? (a.VLPoints >= RevivalPrice ? e_RevivalError.None : e_RevivalError.AccountPointShortage)
+				: kind == e_RevivalKind.PvPBP && bp != null ? (bp[team] >= PvPRevivalBP ? e_RevivalError.None : e_RevivalError.BPShortage) : e_RevivalError.InvalidKind;
+			if (error != e_RevivalError.None) return error;
+			if (kind == e_RevivalKind.RevivalTicket) Ticket(l, TicketKind.Revival, --c.RevivalTickets); else if (kind == e_RevivalKind.AccountPoint) a.VLPoints -= RevivalPrice; else bp[team] -= PvPRevivalBP;
+			c.Dead = false;
+			return error;
+		}
 
 		/// <summary>Monsters on the field by uid: their map and place, the HP left and the experience their kill gives.</summary>
 		public readonly Dictionary<ulong, (MapId Map, float X, float Y, double Hp, uint Exp)> Monsters = new Dictionary<ulong, (MapId, float, float, double, uint)>();

@@ -86,12 +86,13 @@ namespace Servers
 			return x;
 		}
 
-		/// <summary>Enough stamina: confirm; else a potion if the character has one; else the price in VC.</summary>
+		/// <summary>Enough stamina: confirm; else a potion if the character has one; else the price in the account's points.</summary>
 		void CheckStamina(Link l, Account a, Chara c, uint need, System.Action confirm)
 		{
 			if (c == null) Reply(l, P.E_PROTOCOL_GmsvNotEnoughStamina, new GmsvNotEnoughStamina().Pack());
 			else if (c.Stamina >= need) confirm();
-			else NeedStamina(l, a, c, need);
+			else if (c.APPotions > 0) Reply(l, P.E_PROTOCOL_GmsvConfirmUseAPPotion, new GmsvConfirmUseAPPotion { m_RequireStamina = need }.Pack());
+			else Reply(l, P.E_PROTOCOL_GmsvStaminaPaymentInformation, new GmsvStaminaPaymentInformation { m_RequireStamina = need, m_PointNow = new VLPoint(a.VLPoints), m_RequirePoint = new VLPoint((int)StaminaPrice) }.Pack());
 		}
 
 		/// <summary>Sets the destination of c's lobby, telling c the result and the members the lobby.</summary>
@@ -354,13 +355,6 @@ namespace Servers
 				g.TellLobby(x);
 				c.Map = g.PartyLobbyMap;
 				g.Reply(l, P.E_PROTOCOL_GmsvWarp, WarpTo(c).Pack()); }));
-
-		/// <summary>c lacks the stamina needed: a potion if c has one, else the price in the account's points.</summary>
-		void NeedStamina(Link l, Account a, Chara c, uint need)
-		{
-			if (c.APPotions > 0) Reply(l, P.E_PROTOCOL_GmsvConfirmUseAPPotion, new GmsvConfirmUseAPPotion { m_RequireStamina = need }.Pack());
-			else Reply(l, P.E_PROTOCOL_GmsvStaminaPaymentInformation, new GmsvStaminaPaymentInformation { m_RequireStamina = need, m_PointNow = new VLPoint(a.VLPoints), m_RequirePoint = new VLPoint((int)StaminaPrice) }.Pack());
-		}
 
 		/// <summary>The stamina an area map takes (the area map table's; none for a map it does not hold).</summary>
 		uint MapStamina(MapId map) { return AreaMaps.GetValueOrDefault(map.Value)?.stamina ?? 0; }

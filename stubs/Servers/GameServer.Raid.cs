@@ -13,7 +13,7 @@
 // warps the watcher into PvPWatchMap; with none running it answers NoExistGame.
 // The entryable list splits the running battles of the difficulty asked: those of the character, of battles it entered,
 // of its guild or friends (no random) and the rest (random). An RP potion fills RP up. A PvP contest open now is entered
-// through a party lobby bound for its map (the stamina the map takes checked first, PvPStamina); a fallen member revives by a ticket,
+// through a party lobby bound for its map (the stamina the map takes, as the area map table holds it, checked first); a fallen member revives by a ticket,
 // account points (RevivalPrice) or its team's battle points (PvPRevivalBP), and the match is told.
 using System;
 using System.Collections.Generic;
@@ -65,8 +65,7 @@ namespace Servers
 	public sealed partial class GameServer
 	{
 		public readonly List<PvPMatch> PvPMatches = new List<PvPMatch>();
-		/// <summary>The stamina a PvP map takes, by map id (none listed: none), and the battle points a revival takes.</summary>
-		public readonly Dictionary<uint, uint> PvPStamina = new Dictionary<uint, uint>();
+		/// <summary>The battle points a revival takes.</summary>
 		public uint PvPRevivalBP = 100;
 		/// <summary>The map a watcher is warped into (a map of the kind "Watch").</summary>
 		public MapId PvPWatchMap = new MapId(900);
@@ -269,14 +268,9 @@ namespace Servers
 				var kind = GmsvPvPRevivalRequest.Unpack(b).m_eRevivalKind;
 				var m = g.PvPMatches.FirstOrDefault(x => c != null && x.Members.ContainsKey(c));
 				var team = m == null ? 0 : m.Members[c] - e_CharGroup.PvP_Team_A;
-				var error = m == null || !c.Dead ? e_RevivalError.NotDied
-					: kind == e_RevivalKind.RevivalTicket ? (c.RevivalTickets > 0 ? e_RevivalError.None : e_RevivalError.RevivalTicketShortage)
-					: kind == e_RevivalKind.AccountPoint ? (a.VLPoints >= g.RevivalPrice ? e_RevivalError.None : e_RevivalError.AccountPointShortage)
-					: kind == e_RevivalKind.PvPBP ? (m.Points[team] >= g.PvPRevivalBP ? e_RevivalError.None : e_RevivalError.BPShortage) : e_RevivalError.InvalidKind;
+				var error = g.Revive(l, a, c, m != null && c.Dead, kind, m?.Points, team);
 				g.Reply(l, P.E_PROTOCOL_GmsvPvPResponseRevival, new GmsvPvPResponseRevival { cuid = new CharacterUID(c?.Uid ?? 0), error = error }.Pack());
 				if (error != e_RevivalError.None) return;
-				if (kind == e_RevivalKind.RevivalTicket) c.RevivalTickets--; else if (kind == e_RevivalKind.AccountPoint) a.VLPoints -= g.RevivalPrice; else m.Points[team] -= g.PvPRevivalBP;
-				c.Dead = false;
 				foreach (var x in m.Members.Keys)
 				{
 					if (kind == e_RevivalKind.PvPBP) g.Push(x, P.E_PROTOCOL_GmsvPvPUpdateInfo, new GmsvPvPUpdateInfo { m_bp = m.Points.ToArray(), m_switchGroup = new e_CharGroup[4] }.Pack());
@@ -300,7 +294,7 @@ namespace Servers
 			(P.E_PROTOCOL_GmsvHaveNeedfulStaminaOfSelectedDestinationPvP, (g, l, a, c, b) =>
 			{
 				var q = GmsvHaveNeedfulStaminaOfSelectedDestinationPvP.Unpack(b);
-				g.CheckStamina(l, a, c, g.PvPStamina.GetValueOrDefault(q.m_mapId.Value), () => g.Reply(l, P.E_PROTOCOL_GmsvConfirmDestinationAtGuildLobbyPvP,
+				g.CheckStamina(l, a, c, g.MapStamina(q.m_mapId), () => g.Reply(l, P.E_PROTOCOL_GmsvConfirmDestinationAtGuildLobbyPvP,
 					new GmsvConfirmDestinationAtGuildLobbyPvP { m_uid = q.m_uid, m_id = q.m_id, m_mapId = q.m_mapId }.Pack()));
 			}),
 			(P.E_PROTOCOL_GmsvGuildLobbyDestinationSelectPvP, (g, l, a, c, b) => g.SelectDestination(l, c, new t_LobbyDestination { m_mapId = GmsvGuildLobbyDestinationSelectPvP.Unpack(b).m_mapId })),
