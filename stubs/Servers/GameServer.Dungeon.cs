@@ -134,9 +134,11 @@ namespace Servers
 			TellLobby(x);
 		}
 
-		/// <summary>The warp to c's map, as the messages that carry one hold it.</summary>
 		/// <summary>c's warp to its map, whose floor begins now: floor times count from its server time.</summary>
-		static GmsvWarp WarpTo(Chara c) { c.FloorStart = Now(); return new GmsvWarp { m_charWarp = new t_CharWarp { m_floorUID = new FloorUID(c.Map.Value), m_floorId = c.Map, m_serverTime = c.FloorStart } }; }
+		static GmsvWarp WarpTo(Chara c) { c.FloorStart = Now(); return Warp(c); }
+
+		/// <summary>The warp to c's map and floor, as the messages that carry one hold it.</summary>
+		static GmsvWarp Warp(Chara c) { return new GmsvWarp { m_charWarp = new t_CharWarp { m_floorUID = new FloorUID(c.Map.Value), m_floorId = c.Map, m_serverTime = c.FloorStart } }; }
 
 		/// <summary>Opens a room led by c (the caller has taken its stamina).</summary>
 		public Room OpenRoom(Chara c, uint dungeon, bool withPass = false, uint level = 1, string comment = "")

@@ -49,7 +49,7 @@ namespace Servers
 			lock (Accounts)
 			{
 				c.DemonLordHumanDied = true;
-				if (LinkOf(c) is Link l) Reply(l, P.E_PROTOCOL_GmsvNotifyDyingDemonLordHuman, new GmsvNotifyDyingDemonLordHuman().Pack());
+				Push(c, P.E_PROTOCOL_GmsvNotifyDyingDemonLordHuman, new GmsvNotifyDyingDemonLordHuman().Pack());
 			}
 		}
 

@@ -1,6 +1,6 @@
 // Stands in for the game server's inventory requests: held and worn items, equip, dress-up, sub-equipment, lock,
 // new-item mark, sale (bag or storage), bag capacity and item details.
-// The stand-in holds no item table: EquipTypes gives an item master's equip type (the dress-up slot it goes to by itself,
+// The item table holds no equip type: EquipTypes gives an item master's equip type (the dress-up slot it goes to by itself,
 // the type its sub-equipment is listed under) where a test sets one. Sub-equipment goes only to unlocked places (the
 // first at the start; UnlockSubSlot opens more); the slot numbers the bag's equipment is sorted in are kept.
 using System.Collections.Generic;
@@ -49,7 +49,7 @@ namespace Servers
 			lock (Accounts)
 			{
 				if (!c.Unlocked.Contains(p)) c.Unlocked.Add(p);
-				if (LinkOf(c) is Link l) Reply(l, P.E_PROTOCOL_GmsvUnlockedSlotList, UnlockedOf(c).Pack());
+				Push(c, P.E_PROTOCOL_GmsvUnlockedSlotList, UnlockedOf(c).Pack());
 			}
 		}
 

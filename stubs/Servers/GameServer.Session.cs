@@ -30,7 +30,7 @@ namespace Servers
 		void Continue(Link l, Chara c)
 		{
 			Reply(l, P.E_PROTOCOL_GmsvContinueLoginOK, new GmsvContinueLoginOK { serverIdentity = "stand-in", character = new CharacterUID(c.Uid), invitationCode = new InvitationCode(InvitationCodeOf(c)),
-				warp = new GmsvWarp { m_charWarp = new t_CharWarp { m_floorUID = new FloorUID(c.Map.Value), m_floorId = c.Map, m_serverTime = c.FloorStart } },
+				warp = Warp(c),
 				preload = new GmsvPreloadData { m_playersSex = (e_Sex)(c.Style?.m_sex ?? 0) } }.Pack());
 			Reply(l, P.E_PROTOCOL_GmsvPlayerFlagNotify, new GmsvPlayerFlagNotify { m_flags = c.Flags.ToArray() }.Pack());
 		}
