@@ -52,7 +52,7 @@ public static class StartHost
 		EngineHost.RegisterScene("Error", () => Scene<ErrorSceneController>(s =>
 		{
 			Fill(s, Anchor(), 2);
-			((Component)Field(typeof(ErrorSceneController), "confirmButton").GetValue(s)).gameObject.AddComponent<BoxCollider>();
+			Colliders(s);
 		}));
 	}
 
@@ -137,7 +137,15 @@ public static class StartHost
 	{
 		Set(c, pairs);
 		Fill(c, c.gameObject, 1);
-		foreach (var f in c.GetType().GetFields(All).Where(f => f.Name.EndsWith("Button"))) ((GameObject)f.GetValue(c)).AddComponent<BoxCollider>();
+		Colliders(c);
+	}
+
+	// The buttons among c's fields get their colliders, so that taps reach them.
+	static T Colliders<T>(T c) where T : Component
+	{
+		foreach (var f in c.GetType().GetFields(All).Where(f => f.Name.EndsWith("Button")))
+			(f.GetValue(c) is Component b ? b.gameObject : (GameObject)f.GetValue(c)).AddComponent<BoxCollider>();
+		return c;
 	}
 
 	// CharSelect: base panel with its named buttons, three slot buttons, the delete dialog.
@@ -190,7 +198,7 @@ public static class StartHost
 		Scene<MainScene>(s =>
 		{
 			Set(s, "_anchor", anchor.GetComponent<UIAnchor>(), "_mainMenu", MainMenu(anchor), "_overheadPanel", Prefab<OverheadPanel>(),
-				"_revivalWindow", Prefab<RevivalWindow>(), "_raidRevivalWindow", Prefab<RaidRevivalWindow>(), "webWindowPrefab", Prefab<WebWindow>(), "_settingWindowPrefab", SettingWindowPrefab(),
+				"_revivalWindow", Prefab<RevivalWindow>(), "_raidRevivalWindow", Prefab<RaidRevivalWindow>(), "webWindowPrefab", Prefab<WebWindow>(), "_settingWindowPrefab", Colliders(Prefab<SettingWindow>()),
 				"mapTitleEffectPrefab", Prefab<UIBaseAnimationEventHandler>(),
 				"_screenController", Part<CharaScreenController>(anchor, "ScreenController", "_selectMypageList", Prefab<ShowMypageList>()));
 			Fill(s, anchor, 3, f => f.Name is "_waiter" or "_virtualStick" or "_actionButton" or "_combatTextController" or "announcer" or "displayDamageEffect");
@@ -281,14 +289,6 @@ public static class StartHost
 		Kids(c);
 		Fill(c, c.gameObject, 2);
 		return c;
-	}
-
-	// The settings window as its prefab holds it: its sliders and boxes, and the close button with its collider.
-	static SettingWindow SettingWindowPrefab()
-	{
-		var w = Prefab<SettingWindow>();
-		((GameObject)Field(typeof(SettingWindow), "closeButton").GetValue(w)).AddComponent<BoxCollider>();
-		return w;
 	}
 
 	// A prefab asset of type t: built once, filled as a part is (depth levels), never woken until instantiated.

@@ -189,7 +189,7 @@ namespace UnityEngine
 		{
 			return objects.ToList().SelectMany(g => g.comps.ToList()).OfType<MonoBehaviour>();
 		}
-		static bool Runs(MonoBehaviour b) { return !b.dead && b.enabled && b.awoken && b.go.activeInHierarchy; }
+		static bool Runs(Behaviour b) { return !b.dead && b.enabled && b.awoken && b.go.activeInHierarchy; }
 
 		internal static void Frame()
 		{
@@ -199,7 +199,7 @@ namespace UnityEngine
 			inFrame = true;
 			foreach (var b in Live()) if (Runs(b) && !b.started) { b.started = true; Send(b, "Start", null, false); }
 			foreach (var a in objects.ToList().SelectMany(g => g.comps.ToList()).OfType<Animation>())
-				if (!a.dead && a.enabled && a.awoken && a.go.activeInHierarchy) { if (a.started) a.Advance(Time.delta); else { a.started = true; a.Play(); } }
+				if (Runs(a)) { if (a.started) a.Advance(Time.delta); else { a.started = true; a.Play(); } }
 			foreach (var b in Live()) if (Runs(b) && b.started) Send(b, "Update", null, false);
 			RunCoroutines(false);
 			foreach (var b in Live()) if (Runs(b) && b.started) Send(b, "LateUpdate", null, false);
