@@ -177,7 +177,7 @@ namespace Servers
 			me.m_basicStatus = new GmsvBasicCharStatusChanged { m_uid = me.m_common.m_uid, m_name = c.Name, m_level = new CharacterLevel(c.Level), m_maxHp = c.MaxHp, m_maxMp = c.MaxMp, m_charGroup = (byte)e_CharGroup.NormalPlayer };
 			me.m_volatileStatus = new GmsvVolatileCharStatusChanged { m_uid = me.m_common.m_uid, m_nowHp = c.Hp, m_nowMp = c.Mp, m_maxHp = c.MaxHp, m_maxMp = c.MaxMp,
 				m_moveSpeed = new t_MoveSpeed { m_walkSpeed = DefaultMoveSpeed.Walk, m_runSpeed = DefaultMoveSpeed.Run, m_lockSpeed = DefaultMoveSpeed.Lock, m_motionSpeed = 1 } };
-			me.m_playerStatus = new GmsvPlayerStatusChanged { m_uid = me.m_common.m_uid, m_class = c.Class, m_nowExp = c.Exp, m_money = (uint)c.Gold };
+			me.m_playerStatus = Status(c);
 			ItemSrcId Hand(int slot) => c.Wearing().FirstOrDefault(i => i.m_slotNo == slot)?.m_srcId ?? new ItemSrcId();
 			me.m_equipments.m_equipments = new t_PlayerMainEquipment { m_rightHandItemSrcId = Hand(3), m_leftHandItemSrcId = Hand(2) };
 			me.m_showingEquipments = new t_PlayerShowingEquipment { m_rightHandItemSrcId = Hand(3), m_leftHandItemSrcId = Hand(2) };

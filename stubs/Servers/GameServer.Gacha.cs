@@ -56,7 +56,7 @@ namespace Servers
 				// other characters); the client gets all flags set.
 				if (c == null || !c.Flags.Add(PlayerFlag.GachaSelectTutorial)) return;
 				c.GachaTutorialStarted = a.ClearedGachaTutorial = true;
-				g.Reply(l, P.E_PROTOCOL_GmsvPlayerFlagNotify, new GmsvPlayerFlagNotify { m_flags = c.Flags.ToArray() }.Pack());
+				g.Flags(l, c);
 			}));
 	}
 }

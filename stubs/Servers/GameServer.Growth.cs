@@ -216,7 +216,7 @@ namespace Servers
 				// A report sets its player flag, and the client gets all flags set.
 				var r = GmsvTutorialCompletionReport.Unpack(b).TutorialCompletionReportID;
 				if ((c = Me(a, c)) == null || !tutorialFlags.TryGetValue(r, out var f) && !Enum.TryParse(r.ToString(), out f) || !c.Flags.Add(f)) return;
-				g.Reply(l, P.E_PROTOCOL_GmsvPlayerFlagNotify, new GmsvPlayerFlagNotify { m_flags = c.Flags.ToArray() }.Pack());
+				g.Flags(l, c);
 			}),
 			// A tutorial's quest, known by id, is accepted when still acceptable, and the client told.
 			(P.E_PROTOCOL_GmsvAutomaticallyAcceptQuestByTutorial, (g, l, a, c, b) =>
@@ -254,6 +254,9 @@ namespace Servers
 			Reply(l, P.E_PROTOCOL_GmsvSynchronizeTickets, new GmsvSynchronizeTickets { tickets = new[] { (TicketKind.Revival, c.RevivalTickets), (TicketKind.SkillReset, c.SkillResetTickets), (TicketKind.ClassChange, c.ClassChangeTickets) }
 				.Select(t => new TicketData { name = t.Item1, amount = t.Item2 }).ToArray() }.Pack());
 		}
+
+		/// <summary>The player flags c has set, told to the client.</summary>
+		void Flags(Link l, Chara c) { Reply(l, P.E_PROTOCOL_GmsvPlayerFlagNotify, new GmsvPlayerFlagNotify { m_flags = c.Flags.ToArray() }.Pack()); }
 
 		/// <summary>One ticket's new count, told to the client.</summary>
 		void Ticket(Link l, TicketName name, int amount) { Reply(l, P.E_PROTOCOL_GmsvNoticeTicket, new GmsvNoticeTicket { ticket = new TicketData { name = name, amount = amount } }.Pack()); }

@@ -186,11 +186,13 @@ namespace Servers
 
 		static uint Power(Chara c) { return c == null ? 0 : (uint)c.Items.Where(i => c.Worn.ContainsKey(i.m_uid) || c.Sub.ContainsValue(i.m_uid)).Sum(i => 10 * (i.m_level + 1)); }
 
-		/// <summary>c's status, which the client copies whole: class, experience and money.</summary>
 		void Money(Link l, Chara c)
 		{
-			if (c != null) Reply(l, P.E_PROTOCOL_GmsvPlayerStatusChanged, new GmsvPlayerStatusChanged { m_uid = new CharacterUID(c.Uid), m_class = c.Class, m_nowExp = c.Exp, m_money = (uint)c.Gold }.Pack());
+			if (c != null) Reply(l, P.E_PROTOCOL_GmsvPlayerStatusChanged, Status(c).Pack());
 		}
+
+		/// <summary>c's status, which the client copies whole: class, experience and money (pushed by Money, held in c's appear).</summary>
+		static GmsvPlayerStatusChanged Status(Chara c) { return new GmsvPlayerStatusChanged { m_uid = new CharacterUID(c.Uid), m_class = c.Class, m_nowExp = c.Exp, m_money = (uint)c.Gold }; }
 
 		void Dressings(Link l, Chara c)
 		{

@@ -1,7 +1,6 @@
 // Stands in for the game server's session answers: the server clock (Unix seconds) and ping (M9), the invitation window's opening, a login elsewhere and a continued login (A6),
 // the device's push token kept on the account (L3); a continued login's end of warp, done as a warp's.
 using System;
-using System.Linq;
 using SolteRex;
 using P = SolteRex.CGmClCliBase.e_Protocol;
 
@@ -32,7 +31,7 @@ namespace Servers
 			Reply(l, P.E_PROTOCOL_GmsvContinueLoginOK, new GmsvContinueLoginOK { serverIdentity = "stand-in", character = new CharacterUID(c.Uid), invitationCode = new InvitationCode(InvitationCodeOf(c)),
 				warp = Warp(c),
 				preload = new GmsvPreloadData { m_playersSex = (e_Sex)(c.Style?.m_sex ?? 0) } }.Pack());
-			Reply(l, P.E_PROTOCOL_GmsvPlayerFlagNotify, new GmsvPlayerFlagNotify { m_flags = c.Flags.ToArray() }.Pack());
+			Flags(l, c);
 		}
 
 		/// <summary>The account logs in on another device: its session here gets GmsvKillSessionByOverridden, on which the client closes it.</summary>

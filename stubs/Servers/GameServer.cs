@@ -150,7 +150,7 @@ namespace Servers
 					if (ch == null) break;
 					sessions[l] = (a, ch);
 					Tickets(l, ch);
-					Reply(l, P.E_PROTOCOL_GmsvPlayerFlagNotify, new GmsvPlayerFlagNotify { m_flags = ch.Flags.ToArray() }.Pack());
+					Flags(l, ch);
 					Reply(l, P.E_PROTOCOL_GmsvWarp, WarpTo(ch).Pack());
 					break;
 				case P.E_PROTOCOL_GmsvRequestPreloadData:
