@@ -1,6 +1,6 @@
 // Stands in for the game server's inventory requests: held and worn items, equip, dress-up, sub-equipment, lock,
 // new-item mark, sale (bag or storage), bag capacity and item details.
-// The stand-in holds no item table: EquipTypes gives an item master's equip type (the dress-up slot it goes to by itself,
+// The item table holds no equip type: EquipTypes gives an item master's equip type (the dress-up slot it goes to by itself,
 // the type its sub-equipment is listed under) where a test sets one. Sub-equipment goes only to unlocked places (the
 // first at the start; UnlockSubSlot opens more); the slot numbers the bag's equipment is sorted in are kept.
 using System.Collections.Generic;
@@ -49,7 +49,7 @@ namespace Servers
 			lock (Accounts)
 			{
 				if (!c.Unlocked.Contains(p)) c.Unlocked.Add(p);
-				if (LinkOf(c) is Link l) Reply(l, P.E_PROTOCOL_GmsvUnlockedSlotList, UnlockedOf(c).Pack());
+				Push(c, P.E_PROTOCOL_GmsvUnlockedSlotList, UnlockedOf(c).Pack());
 			}
 		}
 
@@ -186,11 +186,13 @@ namespace Servers
 
 		static uint Power(Chara c) { return c == null ? 0 : (uint)c.Items.Where(i => c.Worn.ContainsKey(i.m_uid) || c.Sub.ContainsValue(i.m_uid)).Sum(i => 10 * (i.m_level + 1)); }
 
-		/// <summary>c's status, which the client copies whole: class, experience and money.</summary>
 		void Money(Link l, Chara c)
 		{
-			if (c != null) Reply(l, P.E_PROTOCOL_GmsvPlayerStatusChanged, new GmsvPlayerStatusChanged { m_uid = new CharacterUID(c.Uid), m_class = c.Class, m_nowExp = c.Exp, m_money = (uint)c.Gold }.Pack());
+			if (c != null) Reply(l, P.E_PROTOCOL_GmsvPlayerStatusChanged, Status(c).Pack());
 		}
+
+		/// <summary>c's status, which the client copies whole: class, experience and money (pushed by Money, held in c's appear).</summary>
+		static GmsvPlayerStatusChanged Status(Chara c) { return new GmsvPlayerStatusChanged { m_uid = new CharacterUID(c.Uid), m_class = c.Class, m_nowExp = c.Exp, m_money = (uint)c.Gold }; }
 
 		void Dressings(Link l, Chara c)
 		{
