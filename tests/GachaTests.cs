@@ -46,7 +46,7 @@ public class GachaTests : EngineTest
 	// J1: the main scene's gacha opener shows the server's gacha with the account's points; its lineup's draw button,
 	// with no points, offers the point shop and nothing is drawn (billing unpaid). Once the test's own call pays, the
 	// shop's close refreshes the points, the confirm dialog's submit draws, the points are spent and the result window
-	// shows the prize; the payment records hold it.
+	// shows the prize; the payment records hold it, and the money prize reaches the own player's money.
 	[Fact]
 	public void J1_GachaDrawUnpaidThenPaid()
 	{
@@ -106,6 +106,7 @@ public class GachaTests : EngineTest
 			Assert.Single(me.GachaRecords);
 			Assert.Equal(CommodityName.GetName(me.GachaRecords[0].commodity), Child<UISysFontLabel>(result.GetComponentsInChildren<Component>().First(x => x.GetType() == ResultItem), "itemName").Text);
 		}
+		Frames(() => COwnPlayerData.Instance.Money == me.GachaRecords[0].commodity.num);
 	}
 
 	// J1 records: the my-page's records button asks for the character's gacha payments; the record window (as its

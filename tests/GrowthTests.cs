@@ -92,7 +92,9 @@ public class GrowthTests : EngineTest
 		Assert.Equal(System.TimeSpan.FromSeconds(90), cache.Results[TutorialConfig.MissionForest5].Time);
 	}
 
-	// E1: the skill cache reads the character's points; a paid reset is refused, as billing answers unpaid.
+	// E1: the skill cache reads the character's points; the skill window's learning plan (as the window opens it) holds
+	// every group of the class's tree, none learnt; a group planned a level up and sent as the window commits it is
+	// learnt. A paid reset is refused, as billing answers unpaid.
 	[Fact]
 	public void E1_SkillStatusThenUnpaidReset()
 	{
@@ -102,6 +104,13 @@ public class GrowthTests : EngineTest
 		Assert.Equal(5, skills.AllSkillPoint.Value);
 		Assert.Equal(5, skills.CurrentSkillPoint.Value);
 		Assert.Equal(7, skills.ActiveSkills.Count);
+		var plan = new SkillTreeExpectedToLearn(skills);
+		Assert.All(SkillSrcDataLoader.Instance.GetTree(e_Class.Fighter).Groups, g => Assert.False(plan.GetExpectedLearnedSkillInstance(g.Id).IsLearned));
+		var thrust = ShippedTables.ThrustGroup;
+		plan.IncrementSkillLevel(thrust);
+		CGmClCli.Instance.sendGmsvLearnSkillRequest(new GmsvLearnSkillRequest { requestList = new[] { new LearnSkillRequestItem { skillGroupId = thrust, addLevel = plan.SkillLevelDifferenceFromOrigin(thrust) } } });
+		Frames(() => skills.LearnedSkills.Count == 1);
+		Assert.Equal(4, skills.CurrentSkillPoint.Value);
 
 		GmsvResponseSkillResetByVLPoint reset = null;
 		CGmClCli.Instance.OnRecvGmsvResponseSkillResetByVLPoint += r => reset = r;

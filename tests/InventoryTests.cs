@@ -37,11 +37,12 @@ public class InventoryTests : EngineTest
 		Frames(() => having.HavingItem.Count() == srcIds.Length);
 	}
 
-	// A held item of a new master id in the category.
+	// A held item of a new master id in the category (in the client's and the server's item tables).
 	t_ItemData Held(Chara c, uint id, e_ItemCategory category)
 	{
-		ItemSrcDataLoader.Instance.Table[new ItemSrcId(id)] = new ItemSrc(new t_ItemSrcData { m_id = new ItemSrcId(id), m_category = (ushort)category });
-		lock (Game.Accounts) return c.Give(id);
+		var d = new t_ItemSrcData { m_id = new ItemSrcId(id), m_category = (ushort)category };
+		ItemSrcDataLoader.Instance.Table[d.m_id] = new ItemSrc(d);
+		lock (Game.Accounts) { Game.ItemTable[id] = d; return c.Give(id); }
 	}
 
 	// D1: the main equipment table equips a bag item (the screen darkens); the stand-in wears it and the worn set
@@ -335,8 +336,8 @@ public class InventoryTests : EngineTest
 		Object.DestroyImmediate(main.gameObject);
 	}
 
-	// D4: the first sub-equipment place is unlocked from the start, so a held item goes there by itself (the own
-	// player holds it there, its effective rate keyed by the place); the next waits for its place's unlocking, whose animation, once played, the server keeps as seen.
+	// D4: the first sub-equipment place is unlocked from the start, so a held ring goes there by itself (the own
+	// player holds it there, of its type by its category, its effective rate keyed by the place); the next waits for its place's unlocking, whose animation, once played, the server keeps as seen.
 	[Fact]
 	public void D4_SubEquipmentPlacesUnlockedAndFilled()
 	{
@@ -345,13 +346,12 @@ public class InventoryTests : EngineTest
 		var own = OwnPlayer(main, main.gameObject);
 		Handle(main, "GmsvUnlockedSlotList", "UpdateUnlockedSlots");
 		Assert.Equal(new[] { SubSlotPlace.First }, own.UnlockedSlotList.UnlockedList);
-		var items = new[] { Held(c, 9003, e_ItemCategory.OneHandWeapon), Held(c, 9003, e_ItemCategory.OneHandWeapon) };
-		lock (Game.Accounts) Game.EquipTypes[9003] = e_EquipType.RHand;
+		var items = new[] { Held(c, 9003, e_ItemCategory.Ring), Held(c, 9003, e_ItemCategory.Ring) };
 		foreach (var (item, place) in new[] { (items[0], SubSlotPlace.First), (items[1], SubSlotPlace.Second) })
 		{
 			CGmClCli.Instance.sendGmsvAutomaticallyEquipSubEquipment(new GmsvAutomaticallyEquipSubEquipment { itemUID = item.m_uid });
 			Frames(() => own.SubEquipments?.FindEquipment(item.m_uid) != null);
-			Assert.Equal(place, own.SubEquipments.FindEquipment(item.m_uid).Place);
+			Assert.Equal((place, e_EquipType.Ring), (own.SubEquipments.FindEquipment(item.m_uid).Place, own.SubEquipments.FindEquipment(item.m_uid).Type));
 			Game.UnlockSubSlot(c, SubSlotPlace.Second);
 			Frames(() => own.UnlockedSlotList.IsUnlocked(SubSlotPlace.Second));
 		}
@@ -361,7 +361,7 @@ public class InventoryTests : EngineTest
 	}
 
 	// D3: a held helm dropped on the dress-up figure goes on by itself, at the slot of its equip type (the screen
-	// darkens until the reply); one whose type the server does not know puts nothing on, and the darkening still ends.
+	// darkens until the reply); one the server's item table does not hold puts nothing on, and the darkening still ends.
 	[Fact]
 	public void D3_DressUpByItself()
 	{
@@ -369,7 +369,7 @@ public class InventoryTests : EngineTest
 		var main = WindowScene();
 		var own = OwnPlayer(main, main.gameObject);
 		var held = new[] { Held(c, 9005, e_ItemCategory.Helm), Held(c, 9004, e_ItemCategory.Helm) };
-		lock (Game.Accounts) Game.EquipTypes[9004] = e_EquipType.Head;
+		lock (Game.Accounts) Game.ItemTable.Remove(9005);
 		CGmClCli.Instance.sendGmsvRequestSyncHavingItems(new GmsvRequestSyncHavingItems());
 		Frames(() => COwnPlayerData.Instance.HavingItems.HavingItem.Count() == 2);
 		// UI sounds play at the camera.

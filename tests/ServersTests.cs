@@ -96,19 +96,19 @@ public class ServersTests : IDisposable
 		Assert.Equal(e_LogoutResult.Success, gm.Got<GmsvCharLogoutRep>(() => gm.sendGmsvCharLogout(new GmsvCharLogout { m_uid = uid })).m_result);
 	}
 
-	// The purchase stand-in answers unpaid until the test sets PaidPoints.
+	// The purchase stand-in answers unpaid until the test sets Paid.
 	[Fact]
 	public void PurchaseUnpaidUnlessSet()
 	{
-		var pu = new PurchaseServer(0, game);
+		var pu = new PurchaseServer(0, game) { Products = new[] { new VLPointProductMaster { ProductId = new PuClProductId("p"), Point = new PuClVLPoint(100) } } };
 		pu.Start();
 		var c = new Pu();
 		c.OnRecvPacket += (id, b) => { if (id > 1 || id < 0) c.Dispatch(id, b); };
 		c.BeginSecureConnect("127.0.0.1", pu.Port, Pins(), delegate { });
 		Open(c, c.In);
-		var req = new PurchaseChargeVLPoint { accountUID = game.NewAccount().Uid, receipt = "r" };
+		var req = new PurchaseChargeVLPoint { accountUID = game.NewAccount().Uid, receipt = "{\"productId\":\"p\"}" };
 		Assert.Equal(e_PurchaseCodeChargeResult.InvalidReceipt, Await<PurchaseChargeVLPointResponseFailure>(c, c.In, () => c.sendPurchaseChargeVLPoint(req)).result);
-		pu.PaidPoints = 100;
+		pu.Paid = true;
 		Assert.Equal(100, Await<PurchaseChargeVLPointResponse>(c, c.In, () => c.sendPurchaseChargeVLPoint(req)).response.UserPoint.Value);
 		pu.Stop();
 	}

@@ -33,13 +33,15 @@ public class ShopTests : EngineTest
 
 	// J3: the shop opens the point view with the purchase server's products on show; a tap asks the store, which
 	// answers unpaid (cancelled): nothing charged, the view stays. Once the test's own calls pay (store and server),
-	// the tap charges the points to the game server's account, the store purchase is consumed and the view closes; a
-	// revival (B3) is then paid with those points, and the server tells the revival.
+	// the tap charges the product's points (with its gratis) to the game server's account, the store purchase is
+	// consumed and the view closes; another product charges its own. A revival (B3) is then paid with those points, and
+	// the server tells the revival.
 	[Fact]
 	public void J3_ChargeViewUnpaidStaysPaidCharges()
 	{
 		var pu = new PurchaseServer(0, Game) { Products = new[] {
 			new VLPointProductMaster { ProductId = new PuClProductId("vc100"), Price = new PuClVLPrice(120), Point = new PuClVLPoint(100), GratisPoint = new PuClVLPoint(5), IsExhibition = true, Description = "100" },
+			new VLPointProductMaster { ProductId = new PuClProductId("vc300"), Price = new PuClVLPrice(360), Point = new PuClVLPoint(300), GratisPoint = new PuClVLPoint(30), IsExhibition = true, Description = "300" },
 			new VLPointProductMaster { ProductId = new PuClProductId("old"), IsExhibition = false } } };
 		pu.Start();
 		try
@@ -73,7 +75,7 @@ public class ShopTests : EngineTest
 			MainSystem.Instance.VLPointCharger.OnRecvPurchaseChargeVLPointForGooglePlayResponse += r => charged = r;
 			var view = main.InstantiateChargeVLPointView(main.Anchor);
 			var grid = view.transform.Find("Grid");
-			Frames(() => grid.childCount == 1);
+			Frames(() => grid.childCount == 2);
 			var shown = grid.GetChild(0).gameObject;
 			Assert.Equal("105", shown.FindChildAs<UISysFontLabel>("Point").Text);
 
@@ -82,12 +84,19 @@ public class ShopTests : EngineTest
 			Assert.True(view != null && charged == null);
 
 			UnityPlayer.Paid = true;
-			pu.PaidPoints = 100;
+			pu.Paid = true;
 			UIClickListener.Get(shown).onClick(shown);
 			Frames(() => view == null);
-			Assert.Equal(100, charged.VaryPoint.Value);
+			Assert.Equal(105, charged.VaryPoint.Value);
 			Assert.Equal("", UnityPlayer.currentActivity.getPurchases());
-			lock (Game.Accounts) Assert.Equal(100, Game.AccountOf(me).VLPoints);
+			view = main.InstantiateChargeVLPointView(main.Anchor);
+			grid = view.transform.Find("Grid");
+			Frames(() => grid.childCount == 2);
+			shown = grid.GetChild(1).gameObject;
+			UIClickListener.Get(shown).onClick(shown);
+			Frames(() => view == null);
+			Assert.Equal(330, charged.VaryPoint.Value);
+			lock (Game.Accounts) Assert.Equal(435, Game.AccountOf(me).VLPoints);
 
 			Game.Die(me);
 			RevivalWindow w = null;
@@ -95,7 +104,7 @@ public class ShopTests : EngineTest
 			Assert.True(own.IsDead && w.RemainingTime > TimeSpan.Zero);
 			Click((Component)Get(w, "btLeft"));
 			Frames(() => !own.IsDead);
-			lock (Game.Accounts) Assert.Equal((false, 100 - Game.RevivalPrice), (me.Dead, Game.AccountOf(me).VLPoints));
+			lock (Game.Accounts) Assert.Equal((false, 435 - Game.RevivalPrice), (me.Dead, Game.AccountOf(me).VLPoints));
 		}
 		finally { pu.Stop(); }
 	}

@@ -29,9 +29,13 @@ public class SynthesisTests : EngineTest
 
 	ItemInstanceSlot Slot(ItemInstance item) { var s = Make<ItemInstanceSlot>(); Set(s, "item", item); return s; }
 
-	// The item table with master id 1, a helm.
-	static void Items() => typeof(ItemSrcDataLoader).GetProperty("Table").SetValue(ItemSrcDataLoader.Instance, new Dictionary<ItemSrcId, ItemSrc>
-		{ { new ItemSrcId(1), new ItemSrc(new t_ItemSrcData { m_id = new ItemSrcId(1), m_category = (ushort)e_ItemCategory.Helm }) } });
+	// The item table with master id 1, a helm that sells for 150, on the client and the server.
+	void Items()
+	{
+		var helm = new t_ItemSrcData { m_id = new ItemSrcId(1), m_category = (ushort)e_ItemCategory.Helm, m_sell = 150 };
+		typeof(ItemSrcDataLoader).GetProperty("Table").SetValue(ItemSrcDataLoader.Instance, new Dictionary<ItemSrcId, ItemSrc> { { helm.m_id, new ItemSrc(helm) } });
+		lock (Game.Accounts) Game.ItemTable[1] = helm;
+	}
 
 	// Box 7 on the stand-in holds the helm.
 	static readonly t_Commodity[] Helm = { new t_Commodity { category = e_CommodityCategory.Equip, commodityId = 1, num = 1 } };
@@ -261,7 +265,7 @@ public class SynthesisTests : EngineTest
 	}
 
 	// D12: the operate window opens one of two held boxes (the screen darkens); the stand-in gives an item from it; the result
-	// lists it picked for sale (common, within the auto-select range); selling and closing sells it for 100.
+	// lists it picked for sale (common, within the auto-select range); selling and closing sells it at its table price.
 	[Fact]
 	public void D12_OpenTreasureBoxAndSellWhatCameOut()
 	{
@@ -279,15 +283,17 @@ public class SynthesisTests : EngineTest
 		var opened = scene.Anchor.GetComponentsInChildren<Window>().Single(w => w.GetType() == Get(window, "ResultWindow").GetType());
 		Click((Component)Get(opened, "SellAndCloseButton"));
 		Frames(() => scene.Darken.Count == 0);
-		lock (Game.Accounts) { Assert.Null(me.Item(got)); Assert.Equal(100ul, me.Gold); }
+		lock (Game.Accounts) { Assert.Null(me.Item(got)); Assert.Equal(150ul, me.Gold); }
 	}
 
-	// D12: the operate window's selling button opens the box sale, which asks the price of the held boxes (200 for two) and
-	// sells them all; the operate window closes.
+	// D12: the operate window's selling button opens the box sale, which asks the price of the held boxes (300 for two,
+	// each holding a helm that sells for 150) and sells them all; the operate window closes.
 	[Fact]
 	public void D12_SellHeldTreasureBoxes()
 	{
 		var me = Enter(c => c.Boxes[7] = 2, typeof(ItemSrcDataLoader), typeof(AudioLoader), typeof(TreasureBoxDataLoader));
+		Game.TreasureBoxContents[7] = Helm;
+		Items();
 		Sounds();
 		var scene = Scene();
 		var window = OperateWindow(scene);
@@ -295,10 +301,10 @@ public class SynthesisTests : EngineTest
 		Click((Component)Get(button, "OpenWindowButton"));
 		Frames(() => scene.Darken.Count == 0);
 		var sale = scene.Anchor.GetComponentsInChildren<TreasureBoxSellingWindow>().Single(x => x.transform.parent == scene.Anchor.transform);
-		Assert.Equal("200", ((UISysFontLabel)Get(sale, "TreasureBoxPrice")).Text);
+		Assert.Equal("300", ((UISysFontLabel)Get(sale, "TreasureBoxPrice")).Text);
 		Click((Component)Get(sale, "sellingButton"));
 		Frames(() => scene.Darken.Count == 0);
-		lock (Game.Accounts) Assert.Equal((0u, 200ul), (me.Boxes[7], me.Gold));
+		lock (Game.Accounts) Assert.Equal((0u, 300ul), (me.Boxes[7], me.Gold));
 		Frames(() => window == null);
 	}
 

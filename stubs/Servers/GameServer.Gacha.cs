@@ -1,5 +1,5 @@
 // Stands in for the game server's gacha requests: the gacha list, a draw (paid from the account's points, which
-// nothing here credits), the payment records and the start of the gacha tutorial (which sets the player flag that the
+// nothing here credits; its prizes are paid out as presents are), the payment records and the start of the gacha tutorial (which sets the player flag that the
 // gacha window asks before it starts the tutorial). Its own rules: a draw names a gacha,
 // one of its price lists and the price it was shown; a price in season is paid (the discount while uses remain) and
 // gives the list's count of prizes, each drawn at random from the lineup.
@@ -27,7 +27,7 @@ namespace Servers
 		public t_Commodity[] GachaLineup = Enumerable.Range(1, 3).Select(i => new t_Commodity { category = e_CommodityCategory.Money, num = 1000 * i }).ToArray();
 		readonly Random gachaRandom = new Random();
 
-		GmsvGachaDrawResult Draw(Account a, Chara c, GmsvRequestGachaDraw r)
+		GmsvGachaDrawResult Draw(Link l, Account a, Chara c, GmsvRequestGachaDraw r)
 		{
 			var list = Gachas.FirstOrDefault(x => x.id == r.gachaId)?.priceLists.FirstOrDefault(x => x.priceId == r.gachaPriceId);
 			var price = list?.prices.FirstOrDefault(x => x.paymentType == r.price.paymentType && x.amount == r.price.amount);
@@ -40,14 +40,16 @@ namespace Servers
 			if (result != GachaValidation.Success) return new GmsvGachaDrawResult { validation = result, gachaPriceId = r.gachaPriceId };
 			a.VLPoints -= (int)amount;
 			if (price.remainingDiscountCount > 0) price.remainingDiscountCount--;
-			var prizes = Enumerable.Range(0, (int)list.count).Select(_ => new GachaPrize { commodity = GachaLineup[gachaRandom.Next(GachaLineup.Length)] }).ToArray();
+			var drawn = Enumerable.Range(0, (int)list.count).Select(_ => GachaLineup[gachaRandom.Next(GachaLineup.Length)]).ToArray();
+			var uids = PayOut(l, c, drawn);
+			var prizes = drawn.Select((x, k) => new GachaPrize { commodity = x, itemUID = uids[k] }).ToArray();
 			c.GachaRecords.AddRange(prizes.Select(p => new GachaPaymentRecordForClient { paymentType = price.paymentType, gachaId = r.gachaId, paymentDateTime = Now(), commodity = p.commodity }));
 			return new GmsvGachaDrawResult { validation = result, gachaPriceId = r.gachaPriceId, prizes = prizes };
 		}
 
 		static readonly int gachaHandlers = Register(
 			(P.E_PROTOCOL_GmsvRequestGachaList, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvGachaList, new GmsvGachaList { gachas = g.Gachas.ToArray() }.Pack())),
-			(P.E_PROTOCOL_GmsvRequestGachaDraw, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvGachaDrawResult, g.Draw(a, c, GmsvRequestGachaDraw.Unpack(b)).Pack())),
+			(P.E_PROTOCOL_GmsvRequestGachaDraw, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvGachaDrawResult, g.Draw(l, a, c, GmsvRequestGachaDraw.Unpack(b)).Pack())),
 			(P.E_PROTOCOL_GmsvRequestGachaPaymentRecords, (g, l, a, c, b) =>
 				g.Reply(l, P.E_PROTOCOL_GmsvGachaPaymentRecords, new GmsvGachaPaymentRecords { paymentRecords = c?.GachaRecords.ToArray() ?? new GachaPaymentRecordForClient[0] }.Pack())),
 			(P.E_PROTOCOL_GmsvStartGachaTutorial, (g, l, a, c, b) =>

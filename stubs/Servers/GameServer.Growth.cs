@@ -94,10 +94,12 @@ namespace Servers
 		QuestBasicData[] Acceptable(Chara c) { return QuestRewards.Keys.Where(n => !c.Quests.ContainsKey(n) && !c.QuestsDone.Contains(n)).Select(n => Quest(this, n)).ToArray(); }
 		static ulong[] ClearFlags(Chara c) { var f = new ulong[1 + (c.QuestsDone.DefaultIfEmpty((ushort)0).Max() >> 6)]; foreach (var n in c.QuestsDone) f[n >> 6] |= 1UL << (n & 63); return f; }
 
+		// Every group of c's class's tree (level 0 where nothing is learnt), and any other c has learnt.
 		void SkillStatus(Link l, Chara c)
 		{
+			var groups = (SkillTrees.GetValueOrDefault(c.Class)?.groups.Select(x => x.id.Value) ?? new uint[0]).Union(c.Skills.Keys);
 			Reply(l, P.E_PROTOCOL_GmsvTellCurrentSkillLearnStatus, new GmsvTellCurrentSkillLearnStatus { targetClass = c.Class, totalSkillPoints = new SkillPoint((int)c.Level), unassignedSkillPoints = new SkillPoint(c.UnassignedSkillPoints),
-				learnts = c.Skills.Select(s => new LearnedSkillInstanceRaw { skillGroupId = new SkillGroupId(s.Key), level = new SkillLevel(s.Value) }).ToArray(), skillSlot = c.SkillSlots }.Pack());
+				learnts = groups.Select(s => new LearnedSkillInstanceRaw { skillGroupId = new SkillGroupId(s), level = new SkillLevel(c.Skills.GetValueOrDefault(s)) }).ToArray(), skillSlot = c.SkillSlots }.Pack());
 		}
 
 		static readonly int growthHandlers = Register(

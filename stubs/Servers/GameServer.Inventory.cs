@@ -1,7 +1,7 @@
 // Stands in for the game server's inventory requests: held and worn items, equip, dress-up, sub-equipment, lock,
 // new-item mark, sale (bag or storage), bag capacity and item details.
-// The item table holds no equip type: EquipTypes gives an item master's equip type (the dress-up slot it goes to by itself,
-// the type its sub-equipment is listed under) where a test sets one. Sub-equipment goes only to unlocked places (the
+// An item's equip type (the dress-up slot it goes to by itself, the type its sub-equipment is listed under) comes from its
+// master's category in the item table, as the client's ItemInstance.EquipType reads it. Sub-equipment goes only to unlocked places (the
 // first at the start; UnlockSubSlot opens more); the slot numbers the bag's equipment is sorted in are kept.
 using System.Collections.Generic;
 using System.Linq;
@@ -41,7 +41,17 @@ namespace Servers
 
 	public sealed partial class GameServer
 	{
-		public readonly Dictionary<uint, e_EquipType> EquipTypes = new Dictionary<uint, e_EquipType>();
+		static readonly Dictionary<e_ItemCategory, e_EquipType> equipTypes = new Dictionary<e_ItemCategory, e_EquipType>
+		{
+			{ e_ItemCategory.Helm, e_EquipType.Head }, { e_ItemCategory.Armor, e_EquipType.UBody }, { e_ItemCategory.Fold, e_EquipType.LBody },
+			{ e_ItemCategory.Helm_Armor, e_EquipType.Head | e_EquipType.UBody }, { e_ItemCategory.Helm_Fold, e_EquipType.Head | e_EquipType.LBody },
+			{ e_ItemCategory.Helm_Armor_Fold, e_EquipType.Head | e_EquipType.UBody | e_EquipType.LBody }, { e_ItemCategory.Shield, e_EquipType.LHand },
+			{ e_ItemCategory.OneHandWeapon, e_EquipType.RHand }, { e_ItemCategory.TwoHandWeapon, e_EquipType.TwoHand }, { e_ItemCategory.Ring, e_EquipType.Ring },
+			{ e_ItemCategory.Necklace, e_EquipType.Necklace }, { e_ItemCategory.Belt, e_EquipType.Belt }, { e_ItemCategory.Wrist, e_EquipType.Wrist },
+		};
+
+		/// <summary>An item's equip type from its master's category (0: none, or a master the table does not hold).</summary>
+		e_EquipType EquipType(t_ItemData i) { return ItemTable.TryGetValue(i.m_srcId.Value, out var s) ? equipTypes.GetValueOrDefault((e_ItemCategory)s.m_category) : 0; }
 
 		/// <summary>Unlocks a sub-equipment place of c's, telling c.</summary>
 		public void UnlockSubSlot(Chara c, SubSlotPlace p)
@@ -97,7 +107,7 @@ namespace Servers
 			(P.E_PROTOCOL_GmsvSellEquipments, (g, l, a, c, b) =>
 			{
 				var uids = GmsvSellEquipments.Unpack(b).sellEquipments.SelectMany(x => x.itemUIDs).ToList();
-				var price = (ulong)uids.Sum(u => c?.Item(u) is t_ItemData i ? g.SellPrice(i) : 0);
+				var price = (ulong)uids.Sum(u => c?.Item(u) is t_ItemData i ? g.SellPrice(i.m_srcId.Value) : 0);
 				if (c != null && uids.All(u => c.Item(u) != null && !c.Worn.ContainsKey(u) && !c.Item(u).locked) && c.Take(uids)) c.Gold += price;
 				g.Money(l, c);
 			}),
@@ -106,7 +116,7 @@ namespace Servers
 			{
 				var sold = GmsvSellInStorageItemsRequest.Unpack(b).itemUIDs.Select(u => c?.Storage.FirstOrDefault(i => i.m_uid == u)).ToList();
 				var ok = sold.Count > 0 && sold.All(i => i != null && !i.locked);
-				if (ok) { sold.ForEach(i => c.Storage.Remove(i)); c.Gold += (ulong)sold.Sum(i => g.SellPrice(i)); }
+				if (ok) { sold.ForEach(i => c.Storage.Remove(i)); c.Gold += (ulong)sold.Sum(i => g.SellPrice(i.m_srcId.Value)); }
 				g.Reply(l, P.E_PROTOCOL_GmsvSellInStorageItemsResult, new GmsvSellInStorageItemsResult { success = ok }.Pack());
 				g.Money(l, c);
 			}),
@@ -120,12 +130,12 @@ namespace Servers
 			}),
 			// Dress-up: put on a held item at the slot asked for, swap the hands, take off; isFilled stays false (the bag has room).
 			(P.E_PROTOCOL_GmsvRequestToEquipDressingBySlot, (g, l, a, c, b) => { var r = GmsvRequestToEquipDressingBySlot.Unpack(b); g.Dress(l, c, r.itemUID, r.type); }),
-			// By itself: at the slot of the item's equip type (none known: nothing is put on).
+			// By itself: at the slot of the item's equip type (none: nothing is put on).
 			(P.E_PROTOCOL_GmsvRequestToEquipDressingByAutomation, (g, l, a, c, b) =>
 			{
 				var uid = GmsvRequestToEquipDressingByAutomation.Unpack(b).itemUID;
 				var i = c?.Item(uid);
-				g.Dress(l, c, uid, i != null && g.EquipTypes.TryGetValue(i.m_srcId.Value, out var t) ? t : (e_EquipType?)null);
+				g.Dress(l, c, uid, i != null && g.EquipType(i) is var t && t != 0 ? t : (e_EquipType?)null);
 			}),
 			// The bag's weapons and armour keep the slot numbers they are sorted in.
 			(P.E_PROTOCOL_GmsvSyncEquipmentSlotNo, (g, l, a, c, b) =>
@@ -191,6 +201,9 @@ namespace Servers
 			if (c != null) Reply(l, P.E_PROTOCOL_GmsvPlayerStatusChanged, Status(c).Pack());
 		}
 
+		/// <summary>c's bag, synced to the client.</summary>
+		void Having(Link l, Chara c) { Reply(l, P.E_PROTOCOL_GmsvReplySyncHavingItems, new GmsvReplySyncHavingItems { itemDataList = c.Bag(), capacity = c.BagCapacity }.Pack()); }
+
 		/// <summary>c's status, which the client copies whole: class, experience and money (pushed by Money, held in c's appear).</summary>
 		static GmsvPlayerStatusChanged Status(Chara c) { return new GmsvPlayerStatusChanged { m_uid = new CharacterUID(c.Uid), m_class = c.Class, m_nowExp = c.Exp, m_money = (uint)c.Gold }; }
 
@@ -199,7 +212,7 @@ namespace Servers
 			if (c != null) Reply(l, P.E_PROTOCOL_GmsvSyncDressingData, new GmsvSyncDressingData { dressings = c.Dressed.Select(x => new DressingData { type = x.Key, itemData = c.Item(x.Value), effectively = true }).ToArray() }.Pack());
 		}
 
-		// Puts a held item on at the slot (none: the one of its equip type; none known: nothing is put on).
+		// Puts a held item on at the slot (none: nothing is put on).
 		void Dress(Link l, Chara c, ulong uid, e_EquipType? type)
 		{
 			if (c?.Item(uid) != null && type != null) { foreach (var k in c.Dressed.Where(x => x.Value == uid).Select(x => x.Key).ToList()) c.Dressed.Remove(k); c.Dressed[type.Value] = uid; }
@@ -210,7 +223,7 @@ namespace Servers
 		// The sub-equipment, listed by the items' equip types.
 		GmsvSyncSubEquipments SubEquipmentsOf(Chara c)
 		{
-			return new GmsvSyncSubEquipments { equipments = c.Sub.GroupBy(x => EquipTypes.GetValueOrDefault(c.Item(x.Value).m_srcId.Value)).Select(t => new SubEquipmentDataList { type = t.Key,
+			return new GmsvSyncSubEquipments { equipments = c.Sub.GroupBy(x => EquipType(c.Item(x.Value))).Select(t => new SubEquipmentDataList { type = t.Key,
 				equipments = t.Select(x => new SubEquipmentData { place = x.Key, itemData = c.Item(x.Value) }).ToArray() }).ToArray() };
 		}
 

@@ -249,7 +249,7 @@ namespace Servers
 				var u = GmsvRequestReceivePresent.Unpack(b).presentUID;
 				var p = c?.Presents.FirstOrDefault(x => x.presentUID.Equals(u));
 				c?.Presents.Remove(p);
-				if (p != null) g.PayOut(l, c, new[] { p });
+				if (p != null) g.PayOut(l, c, new[] { p.commodity });
 				g.Reply(l, P.E_PROTOCOL_GmsvReplyReceivePresent, new GmsvReplyReceivePresent { presentUID = u, type = new PresentType(""), commodity = p?.commodity ?? new t_Commodity(),
 					result = p == null ? PresentReceiveResult.NotFoundPresent : PresentReceiveResult.Success }.Pack());
 			}),
@@ -259,7 +259,7 @@ namespace Servers
 				var ps = us.Select(u => c?.Presents.FirstOrDefault(x => x.presentUID.Equals(u))).ToArray();
 				foreach (var p in ps) c?.Presents.Remove(p);
 				var got = ps.Where(p => p != null).ToArray();
-				g.PayOut(l, c, got);
+				g.PayOut(l, c, got.Select(p => p.commodity).ToArray());
 				g.Reply(l, P.E_PROTOCOL_GmsvReplyReceiveFullPresentInPage, new GmsvReplyReceiveFullPresentInPage { presentUIDList = got.Select(p => p.presentUID).ToArray(),
 					commodities = got.Select(p => p.commodity).ToArray(), presentTypes = got.Select(p => new PresentType("")).ToArray(), result = got.Length < us.Length ? (uint)PresentReceiveResult.NotFoundPresent : 0 }.Pack());
 			}),
@@ -325,13 +325,17 @@ namespace Servers
 				foreach (var x in guideClears.Where(x => c != null && GmsvDeleteGuideNotifyInvitationCodeRequest.Unpack(b).type.Contains(x.Clear))) c.GuidesSeen[x.Guide] = GuideCount(c, x.Guide);
 			}));
 
-		// The presents' money and items reach c (the money in its status).
-		void PayOut(Link l, Chara c, PresentData[] got)
+		// The presents' (or gacha prizes') money and items reach c: the money in its status, the items in its bag, synced;
+		// for each, the uid of the last item it gave (0: none).
+		ulong[] PayOut(Link l, Chara c, t_Commodity[] got)
 		{
-			foreach (var x in got.Select(p => p.commodity))
-				if (x.category == e_CommodityCategory.Money) c.Gold += (ulong)x.num;
-				else if (x.category == e_CommodityCategory.Equip) for (var i = 0; i < x.num; i++) c.Give(x.commodityId);
-			if (got.Any(p => p.commodity.category == e_CommodityCategory.Money)) Money(l, c);
+			var uids = new ulong[got.Length];
+			for (var k = 0; k < got.Length; k++)
+				if (got[k].category == e_CommodityCategory.Money) c.Gold += (ulong)got[k].num;
+				else if (got[k].category == e_CommodityCategory.Equip) for (var i = 0; i < got[k].num; i++) uids[k] = c.Give(got[k].commodityId).m_uid;
+			if (got.Any(x => x.category == e_CommodityCategory.Money)) Money(l, c);
+			if (got.Any(x => x.category == e_CommodityCategory.Equip)) Having(l, c);
+			return uids;
 		}
 	}
 }

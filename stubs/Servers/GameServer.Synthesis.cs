@@ -1,7 +1,8 @@
 // Stands in for the game server's synthesis, evolution, gem, storage and treasure-box requests, on the character's items.
 // Its own rules (the real ones read master tables): a material gives 10 × (its level + 1) exp, a level takes 100 exp;
 // synthesis and gem detach cost the gold the client shows (from the item and magic-effect tables and the common parameters);
-// evolution needs every material held; salvaging a gem takes 5 paid points; a treasure box yields one item of its contents worth 100 per box.
+// evolution needs every material held; salvaging a gem takes 5 paid points; a treasure box yields one item of its contents per box,
+// in turn, and sells for what those items sell for (the item table's prices).
 // A box is confirmed once its category (BoxCategories) is looked at; items put in temporary storage are told until the notice is seen.
 using System.Collections.Generic;
 using System.Linq;
@@ -39,9 +40,15 @@ namespace Servers
 	{
 		/// <summary>Treasure boxes' categories, by box id.</summary>
 		public readonly Dictionary<uint, uint> BoxCategories = new Dictionary<uint, uint>();
-		const int StoragePointCost = 10, StorageStep = 10, BoxPrice = 100, SalvagePointCost = 5;
+		const int StoragePointCost = 10, StorageStep = 10, SalvagePointCost = 5;
 		/// <summary>What each treasure box (by id) holds; opening one gives its items in turn.</summary>
 		public readonly Dictionary<uint, t_Commodity[]> TreasureBoxContents = new Dictionary<uint, t_Commodity[]>();
+
+		/// <summary>The equipment a box holds, which opening gives in turn.</summary>
+		t_Commodity[] Inside(uint box) { return TreasureBoxContents.GetValueOrDefault(box)?.Where(x => x.category == e_CommodityCategory.Equip).ToArray() ?? new t_Commodity[0]; }
+
+		/// <summary>What n boxes of a kind sell for: the items opening them all gives.</summary>
+		uint BoxesPrice(uint box, uint n) { var inside = Inside(box); return (uint)Enumerable.Range(0, inside.Length == 0 ? 0 : (int)n).Sum(k => SellPrice(inside[k % inside.Length].commodityId)); }
 
 		static readonly int synthesisHandlers = Register(
 			(P.E_PROTOCOL_GmsvRunSynthesisRequest, (g, l, a, c, b) =>
@@ -131,7 +138,7 @@ namespace Servers
 						item.m_slotNo = x.slotNo;
 						to.Add(item);
 					}
-				g.Reply(l, P.E_PROTOCOL_GmsvReplySyncHavingItems, new GmsvReplySyncHavingItems { itemDataList = c.Bag(), capacity = c.BagCapacity }.Pack());
+				g.Having(l, c);
 				g.Reply(l, P.E_PROTOCOL_GmsvCompleteSyncStorageEquipments, new GmsvCompleteSyncStorageEquipments().Pack());
 			}),
 			(P.E_PROTOCOL_GmsvInquireCostToExpandStorageRequest, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvInquireCostToExpandStorageResult, new GmsvInquireCostToExpandStorageResult { usablePoint = new VLPoint(a.VLPoints), requirePoint = new VLPoint(StoragePointCost) }.Pack())),
@@ -156,32 +163,34 @@ namespace Servers
 			{
 				var r = GmsvOpenTreasureBoxRequest.Unpack(b);
 				var id = r.m_TreasureBoxId.Value;
-				var inside = g.TreasureBoxContents.GetValueOrDefault(id)?.Where(x => x.category == e_CommodityCategory.Equip).ToArray() ?? new t_Commodity[0];
+				var inside = g.Inside(id);
 				var n = c != null && inside.Length > 0 && c.Boxes.GetValueOrDefault(id) >= r.m_Num ? r.m_Num : 0;
 				if (n > 0) c.Boxes[id] -= n;
-				var got = Enumerable.Range(0, (int)n).Select(k => c.Give(inside[(c.Boxes[id] + k) % inside.Length].commodityId)).Select(i => new GotTreasure { itemUID = i.m_uid, price = BoxPrice,
+				var got = Enumerable.Range(0, (int)n).Select(k => c.Give(inside[(c.Boxes[id] + k) % inside.Length].commodityId)).Select(i => new GotTreasure { itemUID = i.m_uid, price = g.SellPrice(i.m_srcId.Value),
 					commodity = new t_Commodity { category = e_CommodityCategory.Equip, commodityId = i.m_srcId.Value, num = 1 } }).ToArray();
 				g.Reply(l, P.E_PROTOCOL_GmsvGetTreasureBoxInItem, new GmsvGetTreasureBoxInItem { m_TreasureBoxId = r.m_TreasureBoxId, m_OpenNum = n, m_CreatedItemData = got }.Pack());
 			}),
 			(P.E_PROTOCOL_GmsvSellOrGetTreasureRequest, (g, l, a, c, b) =>
 			{
 				var uids = GmsvSellOrGetTreasureRequest.Unpack(b).sellItemUIDs;
+				var price = (ulong)uids.Sum(u => c?.Item(u) is t_ItemData i ? g.SellPrice(i.m_srcId.Value) : 0);
 				var ok = c != null && c.Take(uids);
-				if (ok) c.Gold += (ulong)(BoxPrice * uids.Length);
+				if (ok) c.Gold += price;
 				g.Reply(l, P.E_PROTOCOL_GmsvSellOrGetTreasureResult, new GmsvSellOrGetTreasureResult { success = ok || uids.Length == 0 }.Pack());
 			}),
 			(P.E_PROTOCOL_GmsvGetTreasureEquipmentDetailRequest, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvGetTreasureEquipmentDetailResult, new GmsvGetTreasureEquipmentDetailResult { itemDetail = c?.Item(GmsvGetTreasureEquipmentDetailRequest.Unpack(b).itemUID) ?? new t_ItemData() }.Pack())),
 			(P.E_PROTOCOL_GmsvTreasureBoxContentsRequest, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvTreasureBoxContentsResult, new GmsvTreasureBoxContentsResult { m_contentsItems = g.TreasureBoxContents.GetValueOrDefault(GmsvTreasureBoxContentsRequest.Unpack(b).m_boxId.Value) ?? new t_Commodity[0] }.Pack())),
 			(P.E_PROTOCOL_GmsvCalculateTreasureBoxPriceRequest, (g, l, a, c, b) =>
 			{
-				var n = c?.Boxes.GetValueOrDefault(GmsvCalculateTreasureBoxPriceRequest.Unpack(b).m_TreasureBoxId.Value) ?? 0;
-				g.Reply(l, P.E_PROTOCOL_GmsvCalculateTreasureBoxPriceResult, new GmsvCalculateTreasureBoxPriceResult { success = n > 0, price = n * BoxPrice }.Pack());
+				var id = GmsvCalculateTreasureBoxPriceRequest.Unpack(b).m_TreasureBoxId.Value;
+				var n = c?.Boxes.GetValueOrDefault(id) ?? 0;
+				g.Reply(l, P.E_PROTOCOL_GmsvCalculateTreasureBoxPriceResult, new GmsvCalculateTreasureBoxPriceResult { success = n > 0, price = g.BoxesPrice(id, n) }.Pack());
 			}),
 			(P.E_PROTOCOL_GmsvSellTreasureBoxRequest, (g, l, a, c, b) =>
 			{
 				var id = GmsvSellTreasureBoxRequest.Unpack(b).m_TreasureBoxId.Value;
 				var n = c?.Boxes.GetValueOrDefault(id) ?? 0;
-				if (n > 0) { c.Boxes[id] = 0; c.Gold += n * BoxPrice; }
+				if (n > 0) { c.Boxes[id] = 0; c.Gold += g.BoxesPrice(id, n); }
 				g.Reply(l, P.E_PROTOCOL_GmsvSellTreasureBoxResult, new GmsvSellTreasureBoxResult { success = n > 0 }.Pack());
 			}));
 	}

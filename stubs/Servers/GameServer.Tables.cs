@@ -26,7 +26,7 @@ namespace Servers
 
 		double Parameter(e_CommonParameter_Float f) { return (int)f < floatParameters.Length ? floatParameters[(int)f] : 0; }
 
-		/// <summary>What an item sells for: its master's price (nothing for an item the table does not hold).</summary>
-		uint SellPrice(t_ItemData i) { return ItemTable.TryGetValue(i.m_srcId.Value, out var s) ? s.m_sell : 0; }
+		/// <summary>What an item of a master id sells for: its master's price (nothing for an item the table does not hold).</summary>
+		uint SellPrice(uint srcId) { return ItemTable.TryGetValue(srcId, out var s) ? s.m_sell : 0; }
 	}
 }

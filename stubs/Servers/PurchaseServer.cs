@@ -1,5 +1,5 @@
-// Stands in for the purchase server (TLS): answers unpaid, nothing credited, unless a test sets PaidPoints; a paid charge
-// credits the points to the game server's account that the receipt's account uid names.
+// Stands in for the purchase server (TLS): answers unpaid, nothing credited, unless a test sets Paid; a paid charge
+// credits each receipt's product (its Products entry: points plus gratis) to the game server's account that the receipt's account uid names.
 using System;
 using System.Linq;
 using SolteRex;
@@ -9,8 +9,8 @@ namespace Servers
 {
 	public sealed class PurchaseServer : StubServer
 	{
-		/// <summary>Points one receipt credits. 0, the default, answers every receipt as invalid; only tests set it.</summary>
-		public int PaidPoints;
+		/// <summary>Purchases are paid. False, the default, answers every receipt as invalid; only tests set it.</summary>
+		public bool Paid;
 		public VLPointProductMaster[] Products = new VLPointProductMaster[0];
 		readonly GameServer game;
 
@@ -26,33 +26,37 @@ namespace Servers
 				Reply(l, P.E_PROTOCOL_PurchaseGetVLPointProductMasterResponse, new PurchaseGetVLPointProductMasterResponse { response = { VLPointProductMst = Products } }.Pack());
 				break;
 			case P.E_PROTOCOL_PurchaseSaveReceipt:
-				Reply(l, P.E_PROTOCOL_PurchaseSaveReceiptResponse, new PurchaseSaveReceiptResponse { response = { SaveResult = PaidPoints > 0 ? e_PurchaseCodeSaveResult.Success : e_PurchaseCodeSaveResult.InvalidReceipt } }.Pack());
+				Reply(l, P.E_PROTOCOL_PurchaseSaveReceiptResponse, new PurchaseSaveReceiptResponse { response = { SaveResult = Paid ? e_PurchaseCodeSaveResult.Success : e_PurchaseCodeSaveResult.InvalidReceipt } }.Pack());
 				break;
 			case P.E_PROTOCOL_PurchaseChargeVLPoint:
 				var c = PurchaseChargeVLPoint.Unpack(b);
-				if (PaidPoints <= 0 || AccountOf(c.accountUID) == null) { Reply(l, P.E_PROTOCOL_PurchaseChargeVLPointResponseFailure, new PurchaseChargeVLPointResponseFailure { result = Refusal }.Pack()); break; }
+				var p = Points(c.receipt);
+				if (!Paid || AccountOf(c.accountUID) == null) { Reply(l, P.E_PROTOCOL_PurchaseChargeVLPointResponseFailure, new PurchaseChargeVLPointResponseFailure { result = Refusal }.Pack()); break; }
 				Reply(l, P.E_PROTOCOL_PurchaseChargeVLPointResponse, new PurchaseChargeVLPointResponse { response = {
-					UserPoint = Credit(c.accountUID, PaidPoints), VaryPoint = new PuClVLPoint(PaidPoints), TransactionId = new PuClTransactionId(Guid.NewGuid().ToString()) } }.Pack());
+					UserPoint = Credit(c.accountUID, p), VaryPoint = new PuClVLPoint(p), TransactionId = new PuClTransactionId(Guid.NewGuid().ToString()) } }.Pack());
 				break;
 			case P.E_PROTOCOL_PurchaseChargeVLPointForGooglePlay:
 				var g = PurchaseChargeVLPointForGooglePlay.Unpack(b);
-				if (PaidPoints <= 0 || AccountOf(g.accountUID) == null) { Reply(l, P.E_PROTOCOL_PurchaseChargeVLPointForGooglePlayResponseFailure, new PurchaseChargeVLPointForGooglePlayResponseFailure { result = Refusal }.Pack()); break; }
-				var n = PaidPoints * g.receipts.Length;
+				if (!Paid || AccountOf(g.accountUID) == null) { Reply(l, P.E_PROTOCOL_PurchaseChargeVLPointForGooglePlayResponseFailure, new PurchaseChargeVLPointForGooglePlayResponseFailure { result = Refusal }.Pack()); break; }
+				var n = g.receipts.Sum(r => Points(r.order.Value));
 				Reply(l, P.E_PROTOCOL_PurchaseChargeVLPointForGooglePlayResponse, new PurchaseChargeVLPointForGooglePlayResponse { response = {
-					UserPoint = Credit(g.accountUID, n), VaryPoint = new PuClVLPoint(n), ProductId = new PuClProductId(ProductOf(g.receipts)) } }.Pack());
+					UserPoint = Credit(g.accountUID, n), VaryPoint = new PuClVLPoint(n), ProductId = new PuClProductId(ProductOf(g.receipts.FirstOrDefault()?.order.Value)) } }.Pack());
 				break;
 			}
 		}
 
-		// The product of the first order (Google Play order JSON), which the client consumes once credited.
-		static string ProductOf(ReceiptForGooglePlay[] r)
+		// The product an order (Google Play order JSON) names; the first order's is the one the client consumes once credited.
+		static string ProductOf(string order)
 		{
-			try { return System.Text.Json.JsonDocument.Parse(r[0].order.Value).RootElement.GetProperty("productId").GetString() ?? ""; }
+			try { return System.Text.Json.JsonDocument.Parse(order).RootElement.GetProperty("productId").GetString() ?? ""; }
 			catch (Exception) { return ""; }
 		}
 
+		// What an order credits: its product's points plus gratis (nothing for a product not on sale here).
+		int Points(string order) { var p = Products.FirstOrDefault(x => x.ProductId.Value == ProductOf(order)); return p == null ? 0 : p.Point.Value + p.GratisPoint.Value; }
+
 		// Unpaid: the receipt is invalid; paid, for an account the game server does not hold: the points cannot be credited.
-		e_PurchaseCodeChargeResult Refusal => PaidPoints <= 0 ? e_PurchaseCodeChargeResult.InvalidReceipt : e_PurchaseCodeChargeResult.UpdateVLPointFailure;
+		e_PurchaseCodeChargeResult Refusal => !Paid ? e_PurchaseCodeChargeResult.InvalidReceipt : e_PurchaseCodeChargeResult.UpdateVLPointFailure;
 
 		Account AccountOf(ulong uid) { lock (game.Accounts) return game.Accounts.Values.FirstOrDefault(a => a.Uid == uid); }
 
