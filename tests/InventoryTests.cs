@@ -78,25 +78,26 @@ public class InventoryTests : EngineTest
 		Frames(() => { lock (Game.Accounts) return me.Items[0].confirmed; });
 	}
 
-	// D6: the bag dialog asks the cost; with no paid points it offers the purchase and expanding is refused. With
-	// points (set here) the expansion goes through and the new capacity reaches the listener.
+	// D6: the bag table's expand button (the shipped step and limit) opens the dialog, which asks the cost; with no paid points
+	// it offers the purchase and expanding is refused. With points (set here) the expansion goes through and the table takes the new capacity.
 	[Fact]
 	public void D6_ExpandBagNeedsPaidPoints()
 	{
 		Enter();
-		var d = Make<BagExpandConfirmDialog>();
-		d.gameObject.SetActive(true);
-		uint got = 0;
-		d.OnRecvSuccessExpandCapacity = c => got = c;
-		d.SetUp(3, false);
+		var bag = Bag();
+		var inventory = new GameObject("Inventory");
+		bag.transform.parent = inventory.transform;
+		bag.Refresh();
+		Click(((Component)Get(bag, "expandButton")).gameObject);
 		Frames(() => MainScene.Instance.Darken.Count == 0);
-		Assert.True(((GameObject)typeof(BagExpandConfirmDialog).GetField("buyVLPointView", Any).GetValue(d)).activeSelf);
+		var d = inventory.GetComponentsInChildren<BagExpandConfirmDialog>().Single(x => x.transform.parent == inventory.transform);
+		Assert.True(((GameObject)Get(d, "buyVLPointView")).activeSelf);
 		Call(d, "OnExecute", (GameObject)null);
 		Frames(() => MainScene.Instance.Darken.Count == 0);
-		Assert.Equal(0u, got);
+		Assert.Equal(50u, bag.Capacity);
 		lock (Game.Accounts) Game.AccountOf(me).VLPoints = 10;
 		Call(d, "OnExecute", (GameObject)null);
-		Frames(() => got == 60);
+		Frames(() => bag.Capacity == 60);
 		lock (Game.Accounts) Assert.Equal(0, Game.AccountOf(me).VLPoints);
 	}
 
@@ -204,15 +205,12 @@ public class InventoryTests : EngineTest
 	}
 
 	// D10: the storage view loads the (empty) storage; a double-click on a bag item moves it in, and the layout
-	// sync has the stand-in keep it there and push the bag without it; a double-click on it in storage takes it back. The storage table's expand asks the cost: with no paid points it offers
-	// the purchase; with points (set here) the expansion goes through and the table takes the new capacity.
+	// sync has the stand-in keep it there and push the bag without it; a double-click on it in storage takes it back. The storage table's expand (the shipped step
+	// and limit) asks the cost: with no paid points it offers the purchase; with points (set here) the expansion goes through and the table takes the new capacity.
 	[Fact]
 	public void D10_DepositAndExpandStorage()
 	{
 		Enter(1);
-		var ints = (Dictionary<ValueWrapper<e_CommonParameter_Int>, int>)Get(CommonParameterLoader.Instance, "m_IntParameters");
-		ints[new ValueWrapper<e_CommonParameter_Int>(e_CommonParameter_Int.EXPAND_STORAGE_CAPACITY_LIMIT)] = 200;
-		ints[new ValueWrapper<e_CommonParameter_Int>(e_CommonParameter_Int.EXPAND_STORAGE_CAPACITY_STEP)] = 10;
 		var bag = Bag();
 		var view = Build<StorageView>(null, "StorageView");
 		// What the prefab holds in public fields: the sort button's label, the tabs' sprites.

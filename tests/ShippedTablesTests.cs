@@ -54,6 +54,7 @@ public static class ShippedTables
 		{ ("SYS2", 18, 2, 6), "招待できるギルドメンバーがいません。" },
 		{ ("SYSM", 90, 2, 3), "{0}をクリアしました！" },
 		{ ("AREA", 0, 0, TownMapId), "はじまりの街" },
+		{ ("AREA", 0, 0, BattleMapId), "荒野" },
 		// The PvP contest ranking (PvPRankingRankList, PvPRankingRankListItem).
 		{ ("PVP_", 4, 3, 0), "{0}位" },
 		{ ("PVP_", 4, 3, 4), "自分の順位" },
@@ -452,7 +453,9 @@ public static class ShippedTables
 		yield return Script("GlobalDataInbin/ClassStatusSrcDatas", new t_ClassStatusSrcDataHeader().Pack());
 		yield return Script("GlobalDataInbin/GlobalCoinDatas", new CoinSourceTable().Pack());
 		yield return Script("CombinationAttack/header", Combinations().Pack());
-		yield return Script("CommodityIcon/CommodityIconHeader", new t_CommodityDisplayDataHeader().Pack());
+		// Gold's default icons (icon type 0); the other kinds name their icons in their own tables.
+		yield return Script("CommodityIcon/CommodityIconHeader", new t_CommodityDisplayDataHeader { m_aCDSD = new[] { new t_CommodityDisplayData { m_category = e_CommodityCategory.Money,
+			m_largeIconId = new MulId(4, 0, 1).Value, m_smallIconId = new MulId(4, 1, 1).Value } } }.Pack());
 		yield return Script("EvoFusionSourceLoader/EvoFusionSource", new EvoFusionSourceData().Pack());
 		yield return Script("GachaDataLoader/GachaUrls", new GachaUrlsList().Pack());
 		yield return Script("asset_gacha/gacha_direction_header", new t_GachaDirectionHeader().Pack());
@@ -522,8 +525,8 @@ public static class ShippedTables
 
 	/// <summary>
 	/// Entry i of each list is parameter i of its kind: floats 1 (rates and scales), ints 0 except the
-	/// reconnection time limit, the guild message board's length (its text box's 120), the level cap and the chat log's
-	/// length, colours white, ids zero.
+	/// reconnection time limit, the guild message board's length (its text box's 120), the level cap, the chat log's
+	/// length and the bag's and storage's expansion (10 a step, up to 200), colours white, ids zero.
 	/// </summary>
 	public static t_CommonParameterCli CommonParameters()
 	{
@@ -533,6 +536,8 @@ public static class ShippedTables
 		// Experience is kept below the last level of the experience table.
 		ints[(int)e_CommonParameter_Int.LEVEL_CAP] = 99;
 		ints[(int)e_CommonParameter_Int.CHAT_ROOM_LOG_KEEP_NUMBER] = 100;
+		ints[(int)e_CommonParameter_Int.EXPAND_BAG_CAPACITY_LIMIT] = ints[(int)e_CommonParameter_Int.EXPAND_STORAGE_CAPACITY_LIMIT] = 200;
+		ints[(int)e_CommonParameter_Int.EXPAND_BAG_CAPACITY_STEP] = ints[(int)e_CommonParameter_Int.EXPAND_STORAGE_CAPACITY_STEP] = 10;
 		return new t_CommonParameterCli
 		{
 			FloatParameters = Enumerable.Repeat(1.0, Count<e_CommonParameter_Float>()).ToArray(),
@@ -603,7 +608,7 @@ public static class ShippedTables
 		return new BattleUIData { widgetData = new[] { text }, widgetSetData = new[] { new BattleUIWidgetSet { setId = BattleUISet, binds = new[] { new BattleUIWidgetValueBind { widgetId = text.id, values = new[] { MonstersLeft } } } } } };
 	}
 
-	/// <summary>Two areas: the town and a battle field; no dungeons.</summary>
+	/// <summary>Two areas: the town and a battle field (10 stamina); no dungeons.</summary>
 	public static t_MapInfoConfigDataCli AreaMap()
 	{
 		return new t_MapInfoConfigDataCli
@@ -622,7 +627,7 @@ public static class ShippedTables
 					bgm_id = TownTheme,
 				},
 				// The battle field: the town's ground, with its battle UI set.
-				new t_AreaMapData { id = new MapId(BattleMapId), area_id = 2, data_id = new MapDataId(TownMapId), map_type = "Field", max_player = 50, bgm_id = TownTheme, battle_ui_setid = BattleUISet },
+				new t_AreaMapData { id = new MapId(BattleMapId), area_id = 2, data_id = new MapDataId(TownMapId), map_type = "Field", stamina = 10, max_player = 50, bgm_id = TownTheme, battle_ui_setid = BattleUISet },
 			},
 		};
 	}

@@ -240,7 +240,7 @@ public class SocialTests : EngineTest
 
 	// F8: the present box lists the first page; a present opened from it is received and taken out of the box, and its
 	// gold reaches the character and the own player's money; opening it again is refused (not found), and the box, listed
-	// again, ends its wait.
+	// again, ends its wait. Open-all receives the page's gold and its result window lists it by name.
 	[Fact]
 	public void F8_PresentBoxReceive()
 	{
@@ -271,10 +271,18 @@ public class SocialTests : EngineTest
 		Assert.Equal(PresentReceiveResult.Success, got.result);
 		lock (Game.Accounts) Assert.Equal((0, 100ul), (me.Presents.Count, me.Gold));
 		Frames(() => COwnPlayerData.Instance.Money == 100);
+		lock (Game.Accounts) me.Present("Bonus", new t_Commodity { category = e_CommodityCategory.Money, num = 50 });
 		got = null;
 		open.Invoke(box, new object[] { gift.presentUID });
 		Frames(() => got != null && darken.Count == 0);
 		Assert.Equal(PresentReceiveResult.NotFoundPresent, got.result);
+		// The result window's prefab: its list's grid and the row's name label.
+		var prefab = (ReceiveFullPresentInPageResultWindow)Get(box, "m_ResultWindow");
+		new GameObject("Grid").AddComponent<UIGrid>().transform.parent = ((Component)Get(prefab, "m_ScrollList")).transform;
+		Build<UISysFontLabel>(((GameObject)Get(prefab, "m_ItemListPrefab")).transform, "ItemName");
+		Click(((Component)Get(list, "m_OpenAllButton")).gameObject);
+		Frames(() => darken.Count == 0 && box.GetComponentsInChildren<ReceiveFullPresentInPageResultWindow>().Length == 2);
+		Assert.Contains("50ゴールド", box.GetComponentsInChildren<ReceiveFullPresentInPageResultWindow>().Last().GetComponentsInChildren<UISysFontLabel>().Select(l => l.Text));
 	}
 
 	// F2: my page's equipment button asks another player's equipment; the four replies turn the page to the equipment view,

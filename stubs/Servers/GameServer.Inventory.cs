@@ -114,8 +114,8 @@ namespace Servers
 			(P.E_PROTOCOL_GmsvInquireCostToExpandBagRequest, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvInquireCostToExpandBagResult, new GmsvInquireCostToExpandBagResult { usablePoint = new VLPoint(a.VLPoints), requirePoint = new VLPoint(BagPointCost) }.Pack())),
 			(P.E_PROTOCOL_GmsvExpandBagCapacityRequest, (g, l, a, c, b) =>
 			{
-				var state = c == null || a.VLPoints < BagPointCost ? ExpandBagCapacityState.Failure_ShortagePoint : c.BagCapacity >= BagLimit ? ExpandBagCapacityState.Failure_ReachedCapacityLimit : ExpandBagCapacityState.Success;
-				if (state == ExpandBagCapacityState.Success) { a.VLPoints -= BagPointCost; c.BagCapacity += BagStep; }
+				var state = c == null || a.VLPoints < BagPointCost ? ExpandBagCapacityState.Failure_ShortagePoint : c.BagCapacity + g.Parameter(e_CommonParameter_Int.EXPAND_BAG_CAPACITY_STEP) > g.Parameter(e_CommonParameter_Int.EXPAND_BAG_CAPACITY_LIMIT) ? ExpandBagCapacityState.Failure_ReachedCapacityLimit : ExpandBagCapacityState.Success;
+				if (state == ExpandBagCapacityState.Success) { a.VLPoints -= BagPointCost; c.BagCapacity += g.Parameter(e_CommonParameter_Int.EXPAND_BAG_CAPACITY_STEP); }
 				g.Reply(l, P.E_PROTOCOL_GmsvExpandBagCapacityResult, new GmsvExpandBagCapacityResult { state = state, capacity = c?.BagCapacity ?? 0 }.Pack());
 			}),
 			// Dress-up: put on a held item at the slot asked for, swap the hands, take off; isFilled stays false (the bag has room).
@@ -182,7 +182,7 @@ namespace Servers
 			}),
 			(P.E_PROTOCOL_GmsvGachaEquipmentDetailRequest, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvGachaEquipmentDetailResult, new GmsvGachaEquipmentDetailResult { itemDetail = c?.Item(GmsvGachaEquipmentDetailRequest.Unpack(b).itemUID) ?? new t_ItemData() }.Pack())));
 
-		const int BagPointCost = 10, BagStep = 10, BagLimit = 200;
+		const int BagPointCost = 10;
 
 		static uint Power(Chara c) { return c == null ? 0 : (uint)c.Items.Where(i => c.Worn.ContainsKey(i.m_uid) || c.Sub.ContainsValue(i.m_uid)).Sum(i => 10 * (i.m_level + 1)); }
 

@@ -39,7 +39,7 @@ namespace Servers
 	{
 		/// <summary>Treasure boxes' categories, by box id.</summary>
 		public readonly Dictionary<uint, uint> BoxCategories = new Dictionary<uint, uint>();
-		const int StoragePointCost = 10, StorageStep = 10, BoxPrice = 100, SalvagePointCost = 5;
+		const int StoragePointCost = 10, BoxPrice = 100, SalvagePointCost = 5;
 		/// <summary>What each treasure box (by id) holds; opening one gives its items in turn.</summary>
 		public readonly Dictionary<uint, t_Commodity[]> TreasureBoxContents = new Dictionary<uint, t_Commodity[]>();
 
@@ -137,8 +137,9 @@ namespace Servers
 			(P.E_PROTOCOL_GmsvInquireCostToExpandStorageRequest, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvInquireCostToExpandStorageResult, new GmsvInquireCostToExpandStorageResult { usablePoint = new VLPoint(a.VLPoints), requirePoint = new VLPoint(StoragePointCost) }.Pack())),
 			(P.E_PROTOCOL_GmsvExpandStorageCapacityRequest, (g, l, a, c, b) =>
 			{
-				var state = c == null ? ExpandStorageCapacityState.Failure_LoadedStorageDataNotFound : a.VLPoints < StoragePointCost ? ExpandStorageCapacityState.Failure_ShortagePoint : ExpandStorageCapacityState.Success;
-				if (state == ExpandStorageCapacityState.Success) { a.VLPoints -= StoragePointCost; c.StorageCapacity += StorageStep; }
+				var state = c == null ? ExpandStorageCapacityState.Failure_LoadedStorageDataNotFound : a.VLPoints < StoragePointCost ? ExpandStorageCapacityState.Failure_ShortagePoint
+					: c.StorageCapacity + g.Parameter(e_CommonParameter_Int.EXPAND_STORAGE_CAPACITY_STEP) > g.Parameter(e_CommonParameter_Int.EXPAND_STORAGE_CAPACITY_LIMIT) ? ExpandStorageCapacityState.Failure_ReachedCapacityLimit : ExpandStorageCapacityState.Success;
+				if (state == ExpandStorageCapacityState.Success) { a.VLPoints -= StoragePointCost; c.StorageCapacity += g.Parameter(e_CommonParameter_Int.EXPAND_STORAGE_CAPACITY_STEP); }
 				g.Reply(l, P.E_PROTOCOL_GmsvExpandStorageCapacityResult, new GmsvExpandStorageCapacityResult { state = state, capacity = c?.StorageCapacity ?? 0 }.Pack());
 			}),
 

@@ -15,7 +15,7 @@ namespace Servers
 		public readonly Dictionary<e_Class, SkillTreeRaw> SkillTrees = new[] { "VanilaClassTable", "AdvanceClassTable", "SuperClassTable" }
 			.Select(t => Table("AssetBundle/SkillTreeTables.unity3d/" + t, SkillTreeRaw.Unpack)).Where(t => t != null).ToDictionary(t => t.targetClass);
 		public readonly Dictionary<uint, t_MagicEffectSrcCli> MagicEffects = Table("MagicEffectLoader/MagicEffect", t_MagicEffectCliHeader.Unpack)?.m_aData.ToDictionary(x => x.m_id.Value) ?? new Dictionary<uint, t_MagicEffectSrcCli>();
-		readonly double[] floatParameters = Table("CommonParameterLoader/CommonParameter", t_CommonParameterCli.Unpack)?.FloatParameters ?? new double[0];
+		readonly t_CommonParameterCli parameters = Table("CommonParameterLoader/CommonParameter", t_CommonParameterCli.Unpack) ?? new t_CommonParameterCli();
 		public readonly Dictionary<uint, t_AreaMapData> AreaMaps = Table("AreaMapData/AreaMapDataCli", t_MapInfoConfigDataCli.Unpack)?.areas.ToDictionary(x => x.id.Value) ?? new Dictionary<uint, t_AreaMapData>();
 
 		static T Table<T>(string asset, Func<byte[], T> unpack) where T : class
@@ -24,7 +24,8 @@ namespace Servers
 			return File.Exists(f) ? unpack(File.ReadAllBytes(f)) : null;
 		}
 
-		double Parameter(e_CommonParameter_Float f) { return (int)f < floatParameters.Length ? floatParameters[(int)f] : 0; }
+		double Parameter(e_CommonParameter_Float f) { return (int)f < parameters.FloatParameters.Length ? parameters.FloatParameters[(int)f] : 0; }
+		uint Parameter(e_CommonParameter_Int i) { return (int)i < parameters.IntParameters.Length ? (uint)parameters.IntParameters[(int)i] : 0; }
 
 		/// <summary>What an item sells for: its master's price (nothing for an item the table does not hold).</summary>
 		uint SellPrice(t_ItemData i) { return ItemTable.TryGetValue(i.m_srcId.Value, out var s) ? s.m_sell : 0; }
