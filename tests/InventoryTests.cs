@@ -87,6 +87,7 @@ public class InventoryTests : EngineTest
 		var bag = Bag();
 		var inventory = new GameObject("Inventory");
 		bag.transform.parent = inventory.transform;
+		Frames(() => COwnPlayerData.Instance.HavingItems.InventoryCapacity == 50);
 		bag.Refresh();
 		Click(((Component)Get(bag, "expandButton")).gameObject);
 		Frames(() => MainScene.Instance.Darken.Count == 0);
