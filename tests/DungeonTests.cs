@@ -230,7 +230,8 @@ public class DungeonTests : EngineTest
 		lock (Game.Accounts) Assert.Equal(90u, me.Stamina);
 	}
 
-	// C3: too little stamina and a potion: the list asks to use it; yes recovers the stamina, and the wait ends.
+	// C3: too little stamina and a potion: the list asks to use it; yes recovers the stamina, and the wait ends. Then with
+	// neither potion nor points, paying is offered and yes refused: the wait ends too, and the list's OK asks again.
 	[Fact]
 	public void C3_PotionRecoversStamina()
 	{
@@ -239,10 +240,22 @@ public class DungeonTests : EngineTest
 		Seed();
 		var w = Choose(me);
 		Frames(() => w.WaitUpdatingStamina && Object.FindObjectOfType<CommonWindow>()?.Buttons.Count == 2);
-		var yes = Object.FindObjectOfType<CommonWindow>().Buttons[0];
-		UIClickListener.Get(yes).onClick(yes);
+		var asked = Object.FindObjectOfType<CommonWindow>();
+		UIClickListener.Get(asked.Buttons[0]).onClick(asked.Buttons[0]);
 		Frames(() => !w.WaitUpdatingStamina);
 		lock (Game.Accounts) Assert.Equal((100u, 0u), (me.Stamina, me.APPotions));
+
+		var offers = 0;
+		CGmClCli.Instance.OnRecvGmsvStaminaPaymentInformation += _ => offers++;
+		lock (Game.Accounts) me.Stamina = 0;
+		var ok = (GameObject)Get(w.dungeonLevelList, "okButton");
+		UIClickListener.Get(ok).onClick(ok);
+		CommonWindow pay = null;
+		Frames(() => offers == 1 && (pay = Object.FindObjectsOfType<CommonWindow>().FirstOrDefault(x => x != asked && x.Buttons.Count == 2)) != null);
+		UIClickListener.Get(pay.Buttons[0]).onClick(pay.Buttons[0]);
+		Frames(() => !w.WaitUpdatingStamina);
+		UIClickListener.Get(ok).onClick(ok);
+		Frames(() => offers == 2);
 	}
 
 	// In town, the dungeon's room list as its row opens it; the confirmations ready.

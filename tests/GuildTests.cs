@@ -136,6 +136,28 @@ public class GuildTests : EngineTest
 		send.Invoke(window, new object[] { Input("Come and play") });
 		Frames(() => changed);
 		Assert.Equal("Come and play", Run(GuildCache.Load(true)).guildData.guildInfo.introduction);
+
+		// The detail, opened on the guild as the menu's Detail does, shows its level and exp as a percentage of the level's span.
+		lock (Game.Accounts) Game.GuildOf(me).Point = 13;
+		var prefabs = new GameObject("Prefabs");
+		prefabs.SetActive(false);
+		var detail = Build<GuildDetail>(prefabs.transform, "GuildDetail");
+		At<UIStateSprite>(Build<GuildPageBaseUI>(detail, "GuildPageBase"), "Back");
+		var page = Build<GuildDetailUI>(detail, "Page");
+		foreach (var l in new[] { "guildLevel/LevelLabel", "guildLevel/LevelNum", "guildExp/ExpLabel", "guildExp/ExpNum", "guildMember/MemberLabel", "guildMember/MemberNum", "guildMasterButton/Label", "guildMemberButton/Label", "editButton/Label", "nameChangeButton/Label", "bonusButton/Label" })
+			At<UISysFontLabel>(page, l);
+		At<UISlicedSprite>(page, "guildExp/ExpBar");
+		foreach (var b in new[] { "EditButton", "NameChangeButton", "RequestListButton" }) At<UILabelButton>(page, b);
+		var news = Build<GuildDetailNewsUI>(detail, "News");
+		foreach (var l in new[] { "moreButton/Label", "nameButton/Label" }) At<UISysFontLabel>(news, l);
+		At<UISprite>(news, "nameButton/Back");
+		Set(detail, "myDetail", page.gameObject);
+		Set(detail, "trend", news.gameObject);
+		var creator = Activator.CreateInstance(typeof(GuildDetail).Assembly.GetType("GuildDetailCreator"), detail, null);
+		creator.GetType().GetMethod("ShowGuildDetail", new[] { typeof(GuildID) }).Invoke(creator, new object[] { new GuildID(me.Guild.Id) });
+		GuildDetailUI shown = null;
+		Frames(() => (shown = MainScene.Instance.Anchor.GetComponentInChildren<GuildDetailUI>()) != null && shown.FindChildAs<UISysFontLabel>("ExpNum").Text != "");
+		Assert.Equal(("2", "30.00%"), (shown.FindChildAs<UISysFontLabel>("LevelNum").Text, shown.FindChildAs<UISysFontLabel>("ExpNum").Text));
 	}
 
 	// G4: a member leaves its master's guild through the scene's leave step (the guild cache as the town's preload
@@ -388,20 +410,21 @@ public class GuildTests : EngineTest
 		lock (Game.Accounts) Assert.Equal(2, own.Stories.Count);
 	}
 
-	// G9: the running ranking lists the character's guild with its place by guild points (second, behind a guild with
-	// more); an ended ranking is not listed there but in the history, with the same place.
+	// G9: the running ranking lists the character's guild with its place by the guild points earned in it (second, behind
+	// a guild with more); an ended event ranking is not listed there but in the history, with its own place (first).
 	[Fact]
 	public void G9_CurrentRanking()
 	{
 		Enter();
 		Common();
 		var now = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+		var running = new GuildRankingDataForClient { startingTime = new ServerTime(now - 86400), endTime = new ServerTime(now + 86400) };
+		var ended = new GuildRankingDataForClient { type = GuildRankingType.Event, startingTime = new ServerTime(now - 86400 * 2), endTime = new ServerTime(now - 86400) };
 		lock (Game.Accounts)
 		{
-			Game.GuildOf(me).Point = 5;
-			Game.GuildOf(Other(900, "Bea")).Point = 9;
-			Game.Rankings.Add(new GuildRankingDataForClient { startingTime = new ServerTime(now - 86400), endTime = new ServerTime(now + 86400) });
-			Game.Rankings.Add(new GuildRankingDataForClient { startingTime = new ServerTime(now - 86400 * 2), endTime = new ServerTime(now - 86400) });
+			var (own, bea) = (Game.GuildOf(me), Game.GuildOf(Other(900, "Bea")));
+			(own.Points[running], bea.Points[running], own.Points[ended], bea.Points[ended]) = (5, 9, 12, 3);
+			Game.Rankings.AddRange(new[] { running, ended });
 		}
 		var holder = new GameObject("Holder");
 		holder.SetActive(false);
@@ -421,7 +444,7 @@ public class GuildTests : EngineTest
 		Set(history, "_listItemPrefab", Build<PastGuildRankingListItem>(history, "Item").gameObject);
 		history.UpdateList();
 		Frames(() => rows.GetComponentsInChildren<PastGuildRankingListItem>().Length > 0);
-		Assert.Equal("2位", ((UISysFontLabel)Get(rows.GetComponentsInChildren<PastGuildRankingListItem>().Single(), "rankLabel")).Text);
+		Assert.Equal("1位", ((UISysFontLabel)Get(rows.GetComponentsInChildren<PastGuildRankingListItem>().Single(), "rankLabel")).Text);
 	}
 
 	// G10: in the tutorial's guild choice, the character (alone in its own guild) picks a guild that takes none: the

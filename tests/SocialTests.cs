@@ -88,6 +88,13 @@ public class SocialTests : EngineTest
 		Frames(() => log.IsDone && greeted.IsDone);
 		Assert.Equal("Hi!", log.Result.Single().m_message);
 		Assert.Equal(bea.Uid, greeted.Result.Single().Value);
+
+		// A greeting made in the second of the fetch is delivered by the next fetch.
+		System.Threading.SpinWait.SpinUntil(() => System.DateTime.UtcNow.Millisecond < 500);
+		Run(MyPageData.Instance.FetchGreetDataAsync(new CharacterUID(bea.Uid)));
+		CGmClCli.Instance.sendGmsvGreets(new GmsvGreets { m_peerCUID = new[] { new CharacterUID(bea.Uid) }, m_message = "Again!" });
+		Frames(() => { lock (Game.Accounts) return bea.Greetings.Count == 2; });
+		Assert.Equal("Again!", Run(MyPageData.Instance.FetchGreetDataAsync(new CharacterUID(bea.Uid))).First().m_message);
 	}
 
 	// F6: the chat manager logs in to a channel room; area chat comes back from the stand-in to the chat window's event and the Area log.

@@ -430,7 +430,7 @@ public class StartTests : EngineTest
 	}
 
 	// A6: in the example's town the game server drops the link; the reconnect dialog logs in again as a continued login,
-	// which brings the character back into Main, and closes.
+	// which brings the character back into Main, and closes. An interserver warp then logs in again the same way.
 	[Fact]
 	public void A6_DroppedLinkReconnectsThroughDialog()
 	{
@@ -442,6 +442,11 @@ public class StartTests : EngineTest
 		Assert.Null(Object.FindObjectOfType<TryReconnectDialog>());
 		Assert.Equal(account.Slots[0].Uid, COwnPlayerData.Instance.Uid.Value);
 		Assert.True(CGmClCli.Instance.HasConnected);
+
+		var (cli, main) = (CGmClCli.Instance, MainScene.Instance);
+		Assert.True(servers.Game.InterserverWarp(account.Uid));
+		Frames(() => CGmClCli.Instance != cli && MainScene.Instance != main && CharManager.Instance?.OwnPlayer != null && CGmClCli.Instance.HasConnected);
+		Assert.Equal((account.Slots[0].Uid, "Main"), (COwnPlayerData.Instance.Uid.Value, Application.loadedLevelName));
 	}
 
 	// A6: the account logs in elsewhere; the server's GmsvKillSessionByOverridden closes this connection.

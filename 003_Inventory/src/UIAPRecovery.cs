@@ -4,7 +4,7 @@ using SolteRex;
 
 /// <summary>
 /// スタミナ(AP)が足りないとき、VC で払うか回復薬を使うかを確かめて回復する
-/// 回復を頼んだあとはスタミナの通知が届くまで waitUpdatingStamina が true になり、
+/// 回復を頼んだあとはスタミナの通知が届くまで(払いが断られたらその返事まで) waitUpdatingStamina が true になり、
 /// 届いたら結果を出し、その OK で ConfirmRecoverAP を呼ぶ(既定はダイアログを閉じるだけ)。
 /// </summary>
 public sealed class UIAPRecovery
@@ -77,10 +77,18 @@ public sealed class UIAPRecovery
 	{
 		waitUpdatingStamina = true;
 		CGmClCliBase.DelegateTypeGmsvStaminaNotify onNotify = null;
-		onNotify = _ =>
+		CGmClCliBase.DelegateTypeGmsvStaminaPaymentRequestReply onRefused = null;
+		Action stopWaiting = () =>
 		{
 			CGmClCli.Instance.OnRecvGmsvStaminaNotify -= onNotify;
+			CGmClCli.Instance.OnRecvGmsvStaminaPaymentRequestReply -= onRefused;
 			waitUpdatingStamina = false;
+		};
+		// 払いが断られたら待つのをやめる
+		onRefused = r => { if (r.m_Result != StaminaPaymentResult.Success) stopWaiting(); };
+		onNotify = _ =>
+		{
+			stopWaiting();
 			CommonWindow.CreateAsync(new CommonWindow.BasicDialogCreateParam
 			{
 				parent = MainScene.Instance.Anchor.gameObject,
@@ -97,6 +105,7 @@ public sealed class UIAPRecovery
 			}).Start(new CoroutineRunner(MainScene.Instance));
 		};
 		CGmClCli.Instance.OnRecvGmsvStaminaNotify += onNotify;
+		CGmClCli.Instance.OnRecvGmsvStaminaPaymentRequestReply += onRefused;
 		request();
 	}
 }

@@ -200,10 +200,11 @@ namespace Servers
 			(P.E_PROTOCOL_GmsvRefreshStamina, (g, l, a, c, b) => {
 				if (c == null || c.APPotions == 0) { g.Reply(l, P.E_PROTOCOL_GmsvNotEnoughStamina, new GmsvNotEnoughStamina().Pack()); return; }
 				c.APPotions--; c.Stamina = g.MaxStamina; g.Stamina(l, c); }),
-			// Paying takes the price from the account's points and fills the stamina; short of points it is refused.
+			// Paying takes the price from the account's points and fills the stamina; short of points it is refused. The reply tells which.
 			(P.E_PROTOCOL_GmsvStaminaPaymentRequest, (g, l, a, c, b) => {
-				if (c == null || a.VLPoints < g.StaminaPrice) { g.Reply(l, P.E_PROTOCOL_GmsvNotEnoughStamina, new GmsvNotEnoughStamina().Pack()); return; }
-				a.VLPoints -= (int)g.StaminaPrice; c.Stamina = g.MaxStamina; g.Stamina(l, c); }),
+				var paid = c != null && a.VLPoints >= g.StaminaPrice;
+				if (paid) { a.VLPoints -= (int)g.StaminaPrice; c.Stamina = g.MaxStamina; g.Stamina(l, c); }
+				g.Reply(l, P.E_PROTOCOL_GmsvStaminaPaymentRequestReply, new GmsvStaminaPaymentRequestReply { m_Result = paid ? StaminaPaymentResult.Success : StaminaPaymentResult.Error }.Pack()); }),
 			// Entry takes the stamina (told as the payment made), then warps to the dungeon's lobby.
 			(P.E_PROTOCOL_GmsvDungeonLobbyEntryRequest, (g, l, a, c, b) => {
 				var id = GmsvDungeonLobbyEntryRequest.Unpack(b).m_dungeonId;

@@ -16,7 +16,12 @@ namespace Servers
 	{
 		public ulong Id, Master;
 		public string Name, Intro = "";
-		public uint Level = 1, Point, Max = 30;
+		public uint Point, Max = 30;
+		/// <summary>The level, from the points: each level takes LevelPoints more.</summary>
+		public const uint LevelPoints = 10;
+		public uint Level => Point / LevelPoints + 1;
+		/// <summary>The points earned in each ranking.</summary>
+		public readonly Dictionary<GuildRankingDataForClient, ulong> Points = new Dictionary<GuildRankingDataForClient, ulong>();
 		/// <summary>Whether applications are accepted at once, and whether searches find it.</summary>
 		public bool Joinable, Searchable = true;
 		/// <summary>The tags (timing, style, pvp, age: message ids) and when they were saved.</summary>
@@ -40,8 +45,8 @@ namespace Servers
 		public DateTime ExpDay;
 		public e_NotifyKind Notice;
 		public int HistoryRead;
-		/// <summary>The guild points this character earned its guild; when it last read the board and the current rankings.</summary>
-		public ulong RankingPoint;
+		/// <summary>The guild points this character earned its guild in each ranking; when it last read the board and the current rankings.</summary>
+		public readonly Dictionary<GuildRankingDataForClient, ulong> RankingPoints = new Dictionary<GuildRankingDataForClient, ulong>();
 		public ServerTime BoardSeen = new ServerTime();
 		public int RankingsSeen;
 	}
@@ -63,7 +68,8 @@ namespace Servers
 		}
 
 		t_GuildInfo Info(Guild x) { return new t_GuildInfo { guildID = new GuildID(x.Id), masterID = new CharacterUID(x.Master), memberNum = (uint)x.Members.Count, memberMaxNum = x.Max,
-			guildPoint = new GuildPoint(x.Point), guildLevel = new GuildLevel(x.Level), guildName = x.Name, introduction = x.Intro, firstGuild = x.Members.Count == 1 }; }
+			guildPoint = new GuildPoint(x.Point), guildLevel = new GuildLevel(x.Level), guildExp = new GuildExp(x.Point), prevLevelExp = new GuildExp((x.Level - 1) * Guild.LevelPoints),
+			needNextLevelUpExp = new GuildExp(x.Level * Guild.LevelPoints), guildName = x.Name, introduction = x.Intro, firstGuild = x.Members.Count == 1 }; }
 
 		t_GuildMemberInfo[] MemberInfo(Guild x) { return x.Members.Select(u => new t_GuildMemberInfo { characterUID = new CharacterUID(u), online = Find(new CharacterUID(u)) is Chara m && Online(m) }).ToArray(); }
 
@@ -86,7 +92,7 @@ namespace Servers
 			(P.E_PROTOCOL_GmsvAddExpTimeByFirstLoginRequest, (g, l, a, c, b) =>
 			{
 				var r = c == null ? e_AddExpTimeByFirstLoginResult.ErrorMemberIsNotFound : c.ExpDay == DateTime.UtcNow.Date ? e_AddExpTimeByFirstLoginResult.AlreadyGetExp : e_AddExpTimeByFirstLoginResult.Success;
-				if (r == e_AddExpTimeByFirstLoginResult.Success) { c.ExpDay = DateTime.UtcNow.Date; g.GuildOf(c).Point++; c.RankingPoint++; }
+				if (r == e_AddExpTimeByFirstLoginResult.Success) { c.ExpDay = DateTime.UtcNow.Date; g.GuildOf(c).Point++; foreach (var k in g.Rankings.Where(Running)) foreach (var d in new[] { g.GuildOf(c).Points, c.RankingPoints }) d[k] = d.GetValueOrDefault(k) + 1; }
 				g.Reply(l, P.E_PROTOCOL_GmsvAddExpTimeByFirstLoginResult, new GmsvAddExpTimeByFirstLoginResult { ret = r }.Pack());
 			}),
 
@@ -314,9 +320,10 @@ namespace Servers
 		/// <summary>Marks the board changed (a time past the last, even within the same second).</summary>
 		static void Touch(Guild x) { x.BoardTime = new ServerTime(Math.Max(Now().Value, x.BoardTime.Value + 1)); }
 
-		// Rankings: the character's guild in each ranking running now (current) or ended (past), ranked by guild points among
-		// all guilds; the character in each begun, ranked by the guild points it earned among all characters. Rankers: the top
-		// ten and those two places around the own. Points: the guild's (and the member's) in each kind of ranking running now.
+		// Rankings: the character's guild in each ranking running now (current) or ended (past), ranked by the guild points
+		// earned in that ranking among all guilds; the character in each begun, ranked by the guild points it earned in it among
+		// all characters. Rankers: the top ten and those two places around the own. Points: the guild's (and the member's) in
+		// each kind of ranking running now.
 		static readonly int rankingHandlers = Register(
 			(P.E_PROTOCOL_GmsvRequestCurrentGuildRankings, (g, l, a, c, b) =>
 			{
@@ -327,30 +334,32 @@ namespace Servers
 				g.Reply(l, P.E_PROTOCOL_GmsvPastGuildRankings, new GmsvPastGuildRankings { ranks = g.Ranks(c, r => r.endTime.Value <= Now().Value) }.Pack())),
 			(P.E_PROTOCOL_GmsvRequestPersonalGuildRankings, (g, l, a, c, b) =>
 				g.Reply(l, P.E_PROTOCOL_GmsvPersonalGuildRankings, new GmsvPersonalGuildRankings { ranks = c == null ? new GuildRankForIndividual[0] : g.Rankings.Where(r => r.startingTime.Value <= Now().Value)
-					.Select(r => new GuildRankForIndividual { rankingData = r, rank = Place(g.All(), c, y => y.RankingPoint), points = new GuildRankingPoints(c.RankingPoint), isNoPoints = c.RankingPoint == 0 }).ToArray() }.Pack())),
+					.Select(r => new GuildRankForIndividual { rankingData = r, rank = Place(g.All(), c, y => y.RankingPoints.GetValueOrDefault(r)), points = new GuildRankingPoints(c.RankingPoints.GetValueOrDefault(r)), isNoPoints = c.RankingPoints.GetValueOrDefault(r) == 0 }).ToArray() }.Pack())),
 			(P.E_PROTOCOL_GmsvRequestGuildRankingRankers, (g, l, a, c, b) =>
 			{
 				var q = GmsvRequestGuildRankingRankers.Unpack(b);
-				var top = Rankers(g.Guilds, c == null ? null : g.GuildOf(c), x => x.Point, (x, n) => new GuildRankingRanker { guildID = new GuildID(x.Id), guildName = x.Name, rank = n, points = new GuildRankingPoints(x.Point) }, out var around);
-				g.Reply(l, P.E_PROTOCOL_GmsvGuildRankingRankers, new GmsvGuildRankingRankers { myGuildID = new GuildID(c?.Guild?.Id ?? 0), rankingData = g.Ranking(q.type, q.startingTime, q.endTime), topRankers = top, aroundMine = around }.Pack());
+				var r = g.Ranking(q.type, q.startingTime, q.endTime);
+				var top = Rankers(g.Guilds, c == null ? null : g.GuildOf(c), x => x.Points.GetValueOrDefault(r), (x, n) => new GuildRankingRanker { guildID = new GuildID(x.Id), guildName = x.Name, rank = n, points = new GuildRankingPoints(x.Points.GetValueOrDefault(r)) }, out var around);
+				g.Reply(l, P.E_PROTOCOL_GmsvGuildRankingRankers, new GmsvGuildRankingRankers { myGuildID = new GuildID(c?.Guild?.Id ?? 0), rankingData = r, topRankers = top, aroundMine = around }.Pack());
 			}),
 			(P.E_PROTOCOL_GmsvRequestPersonalGuildRankingRankers, (g, l, a, c, b) =>
 			{
 				var q = GmsvRequestPersonalGuildRankingRankers.Unpack(b);
-				var top = Rankers(g.All(), c, x => x.RankingPoint, (x, n) => new PersonalGuildRankingRanker { characterUID = new CharacterUID(x.Uid), rank = n, points = new GuildRankingPoints(x.RankingPoint) }, out var around);
-				g.Reply(l, P.E_PROTOCOL_GmsvPersonalGuildRankingRankers, new GmsvPersonalGuildRankingRankers { myCharacterUID = new CharacterUID(c?.Uid ?? 0), rankingData = g.Ranking(q.type, q.startingTime, q.endTime), topRankers = top, aroundMine = around }.Pack());
+				var r = g.Ranking(q.type, q.startingTime, q.endTime);
+				var top = Rankers(g.All(), c, x => x.RankingPoints.GetValueOrDefault(r), (x, n) => new PersonalGuildRankingRanker { characterUID = new CharacterUID(x.Uid), rank = n, points = new GuildRankingPoints(x.RankingPoints.GetValueOrDefault(r)) }, out var around);
+				g.Reply(l, P.E_PROTOCOL_GmsvPersonalGuildRankingRankers, new GmsvPersonalGuildRankingRankers { myCharacterUID = new CharacterUID(c?.Uid ?? 0), rankingData = r, topRankers = top, aroundMine = around }.Pack());
 			}),
 			(P.E_PROTOCOL_GmsvRequestGuildRankingPoints, (g, l, a, c, b) =>
 			{
 				var id = GmsvRequestGuildRankingPoints.Unpack(b).guildID;
-				g.Reply(l, P.E_PROTOCOL_GmsvGuildRankingPoints, new GmsvGuildRankingPoints { guildID = id, data = g.Points(g.Guilds.FirstOrDefault(x => x.Id == id.Value)?.Point) }.Pack());
+				g.Reply(l, P.E_PROTOCOL_GmsvGuildRankingPoints, new GmsvGuildRankingPoints { guildID = id, data = g.Points(g.Guilds.FirstOrDefault(x => x.Id == id.Value)?.Points) }.Pack());
 			}),
 			(P.E_PROTOCOL_GmsvRequestGuildRankingPointsFromCharacterUID, (g, l, a, c, b) =>
 			{
 				var u = GmsvRequestGuildRankingPointsFromCharacterUID.Unpack(b).characterUID;
 				var t = g.Find(u);
 				g.Reply(l, P.E_PROTOCOL_GmsvGuildRankingPointsFromCharacterUID, new GmsvGuildRankingPointsFromCharacterUID { characterUID = u,
-					dataForGuild = g.Points(t == null ? null : g.GuildOf(t).Point), dataForMember = g.Points(t?.RankingPoint) }.Pack());
+					dataForGuild = g.Points(t == null ? null : g.GuildOf(t).Points), dataForMember = g.Points(t?.RankingPoints) }.Pack());
 			}),
 			// The guide's ranking badges: an event ranking running, a normal ranking begun since the character last looked.
 			(P.E_PROTOCOL_GmsvRequestGuildRankingGuideNotification, (g, l, a, c, b) =>
@@ -373,8 +382,8 @@ namespace Servers
 		GuildRankForGuild[] Ranks(Chara c, Func<GuildRankingDataForClient, bool> which)
 		{
 			var x = c == null ? null : GuildOf(c);
-			return x == null ? new GuildRankForGuild[0] : Rankings.Where(which).Select(r => new GuildRankForGuild { rankingData = r, guildID = new GuildID(x.Id), rank = Place(Guilds, x, y => y.Point),
-				points = new GuildRankingPoints(x.Point), isNoPoints = x.Point == 0, characterUID = new CharacterUID(c.Uid), guildName = x.Name }).ToArray();
+			return x == null ? new GuildRankForGuild[0] : Rankings.Where(which).Select(r => new GuildRankForGuild { rankingData = r, guildID = new GuildID(x.Id), rank = Place(Guilds, x, y => y.Points.GetValueOrDefault(r)),
+				points = new GuildRankingPoints(x.Points.GetValueOrDefault(r)), isNoPoints = x.Points.GetValueOrDefault(r) == 0, characterUID = new CharacterUID(c.Uid), guildName = x.Name }).ToArray();
 		}
 
 		/// <summary>The place of one among all by points: one more than those with more.</summary>
@@ -396,9 +405,9 @@ namespace Servers
 		}
 
 		/// <summary>The points in each kind of ranking running now (none for an unknown holder).</summary>
-		GuildRankingPointData[] Points(ulong? points)
+		GuildRankingPointData[] Points(Dictionary<GuildRankingDataForClient, ulong> points)
 		{
-			return points == null ? new GuildRankingPointData[0] : Rankings.Where(Running).Select(r => r.type).Distinct().Select(t => new GuildRankingPointData { type = t, points = new GuildRankingPoints(points.Value) }).ToArray();
+			return points == null ? new GuildRankingPointData[0] : Rankings.Where(Running).GroupBy(r => r.type, (t, rs) => new GuildRankingPointData { type = t, points = new GuildRankingPoints(points.GetValueOrDefault(rs.First())) }).ToArray();
 		}
 
 		// Join-a-guild tutorial: it starts for one alone in its own guild (else the guild is already chosen); the guilds

@@ -1,4 +1,4 @@
-// Stands in for the game server's session answers: the server clock (Unix seconds) and ping (M9), the invitation window's opening, a login elsewhere and a continued login (A6),
+// Stands in for the game server's session answers: the server clock (Unix seconds) and ping (M9), the invitation window's opening, a login elsewhere, an interserver warp and a continued login (A6),
 // the device's push token kept on the account (L3); a continued login's end of warp, done as a warp's.
 using System;
 using SolteRex;
@@ -35,14 +35,23 @@ namespace Servers
 		}
 
 		/// <summary>The account logs in on another device: its session here gets GmsvKillSessionByOverridden, on which the client closes it.</summary>
-		public bool LogInElsewhere(ulong accountUid)
+		public bool LogInElsewhere(ulong accountUid) { return Tell(accountUid, P.E_PROTOCOL_GmsvKillSessionByOverridden, a => new GmsvKillSessionByOverridden().Pack()); }
+
+		/// <summary>The account's character warps to another server (this one): its session gets GmsvInterserverWarp, on which the client logs in again, continued, and the character comes back.</summary>
+		public bool InterserverWarp(ulong accountUid)
+		{
+			return Tell(accountUid, P.E_PROTOCOL_GmsvInterserverWarp, a => new GmsvInterserverWarp { whom = new CharacterUID((a.Dropped = sessions[a.Link].C)?.Uid ?? 0) }.Pack());
+		}
+
+		/// <summary>Sends the account's session (if it has one) the message made for the account.</summary>
+		bool Tell(ulong accountUid, P id, Func<Account, byte[]> message)
 		{
 			lock (Accounts)
 			{
 				foreach (var a in Accounts.Values)
 					if (a.Uid == accountUid && a.Link != null)
 					{
-						try { Reply(a.Link, P.E_PROTOCOL_GmsvKillSessionByOverridden, new GmsvKillSessionByOverridden().Pack()); } catch (Exception) { }
+						try { Reply(a.Link, id, message(a)); } catch (Exception) { }
 						return true;
 					}
 				return false;

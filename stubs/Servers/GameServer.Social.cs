@@ -72,6 +72,9 @@ namespace Servers
 		}
 
 		internal static ServerTime Now() { return new ServerTime((int)DateTimeOffset.UtcNow.ToUnixTimeSeconds()); }
+		/// <summary>The time greetings and encounters were last answered (step 0) or stamped (step 1): a new entry goes after it, even within the same second.</summary>
+		ServerTime socialTime = new ServerTime();
+		ServerTime SocialTime(int step) { return socialTime = new ServerTime(Math.Max(Now().Value, socialTime.Value + step)); }
 		Chara Find(CharacterUID u) { return All().FirstOrDefault(x => x.Uid == u.Value); }
 		bool Online(Chara x) { return Accounts.Values.Any(a => a.Link != null && a.Slots.Contains(x)); }
 
@@ -83,7 +86,7 @@ namespace Servers
 				foreach (var o in all.Where(o => o != c))
 				{
 					c.Encounters.RemoveAll(e => e.m_encounterCUID.Value == o.Uid);
-					c.Encounters.Insert(0, new t_EncounterData { m_cuid = new CharacterUID(c.Uid), m_encounterCUID = new CharacterUID(o.Uid), m_name = o.Name, m_class = (byte)o.Class, m_level = new CharacterLevel(o.Level), m_insertTime = Now() });
+					c.Encounters.Insert(0, new t_EncounterData { m_cuid = new CharacterUID(c.Uid), m_encounterCUID = new CharacterUID(o.Uid), m_name = o.Name, m_class = (byte)o.Class, m_level = new CharacterLevel(o.Level), m_insertTime = SocialTime(1) });
 				}
 		}
 
@@ -162,7 +165,7 @@ namespace Servers
 				if (r == e_GreetResult.GreetWithSuccess)
 					foreach (var t in ts)
 					{
-						t.Greetings.Add(new t_GreetData { m_cuid = new CharacterUID(t.Uid), m_sequence = (uint)t.Greetings.Count + 1, m_greeterCUID = new CharacterUID(c.Uid), m_name = c.Name, m_message = q.m_message, m_insertTime = Now(), m_privateFlag = q.m_privateFlag });
+						t.Greetings.Add(new t_GreetData { m_cuid = new CharacterUID(t.Uid), m_sequence = (uint)t.Greetings.Count + 1, m_greeterCUID = new CharacterUID(c.Uid), m_name = c.Name, m_message = q.m_message, m_insertTime = g.SocialTime(1), m_privateFlag = q.m_privateFlag });
 						c.Greeted.Remove(new CharacterUID(t.Uid));
 						c.Greeted.Insert(0, new CharacterUID(t.Uid));
 					}
@@ -173,7 +176,7 @@ namespace Servers
 			{
 				var q = GmsvRequestGreetData.Unpack(b).m_request;
 				var log = g.Find(q.cuid)?.Greetings.Where(x => x.m_insertTime.Value > q.time.Value).ToArray() ?? new t_GreetData[0];
-				g.Reply(l, P.E_PROTOCOL_GmsvReplyGreetData, new GmsvReplyGreetData { m_response = new CharacterTimePair { cuid = q.cuid, time = Now() }, m_aGreetData = log }.Pack());
+				g.Reply(l, P.E_PROTOCOL_GmsvReplyGreetData, new GmsvReplyGreetData { m_response = new CharacterTimePair { cuid = q.cuid, time = g.SocialTime(0) }, m_aGreetData = log }.Pack());
 			}),
 			// Greeting points: one for each greeting received.
 			(P.E_PROTOCOL_GmsvRequestGreetingPoint, (g, l, a, c, b) =>
@@ -292,7 +295,7 @@ namespace Servers
 			(P.E_PROTOCOL_GmsvRequestEncounterData, (g, l, a, c, b) =>
 			{
 				var q = GmsvRequestEncounterData.Unpack(b).m_request;
-				g.Reply(l, P.E_PROTOCOL_GmsvReplyEncounterData, new GmsvReplyEncounterData { m_response = new CharacterTimePair { cuid = q.cuid, time = Now() },
+				g.Reply(l, P.E_PROTOCOL_GmsvReplyEncounterData, new GmsvReplyEncounterData { m_response = new CharacterTimePair { cuid = q.cuid, time = g.SocialTime(0) },
 					m_aEncounterData = g.Find(q.cuid)?.Encounters.Where(x => x.m_insertTime.Value > q.time.Value).ToArray() ?? new t_EncounterData[0] }.Pack());
 			}),
 			// Chat blocking: another existing character, blocked once; unblocking one blocked.
