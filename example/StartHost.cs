@@ -18,6 +18,7 @@ public static class StartHost
 		EngineHost.RegisterAsset("Prefab/CommonWindowSeed", () => { var g = Obj(null, "CommonWindowSeed", typeof(CommonWindow)); Set(g.GetComponent<CommonWindow>(), "atlas", Obj(g, "Atlas", typeof(UIAtlas)).GetComponent<UIAtlas>()); return g; });
 		EngineHost.RegisterAsset("AddressItem", () => { var g = Obj(null, "AddressItem", typeof(UIDragPanelContents), typeof(BoxCollider)); Obj(g, "Label", typeof(UISysFontLabel)); return g; });
 		EngineHost.RegisterAsset("Prefab/FrameAnchor", () => Obj(null, "FrameAnchor", typeof(UIAnchor)));
+		EngineHost.RegisterAsset("Prefab/MissionStart", () => { var g = Obj(null, "MissionStart", typeof(UIBaseAnimationEventHandler)); Kids(g.GetComponent<UIBaseAnimationEventHandler>()); Obj(g, "Sprite", typeof(UIStateSprite)); return g; });
 		EngineHost.RegisterScene(MainSystem.StartSceneName, ServerSelect);
 		foreach (var t in new[] { typeof(Basic2ButtonDialog), typeof(BasicDialog) })
 			EngineHost.RegisterAsset("Prefab/" + t.Name, () => { var g = Obj(null, t.Name, t); Fill(g.GetComponent(t), g, 2); return g; });
@@ -188,13 +189,14 @@ public static class StartHost
 		});
 	}
 
-	// Main: a UI root that fits the screen (the HUD's adjusters find it by name), the scene script with the HUD parts it drives;
+	// Main: a UI root that fits the screen (the HUD's adjusters find it by name), the chat system's buttons, the scene script with the HUD parts it drives;
 	// its windows are prefabs, built as far as the parts read them.
 	static void MainSceneObjects()
 	{
 		var anchor = Anchor("UI Root (2D)", typeof(UICameraAspectRatioAdjuster));
 		Obj(null, "CharManager", typeof(CharManager));
 		Part<CharacterArrowController>(anchor, "CharacterArrows");
+		Buttons(Obj(anchor, "ChatSystem", typeof(DisplayAdjuster), typeof(Chat.ChatSystem)).GetComponent<Chat.ChatSystem>());
 		Scene<MainScene>(s =>
 		{
 			Set(s, "_anchor", anchor.GetComponent<UIAnchor>(), "_mainMenu", MainMenu(anchor), "_overheadPanel", Prefab<OverheadPanel>(),
@@ -316,8 +318,8 @@ public static class StartHost
 		if (c is UIBaseAnimationEventHandler effect) _ = effect.GetComponent<Animation>()[effect.name];
 		(string, Type[])[] kids = c switch
 		{
-			VirtualStick => new[] { K(null, typeof(DisplayAdjuster)), K("base"), K("stick") },
-			ActionButton => new[] { K("AttackButton", typeof(UISprite)), K("SlotToggleButton", typeof(UIStateSprite)), K("Slider") },
+			VirtualStick => new[] { K(null, typeof(DisplayAdjuster), typeof(BoxCollider)), K("base"), K("stick") },
+			ActionButton => new[] { K("AttackButton", typeof(UISprite), typeof(BoxCollider)), K("SlotToggleButton", typeof(UIStateSprite)), K("Slider", typeof(BoxCollider)) },
 			SkillActionButton => new[] { K(null, typeof(BoxCollider)), K("Icon", typeof(UISkillIcon)), K("Cooldown", typeof(UISkillCooldown)), K("EffectAnchor") },
 			CTreasureOpenButton => new[] { K(null, typeof(UIPanel)), K("background", typeof(UISprite), typeof(UIButton), typeof(BoxCollider)), K("NewIcon", typeof(UISprite)) },
 			RaidIconAnimation => new[] { K("Background", typeof(UIStateSprite)) },

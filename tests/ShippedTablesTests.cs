@@ -77,6 +77,8 @@ public static class ShippedTables
 		// Elapsed time (ClockSynchronizer.ToDisplayStringTimeAgo).
 		{ ("SYSM", 100, 1, 0), "1分以内" },
 		{ ("SYSM", 100, 1, 4), "1ヶ月以上前" },
+		// The connection is lost for good: back to the title (MainSystem.ReturnTitleByDisconnected, from MainScene and TryReconnectDialog).
+		{ ("SYSM", 180, 0, 2), "サーバーとの接続が切断されました。タイトルに戻ります。" },
 		// Another login took over the session (CGmClCli).
 		{ ("SYSM", 180, 0, 4), "別の端末でログインされたため、接続を終了しました。" },
 		// Character creation: the next button, sex, class names and descriptions (CharaCreateScene, MirrorzExtensions).

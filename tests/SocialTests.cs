@@ -356,7 +356,7 @@ public class SocialTests : EngineTest
 	}
 
 	// F9, guide badges: in town the guide's present check finds the waiting present and lists it, its new mark on; once
-	// the present is taken, the same check takes it off.
+	// the present is taken, the same check takes it off. A stamina notify at capacity lists the stamina-full guide.
 	[Fact]
 	public void F9_GuideListsWaitingPresent()
 	{
@@ -370,6 +370,8 @@ public class SocialTests : EngineTest
 		lock (Game.Accounts) me.Presents.Clear();
 		guide.GuideCheck(e_GuideKind.Present);
 		Frames(() => guide.items.Count == 0);
+		CGmClCli.Instance.sendGmsvRequestStaminaNotify(new GmsvRequestStaminaNotify());
+		Frames(() => guide.items.Values.Any(x => x.Item1 == e_GuideKind.APMax));
 	}
 
 	// F9, greeting and guild badges: a greeting received, the own guild's board changed and an event ranking running

@@ -259,22 +259,12 @@ public class StartTests : EngineTest
 
 	int reports;
 
-	// The example's town with what its tutorials reach, as the Main scene and the HUD's prefabs hold it: the story cut-in,
-	// the colliders that the input lock turns off (the stick's, the action button's) and the chat system with its two
-	// buttons. The game server counts the tutorial reports.
+	// The example's town with the story cut-in its tutorials reach (the colliders that the input lock turns off and the chat
+	// system are the example's own). The game server counts the tutorial reports.
 	MainScene TutorialTown()
 	{
 		var main = Town();
 		AdventureCutscene(main);
-		main.VirtualStick.gameObject.AddComponent<BoxCollider>();
-		foreach (var n in new[] { "AttackButton", "Slider" }) main.ActionButton.transform.Find(n).gameObject.AddComponent<BoxCollider>();
-		var chat = new GameObject("ChatSystem");
-		chat.SetActive(false);
-		chat.transform.parent = main.Anchor.transform;
-		chat.AddComponent<DisplayAdjuster>();
-		var system = chat.AddComponent<Chat.ChatSystem>();
-		foreach (var b in new[] { "openChatWindowButton", "openFiexdPhraseButton" }) Set(system, b, Part<UIImageButton>(chat, b).gameObject.AddComponent<BoxCollider>().GetComponent<UIImageButton>());
-		chat.SetActive(true);
 		servers.Game.Log = m => { if (m.EndsWith("TutorialCompletionReport")) Interlocked.Increment(ref reports); };
 		return main;
 	}
@@ -294,8 +284,9 @@ public class StartTests : EngineTest
 		Assert.Equal((new URIResourceLoader().GetURI("HelpURI", null), 0), (page.Uri, reports));
 	}
 
-	// A tutorial reads its own row of the tutorial table: the dungeon window's plays its story (no lines in the shipped data)
-	// and reports the dungeon tutorial, whose flag the server then sets (not the synthesis window's, the row it read before).
+	// K2: a tutorial reads its own row of the tutorial table: the dungeon window's locks input (in the example's own town),
+	// plays its story (no lines in the shipped data) and reports the dungeon tutorial, whose flag the server then sets (not
+	// the synthesis window's, the row it read before).
 	[Fact]
 	public void DungeonWindowTutorialReportsItsOwnFlag()
 	{
@@ -430,7 +421,8 @@ public class StartTests : EngineTest
 	}
 
 	// A6: in the example's town the game server drops the link; the reconnect dialog logs in again as a continued login,
-	// which brings the character back into Main, and closes.
+	// which brings the character back into Main, and closes. Dropped again with the auth server down, the dialog's tries
+	// run out (its limit, a common parameter, set to 1 s): the notice's confirm returns to the title, whose load closes it.
 	[Fact]
 	public void A6_DroppedLinkReconnectsThroughDialog()
 	{
@@ -442,6 +434,12 @@ public class StartTests : EngineTest
 		Assert.Null(Object.FindObjectOfType<TryReconnectDialog>());
 		Assert.Equal(account.Slots[0].Uid, COwnPlayerData.Instance.Uid.Value);
 		Assert.True(CGmClCli.Instance.HasConnected);
+		((Dictionary<ValueWrapper<e_CommonParameter_Int>, int>)Get(CommonParameterLoader.Instance, "m_IntParameters"))[new ValueWrapper<e_CommonParameter_Int>(e_CommonParameter_Int.RECONNECT_LIMIT_SECONDS)] = 1;
+		servers.Auth.Stop();
+		lock (servers.Game.Accounts) account.Link.Close();
+		Frames(() => Object.FindObjectOfType<CommonWindow>()?.Buttons.Count == 1);
+		Click(Object.FindObjectOfType<CommonWindow>().Buttons[0]);
+		Frames(() => Application.loadedLevelName == "Title" && Object.FindObjectOfType<TryReconnectDialog>() == null);
 	}
 
 	// A6: the account logs in elsewhere; the server's GmsvKillSessionByOverridden closes this connection.

@@ -547,6 +547,12 @@ public sealed class CGmClCli : CGmClCliBase
         return 0;
     }
 
+    protected override int recvGmsvStaminaNotify(GmsvStaminaNotify param)
+    {
+        COwnPlayerData.Instance.OnRecvGmsvStaminaNotify(param);
+        return 0;
+    }
+
     protected override int recvGmsvOrderNavi(GmsvOrderNavi param)
     {
         TutorialFactory.CreateByNaviId(param.naviId);

@@ -371,6 +371,13 @@ public sealed class COwnPlayerData
         // Replaced wholesale with each notification; stays null until the first one arrives.
         this.PlayerFlagMemorizer = new PlayerFlagMemorizer(param);
     }
+
+    public void OnRecvGmsvStaminaNotify(GmsvStaminaNotify param)
+    {
+        // The maximum first, so handlers of the stamina change compare against the new one.
+        this.StaminaMax = param.m_staminaCapacity;
+        this.Stamina = param.m_stamina;
+    }
     
     public void OnRecvGmsvResponseChangingToHigherClass(GmsvResponseChangingToHigherClass param)
     {

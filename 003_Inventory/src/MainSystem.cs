@@ -317,6 +317,8 @@ public sealed class MainSystem : MonoBehaviour
     public void ReturnTitleByDisconnected(string message)
     {
         TimeoutDialog(message,()=>{
+            // The start scene releases the client; its close must not open the reconnect dialog again.
+            CGmClCli.Instance.SuppressDisconnectedDialog();
             // Restores the address used when the title was last shown so the start scene
             // reconnects to it.
             Instance.InterSceneParameter = TitleScene.LastUsedAddress; // タイトルに遷移したときのIP, PortへIP, Portを戻す

@@ -77,7 +77,10 @@ public sealed class TryReconnectDialog : MonoBehaviour
         IEnumerator IECheckReconnectLimit = CheckReconnectLimit();
         TitleScene.DoLogin(WaittingTime, lsa, lsu, IECheckReconnectLimit,
             () =>
-            { });
+            {
+                MainSystem.Instance.ReturnTitleByDisconnected(
+                    MessageDataLoader.Instance.GetString(MessageDataSheetNames.SYSM, new MessageDataId(180, 0, 2)));
+            });
     }
     /// <summary>
     /// After a scene load the dialog closes on success, when no connection is needed, or when the
