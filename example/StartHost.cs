@@ -189,8 +189,8 @@ public static class StartHost
 		});
 	}
 
-	// Main: a UI root that fits the screen (the HUD's adjusters find it by name), the chat system's buttons, the scene script with the HUD parts it drives;
-	// its windows are prefabs, built as far as the parts read them.
+	// Main: a UI root that fits the screen (the HUD's adjusters find it by name), the chat system with its buttons, the scene script
+	// with the HUD parts it drives; its windows are prefabs, built as far as the parts read them.
 	static void MainSceneObjects()
 	{
 		var anchor = Anchor("UI Root (2D)", typeof(UICameraAspectRatioAdjuster));
