@@ -61,6 +61,9 @@ public static class ShippedTables
 		{ ("PVP_", 4, 3, 6), "{0}/{1}/{2}～{3}/{4}/{5}" },
 		{ ("PVP_", 4, 3, 7), "圏外" },
 		{ ("PVP_", 4, 3, 8), "不明なキャラクター" },
+		// The shipped contest's name and its map's (PvPSchedule).
+		{ ("PVP_", 0, 0, ContestName), "バトルアリーナ" },
+		{ ("AREA", 0, 0, PvPMapId), "闘技場" },
 		{ ("GILD", 1, 8, 4), "{0}位" },
 		// The battle field's HUD text (its TEXT widget's format).
 		{ ("UI__", 1, 0, 1), "残り{0}体" },
@@ -481,7 +484,7 @@ public static class ShippedTables
 		yield return Script("NaviLoader/Navi", new t_NaviDataHeaderCli().Pack());
 		yield return Script("ParticleEffectLoader/ParticleEffect", new t_ParticleEffectHeader().Pack());
 		yield return ("PlayerStatusLoader/PlayerStatus.bytes", new t_PlayerStatusTableHeader().Pack());
-		yield return Text("PvPScheduleLoader/PvPSchedule.txt", Convert.ToBase64String(new PvPScheduleDataCli().Pack()));
+		yield return Text("PvPScheduleLoader/PvPSchedule.txt", Convert.ToBase64String(PvPSchedule().Pack()));
 		yield return ("QuestDataLoader/QuestData.bytes", new CQuestDataHeaderCli().Pack());
 		yield return Script("SystemSe/RaidAchievementSourceTable", new RaidAchievementSourceTable().Pack());
 		yield return Script("001_000_00016/RaidKeySource", new RaidKeySourceTable().Pack());
@@ -523,7 +526,7 @@ public static class ShippedTables
 	/// <summary>
 	/// Entry i of each list is parameter i of its kind: floats 1 (rates and scales), ints 0 except the
 	/// reconnection time limit, the guild message board's length (its text box's 120), the level cap and the chat log's
-	/// length, colours white, ids zero.
+	/// length, colours white except the PvP teams' (A red, B blue), ids zero.
 	/// </summary>
 	public static t_CommonParameterCli CommonParameters()
 	{
@@ -533,11 +536,14 @@ public static class ShippedTables
 		// Experience is kept below the last level of the experience table.
 		ints[(int)e_CommonParameter_Int.LEVEL_CAP] = 99;
 		ints[(int)e_CommonParameter_Int.CHAT_ROOM_LOG_KEEP_NUMBER] = 100;
+		var colors = Enumerable.Range(0, Count<e_CommonParameter_Color>()).Select(_ => new t_CommonParameterColor { r = 1, g = 1, b = 1, a = 1 }).ToArray();
+		colors[(int)e_CommonParameter_Color.PvP_TeamA] = new t_CommonParameterColor { r = 1, a = 1 };
+		colors[(int)e_CommonParameter_Color.PvP_TeamB] = new t_CommonParameterColor { b = 1, a = 1 };
 		return new t_CommonParameterCli
 		{
 			FloatParameters = Enumerable.Repeat(1.0, Count<e_CommonParameter_Float>()).ToArray(),
 			IntParameters = ints,
-			ColorParameters = Enumerable.Range(0, Count<e_CommonParameter_Color>()).Select(_ => new t_CommonParameterColor { r = 1, g = 1, b = 1, a = 1 }).ToArray(),
+			ColorParameters = colors,
 			MulIdParameters = new uint[Count<e_CommonParameter_MulId>()],
 		};
 	}
@@ -603,7 +609,10 @@ public static class ShippedTables
 		return new BattleUIData { widgetData = new[] { text }, widgetSetData = new[] { new BattleUIWidgetSet { setId = BattleUISet, binds = new[] { new BattleUIWidgetValueBind { widgetId = text.id, values = new[] { MonstersLeft } } } } } };
 	}
 
-	/// <summary>Two areas: the town and a battle field; no dungeons.</summary>
+	/// <summary>The PvP map (the town's ground, the first rule) and the stamina it takes.</summary>
+	public const uint PvPMapId = 800, PvPStamina = 30;
+
+	/// <summary>Three areas: the town, a battle field and the PvP map; no dungeons.</summary>
 	public static t_MapInfoConfigDataCli AreaMap()
 	{
 		return new t_MapInfoConfigDataCli
@@ -623,8 +632,20 @@ public static class ShippedTables
 				},
 				// The battle field: the town's ground, with its battle UI set.
 				new t_AreaMapData { id = new MapId(BattleMapId), area_id = 2, data_id = new MapDataId(TownMapId), map_type = "Field", max_player = 50, bgm_id = TownTheme, battle_ui_setid = BattleUISet },
+				new t_AreaMapData { id = new MapId(PvPMapId), area_id = 3, data_id = new MapDataId(TownMapId), pvp_map = true, stamina = PvPStamina, max_player = 50, bgm_id = TownTheme },
 			},
 		};
+	}
+
+	/// <summary>The one contest (a usual one) and its name row.</summary>
+	public static readonly PvPScheduleId Contest = new PvPScheduleId(1);
+	public const uint ContestName = 1;
+
+	/// <summary>The contest on the PvP map, at the stamina the area map table gives it, open to every rank (none too).</summary>
+	public static PvPScheduleDataCli PvPSchedule()
+	{
+		return new PvPScheduleDataCli { Contests = new[] { new PvPScheduleContestCli { ID = Contest, NameID = new MessageDataId(ContestName),
+			Maps = new[] { new PvPScheduleMapSetCli { MapID = new MapId(PvPMapId), Stamina = PvPStamina, RequiredRankMax = PvPRank.SRank, RequiredRankMin = PvPRank.NoneRank } } } } };
 	}
 
 	/// <summary>The one weapon, a one-handed sword, and its normal attack (a combination of one slash); the one skill, a

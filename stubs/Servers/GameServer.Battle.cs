@@ -170,11 +170,11 @@ namespace Servers
 			}
 		}
 
-		/// <summary>c's own appear: its group, level, HP, MP, move speeds (the game's defaults) and experience, and the weapons it
+		/// <summary>c's own appear: its group (in a running match its team's), level, HP, MP, move speeds (the game's defaults) and experience, and the weapons it
 		/// wears (right hand slot 3, left 2).</summary>
-		static void Arm(t_PlayerAppear me, Chara c)
+		void Arm(t_PlayerAppear me, Chara c)
 		{
-			me.m_basicStatus = new GmsvBasicCharStatusChanged { m_uid = me.m_common.m_uid, m_name = c.Name, m_level = new CharacterLevel(c.Level), m_maxHp = c.MaxHp, m_maxMp = c.MaxMp, m_charGroup = (byte)e_CharGroup.NormalPlayer };
+			me.m_basicStatus = Basic(c);
 			me.m_volatileStatus = new GmsvVolatileCharStatusChanged { m_uid = me.m_common.m_uid, m_nowHp = c.Hp, m_nowMp = c.Mp, m_maxHp = c.MaxHp, m_maxMp = c.MaxMp,
 				m_moveSpeed = new t_MoveSpeed { m_walkSpeed = DefaultMoveSpeed.Walk, m_runSpeed = DefaultMoveSpeed.Run, m_lockSpeed = DefaultMoveSpeed.Lock, m_motionSpeed = 1 } };
 			me.m_playerStatus = Status(c);
@@ -219,14 +219,19 @@ namespace Servers
 			(P.E_PROTOCOL_GmsvUseSkillReq, (g, l, a, c, b) => { var r = GmsvUseSkillReq.Unpack(b); g.Attack(l, c, r.m_skillSequence, r.m_x, r.m_y, g.SkillTable.GetValueOrDefault(r.m_id.Value)?.m_mp ?? 0); }));
 
 		/// <summary>c dies where it stands: its client is told, then asked to open the revival window (or revive by itself), its time limit
-		/// (floor time) the wait before a revival from now.</summary>
+		/// (floor time: from its floor's start, in a running match the match's) the wait before a revival from now; in a running match the
+		/// PvP revival window, with the BP a revival takes, its team's BP now, the account's points, their price and whether a ticket is held.</summary>
 		public void Die(Chara c)
 		{
 			lock (Accounts)
 			{
 				c.Dead = true;
+				var m = MatchOf(c);
+				var clock = new FloorTime((Now().Value - (m?.Floor ?? c.FloorStart).Value) * 1000 + (int)WaveRevivalWait);
 				Reply(LinkOf(c), P.E_PROTOCOL_GmsvSomeoneDiedNotify, new GmsvSomeoneDiedNotify { m_uid = new CharacterUID(c.Uid) }.Pack());
-				Reply(LinkOf(c), P.E_PROTOCOL_GmsvOpenRevivalWindowOrAutoRevival, new GmsvOpenRevivalWindowOrAutoRevival { m_clock = new FloorTime((Now().Value - c.FloorStart.Value) * 1000 + (int)WaveRevivalWait) }.Pack());
+				if (m == null) Reply(LinkOf(c), P.E_PROTOCOL_GmsvOpenRevivalWindowOrAutoRevival, new GmsvOpenRevivalWindowOrAutoRevival { m_clock = clock }.Pack());
+				else Reply(LinkOf(c), P.E_PROTOCOL_GmsvPvPOpenRevivalWindow, new GmsvPvPOpenRevivalWindow { m_revivalTime = clock, m_revivalBP = PvPRevivalBP, m_bpNow = (int)m.Points[Team(m, c)],
+					m_nowVLPoint = new VLPoint(AccountOf(c).VLPoints), m_useVLPoint = new VLPoint(RevivalPrice), m_existTicket = c.RevivalTickets > 0 }.Pack());
 			}
 		}
 

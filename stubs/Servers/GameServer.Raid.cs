@@ -9,11 +9,11 @@
 // points (unpaid unless a test sets them), which fill it up.
 // The battle itself is not run here: RaidHit and RaidTimeout stand for what happens in it.
 // A PvP match (its teams, battle points, times) is played likewise: PvPBegin, PvPScore and PvPConclude stand for what
-// the match does; the team with more points wins (equal: a draw). A watch request lists the matches running and
+// the match does; each member is told its team's group; the team with more points wins (equal: a draw). A watch request lists the matches running and
 // warps the watcher into PvPWatchMap; with none running it answers NoExistGame.
 // The entryable list splits the running battles of the difficulty asked: those of the character, of battles it entered,
 // of its guild or friends (no random) and the rest (random). An RP potion fills RP up. A PvP contest open now is entered
-// through a party lobby bound for its map (the stamina the map takes, as the area map table holds it, checked first); a fallen member revives by a ticket,
+// through a party lobby bound for its map (the stamina the map takes, as the area map table holds it, checked first); a fallen member (offered the PvP revival window) revives by a ticket,
 // account points (RevivalPrice) or its team's battle points (PvPRevivalBP), and the match is told.
 using System;
 using System.Collections.Generic;
@@ -70,16 +70,28 @@ namespace Servers
 		/// <summary>The map a watcher is warped into (a map of the kind "Watch").</summary>
 		public MapId PvPWatchMap = new MapId(900);
 
-		/// <summary>The match begins now, on its floor's clock; each member is told its team.</summary>
+		/// <summary>The match begins now, on its floor's clock; each member is told its team, and its team's group (its basic status).</summary>
 		public void PvPBegin(PvPMatch m)
 		{
 			lock (Accounts)
 			{
 				PvPMatches.Add(m);
 				var begin = (Now().Value - m.Floor.Value) * 1000;
-				foreach (var x in m.Members) Push(x.Key, P.E_PROTOCOL_GmsvPvPBeginGame, new GmsvPvPBeginGame { m_beginTime = new FloorTime(begin), m_endTime = new FloorTime(begin + m.Seconds * 1000), m_group = x.Value }.Pack());
+				foreach (var x in m.Members)
+				{
+					Push(x.Key, P.E_PROTOCOL_GmsvPvPBeginGame, new GmsvPvPBeginGame { m_beginTime = new FloorTime(begin), m_endTime = new FloorTime(begin + m.Seconds * 1000), m_group = x.Value }.Pack());
+					Push(x.Key, P.E_PROTOCOL_GmsvBasicCharStatusChanged, Basic(x.Key).Pack());
+				}
 			}
 		}
+
+		/// <summary>The running match c plays in (none: null) and c's team in it (0: team A).</summary>
+		PvPMatch MatchOf(Chara c) => PvPMatches.FirstOrDefault(x => c != null && x.Members.ContainsKey(c));
+		static int Team(PvPMatch m, Chara c) => m.Members[c] - e_CharGroup.PvP_Team_A;
+
+		/// <summary>c's basic status: its name, level, maximum HP and MP, and its group (in a running match its team).</summary>
+		GmsvBasicCharStatusChanged Basic(Chara c) => new GmsvBasicCharStatusChanged { m_uid = new CharacterUID(c.Uid), m_name = c.Name, m_level = new CharacterLevel(c.Level), m_maxHp = c.MaxHp, m_maxMp = c.MaxMp,
+			m_charGroup = (byte)(MatchOf(c)?.Members[c] ?? e_CharGroup.NormalPlayer) };
 
 		/// <summary>A team scores battle points; every member is told the points of the teams.</summary>
 		public void PvPScore(PvPMatch m, e_CharGroup team, uint points)
@@ -100,8 +112,8 @@ namespace Servers
 				var members = m.Members.Select(x => new GmsvPvPConclusionMember { m_cuid = new CharacterUID(x.Key.Uid), m_group = x.Value }).ToArray();
 				foreach (var x in m.Members)
 				{
-					var mine = m.Points[x.Value - e_CharGroup.PvP_Team_A];
-					var other = m.Points[1 - (x.Value - e_CharGroup.PvP_Team_A)];
+					var mine = m.Points[Team(m, x.Key)];
+					var other = m.Points[1 - Team(m, x.Key)];
 					Push(x.Key, P.E_PROTOCOL_GmsvPvPConclusion, new GmsvPvPConclusion { m_result = mine > other ? e_PvPResult.WIN : mine < other ? e_PvPResult.LOSE : e_PvPResult.DRAW,
 						m_bpResult = new PvpBPResult { team_A_bp = m.Points[0], team_B_bp = m.Points[1] }, m_members = members }.Pack());
 				}
@@ -266,9 +278,8 @@ namespace Servers
 			(P.E_PROTOCOL_GmsvPvPRevivalRequest, (g, l, a, c, b) =>
 			{
 				var kind = GmsvPvPRevivalRequest.Unpack(b).m_eRevivalKind;
-				var m = g.PvPMatches.FirstOrDefault(x => c != null && x.Members.ContainsKey(c));
-				var team = m == null ? 0 : m.Members[c] - e_CharGroup.PvP_Team_A;
-				var error = g.Revive(l, a, c, m != null && c.Dead, kind, m?.Points, team);
+				var m = g.MatchOf(c);
+				var error = g.Revive(l, a, c, m != null && c.Dead, kind, m?.Points, m == null ? 0 : Team(m, c));
 				g.Reply(l, P.E_PROTOCOL_GmsvPvPResponseRevival, new GmsvPvPResponseRevival { cuid = new CharacterUID(c?.Uid ?? 0), error = error }.Pack());
 				if (error != e_RevivalError.None) return;
 				foreach (var x in m.Members.Keys)
