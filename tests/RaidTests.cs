@@ -445,28 +445,57 @@ public class RaidTests : EngineTest
 		lock (Game.Accounts) Assert.Contains(c, battle.Rewarded);
 	}
 
-	// H1: the PvP banner's invitation checks the stamina the contest's map takes (short: the offer to pay) and, with
-	// enough, enters the contest's lobby: a party lobby of the character's, bound for the map, which it is warped to.
+	// H1: the town's PvP banner shows the server's contest of the shipped schedule; a tap opens the map select: the
+	// contest's name row, its map at the stamina the area map table gives it, open to every rank; the map's play button
+	// opens the invitation, which checks that stamina (short: the offer to pay) and, with enough, enters the contest's
+	// lobby: a party lobby of the character's, bound for the map, which it is warped to.
 	[Fact]
 	public void H1_PvPLobbyEntered()
 	{
-		var c = Enter();
+		var c = Enter(typeof(PvPScheduleLoader));
 		Seed();
 		var scene = Scene();
+		typeof(MainScene).GetProperty("CurrentMap").SetValue(scene, new MapInfoSrcData(new t_AreaMapData { town_map = true }));
 		var now = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
-		var contest = new GmsvPvPContestData { contestUID = new PvPContestUID(5), scheduleID = new PvPScheduleId(1), mapID = new MapId(800), beginDateTime = new ServerTime(now - 60), endDateTime = new ServerTime(now + 3600) };
-		lock (Game.Accounts) { Game.PvPContests.Add(contest); Game.AreaMaps[800] = new t_AreaMapData { id = new MapId(800), pvp_map = true, stamina = 120 }; }
-		var w = Build<PvPBannerInvitationWindow>(scene.Anchor, "PvPBannerInvitationWindow");
-		Set(w, "_ContestData", contest);
+		var contest = new GmsvPvPContestData { contestUID = new PvPContestUID(5), scheduleID = ShippedTables.Contest, mapID = new MapId(ShippedTables.PvPMapId), beginDateTime = new ServerTime(now - 60), endDateTime = new ServerTime(now + 3600) };
+		lock (Game.Accounts) { Game.PvPContests.Add(contest); c.Stamina = ShippedTables.PvPStamina - 1; }
+		// The banner as its prefab holds it: its panel, scroll buttons, the banner and the map select (whose invitation is a prefab of its own).
+		var banner = Make<PvPBannerController>();
+		banner.gameObject.AddComponent<UIPanel>();
+		foreach (var n in new[] { "_ForwardButton", "_BackwardButton" }) Set(banner, n, Build<UIButton>(banner, n).gameObject.AddComponent<BoxCollider>());
+		Set(Get(banner, "_BannerController"), "itemPrefab", Asset<PvPBanner>("PvPBanner" + Guid.NewGuid().ToString("N")).gameObject);
+		Object.DestroyImmediate(((Component)Get(banner, "_mapSelectView")).gameObject);
+		Set(banner, "_mapSelectView", Asset<PVPMapSelect>("PVPMapSelect" + Guid.NewGuid().ToString("N"), m =>
+		{
+			Object.DestroyImmediate(((Component)Get(m, "invitationWindow")).gameObject);
+			Set(m, "invitationWindow", Asset<PvPBannerInvitationWindow>("Invitation" + Guid.NewGuid().ToString("N")));
+			var item = Get(m, "mapSelectItem");
+			foreach (var n in new[] { "normalIconPrefab", "eventIconPrefab" }) { var icon = (PvPRankIcon)Get(Get(item, "conditionPanel"), n); icon.sprite = Build<UISprite>(icon, "Sprite"); }
+			((Component)Get(Get(item, "scheduleSign"), "scheduleStateSignTweener")).gameObject.AddComponent<UISprite>();
+			((Component)Get(item, "playButton")).gameObject.AddComponent<BoxCollider>();
+		}));
+		banner.transform.parent = scene.Anchor.transform;
+		banner.gameObject.SetActive(true);
+		PvPSchedule.Pull();
+		PvPBanner shown = null;
+		Frames(() => (shown = banner.GetComponentsInChildren<PvPBanner>().FirstOrDefault(b => b.Data != null)) != null);
+		Click(shown);
+		PVPMapSelectItem row = null;
+		Frames(() => (row = scene.Anchor.GetComponentsInChildren<PVPMapSelectItem>().FirstOrDefault(r => r.ContestData != null)) != null && row.IsEnabledPlayButton);
+		var select = scene.Anchor.GetComponentInChildren<PVPMapSelect>();
+		Assert.Equal((ShippedTables.Messages[("PVP_", 0, 0, ShippedTables.ContestName)], ShippedTables.PvPStamina.ToString()),
+			(((UISysFontLabel)Get(select.GetComponentInChildren<PVPMapSelectContestItem>(), "label")).Text, ((UISysFontLabel)Get(row, "requiredStaminaValue")).Text));
+		Click((Component)Get(row, "playButton"));
+		var w = select.GetComponentInChildren<PvPBannerInvitationWindow>();
 		GmsvStaminaPaymentInformation offer = null;
 		CGmClCli.Instance.OnRecvGmsvStaminaPaymentInformation += p => offer = p;
 		Click((Component)Get(w, "_ConfirmButton"));
 		Frames(() => offer != null);
-		Assert.Equal(120u, offer.m_RequireStamina);
-		lock (Game.Accounts) Game.AreaMaps[800].stamina = 30;
+		Assert.Equal(ShippedTables.PvPStamina, offer.m_RequireStamina);
+		lock (Game.Accounts) c.Stamina = ShippedTables.PvPStamina;
 		Click((Component)Get(w, "_ConfirmButton"));
 		Frames(() => MainSystem.Instance.InterSceneParameter is GmsvWarp x && x.m_charWarp.m_floorId == Game.PartyLobbyMap && !MainSystem.Instance.IsLoadingScene);
-		lock (Game.Accounts) Assert.Equal((true, 800u), (Game.LobbyOf(c).Party, Game.LobbyOf(c).Destination.m_mapId.Value));
+		lock (Game.Accounts) Assert.Equal((true, ShippedTables.PvPMapId), (Game.LobbyOf(c).Party, Game.LobbyOf(c).Destination.m_mapId.Value));
 	}
 
 	// A prefab of T as Build makes it, an asset under name (assets do not wake); more adds parts.
@@ -477,14 +506,19 @@ public class RaidTests : EngineTest
 	}
 
 	// H2: on a PvP map (king rule) the controller, made as the main scene's preload makes it, shows the match: its begin
-	// starts the clock, a score fills the gauge; the conclusion offers the result button, which opens the reward window
-	// (a win); its Next lets the summaries through, and leaving the last returns to town.
+	// starts the clock and turns team B's camera, a score fills the gauge; the own player dies and the PvP revival window
+	// shows its team's BP (team A's score leaves it), and reviving by BP closes it; the conclusion offers the result button,
+	// which opens the reward window (a loss); its Next lets the summaries through, and leaving the last returns to town.
 	[Fact]
 	public void H2_PvPMatchResultThenReturnToTown()
 	{
-		var c = Enter(typeof(MainScene).Assembly.GetType("CommodityDisplayDataLoader"));
+		var c = Enter(OwnPlayerLoaders.Append(typeof(MainScene).Assembly.GetType("CommodityDisplayDataLoader")).ToArray());
 		var main = WindowScene();
 		made.Add(main.gameObject);
+		var own = OwnPlayer(main, main.transform.Find("Camera").gameObject);
+		foreach (var n in new[] { "ded0", "ded1" }) own.Model.Root.AddComponent<Animation>()[n].clip.length = 1;
+		Set(main, "_PvPRevivalWindow", Asset<PvPRevivalWindow>("PvPRevivalWindow" + Guid.NewGuid().ToString("N"), w => { foreach (var n in new[] { "m_ButtonRevivalTicket", "m_ButtonAccountPoint", "m_ButtonBP" })
+			{ var b = (GameObject)Get(w, n); b.AddComponent<UIButtonColor>(); b.AddComponent<BoxCollider>(); Part<UISprite>(b, "Background"); Part<UISysFontLabel>(b, "Label"); } }));
 		typeof(MainScene).GetProperty("CurrentMap").SetValue(main, new MapInfoSrcData(new t_AreaMapData { id = new MapId(800), pvp_map = true, rule = e_PvPRuleKind.KILL_THE_KING }));
 		var map = ScriptableObject.CreateInstance<CMapDataBase>();
 		map.m_aGridInfo = new byte[0];
@@ -501,23 +535,33 @@ public class RaidTests : EngineTest
 			Asset<PvPSummaryWindow>(n, w => Set(w, "m_Members", new List<PvPSummaryWindowMember> { Build<PvPSummaryWindowMember>(w, "Member") }));
 		// As the main scene's preload makes it (no battle UI) and the warp into the floor sets the floor's clock.
 		typeof(MainScene).GetProperty("PvPController").SetValue(main, new PvPController(true));
-		var match = new PvPMatch { Members = { { c, e_CharGroup.PvP_Team_A } } };
+		var match = new PvPMatch { Members = { { c, e_CharGroup.PvP_Team_B } } };
 		lock (Game.Accounts) c.Map = match.Map;
 		MainSystem.Instance.ClockSynchronizer.FloorTimeOrigin = match.Floor;
 		var time = main.Anchor.GetComponentInChildren<PvPUITime>().GetComponent<SysFontText>();
 		var gauge = main.Anchor.GetComponentInChildren<PvPUIGauge>();
 
 		Game.PvPBegin(match);
-		Frames(() => time.Text != null && time.Text.StartsWith("09:"));
+		Frames(() => time.Text != null && time.Text.StartsWith("09:") && FollowCamera.GetCameraExtension<PVPCamera>().Enable);
 		Game.PvPScore(match, e_CharGroup.PvP_Team_A, 250);
+		Game.PvPScore(match, e_CharGroup.PvP_Team_B, 140);
 		Frames(() => ((SysFontText)Get(gauge, "m_TextA")).Text.StartsWith("0250/"));
+		Game.Die(c);
+		PvPRevivalWindow revival = null;
+		Frames(() => (revival = main.Anchor.GetComponentInChildren<PvPRevivalWindow>()) != null);
+		Game.PvPScore(match, e_CharGroup.PvP_Team_A, 250);
+		Frames(() => ((SysFontText)Get(gauge, "m_TextA")).Text.StartsWith("0500/"));
+		var bp = (GameObject)Get(revival, "m_ButtonBP");
+		Assert.Equal((140L, true), ((long)Get(revival, "m_BPNow"), bp.GetComponent<Collider>().enabled));
+		Click(bp);
+		Frames(() => revival == null && !own.IsDead);
 		Game.PvPConclude(match);
 		OpenResultWindow shown = null;
 		Frames(() => (shown = main.Anchor.GetComponentInChildren<OpenResultWindow>()) != null);
 		var background = shown.transform.Find("BackgroundScaler/Background").gameObject;
 		UIClickListener.Get(background).onClick(background);
 		var reward = main.Anchor.GetComponentInChildren<PvPRewardWindow>();
-		Assert.Equal(("pvp_win", "250", "0"), (((UISlicedSprite)Get(reward, "resultLabel")).spriteName, ((UISysFontLabel)Get(reward, "teamAPointLabel")).Text, ((UISysFontLabel)Get(reward, "teamBPointLabel")).Text));
+		Assert.Equal(("pvp_lose", "500", "40"), (((UISlicedSprite)Get(reward, "resultLabel")).spriteName, ((UISysFontLabel)Get(reward, "teamAPointLabel")).Text, ((UISysFontLabel)Get(reward, "teamBPointLabel")).Text));
 		Assert.Null(main.Anchor.GetComponentInChildren<PvPSummaryWindow>());
 		var next = ((Collider)Get(reward, "m_NextButton")).gameObject;
 		UIClickListener.Get(next).onClick(next);

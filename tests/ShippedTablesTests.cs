@@ -525,8 +525,8 @@ public static class ShippedTables
 
 	/// <summary>
 	/// Entry i of each list is parameter i of its kind: floats 1 (rates and scales), ints 0 except the
-	/// reconnection time limit, the guild message board's length (its text box's 120), the level cap and the chat log's
-	/// length, colours white except the PvP teams' (A red, B blue), ids zero.
+	/// reconnection time limit, the guild message board's length (its text box's 120), the level cap, the chat log's
+	/// length and the PvP banner's sessions of a contest (one), colours white except the PvP teams' (A red, B blue), ids zero.
 	/// </summary>
 	public static t_CommonParameterCli CommonParameters()
 	{
@@ -536,6 +536,7 @@ public static class ShippedTables
 		// Experience is kept below the last level of the experience table.
 		ints[(int)e_CommonParameter_Int.LEVEL_CAP] = 99;
 		ints[(int)e_CommonParameter_Int.CHAT_ROOM_LOG_KEEP_NUMBER] = 100;
+		ints[(int)e_CommonParameter_Int.PVP_BANNER_ONECONBENTION_MAX] = 1;
 		var colors = Enumerable.Range(0, Count<e_CommonParameter_Color>()).Select(_ => new t_CommonParameterColor { r = 1, g = 1, b = 1, a = 1 }).ToArray();
 		colors[(int)e_CommonParameter_Color.PvP_TeamA] = new t_CommonParameterColor { r = 1, a = 1 };
 		colors[(int)e_CommonParameter_Color.PvP_TeamB] = new t_CommonParameterColor { b = 1, a = 1 };
