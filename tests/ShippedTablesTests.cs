@@ -147,7 +147,6 @@ public static class ShippedTables
 		{ ("SYSM", 130, 0, 4), "OK" },
 		{ ("SYSM", 130, 0, 14), "推奨レベル：{0}" },
 		{ ("SYSM", 241, 0, 1), "現在の経験値" },
-		{ ("SYSM", 180, 0, 2), "通信が切断されました。" },
 		{ ("SYSM", 180, 1, 0), "通信が切断されました。タイトルに戻ります。" },
 		{ ("FORM", 200, 0, 6), "{0}が{1}を{2}個手に入れました。" },
 		// The town's notices (MainScene, MainSceneReception, ListWindow, SendGreetingDialog).
