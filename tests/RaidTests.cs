@@ -516,7 +516,8 @@ public class RaidTests : EngineTest
 		var main = WindowScene();
 		made.Add(main.gameObject);
 		var own = OwnPlayer(main, main.transform.Find("Camera").gameObject);
-		foreach (var n in new[] { "ded0", "ded1" }) own.Model.Root.AddComponent<Animation>()[n].clip.length = 1;
+		var motions = own.Model.Root.AddComponent<Animation>();
+		foreach (var n in new[] { "ded0", "ded1" }) motions[n].clip.length = 1;
 		Set(main, "_PvPRevivalWindow", Asset<PvPRevivalWindow>("PvPRevivalWindow" + Guid.NewGuid().ToString("N"), w => { foreach (var n in new[] { "m_ButtonRevivalTicket", "m_ButtonAccountPoint", "m_ButtonBP" })
 			{ var b = (GameObject)Get(w, n); b.AddComponent<UIButtonColor>(); b.AddComponent<BoxCollider>(); Part<UISprite>(b, "Background"); Part<UISysFontLabel>(b, "Label"); } }));
 		typeof(MainScene).GetProperty("CurrentMap").SetValue(main, new MapInfoSrcData(new t_AreaMapData { id = new MapId(800), pvp_map = true, rule = e_PvPRuleKind.KILL_THE_KING }));
