@@ -1147,6 +1147,8 @@ public static class ShippedTables
 		{ ("GILD", 1, 4, 801), "ギルドへの招待" },
 		{ ("GILD", 1, 4, 1108), "{0}の招待を受けますか？" },
 		{ ("GILD", 1, 4, 1109), "{0}の招待を断りますか？" },
+		// The help page's title after the first-death tutorial (TutorialFactory).
+		{ ("WNDW", 5, 1, 1), "戦闘不能になったら" },
 	};
 
 	public static IEnumerable<(string Path, byte[] Data)> All()
