@@ -92,9 +92,10 @@ public class GrowthTests : EngineTest
 		Assert.Equal(System.TimeSpan.FromSeconds(90), cache.Results[TutorialConfig.MissionForest5].Time);
 	}
 
-	// E1: the skill cache reads the character's points; the skill window's learning plan (as the window opens it) holds
-	// every group of the class's tree, none learnt; a group planned a level up and sent as the window commits it is
-	// learnt. A paid reset is refused, as billing answers unpaid.
+	// E1: the skill cache reads the character's points; the main scene opens the skill window (as its prefab holds it) on
+	// every group of the class's tree, none learnt; its add, commit and the confirmation's commit learn the first group,
+	// which the window and the skill cache then show. Its reset is refused for want of paid points (billing answers
+	// unpaid) and offers buying them.
 	[Fact]
 	public void E1_SkillStatusThenUnpaidReset()
 	{
@@ -104,20 +105,76 @@ public class GrowthTests : EngineTest
 		Assert.Equal(5, skills.AllSkillPoint.Value);
 		Assert.Equal(5, skills.CurrentSkillPoint.Value);
 		Assert.Equal(7, skills.ActiveSkills.Count);
-		var plan = new SkillTreeExpectedToLearn(skills);
-		Assert.All(SkillSrcDataLoader.Instance.GetTree(e_Class.Fighter).Groups, g => Assert.False(plan.GetExpectedLearnedSkillInstance(g.Id).IsLearned));
-		var thrust = ShippedTables.ThrustGroup;
-		plan.IncrementSkillLevel(thrust);
-		CGmClCli.Instance.sendGmsvLearnSkillRequest(new GmsvLearnSkillRequest { requestList = new[] { new LearnSkillRequestItem { skillGroupId = thrust, addLevel = plan.SkillLevelDifferenceFromOrigin(thrust) } } });
-		Frames(() => skills.LearnedSkills.Count == 1);
+		var main = WindowScene();
+		scene = main.gameObject;
+		Set(main, "_skillWindowPrefab", Prefab(SkillWindowPrefab));
+		var window = main.OpenSkillWindow();
+		UISysFontLabel level = null, points = window.FindChildAs<UISysFontLabel>("CurrentPointLabel");
+		Frames(() => (level = window.FindChildAs<UISysFontLabel>("column0", "Level")) != null && window.ShowSkillLearnFinished);
+		Assert.Equal("0/1", level.Text);
+		Click(window.FindChildObject("AddButton"));
+		var commit = window.FindChildAs<UIButton>("CommitButton");
+		Frames(() => level.Text == "1/1" && points.Text == "4" && commit.isEnabled);
+		Click(commit);
+		SkillLevelUpConfirmDialog confirm = null;
+		Frames(() => (confirm = window.GetComponentInChildren<SkillLevelUpConfirmDialog>()) != null && confirm.OnClickCommitButtonAction != null);
+		Click((UIButton)Get(confirm, "commitButton"));
+		// Committed: the cache holds the group, and the window's points no longer show a planned change.
+		Frames(() => skills.LearnedSkills.Count == 1 && points.color == Color.white);
 		Assert.Equal(4, skills.CurrentSkillPoint.Value);
+		Assert.Equal("1/1", level.Text);
+		Assert.False(commit.isEnabled);
 
 		GmsvResponseSkillResetByVLPoint reset = null;
 		CGmClCli.Instance.OnRecvGmsvResponseSkillResetByVLPoint += r => reset = r;
-		CGmClCli.Instance.sendGmsvTryToSkillResetByVLPoint(new GmsvTryToSkillResetByVLPoint());
-		Frames(() => reset != null);
+		Seed();
+		Click(window.FindChildObject("ResetButton"));
+		Frames(() => reset != null && window.GetComponentInChildren<CommonWindow>() != null);
 		Assert.False(reset.success);
 		Assert.Equal(0, reset.usablePoint.Value);
+	}
+
+	// The skill window as its prefab holds it: the learn panel (its buttons, scroll, information view), the slot panel,
+	// waiter, blocker and close button; the column, icon and confirmation prefabs.
+	static SkillWindow SkillWindowPrefab(GameObject g)
+	{
+		GameObject Labels(GameObject o, string names) { foreach (var n in names.Split(' ', System.StringSplitOptions.RemoveEmptyEntries)) Part<UISysFontLabel>(o, n); return o; }
+		var w = g.AddComponent<SkillWindow>();
+		var learn = Labels(Part<UIPanel>(g, "LearnPanel").gameObject, "CurrentPointLabel");
+		foreach (var n in new[] { "SwitchToSlotButton", "AddButton", "SubButton", "ResetButton", "CommitButton", "ClearButton" }) Part<UIButton>(learn, n).gameObject.AddComponent<BoxCollider>();
+		Part<UIGrid>(Part<UIPanel>(learn, "LearnScroll").gameObject.AddComponent<UIDraggablePanel>().gameObject, "Grid");
+		var bar = Part<Transform>(learn, "ScrollBarLearn").gameObject;
+		Part<BoxCollider>(bar, "Foreground"); Part<BoxCollider>(bar, "Background");
+		var info = Part<UIDraggablePanel>(learn, "Information");
+		info.verticalScrollBar = Part<UIScrollBar>(learn, "InformationBar");
+		Part<UITable>(info.gameObject, "Table");
+		var view = info.gameObject.AddComponent<SkillInformationView>();
+		Set(view, "skillNameLabel", Part<UISysFontLabel>(info.gameObject, "SkillName"));
+		foreach (var (f, n) in new[] { ("skillLevelTextPrefab", "SkillTypeLabel LevelLabel LevelName CommentLabel"), ("skillCoolTimeTextPrefab", "Name CoolTimeLabel"),
+			("skillMpTextPrefab", "Name MpLabel"), ("skillSeparatePrefab", ""), ("skillConstraintTextPrefab", "") })
+			Set(view, f, Labels(new GameObject(f), n));
+		Set(((GameObject)Get(view, "skillLevelTextPrefab")).transform.Find("SkillTypeLabel").gameObject.AddComponent<SysFontLabelMessageDataReader>(), "sheetName", "SYSM");
+		var weapons = (GameObject)Get(view, "skillConstraintTextPrefab");
+		Part<UISprite>(weapons, "AllIcon"); Part<UIGrid>(weapons, "Grid");
+		var slot = Part<UIPanel>(g, "SlotPanel").gameObject;
+		foreach (var n in new[] { "SwitchToLearnButton", "PalettePageLeftButton", "PalettePageRightButton" }) Part<UIButton>(slot, n);
+		Build<UIPageDots>(slot.transform, "PageDots");
+		Part<Transform>(Part<Transform>(slot, "Slot").gameObject, "bg");
+		Build<SuspendForLoadScreen>(g.transform, "Waiter");
+		Part<BoxCollider>(g, "Collider"); Part<BoxCollider>(g, "CloseButton");
+		var column = Labels(new GameObject("Column"), "RequiredPointLabel");
+		Part<Transform>(column, "BackgroundLocked");
+		Part<TweenGage>(Part<Transform>(column, "BackgroundReleased").gameObject, "Sprite (skill_point_gauge)");
+		var icon = new GameObject("SkillIcon");
+		var fg = Labels(Part<Transform>(icon, "Foreground").gameObject, "Level");
+		foreach (var n in new[] { "Equip", "New", "Lock", "ActiveSkillMarker", "PassiveSkillMarker", "Max", "LevelBg" }) Part<UISprite>(fg, n);
+		var bg = Part<Transform>(icon, "Background").gameObject;
+		Part<UISkillIcon>(fg, "Icon"); Part<UISkillIcon>(bg, "Slot"); Part<UISprite>(bg, "Cursor");
+		var confirm = Build<SkillLevelUpConfirmDialog>(null, "SkillLevelUpConfirmDialog");
+		Set(confirm, "skillLevelUpConfirmComponent", new SkillLevelUpConfirmComponent { table = Part<UITable>(confirm.gameObject, "Table"),
+			scrollList = Part<UIDraggablePanel>(confirm.gameObject, "Scroll"), listItemPrefab = Labels(new GameObject("Item"), "ExpectedLevel OriginLevel SkillName") });
+		foreach (var (f, v) in new (string, Object)[] { ("skillColumnPrefab", column), ("skillIconPrefab", icon), ("skillLevelUpConfirmDialogPrefab", confirm) }) Set(w, f, v);
+		return w;
 	}
 
 	static T Part<T>(GameObject parent, object owner, string field) where T : Component

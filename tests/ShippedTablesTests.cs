@@ -1187,13 +1187,13 @@ public static class ShippedTables
 		return new t_CombinationAttackHeader { m_aData = new[] { new t_CombinationAttack { m_mId = SwordAttack, m_aCombination = new[] { Slash } } } };
 	}
 
-	/// <summary>The fighter's skill tree: one active group, the thrust.</summary>
+	/// <summary>The fighter's skill tree: one active group, the thrust, learnt for a point.</summary>
 	public static readonly SkillGroupId ThrustGroup = new SkillGroupId(1);
 
 	public static SkillTreeRaw FighterTree()
 	{
 		return new SkillTreeRaw { targetClass = e_Class.Fighter, groups = new[] { new SkillGroupRaw { id = ThrustGroup, type = e_SkillType.Active, maxLevel = new SkillLevel(1),
-			steps = new[] { new SkillStepRaw { skillId = Thrust } } } } };
+			steps = new[] { new SkillStepRaw { skillId = Thrust, requiredPointsToLearn = new SkillPoint(1) } } } } };
 	}
 
 	public static t_SkillSrcDataCliHeader Skills()
