@@ -228,7 +228,7 @@ namespace Servers
 			{
 				var t = g.Find(GmsvRequestOtherPlayerLearnedSkills.Unpack(b).targetUID);
 				g.Reply(l, P.E_PROTOCOL_GmsvReplyOtherPlayerLearnedSkills, t == null ? new GmsvReplyOtherPlayerLearnedSkills { result = RequestOtherPlayerLearnedSkillsResult.NotFound }.Pack()
-					: new GmsvReplyOtherPlayerLearnedSkills { totalSkillPoints = new SkillPoint((int)t.Level), unassignedSkillPoints = new SkillPoint(t.UnassignedSkillPoints),
+					: new GmsvReplyOtherPlayerLearnedSkills { totalSkillPoints = new SkillPoint((int)t.Level), unassignedSkillPoints = new SkillPoint(g.UnassignedSkillPoints(t)),
 						learnts = t.Skills.Select(s => new LearnedSkillInstanceRaw { skillGroupId = new SkillGroupId(s.Key), level = new SkillLevel(s.Value) }).ToArray() }.Pack());
 			}),
 			// Search by id (exact), name (part), level range and class (All: any).
