@@ -92,12 +92,12 @@ namespace Servers
 		QuestBasicData[] Acceptable(Chara c) { return QuestRewards.Keys.Where(n => !c.Quests.ContainsKey(n) && !c.QuestsDone.Contains(n)).Select(n => Quest(this, n)).ToArray(); }
 		static ulong[] ClearFlags(Chara c) { var f = new ulong[1 + (c.QuestsDone.DefaultIfEmpty((ushort)0).Max() >> 6)]; foreach (var n in c.QuestsDone) f[n >> 6] |= 1UL << (n & 63); return f; }
 
-		// Every group of c's class's tree (level 0 where nothing is learnt), and any other c has learnt.
 		/// <summary>One skill point a level; a learnt level costs its step's points in the shipped skill trees.</summary>
 		int UnassignedSkillPoints(Chara c) { return (int)c.Level - c.Skills.Sum(s => StepsCost(s.Key, 0, s.Value)); }
-		// What levels from+1..to of a group cost, by its steps in the shipped skill trees.
-		int StepsCost(uint group, uint from, uint to) { return SkillTrees.Values.SelectMany(t => t.groups).FirstOrDefault(x => x.id.Value == group)?.steps.Skip((int)from).Take((int)(to - from)).Sum(x => x.requiredPointsToLearn.Value) ?? 0; }
+		// What the levels a group gains past from cost, by its steps in the shipped skill trees.
+		int StepsCost(uint group, uint from, uint levels) { return SkillTrees.Values.SelectMany(t => t.groups).FirstOrDefault(x => x.id.Value == group)?.steps.Skip((int)from).Take((int)levels).Sum(x => x.requiredPointsToLearn.Value) ?? 0; }
 
+		// Every group of c's class's tree (level 0 where nothing is learnt), and any other c has learnt.
 		void SkillStatus(Link l, Chara c)
 		{
 			var groups = (SkillTrees.GetValueOrDefault(c.Class)?.groups.Select(x => x.id.Value) ?? new uint[0]).Union(c.Skills.Keys);
@@ -113,7 +113,7 @@ namespace Servers
 				c = Me(a, c);
 				var tree = c == null ? null : g.SkillTrees.GetValueOrDefault(c.Class);
 				var ok = c != null && r.requestList.All(i => i.addLevel.Value > 0 && tree?.groups.FirstOrDefault(x => x.id.Value == i.skillGroupId.Value) is SkillGroupRaw gr
-					&& c.Skills.GetValueOrDefault(i.skillGroupId.Value) + i.addLevel.Value <= gr.maxLevel.Value) && r.requestList.Sum(i => g.StepsCost(i.skillGroupId.Value, c.Skills.GetValueOrDefault(i.skillGroupId.Value), c.Skills.GetValueOrDefault(i.skillGroupId.Value) + i.addLevel.Value)) <= g.UnassignedSkillPoints(c);
+					&& c.Skills.GetValueOrDefault(i.skillGroupId.Value) + i.addLevel.Value <= gr.maxLevel.Value) && r.requestList.Sum(i => g.StepsCost(i.skillGroupId.Value, c.Skills.GetValueOrDefault(i.skillGroupId.Value), i.addLevel.Value)) <= g.UnassignedSkillPoints(c);
 				if (ok) foreach (var i in r.requestList) c.Skills[i.skillGroupId.Value] = c.Skills.GetValueOrDefault(i.skillGroupId.Value) + i.addLevel.Value;
 				g.Reply(l, P.E_PROTOCOL_GmsvLearnSkillResult, new GmsvLearnSkillResult { requestId = r.requestId, success = ok }.Pack());
 				if (ok) g.SkillStatus(l, c);
