@@ -132,6 +132,7 @@ public class GrowthTests : EngineTest
 		Frames(() => reset != null && window.GetComponentInChildren<CommonWindow>() != null);
 		Assert.False(reset.success);
 		Assert.Equal(0, reset.usablePoint.Value);
+		Assert.Contains(string.Format(ShippedTables.Messages[("SYSM", 20, 100, 26)], reset.requirePoint.Value, 0), window.GetComponentInChildren<CommonWindow>().GetComponentsInChildren<UISysFontLabel>().Select(l => l.Text));
 	}
 
 	// The skill window as its prefab holds it: the learn panel (its buttons, scroll, information view), the slot panel,

@@ -479,6 +479,8 @@ public class RaidTests : EngineTest
 		PvPSchedule.Pull();
 		PvPBanner shown = null;
 		Frames(() => (shown = banner.GetComponentsInChildren<PvPBanner>().FirstOrDefault(b => b.Data != null)) != null);
+		Frames(() => ((SysFontLabelMessageDataReader)Get(shown, "TimeTitle")).TextId.Value != 0);
+		Assert.Equal("終了まで", ShippedTables.Messages[("PVP_", 1, 1, ((SysFontLabelMessageDataReader)Get(shown, "TimeTitle")).TextId.Lower)]);
 		Click(shown);
 		PVPMapSelectItem row = null;
 		Frames(() => (row = scene.Anchor.GetComponentsInChildren<PVPMapSelectItem>().FirstOrDefault(r => r.ContestData != null)) != null && row.IsEnabledPlayButton);

@@ -175,13 +175,18 @@ public static class ShippedTables
 		{ ("GILD", 1, 12, 4), "はじまりのギルド" },
 		{ ("SYSM", 61, 0, 3), "エリア" },
 		{ ("SYSM", 61, 0, 4), "ギルド" },
-		// Skills (SkillInformationView, SkillPointResetDialog, SkillLevelUpConfirmDialog, SkillWindow).
+		// Skills (SkillInformationView, SkillPointResetDialog, SkillLevelUpConfirmDialog, SkillWindow: the reset's VC offer, {0} needed and {1} held, and its result).
 		{ ("SYSM", 20, 0, 15), "{0}秒" },
 		{ ("SYSM", 20, 100, 6), "あと{0}ポイント必要です" },
 		{ ("SYSM", 20, 100, 21), "チケットを使ってスキルポイントを振り直します。" },
 		{ ("SYSM", 20, 100, 22), "チケット1枚を使用（所持：{0}枚）" },
 		{ ("SYSM", 20, 100, 23), "VCを使ってスキルポイントを振り直します。" },
 		{ ("SYSM", 20, 100, 24), "{0}VC使用（所持：{1}VC）" },
+		{ ("SYSM", 20, 100, 15), "VCが足りません" },
+		{ ("SYSM", 20, 100, 26), "スキルポイントの振り直しに{0}VC必要です。（所持：{1}VC）\nVCを購入しますか？" },
+		{ ("SYSM", 133, 0, 2), "VCを購入" },
+		{ ("SYSM", 20, 100, 27), "スキルポイントを振り直しました。" },
+		{ ("SYSM", 20, 100, 20), "スキルポイントを振り直せませんでした。" },
 		{ ("SYSM", 20, 102, 0), "パッシブ" },
 		{ ("SYSM", 20, 102, 1), "アクティブ" },
 		{ ("SYSM", 20, 103, 5), "Lv" },
@@ -356,7 +361,9 @@ public static class ShippedTables
 		{ ("SHAP", 0, 2, 1), "ファイター" },
 		{ ("SHAP", 0, 2, 2), "ローグ" },
 		{ ("SHAP", 0, 2, 3), "メイジ" },
+		{ ("SHAP", 0, 2, 10001), "Fighter" },
 		{ ("SHAP", 0, 2, 10002), "Rogue" },
+		{ ("SHAP", 0, 2, 10003), "Mage" },
 		{ ("SHAP", 0, 3, 1), "剣と盾で前に立ち、仲間を守る近接職です。" },
 		{ ("SHAP", 0, 3, 2), "素早い身のこなしで敵を翻弄する技巧派です。" },
 		// Class change (ClassUpModelItem, ClassChangeDetailView).
@@ -462,7 +469,9 @@ public static class ShippedTables
 		// Presents and the login bonus's items (PresentBoxWindow, CommodityName: COMD is keyed by e_CommodityCategory).
 		{ ("COMD", 0, 0, (uint)e_CommodityCategory.Money), "{0}ゴールド" },
 		{ ("SYSM", 190, 1, 0), "{0}を受け取りました。" },
-		// Items: detail, sort, bag and storage (ItemDetailList, ItemSlotTable, StatusInfo, Bag/StorageExpandConfirmDialog, EquipmentTableView).
+		// Item names (ItemSrc.Name, CommodityName: ITEM is keyed by the item's MulId): the shipped sword.
+		{ ("ITEM", 3, 1, 1), "ブロンズソード" },
+		// Items: detail, sort, bag and storage (ItemDetailList, ItemSlotTable, StatusInfo, Bag/StorageExpandConfirmDialog, EquipmentTableView), the detail's button (InventoryViewBase).
 		{ ("SYSM", 1, 0, 5), "特殊効果" },
 		{ ("SYSM", 1, 0, 6), "アイテム情報" },
 		{ ("SYSM", 40, 0, 3), "防御力" },
@@ -479,6 +488,11 @@ public static class ShippedTables
 		{ ("SYS2", 5, 0, 311), "▼" },
 		{ ("SYS2", 5, 0, 503), "バッグの容量を{0}拡張しますか？" },
 		{ ("SYS2", 5, 0, 504), "バッグの容量が{0}になりました。" },
+		{ ("SYS2", 5, 0, 253), "装備する" },
+		{ ("SYS2", 5, 0, 254), "外す" },
+		{ ("SYS2", 5, 0, 255), "選択" },
+		{ ("SYS2", 5, 0, 256), "解除" },
+		{ ("SYS2", 5, 0, 257), "移動" },
 		{ ("SYS2", 9, 0, 100), "倉庫の容量を{0}拡張しますか？" },
 		{ ("SYS2", 9, 0, 103), "倉庫の容量が{0}になりました。" },
 		{ ("SYS2", 22, 1, 4), "メイン装備" },
@@ -866,11 +880,11 @@ public static class ShippedTables
 		{ ("RAID", 1, 1, 105), "報酬：{0}、{1}" },
 		{ ("RAID", 1, 1, 108), "達成できる実績はありません。" },
 		{ ("RAID", 1, 1, 112), "実績を取得できませんでした。" },
-		// PvP: banners, schedule, map select, entry, revival and leaving (PVPBanner, PvPBannerController, PVPScheduleDateSign, PvPBannerInvitationWindow, PVPMapSelect, MainSceneReception, PvPRevivalWindow, MainScene).
+		// PvP: banners, schedule, map select, entry, revival and leaving (PVPBanner, PvPBannerController, PVPScheduleDateSign, PvPBannerInvitationWindow, PVPMapSelect, MainSceneReception, PvPRevivalWindow, MainScene), the matching cancel (PvPReacts: time-out, refused).
 		{ ("PVP_", 1, 1, 2), "開催中" },
 		{ ("PVP_", 1, 1, 3), "準備中" },
-		{ ("PVP_", 1, 1, 4), "開始まで" },
-		{ ("PVP_", 1, 1, 5), "終了まで" },
+		{ ("PVP_", 1, 1, 4), "終了まで" },
+		{ ("PVP_", 1, 1, 5), "開始まで" },
 		{ ("PVP_", 1, 1, 6), "{0}時間{1}分" },
 		{ ("PVP_", 1, 2, 1), "参加条件" },
 		{ ("PVP_", 1, 2, 2), "PvPにはLv{0}から参加できます。" },
@@ -886,6 +900,8 @@ public static class ShippedTables
 		{ ("PVP_", 0, 4, 3), "{0}BPで復活" },
 		{ ("PVP_", 200, 0, 0), "PvPをやめて町に戻りますか？" },
 		{ ("PVP_", 0, 5, 0), "町に戻れませんでした。" },
+		{ ("PVP_", 0, 3, 1), "対戦相手が見つかりませんでした。" },
+		{ ("PVP_", 0, 3, 2), "マッチングが拒否されました。" },
 		// Area chat notices and chat formats (CPlayer, COwnPlayer, ChatUseMessage, MessageUtility).
 		{ ("FORM", 200, 0, 1), "{0}が倒れました。" },
 		{ ("FORM", 200, 0, 2), "{0}が復活しました。" },
@@ -1045,7 +1061,7 @@ public static class ShippedTables
 		{ ("SYS2", 9, 0, 6), "かんたん移動：ON" },
 		{ ("SYS2", 9, 0, 7), "かんたん移動：OFF" },
 		{ ("SYS2", 9, 0, 101), "あと{0}回拡張できます" },
-		// Sub equipment's bonus notices, the detail status window, the equipment cost notice (SubEquipmentView, DetailStatusWindow, EquipCostInfo).
+		// Sub equipment's bonus notices and effects, the detail status window, the equipment cost notice and performance (SubEquipmentView, SubEquipmentBonusEffectDialog, DetailStatusWindow, EquipCostInfo, EquipCostPerformance).
 		{ ("SYS2", 5, 4, 0), "ボーナス効果" },
 		{ ("SYS2", 5, 4, 10), "ステータス" },
 		{ ("SYS2", 5, 4, 4), "上限を超えたボーナス効果があります" },
@@ -1054,6 +1070,11 @@ public static class ShippedTables
 		{ ("SYS2", 5, 5, 1), "次のボーナス効果は効果がありません。" },
 		{ ("SYS2", 5, 0, 4), "装備コストが上限を超えています。ステータスが下がります。" },
 		{ ("SYS2", 5, 0, 5), "コスト超過" },
+		{ ("SYS2", 5, 1, 9), "発揮されない効果" },
+		{ ("SYS2", 5, 4, 2), "右手" },
+		{ ("SYS2", 5, 4, 3), "左手" },
+		{ ("SYS2", 5, 0, 7), "装備性能" },
+		{ ("SYS2", 5, 0, 8), "に低下中" },
 		// Gems and the equipment modes (GemMessageData, InventoryWindow, EquippingView).
 		{ ("SYS2", 5, 0, 1), "メイン装備" },
 		{ ("SYS2", 5, 1, 3), "サブ装備" },
