@@ -229,20 +229,21 @@ public class BattleTests : EngineTest
 		Build<UIIconSprite>(skill, "Icon").gameObject.AddComponent<UISkillIcon>();
 		Build<UISkillCooldown>(skill, "Cooldown");
 		buttons.transform.parent = cam.transform;
-		var monster = new CharacterUID(Game.Spawn(me, 1, 0, 20, 150));
+		var monster = new CharacterUID(Game.Spawn(me, ShippedTables.FieldMonster, 1, 0, 20, 150));
 		Frames(() => CharManager.Instance.Find(monster) != null && buttons.SkillButtons[0][0].Icon.Learn != null);
 		return (player, buttons, CharManager.Instance.Find(monster));
 	}
 
-	// B1: holding the attack button sends the sword's normal attack; the server's hit shows in the monster's HP and as
-	// damage text. The skill button's thrust goes out as a skill; its hit kills the monster, which disappears. While the
-	// thrust cools down its button uses nothing.
+	// B1: the monster's name plate shows its level and its NPC id's name row. Holding the attack button sends the sword's
+	// normal attack; the server's hit shows in the monster's HP and as damage text. The skill button's thrust goes out as
+	// a skill; its hit kills the monster, which disappears. While the thrust cools down its button uses nothing.
 	[Fact]
 	public void B1_AttackAndSkillHitAMonster()
 	{
 		var me = Enter(OwnPlayerLoaders);
 		var main = Scene();
 		var (player, buttons, monster) = Fight(me, main);
+		Frames(() => monster.OverheadPanel?.transform.Find("NameLabel").GetComponent<UISysFontLabel>().Text == "Lv1 スライム");
 		var attack = buttons.transform.Find("AttackButton").gameObject;
 		UIClickListener.Get(attack).onPress(attack, true);
 		Frames(() => monster.Status.NowHP == 10);
@@ -289,7 +290,7 @@ public class BattleTests : EngineTest
 		Frames(() => gauge.Value == 50);
 		Assert.Equal(200u, gauge.MaxValue);
 		// A kill short of the next level adds to the gauge.
-		Game.Spawn(me, 1, 0, 10, 30);
+		Game.Spawn(me, ShippedTables.FieldMonster, 1, 0, 10, 30);
 		Frames(() => gauge.Value == 80);
 		lock (Game.Accounts) Assert.Equal((2u, 80u), (me.Level, me.Exp));
 	}
@@ -384,8 +385,8 @@ public class BattleTests : EngineTest
 		Frames(() => MainScene.Instance?.Anchor.GetComponentInChildren<BattleUI.Widget.TextWidget>() != null);
 		var text = MainScene.Instance.Anchor.GetComponentInChildren<BattleUI.Widget.TextWidget>().label;
 		Assert.False(text.enabled);
-		Game.Spawn(me, 1, 0, 20, 0);
-		Game.Spawn(me, 2, 0, 20, 0);
+		Game.Spawn(me, ShippedTables.FieldMonster, 1, 0, 20, 0);
+		Game.Spawn(me, ShippedTables.FieldMonster, 2, 0, 20, 0);
 		Game.BattleUIValue(me, ShippedTables.MonstersLeft);
 		Frames(() => text.enabled && text.Text == "残り2体");
 	}

@@ -93,7 +93,8 @@ public class GrowthTests : EngineTest
 	}
 
 	// E1: the skill cache reads the character's points; the main scene opens the skill window (as its prefab holds it) on
-	// every group of the class's tree, none learnt; its add, commit and the confirmation's commit learn the first group,
+	// every group of the class's tree, none learnt; for each group in turn (the second unlocked by the first's point), its
+	// icon shows its step's comment in the information view, and its add, commit and the confirmation's commit learn it,
 	// which the window and the skill cache then show. Its reset is refused for want of paid points (billing answers
 	// unpaid) and offers buying them.
 	[Fact]
@@ -109,21 +110,27 @@ public class GrowthTests : EngineTest
 		scene = main.gameObject;
 		Set(main, "_skillWindowPrefab", Prefab(SkillWindowPrefab));
 		var window = main.OpenSkillWindow();
-		UISysFontLabel level = null, points = window.FindChildAs<UISysFontLabel>("CurrentPointLabel");
-		Frames(() => (level = window.FindChildAs<UISysFontLabel>("column0", "Level")) != null && window.ShowSkillLearnFinished);
-		Assert.Equal("0/1", level.Text);
-		Click(window.FindChildObject("AddButton"));
+		var points = window.FindChildAs<UISysFontLabel>("CurrentPointLabel");
 		var commit = window.FindChildAs<UIButton>("CommitButton");
-		Frames(() => level.Text == "1/1" && points.Text == "4" && commit.isEnabled);
-		Click(commit);
-		SkillLevelUpConfirmDialog confirm = null;
-		Frames(() => (confirm = window.GetComponentInChildren<SkillLevelUpConfirmDialog>()) != null && confirm.OnClickCommitButtonAction != null);
-		Click((UIButton)Get(confirm, "commitButton"));
-		// Committed: the cache holds the group, and the window's points no longer show a planned change.
-		Frames(() => skills.LearnedSkills.Count == 1 && points.color == Color.white);
-		Assert.Equal(4, skills.CurrentSkillPoint.Value);
-		Assert.Equal("1/1", level.Text);
-		Assert.False(commit.isEnabled);
+		Frames(() => window.FindChildAs<UISysFontLabel>("column1", "Level") != null && window.ShowSkillLearnFinished);
+		foreach (var (column, comment, left) in new[] { ("column0", "剣で前方の敵を突く。", 4), ("column1", "剣で周りの敵を薙ぎ払う。", 3) })
+		{
+			var level = window.FindChildAs<UISysFontLabel>(column, "Level");
+			Assert.Equal("0/1", level.Text);
+			Click(window.FindChildObject(column, "Icon"));
+			Frames(() => window.GetComponentsInChildren<UISysFontLabel>().Any(x => x.name == "CommentLabel" && x.Text == comment));
+			Click(window.FindChildObject("AddButton"));
+			Frames(() => level.Text == "1/1" && points.Text == left.ToString() && commit.isEnabled);
+			Click(commit);
+			SkillLevelUpConfirmDialog confirm = null;
+			Frames(() => (confirm = window.GetComponentInChildren<SkillLevelUpConfirmDialog>()) != null && confirm.OnClickCommitButtonAction != null);
+			Click((UIButton)Get(confirm, "commitButton"));
+			// Committed: the cache holds the group, and the window's points no longer show a planned change.
+			Frames(() => skills.LearnedSkills.Count == 5 - left && points.color == Color.white);
+			Assert.Equal(left, skills.CurrentSkillPoint.Value);
+			Assert.Equal("1/1", level.Text);
+			Assert.False(commit.isEnabled);
+		}
 
 		GmsvResponseSkillResetByVLPoint reset = null;
 		CGmClCli.Instance.OnRecvGmsvResponseSkillResetByVLPoint += r => reset = r;

@@ -337,6 +337,7 @@ public class InventoryTests : EngineTest
 
 	// D4: the first sub-equipment place is unlocked from the start, so a held ring goes there by itself (the own
 	// player holds it there, of its type by its category, its effective rate keyed by the place); the next waits for its place's unlocking, whose animation, once played, the server keeps as seen.
+	// Each equip type has its own places: with both rings on, a helm and a two-hand sword (the right hand's) take their First.
 	[Fact]
 	public void D4_SubEquipmentPlacesUnlockedAndFilled()
 	{
@@ -354,7 +355,14 @@ public class InventoryTests : EngineTest
 			Game.UnlockSubSlot(c, SubSlotPlace.Second);
 			Frames(() => own.UnlockedSlotList.IsUnlocked(SubSlotPlace.Second));
 		}
-		lock (Game.Accounts) Assert.Equal(new[] { SubSlotPlace.First, SubSlotPlace.Second }, c.Sub.Keys.OrderBy(p => p));
+		foreach (var (item, type) in new[] { (Held(c, 9002, e_ItemCategory.Helm), e_EquipType.Head), (Held(c, 9001, e_ItemCategory.TwoHandWeapon), e_EquipType.RHand) })
+		{
+			Assert.Equal(SubSlotPlace.First, own.SubEquipments.GetEmpty(type));
+			CGmClCli.Instance.sendGmsvAutomaticallyEquipSubEquipment(new GmsvAutomaticallyEquipSubEquipment { itemUID = item.m_uid });
+			Frames(() => own.SubEquipments?.FindEquipment(item.m_uid) != null);
+			Assert.Equal((SubSlotPlace.First, type), (own.SubEquipments.FindEquipment(item.m_uid).Place, own.SubEquipments.FindEquipment(item.m_uid).Type));
+		}
+		lock (Game.Accounts) Assert.Equal(new[] { SubSlotPlace.First, SubSlotPlace.Second }, c.Sub.Keys.Where(k => k.Type == e_EquipType.Ring).Select(k => k.Place).OrderBy(p => p));
 		CGmClCli.Instance.sendGmsvCompleteUnlock(null);  // as the sub-equipment view sends it once the unlock animations end
 		Frames(() => { lock (Game.Accounts) return c.UnlockSeen.Count == 2; });
 	}

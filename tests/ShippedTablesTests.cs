@@ -187,6 +187,9 @@ public static class ShippedTables
 		{ ("SYSM", 20, 103, 5), "Lv" },
 		{ ("SYSM", 20, 105, 0), "確認" },
 		{ ("SYSM", 20, 105, 1), "スキルの変更が確定していません。変更を破棄しますか？" },
+		// The fighter's skill steps' comments (SkillStep.Comment: the FighterTree steps' comment ids, group 0 level).
+		{ ("SKIC", 1, 0, 1), "剣で前方の敵を突く。" },
+		{ ("SKIC", 2, 0, 1), "剣で周りの敵を薙ぎ払う。" },
 		// Equipment captions (StatusMessageTypeExtensions.ToDisplayName, CGemSocketOne).
 		{ ("SYSM", 40, 0, 14), "盾受け率" },
 		{ ("SYSM", 40, 0, 16), "盾受け軽減" },
@@ -320,6 +323,8 @@ public static class ShippedTables
 		{ ("SYSM", 90, 2, 3), "{0}をクリアしました！" },
 		{ ("AREA", 0, 0, TownMapId), "はじまりの街" },
 		{ ("AREA", 0, 0, BattleMapId), "荒野" },
+		// The battle field's monster's name (CNpc, its name plate).
+		{ ("_NPC", 0, 0, FieldMonster), "スライム" },
 		// The PvP contest ranking (PvPRankingRankList, PvPRankingRankListItem).
 		{ ("PVP_", 4, 3, 0), "{0}位" },
 		{ ("PVP_", 4, 3, 4), "自分の順位" },
@@ -1318,6 +1323,8 @@ public static class ShippedTables
 
 	/// <summary>The battle field's map, its battle UI set and the value its one widget (a TEXT) shows: the monsters left.</summary>
 	public const uint BattleMapId = 2;
+	/// <summary>The NPC id of the monster on the battle field, whose name row ships.</summary>
+	public const uint FieldMonster = 2;
 	public static readonly BattleUIWidgetSetId BattleUISet = new BattleUIWidgetSetId(1);
 	public static readonly BattleUIValueId MonstersLeft = new BattleUIValueId(1);
 
@@ -1366,11 +1373,11 @@ public static class ShippedTables
 			Maps = new[] { new PvPScheduleMapSetCli { MapID = new MapId(PvPMapId), Stamina = PvPStamina, RequiredRankMax = PvPRank.SRank, RequiredRankMin = PvPRank.NoneRank } } } } };
 	}
 
-	/// <summary>The one weapon, a one-handed sword, and its normal attack (a combination of one slash); the one skill, a
-	/// thrust for swords (10 MP, a 5 s cool time).</summary>
+	/// <summary>The one weapon, a one-handed sword, and its normal attack (a combination of one slash); the skills, a
+	/// thrust for swords (10 MP, a 5 s cool time) and a sweep for swords (15 MP, an 8 s cool time).</summary>
 	public static readonly ItemSrcId Sword = new ItemSrcId(new MulId(3, 1, 1).Value);
 	public static readonly CombinationAttackId SwordAttack = new CombinationAttackId(0, 1, 2);
-	public static readonly SkillId Slash = new SkillId(new MulId(5, 1, 1).Value), Thrust = new SkillId(new MulId(5, 1, 2).Value);
+	public static readonly SkillId Slash = new SkillId(new MulId(5, 1, 1).Value), Thrust = new SkillId(new MulId(5, 1, 2).Value), Sweep = new SkillId(new MulId(5, 1, 3).Value);
 
 	public static t_ItemSrcDataHeader Items()
 	{
@@ -1382,13 +1389,17 @@ public static class ShippedTables
 		return new t_CombinationAttackHeader { m_aData = new[] { new t_CombinationAttack { m_mId = SwordAttack, m_aCombination = new[] { Slash } } } };
 	}
 
-	/// <summary>The fighter's skill tree: one active group, the thrust, learnt for a point.</summary>
-	public static readonly SkillGroupId ThrustGroup = new SkillGroupId(1);
+	/// <summary>The fighter's skill tree: two active groups, each learnt for a point, their steps' comments in SKIC (group, 0,
+	/// level): the thrust, and the sweep, unlocked once a point is assigned.</summary>
+	public static readonly SkillGroupId ThrustGroup = new SkillGroupId(1), SweepGroup = new SkillGroupId(2);
 
 	public static SkillTreeRaw FighterTree()
 	{
-		return new SkillTreeRaw { targetClass = e_Class.Fighter, groups = new[] { new SkillGroupRaw { id = ThrustGroup, type = e_SkillType.Active, maxLevel = new SkillLevel(1),
-			steps = new[] { new SkillStepRaw { skillId = Thrust, requiredPointsToLearn = new SkillPoint(1) } } } } };
+		return new SkillTreeRaw { targetClass = e_Class.Fighter, groups = new[] {
+			new SkillGroupRaw { id = ThrustGroup, type = e_SkillType.Active, maxLevel = new SkillLevel(1),
+				steps = new[] { new SkillStepRaw { skillId = Thrust, requiredPointsToLearn = new SkillPoint(1), commentId = new MessageDataId(ThrustGroup.Value, 0, 1) } } },
+			new SkillGroupRaw { id = SweepGroup, type = e_SkillType.Active, requiredPointsToUnlock = new SkillPoint(1), order = 1, maxLevel = new SkillLevel(1),
+				steps = new[] { new SkillStepRaw { skillId = Sweep, requiredPointsToLearn = new SkillPoint(1), commentId = new MessageDataId(SweepGroup.Value, 0, 1) } } } } };
 	}
 
 	public static t_SkillSrcDataCliHeader Skills()
@@ -1396,7 +1407,8 @@ public static class ShippedTables
 		var sword = 1u << ((int)e_WeaponType.Sword - 1);
 		return new t_SkillSrcDataCliHeader { m_aData = new[] {
 			new t_SkillSrcDataCli { m_id = Slash, m_length = 0.5, m_cancel_timing = 0.3, m_suitableEquipDetail = sword },
-			new t_SkillSrcDataCli { m_id = Thrust, m_mp = 10, m_coolTime = 5, m_length = 0.5, m_cancel_timing = 0.3, m_combinationPriority = 1, m_suitableEquipDetail = sword } } };
+			new t_SkillSrcDataCli { m_id = Thrust, m_mp = 10, m_coolTime = 5, m_length = 0.5, m_cancel_timing = 0.3, m_combinationPriority = 1, m_suitableEquipDetail = sword },
+			new t_SkillSrcDataCli { m_id = Sweep, m_mp = 15, m_coolTime = 8, m_length = 0.5, m_cancel_timing = 0.3, m_combinationPriority = 1, m_suitableEquipDetail = sword } } };
 	}
 
 	static int Count<T>() where T : struct, Enum

@@ -153,8 +153,8 @@ namespace Servers
 		public Func<uint, uint> NextLevelExp = lv => 100 * lv;
 		ulong lastMonster = 1UL << 32;
 
-		/// <summary>A monster (hp, the experience its kill gives) appears at (x, y) in c's map: c is told.</summary>
-		public ulong Spawn(Chara c, float x, float y, double hp, uint exp)
+		/// <summary>A monster of an NPC id (its name row's) with hp and the experience its kill gives appears at (x, y) in c's map: c is told.</summary>
+		public ulong Spawn(Chara c, uint npcId, float x, float y, double hp, uint exp)
 		{
 			lock (Accounts)
 			{
@@ -164,7 +164,7 @@ namespace Servers
 				npc.m_common = new t_AppearCommon { m_uid = new CharacterUID(uid), m_eCharType = (sbyte)e_CharType.Npc, m_x = x, m_y = y };
 				npc.m_basicStatus = new GmsvBasicCharStatusChanged { m_uid = npc.m_common.m_uid, m_maxHp = hp, m_level = new CharacterLevel(1), m_charGroup = (byte)e_CharGroup.NormalNpc };
 				npc.m_volatileStatus = new GmsvVolatileCharStatusChanged { m_uid = npc.m_common.m_uid, m_nowHp = hp, m_maxHp = hp };
-				npc.m_npcStatus = new GmsvNpcStatusChanged { m_uid = npc.m_common.m_uid, m_baseShapeId = new CharShapeId(1) };
+				npc.m_npcStatus = new GmsvNpcStatusChanged { m_uid = npc.m_common.m_uid, m_npcId = new NpcStatusId(npcId), m_baseShapeId = new CharShapeId(1) };
 				Reply(LinkOf(c), P.E_PROTOCOL_GmsvNpcAppear, new GmsvNpcAppear { m_aNpcAppear = new[] { npc } }.Pack());
 				return uid;
 			}

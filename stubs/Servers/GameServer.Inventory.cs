@@ -2,7 +2,8 @@
 // new-item mark, sale (bag or storage), bag capacity and item details.
 // An item's equip type (the dress-up slot it goes to by itself, the type its sub-equipment is listed under) comes from its
 // master's category in the item table, as the client's ItemInstance.EquipType reads it. Sub-equipment goes only to unlocked places (the
-// first at the start; UnlockSubSlot opens more); the slot numbers the bag's equipment is sorted in are kept.
+// first at the start; UnlockSubSlot opens more), each equip type having its own places (a two-hand weapon the right hand's, as the
+// client's SubEquipmentHolder keeps them); the slot numbers the bag's equipment is sorted in are kept.
 using System.Collections.Generic;
 using System.Linq;
 using SolteRex;
@@ -18,9 +19,9 @@ namespace Servers
 		public readonly Dictionary<ulong, int> Worn = new Dictionary<ulong, int>();
 		public uint BagCapacity = 50;
 		public ulong Gold;
-		/// <summary>Dress-up items by slot, and sub-equipment by slot place (all of one type).</summary>
+		/// <summary>Dress-up items by slot, and sub-equipment by equip type and slot place.</summary>
 		public readonly Dictionary<e_EquipType, ulong> Dressed = new Dictionary<e_EquipType, ulong>();
-		public readonly Dictionary<SubSlotPlace, ulong> Sub = new Dictionary<SubSlotPlace, ulong>();
+		public readonly Dictionary<(e_EquipType Type, SubSlotPlace Place), ulong> Sub = new Dictionary<(e_EquipType Type, SubSlotPlace Place), ulong>();
 		/// <summary>Sub-equipment places unlocked, and those whose unlocking c has seen.</summary>
 		public readonly List<SubSlotPlace> Unlocked = new List<SubSlotPlace> { SubSlotPlace.First }, UnlockSeen = new List<SubSlotPlace>();
 		static ulong lastItemUid = 1000;
@@ -165,14 +166,15 @@ namespace Servers
 			(P.E_PROTOCOL_GmsvSwapSubEquipment, (g, l, a, c, b) =>
 			{
 				var r = GmsvSwapSubEquipment.Unpack(b);
-				if (c != null) { c.Sub.TryGetValue(r.placeA, out var x); c.Sub.TryGetValue(r.placeB, out var y); c.Sub.Remove(r.placeA); c.Sub.Remove(r.placeB); if (y != 0) c.Sub[r.placeA] = y; if (x != 0) c.Sub[r.placeB] = x; }
+				var (pa, pb) = ((SubType(r.type), r.placeA), (SubType(r.type), r.placeB));
+				if (c != null) { c.Sub.TryGetValue(pa, out var x); c.Sub.TryGetValue(pb, out var y); c.Sub.Remove(pa); c.Sub.Remove(pb); if (y != 0) c.Sub[pa] = y; if (x != 0) c.Sub[pb] = x; }
 				g.SubEquipments(l, c);
 				g.Reply(l, P.E_PROTOCOL_GmsvResultOfSwapSubEquipment, new GmsvResultOfSwapSubEquipment().Pack());
 			}),
 			(P.E_PROTOCOL_GmsvRemoveSubEquipment, (g, l, a, c, b) =>
 			{
 				var r = GmsvRemoveSubEquipment.Unpack(b);
-				if (c != null && c.Sub.TryGetValue(r.place, out var u) && u == r.itemUID) c.Sub.Remove(r.place);
+				if (c != null && c.Sub.TryGetValue((SubType(r.type), r.place), out var u) && u == r.itemUID) c.Sub.Remove((SubType(r.type), r.place));
 				g.SubEquipments(l, c);
 				g.Reply(l, P.E_PROTOCOL_GmsvResultOfRemoveSubEquipment, new GmsvResultOfRemoveSubEquipment().Pack());
 			}),
@@ -220,11 +222,14 @@ namespace Servers
 			Reply(l, P.E_PROTOCOL_GmsvResultToEquipDressing, new GmsvResultToEquipDressing().Pack());
 		}
 
-		// The sub-equipment, listed by the items' equip types.
+		/// <summary>The equip type whose sub-equipment places an item of type t takes: a two-hand weapon the right hand's.</summary>
+		static e_EquipType SubType(e_EquipType t) { return t == e_EquipType.TwoHand ? e_EquipType.RHand : t; }
+
+		// The sub-equipment, listed by the equip types whose places the items take.
 		GmsvSyncSubEquipments SubEquipmentsOf(Chara c)
 		{
-			return new GmsvSyncSubEquipments { equipments = c.Sub.GroupBy(x => EquipType(c.Item(x.Value))).Select(t => new SubEquipmentDataList { type = t.Key,
-				equipments = t.Select(x => new SubEquipmentData { place = x.Key, itemData = c.Item(x.Value) }).ToArray() }).ToArray() };
+			return new GmsvSyncSubEquipments { equipments = c.Sub.GroupBy(x => x.Key.Type).Select(t => new SubEquipmentDataList { type = t.Key,
+				equipments = t.Select(x => new SubEquipmentData { place = x.Key.Place, itemData = c.Item(x.Value) }).ToArray() }).ToArray() };
 		}
 
 		void SubEquipments(Link l, Chara c)
@@ -232,12 +237,14 @@ namespace Servers
 			if (c != null) Reply(l, P.E_PROTOCOL_GmsvSyncSubEquipments, SubEquipmentsOf(c).Pack());
 		}
 
-		// Puts a held item on at the place (none: the first free one); refused when worn, already on, or no unlocked place is free.
+		// Puts a held item on at the place of its equip type (none: the type's first free one); refused when worn, already on, or no
+		// unlocked place is free.
 		void SubEquip(Link l, Chara c, ulong uid, SubSlotPlace? place)
 		{
-			var free = new[] { SubSlotPlace.First, SubSlotPlace.Second, SubSlotPlace.Third, SubSlotPlace.Fourth }.Where(p => c != null && c.Unlocked.Contains(p) && !c.Sub.ContainsKey(p)).Cast<SubSlotPlace?>().FirstOrDefault();
+			var type = c?.Item(uid) is t_ItemData i ? SubType(EquipType(i)) : 0;
+			var free = new[] { SubSlotPlace.First, SubSlotPlace.Second, SubSlotPlace.Third, SubSlotPlace.Fourth }.Where(p => c != null && c.Unlocked.Contains(p) && !c.Sub.ContainsKey((type, p))).Cast<SubSlotPlace?>().FirstOrDefault();
 			var at = place != null && c != null && c.Unlocked.Contains(place.Value) ? place : place == null ? free : null;
-			if (c?.Item(uid) != null && !c.Worn.ContainsKey(uid) && !c.Sub.ContainsValue(uid) && at != null) c.Sub[at.Value] = uid;
+			if (c?.Item(uid) != null && !c.Worn.ContainsKey(uid) && !c.Sub.ContainsValue(uid) && at != null) c.Sub[(type, at.Value)] = uid;
 			SubEquipments(l, c);
 			Reply(l, P.E_PROTOCOL_GmsvResultOfEquipSubEquipment, new GmsvResultOfEquipSubEquipment().Pack());
 		}
