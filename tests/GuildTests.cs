@@ -240,13 +240,14 @@ public class GuildTests : EngineTest
 		lock (Game.Accounts) { Assert.Empty(cy.Invited); Assert.Equal(new ulong[] { 900, me.Uid }, bea.Members); }
 	}
 
-	// G5: the master's settings page shows the guild's four tags, its search flag (on) and joinable (off); a tag picked
-	// and saved is kept with its date, search is turned off and joining opened. Once another holds the master's seat
-	// the server refuses: the search switch goes back, joinable stays.
+	// G5: the master's settings page shows the guild's four tags, its search flag (on) and joinable (off); the PvP tag's
+	// window offers the shipped PvP tags, the first picked and saved is kept with its date, search is turned off and
+	// joining opened, then closed (told). Once another holds the master's seat the server refuses: the search switch goes
+	// back, joinable stays.
 	[Fact]
 	public void G5_Settings()
 	{
-		Enter();
+		Enter(true, typeof(GuildSettingTagDataLoader));
 		Common();
 		Seed();
 		Guild own;
@@ -263,6 +264,10 @@ public class GuildTests : EngineTest
 		var tag = Build<GuildSettingTagItemBySetting>(page, "Tag");
 		At<UISysFontLabel>((GameObject)Get(tag, "button"), "TagSetting");
 		At<UIForwardEvents>(tag, "Button");
+		var window = Build<GuildSettingTagWindow>(tag, "Window");
+		var item = (UIImageLabelButton)Get(window, "itemPrefab");
+		item.label = Build<UISysFontLabel>(item, "Label");
+		Set(tag, "settingTagWindowPrefab", window.gameObject);
 		Set(page, "settingTagPrefab", tag.gameObject);
 		holder.SetActive(true);
 		GameObject Button(string name) => (GameObject)Get(page, name);
@@ -271,14 +276,23 @@ public class GuildTests : EngineTest
 		Frames(() => table.GetComponentsInChildren<GuildSettingTagItemBySetting>().Length == 4);
 		Assert.Equal((1, 0), (State("onOffButton"), State("joinableButton")));
 
-		page.UpdateTagItem(e_GuildSettingKind.Pvp, "001_005_00003");
+		var pvp = (GameObject)Get(table.GetComponentsInChildren<GuildSettingTagItemBySetting>().Single(r => r.kind == e_GuildSettingKind.Pvp), "button");
+		UIClickListener.Get(pvp).onClick(pvp);
+		var anchor = MainScene.Instance.Anchor.transform;
+		var offered = ((UIGrid)Get(anchor.GetChild(anchor.childCount - 1).GetComponent<GuildSettingTagWindow>(), "grid")).GetComponentsInChildren<UIImageLabelButton>();
+		Assert.Equal(new[] { "PvP歓迎", "PvPしない" }, offered.Select(b => b.label.Text));
+		page.UpdateTagItem(e_GuildSettingKind.Pvp, "001_005_00231");
 		Click("saveButton");
 		Frames(() => Button("date").activeSelf);
 		Click("onOffButton");
 		Frames(() => !own.Searchable);
 		Click("joinableButton");
 		Frames(() => State("joinableButton") == 1);
-		lock (Game.Accounts) { Assert.Equal(new[] { "", "", "001_005_00003", "" }, own.Tags); Assert.True(own.Joinable); own.Master = 901; }
+		lock (Game.Accounts) { Assert.Equal(new[] { "", "", "001_005_00231", "" }, own.Tags); Assert.True(own.Joinable); }
+		Click("joinableButton");
+		Frames(() => State("joinableButton") == 0);
+		Frames(() => anchor.GetComponentsInChildren<UISysFontLabel>().Any(l => l.Text == "加入の受付を停止しました。"));
+		lock (Game.Accounts) own.Master = 901;
 
 		var waiter = (SuspendForLoadScreen)Get(page, "waiter");
 		Click("onOffButton");
@@ -286,8 +300,8 @@ public class GuildTests : EngineTest
 		Frames(() => State("onOffButton") == 0 && !waiter.Darkened);
 		Click("joinableButton");
 		Frames(() => !waiter.Darkened);
-		Assert.Equal(1, State("joinableButton"));
-		lock (Game.Accounts) Assert.True(own.Joinable && !own.Searchable);
+		Assert.Equal(0, State("joinableButton"));
+		lock (Game.Accounts) Assert.True(!own.Joinable && !own.Searchable);
 	}
 
 	// G7: the master's applications notice lists three applicants: one is accepted (joining) and one refused from their
@@ -410,21 +424,21 @@ public class GuildTests : EngineTest
 		lock (Game.Accounts) Assert.Equal(2, own.Stories.Count);
 	}
 
-	// G9: the running ranking lists the character's guild with its place by the guild points earned in it (second, behind
-	// a guild with more); an ended event ranking is not listed there but in the history, with its own place (first).
+	// G9: the running ranking (the stand-in's own) lists its shipped name and the character's guild with its place by the
+	// guild points earned in it (second, behind a guild with more); an ended event ranking is not listed there but in the
+	// history, with its own place (first).
 	[Fact]
 	public void G9_CurrentRanking()
 	{
 		Enter();
 		Common();
 		var now = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
-		var running = new GuildRankingDataForClient { startingTime = new ServerTime(now - 86400), endTime = new ServerTime(now + 86400) };
 		var ended = new GuildRankingDataForClient { type = GuildRankingType.Event, startingTime = new ServerTime(now - 86400 * 2), endTime = new ServerTime(now - 86400) };
 		lock (Game.Accounts)
 		{
-			var (own, bea) = (Game.GuildOf(me), Game.GuildOf(Other(900, "Bea")));
+			var (own, bea, running) = (Game.GuildOf(me), Game.GuildOf(Other(900, "Bea")), Game.Rankings.Single());
 			(own.Points[running], bea.Points[running], own.Points[ended], bea.Points[ended]) = (5, 9, 12, 3);
-			Game.Rankings.AddRange(new[] { running, ended });
+			Game.Rankings.Add(ended);
 		}
 		var holder = new GameObject("Holder");
 		holder.SetActive(false);
@@ -437,7 +451,7 @@ public class GuildTests : EngineTest
 		Frames(() => grid.GetComponentsInChildren<GuildRankingListItem>().Length > 0);
 		for (var i = 0; i < 10; i++) EngineHost.Frame();
 		var row = grid.GetComponentsInChildren<GuildRankingListItem>().Single();
-		Assert.Equal("2位", ((UISysFontLabel)Get(row, "nowRankLabel")).Text);
+		Assert.Equal(("ギルドイベントランキング", "2位"), (row.RankingName, ((UISysFontLabel)Get(row, "nowRankLabel")).Text));
 
 		var history = Build<GuildRankingListHistoryView>(holder.transform, "History");
 		var rows = (UIGrid)Get(history, "_grid");

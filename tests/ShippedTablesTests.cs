@@ -655,7 +655,7 @@ public static class ShippedTables
 		{ ("GILD", 1, 4, 1153), "ギルド「{0}」に加入申請しました。" },
 		{ ("GILD", 1, 12, 26), "自分のギルドには申請できません。" },
 		{ ("GILD", 1, 4, 401), "ギルド履歴" },
-		// Guild: settings and tags (GuildSetting, GuildSettingTagItemBySetting).
+		// Guild: settings and tags (GuildSetting, GuildSettingTagItemBySetting, GuildSettingTagWindow; the tags' names 1-5-2xx, see GuildTags).
 		{ ("GILD", 0, 4, 7), "編集" },
 		{ ("GILD", 1, 5, 5), "このギルドは検索に表示されません。" },
 		{ ("GILD", 1, 5, 7), "タグを保存しました。" },
@@ -672,9 +672,18 @@ public static class ShippedTables
 		{ ("GILD", 1, 5, 52), "活動時間" },
 		{ ("GILD", 1, 5, 53), "プレイスタイル" },
 		{ ("GILD", 1, 5, 54), "年齢層" },
+		{ ("GILD", 1, 5, 211), "昼" },
+		{ ("GILD", 1, 5, 212), "夜" },
+		{ ("GILD", 1, 5, 221), "まったり" },
+		{ ("GILD", 1, 5, 222), "がっつり" },
+		{ ("GILD", 1, 5, 231), "PvP歓迎" },
+		{ ("GILD", 1, 5, 232), "PvPしない" },
+		{ ("GILD", 1, 5, 241), "学生中心" },
+		{ ("GILD", 1, 5, 242), "社会人中心" },
 		{ ("GILD", 1, 12, 0), "加入受付中" },
 		{ ("GILD", 1, 12, 1), "加入受付停止中" },
 		{ ("GILD", 1, 12, 2), "加入の受付を開始しました。" },
+		{ ("GILD", 1, 12, 3), "加入の受付を停止しました。" },
 		{ ("GILD", 1, 12, 24), "現在、加入を受け付けていません。" },
 		{ ("GILD", 1, 12, 19), "このギルドは加入を受け付けていません。" },
 		// Guild: invitations (GuildInvitationWindow, GuildInvitationListInviteView).
@@ -685,7 +694,7 @@ public static class ShippedTables
 		{ ("GILD", 1, 6, 83), "{0}からの招待を辞退しますか？" },
 		{ ("GILD", 1, 6, 86), "{0}からの招待を辞退しました。" },
 		{ ("GILD", 1, 4, 1107), "{0}への招待を取り消しました。" },
-		// Guild: rankings (GuildRankingList*, PastGuildRankingListItem).
+		// Guild: rankings (GuildRankingList*, PastGuildRankingListItem); 1-8-100 names the game stand-in's starting ranking.
 		{ ("GILD", 1, 8, 0), "開催中" },
 		{ ("GILD", 1, 8, 2), "過去のランキング" },
 		{ ("GILD", 1, 8, 3), "{0}pt" },
@@ -696,6 +705,7 @@ public static class ShippedTables
 		{ ("GILD", 1, 8, 13), "{0}～{1}" },
 		{ ("GILD", 1, 8, 17), "ランキングはまだ公開されていません。" },
 		{ ("GILD", 1, 8, 19), "過去のランキングはありません。" },
+		{ ("GILD", 1, 8, 100), "ギルドイベントランキング" },
 		// Guild: message board (GuildMessageBoard, GuildMessageBoardItem).
 		{ ("GILD", 1, 11, 5), "ギルド掲示板" },
 		{ ("GILD", 1, 11, 7), "このメッセージは削除されました。" },
@@ -1175,7 +1185,7 @@ public static class ShippedTables
 		yield return Script("asset_gacha/gacha_direction_header", new t_GachaDirectionHeader().Pack());
 		yield return Script("asset_gem/gem_source_table", new GemSourceTable().Pack());
 		yield return Script("asset_menu/guide_data_table", GuideData().Pack());
-		yield return Script("asset_guild/guild_setting_tag_data_list", new t_GuildSettingTagDataList().Pack());
+		yield return Script("asset_guild/guild_setting_tag_data_list", GuildTags().Pack());
 		// The base shape's skeleton: its bones and the name plate's point above the head, as the model's bundle holds them.
 		yield return Text(Skeleton + "/" + Skeleton + ".bone.GameObject", string.Join("\n", new[] { "Root_T/Root_S/Hip/Wast/Chst/Neck/Head/Head_gage",
 			"Root_T/Root_S/Hip/Wast/Chst/L_Shol/L_Uarm/L_Darm/L_Hand/L_Wep", "Root_T/Root_S/Hip/Wast/Chst/R_Shol/R_Uarm/R_Darm/R_Hand/R_Wep",
@@ -1314,6 +1324,13 @@ public static class ShippedTables
 	public static t_GuideDataList GuideData()
 	{
 		return new t_GuideDataList { data = Enum.GetValues<e_GuideKind>().Select(k => new t_GuideData { kind = (int)k, priority = (int)k }).ToArray() };
+	}
+
+	/// <summary>The guild tags: two of each kind the settings offer (timing, style, PvP, age), named by GILD 1-5-(200 + 10 × kind + 1, 2).</summary>
+	public static t_GuildSettingTagDataList GuildTags()
+	{
+		return new t_GuildSettingTagDataList { data = new[] { e_GuildSettingKind.Timing, e_GuildSettingKind.Style, e_GuildSettingKind.Pvp, e_GuildSettingKind.Age }
+			.SelectMany(k => new uint[] { 1, 2 }.Select(i => new t_GuildSettingTagData { kind = (int)k, messageid = new MessageDataId(1, 5, 200 + 10 * (uint)k + i).ToString() })).ToArray() };
 	}
 
 	/// <summary>The battle field's map, its battle UI set and the value its one widget (a TEXT) shows: the monsters left.</summary>

@@ -54,8 +54,10 @@ namespace Servers
 	public sealed partial class GameServer
 	{
 		public readonly List<Guild> Guilds = new List<Guild>();
-		/// <summary>The guild rankings held; those running now are current.</summary>
-		public readonly List<GuildRankingDataForClient> Rankings = new List<GuildRankingDataForClient>();
+		/// <summary>The guild rankings held; those running now are current. It starts with an event ranking running for a week
+		/// from its start, named by the shipped GILD 1-8-100.</summary>
+		public readonly List<GuildRankingDataForClient> Rankings = new List<GuildRankingDataForClient> { new GuildRankingDataForClient { type = GuildRankingType.Event,
+			startingTime = Now(), endTime = new ServerTime(Now().Value + 7 * 86400), messageDataId = new MessageDataId(1, 8, 100) } };
 
 		/// <summary>The character's guild, a guild of its own made first when it has none.</summary>
 		public Guild GuildOf(Chara c)
