@@ -231,7 +231,8 @@ public class DungeonTests : EngineTest
 	}
 
 	// C3: too little stamina and a potion: the list asks to use it; yes recovers the stamina, and the wait ends. Then with
-	// neither potion nor points, paying is offered and yes refused: the wait ends too, and the list's OK asks again.
+	// neither potion nor points, paying is offered and yes refused: the wait ends too, a one-button dialog tells of too few
+	// points (the revival window's row), and the list's OK asks again.
 	[Fact]
 	public void C3_PotionRecoversStamina()
 	{
@@ -254,6 +255,7 @@ public class DungeonTests : EngineTest
 		Frames(() => offers == 1 && (pay = Object.FindObjectsOfType<CommonWindow>().FirstOrDefault(x => x != asked && x.Buttons.Count == 2)) != null);
 		UIClickListener.Get(pay.Buttons[0]).onClick(pay.Buttons[0]);
 		Frames(() => !w.WaitUpdatingStamina);
+		Frames(() => Object.FindObjectsOfType<CommonWindow>().Any(x => x.Buttons.Count == 1 && x.GetComponentsInChildren<UISysFontLabel>().Any(l => l.Text == ShippedTables.Messages[("WNDW", 3, 1, 503)])));
 		UIClickListener.Get(ok).onClick(ok);
 		Frames(() => offers == 2);
 	}

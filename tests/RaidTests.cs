@@ -507,7 +507,8 @@ public class RaidTests : EngineTest
 
 	// H2: on a PvP map (king rule) the controller, made as the main scene's preload makes it, shows the match: its begin
 	// starts the clock and turns team B's camera, a score fills the gauge; the own player dies and the PvP revival window
-	// shows its team's BP (team A's score leaves it), and reviving by BP closes it; the conclusion offers the result button,
+	// shows its team's BP (team A's score leaves it); a BP revival refused (the price raised to 150) shows the failure
+	// dialog, and at 100 reviving by BP closes it; the conclusion offers the result button,
 	// which opens the reward window (a loss); its Next lets the summaries through, and leaving the last returns to town.
 	[Fact]
 	public void H2_PvPMatchResultThenReturnToTown()
@@ -554,6 +555,10 @@ public class RaidTests : EngineTest
 		Frames(() => ((SysFontText)Get(gauge, "m_TextA")).Text.StartsWith("0500/"));
 		var bp = (GameObject)Get(revival, "m_ButtonBP");
 		Assert.Equal((140L, true), ((long)Get(revival, "m_BPNow"), bp.GetComponent<Collider>().enabled));
+		lock (Game.Accounts) Game.PvPRevivalBP = 150;
+		Click(bp);
+		Frames(() => revival.GetComponentsInChildren<UISysFontLabel>().Any(l => l.Text == ShippedTables.Messages[("WNDW", 3, 1, 600)]));
+		lock (Game.Accounts) Game.PvPRevivalBP = 100;
 		Click(bp);
 		Frames(() => revival == null && !own.IsDead);
 		Game.PvPConclude(match);

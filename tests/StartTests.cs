@@ -423,7 +423,8 @@ public class StartTests : EngineTest
 	// A6: in the example's town the game server drops the link; the reconnect dialog logs in again as a continued login,
 	// which brings the character back into Main, and closes. An interserver warp then logs in again the same way.
 	// Dropped again with the auth server down, the dialog's tries run out (its limit, a common parameter, set to 1 s):
-	// the notice's confirm returns to the title, whose load closes it.
+	// the notice's confirm returns to the title, whose load closes it. Back in town, an interserver warp with the auth server
+	// down runs out of tries too: its notice's confirm returns to the title.
 	[Fact]
 	public void A6_DroppedLinkReconnectsThroughDialog()
 	{
@@ -446,6 +447,14 @@ public class StartTests : EngineTest
 		Frames(() => Object.FindObjectOfType<CommonWindow>()?.Buttons.Count == 1);
 		Click(Object.FindObjectOfType<CommonWindow>().Buttons[0]);
 		Frames(() => Application.loadedLevelName == "Title" && Object.FindObjectOfType<TryReconnectDialog>() == null);
+
+		servers.Auth.Start();
+		Town();
+		servers.Auth.Stop();
+		Assert.True(servers.Game.InterserverWarp(account.Uid));
+		Frames(() => Object.FindObjectOfType<CommonWindow>()?.Buttons.Count == 1);
+		Click(Object.FindObjectOfType<CommonWindow>().Buttons[0]);
+		Frames(() => Application.loadedLevelName == "Title");
 	}
 
 	// A6: the account logs in elsewhere; the server's GmsvKillSessionByOverridden closes this connection.

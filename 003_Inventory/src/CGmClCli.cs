@@ -195,7 +195,11 @@ public sealed class CGmClCli : CGmClCliBase
         else
         {
             Debug.Log("reconnect");
-            TitleScene.DoLogin(CGmClCli.HeartbeatSpan, serverAddress, param.whom, new object[3].GetEnumerator(), () => { });
+            TitleScene.DoLogin(CGmClCli.HeartbeatSpan, serverAddress, param.whom, new object[3].GetEnumerator(), () =>
+            {
+                MainSystem.Instance.ReturnTitleByDisconnected(
+                    MessageDataLoader.Instance.GetString(MessageDataSheetNames.SYSM, new MessageDataId(180, 0, 2)));
+            });
             MainSystem.Instance.Fader.StartFadeOut();
         }
 

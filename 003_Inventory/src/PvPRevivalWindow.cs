@@ -242,7 +242,7 @@ public class PvPRevivalWindow : MonoBehaviour
 
 	private Task<CommonWindow> CreateBasicDialogAsync(string title, string text)
 	{
-		CommonWindow.BasicDialogCreateParam arg = default(CommonWindow.BasicDialogCreateParam);
+		CommonWindow.BasicDialogCreateParam arg = new CommonWindow.BasicDialogCreateParam();
 		arg.parent = base.gameObject;
 		arg.offsetZ = -100f;
 		arg.title = title;
@@ -337,7 +337,7 @@ public class PvPRevivalWindow : MonoBehaviour
 
 	private void FailedWindow(string text)
 	{
-		CommonWindow.BasicDialogCreateParam dialogParam = default(CommonWindow.BasicDialogCreateParam);
+		CommonWindow.BasicDialogCreateParam dialogParam = new CommonWindow.BasicDialogCreateParam();
 		dialogParam.parent = base.gameObject;
 		dialogParam.offsetZ = -100f;
 		dialogParam.title = MessageData.WNDW.RevivalFailed;

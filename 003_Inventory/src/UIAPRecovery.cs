@@ -84,8 +84,28 @@ public sealed class UIAPRecovery
 			CGmClCli.Instance.OnRecvGmsvStaminaPaymentRequestReply -= onRefused;
 			waitUpdatingStamina = false;
 		};
-		// 払いが断られたら待つのをやめる
-		onRefused = r => { if (r.m_Result != StaminaPaymentResult.Success) stopWaiting(); };
+		// 払いが断られたら待つのをやめ、VC が足りないと知らせる(復活ウインドウの文)
+		onRefused = r =>
+		{
+			if (r.m_Result != StaminaPaymentResult.Success)
+			{
+				stopWaiting();
+				CommonWindow.CreateAsync(new CommonWindow.BasicDialogCreateParam
+				{
+					parent = MainScene.Instance.Anchor.gameObject,
+					offsetZ = OffsetZ,
+					mainText = MessageDataLoader.Instance.GetString(MessageDataSheetNames.WNDW, new MessageDataId(3u, 1u, 503u)),
+					buttons = new[]
+					{
+						new CommonWindow.ButtonCreateParam
+						{
+							text = "OK",
+							onButtonClicked = w => w.CloseDestroyDialogBackground(),
+						},
+					}.ToList(),
+				}).Start(new CoroutineRunner(MainScene.Instance));
+			}
+		};
 		onNotify = _ =>
 		{
 			stopWaiting();
