@@ -46,12 +46,13 @@ public class GachaTests : EngineTest
 	// J1: the main scene's gacha opener shows the server's gacha with the account's points; its lineup's draw button,
 	// with no points, offers the point shop and nothing is drawn (billing unpaid). Once the test's own call pays, the
 	// shop's close refreshes the points, the confirm dialog's submit draws, the points are spent and the result window
-	// shows the prize; the payment records hold it, and the money prize reaches the own player's money.
+	// shows the prize; the payment records hold it, and the prize (3 AP potions) reaches the character.
 	[Fact]
 	public void J1_GachaDrawUnpaidThenPaid()
 	{
 		var me = Enter(typeof(GachaDataLoader), typeof(GachaDirectionLoader), typeof(MainScene).Assembly.GetType("CommodityDisplayDataLoader"), typeof(InAppPurchaseListener));
 		var account = Game.Accounts.Values.First(a => a.Slots.Contains(me));
+		Game.GachaLineup = new[] { new t_Commodity { category = e_CommodityCategory.APPotion, num = 3 } };
 		var main = WindowScene();
 		scene = main.gameObject;
 		Seed();
@@ -103,10 +104,9 @@ public class GachaTests : EngineTest
 		lock (Game.Accounts)
 		{
 			Assert.Equal(200, account.VLPoints);
-			Assert.Single(me.GachaRecords);
-			Assert.Equal(CommodityName.GetName(me.GachaRecords[0].commodity), Child<UISysFontLabel>(result.GetComponentsInChildren<Component>().First(x => x.GetType() == ResultItem), "itemName").Text);
+			Assert.Equal((1, 3u), (me.GachaRecords.Count, me.APPotions));
+			Assert.Equal("AP回復薬3個", Child<UISysFontLabel>(result.GetComponentsInChildren<Component>().First(x => x.GetType() == ResultItem), "itemName").Text);
 		}
-		Frames(() => COwnPlayerData.Instance.Money == me.GachaRecords[0].commodity.num);
 	}
 
 	// J1 records: the my-page's records button asks for the character's gacha payments; the record window (as its

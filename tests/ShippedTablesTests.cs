@@ -459,8 +459,27 @@ public static class ShippedTables
 		// Greetings (SendGreetingDialog).
 		{ ("SYSM", 110, 1, 4), "挨拶は30文字以内で入力してください。（{0}文字）" },
 		{ ("SYSM", 110, 1, 6), "挨拶を送りました。" },
-		// Presents and the login bonus's items (PresentBoxWindow, CommodityName: COMD is keyed by e_CommodityCategory).
+		// Presents and the login bonus's items (PresentBoxWindow, CommodityName: COMD is keyed by e_CommodityCategory; the count template
+		// of each category not an item, gem, box, coin, raid key or series point, {0} the count).
 		{ ("COMD", 0, 0, (uint)e_CommodityCategory.Money), "{0}ゴールド" },
+		{ ("COMD", 0, 0, (uint)e_CommodityCategory.Ticket), "チケット{0}枚" },
+		{ ("COMD", 0, 0, (uint)e_CommodityCategory.Point), "{0}ポイント" },
+		{ ("COMD", 0, 0, (uint)e_CommodityCategory.PotionHP), "HP回復薬{0}個" },
+		{ ("COMD", 0, 0, (uint)e_CommodityCategory.PotionMP), "MP回復薬{0}個" },
+		{ ("COMD", 0, 0, (uint)e_CommodityCategory.GreetingPoint), "{0}挨拶ポイント" },
+		{ ("COMD", 0, 0, (uint)e_CommodityCategory.GuildPoint), "{0}ギルドポイント" },
+		{ ("COMD", 0, 0, (uint)e_CommodityCategory.SkillPoint), "{0}スキルポイント" },
+		{ ("COMD", 0, 0, (uint)e_CommodityCategory.EquipCost), "装備コスト+{0}" },
+		{ ("COMD", 0, 0, (uint)e_CommodityCategory.VLPoint), "{0}VC" },
+		{ ("COMD", 0, 0, (uint)e_CommodityCategory.ResurrectionTicket), "復活チケット{0}枚" },
+		{ ("COMD", 0, 0, (uint)e_CommodityCategory.GoldGachaTicket), "金ガチャチケット{0}枚" },
+		{ ("COMD", 0, 0, (uint)e_CommodityCategory.SilverGachaTicket), "銀ガチャチケット{0}枚" },
+		{ ("COMD", 0, 0, (uint)e_CommodityCategory.BronzeGachaTicket), "銅ガチャチケット{0}枚" },
+		{ ("COMD", 0, 0, (uint)e_CommodityCategory.EventGachaTicket), "イベントガチャチケット{0}枚" },
+		{ ("COMD", 0, 0, (uint)e_CommodityCategory.APPotion), "AP回復薬{0}個" },
+		{ ("COMD", 0, 0, (uint)e_CommodityCategory.RPPotion), "RP回復薬{0}個" },
+		{ ("COMD", 0, 0, (uint)e_CommodityCategory.SkillReset), "スキルリセットチケット{0}枚" },
+		{ ("COMD", 0, 0, (uint)e_CommodityCategory.ClassChange), "クラスチェンジチケット{0}枚" },
 		{ ("SYSM", 190, 1, 0), "{0}を受け取りました。" },
 		// Items: detail, sort, bag and storage (ItemDetailList, ItemSlotTable, StatusInfo, Bag/StorageExpandConfirmDialog, EquipmentTableView).
 		{ ("SYSM", 1, 0, 5), "特殊効果" },

@@ -34,7 +34,7 @@ public class ShopTests : EngineTest
 	// J3: the shop opens the point view with the purchase server's products on show; a tap asks the store, which
 	// answers unpaid (cancelled): nothing charged, the view stays. Once the test's own calls pay (store and server),
 	// the tap charges the product's points (with its gratis) to the game server's account, the store purchase is
-	// consumed and the view closes; another product charges its own. A revival (B3) is then paid with those points, and
+	// consumed and the view closes; another product charges its own, a receipt for a product not on sale none (M5). A revival (B3) is then paid with those points, and
 	// the server tells the revival.
 	[Fact]
 	public void J3_ChargeViewUnpaidStaysPaidCharges()
@@ -96,6 +96,13 @@ public class ShopTests : EngineTest
 			UIClickListener.Get(shown).onClick(shown);
 			Frames(() => view == null);
 			Assert.Equal(330, charged.VaryPoint.Value);
+			// M5: a receipt for a product not on sale is refused, nothing credited.
+			var refused = false;
+			charged = null;
+			MainSystem.Instance.VLPointCharger.OnRecvPurchaseChargeVLPointForGooglePlayResponseFailure += _ => refused = true;
+			MainSystem.Instance.VLPointCharger.ChargeVLPointForGooglePlay(MainSystem.Instance.PurchaseDeviceKind, new InAppPurchaseInfo { ProductId = "gone", OriginalJson = "{\"orderId\":\"order.x\",\"productId\":\"gone\"}" });
+			Frames(() => refused || charged != null);
+			Assert.Null(charged);
 			lock (Game.Accounts) Assert.Equal(435, Game.AccountOf(me).VLPoints);
 
 			Game.Die(me);

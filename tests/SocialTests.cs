@@ -247,7 +247,8 @@ public class SocialTests : EngineTest
 
 	// F8: the present box lists the first page; a present opened from it is received and taken out of the box, and its
 	// gold reaches the character and the own player's money; opening it again is refused (not found), and the box, listed
-	// again, ends its wait. Open-all receives the page's gold and its result window lists it by name.
+	// again, ends its wait. Open-all receives the page's gold, VC and greeting points, its result window lists them by name,
+	// and the client, asking, is told the points.
 	[Fact]
 	public void F8_PresentBoxReceive()
 	{
@@ -278,7 +279,7 @@ public class SocialTests : EngineTest
 		Assert.Equal(PresentReceiveResult.Success, got.result);
 		lock (Game.Accounts) Assert.Equal((0, 100ul), (me.Presents.Count, me.Gold));
 		Frames(() => COwnPlayerData.Instance.Money == 100);
-		lock (Game.Accounts) me.Present("Bonus", new t_Commodity { category = e_CommodityCategory.Money, num = 50 });
+		lock (Game.Accounts) foreach (var (k, n) in new[] { (e_CommodityCategory.Money, 50), (e_CommodityCategory.VLPoint, 30), (e_CommodityCategory.GreetingPoint, 5) }) me.Present("Bonus", new t_Commodity { category = k, num = n });
 		got = null;
 		open.Invoke(box, new object[] { gift.presentUID });
 		Frames(() => got != null && darken.Count == 0);
@@ -289,7 +290,16 @@ public class SocialTests : EngineTest
 		Build<UISysFontLabel>(((GameObject)Get(prefab, "m_ItemListPrefab")).transform, "ItemName");
 		Click(((Component)Get(list, "m_OpenAllButton")).gameObject);
 		Frames(() => darken.Count == 0 && box.GetComponentsInChildren<ReceiveFullPresentInPageResultWindow>().Length == 2);
-		Assert.Contains("50ゴールド", box.GetComponentsInChildren<ReceiveFullPresentInPageResultWindow>().Last().GetComponentsInChildren<UISysFontLabel>().Select(l => l.Text));
+		Assert.Superset(new HashSet<string> { "50ゴールド", "30VC", "5挨拶ポイント" }, box.GetComponentsInChildren<ReceiveFullPresentInPageResultWindow>().Last().GetComponentsInChildren<UISysFontLabel>().Select(l => l.Text).ToHashSet());
+		// The points, as the client asks them.
+		GmsvReferenceVLPointReply vc = null;
+		GmsvGreetingPoint greeting = null;
+		CGmClCli.Instance.OnRecvGmsvReferenceVLPointReply += r => vc = r;
+		CGmClCli.Instance.OnRecvGmsvGreetingPoint += r => greeting = r;
+		CGmClCli.Instance.sendGmsvReferenceVLPointRequest(null);
+		CGmClCli.Instance.sendGmsvRequestGreetingPoint(null);
+		Frames(() => vc != null && greeting != null);
+		Assert.Equal((30, 5), (vc.point.Value, greeting.point.Value));
 	}
 
 	// F2: my page's equipment button asks another player's equipment; the four replies turn the page to the equipment view,
@@ -371,7 +381,8 @@ public class SocialTests : EngineTest
 	}
 
 	// F9, guide badges: in town the guide's present check finds the waiting present and lists it, its new mark on; once
-	// the present is taken, the same check takes it off. A stamina notify at capacity lists the stamina-full guide.
+	// the present is taken, the same check takes it off. Stamina spent since the login's notify (at capacity), then refilled with an AP potion,
+	// lists the stamina-full guide.
 	[Fact]
 	public void F9_GuideListsWaitingPresent()
 	{
@@ -385,7 +396,10 @@ public class SocialTests : EngineTest
 		lock (Game.Accounts) me.Presents.Clear();
 		guide.GuideCheck(e_GuideKind.Present);
 		Frames(() => guide.items.Count == 0);
+		lock (Game.Accounts) (me.Stamina, me.APPotions) = (50, 1);
 		CGmClCli.Instance.sendGmsvRequestStaminaNotify(new GmsvRequestStaminaNotify());
+		Frames(() => COwnPlayerData.Instance.Stamina == 50);
+		CGmClCli.Instance.sendGmsvRefreshStamina(new GmsvRefreshStamina());
 		Frames(() => guide.items.Values.Any(x => x.Item1 == e_GuideKind.APMax));
 	}
 

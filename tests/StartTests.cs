@@ -421,7 +421,7 @@ public class StartTests : EngineTest
 	}
 
 	// A6: in the example's town the game server drops the link; the reconnect dialog logs in again as a continued login,
-	// which brings the character back into Main, and closes. An interserver warp then logs in again the same way.
+	// which brings the character back into Main (its stamina told), and closes. An interserver warp then logs in again the same way.
 	// Dropped again with the auth server down, the dialog's tries run out (its limit, a common parameter, set to 1 s):
 	// the notice's confirm returns to the title, whose load closes it.
 	[Fact]
@@ -433,7 +433,7 @@ public class StartTests : EngineTest
 		Frames(() => Object.FindObjectOfType<TryReconnectDialog>() != null);
 		Frames(() => MainScene.Instance != before && MainSystem.Instance.InterSceneParameter is GmsvContinueLoginOK && CharManager.Instance?.OwnPlayer != null);
 		Assert.Null(Object.FindObjectOfType<TryReconnectDialog>());
-		Assert.Equal(account.Slots[0].Uid, COwnPlayerData.Instance.Uid.Value);
+		Assert.Equal((account.Slots[0].Uid, 100u), (COwnPlayerData.Instance.Uid.Value, COwnPlayerData.Instance.Stamina));
 		Assert.True(CGmClCli.Instance.HasConnected);
 
 		var (cli, main) = (CGmClCli.Instance, MainScene.Instance);
@@ -499,7 +499,7 @@ public class StartTests : EngineTest
 		Assert.All(Game.Accounts.Values.Single().Slots, Assert.Null);
 	}
 
-	// A10 and A11: the character logs in and is warped to the town, gets its preload data, appears after the
+	// A10 and A11: the character logs in (its stamina told) and is warped to the town, gets its preload data, appears after the
 	// finished warp; then logs out.
 	[Fact]
 	public void A10_A11_EnterTownThenLogOut()
@@ -511,6 +511,7 @@ public class StartTests : EngineTest
 		cli.sendGmsvCharLogin(new GmsvCharLogin { m_uid = uid });
 		Frames(() => warp != null);
 		Assert.Equal(ShippedTables.TownMapId, warp.m_charWarp.m_floorId.Value);
+		Assert.Equal((100u, 100u), (COwnPlayerData.Instance.Stamina, COwnPlayerData.Instance.StaminaMax));
 		GmsvPreloadData preload = null;
 		cli.OnRecvGmsvPreloadData += p => preload = p;
 		cli.sendGmsvRequestPreloadData(new GmsvRequestPreloadData { m_floorUID = warp.m_charWarp.m_floorUID });

@@ -284,6 +284,7 @@ public class SynthesisTests : EngineTest
 		Click((Component)Get(opened, "SellAndCloseButton"));
 		Frames(() => scene.Darken.Count == 0);
 		lock (Game.Accounts) { Assert.Null(me.Item(got)); Assert.Equal(150ul, me.Gold); }
+		Frames(() => COwnPlayerData.Instance.Money == 150);
 	}
 
 	// D12: the operate window's selling button opens the box sale, which asks the price of the held boxes (300 for two,
@@ -305,6 +306,7 @@ public class SynthesisTests : EngineTest
 		Click((Component)Get(sale, "sellingButton"));
 		Frames(() => scene.Darken.Count == 0);
 		lock (Game.Accounts) Assert.Equal((0u, 300ul), (me.Boxes[7], me.Gold));
+		Frames(() => COwnPlayerData.Instance.Money == 300);
 		Frames(() => window == null);
 	}
 

@@ -1,5 +1,5 @@
 // Stands in for the game server's field and battle requests: move, warp to an area map, return to town, revival
-// (ticket or account points; points stay unpaid unless a test sets them or a paid charge credits them; a revival is
+// (ticket or account points; points stay unpaid unless a test sets them or a paid charge, present or prize credits them; a revival is
 // told), closing the result window; and what the server itself starts (a death, and in a dungeon the next wave, a fall,
 // the mission's end), played by a test's call.
 // Normal attacks and skills hit the nearest monster (one a test makes appear) in reach for the worn weapon's attack (the item
@@ -14,7 +14,7 @@ namespace Servers
 {
 	public sealed partial class Account
 	{
-		/// <summary>Paid account (VL) points, the one balance: 0, unpaid, unless a test's own call sets them or a paid charge credits them.</summary>
+		/// <summary>Paid account (VL) points, the one balance: 0, unpaid, unless a test's own call sets them or a paid charge (or a present or prize of points) credits them.</summary>
 		public int VLPoints;
 	}
 

@@ -1,5 +1,5 @@
 // Stands in for the game server's gacha requests: the gacha list, a draw (paid from the account's points, which
-// nothing here credits; its prizes are paid out as presents are), the payment records and the start of the gacha tutorial (which sets the player flag that the
+// nothing here credits but a prize of points; its prizes are paid out as presents are), the payment records and the start of the gacha tutorial (which sets the player flag that the
 // gacha window asks before it starts the tutorial). Its own rules: a draw names a gacha,
 // one of its price lists and the price it was shown; a price in season is paid (the discount while uses remain) and
 // gives the list's count of prizes, each drawn at random from the lineup.

@@ -15,6 +15,8 @@ namespace Servers
 		public readonly Dictionary<uint, uint> Skills = new Dictionary<uint, uint>();
 		public SkillGroupId[] SkillSlots = new SkillGroupId[0];
 		public int SkillResetTickets, ClassChangeTickets;
+		/// <summary>Skill points given besides the levels' (presents, prizes).</summary>
+		public int SkillPoints;
 		public readonly Dictionary<ushort, QuestState> Quests = new Dictionary<ushort, QuestState>();
 		public readonly HashSet<ushort> QuestsDone = new HashSet<ushort>();
 		public readonly HashSet<PlayerFlag> Flags = new HashSet<PlayerFlag>();
@@ -92,8 +94,8 @@ namespace Servers
 		QuestBasicData[] Acceptable(Chara c) { return QuestRewards.Keys.Where(n => !c.Quests.ContainsKey(n) && !c.QuestsDone.Contains(n)).Select(n => Quest(this, n)).ToArray(); }
 		static ulong[] ClearFlags(Chara c) { var f = new ulong[1 + (c.QuestsDone.DefaultIfEmpty((ushort)0).Max() >> 6)]; foreach (var n in c.QuestsDone) f[n >> 6] |= 1UL << (n & 63); return f; }
 
-		/// <summary>One skill point a level; a learnt level costs its step's points in the shipped skill trees.</summary>
-		int UnassignedSkillPoints(Chara c) { return (int)c.Level - c.Skills.Sum(s => StepsCost(s.Key, 0, s.Value)); }
+		/// <summary>One skill point a level, and those given; a learnt level costs its step's points in the shipped skill trees.</summary>
+		int UnassignedSkillPoints(Chara c) { return (int)c.Level + c.SkillPoints - c.Skills.Sum(s => StepsCost(s.Key, 0, s.Value)); }
 		// What the levels a group gains past from cost, by its steps in the shipped skill trees.
 		int StepsCost(uint group, uint from, uint levels) { return SkillTrees.Values.SelectMany(t => t.groups).FirstOrDefault(x => x.id.Value == group)?.steps.Skip((int)from).Take((int)levels).Sum(x => x.requiredPointsToLearn.Value) ?? 0; }
 
@@ -101,7 +103,7 @@ namespace Servers
 		void SkillStatus(Link l, Chara c)
 		{
 			var groups = (SkillTrees.GetValueOrDefault(c.Class)?.groups.Select(x => x.id.Value) ?? new uint[0]).Union(c.Skills.Keys);
-			Reply(l, P.E_PROTOCOL_GmsvTellCurrentSkillLearnStatus, new GmsvTellCurrentSkillLearnStatus { targetClass = c.Class, totalSkillPoints = new SkillPoint((int)c.Level), unassignedSkillPoints = new SkillPoint(UnassignedSkillPoints(c)),
+			Reply(l, P.E_PROTOCOL_GmsvTellCurrentSkillLearnStatus, new GmsvTellCurrentSkillLearnStatus { targetClass = c.Class, totalSkillPoints = new SkillPoint((int)c.Level + c.SkillPoints), unassignedSkillPoints = new SkillPoint(UnassignedSkillPoints(c)),
 				learnts = groups.Select(s => new LearnedSkillInstanceRaw { skillGroupId = new SkillGroupId(s), level = new SkillLevel(c.Skills.GetValueOrDefault(s)) }).ToArray(), skillSlot = c.SkillSlots }.Pack());
 		}
 

@@ -25,13 +25,14 @@ namespace Servers
 			(P.E_PROTOCOL_GmsvDeviceToken, (g, l, a, c, b) => { lock (g.Accounts) a.DeviceToken = GmsvDeviceToken.Unpack(b).deviceToken; }),
 			(P.E_PROTOCOL_GmsvContinueFinish, (g, l, a, c, b) => g.Appear(l, c)));
 
-		/// <summary>A continued login: the character comes back on its map, preloaded, with no mission result to show; then its flags, as after a character login.</summary>
+		/// <summary>A continued login: the character comes back on its map, preloaded, with no mission result to show; then its flags and stamina, as after a character login.</summary>
 		void Continue(Link l, Chara c)
 		{
 			Reply(l, P.E_PROTOCOL_GmsvContinueLoginOK, new GmsvContinueLoginOK { serverIdentity = "stand-in", character = new CharacterUID(c.Uid), invitationCode = new InvitationCode(InvitationCodeOf(c)),
 				warp = Warp(c),
 				preload = new GmsvPreloadData { m_playersSex = (e_Sex)(c.Style?.m_sex ?? 0) } }.Pack());
 			Flags(l, c);
+			Stamina(l, c);
 		}
 
 		/// <summary>The account logs in on another device: its session here gets GmsvKillSessionByOverridden, on which the client closes it.</summary>

@@ -19,6 +19,8 @@ namespace Servers
 		/// <summary>Greetings received (the greeting log), and whom this character greeted lately.</summary>
 		public readonly List<t_GreetData> Greetings = new List<t_GreetData>();
 		public readonly List<CharacterUID> Greeted = new List<CharacterUID>();
+		/// <summary>Greeting points given besides the greetings received (presents, prizes).</summary>
+		public int GreetingPoints;
 		public string Comment = "";
 		/// <summary>Presents waiting in the present box.</summary>
 		public readonly List<PresentData> Presents = new List<PresentData>();
@@ -178,9 +180,9 @@ namespace Servers
 				var log = g.Find(q.cuid)?.Greetings.Where(x => x.m_insertTime.Value > q.time.Value).ToArray() ?? new t_GreetData[0];
 				g.Reply(l, P.E_PROTOCOL_GmsvReplyGreetData, new GmsvReplyGreetData { m_response = new CharacterTimePair { cuid = q.cuid, time = g.SocialTime(0) }, m_aGreetData = log }.Pack());
 			}),
-			// Greeting points: one for each greeting received.
+			// Greeting points: one for each greeting received, and those given.
 			(P.E_PROTOCOL_GmsvRequestGreetingPoint, (g, l, a, c, b) =>
-				g.Reply(l, P.E_PROTOCOL_GmsvGreetingPoint, new GmsvGreetingPoint { point = new GreetingPoint(c?.Greetings.Count ?? 0) }.Pack())),
+				g.Reply(l, P.E_PROTOCOL_GmsvGreetingPoint, new GmsvGreetingPoint { point = new GreetingPoint(c == null ? 0 : c.Greetings.Count + c.GreetingPoints) }.Pack())),
 			(P.E_PROTOCOL_GmsvRequestRecentlyGreetedTargets, (g, l, a, c, b) =>
 				g.Reply(l, P.E_PROTOCOL_GmsvReplyRecentlyGreetedTargets, new GmsvReplyRecentlyGreetedTargets { targets = c?.Greeted.ToArray() ?? new CharacterUID[0] }.Pack())),
 			// Chat login and room moves: room 0 asks for any room (the first); a room out of range answers 0 (not moved).
@@ -328,16 +330,34 @@ namespace Servers
 				foreach (var x in guideClears.Where(x => c != null && GmsvDeleteGuideNotifyInvitationCodeRequest.Unpack(b).type.Contains(x.Clear))) c.GuidesSeen[x.Guide] = GuideCount(c, x.Guide);
 			}));
 
-		// The presents' (or gacha prizes') money and items reach c: the money in its status, the items in its bag, synced;
-		// for each, the uid of the last item it gave (0: none).
+		// The presents' (or gacha prizes') contents reach c, each where the stand-in keeps its count, with the push that
+		// count's change sends (money: the status; items: the bag, synced; tickets: the ticket; skill points: the skill
+		// status; the others the client asks for); for each, the uid of the last item it gave (0: none).
 		ulong[] PayOut(Link l, Chara c, t_Commodity[] got)
 		{
 			var uids = new ulong[got.Length];
 			for (var k = 0; k < got.Length; k++)
-				if (got[k].category == e_CommodityCategory.Money) c.Gold += (ulong)got[k].num;
-				else if (got[k].category == e_CommodityCategory.Equip) for (var i = 0; i < got[k].num; i++) uids[k] = c.Give(got[k].commodityId).m_uid;
-			if (got.Any(x => x.category == e_CommodityCategory.Money)) Money(l, c);
-			if (got.Any(x => x.category == e_CommodityCategory.Equip)) Having(l, c);
+			{
+				var (id, n) = (got[k].commodityId, got[k].num);
+				switch (got[k].category)
+				{
+				case e_CommodityCategory.Money: c.Gold += (ulong)n; Money(l, c); break;
+				case e_CommodityCategory.Equip: for (var i = 0; i < n; i++) uids[k] = c.Give(id).m_uid; Having(l, c); break;
+				case e_CommodityCategory.Gem: c.Gems[id] = c.Gems.GetValueOrDefault(id) + (uint)n; break;
+				case e_CommodityCategory.TreasureBox: c.Boxes[id] = c.Boxes.GetValueOrDefault(id) + (uint)n; break;
+				case e_CommodityCategory.VLPoint: AccountOf(c).VLPoints += n; break;
+				case e_CommodityCategory.GreetingPoint: c.GreetingPoints += n; break;
+				case e_CommodityCategory.GuildPoint: GuildOf(c).Point += (uint)n; break;
+				case e_CommodityCategory.SkillPoint: c.SkillPoints += n; SkillStatus(l, c); break;
+				case e_CommodityCategory.ResurrectionTicket: Ticket(l, TicketKind.Revival, c.RevivalTickets += n); break;
+				case e_CommodityCategory.SkillReset: Ticket(l, TicketKind.SkillReset, c.SkillResetTickets += n); break;
+				case e_CommodityCategory.ClassChange: Ticket(l, TicketKind.ClassChange, c.ClassChangeTickets += n); break;
+				case e_CommodityCategory.APPotion: c.APPotions += (uint)n; break;
+				case e_CommodityCategory.RPPotion: c.RPPotions += (uint)n; break;
+				case e_CommodityCategory.Coin: c.Coins[id] = c.Coins.GetValueOrDefault(id) + (uint)n; break;
+				case e_CommodityCategory.RaidKey: c.RaidKeys.Add(id); break;
+				}
+			}
 			return uids;
 		}
 	}

@@ -2,7 +2,7 @@
 // Its own rules (the real ones read master tables): a material gives 10 × (its level + 1) exp, a level takes 100 exp;
 // synthesis and gem detach cost the gold the client shows (from the item and magic-effect tables and the common parameters);
 // evolution needs every material held; salvaging a gem takes 5 paid points; a treasure box yields one item of its contents per box,
-// in turn, and sells for what those items sell for (the item table's prices).
+// in turn, and sells for what those items sell for (the item table's prices); a sale's money is pushed in the player's status.
 // A box is confirmed once its category (BoxCategories) is looked at; items put in temporary storage are told until the notice is seen.
 using System.Collections.Generic;
 using System.Linq;
@@ -178,6 +178,7 @@ namespace Servers
 				var ok = c != null && c.Take(uids);
 				if (ok) c.Gold += price;
 				g.Reply(l, P.E_PROTOCOL_GmsvSellOrGetTreasureResult, new GmsvSellOrGetTreasureResult { success = ok || uids.Length == 0 }.Pack());
+				g.Money(l, c);
 			}),
 			(P.E_PROTOCOL_GmsvGetTreasureEquipmentDetailRequest, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvGetTreasureEquipmentDetailResult, new GmsvGetTreasureEquipmentDetailResult { itemDetail = c?.Item(GmsvGetTreasureEquipmentDetailRequest.Unpack(b).itemUID) ?? new t_ItemData() }.Pack())),
 			(P.E_PROTOCOL_GmsvTreasureBoxContentsRequest, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvTreasureBoxContentsResult, new GmsvTreasureBoxContentsResult { m_contentsItems = g.TreasureBoxContents.GetValueOrDefault(GmsvTreasureBoxContentsRequest.Unpack(b).m_boxId.Value) ?? new t_Commodity[0] }.Pack())),
@@ -193,6 +194,7 @@ namespace Servers
 				var n = c?.Boxes.GetValueOrDefault(id) ?? 0;
 				if (n > 0) { c.Boxes[id] = 0; c.Gold += g.BoxesPrice(id, n); }
 				g.Reply(l, P.E_PROTOCOL_GmsvSellTreasureBoxResult, new GmsvSellTreasureBoxResult { success = n > 0 }.Pack());
+				g.Money(l, c);
 			}));
 	}
 }

@@ -151,6 +151,7 @@ namespace Servers
 					sessions[l] = (a, ch);
 					Tickets(l, ch);
 					Flags(l, ch);
+					Stamina(l, ch);
 					Reply(l, P.E_PROTOCOL_GmsvWarp, WarpTo(ch).Pack());
 					break;
 				case P.E_PROTOCOL_GmsvRequestPreloadData:

@@ -1,5 +1,5 @@
 // Stands in for the purchase server (TLS): answers unpaid, nothing credited, unless a test sets Paid; a paid charge
-// credits each receipt's product (its Products entry: points plus gratis) to the game server's account that the receipt's account uid names.
+// credits each receipt's product (its Products entry: points plus gratis; a receipt for another product is invalid) to the game server's account that the receipt's account uid names.
 using System;
 using System.Linq;
 using SolteRex;
@@ -31,14 +31,15 @@ namespace Servers
 			case P.E_PROTOCOL_PurchaseChargeVLPoint:
 				var c = PurchaseChargeVLPoint.Unpack(b);
 				var p = Points(c.receipt);
-				if (!Paid || AccountOf(c.accountUID) == null) { Reply(l, P.E_PROTOCOL_PurchaseChargeVLPointResponseFailure, new PurchaseChargeVLPointResponseFailure { result = Refusal }.Pack()); break; }
+				if (!Paid || p == null || AccountOf(c.accountUID) == null) { Reply(l, P.E_PROTOCOL_PurchaseChargeVLPointResponseFailure, new PurchaseChargeVLPointResponseFailure { result = Refusal(p != null) }.Pack()); break; }
 				Reply(l, P.E_PROTOCOL_PurchaseChargeVLPointResponse, new PurchaseChargeVLPointResponse { response = {
-					UserPoint = Credit(c.accountUID, p), VaryPoint = new PuClVLPoint(p), TransactionId = new PuClTransactionId(Guid.NewGuid().ToString()) } }.Pack());
+					UserPoint = Credit(c.accountUID, p.Value), VaryPoint = new PuClVLPoint(p.Value), TransactionId = new PuClTransactionId(Guid.NewGuid().ToString()) } }.Pack());
 				break;
 			case P.E_PROTOCOL_PurchaseChargeVLPointForGooglePlay:
 				var g = PurchaseChargeVLPointForGooglePlay.Unpack(b);
-				if (!Paid || AccountOf(g.accountUID) == null) { Reply(l, P.E_PROTOCOL_PurchaseChargeVLPointForGooglePlayResponseFailure, new PurchaseChargeVLPointForGooglePlayResponseFailure { result = Refusal }.Pack()); break; }
-				var n = g.receipts.Sum(r => Points(r.order.Value));
+				var ps = g.receipts.Select(r => Points(r.order.Value)).ToArray();
+				if (!Paid || ps.Contains(null) || AccountOf(g.accountUID) == null) { Reply(l, P.E_PROTOCOL_PurchaseChargeVLPointForGooglePlayResponseFailure, new PurchaseChargeVLPointForGooglePlayResponseFailure { result = Refusal(!ps.Contains(null)) }.Pack()); break; }
+				var n = (int)ps.Sum();
 				Reply(l, P.E_PROTOCOL_PurchaseChargeVLPointForGooglePlayResponse, new PurchaseChargeVLPointForGooglePlayResponse { response = {
 					UserPoint = Credit(g.accountUID, n), VaryPoint = new PuClVLPoint(n), ProductId = new PuClProductId(ProductOf(g.receipts.FirstOrDefault()?.order.Value)) } }.Pack());
 				break;
@@ -52,11 +53,11 @@ namespace Servers
 			catch (Exception) { return ""; }
 		}
 
-		// What an order credits: its product's points plus gratis (nothing for a product not on sale here).
-		int Points(string order) { var p = Products.FirstOrDefault(x => x.ProductId.Value == ProductOf(order)); return p == null ? 0 : p.Point.Value + p.GratisPoint.Value; }
+		// What an order credits: its product's points plus gratis (null for a product not on sale here).
+		int? Points(string order) { var p = Products.FirstOrDefault(x => x.ProductId.Value == ProductOf(order)); return p == null ? null : p.Point.Value + p.GratisPoint.Value; }
 
-		// Unpaid: the receipt is invalid; paid, for an account the game server does not hold: the points cannot be credited.
-		e_PurchaseCodeChargeResult Refusal => !Paid ? e_PurchaseCodeChargeResult.InvalidReceipt : e_PurchaseCodeChargeResult.UpdateVLPointFailure;
+		// Unpaid, or for a product not on sale here: the receipt is invalid; paid, for an account the game server does not hold: the points cannot be credited.
+		e_PurchaseCodeChargeResult Refusal(bool onSale) => !Paid || !onSale ? e_PurchaseCodeChargeResult.InvalidReceipt : e_PurchaseCodeChargeResult.UpdateVLPointFailure;
 
 		Account AccountOf(ulong uid) { lock (game.Accounts) return game.Accounts.Values.FirstOrDefault(a => a.Uid == uid); }
 
