@@ -295,21 +295,40 @@ public class RaidTests : EngineTest
 		Assert.False(((UISysFontLabel)typeof(PvPRankingRankList).GetField("nodataLabel", Any).GetValue(shown)).enabled);
 	}
 
-	// I2: entering a running raid battle: the row's entry opens the RP choice (the server's selections), the choice is
-	// checked and confirmed, and the entry spends it; choosing more RP than is left brings the offer to pay for RP
-	// with the account's points, unpaid (none), or, with an RP potion held, the offer to use it, which fills RP up.
+	// I2, I5: entering a running raid battle: the row's entry opens the RP choice (the server's selections), the choice is
+	// checked and confirmed; choosing more RP than is left brings the offer to pay for RP with the account's points,
+	// unpaid (none), or, with an RP potion held, the offer to use it, which fills RP up; an entry spends the RP and the
+	// server warps the entrant into the shipped raid map: the opening plays (the own player before the shipped door),
+	// then the raid map's scene (the main scene as the example holds it) shows the own rank as the server pushes it.
 	[Fact]
 	public void I2_RaidBattleEntered()
 	{
-		var c = Enter(typeof(RaidSourceLoader));
-		var battle = new RaidBattle { Uid = 1, KeyId = 3, Requester = c };
+		// Every loader the main scene reads (the icons aside: the row's boss icon has no shipped atlas).
+		var c = Enter(typeof(Loader).Assembly.GetTypes().Where(t => t.IsSubclassOf(typeof(Loader)) && !t.IsAbstract && t != typeof(MessageDataLoader) && t != typeof(CommonParameterLoader) && t != typeof(IconDataLoader)).ToArray());
+		var now = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+		var battle = new RaidBattle { Uid = 1, KeyId = 3, Requester = c, Begin = new ServerTime(now) };
 		lock (Game.Accounts) { c.ClearedWilderness = true; c.RaidPoint = 4; Game.RaidBattles.Add(battle); }
 		Set(RaidSourceLoader.Instance, "raidKeySources", new Dictionary<RaidKeyId, RaidKeyData> { { new RaidKeyId(3), new RaidKeyData { keyId = new RaidKeyId(3) } } });
-		var scene = Scene();
+		var scene = WindowScene();
 		var anchor = scene.Anchor;
 		Seed();
+		// What the opening uses of the scene it plays on: the stick and button it releases, its camera, its fading panel; and the own player.
+		Set(scene, "_virtualStick", Build<DisplayAdjuster>(scene, "VirtualStick", "base", "stick").gameObject.AddComponent<VirtualStick>());
+		Set(scene, "_actionButton", Make<ActionButton>());
+		Set(scene, "startingRaidEffectAnimationCamera", Build<Camera>(scene, "RaidCamera"));
+		Set(scene, "fadeOutForStartingRaidPrefab", Asset<UIPanel>("RaidFading" + Guid.NewGuid().ToString("N")));
+		OwnPlayer(c);
 		var game = typeof(MainScene).Assembly;
-		Type Row = game.GetType("Raid.EntryableRaidBattleItem"), Choice = game.GetType("Raid.SelectingRPWindow"), Option = game.GetType("Raid.SelectingRPItem");
+		Type Row = game.GetType("Raid.EntryableRaidBattleItem"), Choice = game.GetType("Raid.SelectingRPWindow"), Option = game.GetType("Raid.SelectingRPItem"), Ranking = game.GetType("Raid.RaidRealtimeRanking");
+		// The main scene as the example holds it, with the live ranking's prefab (its digits animated).
+		StartHost.Print = _ => { };
+		StartHost.Register();
+		EngineHost.RegisterScene("Main", () =>
+		{
+			typeof(StartHost).GetMethod("MainSceneObjects", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+			var main = Object.FindObjectOfType<MainScene>();
+			Set(main, "raidRealtimeRankingPrefab", Prefab(Ranking, main.transform, r => { foreach (var x in r.GetComponentsInChildren<UIStateSprite>(true)) x.gameObject.AddComponent<Animation>(); }).gameObject);
+		});
 		var item = Make(Row, anchor.transform, 3, x =>
 		{
 			var entry = (UIImageLabelButton)Get(x, "entryingButton");
@@ -322,7 +341,6 @@ public class RaidTests : EngineTest
 			((Component)Get(x, "bossIcon")).gameObject.AddComponent<UIIconSprite>();
 		});
 		item.gameObject.SetActive(true);
-		var now = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
 		EntryingRaidBattleResult? failed = null;
 		Row.GetMethod("Initialize").Invoke(item, new object[] { new EntryableRaidBattle { uid = new RaidUID(1), keyId = new RaidKeyId(3), requester = new CharacterUID(c.Uid), endTime = new ServerTime(now + 3600) },
 			(Action<CharacterUID>)(_ => { }), (Action<EntryingRaidBattleResult>)(r => failed = r), (Action<RaidUID>)(_ => { }), scene.Darken });
@@ -333,6 +351,7 @@ public class RaidTests : EngineTest
 		void Click(GameObject b) => UIClickListener.Get(b).onClick(b);
 		CommonWindow Choose(int rp)
 		{
+			foreach (var d in anchor.GetComponentsInChildren<CommonWindow>()) Object.DestroyImmediate(d.gameObject);
 			Click(((Component)Get(item, "entryingButton")).gameObject);
 			Component w = null;
 			Frames(() => (w = anchor.GetComponentsInChildren<MonoBehaviour>().FirstOrDefault(Choice.IsInstanceOfType)) != null && w.GetComponentsInChildren<MonoBehaviour>().Count(Option.IsInstanceOfType) == 10);
@@ -342,18 +361,36 @@ public class RaidTests : EngineTest
 			Frames(() => (yes = anchor.GetComponentsInChildren<CommonWindow>().FirstOrDefault(d => d.Buttons.Count > 0)) != null);
 			return yes;
 		}
-		Click(Choose(3).Buttons[0]);
-		Frames(() => entered != null);
-		lock (Game.Accounts) Assert.Equal((EntryingRaidBattleResult.Success, 1u, true), (entered.result, c.RaidPoint, battle.Damage.ContainsKey(c)));
-		foreach (var d in anchor.GetComponentsInChildren<CommonWindow>()) Object.DestroyImmediate(d.gameObject);
 		Choose(5);
-		lock (Game.Accounts) Assert.Equal((5u, 0, 1u), (offer.requirementPoint.Value, offer.currentVLPoint.Value, c.RaidPoint));
-		foreach (var d in anchor.GetComponentsInChildren<CommonWindow>()) Object.DestroyImmediate(d.gameObject);
+		lock (Game.Accounts) Assert.Equal((5u, 0, 4u), (offer.requirementPoint.Value, offer.currentVLPoint.Value, c.RaidPoint));
 		lock (Game.Accounts) c.RPPotions = 1;
-		Click(Choose(5).Buttons[0]);
-		Frames(() => { lock (Game.Accounts) return c.RaidPoint == Game.RaidPointMax; });
-		lock (Game.Accounts) Assert.Equal(0u, c.RPPotions);
+		var seen = new List<CommonWindow> { Choose(5) };
+		CommonWindow Next()
+		{
+			Click(seen.Last().Buttons[0]);
+			CommonWindow d = null;
+			Frames(() => (d = anchor.GetComponentsInChildren<CommonWindow>().FirstOrDefault(x => !seen.Contains(x) && x.Buttons.Count > 0)) != null);
+			seen.Add(d);
+			return d;
+		}
+		// The potion's use, its notice (whose confirmation checks again) and the entry's confirmation.
+		Next();
+		lock (Game.Accounts) Assert.Equal((10u, 0u), (c.RaidPoint, c.RPPotions));
+		Next();
+		Click(seen.Last().Buttons[0]);
+		Frames(() => entered != null);
+		lock (Game.Accounts) Assert.Equal((EntryingRaidBattleResult.Success, 5u, true), (entered.result, c.RaidPoint, battle.Damage.ContainsKey(c)));
 		Assert.Null(failed);
+
+		GameObject door = null;
+		Frames(() => (door = GameObject.Find("StartingRaidAnimationDoor")) != null && door.GetComponentsInChildren<Transform>().Any(t => t.name == "Root_T"));
+		Component ranking = null;
+		Frames(() => MainScene.Instance != scene && (ranking = MainScene.Instance?.Anchor.GetComponentsInChildren<MonoBehaviour>().FirstOrDefault(Ranking.IsInstanceOfType)) != null);
+		Assert.Equal(ShippedTables.RaidMapId, MainScene.Instance.CurrentMap.Id.Value);
+		Game.RaidHit(c, 5000);
+		var digit = (UIStateSprite)Get(ranking, "rankingOneDigit");
+		Frames(() => digit.Sprite.enabled);
+		Assert.Equal(1, digit.State);
 	}
 
 	// I2: the entryable list of a difficulty lists the running battles of it, the own first, and leaves out the others;

@@ -1180,6 +1180,8 @@ public static class ShippedTables
 		yield return Text(Skeleton + "/" + Skeleton + ".bone.GameObject", string.Join("\n", new[] { "Root_T/Root_S/Hip/Wast/Chst/Neck/Head/Head_gage",
 			"Root_T/Root_S/Hip/Wast/Chst/L_Shol/L_Uarm/L_Darm/L_Hand/L_Wep", "Root_T/Root_S/Hip/Wast/Chst/R_Shol/R_Uarm/R_Darm/R_Hand/R_Wep",
 			"Root_T/Root_S/Hip/L_Uleg/L_Dleg/L_Foot", "Root_T/Root_S/Hip/R_Uleg/R_Dleg/R_Foot" }));
+		// The raid opening's door: a model of one bone, as its bundle holds it.
+		yield return Text(RaidDoor + "/" + RaidDoor + ".bone.GameObject", "Root_T");
 		yield return Text("icon_data/README.txt", "No icons: this bundle holds the CIconData atlases.");
 		// The skill icons: one atlas holding the skill slot frames (normal, bonus) that the action buttons show.
 		yield return Text("icon_data/Skill.CIconData", "{\"m_texIcons\":[{\"width\":128,\"height\":64}],\"m_cIconData\":[" + string.Join(",", new[] { "0", "0.5" }.Select((x, i) =>
@@ -1278,13 +1280,17 @@ public static class ShippedTables
 	/// <summary>The skeleton model of the base shape.</summary>
 	public static readonly MulId Skeleton = new MulId(2, 0, 1);
 
-	/// <summary>One base shape (id 1, the skeleton above) for both sexes and every class; one hair style, hair colour and skin colour.</summary>
+	/// <summary>The raid opening's door (StartingRaidAnimation): its shape and its model, of the same id.</summary>
+	public static readonly MulId RaidDoor = new MulId(2, 30, 10);
+
+	/// <summary>One base shape (id 1, the skeleton above) for both sexes and every class, and the raid's door; one hair style, hair colour and skin colour.</summary>
 	public static CharShapeSrcAggregate CharShapes()
 	{
 		var id = new CharShapeId(1);
 		return new CharShapeSrcAggregate
 		{
-			m_charShapeList = new[] { new CharShapeSrcItem { m_id = id, m_tCharShape = new t_CharShape { m_hierarchyId = Skeleton.Value, m_heightScale = 1 } } },
+			m_charShapeList = new[] { new CharShapeSrcItem { m_id = id, m_tCharShape = new t_CharShape { m_hierarchyId = Skeleton.Value, m_heightScale = 1 } },
+				new CharShapeSrcItem { m_id = new CharShapeId(RaidDoor.Value), m_tCharShape = new t_CharShape { m_hierarchyId = RaidDoor.Value, m_heightScale = 1 } } },
 			// As many styles and colours as the creation screen's class looks pick (hair style 3, hair colour 10, skin 2).
 			m_hairStyleMList = Enumerable.Range(0, 4).Select(_ => new HairStyle()).ToArray(),
 			m_hairStyleFList = Enumerable.Range(0, 4).Select(_ => new HairStyle()).ToArray(),
@@ -1330,7 +1336,10 @@ public static class ShippedTables
 	/// <summary>The PvP map (the town's ground, the first rule) and the stamina it takes.</summary>
 	public const uint PvPMapId = 800, PvPStamina = 30;
 
-	/// <summary>Three areas: the town, a battle field (10 stamina) and the PvP map; no dungeons.</summary>
+	/// <summary>The raid battles' map, which the game server warps an entrant to.</summary>
+	public const uint RaidMapId = 1000;
+
+	/// <summary>The areas: the town, a battle field (10 stamina), the PvP map and the raid map; no dungeons.</summary>
 	public static t_MapInfoConfigDataCli AreaMap()
 	{
 		return new t_MapInfoConfigDataCli
@@ -1351,6 +1360,8 @@ public static class ShippedTables
 				// The battle field: the town's ground, with its battle UI set.
 				new t_AreaMapData { id = new MapId(BattleMapId), area_id = 2, data_id = new MapDataId(TownMapId), map_type = "Field", stamina = 10, max_player = 50, bgm_id = TownTheme, battle_ui_setid = BattleUISet },
 				new t_AreaMapData { id = new MapId(PvPMapId), area_id = 3, data_id = new MapDataId(TownMapId), pvp_map = true, stamina = PvPStamina, max_player = 50, bgm_id = TownTheme },
+				// The raid battles' map (the kind "Raid", which the raid's opening and live ranking need): the town's ground.
+				new t_AreaMapData { id = new MapId(RaidMapId), area_id = 4, data_id = new MapDataId(TownMapId), map_type = "Raid", bgm_id = TownTheme },
 			},
 		};
 	}

@@ -5,7 +5,8 @@
 // wilderness is cleared; an achievement reward is receivable once the character's kills reach its count; an entrant
 // is told each RaidDamageStep of damage it passes (with a damage reward) and its rank by damage; a battle's reward
 // (RaidRewards, by result) is taken once an entrant, after the battle ends, within the reward season; entering a
-// running battle spends the RP chosen (RaidPointMax at most), and short RP is offered for RaidPointPrice account
+// running battle spends the RP chosen (RaidPointMax at most) and warps the entrant into the raid's map (RaidMap) with the
+// battle's opening, its floor begun at the battle's begin; short RP is offered for RaidPointPrice account
 // points (unpaid unless a test sets them), which fill it up.
 // The battle itself is not run here: RaidHit and RaidTimeout stand for what happens in it.
 // A PvP match (its teams, battle points, times) is played likewise: PvPBegin, PvPScore and PvPConclude stand for what
@@ -121,6 +122,8 @@ namespace Servers
 		}
 
 		public readonly List<RaidBattle> RaidBattles = new List<RaidBattle>();
+		/// <summary>The raid battles' map: the area map table's map of the kind "Raid".</summary>
+		MapId RaidMap => new MapId(AreaMaps.Values.FirstOrDefault(x => x.map_type == "Raid")?.id.Value ?? 0);
 		public double RaidDamageStep = 10000;
 		/// <summary>A battle's reward to each entrant: on a win, on a loss.</summary>
 		public t_Commodity[] RaidRewards = { new t_Commodity { category = e_CommodityCategory.Money, num = 1000 }, new t_Commodity { category = e_CommodityCategory.Money, num = 100 } };
@@ -378,6 +381,9 @@ namespace Servers
 					: r.usingRP.Value == 0 || r.usingRP.Value > Math.Min(c.RaidPoint, g.RaidPointMax) ? EntryingRaidBattleResult.NotEnoughRaidPoint : EntryingRaidBattleResult.Success;
 				if (result == EntryingRaidBattleResult.Success) { c.RaidPoint -= r.usingRP.Value; battle.Damage.TryAdd(c, 0); }
 				g.Reply(l, P.E_PROTOCOL_GmsvEntryingRaidBattleResult, new GmsvEntryingRaidBattleResult { result = result }.Pack());
+				if (result != EntryingRaidBattleResult.Success) return;
+				(c.Map, c.FloorStart) = (g.RaidMap, battle.Begin);
+				g.Reply(l, P.E_PROTOCOL_GmsvWarp, new GmsvWarp { m_charWarp = Warp(c).m_charWarp, m_isGeneratedRaidBattle = true }.Pack());
 			}));
 	}
 }
