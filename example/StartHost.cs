@@ -189,6 +189,9 @@ public static class StartHost
 		});
 	}
 
+	// The raid's live ranking (a class the game keeps to itself).
+	static readonly Type RaidRanking = typeof(MainScene).Assembly.GetType("Raid.RaidRealtimeRanking");
+
 	// Main: a UI root that fits the screen (the HUD's adjusters find it by name), the chat system with its buttons, the scene script
 	// with the HUD parts it drives; its windows are prefabs, built as far as the parts read them.
 	static void MainSceneObjects()
@@ -201,7 +204,7 @@ public static class StartHost
 		{
 			Set(s, "_anchor", anchor.GetComponent<UIAnchor>(), "_mainMenu", MainMenu(anchor), "_overheadPanel", Prefab<OverheadPanel>(),
 				"_revivalWindow", Prefab<RevivalWindow>(), "_raidRevivalWindow", Prefab<RaidRevivalWindow>(), "webWindowPrefab", Prefab<WebWindow>(), "_settingWindowPrefab", Colliders(Prefab<SettingWindow>()),
-				"mapTitleEffectPrefab", Prefab<UIBaseAnimationEventHandler>(),
+				"mapTitleEffectPrefab", Prefab<UIBaseAnimationEventHandler>(), "raidRealtimeRankingPrefab", ((Component)Prefab(RaidRanking, RaidRanking.Name, 2)).gameObject,
 				"_screenController", Part<CharaScreenController>(anchor, "ScreenController", "_selectMypageList", Prefab<ShowMypageList>()));
 			Fill(s, anchor, 3, f => f.Name is "_waiter" or "_virtualStick" or "_actionButton" or "_combatTextController" or "announcer" or "displayDamageEffect");
 		});
@@ -316,6 +319,8 @@ public static class StartHost
 		if (c is UIBlink blink) Set(blink, "target", blink.transform.Find("Bar").GetComponent<UISprite>());
 		// An effect's animation: one clip, whose end the handler reports.
 		if (c is UIBaseAnimationEventHandler effect) _ = effect.GetComponent<Animation>()[effect.name];
+		// The raid's live ranking: its digits and marks each play their own animation.
+		if (c is UIStateSprite && c.transform.parent.GetComponent(RaidRanking)) c.gameObject.AddComponent<Animation>();
 		(string, Type[])[] kids = c switch
 		{
 			VirtualStick => new[] { K(null, typeof(DisplayAdjuster), typeof(BoxCollider)), K("base"), K("stick") },

@@ -320,15 +320,9 @@ public class RaidTests : EngineTest
 		OwnPlayer(c);
 		var game = typeof(MainScene).Assembly;
 		Type Row = game.GetType("Raid.EntryableRaidBattleItem"), Choice = game.GetType("Raid.SelectingRPWindow"), Option = game.GetType("Raid.SelectingRPItem"), Ranking = game.GetType("Raid.RaidRealtimeRanking");
-		// The main scene as the example holds it, with the live ranking's prefab (its digits animated).
+		// The main scene as the example holds it.
 		StartHost.Print = _ => { };
 		StartHost.Register();
-		EngineHost.RegisterScene("Main", () =>
-		{
-			typeof(StartHost).GetMethod("MainSceneObjects", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
-			var main = Object.FindObjectOfType<MainScene>();
-			Set(main, "raidRealtimeRankingPrefab", Prefab(Ranking, main.transform, r => { foreach (var x in r.GetComponentsInChildren<UIStateSprite>(true)) x.gameObject.AddComponent<Animation>(); }).gameObject);
-		});
 		var item = Make(Row, anchor.transform, 3, x =>
 		{
 			var entry = (UIImageLabelButton)Get(x, "entryingButton");
