@@ -320,6 +320,13 @@ public static class ShippedTables
 		{ ("SYSM", 90, 2, 3), "{0}をクリアしました！" },
 		{ ("AREA", 0, 0, TownMapId), "はじまりの街" },
 		{ ("AREA", 0, 0, BattleMapId), "荒野" },
+		// The world map's first area (WorldMapView, AreaWindow); the dungeons, their groups and their map (DungeonList, DungeonLevelList, MainScene).
+		{ ("AREA", 1, 1, 0), "はじまりの地" },
+		{ ("AREA", 0, 1, WaveDungeon), "試練の塔 初級" },
+		{ ("AREA", 0, 1, NormalDungeon), "古代遺跡 初級" },
+		{ ("AREA", 0, 2, 1), "試練の塔" },
+		{ ("AREA", 0, 2, 2), "古代遺跡" },
+		{ ("AREA", 0, 0, DungeonMapId), "遺跡の奥" },
 		// The PvP contest ranking (PvPRankingRankList, PvPRankingRankListItem).
 		{ ("PVP_", 4, 3, 0), "{0}位" },
 		{ ("PVP_", 4, 3, 4), "自分の順位" },
@@ -1186,6 +1193,9 @@ public static class ShippedTables
 			"{\"iconId\":" + new MulId(110, 0, (uint)i).Value + ",\"uv\":{\"x\":" + x + ",\"y\":0,\"width\":0.5,\"height\":1},\"textureIndex\":0}")) + "]}");
 		// The item icons: one atlas, which the dropped items' billboards draw from (an item without an icon of its own takes its first place).
 		yield return Text("icon_data/Item.CIconData", "{\"m_texIcons\":[{\"width\":64,\"height\":64}],\"m_cIconData\":[]}");
+		// The map icons: one atlas holding the first area's world map icon and its grayed-out one.
+		yield return Text("icon_data/Map.CIconData", "{\"m_texIcons\":[{\"width\":128,\"height\":64}],\"m_cIconData\":[" + string.Join(",", new[] { "0", "0.5" }.Select((x, i) =>
+			"{\"iconId\":" + (AreaIcon.Value + i) + ",\"uv\":{\"x\":" + x + ",\"y\":0,\"width\":0.5,\"height\":1},\"textureIndex\":0}")) + "]}");
 		yield return ("iconsize_data/iconsize.CIconData", new byte[0]);
 		// The town's map: its size and grid (nothing set), no parts; the model every map preloads, without a mesh.
 		yield return Text(new MapDataId(TownMapId) + "/map.CMapDataBase", "{\"m_mapDataId\":" + TownMapId + ",\"m_width\":64,\"m_height\":64,\"m_aGridInfo\":\"" + Convert.ToBase64String(new byte[64 * 64]) + "\"}");
@@ -1193,7 +1203,8 @@ public static class ShippedTables
 		yield return Script("item_const_data/item_const_data", new t_ItemConstSrcDataHeader().Pack());
 		yield return Script("item_data/item_data", Items().Pack());
 		yield return Script("MagicEffectLoader/MagicEffect", new t_MagicEffectCliHeader().Pack());
-		yield return Script("MissionDataLoader/MissionData", new t_MissionSrcDataHeader().Pack());
+		// The normal dungeon's mission (its first reward: none), which its level list reads.
+		yield return Script("MissionDataLoader/MissionData", new t_MissionSrcDataHeader { m_aDungeonMission = new[] { new t_DungeonMissionSrcDataOne { m_id = new DungeonId(NormalDungeon) } } }.Pack());
 		yield return Script("ModelEffectLoader/ModelEffect", new t_ModelEffectHeader().Pack());
 		yield return Script("NaviLoader/Navi", new t_NaviDataHeaderCli().Pack());
 		yield return Script("ParticleEffectLoader/ParticleEffect", new t_ParticleEffectHeader().Pack());
@@ -1330,18 +1341,33 @@ public static class ShippedTables
 	/// <summary>The PvP map (the town's ground, the first rule) and the stamina it takes.</summary>
 	public const uint PvPMapId = 800, PvPStamina = 30;
 
-	/// <summary>Three areas: the town, a battle field (10 stamina) and the PvP map; no dungeons.</summary>
+	/// <summary>The world map's first area (the one the tutorial points at), its icon (and the grayed-out one after it).</summary>
+	public static readonly MulId FirstArea = new MulId(1, 1, 0), AreaIcon = new MulId(6, 1, 1);
+
+	/// <summary>The dungeons: a wave dungeon (5 waves, 3 falls) in a normal group (1) and a normal one in a challenge
+	/// group (2), each 10 stamina, open all day, each a stage on the dungeon map (the town's ground), where entering warps.</summary>
+	public const uint WaveDungeon = 5, NormalDungeon = 6, DungeonMapId = 100;
+
+	/// <summary>Three areas: the first area (the town, from which the battle field follows: 10 stamina, open to all), the
+	/// PvP map's and the dungeon map's; the first area on the world map; the two dungeons.</summary>
 	public static t_MapInfoConfigDataCli AreaMap()
 	{
 		return new t_MapInfoConfigDataCli
 		{
+			worlds = new[] { new t_WorldMapData { id = FirstArea.Value, icon_id = AreaIcon.Value, ui_position_x = 240, ui_position_y = 200 } },
+			dungeons = new[] { Dungeon(WaveDungeon, 1, e_DungeonMode.WAVE), Dungeon(NormalDungeon, 2, e_DungeonMode.NORMAL) },
+			dungeon_groups = new[] { new t_DungeonGroupData { group_id = new DungeonGroupId(1), name = new MessageDataId(0, 2, 1), type = e_DungeonType.NORMAL },
+				new t_DungeonGroupData { group_id = new DungeonGroupId(2), name = new MessageDataId(0, 2, 2), type = e_DungeonType.CHALLENGE } },
+			dungeon_schedule = new[] { 1u, 2u }.Select(g => new t_DungeonSchedule { group_id = new DungeonGroupId(g), dayOfWeek = e_DayOfWeek.Allday }).ToArray(),
 			areas = new[]
 			{
+				new t_AreaMapData { id = new MapId(DungeonMapId), area_id = DungeonMapId, data_id = new MapDataId(TownMapId), map_type = "Dungeon", max_player = 4, bgm_id = TownTheme },
 				new t_AreaMapData
 				{
 					id = new MapId(TownMapId),
-					area_id = 1,
+					area_id = FirstArea.Value,
 					data_id = new MapDataId(TownMapId),
+					next_map = new MapId(BattleMapId),
 					map_type = "Town",
 					town_map = true,
 					always_enterable = true,
@@ -1349,10 +1375,17 @@ public static class ShippedTables
 					bgm_id = TownTheme,
 				},
 				// The battle field: the town's ground, with its battle UI set.
-				new t_AreaMapData { id = new MapId(BattleMapId), area_id = 2, data_id = new MapDataId(TownMapId), map_type = "Field", stamina = 10, max_player = 50, bgm_id = TownTheme, battle_ui_setid = BattleUISet },
+				new t_AreaMapData { id = new MapId(BattleMapId), area_id = FirstArea.Value, data_id = new MapDataId(TownMapId), map_type = "Field", stamina = 10, always_enterable = true, max_player = 50, bgm_id = TownTheme, battle_ui_setid = BattleUISet },
 				new t_AreaMapData { id = new MapId(PvPMapId), area_id = 3, data_id = new MapDataId(TownMapId), pvp_map = true, stamina = PvPStamina, max_player = 50, bgm_id = TownTheme },
 			},
 		};
+	}
+
+	static t_DungeonData Dungeon(uint id, uint group, e_DungeonMode mode)
+	{
+		return new t_DungeonData { id = new DungeonId(id), group_id = new DungeonGroupId(group), name = new MessageDataId(0, 1, id), mode = (byte)mode, stamina = 10, stage_num = 1,
+			fixed_stages = new[] { new t_FixedStage { stage = 1, map_id = new MapId(DungeonMapId) } }, last_map_id = new MapId(DungeonMapId),
+			wave_count = mode == e_DungeonMode.WAVE ? 5u : 0, max_deaths = mode == e_DungeonMode.WAVE ? 3u : 0 };
 	}
 
 	/// <summary>The one contest (a usual one) and its name row.</summary>

@@ -88,8 +88,7 @@ public sealed class AreaMapDataLoader : Loader
                     return Tuple.Create(mapsInArea.Key, mapsSorted);
                 }).ToDictionary(x => x.Item1, x => x.Item2);
 
-            // This source is empty, so Areas always ends up empty here.
-            var worldMapDataSource = new SolteRex.t_WorldMapData[0];
+            var worldMapDataSource = areaMapDataConfigValue.worlds;
 
             this.Areas = worldMapDataSource.Select(x =>
                 {

@@ -22,8 +22,9 @@ namespace Servers
 
 	public sealed partial class GameServer
 	{
-		/// <summary>Dungeons open now: id → its group and the stamina it takes.</summary>
-		public readonly Dictionary<uint, (uint Group, uint Stamina)> Dungeons = new Dictionary<uint, (uint, uint)>();
+		/// <summary>Dungeons open now (the area map table's; a test may add to them): id → its group and the stamina it takes.</summary>
+		public readonly Dictionary<uint, (uint Group, uint Stamina)> Dungeons = Table("AreaMapData/AreaMapDataCli", t_MapInfoConfigDataCli.Unpack)?.dungeons
+			.ToDictionary(x => x.id.Value, x => (x.group_id.Value, x.stamina)) ?? new Dictionary<uint, (uint, uint)>();
 		public uint MaxStamina = 100, StaminaPrice = 10;
 		/// <summary>Where entering a dungeon warps to.</summary>
 		public MapId DungeonLobbyMap = new MapId(100), PartyLobbyMap = new MapId(200);

@@ -1,5 +1,5 @@
 // Stands in for the game server's master tables: the shipped ones beside the program (AssetBundles/, as the client's loaders
-// read them): items by master id, skills by id, the classes' skill trees, magic effects, the common parameters, the area maps. A test may add to them.
+// read them): items by master id, skills by id, the classes' skill trees, magic effects, the common parameters, the area maps (and the dungeons: GameServer.Dungeon). A test may add to them.
 using System;
 using System.Collections.Generic;
 using System.IO;
