@@ -40,13 +40,78 @@ public class BattleTests : EngineTest
 		Assert.Equal("Head_gage", CharManager.Instance.OwnPlayer.OverheadPanel.transform.parent.name);
 	}
 
-	// B2: Yes in the dropped-box dialog asks the game server to return; its reply warps to town and loads Main again.
+	// A prefab (an asset: it does not wake) of T as Build makes it, filled further.
+	static T Asset<T>(Action<T> fill) where T : Component
+	{
+		var name = typeof(T).Name + Guid.NewGuid().ToString("N");
+		EngineHost.RegisterAsset(name, () => { var c = Build<T>(null, typeof(T).Name); fill(c); return c.gameObject; });
+		return ((GameObject)Resources.Load(name)).GetComponent<T>();
+	}
+
+	// The main scene's map view prefab as it holds it (its collider and waiter; the world map with its back button, collider, map
+	// root with page buttons, background and background sprites, its area icon; the area window with its grid and map button, the
+	// button's detail window with its warp button), under the UI root the views read; the world map's background atlas.
+	void MapView(MainScene main)
+	{
+		var root = new GameObject("UI Root (2D)");
+		root.AddComponent<UICameraAspectRatioAdjuster>();
+		EngineHost.RegisterAsset("Prefab/FrameAnchor", () => new GameObject("FrameAnchor").AddComponent<UIAnchor>().gameObject);
+		EngineHost.RegisterAsset("WorldBackground/WorldBackgroundAtlas", () => new GameObject("WorldBackgroundAtlas").AddComponent<UIAtlas>().gameObject);
+		var detail = Asset<MapDetailWindow>(w => { w.WarpButton = Build<UIImageLabelButton>(w, "WarpButton"); w.WarpButton.gameObject.AddComponent<BoxCollider>(); });
+		var button = Asset<MapSelectButton>(b => Set(b, "m_DetailWindowPrefab", detail.gameObject));
+		var area = Asset<AreaWindow>(w => { w.Grid = Build<UIGrid>(w, "Grid"); Set(w, "m_AreaButtonPrefab", button.gameObject); Set(w, "m_BackgroundImageNames", new[] { "Area1" }); });
+		var icon = Prefab(g => { Part<UISysFontLabel>(g, "Label"); var frame = Part<UIPanel>(g, "LabelFrame").gameObject; Part<UISlicedSprite>(frame, "Original"); Part<UISlicedSprite>(frame, "Gray");
+			Part<UIIconSprite>(g, "Icon").IconType = e_IconType.Map; Part<UISprite>(g, "Line"); Part<Transform>(g, "NewIcon"); return g.transform; });
+		Set(main, "_mapViewPrefab", Asset<MapViewController>(c =>
+		{
+			c.gameObject.AddComponent<BoxCollider>();
+			Build<SuspendForLoadScreen>(c, "Waiter");
+			Set(c, "m_AreaWindowPrefab", area.gameObject);
+			var world = (WorldMapView)Get(c, "m_WorldMapView");
+			world.name = "WorldMap";
+			world.gameObject.AddComponent<BoxCollider>();
+			Build<UISysFontLabel>(world, "BackButton");
+			var map = (GameObject)Get(world, "m_MapRoot");
+			foreach (var b in new[] { "NextButton", "PrevButton" }) Part<Animation>(Part<UIButton>(map, b).gameObject, "Grow");
+			Part<UIDisplayAdjustedSprite>(map, "Background");
+			Set(world, "m_AreaIconPrefab", icon.gameObject);
+			Set(world, "m_BackgroundSprites", new UISprite[] { Part<UISprite>(map, "Center"), Part<UISprite>(map, "Left") });
+			Set(world, "m_BackgroundSpriteNames", new[] { "Center", "Left" });
+		}));
+	}
+
+	// B2: the main menu's map (MainScene.OpenWorldMap) shows the world map, which lists the first area (its name and icon); its icon
+	// opens the area window, whose field button opens the field's detail, open to warp; the warp checks the stamina, the
+	// confirmation's yes warps there (its stamina taken). Then Yes in the dropped-box dialog asks the game server to return; its reply
+	// warps to town and loads Main again.
 	[Fact]
 	public void B2_BackTownDialogReturnsToTown()
 	{
-		var me = Enter();
-		lock (Game.Accounts) me.Map = new MapId(5);
+		var me = Enter(typeof(AreaMapDataLoader), typeof(MissionDataLoader), typeof(IconDataLoader));
 		var main = Scene();
+		typeof(MainScene).GetProperty("CurrentMap").SetValue(main, AreaMapDataLoader.Instance.Maps[Game.TownMap]);
+		MapView(main);
+		Dialogs();
+		Handle(main, "GmsvConfirmWarpToAreaMap", "ConfirmWarpToAreaMap");
+		main.gameObject.SetActive(true);
+		main.OpenWorldMap();
+		UIIconSprite icon = null;
+		Frames(() => (icon = main.Anchor.GetComponentsInChildren<UIIconSprite>().FirstOrDefault(x => x.transform.parent.name == "area_はじまりの地")) != null);
+		Assert.Equal(("はじまりの地", ShippedTables.AreaIcon.ToString()), (icon.transform.parent.Find("Label").GetComponent<UISysFontLabel>().Text, icon.spriteName));
+		Click(icon);
+		MapSelectButton field = null;
+		Frames(() => (field = main.Anchor.GetComponentsInChildren<MapSelectButton>().FirstOrDefault(b => b.name == "01_荒野")) != null);
+		Click(field);
+		var detail = main.Anchor.GetComponentInChildren<MapDetailWindow>();
+		Assert.True(detail.WarpButton.isEnabled);
+		Click(detail.WarpButton);
+		Basic2ButtonDialog confirm = null;
+		Frames(() => (confirm = Object.FindObjectOfType<Basic2ButtonDialog>()) != null);
+		Click((Component)Get(confirm, "LeftButton"));
+		Frames(() => MainSystem.Instance.InterSceneParameter is GmsvWarp w && w.m_charWarp.m_floorId.Value == ShippedTables.BattleMapId && !MainSystem.Instance.IsLoadingScene);
+		lock (Game.Accounts) Assert.Equal((ShippedTables.BattleMapId, 90u), (me.Map.Value, me.Stamina));
+
+		main = Scene();
 		Set(main, "_backTownDialogPrefab", Prefab(g => { Part<BoxCollider>(g, "YesButton"); return g.AddComponent<BackTownDialog>(); }));
 		var login = MainSystem.Instance.InterSceneParameter;
 		main.InstantiateBackTownDialog();

@@ -109,16 +109,11 @@ public class DungeonTests : EngineTest
 	}
 
 
-	// The dungeon list as the menu opens it (outside town: levels; in town: rooms and the pass number button), with dungeon 5
-	// (group 1, 10 stamina, scheduled all day) in the tables and open on the server; its row, level list, room list and pass number prefabs
-	// built as they hold them, kept inactive.
+	// The dungeon list as the menu opens it (outside town: levels; in town: rooms and the pass number button), with the shipped
+	// dungeons (wave dungeon 5 in normal group 1, the normal one in a challenge group; 10 stamina, open all day) in the tables and open on
+	// the server; its tab buttons' colliders; its row, level list, room list and pass number prefabs built as they hold them, kept inactive.
 	DungeonList List(Chara me, bool town = false)
 	{
-		var area = AreaMapDataLoader.Instance;
-		area.Dungeons[new DungeonId(5)] = new DungeonInfoSrcData(new t_DungeonData { id = new DungeonId(5), group_id = new DungeonGroupId(1), stamina = 10, mode = (byte)e_DungeonMode.WAVE });
-		area.DungeonGroups[new DungeonGroupId(1)] = new DungeonGroupInfoSrcData(new t_DungeonGroupData { group_id = new DungeonGroupId(1), type = e_DungeonType.NORMAL });
-		area.DungeonSchedule.Add(new DungeonScheduleInfoSrcData(new t_DungeonSchedule { group_id = new DungeonGroupId(1), dayOfWeek = e_DayOfWeek.Allday }));
-		Game.Dungeons[5] = (1, 10);
 		// Past the window's tutorial: the player has done it (its report sets its flag).
 		CGmClCli.Instance.sendGmsvTutorialCompletionReport(new GmsvTutorialCompletionReport { TutorialCompletionReportID = TutorialCompletionReport.completeDungeonTutorial });
 		Frames(() => TutorialFactory.IsPlayerFlag(PlayerFlag.completeDungeonTutorial));
@@ -138,6 +133,7 @@ public class DungeonTests : EngineTest
 		holder.gameObject.SetActive(false);
 		var w = Build<DungeonList>(holder, "DungeonList");
 		Build<GuildPageBaseUI>(w, "PageBase");
+		foreach (var b in new[] { "tabEventButton", "tabChallengeButton" }) ((Component)Get(w, b)).gameObject.AddComponent<BoxCollider>();
 		var item = Build<DungeonListItem>(prefabs.transform, "Item", "Background", "Banner");
 		((GameObject)Get(item, "newIcon")).AddComponent<UISprite>();
 		Build<UISysFontLabel>(((GameObject)Get(item, "lobby")).transform, "LobbyNum");
@@ -217,14 +213,17 @@ public class DungeonTests : EngineTest
 		return w;
 	}
 
-	// C1: the list shows the dungeon's group; its row opens the level list; OK checks stamina, the confirmation's
-	// yes enters: the stamina is taken and the character warped to the dungeon's lobby.
+	// C1: the list shows the shipped dungeons: the normal tab the wave dungeon's group, named, the challenge tab's button on (the normal
+	// dungeon's); its row opens the level list; OK checks stamina, the confirmation's yes enters: the stamina is taken and the
+	// character warped to the dungeon's lobby.
 	[Fact]
 	public void C1_DungeonChosenAndEntered()
 	{
 		var me = Enter(typeof(AreaMapDataLoader));
 		Dialogs();
-		Choose(me);
+		var w = Choose(me);
+		Assert.Equal("試練の塔", ((UISysFontLabel)Get(((UITable)Get(w, "table")).GetComponentInChildren<DungeonListItem>(), "dungeonNameLabel")).Text);
+		Assert.True(((UILabelButton)Get(w, "tabChallengeButton")).isEnabled);
 		Yes();
 		Frames(() => { lock (Game.Accounts) return me.Map.Value == Game.DungeonLobbyMap.Value; });
 		lock (Game.Accounts) Assert.Equal(90u, me.Stamina);
