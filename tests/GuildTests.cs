@@ -264,10 +264,13 @@ public class GuildTests : EngineTest
 		var tag = Build<GuildSettingTagItemBySetting>(page, "Tag");
 		At<UISysFontLabel>((GameObject)Get(tag, "button"), "TagSetting");
 		At<UIForwardEvents>(tag, "Button");
-		var window = Build<GuildSettingTagWindow>(tag, "Window");
+		// The tag window's prefab: a frame holding the window, which closes with its frame.
+		var frame = new GameObject("TagWindow");
+		frame.transform.parent = tag.transform;
+		var window = Build<GuildSettingTagWindow>(frame.transform, "Window");
 		var item = (UIImageLabelButton)Get(window, "itemPrefab");
 		item.label = Build<UISysFontLabel>(item, "Label");
-		Set(tag, "settingTagWindowPrefab", window.gameObject);
+		Set(tag, "settingTagWindowPrefab", frame);
 		Set(page, "settingTagPrefab", tag.gameObject);
 		holder.SetActive(true);
 		GameObject Button(string name) => (GameObject)Get(page, name);
@@ -279,9 +282,11 @@ public class GuildTests : EngineTest
 		var pvp = (GameObject)Get(table.GetComponentsInChildren<GuildSettingTagItemBySetting>().Single(r => r.kind == e_GuildSettingKind.Pvp), "button");
 		UIClickListener.Get(pvp).onClick(pvp);
 		var anchor = MainScene.Instance.Anchor.transform;
-		var offered = ((UIGrid)Get(anchor.GetChild(anchor.childCount - 1).GetComponent<GuildSettingTagWindow>(), "grid")).GetComponentsInChildren<UIImageLabelButton>();
+		var opened = anchor.GetChild(anchor.childCount - 1);
+		var offered = ((UIGrid)Get(opened.GetComponentInChildren<GuildSettingTagWindow>(), "grid")).GetComponentsInChildren<UIImageLabelButton>();
 		Assert.Equal(new[] { "PvP歓迎", "PvPしない" }, offered.Select(b => b.label.Text));
-		page.UpdateTagItem(e_GuildSettingKind.Pvp, "001_005_00231");
+		UIClickListener.Get(offered[0].gameObject).onClick(offered[0].gameObject);
+		Frames(() => !opened && MainScene.Instance.Anchor);
 		Click("saveButton");
 		Frames(() => Button("date").activeSelf);
 		Click("onOffButton");
