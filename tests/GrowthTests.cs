@@ -94,7 +94,7 @@ public class GrowthTests : EngineTest
 
 	// E1: the skill cache reads the character's points; the main scene opens the skill window (as its prefab holds it) on
 	// every group of the class's tree, none learnt; for each group in turn (the second unlocked by the first's point), its
-	// icon shows its step's comment in the information view, and its add, commit and the confirmation's commit learn it,
+	// icon shows its skill's name and its step's comment in the information view, and its add, commit and the confirmation's commit learn it,
 	// which the window and the skill cache then show. Its reset is refused for want of paid points (billing answers
 	// unpaid) and offers buying them.
 	[Fact]
@@ -113,12 +113,13 @@ public class GrowthTests : EngineTest
 		var points = window.FindChildAs<UISysFontLabel>("CurrentPointLabel");
 		var commit = window.FindChildAs<UIButton>("CommitButton");
 		Frames(() => window.FindChildAs<UISysFontLabel>("column1", "Level") != null && window.ShowSkillLearnFinished);
-		foreach (var (column, comment, left) in new[] { ("column0", "剣で前方の敵を突く。", 4), ("column1", "剣で周りの敵を薙ぎ払う。", 3) })
+		foreach (var (column, name, comment, left) in new[] { ("column0", "突き", "剣で前方の敵を突く。", 4), ("column1", "薙ぎ払い", "剣で周りの敵を薙ぎ払う。", 3) })
 		{
 			var level = window.FindChildAs<UISysFontLabel>(column, "Level");
 			Assert.Equal("0/1", level.Text);
 			Click(window.FindChildObject(column, "Icon"));
 			Frames(() => window.GetComponentsInChildren<UISysFontLabel>().Any(x => x.name == "CommentLabel" && x.Text == comment));
+			Assert.Contains(window.GetComponentsInChildren<UISysFontLabel>(), x => x.name == "SkillName" && x.Text == name);
 			Click(window.FindChildObject("AddButton"));
 			Frames(() => level.Text == "1/1" && points.Text == left.ToString() && commit.isEnabled);
 			Click(commit);
@@ -157,7 +158,7 @@ public class GrowthTests : EngineTest
 		info.verticalScrollBar = Part<UIScrollBar>(learn, "InformationBar");
 		Part<UITable>(info.gameObject, "Table");
 		var view = info.gameObject.AddComponent<SkillInformationView>();
-		Set(view, "skillNameLabel", Part<UISysFontLabel>(info.gameObject, "SkillName"));
+		Set(view, "skillNameLabel", Part<UISysFontLabel>(learn, "SkillName"));
 		foreach (var (f, n) in new[] { ("skillLevelTextPrefab", "SkillTypeLabel LevelLabel LevelName CommentLabel"), ("skillCoolTimeTextPrefab", "Name CoolTimeLabel"),
 			("skillMpTextPrefab", "Name MpLabel"), ("skillSeparatePrefab", ""), ("skillConstraintTextPrefab", "") })
 			Set(view, f, Labels(new GameObject(f), n));

@@ -195,6 +195,9 @@ public static class ShippedTables
 		// The fighter's skill steps' comments (SkillStep.Comment: the FighterTree steps' comment ids, group 0 level).
 		{ ("SKIC", 1, 0, 1), "剣で前方の敵を突く。" },
 		{ ("SKIC", 2, 0, 1), "剣で周りの敵を薙ぎ払う。" },
+		// Their skills' names (SkillSrc.Name: the skill table's comment id, which is the skill's id).
+		{ ("SKIL", 5, 1, 2), "突き" },
+		{ ("SKIL", 5, 1, 3), "薙ぎ払い" },
 		// Equipment captions (StatusMessageTypeExtensions.ToDisplayName, CGemSocketOne).
 		{ ("SYSM", 40, 0, 14), "盾受け率" },
 		{ ("SYSM", 40, 0, 16), "盾受け軽減" },
@@ -1508,8 +1511,8 @@ public static class ShippedTables
 		var sword = 1u << ((int)e_WeaponType.Sword - 1);
 		return new t_SkillSrcDataCliHeader { m_aData = new[] {
 			new t_SkillSrcDataCli { m_id = Slash, m_length = 0.5, m_cancel_timing = 0.3, m_suitableEquipDetail = sword },
-			new t_SkillSrcDataCli { m_id = Thrust, m_mp = 10, m_coolTime = 5, m_length = 0.5, m_cancel_timing = 0.3, m_combinationPriority = 1, m_suitableEquipDetail = sword },
-			new t_SkillSrcDataCli { m_id = Sweep, m_mp = 15, m_coolTime = 8, m_length = 0.5, m_cancel_timing = 0.3, m_combinationPriority = 1, m_suitableEquipDetail = sword } } };
+			new t_SkillSrcDataCli { m_id = Thrust, m_commentId = new MessageDataId(Thrust.Value), m_mp = 10, m_coolTime = 5, m_length = 0.5, m_cancel_timing = 0.3, m_combinationPriority = 1, m_suitableEquipDetail = sword },
+			new t_SkillSrcDataCli { m_id = Sweep, m_commentId = new MessageDataId(Sweep.Value), m_mp = 15, m_coolTime = 8, m_length = 0.5, m_cancel_timing = 0.3, m_combinationPriority = 1, m_suitableEquipDetail = sword } } };
 	}
 
 	static int Count<T>() where T : struct, Enum
