@@ -90,42 +90,35 @@ public sealed class UIAPRecovery
 			if (r.m_Result != StaminaPaymentResult.Success)
 			{
 				stopWaiting();
-				CommonWindow.CreateAsync(new CommonWindow.BasicDialogCreateParam
-				{
-					parent = MainScene.Instance.Anchor.gameObject,
-					offsetZ = OffsetZ,
-					mainText = MessageDataLoader.Instance.GetString(MessageDataSheetNames.WNDW, new MessageDataId(3u, 1u, 503u)),
-					buttons = new[]
-					{
-						new CommonWindow.ButtonCreateParam
-						{
-							text = "OK",
-							onButtonClicked = w => w.CloseDestroyDialogBackground(),
-						},
-					}.ToList(),
-				}).Start(new CoroutineRunner(MainScene.Instance));
+				Notice(MessageDataLoader.Instance.GetString(MessageDataSheetNames.WNDW, new MessageDataId(3u, 1u, 503u)), w => w.CloseDestroyDialogBackground());
 			}
 		};
 		onNotify = _ =>
 		{
 			stopWaiting();
-			CommonWindow.CreateAsync(new CommonWindow.BasicDialogCreateParam
-			{
-				parent = MainScene.Instance.Anchor.gameObject,
-				offsetZ = OffsetZ,
-				mainText = "スタミナが回復しました。",
-				buttons = new[]
-				{
-					new CommonWindow.ButtonCreateParam
-					{
-						text = "OK",
-						onButtonClicked = w => confirmRecoverAP(w),
-					},
-				}.ToList(),
-			}).Start(new CoroutineRunner(MainScene.Instance));
+			Notice("スタミナが回復しました。", w => confirmRecoverAP(w));
 		};
 		CGmClCli.Instance.OnRecvGmsvStaminaNotify += onNotify;
 		CGmClCli.Instance.OnRecvGmsvStaminaPaymentRequestReply += onRefused;
 		request();
+	}
+
+	// OK ボタンひとつのダイアログで知らせる
+	private void Notice(string text, Action<CommonWindow> onOk)
+	{
+		CommonWindow.CreateAsync(new CommonWindow.BasicDialogCreateParam
+		{
+			parent = MainScene.Instance.Anchor.gameObject,
+			offsetZ = OffsetZ,
+			mainText = text,
+			buttons = new[]
+			{
+				new CommonWindow.ButtonCreateParam
+				{
+					text = "OK",
+					onButtonClicked = onOk,
+				},
+			}.ToList(),
+		}).Start(new CoroutineRunner(MainScene.Instance));
 	}
 }
