@@ -380,7 +380,8 @@ public class SocialTests : EngineTest
 		Frames(() => Object.FindObjectOfType<Announcer>()?.Current == "Maintenance at five");
 	}
 
-	// F9, guide badges: in town the guide's present check finds the waiting present and lists it, its new mark on; once
+	// F9, guide badges: in town the guide's present check finds the waiting present and lists it, its new mark on; a check
+	// on a field map hides the guide button and its count, and back in town the check shows them again. Once
 	// the present is taken, the same check takes it off. Stamina spent since the login's notify (at capacity), then refilled with an AP potion,
 	// lists the stamina-full guide.
 	[Fact]
@@ -388,11 +389,21 @@ public class SocialTests : EngineTest
 	{
 		Enter(typeof(GuideDataLoader));
 		lock (Game.Accounts) me.Present("Gift", new t_Commodity { category = e_CommodityCategory.Money, num = 100 });
-		typeof(MainScene).GetProperty("CurrentMap").SetValue(MainScene.Instance, new MapInfoSrcData(new t_AreaMapData { town_map = true }));
+		System.Action<bool> map = town => typeof(MainScene).GetProperty("CurrentMap").SetValue(MainScene.Instance, new MapInfoSrcData(new t_AreaMapData { town_map = town }));
+		map(true);
 		var guide = Build<Guide>(null, "Guide");
+		var (button, num) = ((GameObject)Get(guide, "guideButton"), (UISysFontLabel)Get(guide, "itemNum"));
+		button.AddComponent<BoxCollider>();  // the button's collider and its panel's label, as the prefab holds them
+		Part<UISysFontLabel>(Part<Transform>(button, "InfomationPanel").gameObject, "Label");
 		guide.GuideCheck(e_GuideKind.Present);
 		Frames(() => guide.items.Count == 1);
 		Assert.True(((GameObject)Get(guide, "newMark")).activeSelf);
+		map(false);
+		guide.GuideCheck(e_GuideKind.Present);
+		Frames(() => !button.activeSelf && !num.enabled);
+		map(true);
+		guide.GuideCheck(e_GuideKind.Present);
+		Frames(() => button.activeSelf && num.enabled && num.Text == "1");
 		lock (Game.Accounts) me.Presents.Clear();
 		guide.GuideCheck(e_GuideKind.Present);
 		Frames(() => guide.items.Count == 0);

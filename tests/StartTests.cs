@@ -74,13 +74,13 @@ public class StartTests : EngineTest
 		return GameObject.Find("StartButton");
 	}
 
-	// The example's start up to its Title, where the device holds a token of an account on the server; the start tapped, the
-	// terms of service (not yet agreed on this device) shown.
-	Account TermsShown()
+	// The example's start up to its Title, where the device holds a token of an account on the server (unless newAccount:
+	// none, null returned); the start tapped, the terms of service (not yet agreed on this device) shown.
+	Account TermsShown(bool newAccount = false)
 	{
 		RunExample(() => Application.loadedLevelName == "Title" && MainSystem.Instance?.Started == true);
-		var account = servers.Game.NewAccount();
-		LoginToken.Write(account.Token);
+		var account = newAccount ? null : servers.Game.NewAccount();
+		if (account != null) LoginToken.Write(account.Token);
 		StartHost.Tap(TitleReady(), "Title: start");
 		Frames(() => Object.FindObjectOfType<TermsOfServiceDialog>() != null);
 		EngineHost.Frame();
@@ -89,13 +89,17 @@ public class StartTests : EngineTest
 
 	static GameObject Terms(string button) { return ((Component)Get(Object.FindObjectOfType<TermsOfServiceDialog>(), button)).gameObject; }
 
-	// A3: agreeing to the terms logs in, asking the auth server to update the account's agreement.
-	[Fact]
-	public void A3_AgreeingToTermsLogsIn()
+	// A3: agreeing to the terms logs in, asking the auth server to update the account's agreement; on a new account (no token
+	// on the device) the account made holds the agreement.
+	[Theory]
+	[InlineData(false)]
+	[InlineData(true)]
+	public void A3_AgreeingToTermsLogsIn(bool newAccount)
 	{
-		var account = TermsShown();
+		var account = TermsShown(newAccount);
 		StartHost.Tap(Terms("agreeButton"), "terms: agree");
 		Frames(() => Application.loadedLevelName == "CharSelect");
+		lock (servers.Game.Accounts) account ??= servers.Game.Accounts.Values.Single(a => a.Token == LoginToken.Read());
 		Assert.Equal(account.Uid, CGmClCli.Instance.accoundUID.Value);
 		lock (servers.Game.Accounts) Assert.NotNull(account.AgreedToc);
 	}

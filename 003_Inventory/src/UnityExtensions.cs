@@ -14,12 +14,12 @@ public static class UnityExtensions
 	/// <summary>
 	/// 子孫から名前のパスで GameObject を探し、その T コンポーネントを返す。
 	/// パスの各要素は '/' 区切りでもよく、各段は幅優先で最初に一致した子孫を選ぶ。
-	/// パスがなければ自身と子孫から最初の T を返す。見つからなければ null。
+	/// パスがなければ自身と子孫(無効なものも含む)から最初の T を返す。見つからなければ null。
 	/// </summary>
 	public static T FindChildAs<T>(this GameObject self, params string[] path)
 	{
 		var found = FindChildTransform(self == null ? null : self.transform, path);
-		return found == null ? default(T) : path.Length == 0 ? found.GetComponentInChildren<T>() : found.GetComponent<T>();
+		return found == null ? default(T) : path.Length == 0 ? found.GetComponentInChildren<T>(true) : found.GetComponent<T>();
 	}
 
 	public static T FindChildAs<T>(this Component self, params string[] path)

@@ -11,7 +11,7 @@ namespace Servers
 {
 	public sealed partial class Account
 	{
-		/// <summary>When the account's user last agreed to the terms of service (a login that asks to update it).</summary>
+		/// <summary>When the account's user last agreed to the terms of service (a login that asks to update it, or the account's making).</summary>
 		public DateTime? AgreedToc;
 		/// <summary>The portal user the account is bound to (account transfer).</summary>
 		public string PortalUser;
@@ -34,7 +34,10 @@ namespace Servers
 			switch ((P)id)
 			{
 			case P.E_PROTOCOL_AuthCreateAccount:
-				Reply(l, P.E_PROTOCOL_AuthNewToken, new AuthNewToken { type = NewTokenRequestTypeKind.Create, persistentToken = game.NewAccount().Token }.Pack());
+				// The client asks no update of the agreement for the account it makes (AuthCli.recvAuthNewToken): the making counts as it.
+				var made = game.NewAccount();
+				lock (game.Accounts) made.AgreedToc = DateTime.UtcNow;
+				Reply(l, P.E_PROTOCOL_AuthNewToken, new AuthNewToken { type = NewTokenRequestTypeKind.Create, persistentToken = made.Token }.Pack());
 				break;
 			case P.E_PROTOCOL_AuthRequestVolatileToken:
 				var r = AuthRequestVolatileToken.Unpack(b);
