@@ -47,12 +47,18 @@ public class GachaTests : EngineTest
 	// with no points, offers the point shop and nothing is drawn (billing unpaid). Once the test's own call pays, the
 	// shop's close refreshes the points, the confirm dialog's submit draws, the points are spent and the result window
 	// shows the prize; the payment records hold it, and the prize (3 AP potions) reaches the character.
+	// The login's ticket sync brings the gacha tickets (2 silver). Then the normal tab's gacha is drawn with the character's
+	// greeting points; its prize, a gold gacha ticket, reaches the character and the client's ticket count, and the ticket
+	// tab's gacha (one gold ticket) takes it. A second tap of that confirmation's submit finds no ticket left and is refused.
 	[Fact]
 	public void J1_GachaDrawUnpaidThenPaid()
 	{
-		var me = Enter(typeof(GachaDataLoader), typeof(GachaDirectionLoader), typeof(MainScene).Assembly.GetType("CommodityDisplayDataLoader"), typeof(InAppPurchaseListener));
+		var me = Enter(c => (c.GreetingPoints, c.GachaTickets[1]) = (150, 2), typeof(GachaDataLoader), typeof(GachaDirectionLoader), typeof(MainScene).Assembly.GetType("CommodityDisplayDataLoader"), typeof(InAppPurchaseListener));
 		var account = Game.Accounts.Values.First(a => a.Slots.Contains(me));
-		Game.GachaLineup = new[] { new t_Commodity { category = e_CommodityCategory.APPotion, num = 3 } };
+		Assert.Equal(2, COwnPlayerData.Instance.CountableItems[TicketKind.SilverGacha].Value);
+		var potions = Game.GachaLineup = new[] { new t_Commodity { category = e_CommodityCategory.APPotion, num = 3 } };
+		Game.Gachas.Add(new GachaForClient { id = new GachaId(3), gachaWindowTabKind = GachaWindowTabKind.Ticket, priceLists = new[] { new GachaPriceListForClient { priceId = new GachaPriceId(3), count = 1,
+			prices = new[] { new GachaPriceForClient { id = new GachaPriceId(3), paymentType = GachaPaymentType.GoldTicket, amount = 1, afterDiscountAmount = 1, startsAt = new ServerTime(0), endsAt = Game.Gachas[0].priceLists[0].prices[0].endsAt } } } } });
 		var main = WindowScene();
 		scene = main.gameObject;
 		Seed();
@@ -107,6 +113,54 @@ public class GachaTests : EngineTest
 			Assert.Equal((1, 3u), (me.GachaRecords.Count, me.APPotions));
 			Assert.Equal("AP回復薬3個", Child<UISysFontLabel>(result.GetComponentsInChildren<Component>().First(x => x.GetType() == ResultItem), "itemName").Text);
 		}
+
+		// A gacha's lineup opened from its row on the shown tab, with the count it is paid from, and its confirmation.
+		(LineupGachaWindow, GachaConfirmDialog) Confirm(NewGachaWindowItem row, string have)
+		{
+			Click(row);
+			LineupGachaWindow lineup = null;
+			Frames(() => (lineup = main.Anchor.GetComponentsInChildren<LineupGachaWindow>().FirstOrDefault(x => x.Data.id == row.Data.id && x.FinishInitialize)) != null);
+			Assert.Equal(have, Child<UISysFontLabel>(lineup, "haveNumLabel").Text);
+			Click(lineup.GetComponentInChildren<LineupGachaWindowButtonItem>().Button);
+			GachaConfirmDialog dialog = null;
+			Frames(() => (dialog = lineup.GetComponentInChildren<GachaConfirmDialog>()) != null && dialog.SubmitButton != null && dialog.HaveValue == int.Parse(have));
+			return (lineup, dialog);
+		}
+		NewGachaWindowItem Row(string tab, uint id)
+		{
+			Click((GameObject)Get(window, tab));
+			NewGachaWindowItem row = null;
+			Frames(() => (row = window.GetComponentsInChildren<NewGachaWindowItem>().FirstOrDefault(x => x.Data.id == new GachaId(id))) != null);
+			return row;
+		}
+		string Prize() { return Child<UISysFontLabel>(main.Anchor.GetComponentsInChildren<GachaResultWindow>().Last().GetComponentsInChildren<Component>().First(x => x.GetType() == ResultItem), "itemName").Text; }
+
+		Game.GachaLineup = new[] { new t_Commodity { category = e_CommodityCategory.GoldGachaTicket, num = 1 } };
+		Click((GameObject)Get(shown, "buttonClose"));
+		var normal = Row("tabNormal", 2);
+		Assert.Equal("150", Child<UISysFontLabel>(window, "haveGreetingPointLabel").Text);
+		var (greeted, paid) = Confirm(normal, "150");
+		Click(paid.SubmitButton.transform);
+		Frames(() => main.Anchor.GetComponentsInChildren<GachaResultWindow>().Length == 2 && greeted.FinishInitialize && Child<UISysFontLabel>(greeted, "haveNumLabel").Text == "50");
+		Assert.Equal("金ガチャチケット1枚", Prize());
+		Assert.Equal(1, COwnPlayerData.Instance.CountableItems[TicketKind.GoldGacha].Value);
+		Click((GameObject)Get(greeted, "buttonClose"));
+		Frames(() => Child<UISysFontLabel>(window, "haveGreetingPointLabel").Text == "50");
+
+		Game.GachaLineup = potions;
+		var ticketRow = Row("tabTicket", 3);
+		Assert.Equal("1", Child<UISysFontLabel>(ticketRow, "leftOnlyTicketNumlabel").Text);
+		var (ticketed, twice) = Confirm(ticketRow, "1");
+		var drawn = new System.Collections.Generic.List<GachaValidation>();
+		CGmClCli.Instance.OnRecvGmsvGachaDrawResult += r => drawn.Add(r.validation);
+		Click(twice.SubmitButton.transform);
+		Click(twice.SubmitButton.transform);
+		Frames(() => drawn.Count == 2 && main.Anchor.GetComponentsInChildren<GachaResultWindow>().Length == 3 && ticketed.FinishInitialize);
+		Assert.Equal(new[] { GachaValidation.Success, GachaValidation.TicketShortage }, drawn);
+		Assert.Equal("AP回復薬3個", Prize());
+		Assert.Equal("0", Child<UISysFontLabel>(ticketed, "haveNumLabel").Text);
+		Assert.False(ticketed.GetComponentInChildren<LineupGachaWindowButtonItem>().Button.isEnabled);
+		lock (Game.Accounts) Assert.Equal((50, 0, 3, 6u), (me.Greetings.Count + me.GreetingPoints, me.GachaTickets[0], me.GachaRecords.Count, me.APPotions));
 	}
 
 	// J1 records: the my-page's records button asks for the character's gacha payments; the record window (as its

@@ -259,7 +259,7 @@ namespace Servers
 		void Tickets(Link l, Chara c)
 		{
 			Reply(l, P.E_PROTOCOL_GmsvSynchronizeTickets, new GmsvSynchronizeTickets { tickets = new[] { (TicketKind.Revival, c.RevivalTickets), (TicketKind.SkillReset, c.SkillResetTickets), (TicketKind.ClassChange, c.ClassChangeTickets) }
-				.Select(t => new TicketData { name = t.Item1, amount = t.Item2 }).ToArray() }.Pack());
+				.Concat(gachaTicketNames.Select((x, i) => (x, c.GachaTickets[i]))).Select(t => new TicketData { name = t.Item1, amount = t.Item2 }).ToArray() }.Pack());
 		}
 
 		/// <summary>The player flags c has set, told to the client.</summary>

@@ -19,7 +19,7 @@ namespace Servers
 		/// <summary>Greetings received (the greeting log), and whom this character greeted lately.</summary>
 		public readonly List<t_GreetData> Greetings = new List<t_GreetData>();
 		public readonly List<CharacterUID> Greeted = new List<CharacterUID>();
-		/// <summary>Greeting points given besides the greetings received (presents, prizes).</summary>
+		/// <summary>Greeting points given besides the greetings received (presents, prizes), less those spent (draws).</summary>
 		public int GreetingPoints;
 		public string Comment = "";
 		/// <summary>Presents waiting in the present box.</summary>
@@ -180,9 +180,8 @@ namespace Servers
 				var log = g.Find(q.cuid)?.Greetings.Where(x => x.m_insertTime.Value > q.time.Value).ToArray() ?? new t_GreetData[0];
 				g.Reply(l, P.E_PROTOCOL_GmsvReplyGreetData, new GmsvReplyGreetData { m_response = new CharacterTimePair { cuid = q.cuid, time = g.SocialTime(0) }, m_aGreetData = log }.Pack());
 			}),
-			// Greeting points: one for each greeting received, and those given.
-			(P.E_PROTOCOL_GmsvRequestGreetingPoint, (g, l, a, c, b) =>
-				g.Reply(l, P.E_PROTOCOL_GmsvGreetingPoint, new GmsvGreetingPoint { point = new GreetingPoint(c == null ? 0 : c.Greetings.Count + c.GreetingPoints) }.Pack())),
+			// Greeting points: one for each greeting received, and those given, less those spent.
+			(P.E_PROTOCOL_GmsvRequestGreetingPoint, (g, l, a, c, b) => g.GreetingPoints(l, c)),
 			(P.E_PROTOCOL_GmsvRequestRecentlyGreetedTargets, (g, l, a, c, b) =>
 				g.Reply(l, P.E_PROTOCOL_GmsvReplyRecentlyGreetedTargets, new GmsvReplyRecentlyGreetedTargets { targets = c?.Greeted.ToArray() ?? new CharacterUID[0] }.Pack())),
 			// Chat login and room moves: room 0 asks for any room (the first); a room out of range answers 0 (not moved).
@@ -330,6 +329,9 @@ namespace Servers
 				foreach (var x in guideClears.Where(x => c != null && GmsvDeleteGuideNotifyInvitationCodeRequest.Unpack(b).type.Contains(x.Clear))) c.GuidesSeen[x.Guide] = GuideCount(c, x.Guide);
 			}));
 
+		/// <summary>c's greeting points, told to the client.</summary>
+		void GreetingPoints(Link l, Chara c) { Reply(l, P.E_PROTOCOL_GmsvGreetingPoint, new GmsvGreetingPoint { point = new GreetingPoint(c == null ? 0 : c.Greetings.Count + c.GreetingPoints) }.Pack()); }
+
 		// The presents' (or gacha prizes') contents reach c, each where the stand-in keeps its count, with the push that
 		// count's change sends (money: the status; items: the bag, synced; tickets: the ticket; skill points: the skill
 		// status; the others the client asks for); for each, the uid of the last item it gave (0: none).
@@ -352,6 +354,9 @@ namespace Servers
 				case e_CommodityCategory.ResurrectionTicket: Ticket(l, TicketKind.Revival, c.RevivalTickets += n); break;
 				case e_CommodityCategory.SkillReset: Ticket(l, TicketKind.SkillReset, c.SkillResetTickets += n); break;
 				case e_CommodityCategory.ClassChange: Ticket(l, TicketKind.ClassChange, c.ClassChangeTickets += n); break;
+				case e_CommodityCategory.GoldGachaTicket: case e_CommodityCategory.SilverGachaTicket: case e_CommodityCategory.BronzeGachaTicket: case e_CommodityCategory.EventGachaTicket:
+					var t = got[k].category - e_CommodityCategory.GoldGachaTicket;
+					Ticket(l, gachaTicketNames[t], c.GachaTickets[t] += n); break;
 				case e_CommodityCategory.APPotion: c.APPotions += (uint)n; break;
 				case e_CommodityCategory.RPPotion: c.RPPotions += (uint)n; break;
 				case e_CommodityCategory.Coin: c.Coins[id] = c.Coins.GetValueOrDefault(id) + (uint)n; break;
