@@ -19,6 +19,8 @@ public static class StartHost
 		EngineHost.RegisterAsset("AddressItem", () => { var g = Obj(null, "AddressItem", typeof(UIDragPanelContents), typeof(BoxCollider)); Obj(g, "Label", typeof(UISysFontLabel)); return g; });
 		EngineHost.RegisterAsset("Prefab/FrameAnchor", () => Obj(null, "FrameAnchor", typeof(UIAnchor)));
 		EngineHost.RegisterAsset("Prefab/MissionStart", () => { var g = Obj(null, "MissionStart", typeof(UIBaseAnimationEventHandler)); Kids(g.GetComponent<UIBaseAnimationEventHandler>()); Obj(g, "Sprite", typeof(UIStateSprite)); return g; });
+		// The raid opening's fading: a panel whose child "Panel" fades.
+		EngineHost.RegisterAsset("Prefab/Main/FadeOutForStartingRaid", () => { var g = Obj(null, "FadeOutForStartingRaid", typeof(UIPanel)); Obj(g, "Panel", typeof(UIPanelAlphaImmediate)); return g; });
 		EngineHost.RegisterScene(MainSystem.StartSceneName, ServerSelect);
 		foreach (var t in new[] { typeof(Basic2ButtonDialog), typeof(BasicDialog) })
 			EngineHost.RegisterAsset("Prefab/" + t.Name, () => { var g = Obj(null, t.Name, t); Fill(g.GetComponent(t), g, 2); return g; });
@@ -189,14 +191,20 @@ public static class StartHost
 		});
 	}
 
-	// The raid's live ranking (a class the game keeps to itself).
-	static readonly Type RaidRanking = typeof(MainScene).Assembly.GetType("Raid.RaidRealtimeRanking");
+	// The raid's live ranking and its damage notices (classes the game keeps to itself).
+	static readonly Type RaidRanking = typeof(MainScene).Assembly.GetType("Raid.RaidRealtimeRanking"), RaidReached = typeof(MainScene).Assembly.GetType("Raid.RaidDamageReachedNotification"),
+		RaidRewardObtained = typeof(MainScene).Assembly.GetType("Raid.RaidDamageRewardObtainNotification");
+	// A wave dungeon's wave banner (likewise).
+	static readonly Type WaveBanner = typeof(MainScene).Assembly.GetType("WaveBanner");
 
-	// Main: a UI root that fits the screen (the HUD's adjusters find it by name), the chat system with its buttons, the scene script
-	// with the HUD parts it drives; its windows are prefabs, built as far as the parts read them.
+	// Main: a UI root that fits the screen (the HUD's adjusters find it by name), the chat system with its buttons, the raid
+	// opening's camera (off until the opening plays), the scene script with the HUD parts it drives; its windows are prefabs,
+	// built as far as the parts read them.
 	static void MainSceneObjects()
 	{
 		var anchor = Anchor("UI Root (2D)", typeof(UICameraAspectRatioAdjuster));
+		var raidCamera = Obj(null, "StartingRaidEffectAnimationCamera", typeof(Camera));
+		raidCamera.SetActive(false);
 		Obj(null, "CharManager", typeof(CharManager));
 		Part<CharacterArrowController>(anchor, "CharacterArrows");
 		Buttons(Obj(anchor, "ChatSystem", typeof(DisplayAdjuster), typeof(Chat.ChatSystem)).GetComponent<Chat.ChatSystem>());
@@ -204,7 +212,11 @@ public static class StartHost
 		{
 			Set(s, "_anchor", anchor.GetComponent<UIAnchor>(), "_mainMenu", MainMenu(anchor), "_overheadPanel", Prefab<OverheadPanel>(),
 				"_revivalWindow", Prefab<RevivalWindow>(), "_raidRevivalWindow", Prefab<RaidRevivalWindow>(), "webWindowPrefab", Prefab<WebWindow>(), "_settingWindowPrefab", Colliders(Prefab<SettingWindow>()),
-				"mapTitleEffectPrefab", Prefab<UIBaseAnimationEventHandler>(), "raidRealtimeRankingPrefab", ((Component)Prefab(RaidRanking, RaidRanking.Name, 2)).gameObject,
+				"mapTitleEffectPrefab", Prefab<UIBaseAnimationEventHandler>(), "dungeonTitleEffectPrefab", Prefab<UIBaseAnimationEventHandler>(), "raidRealtimeRankingPrefab", ((Component)Prefab(RaidRanking, RaidRanking.Name, 2)).gameObject,
+				"waveDungeonControllerPrefab", Prefab<WaveDungeonController>(3),
+				"startingRaidEffectAnimationCamera", raidCamera.GetComponent<Camera>(), "fadeOutForStartingRaidPrefab", ((GameObject)Resources.Load("Prefab/Main/FadeOutForStartingRaid")).GetComponent<UIPanel>(),
+				"raidDamageReachedNotificationPrefab", Prefab(RaidReached, RaidReached.Name, 2), "raidDamageRewardObtainNotificationPrefab", Prefab(RaidRewardObtained, RaidRewardObtained.Name, 2),
+				"raidTimeoutResultWindowPrefab", Prefab<Raid.RaidTimeoutResultWindow>(),
 				"_screenController", Part<CharaScreenController>(anchor, "ScreenController", "_selectMypageList", Prefab<ShowMypageList>()));
 			Fill(s, anchor, 3, f => f.Name is "_waiter" or "_virtualStick" or "_actionButton" or "_combatTextController" or "announcer" or "displayDamageEffect");
 		});
@@ -297,7 +309,7 @@ public static class StartHost
 	}
 
 	// A prefab asset of type t: built once, filled as a part is (depth levels), never woken until instantiated.
-	static T Prefab<T>() where T : Component { return (T)Prefab(typeof(T), typeof(T).Name, 2); }
+	static T Prefab<T>(int depth = 2) where T : Component { return (T)Prefab(typeof(T), typeof(T).Name, depth); }
 
 	static Object Prefab(Type t, string name, int depth)
 	{
@@ -328,6 +340,9 @@ public static class StartHost
 			SkillActionButton => new[] { K(null, typeof(BoxCollider)), K("Icon", typeof(UISkillIcon)), K("Cooldown", typeof(UISkillCooldown)), K("EffectAnchor") },
 			CTreasureOpenButton => new[] { K(null, typeof(UIPanel)), K("background", typeof(UISprite), typeof(UIButton), typeof(BoxCollider)), K("NewIcon", typeof(UISprite)) },
 			RaidIconAnimation => new[] { K("Background", typeof(UIStateSprite)) },
+			// A wave's banner lives while its animation plays; the countdown's digits grow and fade in by its tweens.
+			_ when c.GetType() == WaveBanner => new[] { K(null, typeof(Animation)) },
+			PvPCountDown => new[] { K(null, typeof(TweenScale), typeof(TweenColor)) },
 			OverheadPanel => new[] { K(null, typeof(UIPanel)), K("Gauge", typeof(CMainMenuGauge), typeof(UIBlink)), K("GaugeFrame", typeof(UISprite)), K("GaugeBase", typeof(UISprite)),
 				K("NameLabel", typeof(UISysFontLabel)), K("GuildNameLabel", typeof(UISysFontLabel)), K("GuildNameShadowLabel", typeof(UISysFontLabel)), K("DisconnectedNotify", typeof(UIPanel)) },
 			CMainMenuGauge => new[] { K("Bar", typeof(UISprite)), K("Inc", typeof(UISprite)), K("Dec", typeof(UISprite)) },

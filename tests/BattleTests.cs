@@ -136,39 +136,35 @@ public class BattleTests : EngineTest
 		Assert.Equal("AccountPointPurchase 0/0", Get(unpaid, "windowType") + " " + ((VLPoint)Get(unpaid, "requirePoint")).Value + "/" + ((VLPoint)Get(unpaid, "usablePoint")).Value);
 	}
 
-	// A prefab (an asset: it does not wake) of t as Build makes it, with more parts added; its buttons carry colliders.
-	static Component Asset(Type t, params Type[] more)
+	// A prefab (an asset: it does not wake) of t as Build makes it; its buttons carry colliders.
+	static Component Asset(Type t)
 	{
 		var name = t.Name + Guid.NewGuid().ToString("N");
 		var build = typeof(EngineTest).GetMethod("Build", BindingFlags.Static | BindingFlags.NonPublic, new[] { typeof(Component), typeof(string), typeof(string[]) }).MakeGenericMethod(t);
-		EngineHost.RegisterAsset(name, () => { var g = ((Component)build.Invoke(null, new object[] { null, t.Name, new string[0] })).gameObject; foreach (var m in more) g.AddComponent(m);
+		EngineHost.RegisterAsset(name, () => { var g = ((Component)build.Invoke(null, new object[] { null, t.Name, new string[0] })).gameObject;
 			foreach (var b in g.GetComponentsInChildren<UIImageButton>()) b.gameObject.AddComponent<BoxCollider>();
 			return g; });
 		return ((GameObject)Resources.Load(name)).GetComponent(t);
 	}
 
-	// B4: in a wave dungeon the server's next wave counts down and shows its banner; a fall opens the resurrection
-	// window (no ticket: its button is off); paying with points asks the server, whose answer ends the darkening. A
-	// banner while the window is open is dropped; the mission's end closes the window, and its failed effect ends in the
-	// game-over window, whose button opens the wave result window.
+	// B4: an entry into the shipped wave dungeon loads the main scene as the example holds it: the dungeon's title shows and its
+	// wave controller listens. The server's next wave counts down and shows its banner; a fall opens the resurrection window
+	// (no ticket: its button is off); paying with points asks the server, whose answer ends the darkening, and the revival closes
+	// it. A banner while the window is open is dropped. The mission's end closes the next fall's window, and its failed effect ends
+	// in the game-over window, whose button opens the wave result window.
 	[Fact]
 	public void B4_WaveDungeonWaveBannerCountdownResurrection()
 	{
-		var me = Enter(typeof(RewardDataLoader), typeof(GuideDataLoader));
+		var me = Enter(SceneLoaders);
 		lock (Game.Accounts) Game.AccountOf(me).VLPoints = 30;
-		var main = Scene();
+		StartHost.Print = _ => { };
+		StartHost.Register();
+		Effects();
+		CGmClCli.Instance.sendGmsvDungeonLobbyEntryRequest(new GmsvDungeonLobbyEntryRequest { m_dungeonId = new DungeonId(ShippedTables.WaveDungeon) });
+		Frames(() => MainScene.Instance != null && MainScene.Instance.Anchor.GetComponentsInChildren<UIBaseAnimationEventHandler>().Any(e => e.name == "UIBaseAnimationEventHandler(Clone)"));
+		var main = MainScene.Instance;
 		var bannerType = typeof(MainScene).Assembly.GetType("WaveBanner");
-		var parts = new object[] { Asset(typeof(WaveDungeonResurrectionWindow)), Asset(bannerType, typeof(Animation)), Asset(typeof(PvPCountDown), typeof(TweenScale), typeof(TweenColor)),
-			Asset(typeof(DungeonResultWindow.WaveDungeonResultWindow)) };
-		var prefab = Prefab(g =>
-		{
-			var c = g.AddComponent<WaveDungeonController>();
-			Set(c, "resurrectionWindowPrefab", parts[0]); Set(c, "waveBannerPrefab", parts[1]); Set(c, "pvpCountDownPrefab", parts[2]); Set(c, "resultWindowPrefab", parts[3]);
-			return c;
-		});
 		Component Banner() => main.Anchor.GetComponentsInChildren<MonoBehaviour>().FirstOrDefault(x => x.GetType() == bannerType);
-		// As the main scene does on a warp into a wave dungeon.
-		prefab.InstantiateAsChildOf(cam).SetDungeonData(new DungeonInfoSrcData(new t_DungeonData { mode = (byte)e_DungeonMode.WAVE, wave_count = 5, max_deaths = 3 }));
 
 		Game.NextWave(me);
 		Frames(() => Banner() != null && main.Anchor.GetComponentInChildren<PvPCountDown>() != null);
@@ -190,23 +186,16 @@ public class BattleTests : EngineTest
 		Frames(() => main.Darken.Count == 0);
 		Assert.Null(Banner());
 		lock (Game.Accounts) Assert.Equal((false, 20), (me.Dead, Game.AccountOf(me).VLPoints));
+		Frames(() => w == null);
 
-		// The mission's end (its trigger) closes the window, which puts the chat (as the Main scene holds it: its adjuster and
-		// its two open buttons) back in its place.
-		var chat = Build<DisplayAdjuster>(main.Anchor, "ChatSystem", "OpenChat", "OpenPhrase");
-		var system = chat.gameObject.AddComponent<Chat.ChatSystem>();
-		Set(system, "openChatWindowButton", chat.transform.Find("OpenChat").gameObject.AddComponent<UIImageButton>());
-		Set(system, "openFiexdPhraseButton", chat.transform.Find("OpenPhrase").gameObject.AddComponent<UIImageButton>());
-		for (var i = 0; i < 3; i++) EngineHost.Frame();  // its adjuster's pass, which records its place
+		// Another fall; the mission's end (its trigger) closes its window, which puts the chat back in its place.
+		Game.Fall(me);
+		Frames(() => (w = main.Anchor.GetComponentInChildren<WaveDungeonResurrectionWindow>()) != null);
+		var chat = main.Anchor.GetComponentInChildren<Chat.ChatSystem>();
 		chat.transform.localPosition = new Vector3(1, 2, -5);
-		// As the main scene's warp into the wave dungeon sets it.
-		typeof(MainScene).GetProperty("IsWaveDungeon").SetValue(main, true);
-		typeof(MainScene).GetProperty("CurrentMap").SetValue(main, new MapInfoSrcData(new t_AreaMapData()));
-		Dialogs();
-		Ending(main);
 		Game.EndMission(me, false, 1000, 0);
 		Frames(() => w == null);
-		Assert.Equal(Get(system, "originalPosition"), chat.transform.localPosition);
+		Assert.Equal(Get(chat, "originalPosition"), chat.transform.localPosition);
 		BasicDialog over = null;
 		Frames(() => (over = main.Anchor.GetComponentInChildren<BasicDialog>()) != null);
 		Assert.Null(main.Anchor.GetComponentInChildren<DungeonResultWindow.WaveDungeonResultWindow>());
@@ -214,16 +203,22 @@ public class BattleTests : EngineTest
 		Frames(() => main.Anchor.GetComponentInChildren<DungeonResultWindow.WaveDungeonResultWindow>() != null);
 	}
 
+	// The clear and the failed effect as the game's Resources hold them: a sprite whose one clip plays by itself.
+	static void Effects()
+	{
+		foreach (var n in new[] { "Prefab/MissionClear", "Prefab/Raid/MissionFailed" })
+			EngineHost.RegisterAsset(n, () => { var g = new GameObject(n); _ = g.AddComponent<Animation>()["Play"]; g.AddComponent<UISprite>(); g.AddComponent<UISpriteAnimationEventHandler>(); return g; });
+	}
+
 	// The end of a mission as the main scene's Awake subscribes it (the server's occur, its result request and info) and its
-	// Resources hold it (the clear and the failed effect: a sprite whose one clip plays by itself); its main menu as the
-	// host builds it. The scene is awake for its tasks (its own Awake and Update still do not run).
+	// Resources hold it (Effects); its main menu as the host builds it. The scene is awake for its tasks (its own Awake and
+	// Update still do not run).
 	void Ending(MainScene main)
 	{
 		Handle(main, "GmsvOccur", "OccurReceived");
 		Handle(main, "GmsvOpenResultWindowRequest", "OpenResultReceived");
 		Handle(main, "GmsvResultInfo", "ResultInfoReceived");
-		foreach (var n in new[] { "Prefab/MissionClear", "Prefab/Raid/MissionFailed" })
-			EngineHost.RegisterAsset(n, () => { var g = new GameObject(n); _ = g.AddComponent<Animation>()["Play"]; g.AddComponent<UISprite>(); g.AddComponent<UISpriteAnimationEventHandler>(); return g; });
+		Effects();
 		EngineHost.RegisterAsset("Prefab/FrameAnchor", () => new GameObject("FrameAnchor").AddComponent<UIAnchor>().gameObject);
 		cam.AddComponent<UIRoot>();
 		cam.AddComponent<UICameraAspectRatioAdjuster>();

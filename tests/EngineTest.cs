@@ -370,6 +370,9 @@ public abstract class EngineTest : IDisposable
 		}));
 	}
 
+	// Every loader the main scene reads (the icons aside: the raid row's boss icon has no shipped atlas).
+	protected static readonly Type[] SceneLoaders = typeof(Loader).Assembly.GetTypes().Where(t => t.IsSubclassOf(typeof(Loader)) && !t.IsAbstract && t != typeof(MessageDataLoader) && t != typeof(CommonParameterLoader) && t != typeof(IconDataLoader)).ToArray();
+
 	// What the own player's build reads: its model, status, items, skills and the town map.
 	protected static readonly Type[] OwnPlayerLoaders = { typeof(CharShapeDataLoader), typeof(ModelCache), typeof(MaterialCache), typeof(PlayerStatusLoader), typeof(ItemSrcDataLoader),
 		typeof(ItemConstSrcDataLoader), typeof(CombinationAttackLoader), typeof(SkillSrcDataLoader), typeof(MagicEffectLoader), typeof(ExpTableLoader), typeof(AreaMapDataLoader) };

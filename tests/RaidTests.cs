@@ -174,23 +174,21 @@ public class RaidTests : EngineTest
 		Assert.Equal(4u, w._RaidPointBar.GetComponent<CMainMenuGauge>().Value);
 	}
 
-	// I5: in a raid battle, damage short of a step shows nothing; passing one shows the step's digits and the damage
-	// reward; the battle's time-out opens the time-out window with the entrants, RP and the boss HP left.
+	// I5: in a raid battle, on the raid map's main scene as the example holds it, damage short of a step shows nothing; passing one
+	// shows the step's digits and the damage reward; the battle's time-out opens the time-out window with the entrants, RP and the
+	// boss HP left.
 	[Fact]
 	public void I5_RaidDamageStepsAndTimeout()
 	{
-		var c = Enter();
-		var scene = Scene();
-		var anchor = scene.Anchor;
-		foreach (var (field, type) in new[] { ("raidDamageReachedNotificationPrefab", Reached), ("raidDamageRewardObtainNotificationPrefab", Obtained), ("raidTimeoutResultWindowPrefab", typeof(RaidTimeoutResultWindow)) })
-			typeof(MainScene).GetField(field, Any).SetValue(scene, Prefab(type, scene.transform));
-		Handle(scene, "GmsvRaidDamageReachedNotification", "RecvNofiticationDamageReached");
-		Handle(scene, "GmsvRaidObtainDamageRewardNotification", "RecvNotificationDamageRewardObtained");
-		Handle(scene, "GmsvRaidTimeoutResult", "RecvRaidTimeoutResult");
+		var c = Enter(SceneLoaders);
 		var now = new ServerTime((int)DateTimeOffset.UtcNow.ToUnixTimeSeconds());
 		var battle = new RaidBattle { Uid = 1, Requester = c, Begin = now, End = now };
-		MainSystem.Instance.ClockSynchronizer.FloorTimeOrigin = battle.Begin;  // the battle's floor, as MainScene.Awake sets it from the warp
 		lock (Game.Accounts) { battle.Damage[c] = 0; Game.RaidBattles.Add(battle); }
+		StartHost.Print = _ => { };
+		StartHost.Register();
+		CGmClCli.Instance.sendGmsvRequestWarp(new GmsvRequestWarp { m_uid = new CharacterUID(c.Uid), m_uMapId = new MapId(ShippedTables.RaidMapId) });
+		Frames(() => MainScene.Instance != null && CharManager.Instance?.OwnPlayer != null);
+		var anchor = MainScene.Instance.Anchor;
 		Component Shown(Type t) => anchor.GetComponentsInChildren<MonoBehaviour>().FirstOrDefault(t.IsInstanceOfType);
 		var ranks = 0;
 		CGmClCli.Instance.OnRecvGmsvRaidDamageRankingCurrentRank += r => ranks++;
@@ -295,34 +293,28 @@ public class RaidTests : EngineTest
 		Assert.False(((UISysFontLabel)typeof(PvPRankingRankList).GetField("nodataLabel", Any).GetValue(shown)).enabled);
 	}
 
-	// I2, I5: entering a running raid battle: the row's entry opens the RP choice (the server's selections), the choice is
-	// checked and confirmed; choosing more RP than is left brings the offer to pay for RP with the account's points,
-	// unpaid (none), or, with an RP potion held, the offer to use it, which fills RP up; an entry spends the RP and the
-	// server warps the entrant into the shipped raid map: the opening plays (the own player before the shipped door),
-	// then the raid map's scene (the main scene as the example holds it) shows the own rank as the server pushes it.
+	// I2, I5: entering a running raid battle from the town (the main scene as the example holds it): the row's entry opens the
+	// RP choice (the server's selections), the choice is checked and confirmed; choosing more RP than is left brings the offer
+	// to pay for RP with the account's points, unpaid (none), or, with an RP potion held, the offer to use it, which fills RP
+	// up; an entry spends the RP and the server warps the entrant into the shipped raid map: the opening plays on the town's
+	// scene (the own player before the shipped door), then the raid map's scene shows the own rank as the server pushes it.
 	[Fact]
 	public void I2_RaidBattleEntered()
 	{
-		// Every loader the main scene reads (the icons aside: the row's boss icon has no shipped atlas).
-		var c = Enter(typeof(Loader).Assembly.GetTypes().Where(t => t.IsSubclassOf(typeof(Loader)) && !t.IsAbstract && t != typeof(MessageDataLoader) && t != typeof(CommonParameterLoader) && t != typeof(IconDataLoader)).ToArray());
+		var c = Enter(SceneLoaders);
 		var now = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
 		var battle = new RaidBattle { Uid = 1, KeyId = 3, Requester = c, Begin = new ServerTime(now) };
 		lock (Game.Accounts) { c.ClearedWilderness = true; c.RaidPoint = 4; Game.RaidBattles.Add(battle); }
 		Set(RaidSourceLoader.Instance, "raidKeySources", new Dictionary<RaidKeyId, RaidKeyData> { { new RaidKeyId(3), new RaidKeyData { keyId = new RaidKeyId(3) } } });
-		var scene = WindowScene();
-		var anchor = scene.Anchor;
-		Seed();
-		// What the opening uses of the scene it plays on: the stick and button it releases, its camera, its fading panel; and the own player.
-		Set(scene, "_virtualStick", Build<DisplayAdjuster>(scene, "VirtualStick", "base", "stick").gameObject.AddComponent<VirtualStick>());
-		Set(scene, "_actionButton", Make<ActionButton>());
-		Set(scene, "startingRaidEffectAnimationCamera", Build<Camera>(scene, "RaidCamera"));
-		Set(scene, "fadeOutForStartingRaidPrefab", Asset<UIPanel>("RaidFading" + Guid.NewGuid().ToString("N")));
-		OwnPlayer(c);
-		var game = typeof(MainScene).Assembly;
-		Type Row = game.GetType("Raid.EntryableRaidBattleItem"), Choice = game.GetType("Raid.SelectingRPWindow"), Option = game.GetType("Raid.SelectingRPItem"), Ranking = game.GetType("Raid.RaidRealtimeRanking");
-		// The main scene as the example holds it.
+		// The town's main scene as the example holds it (the warp loads it), its own player there.
 		StartHost.Print = _ => { };
 		StartHost.Register();
+		CGmClCli.Instance.sendGmsvRequestWarp(new GmsvRequestWarp { m_uid = new CharacterUID(c.Uid), m_uMapId = new MapId(ShippedTables.TownMapId) });
+		Frames(() => MainScene.Instance != null && CharManager.Instance?.OwnPlayer != null);
+		var scene = MainScene.Instance;
+		var anchor = scene.Anchor;
+		var game = typeof(MainScene).Assembly;
+		Type Row = game.GetType("Raid.EntryableRaidBattleItem"), Choice = game.GetType("Raid.SelectingRPWindow"), Option = game.GetType("Raid.SelectingRPItem"), Ranking = game.GetType("Raid.RaidRealtimeRanking");
 		var item = Make(Row, anchor.transform, 3, x =>
 		{
 			var entry = (UIImageLabelButton)Get(x, "entryingButton");
