@@ -90,6 +90,7 @@ public class DungeonTests : EngineTest
 			Game.DungeonCompleted(me, new DungeonId(5), next);
 			CommonWindow ask = null;
 			Frames(() => (ask = Object.FindObjectOfType<CommonWindow>()) != null && ask.Buttons.Count == 1);
+			Assert.Contains("試練の塔 初級をクリアしました！", ask.GetComponentsInChildren<UISysFontLabel>().Select(l => l.Text));
 			Click(ask.Buttons[0]);
 			Frames(() => MainSystem.Instance.InterSceneParameter is GmsvWarp w && w.m_charWarp.m_floorId == (next ?? Game.TownMap) && !MainSystem.Instance.IsLoadingScene);
 		}

@@ -146,6 +146,8 @@ public static class ShippedTables
 		{ ("SYSM", 130, 0, 3), "ボスのいるエリアです。準備を整えて挑みましょう。" },
 		{ ("SYSM", 130, 0, 4), "OK" },
 		{ ("SYSM", 130, 0, 14), "推奨レベル：{0}" },
+		// The party's warp from the world map: the members listed under it ({0} the map) (MapViewController.ShowNotArrivedMembers).
+		{ ("SYSM", 130, 0, 12), "{0}に着いていないメンバーがいます。" },
 		{ ("SYSM", 241, 0, 1), "現在の経験値" },
 		{ ("SYSM", 180, 1, 0), "通信が切断されました。タイトルに戻ります。" },
 		{ ("FORM", 200, 0, 6), "{0}が{1}を{2}個手に入れました。" },
@@ -337,6 +339,9 @@ public static class ShippedTables
 		{ ("AREA", 1, 1, 0), "はじまりの地" },
 		{ ("AREA", 0, 1, WaveDungeon), "試練の塔 初級" },
 		{ ("AREA", 0, 1, NormalDungeon), "古代遺跡 初級" },
+		// The completed dungeon's prompt names it by its AREA row (0, 0, id) (CGmClCli.recvGmsvCompleteDungeon).
+		{ ("AREA", 0, 0, WaveDungeon), "試練の塔 初級" },
+		{ ("AREA", 0, 0, NormalDungeon), "古代遺跡 初級" },
 		{ ("AREA", 0, 2, 1), "試練の塔" },
 		{ ("AREA", 0, 2, 2), "古代遺跡" },
 		{ ("AREA", 0, 0, DungeonMapId), "遺跡の奥" },
@@ -350,6 +355,8 @@ public static class ShippedTables
 		// The shipped contest's name and its map's (PvPSchedule).
 		{ ("PVP_", 0, 0, ContestName), "バトルアリーナ" },
 		{ ("AREA", 0, 0, PvPMapId), "闘技場" },
+		// The raid map's name, its title on entering it (MainScene.DoMapTitleEffect).
+		{ ("AREA", 0, 0, RaidMapId), "レイドエリア" },
 		{ ("GILD", 1, 8, 4), "{0}位" },
 		// The battle field's HUD text (its TEXT widget's format).
 		{ ("UI__", 1, 0, 1), "残り{0}体" },
@@ -373,6 +380,7 @@ public static class ShippedTables
 		// Character creation: the next button, sex, class names and descriptions (CharaCreateScene, MirrorzExtensions).
 		{ ("SYSM", 30, 100, 5), "次へ" },
 		{ ("SHAP", 0, 0, 1), "男性" },
+		{ ("SHAP", 0, 0, 2), "女性" },
 		{ ("SHAP", 0, 2, 1), "ファイター" },
 		{ ("SHAP", 0, 2, 2), "ローグ" },
 		{ ("SHAP", 0, 2, 3), "メイジ" },
@@ -381,6 +389,7 @@ public static class ShippedTables
 		{ ("SHAP", 0, 2, 10003), "Mage" },
 		{ ("SHAP", 0, 3, 1), "剣と盾で前に立ち、仲間を守る近接職です。" },
 		{ ("SHAP", 0, 3, 2), "素早い身のこなしで敵を翻弄する技巧派です。" },
+		{ ("SHAP", 0, 3, 3), "強力な魔法で敵をまとめて攻撃する後衛職です。" },
 		// Class change (ClassUpModelItem, ClassChangeDetailView).
 		{ ("SHAP", 71, 0, 2), "{0}を選ぶ" },
 		{ ("SHAP", 72, 0, 1), "{0}にクラスチェンジしますか？" },
@@ -696,6 +705,7 @@ public static class ShippedTables
 		{ ("GILD", 1, 4, 1156), "{0}の加入に賛同しました。" },
 		{ ("GILD", 1, 4, 1157), "{0}の加入を拒否しました。" },
 		{ ("GILD", 1, 4, 1166), "この加入申請は取り下げられました。" },
+		{ ("GILD", 1, 4, 1165), "ギルドメンバーが上限に達しているため、加入に賛同できません。" },
 		// Guild: introduction, apply and history (GuildIntroductionWindow, GuildApplyWindow, GuildHistoryTrend, GuildInviteListItem).
 		{ ("GILD", 1, 4, 2), "{0}/{1}人" },
 		{ ("GILD", 1, 4, 7), "文字数が上限を超えています。（{0}文字）" },
@@ -1098,8 +1108,10 @@ public static class ShippedTables
 		{ ("SYS2", 7, 0, 3), "合成するベースのアイテムを選んでください。" },
 		{ ("SYS2", 7, 0, 4), "素材のアイテムを選んでください。" },
 		{ ("SYS2", 7, 0, 204), "Lv" },
-		// The storage (StorageItemTable, StorageExpandConfirmDialog, StorageView).
-		{ ("SYS2", 9, 0, 0), "倉庫がいっぱいです" },
+		// The storage (StorageItemTable, StorageExpandConfirmDialog, StorageView) and the bag it moves items into (HavingItemSlotTable; 9-0-0 is the title of both).
+		{ ("SYS2", 9, 0, 0), "空きがありません" },
+		{ ("SYS2", 9, 0, 3), "所持品がいっぱいです。容量を{0}拡張しますか？" },
+		{ ("SYS2", 9, 0, 4), "所持品がいっぱいです。これ以上拡張できません。" },
 		{ ("SYS2", 9, 0, 1), "倉庫がいっぱいです。容量を{0}拡張しますか？" },
 		{ ("SYS2", 9, 0, 2), "倉庫がいっぱいです。これ以上拡張できません。" },
 		{ ("SYS2", 9, 0, 6), "かんたん移動：ON" },
@@ -1188,6 +1200,20 @@ public static class ShippedTables
 		{ ("SYSM", 120, 0, 12), "{0}をパーティから外しますか？" },
 		{ ("SYSM", 120, 0, 18), "チュートリアルを終えていないメンバーがいます。" },
 		{ ("SYSM", 120, 0, 19), "{0}に入れないメンバーがいます。" },
+		// The lobby's leaving, a member gone while ready ({0}), the automatic invitations (their words: {0} the area, {1} the map; the result: {0} the
+		// destination, {0}/{1} sent of all), the inviting list's message dialog (LobbyCommand, PartyInvitingListWindow).
+		{ ("SYSM", 120, 0, 20), "ロビーから退出しますか？" },
+		{ ("SYSM", 120, 0, 5), "{0}が抜けたため、出発の準備を解除しました。" },
+		{ ("SYS2", 18, 1, 7), "行き先を変えると、自動招待で送った招待は削除されます。よろしいですか？" },
+		{ ("SYS2", 18, 2, 15), "{0}の{1}に行きます。一緒に行きませんか？" },
+		{ ("SYS2", 18, 2, 16), "{0}に行きます。一緒に行きませんか？" },
+		{ ("SYS2", 18, 2, 17), "一緒に遊びませんか？" },
+		{ ("SYS2", 18, 2, 21), "招待を送りました。" },
+		{ ("SYS2", 18, 2, 8), "{0}への招待をギルドメンバーに送りました。" },
+		{ ("SYS2", 18, 2, 10), "{0}/{1}人" },
+		{ ("SYS2", 18, 2, 11), "招待できるプレイヤーがいません。" },
+		{ ("SYS2", 18, 2, 13), "パーティに招待" },
+		{ ("SYS2", 18, 2, 14), "招待メッセージを入力してください。" },
 		// The dungeon list's level and stamina (DungeonSelectListItem), the latency label (PingDraw), the watch start (PVPMapSelect).
 		{ ("SYSM", 90, 1, 3), "推奨Lv{0}" },
 		{ ("SYSM", 90, 0, 2), "スタミナ{0}" },
@@ -1232,9 +1258,9 @@ public static class ShippedTables
 		yield return Script("GlobalDataInbin/ClassStatusSrcDatas", new t_ClassStatusSrcDataHeader().Pack());
 		yield return Script("GlobalDataInbin/GlobalCoinDatas", new CoinSourceTable().Pack());
 		yield return Script("CombinationAttack/header", Combinations().Pack());
-		// Gold's default icons (icon type 0); the other kinds name their icons in their own tables.
-		yield return Script("CommodityIcon/CommodityIconHeader", new t_CommodityDisplayDataHeader { m_aCDSD = new[] { new t_CommodityDisplayData { m_category = e_CommodityCategory.Money,
-			m_largeIconId = new MulId(4, 0, 1).Value, m_smallIconId = new MulId(4, 1, 1).Value } } }.Pack());
+		// The default icons (icon type 0), Gold's placeholders, of each category whose count row ships (COMD) except the ticket (an item's icon); the other kinds name their icons in their own tables.
+		yield return Script("CommodityIcon/CommodityIconHeader", new t_CommodityDisplayDataHeader { m_aCDSD = Messages.Keys.Where(k => k.Sheet == "COMD" && k.Lower != (uint)e_CommodityCategory.Ticket)
+			.Select(k => new t_CommodityDisplayData { m_category = (e_CommodityCategory)k.Lower, m_largeIconId = new MulId(4, 0, 1).Value, m_smallIconId = new MulId(4, 1, 1).Value }).ToArray() }.Pack());
 		yield return Script("EvoFusionSourceLoader/EvoFusionSource", new EvoFusionSourceData().Pack());
 		yield return Script("GachaDataLoader/GachaUrls", new GachaUrlsList().Pack());
 		yield return Script("asset_gacha/gacha_direction_header", new t_GachaDirectionHeader().Pack());

@@ -281,8 +281,14 @@ public class SocialTests : EngineTest
 		Frames(() => COwnPlayerData.Instance.Money == 100);
 		lock (Game.Accounts) foreach (var (k, n) in new[] { (e_CommodityCategory.Money, 50), (e_CommodityCategory.VLPoint, 30), (e_CommodityCategory.GreetingPoint, 5) }) me.Present("Bonus", new t_Commodity { category = k, num = n });
 		got = null;
+		// The points' presents are listed with their icons: the one error logged is the refused open's.
+		var errors = new List<string>();
+		Application.LogCallback log = (m, _, t) => { if (t == LogType.Error) errors.Add(m); };
+		Application.logMessageReceived += log;
 		open.Invoke(box, new object[] { gift.presentUID });
-		Frames(() => got != null && darken.Count == 0);
+		Frames(() => got != null && darken.Count == 0 && scroll.GetComponentsInChildren<PresentBoxWindowListItem>().Length == 3);
+		Application.logMessageReceived -= log;
+		Assert.Equal(new[] { "PresentReceiveErorr: result[NotFoundPresent]" }, errors);
 		Assert.Equal(PresentReceiveResult.NotFoundPresent, got.result);
 		// The result window's prefab: its list's grid and the row's name label.
 		var prefab = (ReceiveFullPresentInPageResultWindow)Get(box, "m_ResultWindow");
