@@ -138,6 +138,7 @@ public class GachaTests : EngineTest
 		Game.GachaLineup = new[] { new t_Commodity { category = e_CommodityCategory.GoldGachaTicket, num = 1 } };
 		Click((GameObject)Get(shown, "buttonClose"));
 		var normal = Row("tabNormal", 2);
+		Assert.Equal("あいさつガチャ", Child<UISysFontLabel>(normal, "gachaNameLabel").Text);
 		Assert.Equal("150", Child<UISysFontLabel>(window, "haveGreetingPointLabel").Text);
 		var (greeted, paid) = Confirm(normal, "150");
 		Click(paid.SubmitButton.transform);
@@ -171,8 +172,6 @@ public class GachaTests : EngineTest
 		var me = Enter();
 		var main = WindowScene();
 		scene = main.gameObject;
-		// The game ships a gacha sheet (the gacha names) in its message data; the tree's data has none, so an empty one stands.
-		((System.Collections.Generic.Dictionary<MessageDataSheetName, MessageDataSheet>)Get(MessageDataLoader.Instance, "table"))[MessageDataSheetNames.GACH] = MessageDataSheet.Empty;
 		lock (Game.Accounts) me.GachaRecords.Add(new GachaPaymentRecordForClient { paymentType = GachaPaymentType.VLPoint, gachaId = new GachaId(1), paymentDateTime = new ServerTime(1), commodity = Game.GachaLineup[1] });
 		var records = Prefab<GachaRecordWindow>(w =>
 		{

@@ -569,6 +569,7 @@ public static class ShippedTables
 		{ ("SYS2", 27, 7, 5), "その他" },
 		// Gacha (NewGachaWindow, LineupGachaWindow, GachaResultWindow, ExGachaHack).
 		{ ("GACH", 0, 0, 1), "スペシャルガチャ" },
+		{ ("GACH", 0, 0, 2), "あいさつガチャ" },
 		{ ("SYS2", 19, 0, 2), "特殊" },
 		{ ("SYS2", 19, 0, 3), "チケット" },
 		{ ("SYS2", 19, 0, 7), "通常" },
