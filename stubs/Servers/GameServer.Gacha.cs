@@ -40,7 +40,7 @@ namespace Servers
 			// A price is paid from the count of its payment: points, greeting points, or one of the gacha tickets (any other payment is invalid).
 			var kind = price?.paymentType ?? GachaPaymentType.Tutorial;
 			var ticket = kind - GachaPaymentType.GoldTicket;
-			var have = c == null ? 0 : kind == GachaPaymentType.VLPoint ? a.VLPoints : kind == GachaPaymentType.GreetingPoint ? c.Greetings.Count + c.GreetingPoints : ticket >= 0 && ticket < 4 ? c.GachaTickets[ticket] : -1;
+			var have = c == null ? 0 : kind == GachaPaymentType.VLPoint ? a.VLPoints : kind == GachaPaymentType.GreetingPoint ? c.GreetingPointsHeld : ticket >= 0 && ticket < 4 ? c.GachaTickets[ticket] : -1;
 			var result = c == null || price == null ? GachaValidation.PriceNotFound
 				: now < price.startsAt.Value || now > price.endsAt.Value ? GachaValidation.OutOfSeason
 				: have < 0 ? GachaValidation.InvalidKind

@@ -21,6 +21,8 @@ namespace Servers
 		public readonly List<CharacterUID> Greeted = new List<CharacterUID>();
 		/// <summary>Greeting points given besides the greetings received (presents, prizes), less those spent (draws).</summary>
 		public int GreetingPoints;
+		/// <summary>The greeting points held: one for each greeting received, and those given, less those spent.</summary>
+		public int GreetingPointsHeld { get { return Greetings.Count + GreetingPoints; } }
 		public string Comment = "";
 		/// <summary>Presents waiting in the present box.</summary>
 		public readonly List<PresentData> Presents = new List<PresentData>();
@@ -330,7 +332,7 @@ namespace Servers
 			}));
 
 		/// <summary>c's greeting points, told to the client.</summary>
-		void GreetingPoints(Link l, Chara c) { Reply(l, P.E_PROTOCOL_GmsvGreetingPoint, new GmsvGreetingPoint { point = new GreetingPoint(c == null ? 0 : c.Greetings.Count + c.GreetingPoints) }.Pack()); }
+		void GreetingPoints(Link l, Chara c) { Reply(l, P.E_PROTOCOL_GmsvGreetingPoint, new GmsvGreetingPoint { point = new GreetingPoint(c == null ? 0 : c.GreetingPointsHeld) }.Pack()); }
 
 		// The presents' (or gacha prizes') contents reach c, each where the stand-in keeps its count, with the push that
 		// count's change sends (money: the status; items: the bag, synced; tickets: the ticket; skill points: the skill
