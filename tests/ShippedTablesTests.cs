@@ -39,7 +39,7 @@ public class ShippedTablesTests
 	}
 }
 
-public static class ShippedTables
+public static partial class ShippedTables
 {
 	/// <summary>The town the game server stand-in warps a new character to.</summary>
 	public const uint TownMapId = 1;
