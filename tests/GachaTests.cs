@@ -12,10 +12,12 @@ using Object = UnityEngine.Object;
 public class GachaTests : EngineTest
 {
 	GameObject scene;
+	WebServer web;
 
 	public override void Dispose()
 	{
 		if (scene != null) Object.DestroyImmediate(scene);
+		web?.Stop();
 		base.Dispose();
 	}
 
@@ -67,6 +69,12 @@ public class GachaTests : EngineTest
 			var item = Child<LineupGachaWindowButtonItem>(w, "buttonItemPrefab");
 			var button = Child<UIImageLabelButton>(item, "button");
 			button.label = button.gameObject.AddComponent<UISysFontLabel>();
+			button.gameObject.AddComponent<BoxCollider>();
+			// The draw's animation with its stage (off till drawn).
+			var stage = new GameObject("Stage");
+			stage.transform.parent = Child<GachaAnimation>(w, "animationPrefab").transform;
+			stage.SetActive(false);
+			Set(Child<GachaAnimation>(w, "animationPrefab"), "stages", new[] { stage });
 			var confirm = Child<GachaConfirmDialog>(w, "confirmDialogPrefab");
 			foreach (var root in new[] { "valuePriceRoot", "valueHaveRoot", "valueAfterRoot" }) { Named<UISprite>(((GameObject)Get(confirm, root)).transform, "Icon"); Named<UISysFontLabel>(((GameObject)Get(confirm, root)).transform, "Label", "Value"); }
 			foreach (var b in new[] { "submitButton", "cancelButton" }) Named<UISysFontLabel>(((GameObject)Get(confirm, b)).transform, "Label");
@@ -85,12 +93,20 @@ public class GachaTests : EngineTest
 		Set(gachaWindow, "lineupGachaWindowPrefab", lineup);
 		Set(main, "_newGachaWindowPrefab", gachaWindow);
 
+		web = WebServer.StartAt(System.IO.Path.Combine(EngineHost.ResourcesRoot, "URI.txt"));
 		var window = main.OpenGachaWindow();
 		Frames(() => window.FinishInitialize);
 		Assert.Equal(1, window.RareGachas.Count);
 		window.OpenLineupGachaWindow(window.RareGachas[0].id);
 		var shown = main.Anchor.GetComponentInChildren<LineupGachaWindow>();
 		Frames(() => shown.FinishInitialize && shown.GetComponentInChildren<LineupGachaWindowButtonItem>() != null);
+		// The lineup's image and its info page, as the shipped gacha rows name them (the web stand-in serves them).
+		var banner = Child<UISprite>(shown, "banner");
+		Frames(() => banner.transform.localScale == new Vector3(736, 280, 1));
+		Click(banner);
+		var page = main.Anchor.GetComponentInChildren<WebWindow>();
+		Assert.Equal(ShippedTables.GachaWeb + "1/lineup", page.Uri);
+		page.Close();
 		Click(shown.GetComponentInChildren<LineupGachaWindowButtonItem>().Button);
 		RequiredPurchaseDialog shortage = null;
 		Frames(() => (shortage = main.Anchor.GetComponentInChildren<RequiredPurchaseDialog>()) != null);
@@ -104,9 +120,16 @@ public class GachaTests : EngineTest
 		Click(shown.GetComponentInChildren<LineupGachaWindowButtonItem>().Button);
 		GachaConfirmDialog confirmed = null;
 		Frames(() => (confirmed = shown.GetComponentInChildren<GachaConfirmDialog>()) != null && confirmed.SubmitButton != null && confirmed.HaveValue == 500);
+		// The draw of a common prize shows the shipped direction's stage, and no draw of it fails.
+		string lottery = null;
+		Application.LogCallback log = (m, _, t) => { if (t == LogType.Error && m.Contains("totalLottery")) lottery = m; };
+		Application.logMessageReceived += log;
 		Click(confirmed.SubmitButton.transform);
+		Frames(() => shown.GetComponentInChildren<GachaAnimation>()?.transform.Find("Stage").gameObject.activeSelf == true);
 		GachaResultWindow result = null;
 		Frames(() => (result = main.Anchor.GetComponentInChildren<GachaResultWindow>()) != null);
+		Application.logMessageReceived -= log;
+		Assert.Null(lottery);
 		lock (Game.Accounts)
 		{
 			Assert.Equal(200, account.VLPoints);

@@ -1257,14 +1257,15 @@ public static partial class ShippedTables
 		yield return Text("BillboardEffectLoader/README.txt", "No billboard effects: this bundle holds one packed t_BillboardEffectData per effect.");
 		yield return Script("GlobalDataInbin/DungeonDocking", new t_CameraEffectDatas().Pack());
 		yield return Script("GlobalDataInbin/ClassStatusSrcDatas", new t_ClassStatusSrcDataHeader().Pack());
-		yield return Script("GlobalDataInbin/GlobalCoinDatas", new CoinSourceTable().Pack());
+		yield return Script("GlobalDataInbin/GlobalCoinDatas", Coins().Pack());
+		yield return Text("icon_data/Shop.CIconData", ShopIcons());
 		yield return Script("CombinationAttack/header", Combinations().Pack());
 		// The default icons (icon type 0), Gold's placeholders, of each category whose count row ships (COMD) except the ticket (an item's icon); the other kinds name their icons in their own tables.
 		yield return Script("CommodityIcon/CommodityIconHeader", new t_CommodityDisplayDataHeader { m_aCDSD = Messages.Keys.Where(k => k.Sheet == "COMD" && k.Lower != (uint)e_CommodityCategory.Ticket)
 			.Select(k => new t_CommodityDisplayData { m_category = (e_CommodityCategory)k.Lower, m_largeIconId = new MulId(4, 0, 1).Value, m_smallIconId = new MulId(4, 1, 1).Value }).ToArray() }.Pack());
 		yield return Script("EvoFusionSourceLoader/EvoFusionSource", new EvoFusionSourceData().Pack());
-		yield return Script("GachaDataLoader/GachaUrls", new GachaUrlsList().Pack());
-		yield return Script("asset_gacha/gacha_direction_header", new t_GachaDirectionHeader().Pack());
+		yield return Script("GachaDataLoader/GachaUrls", Gachas().Pack());
+		yield return Script("asset_gacha/gacha_direction_header", GachaDirections().Pack());
 		yield return Script("asset_gem/gem_source_table", new GemSourceTable().Pack());
 		yield return Script("asset_menu/guide_data_table", GuideData().Pack());
 		yield return Script("asset_guild/guild_setting_tag_data_list", GuildTags().Pack());

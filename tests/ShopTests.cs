@@ -116,13 +116,13 @@ public class ShopTests : EngineTest
 		finally { pu.Stop(); }
 	}
 
-	// J2: the coin shop lists the guild coin's prizes with the character's coins; a prize it cannot pay is off. The
-	// other is confirmed and traded: the coins are taken, and the result's OK lists again with the balance left.
+	// J2: the coin shop shows the shipped coins' tabs, each with its icon, and lists the guild coin's prizes with the
+	// character's coins; a prize it cannot pay is off. The other is confirmed and traded: the coins are taken, and the
+	// result's OK lists again with the balance left.
 	[Fact]
 	public void J2_CoinShopTradesPrize()
 	{
-		var me = Enter(typeof(CoinSourceLoader), typeof(MainScene).Assembly.GetType("CommodityDisplayDataLoader"));
-		Set(CoinSourceLoader.Instance, "sources", new[] { 1u, 2u, 3u }.ToDictionary(i => new CoinId(i), i => new CoinSource { coinId = new CoinId(i), iconId = new CoinIconId(10 + i) }));
+		var me = Enter(typeof(CoinSourceLoader), typeof(IconDataLoader), typeof(MainScene).Assembly.GetType("CommodityDisplayDataLoader"));
 		lock (Game.Accounts) me.Coins[1] = 50;
 		foreach (var (id, price) in new[] { (1u, 30u), (2u, 80u) })
 			Game.CoinPrizes.Add(new t_CoinPrizeDataOne { prizeId = new PrizeId(id), coinId = new CoinId(1), needCoinNum = price, prizeItem = new t_Commodity { category = e_CommodityCategory.Money, num = 100 } });
@@ -167,6 +167,10 @@ public class ShopTests : EngineTest
 		UIImageLabelButton Row(int i) => Get(scroll.ScrollListItems[i].GetComponent<CoinShopListItem>(), "m_button") as UIImageLabelButton;
 		var coins = shop.FindChildObject("nowCoins").FindChildAs<UISysFontLabel>("Label");
 		Frames(() => scroll.ScrollListItems.Count == 2 && coins.Text == "50");
+		string Icon(GameObject g, string name) => g.FindChildAs<UIIconSprite>(name).spriteName;
+		Assert.Equal(ShippedTables.Coins().coinSources.Select(x => new MulId(x.iconId.Value).ToString()),
+			new[] { "0_Guild", "1_Raid", "2_Event" }.Select(n => tabs.gameObject.FindChildObject(n)).Where(t => t.activeSelf).Select(t => Icon(t, "icon")));
+		Assert.Equal(Icon(tabs.gameObject.FindChildObject("0_Guild"), "icon"), Icon(shop.FindChildObject("nowCoins"), "Icon"));
 		Assert.Equal((true, false), (Row(0).isEnabled, Row(1).isEnabled));
 		EngineHost.Frame();  // the rows start
 		Click(Row(0).gameObject);

@@ -21,9 +21,10 @@ namespace Servers
 
 	public sealed partial class GameServer
 	{
-		/// <summary>The gachas on offer; by default one on the rare tab (one draw for 300 points) and one on the normal tab (one draw for 100 greeting points), for 30 days from now.</summary>
+		/// <summary>The gachas on offer; by default the shipped gachas (the gacha table's ids), the first on the rare tab (one draw for 300 points) and the second on the normal tab (one draw for 100 greeting points), for 30 days from now.</summary>
 		public readonly List<GachaForClient> Gachas = new[] { (GachaWindowTabKind.Special, GachaPaymentType.VLPoint, 300u), (GachaWindowTabKind.Normal, GachaPaymentType.GreetingPoint, 100u) }
-			.Select((x, i) => new GachaForClient { id = new GachaId((uint)i + 1), gachaWindowTabKind = x.Item1, priceLists = new[] { new GachaPriceListForClient { priceId = new GachaPriceId((uint)i + 1), count = 1,
+			.Zip(Table("GachaDataLoader/GachaUrls", GachaUrlsList.Unpack)?.urls ?? new GachaUrls[0], (x, u) => (x.Item1, x.Item2, x.Item3, u.id))
+			.Select((x, i) => new GachaForClient { id = x.id, gachaWindowTabKind = x.Item1, priceLists = new[] { new GachaPriceListForClient { priceId = new GachaPriceId((uint)i + 1), count = 1,
 				prices = new[] { new GachaPriceForClient { id = new GachaPriceId((uint)i + 1), paymentType = x.Item2, amount = x.Item3, afterDiscountAmount = x.Item3, startsAt = Now(), endsAt = new ServerTime(Now().Value + 30 * 86400) } } } } }).ToList();
 		/// <summary>The gacha tickets' names in the client's ticket table, in the order of Chara.GachaTickets (and of their categories and payments).</summary>
 		static readonly TicketName[] gachaTicketNames = { TicketKind.GoldGacha, TicketKind.SilverGacha, TicketKind.BronzeGacha, TicketKind.EventGacha };

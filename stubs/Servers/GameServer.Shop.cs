@@ -2,9 +2,9 @@
 // for paid items, the daily login bonus, serial codes and invitation codes, the coin shop. Its own rules: 20 is of
 // age; a serial code is 16 characters, used once an account, three wrong tries lock entry; an invitation code is the
 // character's uid in 8 digits, entered once a character, counted up to InvitationLimit an inviter; a coin type's
-// coin id is the type + 1, a prize is on sale between its times (no end time: always) and traded within its limits
-// (account first) for its coins. The review prompt's account flags: the cases the account cleared (set by the caller),
-// the cases whose prompt was shown, whether it reviewed.
+// coin is the shipped coin source of that type, a prize is on sale between its times (no end time: always) and traded
+// within its limits (account first) for its coins. The review prompt's account flags: the cases the account cleared
+// (set by the caller), the cases whose prompt was shown, whether it reviewed.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -66,7 +66,10 @@ namespace Servers
 
 		static uint Traded(Account a, Chara c, t_CoinPrizeDataOne p) { a.Trades.TryGetValue(p.prizeId.Value, out var x); c.Trades.TryGetValue(p.prizeId.Value, out var y); return p.accountLimit != 0 ? x : y; }
 
-		static CoinNum Coin(Chara c, e_CoinType t) { var id = (uint)t + 1; c.Coins.TryGetValue(id, out var n); return new CoinNum { id = new CoinId(id), num = n }; }
+		/// <summary>Each coin type's coin id, as the shipped coin sources name it.</summary>
+		static readonly Dictionary<e_CoinType, uint> coinIds = Table("GlobalDataInbin/GlobalCoinDatas", CoinSourceTable.Unpack)?.coinSources.ToDictionary(x => x.type, x => x.coinId.Value) ?? new Dictionary<e_CoinType, uint>();
+
+		static CoinNum Coin(Chara c, e_CoinType t) { var id = coinIds.GetValueOrDefault(t); c.Coins.TryGetValue(id, out var n); return new CoinNum { id = new CoinId(id), num = n }; }
 
 		static readonly int shopHandlers = Register(
 			(P.E_PROTOCOL_GmsvRequestAccountFlagForReview, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvAccountFlagForReview, new GmsvAccountFlagForReview {
@@ -143,7 +146,7 @@ namespace Servers
 				if (result == e_CoinPrizeTradeResult.Success)
 				{
 					have -= p.needCoinNum;
-					c.Coins[(uint)p.type + 1] = have;
+					c.Coins[coinIds.GetValueOrDefault(p.type)] = have;
 					a.Trades[id] = a.Trades.GetValueOrDefault(id) + 1;
 					c.Trades[id] = c.Trades.GetValueOrDefault(id) + 1;
 				}

@@ -18,7 +18,7 @@ namespace Servers
 		readonly t_CommonParameterCli parameters = Table("CommonParameterLoader/CommonParameter", t_CommonParameterCli.Unpack) ?? new t_CommonParameterCli();
 		public readonly Dictionary<uint, t_AreaMapData> AreaMaps = Table("AreaMapData/AreaMapDataCli", t_MapInfoConfigDataCli.Unpack)?.areas.ToDictionary(x => x.id.Value) ?? new Dictionary<uint, t_AreaMapData>();
 
-		static T Table<T>(string asset, Func<byte[], T> unpack) where T : class
+		internal static T Table<T>(string asset, Func<byte[], T> unpack) where T : class
 		{
 			var f = Path.Combine(AppContext.BaseDirectory, "AssetBundles", asset + ".CSerializableScript");
 			return File.Exists(f) ? unpack(File.ReadAllBytes(f)) : null;

@@ -1,8 +1,12 @@
-// Stands in for the game's web server (the pages of Resources/URI): the news's last update, as the main menu's news icon asks for it.
+// Stands in for the game's web server (the pages of Resources/URI): the news's last update, as the main menu's news icon asks for it,
+// and the gachas' pages and images.
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Net;
 using System.Text;
 using System.Threading.Tasks;
+using SolteRex;
 
 namespace Servers
 {
@@ -12,6 +16,10 @@ namespace Servers
 
 		/// <summary>When the news was last updated; the client reads it in Japan time.</summary>
 		public DateTimeOffset NewsUpdated = DateTimeOffset.UtcNow;
+
+		/// <summary>The gachas' pages and images that the shipped gacha table names (each an empty page).</summary>
+		static readonly HashSet<string> gachaPages = (GameServer.Table("GachaDataLoader/GachaUrls", GachaUrlsList.Unpack)?.urls ?? new GachaUrls[0])
+			.SelectMany(u => new[] { u.lineupUrl, u.lineupImageUrl, u.gachaImageUrl }).Select(u => new Uri(u).AbsolutePath).ToHashSet();
 
 		/// <summary>Listens at the root of url (e.g. http://127.0.0.1:40080/news/updated listens at http://127.0.0.1:40080/).</summary>
 		public WebServer(string url) { http.Prefixes.Add(new Uri(new Uri(url), "/").ToString()); }
@@ -26,7 +34,7 @@ namespace Servers
 					HttpListenerContext c;
 					try { c = await http.GetContextAsync(); } catch (Exception) { return; }
 					var news = c.Request.Url.AbsolutePath == "/news/updated";
-					c.Response.StatusCode = news ? 200 : 404;
+					c.Response.StatusCode = news || gachaPages.Contains(c.Request.Url.AbsolutePath) ? 200 : 404;
 					var body = Encoding.UTF8.GetBytes(news ? "{\"updated_at\":\"" + NewsUpdated.ToOffset(TimeSpan.FromHours(9)).ToString("yyyy'-'MM'-'dd'T'HH':'mm':'ss'.000+09:00'") + "\"}" : "");
 					c.Response.OutputStream.Write(body);
 					c.Response.Close();
