@@ -26,16 +26,6 @@ public class RaidTests : EngineTest
 		base.Dispose();
 	}
 
-	// The main scene as far as the windows use it (WindowScene), and raid 1's season, open now.
-	MainScene Scene()
-	{
-		var scene = WindowScene();
-		var now = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
-		Keep(new GameObject("RaidSeasonLoader")).AddComponent<RaidSeasonLoader>().seasons = new Dictionary<RaidId, RaidSeason> { { new RaidId(1), new RaidSeason(new RaidSeasonData
-			{ raidId = new RaidId(1), startTime = new ServerTime(now - 86400), endTime = new ServerTime(now + 86400), rewardReceivableTimeLimit = new ServerTime(now + 2 * 86400) }) } };
-		return scene;
-	}
-
 	GameObject Keep(GameObject g) { made.Add(g); return g; }
 
 	// A component as its prefab holds it: each empty [SerializeField] reference gets an object of its type (filled
@@ -105,18 +95,14 @@ public class RaidTests : EngineTest
 		Assert.Equal(new[] { 1u, 2u }, PvPSchedule.GetOpenedAndInPreparationContests().Select(d => d.scheduleID.Value));
 	}
 
-	// I3: the achievement list marks what the character's kills reach; taking all takes the receivable one, which
-	// then shows as received, and the button goes off.
+	// I3: the achievement list marks what the character's kills reach; taking all takes the receivable one (its reward, named
+	// by the season's boss and the kills, listed), which then shows as received, and the button goes off.
 	[Fact]
 	public void I3_RaidAchievementsListedAndTaken()
 	{
-		var c = Enter();
-		lock (Game.Accounts) { c.RaidKills = 7; Game.RaidAchievements[1] = 5; Game.RaidAchievements[2] = 20; }
-		var scene = Scene();
-		var loader = Keep(new GameObject("RaidAchievementLoader")).AddComponent(AchievementLoader);
-		var reward = new[] { new RaidAchievementRewardData { targetClass = (e_Class)999 } };
-		AchievementLoader.GetProperty("Achievements").SetValue(loader, new Dictionary<RaidId, List<RaidAchievement>> { { new RaidId(1),
-			new[] { 1u, 2u }.Select(i => new RaidAchievement(new RaidId(1), new RaidAchievementData { rewardId = new RaidAchievementRewardId(i), killCount = i == 1 ? 5u : 20u }, reward)).ToList() } });
+		var c = Enter(typeof(RaidSeasonLoader), AchievementLoader, typeof(MainScene).Assembly.GetType("CommodityDisplayDataLoader"));
+		lock (Game.Accounts) c.RaidKills = 7;
+		var scene = WindowScene();
 		var root = Keep(new GameObject("Window"));
 		var page = new GameObject("Page");
 		page.transform.parent = root.transform;
@@ -126,10 +112,12 @@ public class RaidTests : EngineTest
 			new GameObject("Bar").AddComponent<UIScrollBar>().transform.parent = x.transform;
 			var list = (Component)typeof(RaidAchievementMediator).GetField("rewardList", Any).GetValue(x);
 			new GameObject("Grid").AddComponent<UIGrid>().transform.parent = list.transform;
+			Icon(((GameObject)Get(Get(list, "achievementItemPrefab"), "slotPivot")).transform);
+			Rows(Get(x, "commodityListPrefab"));
 			((Component)typeof(RaidAchievementMediator).GetField("allReceiveButton", Any).GetValue(x)).gameObject.AddComponent<BoxCollider>();
 		});
 		Frames(() => true);
-		m.Initialize(new RaidId(1));
+		m.Initialize(ShippedTables.Raid);
 		var models = typeof(RaidAchievementMediator).GetField("achievementModels", Any);
 		Frames(() => models.GetValue(m) != null);
 		Assert.Equal(new[] { RaidAchievementRewardState.Receivable, RaidAchievementRewardState.DontReceive }, ((List<RaidAchievementModel>)models.GetValue(m)).Select(x => x.State));
@@ -142,6 +130,7 @@ public class RaidTests : EngineTest
 		Assert.Equal(RaidAchievementRewardState.Received, ((List<RaidAchievementModel>)models.GetValue(m))[0].State);
 		Assert.False(button.isEnabled);
 		Assert.Equal(0, scene.Darken.Count);
+		Assert.Equal("レイドボスを5体討伐" + Environment.NewLine + "1000ゴールド", root.GetComponentInChildren<CommodityList>().GetComponentsInChildren<UISysFontLabel>().Single(l => l.name == "Text").Text);
 		lock (Game.Accounts) Assert.Equal(new[] { 1u }, c.RaidRewardsTaken);
 	}
 
@@ -150,10 +139,10 @@ public class RaidTests : EngineTest
 	[Fact]
 	public void I1_RaidMenuOpensOnKeysPage()
 	{
-		var c = Enter();
-		lock (Game.Accounts) { Game.RaidStatus = RaidSeasonStatus.Enable; c.RaidKeys.Add(3); c.RaidPoint = 4; }
-		var scene = Scene();
-		scene.OpenRaidId = new RaidId(1);
+		var c = Enter(typeof(RaidSeasonLoader));
+		lock (Game.Accounts) { Game.RaidStatus = RaidSeasonStatus.Enable; c.RaidKeys.Add(ShippedTables.NormalRaidKey.Value); c.RaidPoint = 4; }
+		var scene = WindowScene();
+		scene.OpenRaidId = ShippedTables.Raid;
 		var w = Make<RaidMenuWindow>(null, 2, x =>
 		{
 			foreach (var tab in new[] { "tabKeys", "tabInvitations", "tabHistory", "tabResult", "tabRanking" })
@@ -225,8 +214,8 @@ public class RaidTests : EngineTest
 	[Fact]
 	public void I4_RaidBattleRecordsRewardsTaken()
 	{
-		var c = Enter(typeof(RaidSourceLoader), typeof(MainScene).Assembly.GetType("Raid.RaidSettingsLoader"), typeof(MainScene).Assembly.GetType("CommodityDisplayDataLoader"));
-		Scene().OpenRaidId = new RaidId(1);
+		var c = Enter(typeof(RaidSeasonLoader), typeof(RaidSourceLoader), typeof(MainScene).Assembly.GetType("Raid.RaidSettingsLoader"), typeof(MainScene).Assembly.GetType("CommodityDisplayDataLoader"));
+		WindowScene().OpenRaidId = ShippedTables.Raid;
 		OwnPlayer(c);
 		var now = new ServerTime((int)DateTimeOffset.UtcNow.ToUnixTimeSeconds());
 		var battles = new[] { RaidBattleFinalResult.Win, (RaidBattleFinalResult?)null }.Select((r, i) => new RaidBattle { Uid = (ulong)i + 1, Requester = c, Begin = now, End = now, Result = r }).ToList();
@@ -268,7 +257,7 @@ public class RaidTests : EngineTest
 			foreach (var (uid, points) in new[] { (901ul, 500u), (902ul, 400u), (903ul, 100u) })
 				Game.NewAccount().Slots[0] = new Chara { Uid = uid, Name = "P" + uid, Class = e_Class.Fighter, ContestPoints = { [7] = points } };
 		}
-		var anchor = Guild(Scene()).Anchor;
+		var anchor = Guild(WindowScene()).Anchor;
 		var holder = Keep(new GameObject("Prefabs"));
 		holder.SetActive(false);
 		var prefab = (PvPRankingRankList)Make(typeof(PvPRankingRankList), holder.transform, 3);
@@ -297,15 +286,15 @@ public class RaidTests : EngineTest
 	// RP choice (the server's selections), the choice is checked and confirmed; choosing more RP than is left brings the offer
 	// to pay for RP with the account's points, unpaid (none), or, with an RP potion held, the offer to use it, which fills RP
 	// up; an entry spends the RP and the server warps the entrant into the shipped raid map: the opening plays on the town's
-	// scene (the own player before the shipped door), then the raid map's scene shows the own rank as the server pushes it.
+	// scene (the own player before the shipped door, the background's screen fading in, no error logged), then the raid map's scene
+	// shows the own rank as the server pushes it.
 	[Fact]
 	public void I2_RaidBattleEntered()
 	{
 		var c = Enter(SceneLoaders);
 		var now = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
-		var battle = new RaidBattle { Uid = 1, KeyId = 3, Requester = c, Begin = new ServerTime(now) };
+		var battle = new RaidBattle { Uid = 1, KeyId = ShippedTables.NormalRaidKey.Value, Requester = c, Begin = new ServerTime(now) };
 		lock (Game.Accounts) { c.ClearedWilderness = true; c.RaidPoint = 4; Game.RaidBattles.Add(battle); }
-		Set(RaidSourceLoader.Instance, "raidKeySources", new Dictionary<RaidKeyId, RaidKeyData> { { new RaidKeyId(3), new RaidKeyData { keyId = new RaidKeyId(3) } } });
 		// The town's main scene as the example holds it (the warp loads it), its own player there.
 		StartHost.Print = _ => { };
 		StartHost.Register();
@@ -328,7 +317,7 @@ public class RaidTests : EngineTest
 		});
 		item.gameObject.SetActive(true);
 		EntryingRaidBattleResult? failed = null;
-		Row.GetMethod("Initialize").Invoke(item, new object[] { new EntryableRaidBattle { uid = new RaidUID(1), keyId = new RaidKeyId(3), requester = new CharacterUID(c.Uid), endTime = new ServerTime(now + 3600) },
+		Row.GetMethod("Initialize").Invoke(item, new object[] { new EntryableRaidBattle { uid = new RaidUID(1), keyId = ShippedTables.NormalRaidKey, requester = new CharacterUID(c.Uid), endTime = new ServerTime(now + 3600) },
 			(Action<CharacterUID>)(_ => { }), (Action<EntryingRaidBattleResult>)(r => failed = r), (Action<RaidUID>)(_ => { }), scene.Darken });
 		GmsvEntryingRaidBattleResult entered = null;
 		GmsvConfirmationToPayForRaidPoint offer = null;
@@ -363,6 +352,9 @@ public class RaidTests : EngineTest
 		Next();
 		lock (Game.Accounts) Assert.Equal((10u, 0u), (c.RaidPoint, c.RPPotions));
 		Next();
+		var errors = new List<string>();
+		Application.LogCallback log = (m, _, t) => { if (t == LogType.Error) errors.Add(m); };
+		Application.logMessageReceived += log;
 		Click(seen.Last().Buttons[0]);
 		Frames(() => entered != null);
 		lock (Game.Accounts) Assert.Equal((EntryingRaidBattleResult.Success, 5u, true), (entered.result, c.RaidPoint, battle.Damage.ContainsKey(c)));
@@ -370,6 +362,12 @@ public class RaidTests : EngineTest
 
 		GameObject door = null;
 		Frames(() => (door = GameObject.Find("StartingRaidAnimationDoor")) != null && door.GetComponentsInChildren<Transform>().Any(t => t.name == "Root_T"));
+		// The background fades in its screen, hiding the town.
+		UIPanelAlphaImmediate fade = null;
+		Frames(() => (fade = anchor.GetComponentsInChildren<UIPanelAlphaImmediate>().FirstOrDefault(p => p.transform.parent.name.StartsWith("FadeOutForStartingRaid"))) != null
+			&& fade.GetComponentInChildren<UIWidget>()?.alpha == 1);
+		Application.logMessageReceived -= log;
+		Assert.Empty(errors);
 		Component ranking = null;
 		Frames(() => MainScene.Instance != scene && (ranking = MainScene.Instance?.Anchor.GetComponentsInChildren<MonoBehaviour>().FirstOrDefault(Ranking.IsInstanceOfType)) != null);
 		Assert.Equal(ShippedTables.RaidMapId, MainScene.Instance.CurrentMap.Id.Value);
@@ -379,23 +377,19 @@ public class RaidTests : EngineTest
 		Assert.Equal(1, digit.State);
 	}
 
-	// I2: the entryable list of a difficulty lists the running battles of it, the own first, and leaves out the others;
-	// a row's ranking button shows the battle's entrants by damage, the character picked up.
+	// I2: the entryable list of a difficulty lists the running battles of it (of a shipped key, its boss's icon shown), the own
+	// first, and leaves out the others; a row's ranking button shows the battle's entrants by damage, the character picked up.
 	[Fact]
 	public void I2_EntryableRaidListAndDamageRanking()
 	{
 		var settings = typeof(MainScene).Assembly.GetType("Raid.RaidSettingsLoader");
-		var c = Enter(typeof(RaidSourceLoader), settings);
+		var c = Enter(typeof(RaidSourceLoader), settings, typeof(IconDataLoader));
 		var rival = Other(901, "Rival");
 		var now = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
 		var battles = new[] { (rival, EntryableRaidDifficulty.Normal), (c, EntryableRaidDifficulty.Normal), (rival, EntryableRaidDifficulty.Hard) }.Select((x, i) =>
-			new RaidBattle { Uid = (ulong)i + 1, KeyId = 3, Requester = x.Item1, Difficulty = x.Item2, Begin = new ServerTime(now), End = new ServerTime(now + 3600) }).ToList();
+			new RaidBattle { Uid = (ulong)i + 1, KeyId = ShippedTables.NormalRaidKey.Value, Requester = x.Item1, Difficulty = x.Item2, Begin = new ServerTime(now), End = new ServerTime(now + 3600) }).ToList();
 		lock (Game.Accounts) { Game.RaidBattles.AddRange(battles); battles[0].Damage[c] = 200; battles[0].Damage[rival] = 500; }
-		Set(RaidSourceLoader.Instance, "raidKeySources", new Dictionary<RaidKeyId, RaidKeyData> { { new RaidKeyId(3), new RaidKeyData { keyId = new RaidKeyId(3) } } });
-		var loader = settings.GetProperty("Instance").GetValue(null);
-		Frames(() => settings.GetProperty("Settings").GetValue(loader) != null);
-		((Dictionary<RaidSettingIntegerValueKind, int>)settings.GetProperty("Settings").GetValue(loader))[RaidSettingIntegerValueKind.EntryableListMaxNum] = 10;
-		var scene = Scene();
+		var scene = WindowScene();
 		var game = typeof(MainScene).Assembly;
 		var list = Make(game.GetType("Raid.EntryableRaidBattleList"), scene.Anchor.transform, 3, x =>
 		{
@@ -418,6 +412,7 @@ public class RaidTests : EngineTest
 		Component[] Rows() => ((Component)Get(list, "grid")).GetComponentsInChildren<MonoBehaviour>().Where(Row.IsInstanceOfType).ToArray();
 		Frames(() => Rows().Length == 2);
 		Assert.Equal(new ulong[] { 2, 1 }, Rows().Select(r => ((RaidUID)Get(r, "raidUID")).Value));
+		Assert.All(Rows(), r => Assert.Equal(ShippedTables.RaidBossIcon.ToString(), ((Component)Get(r, "bossIcon")).GetComponent<UIIconSprite>().sprite.name));
 		Click(((Component)Get(Rows()[1], "damageRankingButton")).gameObject);
 		Component shown = null;
 		Frames(() => (shown = scene.Anchor.GetComponentsInChildren<MonoBehaviour>().FirstOrDefault(game.GetType("Raid.DamageRankList").IsInstanceOfType)) != null);
@@ -431,9 +426,15 @@ public class RaidTests : EngineTest
 	static void Rows(object list)
 	{
 		var row = (GameObject)typeof(CommodityList).GetField("itemPrefab", Any).GetValue(list);
-		var icon = Build<ItemIcon>(row.transform, "Icon");
-		foreach (var f in new[] { "frame", "frame_plus" }) new GameObject(f).AddComponent<UISlicedSprite>().transform.parent = icon.transform;
+		Icon(row.transform);
 		new GameObject("Text").AddComponent<UISysFontLabel>().transform.parent = row.transform;
+	}
+
+	// An item icon as its prefab holds it, with its frames.
+	static void Icon(Transform parent)
+	{
+		var icon = Build<ItemIcon>(parent, "Icon");
+		foreach (var f in new[] { "frame", "frame_plus" }) new GameObject(f).AddComponent<UISlicedSprite>().transform.parent = icon.transform;
 	}
 
 	// I4: an ended battle's final result (as its battle record asks for it) opens the result window, which waits for the
@@ -442,7 +443,7 @@ public class RaidTests : EngineTest
 	public void I4_RaidFinalResultRewardReceived()
 	{
 		var c = Enter(typeof(MainScene).Assembly.GetType("CommodityDisplayDataLoader"));
-		var scene = Scene();
+		var scene = WindowScene();
 		var now = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
 		var battle = new RaidBattle { Uid = 4, Requester = c, Begin = new ServerTime(now - 300), End = new ServerTime(now - 60), Result = RaidBattleFinalResult.Win };
 		lock (Game.Accounts) { battle.Damage[c] = 1234; Game.RaidBattles.Add(battle); }
@@ -477,7 +478,7 @@ public class RaidTests : EngineTest
 	{
 		var c = Enter(typeof(PvPScheduleLoader));
 		Seed();
-		var scene = Scene();
+		var scene = WindowScene();
 		typeof(MainScene).GetProperty("CurrentMap").SetValue(scene, new MapInfoSrcData(new t_AreaMapData { town_map = true }));
 		var now = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
 		var contest = new GmsvPvPContestData { contestUID = new PvPContestUID(5), scheduleID = ShippedTables.Contest, mapID = new MapId(ShippedTables.PvPMapId), beginDateTime = new ServerTime(now - 60), endDateTime = new ServerTime(now + 3600) };

@@ -636,6 +636,10 @@ public static partial class ShippedTables
 		{ ("RAID", 1, 1, 17), "フィールドへ" },
 		{ ("RAID", 1, 1, 18), "レイドキーを使うには、" },
 		{ ("RAID", 1, 1, 19), "荒野をクリアしてください。" },
+		// Raid: the season's boss and the keys' names (RaidSeason, CommodityName, RaidMenuWindowKeysItem).
+		{ ("RAID", 2, 0, 1), "レイドボス" },
+		{ ("RAID", 2, 1, 1), "銀のレイドキー" },
+		{ ("RAID", 2, 1, 2), "金のレイドキー" },
 		// Raid: joinable battles, their requester and entry (EntryableRaidBattle*, RPRecovery, SelectingRPItem).
 		{ ("_NPC", 0, 0, 1), "レイドボス" },
 		{ ("RAID", 1, 1, 30), "{0}（{1}）の討伐依頼" },
@@ -1298,10 +1302,12 @@ public static partial class ShippedTables
 		yield return ("PlayerStatusLoader/PlayerStatus.bytes", new t_PlayerStatusTableHeader().Pack());
 		yield return Text("PvPScheduleLoader/PvPSchedule.txt", Convert.ToBase64String(PvPSchedule().Pack()));
 		yield return ("QuestDataLoader/QuestData.bytes", new CQuestDataHeaderCli().Pack());
-		yield return Script("SystemSe/RaidAchievementSourceTable", new RaidAchievementSourceTable().Pack());
-		yield return Script("001_000_00016/RaidKeySource", new RaidKeySourceTable().Pack());
-		yield return Script("001_000_00017/RaidSeason", new RaidSeasonDataTable().Pack());
-		yield return Script("001_000_00018/RaidSettings", new RaidSettingValues().Pack());
+		yield return Script("SystemSe/RaidAchievementSourceTable", RaidAchievements().Pack());
+		yield return Script("001_000_00016/RaidKeySource", RaidKeys().Pack());
+		yield return Script("001_000_00017/RaidSeason", RaidSeasons().Pack());
+		yield return Script("001_000_00018/RaidSettings", RaidSettings().Pack());
+		// The raid keys' boss icon: one atlas holding it.
+		yield return Text("icon_data/Boss.CIconData", "{\"m_texIcons\":[{\"width\":64,\"height\":64}],\"m_cIconData\":[{\"iconId\":" + RaidBossIcon.Value + ",\"uv\":{\"x\":0,\"y\":0,\"width\":1,\"height\":1},\"textureIndex\":0}]}");
 		yield return Script("AssetBundle/RewardData.unity3d/RewardDataCliTable", new t_RewardData().Pack());
 		yield return Script("AssetBundle/SkillSrcData.unity3d/SkillSrcDataTable", Skills().Pack());
 		yield return Script("AssetBundle/SkillTreeTables.unity3d/ListOfClasses", MsgPackEncoder.Encode(Boxers.Box_e_Class(new[] { e_Class.Fighter })));

@@ -132,8 +132,8 @@ namespace Servers
 		public uint OpenRaid = 1, RaidPointMax = 10;
 		public int RaidPointPrice = 5;
 		public RaidSeasonStatus RaidStatus = RaidSeasonStatus.Enable;
-		/// <summary>The open raid's achievement rewards: reward id → kills needed.</summary>
-		public readonly Dictionary<uint, uint> RaidAchievements = new Dictionary<uint, uint>();
+		/// <summary>The open raid's achievement rewards: reward id → kills needed, as the shipped achievement table holds them.</summary>
+		public Dictionary<uint, uint> RaidAchievements => raidAchievements.achievementSources.Where(x => x.raidId.Value == OpenRaid).SelectMany(x => x.achievements).ToDictionary(x => x.rewardId.Value, x => x.killCount);
 
 		bool RaidRewardSeason => RaidStatus != RaidSeasonStatus.Close;
 		RaidAchievementRewardId[] Receivable(Chara c) => RaidAchievements.Where(x => c.RaidKills >= x.Value).Select(x => new RaidAchievementRewardId(x.Key)).ToArray();

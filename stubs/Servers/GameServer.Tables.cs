@@ -1,5 +1,5 @@
 // Stands in for the game server's master tables: the shipped ones beside the program (AssetBundles/, as the client's loaders
-// read them): items by master id, skills by id, the classes' skill trees, magic effects, the common parameters, the area maps (and the dungeons: GameServer.Dungeon). A test may add to them.
+// read them): items by master id, skills by id, the classes' skill trees, magic effects, the common parameters, the raid achievements, the area maps (and the dungeons: GameServer.Dungeon). A test may add to them.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -16,6 +16,7 @@ namespace Servers
 			.Select(t => Table("AssetBundle/SkillTreeTables.unity3d/" + t, SkillTreeRaw.Unpack)).Where(t => t != null).ToDictionary(t => t.targetClass);
 		public readonly Dictionary<uint, t_MagicEffectSrcCli> MagicEffects = Table("MagicEffectLoader/MagicEffect", t_MagicEffectCliHeader.Unpack)?.m_aData.ToDictionary(x => x.m_id.Value) ?? new Dictionary<uint, t_MagicEffectSrcCli>();
 		readonly t_CommonParameterCli parameters = Table("CommonParameterLoader/CommonParameter", t_CommonParameterCli.Unpack) ?? new t_CommonParameterCli();
+		readonly RaidAchievementSourceTable raidAchievements = Table("SystemSe/RaidAchievementSourceTable", RaidAchievementSourceTable.Unpack) ?? new RaidAchievementSourceTable();
 		public readonly Dictionary<uint, t_AreaMapData> AreaMaps = Table("AreaMapData/AreaMapDataCli", t_MapInfoConfigDataCli.Unpack)?.areas.ToDictionary(x => x.id.Value) ?? new Dictionary<uint, t_AreaMapData>();
 
 		static T Table<T>(string asset, Func<byte[], T> unpack) where T : class
