@@ -390,17 +390,17 @@ public class BattleTests : EngineTest
 		var me = Enter(OwnPlayerLoaders.Concat(new[] { typeof(IconDataLoader), typeof(EffectGenerator) }).ToArray());
 		var stick = Field(Scene());
 		OwnPlayer(MainScene.Instance, cam);
-		ItemSrcDataLoader.Instance.Table[new ItemSrcId(9001)] = new ItemSrc(new t_ItemSrcData { m_id = new ItemSrcId(9001), m_category = (ushort)e_ItemCategory.Helm });
-		Game.Drop(me, 9001, 5, 0);
+		var helm = ShippedTables.Helm.Value;
+		Game.Drop(me, helm, 5, 0);
 		var icons = Object.FindObjectOfType<IconBillboardRenderer>();
 		Frames(() => Object.FindObjectOfType<DroppedItem>() != null && icons.Mesh.triangles.Length == 6);
 		for (var i = 0; i < 20; i++) EngineHost.Frame();
 		lock (Game.Accounts) Assert.Single(me.Drops);
 		Push(stick, 1, 0);
 		Frames(() => Object.FindObjectOfType<DroppedItem>() == null);
-		lock (Game.Accounts) Assert.Equal((0, 9001u), (me.Drops.Count, me.Items.Single().m_srcId.Value));
+		lock (Game.Accounts) Assert.Equal((0, helm), (me.Drops.Count, me.Items.Single().m_srcId.Value));
 		var having = COwnPlayerData.Instance.HavingItems;
-		Frames(() => having.HavingItem.Any(i => i.SrcData.Id.Value == 9001));
+		Frames(() => having.HavingItem.Any(i => i.SrcData.Id.Value == helm));
 	}
 
 	// B1: a confusion walks the own player by itself, its stick off, and the game server follows the places it reports; the

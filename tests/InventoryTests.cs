@@ -15,18 +15,16 @@ public class InventoryTests : EngineTest
 	const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
 	Chara me;
 
-	// Logs a character into "Main" holding one item of each master id (1: a helm, 2: a synthesis stone), with the item table and the
+	// The shipped helm and synthesis stone.
+	static readonly uint Helm = ShippedTables.Helm.Value, Stone = ShippedTables.Material.Value;
+
+	// Logs a character into "Main" holding one item of each master id given (the shipped items), with the item table and the
 	// parts of the Main scene the inventory reaches (darken stack, action button); the held items are synced.
 	void Enter(params uint[] srcIds)
 	{
 		LogIn(typeof(ItemSrcDataLoader), typeof(ItemConstSrcDataLoader), typeof(AudioLoader));
 		var uid = CreateCharacter("inv").m_uid;
 		lock (Game.Accounts) { me = Game.Accounts.Values.First().Slots[0]; foreach (var id in srcIds) me.Give(id); }
-		// The same table on the client and the server.
-		var table = new[] { new t_ItemSrcData { m_id = new ItemSrcId(1), m_category = (ushort)e_ItemCategory.Helm, m_cost = 1, m_sell = 25 },
-			new t_ItemSrcData { m_id = new ItemSrcId(2), m_category = (ushort)e_ItemCategory.SynthesisMaterial, m_sell = 35 } };
-		lock (Game.Accounts) foreach (var d in table) Game.ItemTable[d.m_id.Value] = d;
-		typeof(ItemSrcDataLoader).GetProperty("Table").SetValue(ItemSrcDataLoader.Instance, table.ToDictionary(d => d.m_id, d => new ItemSrc(d)));
 		EngineHost.RegisterScene("Main", () => { });
 		CGmClCli.Instance.sendGmsvCharLogin(new GmsvCharLogin { m_uid = uid });
 		Frames(() => Application.loadedLevelName == "Main" && !MainSystem.Instance.IsLoadingScene);
@@ -37,12 +35,10 @@ public class InventoryTests : EngineTest
 		Frames(() => having.HavingItem.Count() == srcIds.Length);
 	}
 
-	// A held item of a new master id in the category (in the client's and the server's item tables).
-	t_ItemData Held(Chara c, uint id, e_ItemCategory category)
+	// A held item of a shipped master id.
+	t_ItemData Held(Chara c, ItemSrcId id)
 	{
-		var d = new t_ItemSrcData { m_id = new ItemSrcId(id), m_category = (ushort)category };
-		ItemSrcDataLoader.Instance.Table[d.m_id] = new ItemSrc(d);
-		lock (Game.Accounts) { Game.ItemTable[id] = d; return c.Give(id); }
+		lock (Game.Accounts) return c.Give(id.Value);
 	}
 
 	// D1: the main equipment table equips a bag item (the screen darkens); the stand-in wears it and the worn set
@@ -50,7 +46,7 @@ public class InventoryTests : EngineTest
 	[Fact]
 	public void D1_EquipFromBag()
 	{
-		Enter(1);
+		Enter(Helm);
 		// Awake only: its slots (the prefab's) are not built, so it stays disabled.
 		var go = new GameObject("MainEquipmentTable");
 		go.SetActive(false);
@@ -72,14 +68,14 @@ public class InventoryTests : EngineTest
 	[Fact]
 	public void D2_SyncedItemConfirmedAsSeen()
 	{
-		Enter(1);
+		Enter(Helm);
 		var item = COwnPlayerData.Instance.HavingItems.HavingItem.Single();
 		Assert.True(item.IsNew);
 		item.IsNew = false;
 		Frames(() => { lock (Game.Accounts) return me.Items[0].confirmed; });
 	}
 
-	// D6: the bag table's expand button (the shipped step and limit) opens the dialog, which asks the cost; with no paid points
+	// D6: the bag table's expand button (the shipped step and limit) opens the dialog (the bag has room: the plain question), which asks the cost; with no paid points
 	// it offers the purchase and expanding is refused. With points (set here) the expansion goes through and the table takes the new capacity.
 	[Fact]
 	public void D6_ExpandBagNeedsPaidPoints()
@@ -93,6 +89,7 @@ public class InventoryTests : EngineTest
 		Click(((Component)Get(bag, "expandButton")).gameObject);
 		Frames(() => MainScene.Instance.Darken.Count == 0);
 		var d = inventory.GetComponentsInChildren<BagExpandConfirmDialog>().Single(x => x.transform.parent == inventory.transform);
+		Assert.Equal("バッグの容量を10拡張しますか？", ((UISysFontLabel)Get(d, "description")).Text);
 		Assert.True(((GameObject)Get(d, "buyVLPointView")).activeSelf);
 		Call(d, "OnExecute", (GameObject)null);
 		Frames(() => MainScene.Instance.Darken.Count == 0);
@@ -108,7 +105,7 @@ public class InventoryTests : EngineTest
 	[Fact]
 	public void D2_LockItemAndRefused()
 	{
-		Enter(1);
+		Enter(Helm);
 		var view = Make<InventoryViewBase>();
 		var slot = Make<ItemInstanceSlot>();
 		var held = COwnPlayerData.Instance.HavingItems.HavingItem.Single();
@@ -117,7 +114,7 @@ public class InventoryTests : EngineTest
 		Assert.Equal(1, MainScene.Instance.Darken.Count);
 		Frames(() => MainScene.Instance.Darken.Count == 0);
 		lock (Game.Accounts) Assert.True(me.Items[0].locked);
-		typeof(ItemInstanceSlot).GetField("item", Any).SetValue(slot, new ItemInstance(new t_ItemData { m_uid = 1, m_srcId = new ItemSrcId(1) }));
+		typeof(ItemInstanceSlot).GetField("item", Any).SetValue(slot, new ItemInstance(new t_ItemData { m_uid = 1, m_srcId = ShippedTables.Helm }));
 		Call(view, "SendItemLockRequest", slot, false);
 		Frames(() => MainScene.Instance.Darken.Count == 0);
 		lock (Game.Accounts) Assert.True(me.Items[0].locked);
@@ -128,7 +125,7 @@ public class InventoryTests : EngineTest
 	[Fact]
 	public void D4_BattlePowerAndTryOn()
 	{
-		Enter(1, 1);
+		Enter(Helm, Helm);
 		lock (Game.Accounts) me.Worn[me.Items[0].m_uid] = 5;
 		var sync = Make<SyncBattlePower>();
 		((Component)typeof(SyncBattlePower).GetField("battlePowerWaiter", Any).GetValue(sync)).gameObject.AddComponent<UIPanelAlphaImmediate>();
@@ -180,7 +177,7 @@ public class InventoryTests : EngineTest
 	[Fact]
 	public void D5_SellFromBag()
 	{
-		Enter(1, 2);
+		Enter(Helm, Stone);
 		var view = Sale(InventoryRootWindow.PageType.Equip, Bag(), COwnPlayerData.Instance.HavingItems.HavingItem);
 		Call(view, "SendBagItemSaleRequest");
 		Assert.Equal(1, MainScene.Instance.Darken.Count);
@@ -196,7 +193,7 @@ public class InventoryTests : EngineTest
 	{
 		Enter();
 		t_ItemData kept;
-		lock (Game.Accounts) { kept = me.Give(2); me.Items.Remove(kept); me.Storage.Add(kept); }
+		lock (Game.Accounts) { kept = me.Give(Stone); me.Items.Remove(kept); me.Storage.Add(kept); }
 		var bag = Bag();
 		var item = new ItemInstance(kept);
 		bag.Refresh(new CharacterEquipments(new[] { item }), 100);
@@ -212,7 +209,7 @@ public class InventoryTests : EngineTest
 	[Fact]
 	public void D10_DepositAndExpandStorage()
 	{
-		Enter(1);
+		Enter(Helm);
 		var bag = Bag();
 		var view = Build<StorageView>(null, "StorageView");
 		// What the prefab holds in public fields: the sort button's label, the tabs' sprites.
@@ -256,7 +253,7 @@ public class InventoryTests : EngineTest
 	[Fact]
 	public void D11_GachaItemDetails()
 	{
-		Enter(1);
+		Enter(Helm);
 		Set(MainScene.Instance, "_anchor", new GameObject("Anchor").AddComponent<UIAnchor>());
 		var result = Build<GachaResultWindow>(null, "GachaResultWindow", "Confirm");
 		// What the detail window's prefab holds beyond its serialized fields: the list's panel and row label, the icon's frames.
@@ -266,7 +263,7 @@ public class InventoryTests : EngineTest
 		Build<UISysFontLabel>(((GameObject)Get(list, "itemInfoPrefab")).transform, "Label");
 		foreach (var frame in new[] { "frame", "frame_plus" }) Build<UISlicedSprite>((Component)Get(prefab, "itemIcon"), frame);
 		var helm = COwnPlayerData.Instance.HavingItems.HavingItem.Single();
-		Call(result, "OnClickItemSlot", new t_Commodity { category = e_CommodityCategory.Equip, commodityId = 1, num = 1 }, helm.UniqueId);
+		Call(result, "OnClickItemSlot", new t_Commodity { category = e_CommodityCategory.Equip, commodityId = Helm, num = 1 }, helm.UniqueId);
 		Assert.Equal(1, MainScene.Instance.Darken.Count);
 		Frames(() => MainScene.Instance.Darken.Count == 0);
 		var detail = MainScene.Instance.Anchor.GetComponentInChildren<ItemDetailWindow>();
@@ -278,7 +275,7 @@ public class InventoryTests : EngineTest
 	[Fact]
 	public void D11_ChatLinkToGoneItemShowsNotExist()
 	{
-		Enter(1);
+		Enter(Helm);
 		Dialogs();
 		ulong gone;
 		lock (Game.Accounts) { gone = me.Items.Single().m_uid; me.Items.Clear(); }
@@ -311,7 +308,7 @@ public class InventoryTests : EngineTest
 		var c = Enter(OwnPlayerLoaders);
 		var main = WindowScene();
 		var own = OwnPlayer(main, main.gameObject);
-		var held = Held(c, 9001, e_ItemCategory.TwoHandWeapon);
+		var held = Held(c, ShippedTables.TwoHandSword);
 		var panel = new GameObject("Panel");
 		panel.SetActive(false);
 		var table = Build<DressingEquipmentTable>(panel.transform, "DressingEquipmentTable");
@@ -326,7 +323,7 @@ public class InventoryTests : EngineTest
 		Frames(() => own.DressingEquipments.GetEquipment(e_EquipType.RHand) == null && main.Darken.Count == 0);
 		lock (Game.Accounts) Assert.Empty(c.Dressed);
 		// A helm goes on the head (its equip type is Head); the empty body slot shows its own blank icon.
-		held = Held(c, 9002, e_ItemCategory.Helm);
+		held = Held(c, ShippedTables.Helm);
 		table.EquipRequest(new ItemInstance(held));
 		var slots = ((GameObject)Get(table, "iconRootObject")).transform;
 		Frames(() => slots.Find("0_Head").GetComponent<ItemInstanceSlot>().Item?.UniqueId == held.m_uid && main.Darken.Count == 0);
@@ -346,7 +343,7 @@ public class InventoryTests : EngineTest
 		var own = OwnPlayer(main, main.gameObject);
 		Handle(main, "GmsvUnlockedSlotList", "UpdateUnlockedSlots");
 		Assert.Equal(new[] { SubSlotPlace.First }, own.UnlockedSlotList.UnlockedList);
-		var items = new[] { Held(c, 9003, e_ItemCategory.Ring), Held(c, 9003, e_ItemCategory.Ring) };
+		var items = new[] { Held(c, ShippedTables.Ring), Held(c, ShippedTables.Ring) };
 		foreach (var (item, place) in new[] { (items[0], SubSlotPlace.First), (items[1], SubSlotPlace.Second) })
 		{
 			CGmClCli.Instance.sendGmsvAutomaticallyEquipSubEquipment(new GmsvAutomaticallyEquipSubEquipment { itemUID = item.m_uid });
@@ -355,7 +352,7 @@ public class InventoryTests : EngineTest
 			Game.UnlockSubSlot(c, SubSlotPlace.Second);
 			Frames(() => own.UnlockedSlotList.IsUnlocked(SubSlotPlace.Second));
 		}
-		foreach (var (item, type) in new[] { (Held(c, 9002, e_ItemCategory.Helm), e_EquipType.Head), (Held(c, 9001, e_ItemCategory.TwoHandWeapon), e_EquipType.RHand) })
+		foreach (var (item, type) in new[] { (Held(c, ShippedTables.Helm), e_EquipType.Head), (Held(c, ShippedTables.TwoHandSword), e_EquipType.RHand) })
 		{
 			Assert.Equal(SubSlotPlace.First, own.SubEquipments.GetEmpty(type));
 			CGmClCli.Instance.sendGmsvAutomaticallyEquipSubEquipment(new GmsvAutomaticallyEquipSubEquipment { itemUID = item.m_uid });
@@ -375,8 +372,10 @@ public class InventoryTests : EngineTest
 		var c = Enter(OwnPlayerLoaders.Append(typeof(AudioLoader)).ToArray());
 		var main = WindowScene();
 		var own = OwnPlayer(main, main.gameObject);
-		var held = new[] { Held(c, 9005, e_ItemCategory.Helm), Held(c, 9004, e_ItemCategory.Helm) };
-		lock (Game.Accounts) Game.ItemTable.Remove(9005);
+		// A helm only the client's table holds (no shipped item is unknown to the server), then the shipped helm.
+		var unknown = new t_ItemSrcData { m_id = new ItemSrcId(9005), m_category = (ushort)e_ItemCategory.Helm };
+		ItemSrcDataLoader.Instance.Table[unknown.m_id] = new ItemSrc(unknown);
+		var held = new[] { Held(c, unknown.m_id), Held(c, ShippedTables.Helm) };
 		CGmClCli.Instance.sendGmsvRequestSyncHavingItems(new GmsvRequestSyncHavingItems());
 		Frames(() => COwnPlayerData.Instance.HavingItems.HavingItem.Count() == 2);
 		// UI sounds play at the camera.

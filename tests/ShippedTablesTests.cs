@@ -221,7 +221,7 @@ public static partial class ShippedTables
 		{ ("PVP_", 3, 2, 4), "やめる" },
 		{ ("PVP_", 3, 3, 2), "観戦するフロアがありません。" },
 		// Bag expansion (BagExpandConfirmDialog), sorting (ItemSortDialog), the status window (DetailStatusWindow), character select errors (CharSelect).
-		{ ("SYS2", 5, 0, 500), "バッグがいっぱいです。容量を{0}拡張しますか？" },
+		{ ("SYS2", 5, 0, 500), "バッグの容量を{0}拡張しますか？" },
 		{ ("SYS2", 5, 0, 501), "あと{0}回拡張できます" },
 		{ ("SYS2", 1, 0, 200), "{0}VCを使用します（所持：{1}VC）" },
 		{ ("SYS2", 5, 0, 305), "種類順" },
@@ -512,8 +512,13 @@ public static partial class ShippedTables
 		{ ("COMD", 0, 0, (uint)e_CommodityCategory.SkillReset), "スキルリセットチケット{0}枚" },
 		{ ("COMD", 0, 0, (uint)e_CommodityCategory.ClassChange), "クラスチェンジチケット{0}枚" },
 		{ ("SYSM", 190, 1, 0), "{0}を受け取りました。" },
-		// Item names (ItemSrc.Name, CommodityName: ITEM is keyed by the item's MulId): the shipped sword.
+		// Item names (ItemSrc.Name, CommodityName: ITEM is keyed by the item's MulId): the shipped items.
 		{ ("ITEM", 3, 1, 1), "ブロンズソード" },
+		{ ("ITEM", 3, 2, 1), "ブロンズヘルム" },
+		{ ("ITEM", 3, 3, 1), "ブロンズリング" },
+		{ ("ITEM", 3, 1, 3), "ブロンズグレートソード" },
+		{ ("ITEM", 3, 4, 1), "強化石" },
+		{ ("ITEM", 3, 1, 4), "進化の剣" },
 		// Items: detail, sort, bag and storage (ItemDetailList, ItemSlotTable, StatusInfo, Bag/StorageExpandConfirmDialog, EquipmentTableView), the detail's button (InventoryViewBase).
 		{ ("SYSM", 1, 0, 5), "特殊効果" },
 		{ ("SYSM", 1, 0, 6), "アイテム情報" },
@@ -529,7 +534,7 @@ public static partial class ShippedTables
 		{ ("SYS2", 5, 0, 304), "入手順" },
 		{ ("SYS2", 5, 0, 310), "▲" },
 		{ ("SYS2", 5, 0, 311), "▼" },
-		{ ("SYS2", 5, 0, 503), "バッグの容量を{0}拡張しますか？" },
+		{ ("SYS2", 5, 0, 503), "バッグがいっぱいです。容量を{0}拡張しますか？" },
 		{ ("SYS2", 5, 0, 504), "バッグの容量が{0}になりました。" },
 		{ ("SYS2", 5, 0, 253), "装備する" },
 		{ ("SYS2", 5, 0, 254), "外す" },
@@ -1259,10 +1264,11 @@ public static partial class ShippedTables
 		yield return Script("GlobalDataInbin/ClassStatusSrcDatas", new t_ClassStatusSrcDataHeader().Pack());
 		yield return Script("GlobalDataInbin/GlobalCoinDatas", new CoinSourceTable().Pack());
 		yield return Script("CombinationAttack/header", Combinations().Pack());
-		// The default icons (icon type 0), Gold's placeholders, of each category whose count row ships (COMD) except the ticket (an item's icon); the other kinds name their icons in their own tables.
+		// The default icons (icon type 0), Gold's placeholders, of each category whose count row ships (COMD) except the ticket (an item's icon), and of the mails' (MultiIcon); the other kinds name their icons in their own tables.
 		yield return Script("CommodityIcon/CommodityIconHeader", new t_CommodityDisplayDataHeader { m_aCDSD = Messages.Keys.Where(k => k.Sheet == "COMD" && k.Lower != (uint)e_CommodityCategory.Ticket)
-			.Select(k => new t_CommodityDisplayData { m_category = (e_CommodityCategory)k.Lower, m_largeIconId = new MulId(4, 0, 1).Value, m_smallIconId = new MulId(4, 1, 1).Value }).ToArray() }.Pack());
-		yield return Script("EvoFusionSourceLoader/EvoFusionSource", new EvoFusionSourceData().Pack());
+			.Select(k => (e_CommodityCategory)k.Lower).Append(e_CommodityCategory.e_CommodityCategory_MultiIcon)
+			.Select(c => new t_CommodityDisplayData { m_category = c, m_largeIconId = new MulId(4, 0, 1).Value, m_smallIconId = new MulId(4, 1, 1).Value }).ToArray() }.Pack());
+		yield return Script("EvoFusionSourceLoader/EvoFusionSource", Evolutions().Pack());
 		yield return Script("GachaDataLoader/GachaUrls", new GachaUrlsList().Pack());
 		yield return Script("asset_gacha/gacha_direction_header", new t_GachaDirectionHeader().Pack());
 		yield return Script("asset_gem/gem_source_table", new GemSourceTable().Pack());
@@ -1504,7 +1510,7 @@ public static partial class ShippedTables
 			Maps = new[] { new PvPScheduleMapSetCli { MapID = new MapId(PvPMapId), Stamina = PvPStamina, RequiredRankMax = PvPRank.SRank, RequiredRankMin = PvPRank.NoneRank } } } } };
 	}
 
-	/// <summary>The one weapon, a one-handed sword, and its normal attack (a combination of one slash); the skills, a
+	/// <summary>The sword, one-handed, and its normal attack (a combination of one slash, which the other swords share); the skills, a
 	/// thrust for swords (10 MP, a 5 s cool time) and a sweep for swords (15 MP, an 8 s cool time).</summary>
 	public static readonly ItemSrcId Sword = new ItemSrcId(new MulId(3, 1, 1).Value);
 	public static readonly CombinationAttackId SwordAttack = new CombinationAttackId(0, 1, 2);
@@ -1512,7 +1518,13 @@ public static partial class ShippedTables
 
 	public static t_ItemSrcDataHeader Items()
 	{
-		return new t_ItemSrcDataHeader { m_aISD = new[] { new t_ItemSrcData { m_id = Sword, m_category = (ushort)e_ItemCategory.OneHandWeapon, m_weaponType = (byte)e_WeaponType.Sword, m_attackid = SwordAttack, m_atkMin = 10, m_atkMax = 10 } } };
+		return new t_ItemSrcDataHeader { m_aISD = new[] { new t_ItemSrcData { m_id = Sword, m_category = (ushort)e_ItemCategory.OneHandWeapon, m_weaponType = (byte)e_WeaponType.Sword, m_attackid = SwordAttack, m_atkMin = 10, m_atkMax = 10 },
+			new t_ItemSrcData { m_id = Helm, m_category = (ushort)e_ItemCategory.Helm, m_cost = 1, m_sell = 25 },
+			new t_ItemSrcData { m_id = Ring, m_category = (ushort)e_ItemCategory.Ring },
+			new t_ItemSrcData { m_id = TwoHandSword, m_category = (ushort)e_ItemCategory.TwoHandWeapon, m_weaponType = (byte)e_WeaponType.TwoHandSword, m_attackid = SwordAttack, m_atkMin = 15, m_atkMax = 15 },
+			new t_ItemSrcData { m_id = Material, m_category = (ushort)e_ItemCategory.SynthesisMaterial, m_sell = 35 },
+			new t_ItemSrcData { m_id = EvoSword, m_category = (ushort)e_ItemCategory.OneHandWeapon, m_weaponType = (byte)e_WeaponType.Sword, m_attackid = SwordAttack, m_atkMin = 10, m_atkMax = 10, m_constraintLv = 1,
+				m_evoStages = new[] { new EvoStageData { requirementId = EvoStage } } } } };
 	}
 
 	public static t_CombinationAttackHeader Combinations()

@@ -160,14 +160,22 @@ public class SocialTests : EngineTest
 		Assert.Equal(new[] { "91", "100" }, levels.Select(l => l.text));
 	}
 
-	// F7: a mail's detail fills the window and marks it read; deleting it raises OnMailDeleted; deleting it again
-	// is refused and the window stays darkened.
+	// F7: a mail's row shows the mails' icon (the shipped default) with no error; its detail fills the window and marks it read;
+	// deleting it raises OnMailDeleted; deleting it again is refused and the window stays darkened.
 	[Fact]
 	public void F7_MailDetailThenDelete()
 	{
-		Enter();
+		Enter(typeof(MainScene).Assembly.GetType("CommodityDisplayDataLoader"));
 		MailHeader mail;
 		lock (Game.Accounts) mail = me.Mail("Hello", "Admin", "Welcome");
+		var errors = new List<string>();
+		Application.LogCallback log = (m, _, t) => { if (t == LogType.Error) errors.Add(m); };
+		Application.logMessageReceived += log;
+		var row = Build<MailListItem>(null, "MailListItem");
+		row.Setup(mail);
+		Application.logMessageReceived -= log;
+		Assert.Empty(errors);
+		Assert.Equal(new MulId(4, 0, 1), Get(Get(row, "iconSprite"), "_iconId"));
 		MailDetail Detail()
 		{
 			var d = new GameObject("MailDetail").AddComponent<MailDetail>();
@@ -252,7 +260,7 @@ public class SocialTests : EngineTest
 	[Fact]
 	public void F8_PresentBoxReceive()
 	{
-		Enter(typeof(MainScene).Assembly.GetType("CommodityDisplayDataLoader"));  // the list items' icons (an internal class)
+		Enter(typeof(MainScene).Assembly.GetType("CommodityDisplayDataLoader"), typeof(ItemSrcDataLoader));  // the list items' icons (an internal class) and the items' names
 		EngineHost.RegisterAsset("Prefab/CommonWindowSeed", () => { var g = new GameObject("CommonWindowSeed"); g.AddComponent<CommonWindow>(); return g; });
 		PresentData gift;
 		lock (Game.Accounts) gift = me.Present("Gift", new t_Commodity { category = e_CommodityCategory.Money, num = 100 });
@@ -306,6 +314,18 @@ public class SocialTests : EngineTest
 		CGmClCli.Instance.sendGmsvRequestGreetingPoint(null);
 		Frames(() => vc != null && greeting != null);
 		Assert.Equal((30, 5), (vc.point.Value, greeting.point.Value));
+		// A sword into a full bag (one held, room for one) is refused and kept, and the box shows the full-bag notice; receiving all stops at it.
+		lock (Game.Accounts) { me.Give(ShippedTables.Sword.Value); me.BagCapacity = 1; gift = me.Present("Sword", new t_Commodity { category = e_CommodityCategory.Equip, commodityId = ShippedTables.Sword.Value, num = 1 }); }
+		got = null;
+		open.Invoke(box, new object[] { gift.presentUID });
+		Frames(() => got != null && darken.Count == 0 && box.GetComponentsInChildren<UISysFontLabel>().Any(l => l.Text == "所持品がいっぱいのため受け取れません。"));
+		Assert.Equal(PresentReceiveResult.FilledItemBox, got.result);
+		GmsvReplyReceiveFullPresentInPage all = null;
+		CGmClCli.Instance.OnRecvGmsvReplyReceiveFullPresentInPage += r => all = r;
+		Click(((Component)Get(list, "m_OpenAllButton")).gameObject);
+		Frames(() => all != null && darken.Count == 0);
+		Assert.Equal((uint)PresentReceiveResult.FilledItemBox, all.result);
+		lock (Game.Accounts) Assert.Equal((1, 1), (me.Presents.Count, me.Items.Count));
 	}
 
 	// F2: my page's equipment button asks another player's equipment; the four replies turn the page to the equipment view,

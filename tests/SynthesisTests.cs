@@ -95,30 +95,35 @@ public class SynthesisTests : EngineTest
 		}
 	}
 
-	// D8: the evolution view sends the base and its material (the screen darkens); the stand-in takes the material and
-	// raises the base's evolution level; the reply releases the darkening and opens the result. Sent again with the used
-	// material, the stand-in refuses and the view shows its error dialog.
+	// D8: the evolution view takes the held evolving sword (the shipped one, its stage's data shipped) dropped on its base slot and lists the
+	// one material the stage needs; with the held synthesis stone there, its evolve button sends them (the screen darkens). The stand-in takes
+	// the material and the cost (100 gold) and raises the base's evolution level; the reply releases the darkening and opens the result.
+	// Sent again with the used material, the stand-in refuses and the view shows its error dialog.
 	[Fact]
 	public void D8_EvolveThenRefusedWithUsedMaterial()
 	{
 		t_ItemData b = null, m = null;
-		var me = Enter(c => { b = c.Give(1); m = c.Give(1); }, typeof(ItemSrcDataLoader), typeof(AudioLoader), Script("EvoFusion.EvoFusionSourceLoader"));
-		Items();
+		var me = Enter(c => { b = c.Give(ShippedTables.EvoSword.Value); m = c.Give(ShippedTables.Material.Value); c.Gold = 150; }, typeof(ItemSrcDataLoader), typeof(AudioLoader), Script("EvoFusion.EvoFusionSourceLoader"));
 		Dialogs();
+		Sounds();
 		var scene = Scene();
+		var having = COwnPlayerData.Instance.HavingItems;
+		Frames(() => having.HavingItem.Count() == 2);
 		var view = Build<Inventory.EvolutionView>(root.transform, "Evolution");
+		view.Initialize(Make<Inventory.HavingItemSlotTable>());
 		var baseItem = (Inventory.EvolutionBaseItem)Get(view, "baseItem");
-		Set(baseItem.Icon, "item", new ItemInstance(new t_ItemData { m_uid = b.m_uid, m_srcId = b.m_srcId }));
-		var material = Build<Inventory.EvolutionMaterialListItem>(view, "Material");
-		Set(material.Icon, "item", new ItemInstance(new t_ItemData { m_uid = m.m_uid, m_srcId = m.m_srcId }));
-		((List<Inventory.EvolutionMaterialListItem>)Get(Get(view, "materialList"), "materialList")).Add(material);
+		Call(view, "OnDropEvolutionBaseIcon", baseItem.Icon, Slot(having.HavingItem.Single(i => i.UniqueId == b.m_uid)));
+		Assert.Equal(b.m_uid, baseItem.Item?.UniqueId);
+		var material = ((List<Inventory.EvolutionMaterialListItem>)Get(Get(view, "materialList"), "materialList")).Single();
+		foreach (var f in material.GetComponentsInChildren<ItemIconSlotFrame>(true)) foreach (var s in new[] { "frameSprite", "framePlusSprite" }) Set(f, s, Build<UISlicedSprite>(f, s));  // the icon's frames, as the prefab holds them
+		material.SetMaterial(having.HavingItem.Single(i => i.UniqueId == m.m_uid));
 		var result = Script("Inventory.EvolutionResultView");
 		foreach (var used in new[] { false, true })
 		{
-			view.GetType().GetMethod("SendEvolutionRequest", Any).Invoke(view, null);
+			Call(view, "OnClickEvolutionButton");
 			Assert.Equal(1, scene.Darken.Count);
 			Frames(() => scene.Darken.Count == 0);
-			lock (Game.Accounts) { Assert.Equal(1u, b.m_evoLevel.Value); Assert.Null(me.Item(m.m_uid)); }
+			lock (Game.Accounts) { Assert.Equal((1u, 50ul), (b.m_evoLevel.Value, me.Gold)); Assert.Null(me.Item(m.m_uid)); }
 		}
 		Frames(() => Object.FindObjectsOfType(result).Length == 2);  // the prefab and the one opened
 		Assert.Single(Object.FindObjectsOfType<BasicDialog>());

@@ -243,7 +243,8 @@ namespace Servers
 					&& (q.searchClassKind == e_Class.All || x.Class == q.searchClassKind)).Select(x => new CharacterUID(x.Uid)).ToArray();
 				g.Reply(l, P.E_PROTOCOL_GmsvSearchCharacterResult, new GmsvSearchCharacterResult { uids = hits, totalNum = (uint)hits.Length }.Pack());
 			}),
-			// Present box: pages from 1; receiving takes the present out of the box and pays it out.
+			// Present box: pages from 1; receiving takes the present out of the box and pays it out, an item present only while it fits
+			// in the bag (else it stays, and receiving all stops there).
 			(P.E_PROTOCOL_GmsvRefreshPresentList, (g, l, a, c, b) =>
 			{
 				var page = (int)Math.Max(1, GmsvRefreshPresentList.Unpack(b).currentPageNum);
@@ -254,20 +255,22 @@ namespace Servers
 			{
 				var u = GmsvRequestReceivePresent.Unpack(b).presentUID;
 				var p = c?.Presents.FirstOrDefault(x => x.presentUID.Equals(u));
-				c?.Presents.Remove(p);
-				if (p != null) g.PayOut(l, c, new[] { p.commodity });
+				var full = p != null && !Fit(c, new[] { p });
+				if (!full) c?.Presents.Remove(p);
+				if (p != null && !full) g.PayOut(l, c, new[] { p.commodity });
 				g.Reply(l, P.E_PROTOCOL_GmsvReplyReceivePresent, new GmsvReplyReceivePresent { presentUID = u, type = new PresentType(""), commodity = p?.commodity ?? new t_Commodity(),
-					result = p == null ? PresentReceiveResult.NotFoundPresent : PresentReceiveResult.Success }.Pack());
+					result = p == null ? PresentReceiveResult.NotFoundPresent : full ? PresentReceiveResult.FilledItemBox : PresentReceiveResult.Success }.Pack());
 			}),
 			(P.E_PROTOCOL_GmsvRequestReceiveFullPresentInPage, (g, l, a, c, b) =>
 			{
 				var us = GmsvRequestReceiveFullPresentInPage.Unpack(b).presentUIDList;
-				var ps = us.Select(u => c?.Presents.FirstOrDefault(x => x.presentUID.Equals(u))).ToArray();
-				foreach (var p in ps) c?.Presents.Remove(p);
-				var got = ps.Where(p => p != null).ToArray();
+				var found = us.Select(u => c?.Presents.FirstOrDefault(x => x.presentUID.Equals(u))).Where(p => p != null).ToArray();
+				var got = found.TakeWhile((p, k) => Fit(c, found.Take(k + 1))).ToArray();
+				foreach (var p in got) c.Presents.Remove(p);
 				g.PayOut(l, c, got.Select(p => p.commodity).ToArray());
 				g.Reply(l, P.E_PROTOCOL_GmsvReplyReceiveFullPresentInPage, new GmsvReplyReceiveFullPresentInPage { presentUIDList = got.Select(p => p.presentUID).ToArray(),
-					commodities = got.Select(p => p.commodity).ToArray(), presentTypes = got.Select(p => new PresentType("")).ToArray(), result = got.Length < us.Length ? (uint)PresentReceiveResult.NotFoundPresent : 0 }.Pack());
+					commodities = got.Select(p => p.commodity).ToArray(), presentTypes = got.Select(p => new PresentType("")).ToArray(),
+					result = (got.Length < found.Length ? (uint)PresentReceiveResult.FilledItemBox : 0) | (found.Length < us.Length ? (uint)PresentReceiveResult.NotFoundPresent : 0) }.Pack());
 			}),
 			(P.E_PROTOCOL_GmsvCheckNewPresent, (g, l, a, c, b) =>
 				g.Reply(l, P.E_PROTOCOL_GmsvResultCheckNewPresent, new GmsvResultCheckNewPresent { existence = c != null && c.Presents.Any() }.Pack())),
@@ -330,6 +333,9 @@ namespace Servers
 			{
 				foreach (var x in guideClears.Where(x => c != null && GmsvDeleteGuideNotifyInvitationCodeRequest.Unpack(b).type.Contains(x.Clear))) c.GuidesSeen[x.Guide] = GuideCount(c, x.Guide);
 			}));
+
+		/// <summary>Whether the items these presents hold fit in c's bag beside what it holds.</summary>
+		static bool Fit(Chara c, IEnumerable<PresentData> ps) { return c.Bag().Length + ps.Where(p => p.commodity.category == e_CommodityCategory.Equip).Sum(p => p.commodity.num) <= c.BagCapacity; }
 
 		/// <summary>c's greeting points, told to the client.</summary>
 		void GreetingPoints(Link l, Chara c) { Reply(l, P.E_PROTOCOL_GmsvGreetingPoint, new GmsvGreetingPoint { point = new GreetingPoint(c == null ? 0 : c.GreetingPointsHeld) }.Pack()); }

@@ -1,8 +1,8 @@
 // Stands in for the game server's synthesis, evolution, gem, storage and treasure-box requests, on the character's items.
 // Its own rules (the real ones read master tables): a material gives 10 × (its level + 1) exp, a level takes 100 exp;
 // synthesis and gem detach cost the gold the client shows (from the item and magic-effect tables and the common parameters);
-// evolution needs every material held; salvaging a gem takes 5 paid points; a treasure box yields one item of its contents per box,
-// in turn, and sells for what those items sell for (the item table's prices); a sale's money is pushed in the player's status.
+// evolution (by the evolution table) takes the held materials the base's stage names at its grade and the grade's cost in gold;
+// salvaging a gem takes 5 paid points; a treasure box yields one item of its contents per box, in turn, and sells for what those items sell for (the item table's prices); a sale's money is pushed in the player's status.
 // A box is confirmed once its category (BoxCategories) is looked at; items put in temporary storage are told until the notice is seen.
 using System.Collections.Generic;
 using System.Linq;
@@ -50,6 +50,23 @@ namespace Servers
 		/// <summary>What n boxes of a kind sell for: the items opening them all gives.</summary>
 		uint BoxesPrice(uint box, uint n) { var inside = Inside(box); return (uint)Enumerable.Range(0, inside.Length == 0 ? 0 : (int)n).Sum(k => SellPrice(inside[k % inside.Length].commodityId)); }
 
+		/// <summary>An item's grade: one a bonus slot (as the client counts a weapon's or armour's).</summary>
+		static e_ItemGrade Grade(t_ItemData i) { return (e_ItemGrade)i.m_equipmentSlots.Length; }
+
+		/// <summary>The materials evolving an item takes: its master's stage at its evolution level, at its grade; null: it does not evolve.</summary>
+		EvoMaterialsData[] EvoMaterials(t_ItemData i)
+		{
+			var stage = ItemTable.GetValueOrDefault(i.m_srcId.Value)?.m_evoStages.FirstOrDefault(s => s.level.Value == i.m_evoLevel.Value);
+			var group = Evolutions.requirementTable.FirstOrDefault(r => r.groupId.Value == stage?.requirementId.Value)?.datas.FirstOrDefault(d => d.grade == Grade(i));
+			return Evolutions.materialsTable.FirstOrDefault(m => m.groupId.Value == group?.materialsGroupId.Value)?.materials;
+		}
+
+		/// <summary>What evolving an item costs: its grade's cost a constraint level.</summary>
+		ulong EvoCost(t_ItemData i) { return (ulong)(Evolutions.costTable.FirstOrDefault(x => x.grade == Grade(i))?.cost ?? 0) * (ItemTable.GetValueOrDefault(i.m_srcId.Value)?.m_constraintLv ?? 0u); }
+
+		// A material fits its place when it is the item the place names (none named: any).
+		static bool Fits(EvoMaterialsData m, t_ItemData i) { return m.normalMaterials.evoItemId.Value == 0 || m.normalMaterials.evoItemId.Value == i.m_srcId.Value || m.specialMaterials.Any(x => x.evoItemId.Value == i.m_srcId.Value); }
+
 		static readonly int synthesisHandlers = Register(
 			(P.E_PROTOCOL_GmsvRunSynthesisRequest, (g, l, a, c, b) =>
 			{
@@ -72,9 +89,12 @@ namespace Servers
 			{
 				var r = GmsvRequestEvoFusionExecute.Unpack(b);
 				var item = c?.Item(r.baseItemUid);
-				var ok = item != null && !r.materialsItemUid.Any(m => m.materialsItemUid == item.m_uid) && c.Take(r.materialsItemUid.Select(m => m.materialsItemUid));
-				if (ok) item.m_evoLevel = new EvoLevel(item.m_evoLevel.Value + 1);
+				var needs = item == null ? null : g.EvoMaterials(item);
+				var ok = needs != null && r.materialsItemUid.Length == needs.Length && c.Gold >= g.EvoCost(item) && !r.materialsItemUid.Any(m => m.materialsItemUid == item.m_uid)
+					&& r.materialsItemUid.All(m => m.materialsIndex < needs.Length && c.Item(m.materialsItemUid) is t_ItemData i && Fits(needs[m.materialsIndex], i)) && c.Take(r.materialsItemUid.Select(m => m.materialsItemUid));
+				if (ok) { c.Gold -= g.EvoCost(item); item.m_evoLevel = new EvoLevel(item.m_evoLevel.Value + 1); }
 				g.Reply(l, P.E_PROTOCOL_GmsvReplyEvoFusionExecute, new GmsvReplyEvoFusionExecute { result = ok ? e_EvoFusionExecuteResult.Success : e_EvoFusionExecuteResult.Error }.Pack());
+				if (ok) g.Money(l, c);
 			}),
 
 			// Gems: held counts, attach into a free socket, detach (the gem is lost), salvage (the gem comes back, for points).

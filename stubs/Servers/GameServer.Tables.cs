@@ -1,5 +1,5 @@
 // Stands in for the game server's master tables: the shipped ones beside the program (AssetBundles/, as the client's loaders
-// read them): items by master id, skills by id, the classes' skill trees, magic effects, the common parameters, the area maps (and the dungeons: GameServer.Dungeon). A test may add to them.
+// read them): items by master id, evolution's stages, materials and costs, skills by id, the classes' skill trees, magic effects, the common parameters, the area maps (and the dungeons: GameServer.Dungeon). A test may add to them.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -11,6 +11,7 @@ namespace Servers
 	public sealed partial class GameServer
 	{
 		public readonly Dictionary<uint, t_ItemSrcData> ItemTable = Table("item_data/item_data", t_ItemSrcDataHeader.Unpack)?.m_aISD.ToDictionary(x => x.m_id.Value) ?? new Dictionary<uint, t_ItemSrcData>();
+		public readonly EvoFusionSourceData Evolutions = Table("EvoFusionSourceLoader/EvoFusionSource", EvoFusionSourceData.Unpack) ?? new EvoFusionSourceData();
 		public readonly Dictionary<uint, t_SkillSrcDataCli> SkillTable = Table("AssetBundle/SkillSrcData.unity3d/SkillSrcDataTable", t_SkillSrcDataCliHeader.Unpack)?.m_aData.ToDictionary(x => x.m_id.Value) ?? new Dictionary<uint, t_SkillSrcDataCli>();
 		public readonly Dictionary<e_Class, SkillTreeRaw> SkillTrees = new[] { "VanilaClassTable", "AdvanceClassTable", "SuperClassTable" }
 			.Select(t => Table("AssetBundle/SkillTreeTables.unity3d/" + t, SkillTreeRaw.Unpack)).Where(t => t != null).ToDictionary(t => t.targetClass);

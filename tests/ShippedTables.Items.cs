@@ -1,0 +1,24 @@
+using SolteRex;
+
+public static partial class ShippedTables
+{
+	/// <summary>The items beside the sword: a helm, a ring, a two-hand sword, a synthesis material and a sword that evolves (its master
+	/// id stays, its evolution level rises).</summary>
+	public static readonly ItemSrcId Helm = new ItemSrcId(new MulId(3, 2, 1).Value), Ring = new ItemSrcId(new MulId(3, 3, 1).Value),
+		TwoHandSword = new ItemSrcId(new MulId(3, 1, 3).Value), Material = new ItemSrcId(new MulId(3, 4, 1).Value), EvoSword = new ItemSrcId(new MulId(3, 1, 4).Value);
+
+	/// <summary>The evolving sword's stage from evolution level 0: at the Common grade it takes one synthesis material.</summary>
+	public static readonly EvoRequirementGroupId EvoStage = new EvoRequirementGroupId(1);
+	public static readonly EvoMaterialsGroupId EvoMaterialGroup = new EvoMaterialsGroupId(1);
+
+	/// <summary>The evolving sword's stage, its materials and the Common grade's cost (100 gold a constraint level).</summary>
+	public static EvoFusionSourceData Evolutions()
+	{
+		return new EvoFusionSourceData
+		{
+			materialsTable = new[] { new EvoMaterialsGroupData { groupId = EvoMaterialGroup, materials = new[] { new EvoMaterialsData { normalMaterials = new EvoMaterials { evoItemId = Material } } } } },
+			requirementTable = new[] { new EvoRequirementGroupData { groupId = EvoStage, datas = new[] { new EvoRequirementData { grade = e_ItemGrade.Common, materialsGroupId = EvoMaterialGroup } } } },
+			costTable = new[] { new EvoCostData { grade = e_ItemGrade.Common, cost = 100 } },
+		};
+	}
+}
