@@ -554,6 +554,7 @@ public static partial class ShippedTables
 		{ ("SYS2", 8, 3, 1003), "ゴールドが足りません。" },
 		{ ("SYS2", 8, 3, 2001), "{0}VC使用します。（所持：{1}VC）" },
 		{ ("SYS2", 8, 3, 5000), "ジェムを外しますか？" },
+		{ ("GEM_", 0, 0, 1), "ルビー" },
 		// Treasure boxes (TreasureBoxOperateWindow, OpenTreasureBoxResultWindow, TreasureBoxContentsList*).
 		{ ("SYSM", 2, 0, 2), "レア" },
 		{ ("SYS2", 27, 0, 3), "Lv" },
@@ -567,6 +568,8 @@ public static partial class ShippedTables
 		{ ("SYS2", 27, 7, 3), "装備" },
 		{ ("SYS2", 27, 7, 4), "ジェム" },
 		{ ("SYS2", 27, 7, 5), "その他" },
+		{ ("ITEM", 9, 1, 1), "木の宝箱" },
+		{ ("ITEM", 9, 1, 2), "銀の宝箱" },
 		// Gacha (NewGachaWindow, LineupGachaWindow, GachaResultWindow, ExGachaHack).
 		{ ("GACH", 0, 0, 1), "スペシャルガチャ" },
 		{ ("GACH", 0, 0, 2), "あいさつガチャ" },
@@ -1265,7 +1268,7 @@ public static partial class ShippedTables
 		yield return Script("EvoFusionSourceLoader/EvoFusionSource", new EvoFusionSourceData().Pack());
 		yield return Script("GachaDataLoader/GachaUrls", new GachaUrlsList().Pack());
 		yield return Script("asset_gacha/gacha_direction_header", new t_GachaDirectionHeader().Pack());
-		yield return Script("asset_gem/gem_source_table", new GemSourceTable().Pack());
+		yield return Script("asset_gem/gem_source_table", Gems().Pack());
 		yield return Script("asset_menu/guide_data_table", GuideData().Pack());
 		yield return Script("asset_guild/guild_setting_tag_data_list", GuildTags().Pack());
 		// The base shape's skeleton: its bones and the name plate's point above the head, as the model's bundle holds them.
@@ -1308,7 +1311,7 @@ public static partial class ShippedTables
 		yield return Script("AssetBundle/SkillTreeTables.unity3d/VanilaClassTable", FighterTree().Pack());
 		yield return Script("AssetBundle/SocketRateTable.unity3d/SocketRateCliTable", new SocketRateTable().Pack());
 		yield return Script("AssetBundle/tipsdata.unity3d/TipsDataTable", new t_TipsDataHeaderCli().Pack());
-		yield return Text("balanceTreasureBoxSetting/TreasureBoxSetting.json", "{}");
+		yield return Text("balanceTreasureBoxSetting/TreasureBoxSetting.json", TreasureBoxes());
 		yield return Text("balanceUITextureData/README.txt", "No UI textures: this bundle holds the CUITextureData sets.");
 	}
 

@@ -37,29 +37,35 @@ public class SynthesisTests : EngineTest
 		lock (Game.Accounts) Game.ItemTable[1] = helm;
 	}
 
-	// Box 7 on the stand-in holds the helm.
+	// A box on the stand-in holding the helm.
 	static readonly t_Commodity[] Helm = { new t_Commodity { category = e_CommodityCategory.Equip, commodityId = 1, num = 1 } };
 
-	// D12: the held and dropped treasure-box caches fill from the character's boxes.
+	static readonly uint Box = ShippedTables.WoodenBox.Value;
+
+	// D12: the held and dropped treasure-box caches fill from the character's boxes. Once the held box's category (the shipped 0)
+	// is looked at, the box loads confirmed.
 	[Fact]
 	public void D12_TreasureBoxCachesLoadHeldAndDropped()
 	{
-		Enter(c => { c.Boxes[7] = 3; c.Dropped[8] = 1; });
-		Assert.Equal(3u, Run(HavingTreasureBoxCache.Load(true)).havingTreasureBoxes.GetTreasureBoxes()[new TreasureBoxId(7)]);
-		Assert.Equal(1u, Run(DroppedTreasureBoxCache.Load(true)).droppedTreasureBoxes.GetTreasureBoxes()[new TreasureBoxId(8)]);
+		Enter(c => { c.Boxes[Box] = 3; c.Dropped[ShippedTables.SilverBox.Value] = 1; });
+		Assert.Equal(Tuple.Create(3u, false), Run(HavingTreasureBoxCache.Load(true)).havingTreasureBoxes.GetTreasureBoxesContainsConfirmed()[ShippedTables.WoodenBox]);
+		Assert.Equal(1u, Run(DroppedTreasureBoxCache.Load(true)).droppedTreasureBoxes.GetTreasureBoxes()[ShippedTables.SilverBox]);
+		CGmClCli.Instance.sendGmsvTreasureBoxConfirmedCategory(new GmsvTreasureBoxConfirmedCategory { m_categoryId = new TreasureBoxCategoryID() });
+		Assert.Equal(Tuple.Create(3u, true), Run(HavingTreasureBoxCache.Load(true)).havingTreasureBoxes.GetTreasureBoxesContainsConfirmed()[ShippedTables.WoodenBox]);
 	}
 
-	// D9: the gem list comes from the character's gems (none held here, so no gem master data is read) and the
-	// screen's darkening, pushed for the request, is released by the reply.
+	// D9: the gem list comes from the character's gems (a gem of none held is left out), each with its shipped source and
+	// grouped by kind; the screen's darkening, pushed for the request, is released by the reply.
 	[Fact]
 	public void D9_GemHolderLoadsHeldGems()
 	{
-		Enter(c => c.Gems[5] = 0, GemSources);
+		Enter(c => { c.Gems[ShippedTables.Gem1.Value] = 2; c.Gems[ShippedTables.Gem2.Value] = 0; }, GemSources);
 		var scene = Scene();
 		var holder = new Inventory.GemHolder();
 		Assert.Equal(1, scene.Darken.Count);
 		Frames(() => holder.Gems != null);
-		Assert.Empty(holder.Gems);
+		var gem = holder.Gems.Single(k => k.Key.KindId == ShippedTables.GemKind).Value.Single();
+		Assert.Equal((ShippedTables.Gem1, 2u), (gem.SettingGemData.gemId, gem.Num));
 		Assert.Equal(0, scene.Darken.Count);
 	}
 
@@ -126,20 +132,27 @@ public class SynthesisTests : EngineTest
 
 	static readonly Type GemSources = Script("GemSourceLoader");
 
-	// The gem attach view as the inventory holds it, with one socket (its slot's icon and effect sprite) and the bag holding
-	// the item; gem 5, an armour gem, in the gem table. Its held gems are loaded.
+	// The gem attach view as the inventory holds it, with one socket (its slot's icon and effect sprite, its attacher), its gem list's one kind
+	// (its icon backs) and category tabs (their sprites), and the bag holding the item. Its held gems are loaded.
 	Inventory.GemAttachView GemView(ItemInstance item, MainScene scene)
 	{
-		var table = new Dictionary<GemId, GemSource> { { new GemId(5), new GemSource { gem = new GemData { gemId = new GemId(5), gemKindId = new GemKindId(1) },
-			gemKind = new GemKindData { gemKindId = new GemKindId(1), category = GemCategory.ArmorGem } } } };
-		Set(GemSources.GetProperty("Instance").GetValue(null), "sources", table);
 		var holder = new GameObject("Inventory");
 		holder.SetActive(false);
 		holder.transform.parent = root.transform;
 		var view = Build<Inventory.GemAttachView>(holder.transform, "GemAttach");
-		var slot = Build<Inventory.SocketProfile>(((GameObject)Get(view, "socketsParent")).transform, "Socket0").Slot;
-		Build<UIIconSprite>(slot, "Icon");
-		Build<UISprite>(slot, "EffectSprite");
+		// The gem list is a prefab: it does not wake.
+		((Component)Get(view, "gemListWindowPrefab")).gameObject.SetActive(false);
+		var page = Get(Get(view, "gemListWindowPrefab"), "gemListPage");
+		var kind = Build<GemKindName>(((GameObject)Get(page, "gemsParent")).transform, "Kind0");
+		foreach (var back in new[] { "weaponGemIconBack", "armorGemIconBack" }) ((Component)Get(kind, back)).gameObject.AddComponent<GemIconBack>();
+		foreach (var tab in new[] { "weaponCategoryButton", "armorCategoryButton" }) Set(Get(page, tab), "enableSprite", Build<UISprite>((Component)Get(page, tab), "Enabled"));
+		var socket = Build<Inventory.SocketProfile>(((GameObject)Get(view, "socketsParent")).transform, "Socket0");
+		Build<UIIconSprite>(socket.Slot, "Icon");
+		Build<UISprite>(socket.Slot, "EffectSprite");
+		// Its attacher opens this view's gem list.
+		var attacher = Get(socket, "attacher");
+		Object.DestroyImmediate(((Component)Get(attacher, "receiver")).gameObject);
+		Set(attacher, "receiver", view);
 		// The detach dialog's payment views are one set, as its prefab holds them.
 		var dialog = (Inventory.GemDetachConfirmDialog)Get(view, "detachConfirmDialogPrefab");
 		var select = (Inventory.SelectMethodOfPaymentView)Get(dialog, "selectView");
@@ -158,26 +171,39 @@ public class SynthesisTests : EngineTest
 		return view;
 	}
 
-	// D9: the gem attach view sends the chosen gem for the item's socket (the screen darkens); the stand-in fits it and
-	// the reply puts it in the socket. The socket chosen, detaching paid in gold sends the removal; its reply empties it.
+	// D9: with the sword set in the gem attach view, the socket's attach opens the gem list, which lists the held shipped gem's kind
+	// by name; its kind and grade chosen, the profile's confirmation (a weapon gem fits the sword), answered yes, sends the gem for
+	// the item's socket (the screen darkens); the stand-in fits it and the reply puts it in the socket. The socket chosen,
+	// detaching paid in gold sends the removal; its reply empties it.
 	[Fact]
 	public void D9_AttachThenDetachGem()
 	{
-		t_ItemData helm = null;
-		var me = Enter(c => { helm = c.Give(1); c.Gems[5] = 1; }, typeof(ItemSrcDataLoader), typeof(MagicEffectLoader), typeof(AudioLoader), GemSources);
-		Items();
+		t_ItemData sword = null;
+		var gem = ShippedTables.Gem1.Value;
+		var me = Enter(c => { sword = c.Give(ShippedTables.Sword.Value); c.Gems[gem] = 1; }, typeof(ItemSrcDataLoader), typeof(MagicEffectLoader), typeof(AudioLoader), GemSources);
 		Dialogs();
+		Sounds();
 		var scene = Scene();
 		// Five bonus slots make it super rare, with one gem socket.
-		var item = new ItemInstance(new t_ItemData { m_uid = helm.m_uid, m_srcId = helm.m_srcId, m_equipmentSlots = Enumerable.Range(0, 5).Select(_ => new EquipmentSlot()).ToArray() });
+		var item = new ItemInstance(new t_ItemData { m_uid = sword.m_uid, m_srcId = sword.m_srcId, m_equipmentSlots = Enumerable.Range(0, 5).Select(_ => new EquipmentSlot()).ToArray() });
 		var view = GemView(item, scene);
-		var sender = (AttachInfoSender)Get(view, "sender");
-		(sender.ItemUid, sender.SocketNo) = (helm.m_uid, 0);
-		view.OnConfirmGem(new GemId(5));
+		view.GetType().GetMethod("RefreshBaseItem", Any).Invoke(view, new object[] { item });
+		EngineHost.Frame();
+		Click((Component)Get(view.GetComponentInChildren<Inventory.SocketProfile>(), "attacher"));
+		EngineHost.Frame();
+		var list = (Inventory.GemListWindow)Get(view, "gemListWindow");
+		var kind = list.GetComponentInChildren<GemKindName>();
+		Assert.Equal(ShippedTables.Messages[("GEM_", 0, 0, ShippedTables.GemKind.Value)], ((UISysFontLabel)Get(kind, "nameLabel")).Text);
+		Call(kind, "OnSelect", true);
+		Call(list.GetComponentInChildren<Inventory.GemGrade>(), "OnSelect", true);
+		var profile = (Inventory.GemProfile)Get(list, "gemProfile");
+		Frames(() => Get(profile, "currentSelectGem") != null);
+		Click((Component)Get(profile, "confirmButton"));
+		Click((Component)Get(Object.FindObjectOfType<Basic2ButtonDialog>(), "LeftButton"));
 		Assert.Equal(1, scene.Darken.Count);
 		Frames(() => scene.Darken.Count == 0);
-		Assert.Equal(5u, item.GemSockets.Single().gemId.Value);
-		lock (Game.Accounts) Assert.Equal((0u, 5u), (me.Gems[5], helm.m_gemSockets.Single().gemId.Value));
+		Assert.Equal(gem, item.GemSockets.Single().gemId.Value);
+		lock (Game.Accounts) Assert.Equal((0u, gem), (me.Gems[gem], sword.m_gemSockets.Single().gemId.Value));
 
 		var select = DetachDialog(view);
 		Click((Component)Get(select, "useGoldButton"));
@@ -186,7 +212,7 @@ public class SynthesisTests : EngineTest
 		Assert.Equal(1, scene.Darken.Count);
 		Frames(() => scene.Darken.Count == 0);
 		Assert.Empty(item.GemSockets);
-		lock (Game.Accounts) Assert.Empty(helm.m_gemSockets);
+		lock (Game.Accounts) Assert.Empty(sword.m_gemSockets);
 	}
 
 	// The item's socket chosen, the detach button opens the payment choice.
@@ -204,7 +230,7 @@ public class SynthesisTests : EngineTest
 	public void D9_DetachNeedsGoldSalvageNeedsPaidPoints()
 	{
 		t_ItemData helm = null;
-		var me = Enter(c => { helm = c.Give(1); helm.m_equipmentSlots = Enumerable.Range(0, 5).Select(_ => new EquipmentSlot()).ToArray(); helm.m_gemSockets = new[] { new GemSocket { itemUid = helm.m_uid, gemId = new GemId(5),
+		var me = Enter(c => { helm = c.Give(1); helm.m_equipmentSlots = Enumerable.Range(0, 5).Select(_ => new EquipmentSlot()).ToArray(); helm.m_gemSockets = new[] { new GemSocket { itemUid = helm.m_uid, gemId = ShippedTables.Gem1,
 			bonusEffect = new t_MagicEffect { m_uid = 1, m_id = new MagicEffectId(7) } } }; },
 			typeof(ItemSrcDataLoader), typeof(MagicEffectLoader), typeof(AudioLoader), GemSources);
 		Items();
@@ -236,21 +262,20 @@ public class SynthesisTests : EngineTest
 			Click((Component)Get(vc, points == 0 ? "buyVCCancelButton" : "executeButton"));
 		}
 		Frames(() => scene.Darken.Count == 0 && item.GemSockets.Count == 0);
-		lock (Game.Accounts) Assert.Equal((1u, 0), (me.Gems[5], Game.AccountOf(me).VLPoints));
+		lock (Game.Accounts) Assert.Equal((1u, 0), (me.Gems[ShippedTables.Gem1.Value], Game.AccountOf(me).VLPoints));
 	}
 
 	// Build for a script class the tests cannot name (internal).
 	static Component BuildOf(string type, Component parent, string name) =>
 		(Component)typeof(EngineTest).GetMethods(BindingFlags.Static | BindingFlags.NonPublic).Single(m => m.Name == "Build" && m.IsGenericMethod).MakeGenericMethod(Script(type)).Invoke(null, new object[] { parent, name, new string[0] });
 
-	// The operate window of held box 7 (its master data set), under the scene's anchor; its result window as the prefab holds it.
+	// The operate window of the held shipped box, under the scene's anchor; its result window as the prefab holds it.
 	Component OperateWindow(MainScene scene)
 	{
-		Set(TreasureBoxDataLoader.Instance, "m_TreasureBoxData", new Dictionary<TreasureBoxId, DropTreasureBoxCli> { { new TreasureBoxId(7), new DropTreasureBoxCli { m_TreasureBoxId = new TreasureBoxId(7) } } });
-		Set(TreasureBoxDataLoader.Instance, "m_CategorySetting", new Dictionary<TreasureBoxCategoryID, TreasureBoxCategorySettingCli> { { new TreasureBoxCategoryID(), new TreasureBoxCategorySettingCli() } });
 		var result = BuildOf("OpenTreasureBoxResultWindow", root.transform, "Result");
 		var row = (Component)Get(result, "ListItemPrefab");
 		var name = (GameObject)Get(row, "ItemName");
+		name.AddComponent<BoxCollider>();
 		Build<Transform>(name.transform, "Selected");
 		Build<UISprite>(name.transform, "Background");
 		Build<ItemNamePlate>(name.transform, "Label");
@@ -260,31 +285,34 @@ public class SynthesisTests : EngineTest
 			(b.target, b.label) = (Build<UISprite>(b, "Background"), Build<UISysFontLabel>(b, "TextLabel"));
 		var window = BuildOf("TreasureBoxOperateWindow", scene.Anchor, "Operate");
 		Set(window, "ResultWindow", result);
-		window.GetType().GetMethod("Setup").Invoke(window, new object[] { new TreasureBoxId(7), TreasureBoxDisplayData.GenerateTreasureBoxDisplayData(new TreasureBoxId(7), 2) });
+		window.GetType().GetMethod("Setup").Invoke(window, new object[] { ShippedTables.WoodenBox, TreasureBoxDisplayData.GenerateTreasureBoxDisplayData(ShippedTables.WoodenBox, 2) });
 		return window;
 	}
 
-	// D12: the operate window opens one of two held boxes (the screen darkens); the stand-in gives an item from it; the result
-	// lists it picked for sale (common, within the auto-select range); selling and closing sells it at its table price.
+	// D12: the operate window names the held shipped box and opens one of two (the screen darkens); the stand-in pays all the box
+	// holds, the sword and 500 gold, whose arrival the client shows; the result lists the sword picked for sale (common, within the
+	// auto-select range); selling and closing sells it at its table price.
 	[Fact]
 	public void D12_OpenTreasureBoxAndSellWhatCameOut()
 	{
-		var me = Enter(c => c.Boxes[7] = 2, typeof(ItemSrcDataLoader), typeof(AudioLoader), typeof(TreasureBoxDataLoader));
-		Game.TreasureBoxContents[7] = Helm;
-		Items();
+		var me = Enter(c => c.Boxes[Box] = 2, typeof(ItemSrcDataLoader), typeof(AudioLoader), typeof(TreasureBoxDataLoader), Script("CommodityDisplayDataLoader"));
+		Game.TreasureBoxContents[Box] = new[] { new t_Commodity { category = e_CommodityCategory.Equip, commodityId = ShippedTables.Sword.Value, num = 1 }, new t_Commodity { category = e_CommodityCategory.Money, num = 500 } };
 		Sounds();
 		var scene = Scene();
 		var window = OperateWindow(scene);
+		Assert.StartsWith(ShippedTables.Messages[("ITEM", 9, 1, 1)], ((UISysFontLabel)Get(window, "TreasureBoxName")).Text);
 		Click((Component)Get(window, "OpenOneBoxButton"));
 		Assert.Equal(1, scene.Darken.Count);
 		Frames(() => scene.Darken.Count == 0);
 		ulong got;
-		lock (Game.Accounts) { Assert.Equal(1u, me.Boxes[7]); got = me.Items.Single().m_uid; }
+		lock (Game.Accounts) { Assert.Equal((1u, 500ul), (me.Boxes[Box], me.Gold)); got = me.Items.Single().m_uid; }
+		Frames(() => COwnPlayerData.Instance.Money == 500);
 		var opened = scene.Anchor.GetComponentsInChildren<Window>().Single(w => w.GetType() == Get(window, "ResultWindow").GetType());
 		Click((Component)Get(opened, "SellAndCloseButton"));
 		Frames(() => scene.Darken.Count == 0);
-		lock (Game.Accounts) { Assert.Null(me.Item(got)); Assert.Equal(150ul, me.Gold); }
-		Frames(() => COwnPlayerData.Instance.Money == 150);
+		var gold = 500ul + Game.ItemTable[ShippedTables.Sword.Value].m_sell;
+		lock (Game.Accounts) { Assert.Null(me.Item(got)); Assert.Equal(gold, me.Gold); }
+		Frames(() => COwnPlayerData.Instance.Money == gold);
 	}
 
 	// D12: the operate window's selling button opens the box sale, which asks the price of the held boxes (300 for two,
@@ -292,8 +320,8 @@ public class SynthesisTests : EngineTest
 	[Fact]
 	public void D12_SellHeldTreasureBoxes()
 	{
-		var me = Enter(c => c.Boxes[7] = 2, typeof(ItemSrcDataLoader), typeof(AudioLoader), typeof(TreasureBoxDataLoader));
-		Game.TreasureBoxContents[7] = Helm;
+		var me = Enter(c => c.Boxes[Box] = 2, typeof(ItemSrcDataLoader), typeof(AudioLoader), typeof(TreasureBoxDataLoader));
+		Game.TreasureBoxContents[Box] = Helm;
 		Items();
 		Sounds();
 		var scene = Scene();
@@ -305,7 +333,7 @@ public class SynthesisTests : EngineTest
 		Assert.Equal("300", ((UISysFontLabel)Get(sale, "TreasureBoxPrice")).Text);
 		Click((Component)Get(sale, "sellingButton"));
 		Frames(() => scene.Darken.Count == 0);
-		lock (Game.Accounts) Assert.Equal((0u, 300ul), (me.Boxes[7], me.Gold));
+		lock (Game.Accounts) Assert.Equal((0u, 300ul), (me.Boxes[Box], me.Gold));
 		Frames(() => COwnPlayerData.Instance.Money == 300);
 		Frames(() => window == null);
 	}
@@ -316,13 +344,13 @@ public class SynthesisTests : EngineTest
 	public void D12_TreasureBoxContentsListed()
 	{
 		Enter(c => { }, typeof(ItemSrcDataLoader), typeof(ItemConstSrcDataLoader));
-		Game.TreasureBoxContents[7] = Helm;
+		Game.TreasureBoxContents[Box] = Helm;
 		Items();
 		var scene = Scene();
 		var list = Build<TreasureBoxContentsListWindow>(root.transform, "Contents");
 		Build<UISysFontLabel>((Component)Get(list, "choiceButton"), "label");
 		EngineHost.Frame();
-		list.SetUp(new TreasureBoxId(7), "Box");
+		list.SetUp(ShippedTables.WoodenBox, "Box");
 		Assert.Equal(1, scene.Darken.Count);
 		Frames(() => scene.Darken.Count == 0);
 		Assert.Equal(TreasureBoxContentsListWindow.ContentsType.Equipment, list.SelectContentsType);

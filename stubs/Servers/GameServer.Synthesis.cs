@@ -1,8 +1,8 @@
 // Stands in for the game server's synthesis, evolution, gem, storage and treasure-box requests, on the character's items.
 // Its own rules (the real ones read master tables): a material gives 10 × (its level + 1) exp, a level takes 100 exp;
 // synthesis and gem detach cost the gold the client shows (from the item and magic-effect tables and the common parameters);
-// evolution needs every material held; salvaging a gem takes 5 paid points; a treasure box yields one item of its contents per box,
-// in turn, and sells for what those items sell for (the item table's prices); a sale's money is pushed in the player's status.
+// evolution needs every material held; salvaging a gem takes 5 paid points; an opened treasure box pays all it holds, as a present
+// pays it, and a box sells for what its equipment sells for (the item table's prices); a sale's money is pushed in the player's status.
 // A box is confirmed once its category (BoxCategories) is looked at; items put in temporary storage are told until the notice is seen.
 using System.Collections.Generic;
 using System.Linq;
@@ -38,17 +38,15 @@ namespace Servers
 
 	public sealed partial class GameServer
 	{
-		/// <summary>Treasure boxes' categories, by box id.</summary>
-		public readonly Dictionary<uint, uint> BoxCategories = new Dictionary<uint, uint>();
+		/// <summary>Treasure boxes' categories, by box id (the shipped treasure-box setting's).</summary>
+		public readonly Dictionary<uint, uint> BoxCategories = Json("balanceTreasureBoxSetting/TreasureBoxSetting.json", d => d.RootElement.GetProperty("m_DropTreasureBoxes").EnumerateArray()
+			.ToDictionary(x => x.GetProperty("m_TreasureBoxId").GetProperty("Value").GetUInt32(), x => x.GetProperty("m_CategoryID").GetProperty("Value").GetUInt32())) ?? new Dictionary<uint, uint>();
 		const int StoragePointCost = 10, SalvagePointCost = 5;
-		/// <summary>What each treasure box (by id) holds; opening one gives its items in turn.</summary>
+		/// <summary>What each treasure box (by id) holds; opening one pays it all.</summary>
 		public readonly Dictionary<uint, t_Commodity[]> TreasureBoxContents = new Dictionary<uint, t_Commodity[]>();
 
-		/// <summary>The equipment a box holds, which opening gives in turn.</summary>
-		t_Commodity[] Inside(uint box) { return TreasureBoxContents.GetValueOrDefault(box)?.Where(x => x.category == e_CommodityCategory.Equip).ToArray() ?? new t_Commodity[0]; }
-
-		/// <summary>What n boxes of a kind sell for: the items opening them all gives.</summary>
-		uint BoxesPrice(uint box, uint n) { var inside = Inside(box); return (uint)Enumerable.Range(0, inside.Length == 0 ? 0 : (int)n).Sum(k => SellPrice(inside[k % inside.Length].commodityId)); }
+		/// <summary>What n boxes of a kind sell for: the equipment opening them all gives.</summary>
+		uint BoxesPrice(uint box, uint n) { return n * (uint)(TreasureBoxContents.GetValueOrDefault(box)?.Where(x => x.category == e_CommodityCategory.Equip).Sum(x => SellPrice(x.commodityId) * x.num) ?? 0); }
 
 		static readonly int synthesisHandlers = Register(
 			(P.E_PROTOCOL_GmsvRunSynthesisRequest, (g, l, a, c, b) =>
@@ -164,11 +162,12 @@ namespace Servers
 			{
 				var r = GmsvOpenTreasureBoxRequest.Unpack(b);
 				var id = r.m_TreasureBoxId.Value;
-				var inside = g.Inside(id);
+				var inside = g.TreasureBoxContents.GetValueOrDefault(id) ?? new t_Commodity[0];
 				var n = c != null && inside.Length > 0 && c.Boxes.GetValueOrDefault(id) >= r.m_Num ? r.m_Num : 0;
 				if (n > 0) c.Boxes[id] -= n;
-				var got = Enumerable.Range(0, (int)n).Select(k => c.Give(inside[(c.Boxes[id] + k) % inside.Length].commodityId)).Select(i => new GotTreasure { itemUID = i.m_uid, price = g.SellPrice(i.m_srcId.Value),
-					commodity = new t_Commodity { category = e_CommodityCategory.Equip, commodityId = i.m_srcId.Value, num = 1 } }).ToArray();
+				var paid = Enumerable.Repeat(inside, (int)n).SelectMany(x => x).ToArray();
+				var uids = g.PayOut(l, c, paid);
+				var got = paid.Select((x, k) => new GotTreasure { itemUID = uids[k], price = x.category == e_CommodityCategory.Equip ? g.SellPrice(x.commodityId) : 0, commodity = x }).ToArray();
 				g.Reply(l, P.E_PROTOCOL_GmsvGetTreasureBoxInItem, new GmsvGetTreasureBoxInItem { m_TreasureBoxId = r.m_TreasureBoxId, m_OpenNum = n, m_CreatedItemData = got }.Pack());
 			}),
 			(P.E_PROTOCOL_GmsvSellOrGetTreasureRequest, (g, l, a, c, b) =>

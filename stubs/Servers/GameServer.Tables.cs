@@ -1,9 +1,10 @@
 // Stands in for the game server's master tables: the shipped ones beside the program (AssetBundles/, as the client's loaders
-// read them): items by master id, skills by id, the classes' skill trees, magic effects, the common parameters, the area maps (and the dungeons: GameServer.Dungeon). A test may add to them.
+// read them): items by master id, skills by id, the classes' skill trees, magic effects, the common parameters, the area maps (and the dungeons: GameServer.Dungeon), the treasure boxes' categories. A test may add to them.
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Text.Json;
 using SolteRex;
 
 namespace Servers
@@ -22,6 +23,12 @@ namespace Servers
 		{
 			var f = Path.Combine(AppContext.BaseDirectory, "AssetBundles", asset + ".CSerializableScript");
 			return File.Exists(f) ? unpack(File.ReadAllBytes(f)) : null;
+		}
+
+		static T Json<T>(string asset, Func<JsonDocument, T> read) where T : class
+		{
+			var f = Path.Combine(AppContext.BaseDirectory, "AssetBundles", asset);
+			return File.Exists(f) ? read(JsonDocument.Parse(File.ReadAllText(f))) : null;
 		}
 
 		double Parameter(e_CommonParameter_Float f) { return (int)f < parameters.FloatParameters.Length ? parameters.FloatParameters[(int)f] : 0; }
