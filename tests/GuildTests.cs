@@ -526,7 +526,7 @@ public class GuildTests : EngineTest
 	}
 
 	// A paged list as its prefab holds it: the parts it finds by name added.
-	static UIPageScrollList PageList(UIPageScrollList scroll)
+	internal static UIPageScrollList PageList(UIPageScrollList scroll)
 	{
 		foreach (var b in new[] { "PrevButton", "NextButton" }) At<Transform>(scroll.GetComponentsInChildren<UIPageControlPanel>(true)[0], b);
 		At<Transform>(scroll, "VoidArea");

@@ -42,16 +42,38 @@ public class SynthesisTests : EngineTest
 
 	static readonly uint Box = ShippedTables.WoodenBox.Value;
 
-	// D12: the held and dropped treasure-box caches fill from the character's boxes. Once the held box's category (the shipped 0)
-	// is looked at, the box loads confirmed.
+	// D12: the held and dropped treasure-box caches fill from the character's boxes. The treasure-box window lists the held
+	// shipped box by name under its category (the shipped 0); once that category is chosen, the box loads confirmed.
 	[Fact]
 	public void D12_TreasureBoxCachesLoadHeldAndDropped()
 	{
-		Enter(c => { c.Boxes[Box] = 3; c.Dropped[ShippedTables.SilverBox.Value] = 1; });
+		Enter(c => { c.Boxes[Box] = 3; c.Dropped[ShippedTables.SilverBox.Value] = 1; }, typeof(TreasureBoxDataLoader));
 		Assert.Equal(Tuple.Create(3u, false), Run(HavingTreasureBoxCache.Load(true)).havingTreasureBoxes.GetTreasureBoxesContainsConfirmed()[ShippedTables.WoodenBox]);
 		Assert.Equal(1u, Run(DroppedTreasureBoxCache.Load(true)).droppedTreasureBoxes.GetTreasureBoxes()[ShippedTables.SilverBox]);
-		CGmClCli.Instance.sendGmsvTreasureBoxConfirmedCategory(new GmsvTreasureBoxConfirmedCategory { m_categoryId = new TreasureBoxCategoryID() });
+		var scene = Scene();
+		var window = BoxWindow(scene);
+		UISysFontLabel name = null;
+		Frames(() => (name = ((Component)Get(window, "TreasureBoxList")).GetComponentsInChildren<UISysFontLabel>().SingleOrDefault(l => l.name == "Name")) != null && scene.Darken.Count == 0);
+		Assert.StartsWith(ShippedTables.Messages[("ITEM", 9, 1, 1)], name.Text);
+		Click((Component)Get(((Component)Get(window, "CategoryButtonList")).GetComponentsInChildren<TreasureBoxCategoryButton>().Single(), "icon"));
 		Assert.Equal(Tuple.Create(3u, true), Run(HavingTreasureBoxCache.Load(true)).havingTreasureBoxes.GetTreasureBoxesContainsConfirmed()[ShippedTables.WoodenBox]);
+	}
+
+	// The treasure-box window as the main scene opens it under its anchor: its lists' page parts, its sort button's label, its row's
+	// labels and icon collider, as the prefabs hold them.
+	Component BoxWindow(MainScene scene)
+	{
+		var holder = new GameObject("Boxes");
+		holder.SetActive(false);
+		holder.transform.parent = scene.Anchor.transform;
+		var window = Build<TreasureBoxWindow>(holder.transform, "TreasureBoxWindow");
+		Build<UISysFontLabel>((Component)Get(window, "LevelSortButton"), "TextLabel");
+		foreach (var list in new[] { "TreasureBoxList", "CategoryButtonList" }) GuildTests.PageList((UIPageScrollList)Get(window, list));
+		var row = (Component)Get(window, "TreasureBoxListItemPrefab");
+		foreach (var label in new[] { "Name", "Number" }) Build<UISysFontLabel>((Component)Get(row, "OperateWindowOpenButton"), label);
+		((Component)Get(row, "iconButton")).gameObject.AddComponent<BoxCollider>();
+		holder.SetActive(true);
+		return window;
 	}
 
 	// D9: the gem list comes from the character's gems (a gem of none held is left out), each with its shipped source and
@@ -289,7 +311,7 @@ public class SynthesisTests : EngineTest
 		return window;
 	}
 
-	// D12: the operate window names the held shipped box and opens one of two (the screen darkens); the stand-in pays all the box
+	// D12: the operate window opens one of two held shipped boxes (the screen darkens); the stand-in pays all the box
 	// holds, the sword and 500 gold, whose arrival the client shows; the result lists the sword picked for sale (common, within the
 	// auto-select range); selling and closing sells it at its table price.
 	[Fact]
@@ -300,7 +322,6 @@ public class SynthesisTests : EngineTest
 		Sounds();
 		var scene = Scene();
 		var window = OperateWindow(scene);
-		Assert.StartsWith(ShippedTables.Messages[("ITEM", 9, 1, 1)], ((UISysFontLabel)Get(window, "TreasureBoxName")).Text);
 		Click((Component)Get(window, "OpenOneBoxButton"));
 		Assert.Equal(1, scene.Darken.Count);
 		Frames(() => scene.Darken.Count == 0);
