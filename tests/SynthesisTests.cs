@@ -29,16 +29,8 @@ public class SynthesisTests : EngineTest
 
 	ItemInstanceSlot Slot(ItemInstance item) { var s = Make<ItemInstanceSlot>(); Set(s, "item", item); return s; }
 
-	// The item table with master id 1, a helm that sells for 150, on the client and the server.
-	void Items()
-	{
-		var helm = new t_ItemSrcData { m_id = new ItemSrcId(1), m_category = (ushort)e_ItemCategory.Helm, m_sell = 150 };
-		typeof(ItemSrcDataLoader).GetProperty("Table").SetValue(ItemSrcDataLoader.Instance, new Dictionary<ItemSrcId, ItemSrc> { { helm.m_id, new ItemSrc(helm) } });
-		lock (Game.Accounts) Game.ItemTable[1] = helm;
-	}
-
-	// A box on the stand-in holding the helm.
-	static readonly t_Commodity[] Helm = { new t_Commodity { category = e_CommodityCategory.Equip, commodityId = 1, num = 1 } };
+	// A box on the stand-in holding the shipped helm.
+	static readonly t_Commodity[] Helm = { new t_Commodity { category = e_CommodityCategory.Equip, commodityId = ShippedTables.Helm.Value, num = 1 } };
 
 	static readonly uint Box = ShippedTables.WoodenBox.Value;
 
@@ -98,8 +90,7 @@ public class SynthesisTests : EngineTest
 	public void D7_SynthesizeThenAbortedWithUsedMaterial()
 	{
 		t_ItemData b = null, m = null;
-		var me = Enter(c => { b = c.Give(1); m = c.Give(1, 9); }, typeof(ItemSrcDataLoader));
-		Items();
+		var me = Enter(c => { b = c.Give(ShippedTables.Helm.Value); m = c.Give(ShippedTables.Helm.Value, 9); }, typeof(ItemSrcDataLoader));
 		var scene = Scene();
 		var view = Make<Inventory.SynthesisView>();
 		Set(view, "darken", scene.Darken);
@@ -257,10 +248,9 @@ public class SynthesisTests : EngineTest
 	public void D9_DetachNeedsGoldSalvageNeedsPaidPoints()
 	{
 		t_ItemData helm = null;
-		var me = Enter(c => { helm = c.Give(1); helm.m_equipmentSlots = Enumerable.Range(0, 5).Select(_ => new EquipmentSlot()).ToArray(); helm.m_gemSockets = new[] { new GemSocket { itemUid = helm.m_uid, gemId = ShippedTables.Gem1,
+		var me = Enter(c => { helm = c.Give(ShippedTables.Helm.Value); helm.m_equipmentSlots = Enumerable.Range(0, 5).Select(_ => new EquipmentSlot()).ToArray(); helm.m_gemSockets = new[] { new GemSocket { itemUid = helm.m_uid, gemId = ShippedTables.Gem1,
 			bonusEffect = new t_MagicEffect { m_uid = 1, m_id = new MagicEffectId(7) } } }; },
 			typeof(ItemSrcDataLoader), typeof(MagicEffectLoader), typeof(AudioLoader), GemSources);
-		Items();
 		Dialogs();
 		Sounds();
 		var scene = Scene();
@@ -341,26 +331,26 @@ public class SynthesisTests : EngineTest
 		Frames(() => COwnPlayerData.Instance.Money == gold);
 	}
 
-	// D12: the operate window's selling button opens the box sale, which asks the price of the held boxes (300 for two,
-	// each holding a helm that sells for 150) and sells them all; the operate window closes.
+	// D12: the operate window's selling button opens the box sale, which asks the price of the held boxes (two, each
+	// holding the shipped helm, at its price) and sells them all; the operate window closes.
 	[Fact]
 	public void D12_SellHeldTreasureBoxes()
 	{
 		var me = Enter(c => c.Boxes[Box] = 2, typeof(ItemSrcDataLoader), typeof(AudioLoader), typeof(TreasureBoxDataLoader));
 		Game.TreasureBoxContents[Box] = Helm;
-		Items();
 		Sounds();
 		var scene = Scene();
 		var window = OperateWindow(scene);
+		var price = 2ul * Game.ItemTable[ShippedTables.Helm.Value].m_sell;
 		var button = (Component)Get(window, "openTreasureBoxSellingWindowButton");
 		Click((Component)Get(button, "OpenWindowButton"));
 		Frames(() => scene.Darken.Count == 0);
 		var sale = scene.Anchor.GetComponentsInChildren<TreasureBoxSellingWindow>().Single(x => x.transform.parent == scene.Anchor.transform);
-		Assert.Equal("300", ((UISysFontLabel)Get(sale, "TreasureBoxPrice")).Text);
+		Assert.Equal(price.ToString(), ((UISysFontLabel)Get(sale, "TreasureBoxPrice")).Text);
 		Click((Component)Get(sale, "sellingButton"));
 		Frames(() => scene.Darken.Count == 0);
-		lock (Game.Accounts) Assert.Equal((0u, 300ul), (me.Boxes[Box], me.Gold));
-		Frames(() => COwnPlayerData.Instance.Money == 300);
+		lock (Game.Accounts) Assert.Equal((0u, price), (me.Boxes[Box], me.Gold));
+		Frames(() => COwnPlayerData.Instance.Money == price);
 		Frames(() => window == null);
 	}
 
@@ -371,7 +361,6 @@ public class SynthesisTests : EngineTest
 	{
 		Enter(c => { }, typeof(ItemSrcDataLoader), typeof(ItemConstSrcDataLoader));
 		Game.TreasureBoxContents[Box] = Helm;
-		Items();
 		var scene = Scene();
 		var list = Build<TreasureBoxContentsListWindow>(root.transform, "Contents");
 		Build<UISysFontLabel>((Component)Get(list, "choiceButton"), "label");
