@@ -230,6 +230,8 @@ public static class StartHost
 		var g = Obj(anchor, "MainMenu", typeof(TweenPosition), typeof(BoxCollider));
 		var menu = g.AddComponent<CMainMenu>();
 		var guide = Obj(g, "Guide", typeof(Guide), typeof(GuideAnimation), typeof(TweenPosition));
+		// The guide's slide tells its animation when it ends.
+		Set(guide.GetComponent<TweenPosition>(), "eventReceiver", guide, "callWhenFinished", "Finish");
 		Obj(g, "GuideSlidePosition");
 		var guideButton = Obj(guide, "GuideButton", typeof(BoxCollider), typeof(UILabelButton));
 		Obj(guideButton, "Background");

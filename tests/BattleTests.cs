@@ -31,13 +31,17 @@ public class BattleTests : EngineTest
 	}
 
 	// B1: after the warp the server's appear builds the own player (its model from the skeleton's bundle, its name plate
-	// on the skeleton's gauge point).
+	// on the skeleton's gauge point). It holds nothing, as a new character does: holding the attack button sends the
+	// unarmed attack, whose hit (the level's 1) shows in the monster's HP.
 	[Fact]
 	public void B1_OwnPlayerLoads()
 	{
-		Enter(OwnPlayerLoaders);
-		OwnPlayer(Scene(), cam);
-		Assert.Equal("Head_gage", CharManager.Instance.OwnPlayer.OverheadPanel.transform.parent.name);
+		var me = Enter(OwnPlayerLoaders);
+		var (player, buttons, monster) = Fight(me, Scene(), false);
+		Assert.Equal("Head_gage", player.OverheadPanel.transform.parent.name);
+		var attack = buttons.transform.Find("AttackButton").gameObject;
+		UIClickListener.Get(attack).onPress(attack, true);
+		Frames(() => monster.Status.NowHP == 19);
 	}
 
 	// A prefab (an asset: it does not wake) of T as Build makes it, filled further.
@@ -147,8 +151,8 @@ public class BattleTests : EngineTest
 		return ((GameObject)Resources.Load(name)).GetComponent(t);
 	}
 
-	// B4: an entry into the shipped wave dungeon loads the main scene as the example holds it: the dungeon's title shows and its
-	// wave controller listens. The server's next wave counts down and shows its banner; a fall opens the resurrection window
+	// B4: an entry into the shipped wave dungeon loads the main scene as the example holds it: the dungeon's title shows (the
+	// stage entered of its one: 1/1) and its wave controller listens. The server's next wave counts down and shows its banner; a fall opens the resurrection window
 	// (no ticket: its button is off); paying with points asks the server, whose answer ends the darkening, and the revival closes
 	// it. A banner while the window is open is dropped. The mission's end closes the next fall's window, and its failed effect ends
 	// in the game-over window, whose button opens the wave result window.
@@ -163,6 +167,10 @@ public class BattleTests : EngineTest
 		CGmClCli.Instance.sendGmsvDungeonLobbyEntryRequest(new GmsvDungeonLobbyEntryRequest { m_dungeonId = new DungeonId(ShippedTables.WaveDungeon) });
 		Frames(() => MainScene.Instance != null && MainScene.Instance.Anchor.GetComponentsInChildren<UIBaseAnimationEventHandler>().Any(e => e.name == "UIBaseAnimationEventHandler(Clone)"));
 		var main = MainScene.Instance;
+		// The title's clip makes its texts as its events do: the dungeon's name, then the stage line.
+		var title = main.Anchor.GetComponentsInChildren<UIBaseAnimationEventHandler>().Single(e => e.name == "UIBaseAnimationEventHandler(Clone)");
+		foreach (var e in new[] { "AnimationEvent_MakeText", "AnimationEvent_DeleteText", "AnimationEvent_MakeText" }) Call(title, e);
+		Assert.Equal("ステージ 1/1", ((UISysFontLabel)Get(title, "childText")).Text);
 		var bannerType = typeof(MainScene).Assembly.GetType("WaveBanner");
 		Component Banner() => main.Anchor.GetComponentsInChildren<MonoBehaviour>().FirstOrDefault(x => x.GetType() == bannerType);
 
@@ -269,13 +277,13 @@ public class BattleTests : EngineTest
 		return main.VirtualStick;
 	}
 
-	// B1 (entered with OwnPlayerLoaders): the own player with the sword and the thrust in its first skill slot, on the town's
-	// field, with the main scene's stick, arrows, effects and damage text, and its action buttons awake as the
+	// B1 (entered with OwnPlayerLoaders): the own player (armed: with the sword) and the thrust in its first skill slot, on the
+	// town's field, with the main scene's stick, arrows, effects and damage text, and its action buttons awake as the
 	// Main scene holds them (the attack button, the slot toggle, the skill buttons with icon and cooldown); a monster of
 	// 20 HP giving 150 exp beside it.
-	(COwnPlayer, ActionButton, CChar) Fight(Chara me, MainScene main)
+	(COwnPlayer, ActionButton, CChar) Fight(Chara me, MainScene main, bool armed = true)
 	{
-		lock (Game.Accounts) { me.Worn[me.Give(ShippedTables.Sword.Value).m_uid] = 3; me.Skills[ShippedTables.ThrustGroup.Value] = 1; me.SkillSlots = new[] { ShippedTables.ThrustGroup }; }
+		lock (Game.Accounts) { if (armed) me.Worn[me.Give(ShippedTables.Sword.Value).m_uid] = 3; me.Skills[ShippedTables.ThrustGroup.Value] = 1; me.SkillSlots = new[] { ShippedTables.ThrustGroup }; }
 		Field(main);
 		Build<CharacterArrowController>(cam.transform, "CharacterArrowController");
 		Build<EffectGenerator>(cam.transform, "EffectGenerator");

@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using System.Linq;
 using SolteRex;
 using UnityEngine;
@@ -25,20 +24,16 @@ public class EnumTests : EngineTest
 	}
 
 	// E4: the own player's total status (what the HP/MP gauges and the status window read) puts the class table's HP, MP
-	// and STR in MaxHP/MaxMP/Str, and runs the affect table's magic effects (the unarmed attack row as the sword's).
+	// and STR (the shipped Fighter's at level 1) in MaxHP/MaxMP/Str, and runs the affect table's magic effects (with
+	// nothing in hand, the unarmed attack's).
 	[Fact]
 	public void TotalStatusFillsDeclaredStats()
 	{
 		Enter(OwnPlayerLoaders.Append(typeof(ClassStatusLoader)).ToArray());
 		var main = WindowScene();
 		OwnPlayer(main, main.gameObject);
-		var own = COwnPlayerData.Instance;
-		var rows = new t_PlayerStatusTable { m_aData = new[] { new t_PlayerStatusTableOne { m_lv = new CharacterLevel(own.Lv), m_hp = 120, m_mana = 30, m_str = 7 } } };
-		Set(PlayerStatusLoader.Instance, "table", new Dictionary<ValueWrapper<e_Class>, PlayerStatusTable> { { (ValueWrapper<e_Class>)own.PlayerClass, new PlayerStatusTable(rows) } });
-		var attacks = (Dictionary<CombinationAttackId, CombinationAttackSrc>)Get(CombinationAttackLoader.Instance, "table");
-		attacks[new CombinationAttackId(0, 1, 1)] = attacks[ShippedTables.SwordAttack];
-		var status = own.TotalStatus;
-		Assert.Equal(new[] { 120.0, 30, 7 }, new[] { status.MaxHP, status.MaxMP, status.Str });
+		var status = COwnPlayerData.Instance.TotalStatus;
+		Assert.Equal(new[] { 100.0, 50, 10 }, new[] { status.MaxHP, status.MaxMP, status.Str });
 	}
 
 	// A8: the character select lists a Mage with the class icon and colour of the magician family (slot 3, blue), keyed

@@ -18,17 +18,24 @@ public class GrowthTests : EngineTest
 
 	static ushort[] Nos(System.Collections.Generic.IEnumerable<QuestNo> list) { return list.Select(q => q.Value).ToArray(); }
 
-	// K1 (and E4): the quest caches fill from the server; accept, abandon and reward (as QuestWindow sends them) move a
-	// quest between them (an accepted quest's list row offers abandoning); accepting over the limit is refused and leaves
-	// the caches as they were; the reward's money reaches the own player's status, which keeps the character's experience.
+	// K1 (and E4): the quest caches fill from the server, and the main scene's quest window lists the shipped quests by their
+	// names, the first selected; accept, abandon and reward (as QuestWindow sends them) move a quest between the caches (an
+	// accepted quest's list row offers abandoning); accepting over the limit is refused and leaves the caches as they were;
+	// the reward's money reaches the own player's status, which keeps the character's experience.
 	[Fact]
 	public void K1_QuestsAcceptAbandonRewardThroughCaches()
 	{
-		var me = Enter();
+		var me = Enter(typeof(QuestDataLoader));
 		var acceptable = Run(AcceptableQuestCache.Load());
 		var accepted = Run(AcceptedQuestCache.Load());
 		var completed = Run(CompletedQuestCache.Load());
 		Assert.Equal(new ushort[] { 1, 2, 3 }, Nos(acceptable.AcceptableQuestList));
+		var main = WindowScene();
+		scene = main.gameObject;
+		Set(main, "_questWindow", QuestWindowPrefab());
+		var window = main.OpenQuestWindow();
+		Frames(() => window.GetComponentsInChildren<QuestItem>().Length == 3 && ((UISysFontLabel)Get(window, "m_QuestName")).Text == "スライム退治");
+		Assert.Equal(new[] { "スライム退治", "新人サポート", "宝箱を開けよう" }, window.GetComponentsInChildren<QuestItem>().Select(i => ((UISysFontLabel)Get(i, "m_TitleLabel")).Text));
 
 		CGmClCli.Instance.sendGmsvAcceptQuest(new GmsvAcceptQuest { questNo = new QuestNo(1) });
 		CGmClCli.Instance.sendGmsvAcceptQuest(new GmsvAcceptQuest { questNo = new QuestNo(2) });
@@ -62,9 +69,38 @@ public class GrowthTests : EngineTest
 		Assert.Equal(40u, COwnPlayerData.Instance.NowExp);
 	}
 
+	// The quest window as its prefab holds it (an asset: it does not wake): its paged list (five a page) with the parts it finds by name,
+	// its rows (their background), its detail's table and reward rows (a label and an item slot with the parts it finds), the rest filled.
+	static QuestWindow QuestWindowPrefab()
+	{
+		EngineHost.RegisterAsset("QuestItem", () => { var i = Build<QuestItem>(null, "QuestItem"); Build<UIStateSprite>(i, "Background"); return i.gameObject; });
+		EngineHost.RegisterAsset("QuestWindow", () =>
+		{
+			var w = Build<QuestWindow>(null, "QuestWindow");
+			var list = (UIPageScrollList)Get(w, "m_QuestScrollList");
+			Set(list, "_maxPerPage", 5);
+			foreach (var b in new[] { "PrevButton", "NextButton" }) Build<Transform>(list.GetComponentInChildren<UIPageControlPanel>(), b);
+			Build<Transform>(list, "VoidArea");
+			Build<UIGrid>(list.GetComponentInChildren<UIDraggablePanel>(), "Grid");
+			foreach (var f in new[] { "m_QuestListItemPrefab", "m_EndedQuestListItemPrefab" }) Set(w, f, Resources.Load("QuestItem"));
+			var detail = (QuestDetailItem)Get(w, "m_QuestDetailItem");
+			detail.gameObject.AddComponent<UITable>();
+			foreach (var row in new[] { detail.m_RewardMoney, detail.m_RewardItem })
+			{
+				Part<UISysFontLabel>(row, "Label");
+				var slot = Build<ItemSlot>(row.transform, "ItemSlot").gameObject;
+				Part<UIIconSprite>(slot, "icon");
+				Part<UIStateSprite>(slot, "rarityIcon").gameObject.AddComponent<RarityIcon>();
+				Part<UISprite>(slot, "fading_red");
+			}
+			return w.gameObject;
+		});
+		return ((GameObject)Resources.Load("QuestWindow")).GetComponent<QuestWindow>();
+	}
+
 	// K2 and E4: a tutorial's completion report sets the player flag the tutorials' table pairs with it (of another
-	// name), which reaches the own player's flag memory that the tutorials ask. The treasure tutorial's quest, accepted
-	// on the tutorial's request, reaches the accepted-quest cache.
+	// name), which reaches the own player's flag memory that the tutorials ask. The treasure tutorial's quest (the shipped
+	// quest 3), accepted on the tutorial's request, reaches the accepted-quest cache.
 	[Fact]
 	public void K2_TutorialReportSetsPairedFlagAndAcceptsQuest()
 	{
@@ -75,7 +111,6 @@ public class GrowthTests : EngineTest
 		Assert.False(TutorialFactory.IsPlayerFlag(PlayerFlag.completeDungeonTutorial));
 
 		var accepted = Run(AcceptedQuestCache.Load());
-		lock (Game.Accounts) Game.QuestNos[TutorialConfig.treasureBoxQuest.Value] = 3;
 		CGmClCli.Instance.sendGmsvAutomaticallyAcceptQuestByTutorial(new GmsvAutomaticallyAcceptQuestByTutorial { questId = TutorialConfig.treasureBoxQuest });
 		Frames(() => accepted.AcceptedQuestList.Count == 1);
 		Assert.Equal(new ushort[] { 3 }, Nos(accepted.AcceptedQuestList));

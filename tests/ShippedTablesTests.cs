@@ -214,6 +214,13 @@ public static partial class ShippedTables
 		{ ("SYS2", 2, 2, 10001), "クエストを受けられませんでした。" },
 		{ ("SYSM", 10, 10, 10), "{0}の{1}" },
 		{ ("SYSM", 10, 10, 11), "{0}" },
+		// The shipped quests' names and comments (QuestDataLoader: QEST and QESC by the quest's id).
+		{ ("QEST", 1, 1, 2), "スライム退治" },
+		{ ("QESC", 1, 1, 2), "フィールドのスライムを倒そう。" },
+		{ ("QEST", 1, 1, 3), "新人サポート" },
+		{ ("QESC", 1, 1, 3), "新人冒険者への支援を受け取ろう。" },
+		{ ("QEST", 1, 1, 4), "宝箱を開けよう" },
+		{ ("QESC", 1, 1, 4), "手に入れた宝箱を開けてみよう。" },
 		// PvP: moving to the party lobby (PVPMapSelect), watching failures (MainSceneReception).
 		{ ("PVP_", 3, 2, 1), "パーティロビー" },
 		{ ("PVP_", 3, 2, 2), "パーティロビーへ移動しますか？" },
@@ -1300,9 +1307,9 @@ public static partial class ShippedTables
 		yield return Script("ModelEffectLoader/ModelEffect", new t_ModelEffectHeader().Pack());
 		yield return Script("NaviLoader/Navi", new t_NaviDataHeaderCli().Pack());
 		yield return Script("ParticleEffectLoader/ParticleEffect", new t_ParticleEffectHeader().Pack());
-		yield return ("PlayerStatusLoader/PlayerStatus.bytes", new t_PlayerStatusTableHeader().Pack());
+		yield return ("PlayerStatusLoader/PlayerStatus.bytes", PlayerStatus().Pack());
 		yield return Text("PvPScheduleLoader/PvPSchedule.txt", Convert.ToBase64String(PvPSchedule().Pack()));
-		yield return ("QuestDataLoader/QuestData.bytes", new CQuestDataHeaderCli().Pack());
+		yield return ("QuestDataLoader/QuestData.bytes", Quests().Pack());
 		yield return Script("SystemSe/RaidAchievementSourceTable", RaidAchievements().Pack());
 		yield return Script("001_000_00016/RaidKeySource", RaidKeys().Pack());
 		yield return Script("001_000_00017/RaidSeason", RaidSeasons().Pack());
@@ -1455,7 +1462,8 @@ public static partial class ShippedTables
 	public static readonly MulId FirstArea = new MulId(1, 1, 0), AreaIcon = new MulId(6, 1, 1);
 
 	/// <summary>The dungeons: a wave dungeon (5 waves, 3 falls) in a normal group (1) and a normal one in a challenge
-	/// group (2), each 10 stamina, open all day, each a stage on the dungeon map (the town's ground), where entering warps.</summary>
+	/// group (2), each 10 stamina, open all day, each of one stage (stage 1; stage_num, which the title shows one higher, 0) on the
+	/// dungeon map (the town's ground), where entering warps.</summary>
 	public const uint WaveDungeon = 5, NormalDungeon = 6, DungeonMapId = 100;
 
 	/// <summary>The areas: the first area (the town, from which the battle field follows: 10 stamina, open to all), the
@@ -1495,7 +1503,7 @@ public static partial class ShippedTables
 
 	static t_DungeonData Dungeon(uint id, uint group, e_DungeonMode mode)
 	{
-		return new t_DungeonData { id = new DungeonId(id), group_id = new DungeonGroupId(group), name = new MessageDataId(0, 1, id), mode = (byte)mode, stamina = 10, stage_num = 1,
+		return new t_DungeonData { id = new DungeonId(id), group_id = new DungeonGroupId(group), name = new MessageDataId(0, 1, id), mode = (byte)mode, stamina = 10,
 			fixed_stages = new[] { new t_FixedStage { stage = 1, map_id = new MapId(DungeonMapId) } }, last_map_id = new MapId(DungeonMapId),
 			wave_count = mode == e_DungeonMode.WAVE ? 5u : 0, max_deaths = mode == e_DungeonMode.WAVE ? 3u : 0 };
 	}
@@ -1524,7 +1532,8 @@ public static partial class ShippedTables
 
 	public static t_CombinationAttackHeader Combinations()
 	{
-		return new t_CombinationAttackHeader { m_aData = new[] { new t_CombinationAttack { m_mId = SwordAttack, m_aCombination = new[] { Slash } } } };
+		return new t_CombinationAttackHeader { m_aData = new[] { new t_CombinationAttack { m_mId = SwordAttack, m_aCombination = new[] { Slash } },
+			new t_CombinationAttack { m_mId = UnarmedAttack, m_aCombination = new[] { Punch } } } };
 	}
 
 	/// <summary>The fighter's skill tree: two active groups, each learnt for a point, their steps' comments in SKIC (group, 0,
@@ -1545,6 +1554,7 @@ public static partial class ShippedTables
 		var sword = 1u << ((int)e_WeaponType.Sword - 1);
 		return new t_SkillSrcDataCliHeader { m_aData = new[] {
 			new t_SkillSrcDataCli { m_id = Slash, m_length = 0.5, m_cancel_timing = 0.3, m_suitableEquipDetail = sword },
+			new t_SkillSrcDataCli { m_id = Punch, m_length = 0.5, m_cancel_timing = 0.3, m_suitableEquipDetail = uint.MaxValue },
 			new t_SkillSrcDataCli { m_id = Thrust, m_commentId = new MessageDataId(Thrust.Value), m_mp = 10, m_coolTime = 5, m_length = 0.5, m_cancel_timing = 0.3, m_combinationPriority = 1, m_suitableEquipDetail = sword },
 			new t_SkillSrcDataCli { m_id = Sweep, m_commentId = new MessageDataId(Sweep.Value), m_mp = 15, m_coolTime = 8, m_length = 0.5, m_cancel_timing = 0.3, m_combinationPriority = 1, m_suitableEquipDetail = sword } } };
 	}

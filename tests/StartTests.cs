@@ -10,7 +10,7 @@ using Xunit;
 using Object = UnityEngine.Object;
 
 // The start jobs (A1-A11), M9, L3's device token and review prompt, L4's debug commands and ping overlay,
-// K3's opening movie, and in the example's town L1's settings, L2's pages, J1's gacha tutorial and the dungeon window's tutorial, through
+// K3's opening movie, and in the example's town L1's settings, L2's pages, J1's gacha tutorial, the dungeon window's tutorial and F9's guide, through
 // the game's own client against the stand-ins; one taken-name mistake.
 [Collection("Engine")]
 public class StartTests : EngineTest
@@ -286,6 +286,38 @@ public class StartTests : EngineTest
 		WebWindow page = null;
 		Frames(() => (page = Object.FindObjectOfType<WebWindow>()) != null);
 		Assert.Equal((new URIResourceLoader().GetURI("HelpURI", null), 0), (page.Uri, reports));
+	}
+
+	// F9: in the example's town the guide lists what the character has waiting and slides in; once its slide ends the guide button
+	// takes taps again, and (the world guide's flag set, as the guide menu's tutorial leaves it) a tap opens the guide window, which
+	// lists each in its grid.
+	[Fact]
+	public void F9_GuideButtonOpensGuideInTown()
+	{
+		var main = TutorialTown();
+		var guide = main.MainMenu.GetGuide();
+		Set(guide, "guideWindowPrefab", GuideWindowPrefab().gameObject);
+		lock (servers.Game.Accounts) servers.Game.Accounts.Values.Single().Slots[0].Flags.Add(PlayerFlag.WorldGuide);
+		TutorialFactory.sendGmsvTutorialCompletionReport(TutorialCompletionReport.completeGuideMenuTutorial);
+		var button = (GameObject)Get(guide, "guideButton");
+		Frames(() => guide.items.Count > 0 && button.GetComponent<BoxCollider>().enabled && TutorialFactory.IsPlayerFlag(PlayerFlag.WorldGuide));
+		StartHost.Tap(button, "guide");
+		var window = main.Anchor.GetComponentInChildren<GuideWindow>();
+		Assert.Equal(guide.items.Count, window.GetComponentInChildren<UIGrid>().GetComponentsInChildren<UISysFontLabel>().Count(l => l.transform.parent.name == "Button"));
+	}
+
+	// The guide window as its prefab holds it (an asset: it does not wake): its list's grid, its rows' button with label, its title and close button.
+	static GuideWindow GuideWindowPrefab()
+	{
+		EngineHost.RegisterAsset("GuideWindow", () =>
+		{
+			var w = Build<GuideWindow>(null, "GuideWindow", "CloseButton");
+			Build<UIGrid>((Component)Get(w, "scrollList"), "Grid");
+			Part<UISysFontLabel>(Part<Transform>(w.gameObject, "Title").gameObject, "Label");
+			Part<UISysFontLabel>(Part<Transform>((GameObject)Get(w, "scrollItemPrefab"), "Button").gameObject, "Label");
+			return w.gameObject;
+		});
+		return ((GameObject)Resources.Load("GuideWindow")).GetComponent<GuideWindow>();
 	}
 
 	// K2: a tutorial reads its own row of the tutorial table: the dungeon window's locks input (in the example's own town),

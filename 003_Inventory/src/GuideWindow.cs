@@ -51,7 +51,7 @@ public class GuideWindow : MonoBehaviour
         var guide = MainScene.Instance.MainMenu.GetGuide();
         foreach (var t in items)
         {
-            var item = grid.gameObject.InstantiateAsChildOf(scrollItemPrefab);
+            var item = scrollItemPrefab.InstantiateAsChildOf(grid.gameObject);
             item.RemovePanel();
             // z = -100 pushes each row in front of the grid, so it renders and takes clicks over
             // it.

@@ -27,7 +27,8 @@ namespace Servers
 		/// <summary>The wave c's wave dungeon is at (0: not in one) and c's falls there.</summary>
 		public uint Wave;
 		public uint Falls;
-		public double Hp = 100, Mp = 50, MaxHp = 100, MaxMp = 50;
+		/// <summary>c's HP and MP now (full, its status row's, when made).</summary>
+		public double Hp, Mp;
 		public uint Exp;
 		/// <summary>When c's floor began (its last warp); the floor times c is sent count from it.</summary>
 		public ServerTime FloorStart = new ServerTime();
@@ -170,12 +171,12 @@ namespace Servers
 			}
 		}
 
-		/// <summary>c's own appear: its group (in a running match its team's), level, HP, MP, move speeds (the game's defaults) and experience, and the weapons it
+		/// <summary>c's own appear: its group (in a running match its team's), level, HP, MP (their maximum its status row's), move speeds (the game's defaults) and experience, and the weapons it
 		/// wears (right hand slot 3, left 2).</summary>
 		void Arm(t_PlayerAppear me, Chara c)
 		{
 			me.m_basicStatus = Basic(c);
-			me.m_volatileStatus = new GmsvVolatileCharStatusChanged { m_uid = me.m_common.m_uid, m_nowHp = c.Hp, m_nowMp = c.Mp, m_maxHp = c.MaxHp, m_maxMp = c.MaxMp,
+			me.m_volatileStatus = new GmsvVolatileCharStatusChanged { m_uid = me.m_common.m_uid, m_nowHp = c.Hp, m_nowMp = c.Mp, m_maxHp = StatusOf(c).m_hp, m_maxMp = StatusOf(c).m_mana,
 				m_moveSpeed = new t_MoveSpeed { m_walkSpeed = DefaultMoveSpeed.Walk, m_runSpeed = DefaultMoveSpeed.Run, m_lockSpeed = DefaultMoveSpeed.Lock, m_motionSpeed = 1 } };
 			me.m_playerStatus = Status(c);
 			ItemSrcId Hand(int slot) => c.Wearing().FirstOrDefault(i => i.m_slotNo == slot)?.m_srcId ?? new ItemSrcId();
@@ -210,7 +211,7 @@ namespace Servers
 			{
 				c.Exp -= NextLevelExp(c.Level);
 				c.Level++;
-				Reply(l, P.E_PROTOCOL_GmsvLvUp, new GmsvLvUp { m_uid = new CharacterUID(c.Uid), m_lv = new CharacterLevel(c.Level), m_nowExp = c.Exp, m_nowHP = c.Hp, m_maxHP = c.MaxHp, m_nowMP = c.Mp, m_maxMP = c.MaxMp }.Pack());
+				Reply(l, P.E_PROTOCOL_GmsvLvUp, new GmsvLvUp { m_uid = new CharacterUID(c.Uid), m_lv = new CharacterLevel(c.Level), m_nowExp = c.Exp, m_nowHP = c.Hp, m_maxHP = StatusOf(c).m_hp, m_nowMP = c.Mp, m_maxMP = StatusOf(c).m_mana }.Pack());
 			}
 		}
 

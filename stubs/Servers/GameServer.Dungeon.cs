@@ -22,9 +22,9 @@ namespace Servers
 
 	public sealed partial class GameServer
 	{
-		/// <summary>Dungeons open now (the area map table's; a test may add to them): id → its group and the stamina it takes.</summary>
-		public readonly Dictionary<uint, (uint Group, uint Stamina)> Dungeons = Table("AreaMapData/AreaMapDataCli", t_MapInfoConfigDataCli.Unpack)?.dungeons
-			.ToDictionary(x => x.id.Value, x => (x.group_id.Value, x.stamina)) ?? new Dictionary<uint, (uint, uint)>();
+		/// <summary>Dungeons open now (the area map table's; a test may add to them): id → its group, the stamina it takes and the stage entering it warps to (its first fixed one).</summary>
+		public readonly Dictionary<uint, (uint Group, uint Stamina, uint Stage)> Dungeons = Table("AreaMapData/AreaMapDataCli", t_MapInfoConfigDataCli.Unpack)?.dungeons
+			.ToDictionary(x => x.id.Value, x => (x.group_id.Value, x.stamina, x.fixed_stages.FirstOrDefault()?.stage ?? 0)) ?? new Dictionary<uint, (uint, uint, uint)>();
 		public uint MaxStamina = 100, StaminaPrice = 10;
 		/// <summary>Where entering a dungeon warps to.</summary>
 		public MapId DungeonLobbyMap = new MapId(100), PartyLobbyMap = new MapId(200);
@@ -172,7 +172,7 @@ namespace Servers
 			c.Stamina -= Dungeons[id.Value].Stamina;
 			c.Map = DungeonLobbyMap;
 			Stamina(l, c);
-			Reply(l, P.E_PROTOCOL_GmsvWarp, new GmsvWarp { m_dungeonId = id, m_charWarp = WarpTo(c).m_charWarp }.Pack());
+			Reply(l, P.E_PROTOCOL_GmsvWarp, new GmsvWarp { m_dungeonId = id, m_dungeonStage = new DungeonStage(Dungeons[id.Value].Stage), m_charWarp = WarpTo(c).m_charWarp }.Pack());
 		}
 
 		void Join(Link l, Chara c, Room r)

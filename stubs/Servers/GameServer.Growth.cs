@@ -30,8 +30,8 @@ namespace Servers
 		/// <summary>Quests by number with their reward money; at most MaxAcceptedQuests at once.</summary>
 		public readonly Dictionary<ushort, uint> QuestRewards = new Dictionary<ushort, uint> { { 1, 100 }, { 2, 200 }, { 3, 300 } };
 		public int MaxAcceptedQuests = 2, ClassUpLevel = 20, SkillResetPrice = 500, ClassChangePrice = 500;
-		/// <summary>Quest numbers by quest id (QuestId.Value), as the quest data pairs them.</summary>
-		public readonly Dictionary<uint, ushort> QuestNos = new Dictionary<uint, ushort>();
+		/// <summary>Quest numbers by quest id (QuestId.Value), as the shipped quest data pairs them.</summary>
+		public readonly Dictionary<uint, ushort> QuestNos = Table("QuestDataLoader/QuestData.bytes", CQuestDataHeaderCli.Unpack)?.questData.ToDictionary(q => q.questId.Value, q => q.questNo.Value) ?? new Dictionary<uint, ushort>();
 
 		/// <summary>The player flag a tutorial report sets, as the tutorials' table pairs them; other reports set the flag of the same name.</summary>
 		static readonly Dictionary<TutorialCompletionReport, PlayerFlag> tutorialFlags = new Dictionary<TutorialCompletionReport, PlayerFlag>

@@ -91,7 +91,7 @@ namespace Servers
 		static int Team(PvPMatch m, Chara c) => m.Members[c] - e_CharGroup.PvP_Team_A;
 
 		/// <summary>c's basic status: its name, level, maximum HP and MP, and its group (in a running match its team).</summary>
-		GmsvBasicCharStatusChanged Basic(Chara c) => new GmsvBasicCharStatusChanged { m_uid = new CharacterUID(c.Uid), m_name = c.Name, m_level = new CharacterLevel(c.Level), m_maxHp = c.MaxHp, m_maxMp = c.MaxMp,
+		GmsvBasicCharStatusChanged Basic(Chara c) => new GmsvBasicCharStatusChanged { m_uid = new CharacterUID(c.Uid), m_name = c.Name, m_level = new CharacterLevel(c.Level), m_maxHp = StatusOf(c).m_hp, m_maxMp = StatusOf(c).m_mana,
 			m_charGroup = (byte)(MatchOf(c)?.Members[c] ?? e_CharGroup.NormalPlayer) };
 
 		/// <summary>A team scores battle points; every member is told the points of the teams.</summary>
