@@ -249,7 +249,7 @@ public class InventoryTests : EngineTest
 	}
 
 	// D11: a gacha prize that is equipment asks the stand-in for the item's details (the screen darkens until the
-	// answer); the detail window opens under the scene's anchor on that item.
+	// answer); the detail window opens under the scene's anchor on that item, its type line naming the helm's mastery and category.
 	[Fact]
 	public void D11_GachaItemDetails()
 	{
@@ -267,7 +267,7 @@ public class InventoryTests : EngineTest
 		Assert.Equal(1, MainScene.Instance.Darken.Count);
 		Frames(() => MainScene.Instance.Darken.Count == 0);
 		var detail = MainScene.Instance.Anchor.GetComponentInChildren<ItemDetailWindow>();
-		Assert.NotEmpty((List<GameObject>)Get(Get(detail, "detailList"), "itemInfoList"));
+		Assert.Equal("軽装兜", ((List<GameObject>)Get(Get(detail, "detailList"), "itemInfoList")).First().FindChildAs<UISysFontLabel>("Label").Text);
 	}
 
 	// D11: a chat link to an item that no longer exists asks its details (the screen darkens); the stand-in answers

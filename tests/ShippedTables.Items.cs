@@ -1,3 +1,4 @@
+using System.Linq;
 using SolteRex;
 
 public static partial class ShippedTables
@@ -20,5 +21,22 @@ public static partial class ShippedTables
 			requirementTable = new[] { new EvoRequirementGroupData { groupId = EvoStage, datas = new[] { new EvoRequirementData { grade = e_ItemGrade.Common, materialsGroupId = EvoMaterialGroup } } } },
 			costTable = new[] { new EvoCostData { grade = e_ItemGrade.Common, cost = 100 } },
 		};
+	}
+
+	/// <summary>The names of the shipped items' categories and masteries: each row's id is its ITKI message row (1: categories, 2: masteries).</summary>
+	public static t_ItemConstSrcDataHeader ItemConsts()
+	{
+		var names = Messages.Keys.Where(k => k.Sheet == "ITKI");
+		return new t_ItemConstSrcDataHeader
+		{
+			m_aCategoryData = names.Where(k => k.Upper == 1).Select(k => new t_ItemConstCategorySrcData { m_category = (ushort)k.Lower, m_categoryNameId = new MessageDataId(k.Upper, k.Middle, k.Lower) }).ToArray(),
+			m_aMasteryData = names.Where(k => k.Upper == 2).Select(k => new t_ItemConstMasterySrcData { m_mastery = (byte)k.Lower, m_masteryNameId = new MessageDataId(k.Upper, k.Middle, k.Lower) }).ToArray(),
+		};
+	}
+
+	/// <summary>The classes the creation screen offers (fighter, rogue, mage), none with a critical bonus.</summary>
+	public static t_ClassStatusSrcDataHeader ClassStatuses()
+	{
+		return new t_ClassStatusSrcDataHeader { m_aData = new[] { e_Class.Fighter, e_Class.Rogue, e_Class.Mage }.Select(c => new t_ClassStatusSrcDataOne { m_classType = (sbyte)c }).ToArray() };
 	}
 }

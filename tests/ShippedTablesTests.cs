@@ -526,6 +526,13 @@ public static partial class ShippedTables
 		{ ("ITEM", 3, 1, 3), "ブロンズグレートソード" },
 		{ ("ITEM", 3, 4, 1), "強化石" },
 		{ ("ITEM", 3, 1, 4), "進化の剣" },
+		// The shipped items' category names (ITKI 1, 0, category) and mastery names (ITKI 2, 0, mastery) (ItemConstSrcDataLoader: the detail's type line).
+		{ ("ITKI", 1, 0, (uint)e_ItemCategory.Helm), "兜" },
+		{ ("ITKI", 1, 0, (uint)e_ItemCategory.Ring), "指輪" },
+		{ ("ITKI", 1, 0, (uint)e_ItemCategory.SynthesisMaterial), "合成素材" },
+		{ ("ITKI", 2, 0, (uint)e_MasteryType.Sword), "片手剣" },
+		{ ("ITKI", 2, 0, (uint)e_MasteryType.TwoHandSword), "両手剣" },
+		{ ("ITKI", 2, 0, (uint)e_MasteryType.Light), "軽装" },
 		// Items: detail, sort, bag and storage (ItemDetailList, ItemSlotTable, StatusInfo, Bag/StorageExpandConfirmDialog, EquipmentTableView), the detail's button (InventoryViewBase).
 		{ ("SYSM", 1, 0, 5), "特殊効果" },
 		{ ("SYSM", 1, 0, 6), "アイテム情報" },
@@ -1275,7 +1282,7 @@ public static partial class ShippedTables
 		yield return Script("BattleUIDataLoader/BattleUIData", BattleUI().Pack());
 		yield return Text("BillboardEffectLoader/README.txt", "No billboard effects: this bundle holds one packed t_BillboardEffectData per effect.");
 		yield return Script("GlobalDataInbin/DungeonDocking", new t_CameraEffectDatas().Pack());
-		yield return Script("GlobalDataInbin/ClassStatusSrcDatas", new t_ClassStatusSrcDataHeader().Pack());
+		yield return Script("GlobalDataInbin/ClassStatusSrcDatas", ClassStatuses().Pack());
 		yield return Script("GlobalDataInbin/GlobalCoinDatas", Coins().Pack());
 		yield return Text("icon_data/Shop.CIconData", ShopIcons());
 		yield return Script("CombinationAttack/header", Combinations().Pack());
@@ -1308,7 +1315,7 @@ public static partial class ShippedTables
 		// The town's map: its size and grid (nothing set), no parts; the model every map preloads, without a mesh.
 		yield return Text(new MapDataId(TownMapId) + "/map.CMapDataBase", "{\"m_mapDataId\":" + TownMapId + ",\"m_width\":64,\"m_height\":64,\"m_aGridInfo\":\"" + Convert.ToBase64String(new byte[64 * 64]) + "\"}");
 		yield return Text(new MulId(1, 0, 10950) + "/README.txt", "No mesh: the model that every map preloads.");
-		yield return Script("item_const_data/item_const_data", new t_ItemConstSrcDataHeader().Pack());
+		yield return Script("item_const_data/item_const_data", ItemConsts().Pack());
 		yield return Script("item_data/item_data", Items().Pack());
 		yield return Script("MagicEffectLoader/MagicEffect", new t_MagicEffectCliHeader().Pack());
 		// The normal dungeon's mission (its first reward: none), which its level list reads.
@@ -1536,12 +1543,12 @@ public static partial class ShippedTables
 
 	public static t_ItemSrcDataHeader Items()
 	{
-		return new t_ItemSrcDataHeader { m_aISD = new[] { new t_ItemSrcData { m_id = Sword, m_category = (ushort)e_ItemCategory.OneHandWeapon, m_weaponType = (byte)e_WeaponType.Sword, m_attackid = SwordAttack, m_atkMin = 10, m_atkMax = 10 },
-			new t_ItemSrcData { m_id = Helm, m_category = (ushort)e_ItemCategory.Helm, m_cost = 1, m_sell = 25 },
+		return new t_ItemSrcDataHeader { m_aISD = new[] { new t_ItemSrcData { m_id = Sword, m_category = (ushort)e_ItemCategory.OneHandWeapon, m_mastery = (byte)e_MasteryType.Sword, m_weaponType = (byte)e_WeaponType.Sword, m_attackid = SwordAttack, m_atkMin = 10, m_atkMax = 10 },
+			new t_ItemSrcData { m_id = Helm, m_category = (ushort)e_ItemCategory.Helm, m_mastery = (byte)e_MasteryType.Light, m_cost = 1, m_sell = 25 },
 			new t_ItemSrcData { m_id = Ring, m_category = (ushort)e_ItemCategory.Ring },
-			new t_ItemSrcData { m_id = TwoHandSword, m_category = (ushort)e_ItemCategory.TwoHandWeapon, m_weaponType = (byte)e_WeaponType.TwoHandSword, m_attackid = SwordAttack, m_atkMin = 15, m_atkMax = 15 },
+			new t_ItemSrcData { m_id = TwoHandSword, m_category = (ushort)e_ItemCategory.TwoHandWeapon, m_mastery = (byte)e_MasteryType.TwoHandSword, m_weaponType = (byte)e_WeaponType.TwoHandSword, m_attackid = SwordAttack, m_atkMin = 15, m_atkMax = 15 },
 			new t_ItemSrcData { m_id = Material, m_category = (ushort)e_ItemCategory.SynthesisMaterial, m_sell = 35 },
-			new t_ItemSrcData { m_id = EvoSword, m_category = (ushort)e_ItemCategory.OneHandWeapon, m_weaponType = (byte)e_WeaponType.Sword, m_attackid = SwordAttack, m_atkMin = 10, m_atkMax = 10, m_constraintLv = 1,
+			new t_ItemSrcData { m_id = EvoSword, m_category = (ushort)e_ItemCategory.OneHandWeapon, m_mastery = (byte)e_MasteryType.Sword, m_weaponType = (byte)e_WeaponType.Sword, m_attackid = SwordAttack, m_atkMin = 10, m_atkMax = 10, m_constraintLv = 1,
 				m_evoStages = new[] { new EvoStageData { requirementId = EvoStage } } } } };
 	}
 
