@@ -236,7 +236,7 @@ public static class StartHost
 		var guideButton = Obj(guide, "GuideButton", typeof(BoxCollider), typeof(UILabelButton));
 		Obj(guideButton, "Background");
 		var info = Obj(guideButton, "InfomationPanel", typeof(InfomationPanel));
-		Set(guide.GetComponent<Guide>(), "guideButton", guideButton);
+		Set(guide.GetComponent<Guide>(), "guideButton", guideButton, "guideWindowPrefab", GuideWindow());
 		Set(guide.GetComponent<GuideAnimation>(), "info", info.GetComponent<InfomationPanel>(), "label", Obj(info, "Label", typeof(UISysFontLabel)).GetComponent<UISysFontLabel>(),
 			"blinkNewIcon", Obj(guide, "BlinkNewIcon", typeof(UISprite)));
 		Set(menu, "m_TweenFrame", g.GetComponent<TweenPosition>(), "m_guideButton", guideButton, "m_MenuButton", Obj(g, "MenuButton", typeof(BoxCollider)), "raidIcon", Part<RaidIconAnimation>(g, "RaidIcon").gameObject,
@@ -298,6 +298,24 @@ public static class StartHost
 		Fill(g.GetComponent<SmallBannerPageController>(), g, 1);
 		Fill(g.GetComponent<SmallBannerWindow>(), g, 1);
 		return g.GetComponent<SmallBannerWindow>();
+	}
+
+	// The guide's window as its prefab holds it: its title and close button, its list's grid, its rows' button with its label.
+	static GameObject GuideWindow()
+	{
+		EngineHost.RegisterAsset("Prefab/Main/GuideWindow", () =>
+		{
+			var w = Obj(null, "GuideWindow", typeof(GuideWindow));
+			Obj(Obj(w, "Title"), "Label", typeof(UISysFontLabel));
+			Obj(w, "CloseButton", typeof(BoxCollider));
+			var row = Obj(null, "GuideItem");
+			Obj(Obj(row, "Button", typeof(BoxCollider)), "Label", typeof(UISysFontLabel));
+			var list = Obj(w, "ScrollList", typeof(UIDraggablePanel));
+			Obj(list, "Grid", typeof(UIGrid));
+			Set(w.GetComponent<GuideWindow>(), "scrollList", list.GetComponent<UIDraggablePanel>(), "scrollItemPrefab", row);
+			return w;
+		});
+		return (GameObject)Resources.Load("Prefab/Main/GuideWindow");
 	}
 
 	// T on an object of its own under parent, with the given fields, the rest filled.

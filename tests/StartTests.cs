@@ -296,7 +296,6 @@ public class StartTests : EngineTest
 	{
 		var main = TutorialTown();
 		var guide = main.MainMenu.GetGuide();
-		Set(guide, "guideWindowPrefab", GuideWindowPrefab().gameObject);
 		lock (servers.Game.Accounts) servers.Game.Accounts.Values.Single().Slots[0].Flags.Add(PlayerFlag.WorldGuide);
 		TutorialFactory.sendGmsvTutorialCompletionReport(TutorialCompletionReport.completeGuideMenuTutorial);
 		var button = (GameObject)Get(guide, "guideButton");
@@ -304,20 +303,6 @@ public class StartTests : EngineTest
 		StartHost.Tap(button, "guide");
 		var window = main.Anchor.GetComponentInChildren<GuideWindow>();
 		Assert.Equal(guide.items.Count, window.GetComponentInChildren<UIGrid>().GetComponentsInChildren<UISysFontLabel>().Count(l => l.transform.parent.name == "Button"));
-	}
-
-	// The guide window as its prefab holds it (an asset: it does not wake): its list's grid, its rows' button with label, its title and close button.
-	static GuideWindow GuideWindowPrefab()
-	{
-		EngineHost.RegisterAsset("GuideWindow", () =>
-		{
-			var w = Build<GuideWindow>(null, "GuideWindow", "CloseButton");
-			Build<UIGrid>((Component)Get(w, "scrollList"), "Grid");
-			Part<UISysFontLabel>(Part<Transform>(w.gameObject, "Title").gameObject, "Label");
-			Part<UISysFontLabel>(Part<Transform>((GameObject)Get(w, "scrollItemPrefab"), "Button").gameObject, "Label");
-			return w.gameObject;
-		});
-		return ((GameObject)Resources.Load("GuideWindow")).GetComponent<GuideWindow>();
 	}
 
 	// K2: a tutorial reads its own row of the tutorial table: the dungeon window's locks input (in the example's own town),
