@@ -19,8 +19,8 @@ public static class StartHost
 		EngineHost.RegisterAsset("AddressItem", () => { var g = Obj(null, "AddressItem", typeof(UIDragPanelContents), typeof(BoxCollider)); Obj(g, "Label", typeof(UISysFontLabel)); return g; });
 		EngineHost.RegisterAsset("Prefab/FrameAnchor", () => Obj(null, "FrameAnchor", typeof(UIAnchor)));
 		EngineHost.RegisterAsset("Prefab/MissionStart", () => { var g = Obj(null, "MissionStart", typeof(UIBaseAnimationEventHandler)); Kids(g.GetComponent<UIBaseAnimationEventHandler>()); Obj(g, "Sprite", typeof(UIStateSprite)); return g; });
-		// The raid opening's fading: a panel whose child "Panel" fades in its screen (a widget).
-		EngineHost.RegisterAsset("Prefab/Main/FadeOutForStartingRaid", () => { var g = Obj(null, "FadeOutForStartingRaid", typeof(UIPanel)); Obj(g, "Panel", typeof(UITexture), typeof(UIPanelAlphaImmediate)); return g; });
+		// The raid opening's fading: a panel whose child "Panel" fades in its screen (a black widget).
+		EngineHost.RegisterAsset("Prefab/Main/FadeOutForStartingRaid", () => { var g = Obj(null, "FadeOutForStartingRaid", typeof(UIPanel)); Obj(g, "Panel", typeof(UITexture), typeof(UIPanelAlphaImmediate)).GetComponent<UITexture>().color = Color.black; return g; });
 		EngineHost.RegisterScene(MainSystem.StartSceneName, ServerSelect);
 		foreach (var t in new[] { typeof(Basic2ButtonDialog), typeof(BasicDialog) })
 			EngineHost.RegisterAsset("Prefab/" + t.Name, () => { var g = Obj(null, t.Name, t); Fill(g.GetComponent(t), g, 2); return g; });

@@ -362,10 +362,10 @@ public class RaidTests : EngineTest
 
 		GameObject door = null;
 		Frames(() => (door = GameObject.Find("StartingRaidAnimationDoor")) != null && door.GetComponentsInChildren<Transform>().Any(t => t.name == "Root_T"));
-		// The background fades in its screen, hiding the town.
+		// The background fades in its black screen, hiding the town.
 		UIPanelAlphaImmediate fade = null;
 		Frames(() => (fade = anchor.GetComponentsInChildren<UIPanelAlphaImmediate>().FirstOrDefault(p => p.transform.parent.name.StartsWith("FadeOutForStartingRaid"))) != null
-			&& fade.GetComponentInChildren<UIWidget>()?.alpha == 1);
+			&& fade.GetComponentInChildren<UIWidget>()?.color == Color.black);
 		Application.logMessageReceived -= log;
 		Assert.Empty(errors);
 		Component ranking = null;

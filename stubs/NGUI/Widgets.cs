@@ -7,7 +7,7 @@ public abstract class UIWidget : MonoBehaviour
 {
 	public enum Pivot { TopLeft, Top, TopRight, Left, Center, Right, BottomLeft, Bottom, BottomRight }
 
-	Color mColor = Color.white;
+	[SerializeField] Color mColor = Color.white;
 	Transform mTrans;
 	Texture mTex;
 	Material mMat;
