@@ -97,6 +97,8 @@ public class GachaTests : EngineTest
 		var window = main.OpenGachaWindow();
 		Frames(() => window.FinishInitialize);
 		Assert.Equal(1, window.RareGachas.Count);
+		// The rare gacha's row shows its banner once the shipped row's image is loaded.
+		Frames(() => ((UISprite)Get(window.GetComponentInChildren<NewGachaWindowItem>(), "banner")).enabled);
 		window.OpenLineupGachaWindow(window.RareGachas[0].id);
 		var shown = main.Anchor.GetComponentInChildren<LineupGachaWindow>();
 		Frames(() => shown.FinishInitialize && shown.GetComponentInChildren<LineupGachaWindowButtonItem>() != null);

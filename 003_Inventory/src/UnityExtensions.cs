@@ -419,10 +419,11 @@ public static class UnityExtensions
 	}
 
 	/// <summary>
-	/// スプライトにバナー画像を割り当て、size の大きさにする。
+	/// スプライトにバナー画像を割り当て、size の大きさで表示する。
 	/// </summary>
 	public static void SetTextureAsBanner(this UISprite self, Texture2D texture, Vector3 size)
 	{
+		self.enabled = true;
 		var renderer = self.GetComponent<Renderer>();
 		if (renderer != null && renderer.material != null)
 		{
