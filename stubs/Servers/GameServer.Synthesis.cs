@@ -7,6 +7,7 @@
 // A box is confirmed once its category (BoxCategories) is looked at; items put in temporary storage are told until the notice is seen.
 using System.Collections.Generic;
 using System.Linq;
+using System.Text.Json;
 using SolteRex;
 using P = SolteRex.CGmClCliBase.e_Protocol;
 
@@ -40,7 +41,7 @@ namespace Servers
 	public sealed partial class GameServer
 	{
 		/// <summary>Treasure boxes' categories, by box id (the shipped treasure-box setting's).</summary>
-		public readonly Dictionary<uint, uint> BoxCategories = Json("balanceTreasureBoxSetting/TreasureBoxSetting.json", d => d.RootElement.GetProperty("m_DropTreasureBoxes").EnumerateArray()
+		public readonly Dictionary<uint, uint> BoxCategories = Table("balanceTreasureBoxSetting/TreasureBoxSetting.json", b => JsonDocument.Parse(b).RootElement.GetProperty("m_DropTreasureBoxes").EnumerateArray()
 			.ToDictionary(x => x.GetProperty("m_TreasureBoxId").GetProperty("Value").GetUInt32(), x => x.GetProperty("m_CategoryID").GetProperty("Value").GetUInt32())) ?? new Dictionary<uint, uint>();
 		const int StoragePointCost = 10, SalvagePointCost = 5;
 		/// <summary>What each treasure box (by id) holds; opening one pays it all.</summary>

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Text;
-using System.Text.Json;
 using SolteRex;
 
 namespace Servers
@@ -28,11 +27,6 @@ namespace Servers
 		{
 			var f = Path.Combine(AppContext.BaseDirectory, "AssetBundles", Path.HasExtension(asset) ? asset : asset + ".CSerializableScript");
 			return File.Exists(f) ? unpack(File.ReadAllBytes(f)) : null;
-		}
-
-		static T Json<T>(string asset, Func<JsonDocument, T> read) where T : class
-		{
-			return Table(asset, b => read(JsonDocument.Parse(b)));
 		}
 
 		double Parameter(e_CommonParameter_Float f) { return (int)f < parameters.FloatParameters.Length ? parameters.FloatParameters[(int)f] : 0; }
