@@ -96,7 +96,8 @@ public class RaidTests : EngineTest
 	}
 
 	// I3: the achievement list marks what the character's kills reach; taking all takes the receivable one (its reward, named
-	// by the season's boss and the kills, listed), which then shows as received, and the button goes off.
+	// by the season's boss and the kills, listed), which then shows as received, and the button goes off; its gold reaches the
+	// character and the own player's money.
 	[Fact]
 	public void I3_RaidAchievementsListedAndTaken()
 	{
@@ -131,7 +132,8 @@ public class RaidTests : EngineTest
 		Assert.False(button.isEnabled);
 		Assert.Equal(0, scene.Darken.Count);
 		Assert.Equal("レイドボスを5体討伐" + Environment.NewLine + "1000ゴールド", root.GetComponentInChildren<CommodityList>().GetComponentsInChildren<UISysFontLabel>().Single(l => l.name == "Text").Text);
-		lock (Game.Accounts) Assert.Equal(new[] { 1u }, c.RaidRewardsTaken);
+		lock (Game.Accounts) Assert.Equal((1u, 1000ul), (c.RaidRewardsTaken.Single(), c.Gold));
+		Frames(() => COwnPlayerData.Instance.Money == 1000);
 	}
 
 	// I1: the raid menu takes the raid info (status, keys, points) and, once the server says the season is on, shows
@@ -378,7 +380,8 @@ public class RaidTests : EngineTest
 	}
 
 	// I2: the entryable list of a difficulty lists the running battles of it (of a shipped key, its boss's icon shown), the own
-	// first, and leaves out the others; a row's ranking button shows the battle's entrants by damage, the character picked up.
+	// first, and leaves out the others (the hard key's battle, listed under Hard); a row's ranking button shows the battle's
+	// entrants by damage, the character picked up.
 	[Fact]
 	public void I2_EntryableRaidListAndDamageRanking()
 	{
@@ -386,8 +389,14 @@ public class RaidTests : EngineTest
 		var c = Enter(typeof(RaidSourceLoader), settings, typeof(IconDataLoader));
 		var rival = Other(901, "Rival");
 		var now = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
-		var battles = new[] { (rival, EntryableRaidDifficulty.Normal), (c, EntryableRaidDifficulty.Normal), (rival, EntryableRaidDifficulty.Hard) }.Select((x, i) =>
-			new RaidBattle { Uid = (ulong)i + 1, KeyId = ShippedTables.NormalRaidKey.Value, Requester = x.Item1, Difficulty = x.Item2, Begin = new ServerTime(now), End = new ServerTime(now + 3600) }).ToList();
+		// The shipped hard key, used: its battle (the first, uid 1) is a hard one.
+		GmsvUseRaidKeyResult used = null;
+		CGmClCli.Instance.OnRecvGmsvUseRaidKeyResult += r => used = r;
+		lock (Game.Accounts) { c.ClearedWilderness = true; c.RaidKeys.Add(ShippedTables.HardRaidKey.Value); }
+		CGmClCli.Instance.sendGmsvUseRaidKeyRequest(new GmsvUseRaidKeyRequest { keyId = ShippedTables.HardRaidKey });
+		Frames(() => used != null);
+		var battles = new[] { rival, c }.Select((x, i) =>
+			new RaidBattle { Uid = (ulong)i + 2, KeyId = ShippedTables.NormalRaidKey.Value, Requester = x, Begin = new ServerTime(now), End = new ServerTime(now + 3600) }).ToList();
 		lock (Game.Accounts) { Game.RaidBattles.AddRange(battles); battles[0].Damage[c] = 200; battles[0].Damage[rival] = 500; }
 		var scene = WindowScene();
 		var game = typeof(MainScene).Assembly;
@@ -411,7 +420,7 @@ public class RaidTests : EngineTest
 		Type Row = game.GetType("Raid.EntryableRaidBattleItem");
 		Component[] Rows() => ((Component)Get(list, "grid")).GetComponentsInChildren<MonoBehaviour>().Where(Row.IsInstanceOfType).ToArray();
 		Frames(() => Rows().Length == 2);
-		Assert.Equal(new ulong[] { 2, 1 }, Rows().Select(r => ((RaidUID)Get(r, "raidUID")).Value));
+		Assert.Equal(new ulong[] { 3, 2 }, Rows().Select(r => ((RaidUID)Get(r, "raidUID")).Value));
 		Assert.All(Rows(), r => Assert.Equal(ShippedTables.RaidBossIcon.ToString(), ((Component)Get(r, "bossIcon")).GetComponent<UIIconSprite>().sprite.name));
 		Click(((Component)Get(Rows()[1], "damageRankingButton")).gameObject);
 		Component shown = null;
@@ -420,6 +429,8 @@ public class RaidTests : EngineTest
 		var rows = ((UIGrid)Get(shown, "grid")).transform.Cast<Transform>().Select(t => (Text(t.gameObject, "Rank"), Text(t.gameObject, "Name"), Text(t.gameObject, "Damage")));
 		Assert.Equal(new[] { ("1", "Rival", "500"), ("2", "Hero", "200") }, rows);
 		Assert.Equal("2", Text((GameObject)Get(shown, "pickedUpItem"), "Rank"));
+		list.GetType().GetMethod("SelectDifficulty", Any).Invoke(list, new object[] { EntryableRaidDifficulty.Hard });
+		Frames(() => Rows().Select(r => ((RaidUID)Get(r, "raidUID")).Value).SequenceEqual(new ulong[] { 1 }));
 	}
 
 	// A commodity list's row as its prefab holds it: the item icon with its frames, and the text.

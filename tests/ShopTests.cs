@@ -117,8 +117,8 @@ public class ShopTests : EngineTest
 	}
 
 	// J2: the coin shop shows the shipped coins' tabs, each with its icon, and lists the guild coin's prizes with the
-	// character's coins; a prize it cannot pay is off. The other is confirmed and traded: the coins are taken, and the
-	// result's OK lists again with the balance left.
+	// character's coins; a prize it cannot pay is off. The other is confirmed and traded: the coins are taken, its gold
+	// reaches the character and the own player's money, and the result's OK lists again with the balance left.
 	[Fact]
 	public void J2_CoinShopTradesPrize()
 	{
@@ -180,9 +180,9 @@ public class ShopTests : EngineTest
 		Click(dialog.SubmitButton);
 		BasicDialog result = null;
 		Frames(() => (result = main.Anchor.GetComponentInChildren<BasicDialog>()) != null);
-		lock (Game.Accounts) Assert.Equal((20u, 1u), (me.Coins[1], me.Trades[1]));
+		lock (Game.Accounts) Assert.Equal((20u, 1u, 100ul), (me.Coins[1], me.Trades[1], me.Gold));
 		Click(((Component)Get(result, "Button")).gameObject);
-		Frames(() => coins.Text == "20");
+		Frames(() => coins.Text == "20" && COwnPlayerData.Instance.Money == 100);
 	}
 
 	// J6: the town's take of the login bonus reaches the scene's handler (subscribed as MainScene.Awake does), which

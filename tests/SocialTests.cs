@@ -256,11 +256,11 @@ public class SocialTests : EngineTest
 	// F8: the present box lists the first page; a present opened from it is received and taken out of the box, and its
 	// gold reaches the character and the own player's money; opening it again is refused (not found), and the box, listed
 	// again, ends its wait. Open-all receives the page's gold, VC and greeting points, its result window lists them by name,
-	// and the client, asking, is told the points.
+	// and the client, asking, is told the points. A raid key already held is refused and kept.
 	[Fact]
 	public void F8_PresentBoxReceive()
 	{
-		Enter(typeof(MainScene).Assembly.GetType("CommodityDisplayDataLoader"), typeof(ItemSrcDataLoader));  // the list items' icons (an internal class) and the items' names
+		Enter(typeof(MainScene).Assembly.GetType("CommodityDisplayDataLoader"), typeof(ItemSrcDataLoader), typeof(RaidSourceLoader));  // the list items' icons (an internal class), the items' and keys' names
 		EngineHost.RegisterAsset("Prefab/CommonWindowSeed", () => { var g = new GameObject("CommonWindowSeed"); g.AddComponent<CommonWindow>(); return g; });
 		PresentData gift;
 		lock (Game.Accounts) gift = me.Present("Gift", new t_Commodity { category = e_CommodityCategory.Money, num = 100 });
@@ -326,6 +326,12 @@ public class SocialTests : EngineTest
 		Frames(() => all != null && darken.Count == 0);
 		Assert.Equal((uint)PresentReceiveResult.FilledItemBox, all.result);
 		lock (Game.Accounts) Assert.Equal((1, 1), (me.Presents.Count, me.Items.Count));
+		// A shipped raid key held: its present is refused and kept, and the box says the key (its name and difficulty) is held.
+		lock (Game.Accounts) { me.RaidKeys.Add(ShippedTables.NormalRaidKey.Value); gift = me.Present("Key", new t_Commodity { category = e_CommodityCategory.RaidKey, commodityId = ShippedTables.NormalRaidKey.Value, num = 1 }); }
+		got = null;
+		open.Invoke(box, new object[] { gift.presentUID });
+		Frames(() => got != null && darken.Count == 0 && box.GetComponentsInChildren<UISysFontLabel>().Any(l => l.Text == "銀のレイドキー(ノーマル)はすでに所持しています。"));
+		lock (Game.Accounts) Assert.Equal((PresentReceiveResult.AlreadyHaveRaidKey, true), (got.result, me.Presents.Contains(gift)));
 	}
 
 	// F2: my page's equipment button asks another player's equipment; the four replies turn the page to the equipment view,

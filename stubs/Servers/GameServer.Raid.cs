@@ -1,8 +1,8 @@
 // Stands in for the game server's PvP and raid requests: the contest schedule, ratings and contest rankings; the raid
-// icon, raid info and keys, the season check, achievements; raid battles (made by a key), their damage pushes and
+// icon, raid info and keys, the season check, achievements; raid battles (made by a key, of its difficulty), their damage pushes and
 // time-out, battle records and rewards.
 // Its own rules: a contest ranking orders the contest's characters by contest points (rank 1 the most); a key is used once and only after the
-// wilderness is cleared; an achievement reward is receivable once the character's kills reach its count; an entrant
+// wilderness is cleared; an achievement reward is receivable once the character's kills reach its count (taking it pays its shipped goods); an entrant
 // is told each RaidDamageStep of damage it passes (with a damage reward) and its rank by damage; a battle's reward
 // (RaidRewards, by result) is taken once an entrant, after the battle ends, within the reward season; entering a
 // running battle spends the RP chosen (RaidPointMax at most) and warps the entrant into the raid's map (RaidMap) with the
@@ -192,8 +192,19 @@ namespace Servers
 		void TakeRaidRewards(Link l, Chara c, IEnumerable<uint> ids)
 		{
 			var got = ids.Where(i => c != null && RaidRewardSeason && Receivable(c).Any(r => r.Value == i) && c.RaidRewardsTaken.Add(i)).ToArray();
+			PayOut(l, c, got.SelectMany(i => AchievementGoods(c, i)).ToArray());
 			Reply(l, P.E_PROTOCOL_GmsvReceiveRaidAchievementRewardResult, new GmsvReceiveRaidAchievementRewardResult { rewardIds = got.Select(i => new RaidAchievementRewardId(i)).ToArray() }.Pack());
 		}
+
+		// An achievement reward's shipped goods for c's class (none of its own: those for every class, 999).
+		t_Commodity[] AchievementGoods(Chara c, uint id)
+		{
+			var rs = raidAchievements.achievementRewardSources.FirstOrDefault(x => x.rewardId.Value == id)?.rewards ?? new RaidAchievementRewardData[0];
+			return (rs.FirstOrDefault(x => x.targetClass == c.Class) ?? rs.FirstOrDefault(x => x.targetClass == (e_Class)999))?.commodities ?? new t_Commodity[0];
+		}
+
+		/// <summary>Each raid key's difficulty, as the shipped raid keys hold it.</summary>
+		static readonly Dictionary<uint, e_RaidDifficulty> keyDifficulties = Table("001_000_00016/RaidKeySource", RaidKeySourceTable.Unpack)?.raidKeySources.ToDictionary(x => x.keyId.Value, x => x.difficulty) ?? new Dictionary<uint, e_RaidDifficulty>();
 
 		// An ended battle's reward, taken once by an entrant.
 		static bool Take(RaidBattle r, Chara c) => r.Result != null && r.Damage.ContainsKey(c) && r.Rewarded.Add(c);
@@ -335,7 +346,9 @@ namespace Servers
 				{
 					c.RaidKeys.Remove(k.Value);
 					c.RaidsMade.Add(k.Value);
-					g.RaidBattles.Add(new RaidBattle { Uid = ++g.lastRaidUid, KeyId = k.Value, Requester = c, Begin = Now(), End = new ServerTime(Now().Value + 3600) });
+					// Of the key's shipped difficulty (e_RaidDifficulty counts from NORMAL = 0, the joinable list's from Normal = 1).
+					g.RaidBattles.Add(new RaidBattle { Uid = ++g.lastRaidUid, KeyId = k.Value, Requester = c, Begin = Now(), End = new ServerTime(Now().Value + 3600),
+						Difficulty = (EntryableRaidDifficulty)(keyDifficulties.GetValueOrDefault(k.Value) + 1) });
 				}
 				g.Reply(l, P.E_PROTOCOL_GmsvUseRaidKeyResult, new GmsvUseRaidKeyResult { ret = ret, keyId = k }.Pack());
 			}),

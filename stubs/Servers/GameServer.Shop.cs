@@ -3,7 +3,7 @@
 // age; a serial code is 16 characters, used once an account, three wrong tries lock entry; an invitation code is the
 // character's uid in 8 digits, entered once a character, counted up to InvitationLimit an inviter; a coin type's
 // coin is the shipped coin source of that type, a prize is on sale between its times (no end time: always) and traded
-// within its limits (account first) for its coins. The review prompt's account flags: the cases the account cleared
+// within its limits (account first) for its coins, and its prize paid out. The review prompt's account flags: the cases the account cleared
 // (set by the caller), the cases whose prompt was shown, whether it reviewed.
 using System;
 using System.Collections.Generic;
@@ -149,6 +149,7 @@ namespace Servers
 					c.Coins[coinIds.GetValueOrDefault(p.type)] = have;
 					a.Trades[id] = a.Trades.GetValueOrDefault(id) + 1;
 					c.Trades[id] = c.Trades.GetValueOrDefault(id) + 1;
+					g.PayOut(l, c, new[] { p.prizeItem });
 				}
 				g.Reply(l, P.E_PROTOCOL_GmsvTradePrizeResult, new GmsvTradePrizeResult { num = have, result = result }.Pack());
 			}));

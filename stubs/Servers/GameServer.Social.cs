@@ -244,7 +244,7 @@ namespace Servers
 				g.Reply(l, P.E_PROTOCOL_GmsvSearchCharacterResult, new GmsvSearchCharacterResult { uids = hits, totalNum = (uint)hits.Length }.Pack());
 			}),
 			// Present box: pages from 1; receiving takes the present out of the box and pays it out, an item present only while it fits
-			// in the bag (else it stays, and receiving all stops there).
+			// in the bag (else it stays, and receiving all stops there), a raid key only while not held (else it stays).
 			(P.E_PROTOCOL_GmsvRefreshPresentList, (g, l, a, c, b) =>
 			{
 				var page = (int)Math.Max(1, GmsvRefreshPresentList.Unpack(b).currentPageNum);
@@ -255,11 +255,10 @@ namespace Servers
 			{
 				var u = GmsvRequestReceivePresent.Unpack(b).presentUID;
 				var p = c?.Presents.FirstOrDefault(x => x.presentUID.Equals(u));
-				var full = p != null && !Fit(c, new[] { p });
-				if (!full) c?.Presents.Remove(p);
-				if (p != null && !full) g.PayOut(l, c, new[] { p.commodity });
-				g.Reply(l, P.E_PROTOCOL_GmsvReplyReceivePresent, new GmsvReplyReceivePresent { presentUID = u, type = new PresentType(""), commodity = p?.commodity ?? new t_Commodity(),
-					result = p == null ? PresentReceiveResult.NotFoundPresent : full ? PresentReceiveResult.FilledItemBox : PresentReceiveResult.Success }.Pack());
+				var result = p == null ? PresentReceiveResult.NotFoundPresent : !Fit(c, new[] { p }) ? PresentReceiveResult.FilledItemBox
+					: p.commodity.category == e_CommodityCategory.RaidKey && c.RaidKeys.Contains(p.commodity.commodityId) ? PresentReceiveResult.AlreadyHaveRaidKey : PresentReceiveResult.Success;
+				if (result == PresentReceiveResult.Success) { c.Presents.Remove(p); g.PayOut(l, c, new[] { p.commodity }); }
+				g.Reply(l, P.E_PROTOCOL_GmsvReplyReceivePresent, new GmsvReplyReceivePresent { presentUID = u, type = new PresentType(""), commodity = p?.commodity ?? new t_Commodity(), result = result }.Pack());
 			}),
 			(P.E_PROTOCOL_GmsvRequestReceiveFullPresentInPage, (g, l, a, c, b) =>
 			{
