@@ -289,15 +289,13 @@ public class StartTests : EngineTest
 	}
 
 	// F9: in the example's town the guide lists what the character has waiting and slides in; once its slide ends the guide button
-	// takes taps again, and (the world guide's flag set, as the guide menu's tutorial leaves it) a tap opens the guide window, which
+	// takes taps again, and (the world guide's flag set by the game server, the town reached) a tap opens the guide window, which
 	// lists each in its grid.
 	[Fact]
 	public void F9_GuideButtonOpensGuideInTown()
 	{
 		var main = TutorialTown();
 		var guide = main.MainMenu.GetGuide();
-		lock (servers.Game.Accounts) servers.Game.Accounts.Values.Single().Slots[0].Flags.Add(PlayerFlag.WorldGuide);
-		TutorialFactory.sendGmsvTutorialCompletionReport(TutorialCompletionReport.completeGuideMenuTutorial);
 		var button = (GameObject)Get(guide, "guideButton");
 		Frames(() => guide.items.Count > 0 && button.GetComponent<BoxCollider>().enabled && TutorialFactory.IsPlayerFlag(PlayerFlag.WorldGuide));
 		StartHost.Tap(button, "guide");

@@ -1,4 +1,4 @@
-// Stands in for the game server: account login, character list/create/delete/login, warp into the town, logout.
+// Stands in for the game server: account login, character list/create/delete/login, warp into the town (where the guide is reached), logout.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -177,10 +177,12 @@ namespace Servers
 			}
 		}
 
-		/// <summary>The warp is done: c appears (and is told its lobby and what it has yet to see).</summary>
+		/// <summary>The warp is done: c appears (and is told its lobby and what it has yet to see); in a town (its shipped map's
+		/// flag), where the guide is, c has reached the guide: its world guide flag is set once, and the client told.</summary>
 		void Appear(Link l, Chara c)
 		{
 			if (c == null) return;
+			if (AreaMaps.GetValueOrDefault(c.Map.Value)?.town_map == true && c.Flags.Add(PlayerFlag.WorldGuide)) Flags(l, c);
 			var me = new t_PlayerAppear();
 			me.m_common.m_uid = new CharacterUID(c.Uid);
 			me.m_style.m_uid = me.m_common.m_uid;
