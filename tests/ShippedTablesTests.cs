@@ -1317,7 +1317,7 @@ public static partial class ShippedTables
 		yield return Text(new MulId(1, 0, 10950) + "/README.txt", "No mesh: the model that every map preloads.");
 		yield return Script("item_const_data/item_const_data", ItemConsts().Pack());
 		yield return Script("item_data/item_data", Items().Pack());
-		yield return Script("MagicEffectLoader/MagicEffect", new t_MagicEffectCliHeader().Pack());
+		yield return Script("MagicEffectLoader/MagicEffect", MagicEffects().Pack());
 		// The normal dungeon's mission (its first reward: none), which its level list reads.
 		yield return Script("MissionDataLoader/MissionData", new t_MissionSrcDataHeader { m_aDungeonMission = new[] { new t_DungeonMissionSrcDataOne { m_id = new DungeonId(NormalDungeon) } } }.Pack());
 		yield return Script("ModelEffectLoader/ModelEffect", new t_ModelEffectHeader().Pack());
@@ -1369,6 +1369,7 @@ public static partial class ShippedTables
 	/// Entry i of each list is parameter i of its kind: floats 1 (rates and scales), ints 0 except the
 	/// reconnection time limit, the guild message board's length (its text box's 120), the level cap, the chat log's
 	/// length, the bag's and storage's expansion (10 a step, up to 200) and the PvP banner's sessions of a contest (one),
+	/// each grade's equipment level cap (10 at Common, 2 more a grade up, to the 30 the equipment's experience steps reach),
 	/// colours white except the PvP teams' (A red, B blue), ids zero.
 	/// </summary>
 	public static t_CommonParameterCli CommonParameters()
@@ -1382,6 +1383,7 @@ public static partial class ShippedTables
 		ints[(int)e_CommonParameter_Int.EXPAND_BAG_CAPACITY_LIMIT] = ints[(int)e_CommonParameter_Int.EXPAND_STORAGE_CAPACITY_LIMIT] = 200;
 		ints[(int)e_CommonParameter_Int.EXPAND_BAG_CAPACITY_STEP] = ints[(int)e_CommonParameter_Int.EXPAND_STORAGE_CAPACITY_STEP] = 10;
 		ints[(int)e_CommonParameter_Int.PVP_BANNER_ONECONBENTION_MAX] = 1;
+		for (var g = e_ItemGrade.Common; g <= e_ItemGrade.GodRarePlus; g++) ints[(int)e_CommonParameter_Int.EQUIPMENT_UPPER_LIMIT_LEVEL_COMMON + (int)g] = 10 + 2 * (int)g;
 		var colors = Enumerable.Range(0, Count<e_CommonParameter_Color>()).Select(_ => new t_CommonParameterColor { r = 1, g = 1, b = 1, a = 1 }).ToArray();
 		colors[(int)e_CommonParameter_Color.PvP_TeamA] = new t_CommonParameterColor { r = 1, a = 1 };
 		colors[(int)e_CommonParameter_Color.PvP_TeamB] = new t_CommonParameterColor { b = 1, a = 1 };

@@ -68,39 +68,47 @@ public class SynthesisTests : EngineTest
 		return window;
 	}
 
-	// D9: the gem list comes from the character's gems (a gem of none held is left out), each with its shipped source and
-	// grouped by kind; the screen's darkening, pushed for the request, is released by the reply.
+	// D9: the gem list comes from the character's gems, each with its shipped source and grouped by kind (both shipped levels of
+	// the one kind under it, by level); the screen's darkening, pushed for the request, is released by the reply.
 	[Fact]
 	public void D9_GemHolderLoadsHeldGems()
 	{
-		Enter(c => { c.Gems[ShippedTables.Gem1.Value] = 2; c.Gems[ShippedTables.Gem2.Value] = 0; }, GemSources);
+		Enter(c => { c.Gems[ShippedTables.Gem2.Value] = 1; c.Gems[ShippedTables.Gem1.Value] = 2; }, GemSources);
 		var scene = Scene();
 		var holder = new Inventory.GemHolder();
 		Assert.Equal(1, scene.Darken.Count);
 		Frames(() => holder.Gems != null);
-		var gem = holder.Gems.Single(k => k.Key.KindId == ShippedTables.GemKind).Value.Single();
-		Assert.Equal((ShippedTables.Gem1, 2u), (gem.SettingGemData.gemId, gem.Num));
+		var gems = holder.Gems.Single(k => k.Key.KindId == ShippedTables.GemKind).Value;
+		Assert.Equal(new[] { (ShippedTables.Gem1, 2u), (ShippedTables.Gem2, 1u) }, gems.Select(g => (g.SettingGemData.gemId, g.Num)));
 		Assert.Equal(0, scene.Darken.Count);
 	}
 
-	// D7: the synthesis view sends the base and material once its dialog is confirmed (the screen darkens); the stand-in
-	// takes the material and levels the base up with its 100 exp; the reply releases the darkening and starts the animation
-	// that opens the result. Sent again with the used material, the request is aborted and the darkening still released.
+	// D7: the synthesis view takes the held shipped helm (below its grade's level cap) dropped on its base slot, and sends it and
+	// the material once its dialog is confirmed (the screen darkens); the stand-in takes the material and levels the base up with
+	// its 100 exp; the reply releases the darkening and starts the animation that opens the result. Sent again with the used
+	// material, the request is aborted and the darkening still released.
 	[Fact]
 	public void D7_SynthesizeThenAbortedWithUsedMaterial()
 	{
 		t_ItemData b = null, m = null;
-		var me = Enter(c => { b = c.Give(ShippedTables.Helm.Value); m = c.Give(ShippedTables.Helm.Value, 9); }, typeof(ItemSrcDataLoader));
+		var me = Enter(c => { b = c.Give(ShippedTables.Helm.Value); m = c.Give(ShippedTables.Helm.Value, 9); }, typeof(ItemSrcDataLoader), typeof(AudioLoader));
+		Dialogs();
+		Sounds();
 		var scene = Scene();
+		var having = COwnPlayerData.Instance.HavingItems;
+		Frames(() => having.HavingItem.Count() == 2);
 		var view = Make<Inventory.SynthesisView>();
-		Set(view, "darken", scene.Darken);
+		// The material slots, as the prefab holds them.
+		for (var i = 0; i < 10; i++) Build<ItemInstanceSlot>((Component)Get(view, "materialItem"), i + "_Material");
+		view.transform.parent = root.transform;
+		view.gameObject.SetActive(true);
 		var anim = Make<Inventory.SynthesisAnimation>();
-		view.Initialize(null, anim);
+		view.Initialize(Make<Inventory.HavingItemSlotTable>(), anim);
 		Set(view, "confirmDialogPrefab", Make<Inventory.SynthesisConfirmDialog>());
-		var baseItem = Make<Inventory.SynthesisBaseItem>();
-		Set(view, "baseItem", baseItem);
-		Set(baseItem.Icon, "item", new ItemInstance(new t_ItemData { m_uid = b.m_uid, m_srcId = b.m_srcId }));
-		((Inventory.SynthesisMaterialItem)Get(view, "materialItem")).MaterialItemList.Add(Slot(new ItemInstance(new t_ItemData { m_uid = m.m_uid, m_srcId = m.m_srcId, m_level = 9 })));
+		var baseItem = (Inventory.SynthesisBaseItem)Get(view, "baseItem");
+		Call(view, "OnDroppedSynthesisBaseIcon", baseItem.Icon, Slot(having.HavingItem.Single(i => i.UniqueId == b.m_uid)));
+		Assert.Equal(b.m_uid, baseItem.Item?.UniqueId);
+		((Inventory.SynthesisMaterialItem)Get(view, "materialItem")).SetMaterial(having.HavingItem.Single(i => i.UniqueId == m.m_uid));
 		foreach (var used in new[] { false, true })
 		{
 			view.GetType().GetMethod("RunSynthesis", Any).Invoke(view, null);
@@ -114,15 +122,17 @@ public class SynthesisTests : EngineTest
 		}
 	}
 
-	// D8: the evolution view takes the held evolving sword (the shipped one, its stage's data shipped) dropped on its base slot and lists the
-	// one material the stage needs; with the held synthesis stone there, its evolve button sends them (the screen darkens). The stand-in takes
-	// the material and the cost (100 gold) and raises the base's evolution level; the reply releases the darkening and opens the result.
-	// Sent again with the used material, the stand-in refuses and the view shows its error dialog.
+	// D8: the evolution view takes the held evolving sword (the shipped one, its stage's data shipped; synthesized up to its grade's level cap,
+	// as evolution needs) dropped on its base slot and lists the one material the stage needs; with the held synthesis stone there, its evolve
+	// button sends them (the screen darkens). The stand-in takes the material and the cost (100 gold) and raises the base's evolution level;
+	// the reply releases the darkening and opens the result. Sent again with the used material, the stand-in refuses and the view shows its
+	// error dialog.
 	[Fact]
 	public void D8_EvolveThenRefusedWithUsedMaterial()
 	{
 		t_ItemData b = null, m = null;
-		var me = Enter(c => { b = c.Give(ShippedTables.EvoSword.Value); m = c.Give(ShippedTables.Material.Value); c.Gold = 150; }, typeof(ItemSrcDataLoader), typeof(AudioLoader), Script("EvoFusion.EvoFusionSourceLoader"));
+		var cap = (uint)ShippedTables.CommonParameters().IntParameters[(int)e_CommonParameter_Int.EQUIPMENT_UPPER_LIMIT_LEVEL_COMMON];
+		var me = Enter(c => { b = c.Give(ShippedTables.EvoSword.Value, cap); m = c.Give(ShippedTables.Material.Value); c.Gold = 150; }, typeof(ItemSrcDataLoader), typeof(AudioLoader), Script("EvoFusion.EvoFusionSourceLoader"));
 		Dialogs();
 		Sounds();
 		var scene = Scene();
@@ -191,17 +201,19 @@ public class SynthesisTests : EngineTest
 
 	// D9: with the sword set in the gem attach view, the socket's attach opens the gem list, which lists the held shipped gem's kind
 	// by name; its kind and grade chosen, the profile's confirmation (a weapon gem fits the sword), answered yes, sends the gem for
-	// the item's socket (the screen darkens); the stand-in fits it and the reply puts it in the socket. The socket chosen,
-	// detaching paid in gold sends the removal; its reply empties it.
+	// the item's socket (the screen darkens); the stand-in fits it, with the gem's shipped effect, and the reply puts it in the socket.
+	// The socket chosen, detaching paid in gold sends the removal; the stand-in takes the effect's removal cost (all the player's 30 gold)
+	// and its reply empties it.
 	[Fact]
 	public void D9_AttachThenDetachGem()
 	{
 		t_ItemData sword = null;
 		var gem = ShippedTables.Gem1.Value;
-		var me = Enter(c => { sword = c.Give(ShippedTables.Sword.Value); c.Gems[gem] = 1; }, typeof(ItemSrcDataLoader), typeof(MagicEffectLoader), typeof(AudioLoader), GemSources);
+		var me = Enter(c => { sword = c.Give(ShippedTables.Sword.Value); c.Gems[gem] = 1; c.Gold = 30; }, OwnPlayerLoaders.Append(typeof(AudioLoader)).Append(GemSources).ToArray());
 		Dialogs();
 		Sounds();
 		var scene = Scene();
+		OwnPlayer(scene, root);  // the player's gold reaches the client as the player appears
 		// Five bonus slots make it super rare, with one gem socket.
 		var item = new ItemInstance(new t_ItemData { m_uid = sword.m_uid, m_srcId = sword.m_srcId, m_equipmentSlots = Enumerable.Range(0, 5).Select(_ => new EquipmentSlot()).ToArray() });
 		var view = GemView(item, scene);
@@ -230,7 +242,7 @@ public class SynthesisTests : EngineTest
 		Assert.Equal(1, scene.Darken.Count);
 		Frames(() => scene.Darken.Count == 0);
 		Assert.Empty(item.GemSockets);
-		lock (Game.Accounts) Assert.Empty(sword.m_gemSockets);
+		lock (Game.Accounts) { Assert.Empty(sword.m_gemSockets); Assert.Equal(0ul, me.Gold); }
 	}
 
 	// The item's socket chosen, the detach button opens the payment choice.
@@ -242,22 +254,21 @@ public class SynthesisTests : EngineTest
 		return (Inventory.SelectMethodOfPaymentView)Get(Get(view, "detachConfirmDialog"), "selectView");
 	}
 
-	// D9: a gem whose removal costs more gold than the player has is not detached (a dialog says so, nothing is sent).
+	// D9: a gem whose removal costs more gold than the player has (its shipped effect's 30 gold; the player has none) is not detached
+	// (a dialog says so, nothing is sent).
 	// Salvaging it for paid points: with none the purchase is offered; with the points (set here) it comes back to the held gems.
 	[Fact]
 	public void D9_DetachNeedsGoldSalvageNeedsPaidPoints()
 	{
 		t_ItemData helm = null;
 		var me = Enter(c => { helm = c.Give(ShippedTables.Helm.Value); helm.m_equipmentSlots = Enumerable.Range(0, 5).Select(_ => new EquipmentSlot()).ToArray(); helm.m_gemSockets = new[] { new GemSocket { itemUid = helm.m_uid, gemId = ShippedTables.Gem1,
-			bonusEffect = new t_MagicEffect { m_uid = 1, m_id = new MagicEffectId(7) } } }; },
+			bonusEffect = new t_MagicEffect { m_uid = 1, m_id = ShippedTables.GemEffects[0] } } }; },
 			typeof(ItemSrcDataLoader), typeof(MagicEffectLoader), typeof(AudioLoader), GemSources);
 		Dialogs();
 		Sounds();
 		var scene = Scene();
 		GemSocket socket;
 		lock (Game.Accounts) socket = helm.m_gemSockets.Single();
-		// Removing effect 7 costs its level 10 × sell rate 3 gold; the player has none.
-		((System.Collections.IDictionary)Get(MagicEffectLoader.Instance, "table"))[socket.bonusEffect.m_id] = new MagicEffectSrc(new t_MagicEffectSrcCli { m_constraintLv = 10, m_sellRate = 3 });
 		var item = new ItemInstance(new t_ItemData { m_uid = helm.m_uid, m_srcId = helm.m_srcId, m_equipmentSlots = helm.m_equipmentSlots, m_gemSockets = new[] { socket } });
 		var view = GemView(item, scene);
 		view.GetType().GetMethod("RefreshBaseItem", Any).Invoke(view, new object[] { item });

@@ -29,4 +29,9 @@ public class PriorityGemKindId : IComparable<PriorityGemKindId>, IEquatable<Prio
 	{
 		return this.KindId == other.KindId;
 	}
+
+	public override int GetHashCode()
+	{
+		return this.KindId.GetHashCode();
+	}
 }

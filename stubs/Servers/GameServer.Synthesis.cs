@@ -1,6 +1,7 @@
 // Stands in for the game server's synthesis, evolution, gem, storage and treasure-box requests, on the character's items.
 // Its own rules (the real ones read master tables): a material gives 10 × (its level + 1) exp, a level takes 100 exp;
 // synthesis and gem detach cost the gold the client shows (from the item and magic-effect tables and the common parameters);
+// a gem fitted gives one of its bonus effects (the gem table's), drawn by their lottery weights;
 // evolution (by the evolution table) takes the held materials the base's stage names at its grade and the grade's cost in gold;
 // salvaging a gem takes 5 paid points; an opened treasure box pays all it holds, as a present pays it, and a box sells for what
 // its equipment sells for (the item table's prices); a sale's money is pushed in the player's status.
@@ -33,7 +34,7 @@ namespace Servers
 			return true;
 		}
 
-		internal GemSocket Socket(t_ItemData item, uint gem, byte no) { return new GemSocket { itemUid = item.m_uid, gemId = new GemId(gem), socketNo = no, bonusEffect = new t_MagicEffect { m_uid = ++lastEffectUid } }; }
+		internal GemSocket Socket(t_ItemData item, uint gem, byte no, MagicEffectId effect) { return new GemSocket { itemUid = item.m_uid, gemId = new GemId(gem), socketNo = no, bonusEffect = new t_MagicEffect { m_uid = ++lastEffectUid, m_id = effect } }; }
 
 		internal static TreasureBox[] List(Dictionary<uint, uint> boxes, HashSet<uint> confirmed = null) { return boxes.Where(x => x.Value > 0).Select(x => new TreasureBox { m_TreasureBoxId = new TreasureBoxId(x.Key), m_Num = x.Value, m_Confirmed = confirmed?.Contains(x.Key) == true }).ToArray(); }
 	}
@@ -49,6 +50,14 @@ namespace Servers
 
 		/// <summary>What n boxes of a kind sell for: the equipment opening them all gives.</summary>
 		uint BoxesPrice(uint box, uint n) { return n * (uint)(TreasureBoxContents.GetValueOrDefault(box)?.Where(x => x.category == e_CommodityCategory.Equip).Sum(x => SellPrice(x.commodityId) * x.num) ?? 0); }
+
+		/// <summary>The bonus effect a gem gives when fitted: one of its effects in the gem table, drawn by their lottery weights (none: effect 0).</summary>
+		MagicEffectId GemEffect(uint gem)
+		{
+			var effects = gems.GetValueOrDefault(gem)?.effects ?? new GemEffect[0];
+			var n = System.Random.Shared.Next(effects.Sum(e => e.lottery));
+			return new MagicEffectId(effects.FirstOrDefault(e => (n -= e.lottery) < 0)?.bonusId.Value ?? 0);
+		}
 
 		/// <summary>An item's grade: one a bonus slot (as the client counts a weapon's or armour's).</summary>
 		static e_ItemGrade Grade(t_ItemData i) { return (e_ItemGrade)i.m_equipmentSlots.Length; }
@@ -104,7 +113,7 @@ namespace Servers
 				var r = GmsvAttachGem.Unpack(b);
 				var item = c?.Item(r.itemUid);
 				var ok = item != null && c.Gems.TryGetValue(r.gemId.Value, out var n) && n > 0 && item.m_gemSockets.All(s => s.socketNo != r.socketNo);
-				var socket = ok ? c.Socket(item, r.gemId.Value, r.socketNo) : new GemSocket();
+				var socket = ok ? c.Socket(item, r.gemId.Value, r.socketNo, g.GemEffect(r.gemId.Value)) : new GemSocket();
 				if (ok) { c.Gems[r.gemId.Value]--; item.m_gemSockets = item.m_gemSockets.Append(socket).ToArray(); }
 				g.Reply(l, P.E_PROTOCOL_GmsvAttachGemResult, new GmsvAttachGemResult { result = ok ? e_GemAttachResult.Success : e_GemAttachResult.CostOver, socket = socket }.Pack());
 			}),
@@ -113,9 +122,9 @@ namespace Servers
 				var r = GmsvDetachGem.Unpack(b);
 				var item = c?.Item(r.itemUid);
 				var socket = item?.m_gemSockets.FirstOrDefault(s => s.bonusEffect.m_uid == r.bonusEffectUid);
-				// As UseGoldView shows it: the effect's constraint level × its sell rate × the salvage rate a level.
+				// As UseGoldView shows it: the effect's constraint level × its sell rate × the removal's charge rate.
 				var effect = socket == null ? null : g.MagicEffects.GetValueOrDefault(socket.bonusEffect.m_id.Value);
-				var price = effect == null ? 0 : (ulong)System.Math.Max(System.Math.Ceiling(effect.m_constraintLv * effect.m_sellRate * g.Parameter(e_CommonParameter_Float.e_CPF_GOLD_SALVAGE_RATE_PER_LEVEL)), 0);
+				var price = effect == null ? 0 : (ulong)System.Math.Max(System.Math.Ceiling(effect.m_constraintLv * effect.m_sellRate * g.Parameter(e_CommonParameter_Float.ChargeRateOfRemoveBonusEffect)), 0);
 				var result = socket == null ? e_GemDetachResult.WriteError : c.Gold < price ? e_GemDetachResult.CostOver : e_GemDetachResult.Success;
 				if (result == e_GemDetachResult.Success) { item.m_gemSockets = item.m_gemSockets.Where(s => s != socket).ToArray(); c.Gold -= price; }
 				g.Reply(l, P.E_PROTOCOL_GmsvDetachGemResult, new GmsvDetachGemResult { result = result, itemUid = r.itemUid, bonusEffectUid = r.bonusEffectUid }.Pack());

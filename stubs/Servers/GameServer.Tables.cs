@@ -1,5 +1,5 @@
 // Stands in for the game server's master tables: the shipped ones beside the program (AssetBundles/, as the client's loaders
-// read them): items by master id, evolution's stages, materials and costs, skills by id, the classes' skill trees, the players' status, magic effects, the common parameters, the raid achievements, the area maps (and the dungeons: GameServer.Dungeon), the treasure boxes' categories. A test may add to them.
+// read them): items by master id, evolution's stages, materials and costs, skills by id, the classes' skill trees, the players' status, magic effects, the gems, the common parameters, the raid achievements, the area maps (and the dungeons: GameServer.Dungeon), the treasure boxes' categories. A test may add to them.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -19,6 +19,7 @@ namespace Servers
 		/// <summary>The players' status sheets by their four letters (a class's sheet is its name's first four, as the client's loader pairs them).</summary>
 		readonly Dictionary<int, t_PlayerStatusTable> playerStatus = Table("PlayerStatusLoader/PlayerStatus.bytes", t_PlayerStatusTableHeader.Unpack)?.m_aData.ToDictionary(x => x.m_type) ?? new Dictionary<int, t_PlayerStatusTable>();
 		public readonly Dictionary<uint, t_MagicEffectSrcCli> MagicEffects = Table("MagicEffectLoader/MagicEffect", t_MagicEffectCliHeader.Unpack)?.m_aData.ToDictionary(x => x.m_id.Value) ?? new Dictionary<uint, t_MagicEffectSrcCli>();
+		readonly Dictionary<uint, GemData> gems = Table("asset_gem/gem_source_table", GemSourceTable.Unpack)?.gemSources.ToDictionary(x => x.gem.gemId.Value, x => x.gem) ?? new Dictionary<uint, GemData>();
 		readonly t_CommonParameterCli parameters = Table("CommonParameterLoader/CommonParameter", t_CommonParameterCli.Unpack) ?? new t_CommonParameterCli();
 		readonly RaidAchievementSourceTable raidAchievements = Table("SystemSe/RaidAchievementSourceTable", RaidAchievementSourceTable.Unpack) ?? new RaidAchievementSourceTable();
 		public readonly Dictionary<uint, t_AreaMapData> AreaMaps = Table("AreaMapData/AreaMapDataCli", t_MapInfoConfigDataCli.Unpack)?.areas.ToDictionary(x => x.id.Value) ?? new Dictionary<uint, t_AreaMapData>();
