@@ -256,7 +256,7 @@ public class SocialTests : EngineTest
 	// F8: the present box lists the first page; a present opened from it is received and taken out of the box, and its
 	// gold reaches the character and the own player's money; opening it again is refused (not found), and the box, listed
 	// again, ends its wait. Open-all receives the page's gold, VC and greeting points, its result window lists them by name,
-	// and the client, asking, is told the points. A raid key already held is refused and kept.
+	// and the client, asking, is told the points. A raid key already held is refused and kept, by one and by all.
 	[Fact]
 	public void F8_PresentBoxReceive()
 	{
@@ -332,6 +332,12 @@ public class SocialTests : EngineTest
 		open.Invoke(box, new object[] { gift.presentUID });
 		Frames(() => got != null && darken.Count == 0 && box.GetComponentsInChildren<UISysFontLabel>().Any(l => l.Text == "銀のレイドキー(ノーマル)はすでに所持しています。"));
 		lock (Game.Accounts) Assert.Equal((PresentReceiveResult.AlreadyHaveRaidKey, true), (got.result, me.Presents.Contains(gift)));
+		// Receiving all passes the held key by and keeps it, and says so beside the full bag.
+		all = null;
+		Click(((Component)Get(list, "m_OpenAllButton")).gameObject);
+		Frames(() => all != null && darken.Count == 0);
+		Assert.Equal((uint)(PresentReceiveResult.FilledItemBox | PresentReceiveResult.AlreadyHaveRaidKey), all.result);
+		lock (Game.Accounts) Assert.Equal((2, true), (me.Presents.Count, me.Presents.Contains(gift)));
 	}
 
 	// F2: my page's equipment button asks another player's equipment; the four replies turn the page to the equipment view,

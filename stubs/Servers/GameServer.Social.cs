@@ -244,7 +244,8 @@ namespace Servers
 				g.Reply(l, P.E_PROTOCOL_GmsvSearchCharacterResult, new GmsvSearchCharacterResult { uids = hits, totalNum = (uint)hits.Length }.Pack());
 			}),
 			// Present box: pages from 1; receiving takes the present out of the box and pays it out, an item present only while it fits
-			// in the bag (else it stays, and receiving all stops there), a raid key only while not held (else it stays).
+			// in the bag (else it stays, and receiving all stops there), a raid key only while not held (else it stays, and receiving all
+			// passes it by).
 			(P.E_PROTOCOL_GmsvRefreshPresentList, (g, l, a, c, b) =>
 			{
 				var page = (int)Math.Max(1, GmsvRefreshPresentList.Unpack(b).currentPageNum);
@@ -264,12 +265,15 @@ namespace Servers
 			{
 				var us = GmsvRequestReceiveFullPresentInPage.Unpack(b).presentUIDList;
 				var found = us.Select(u => c?.Presents.FirstOrDefault(x => x.presentUID.Equals(u))).Where(p => p != null).ToArray();
-				var got = found.TakeWhile((p, k) => Fit(c, found.Take(k + 1))).ToArray();
+				var held = found.Where(p => p.commodity.category == e_CommodityCategory.RaidKey && c.RaidKeys.Contains(p.commodity.commodityId)).ToArray();
+				var rest = found.Except(held).ToArray();
+				var got = rest.TakeWhile((p, k) => Fit(c, rest.Take(k + 1))).ToArray();
 				foreach (var p in got) c.Presents.Remove(p);
 				g.PayOut(l, c, got.Select(p => p.commodity).ToArray());
 				g.Reply(l, P.E_PROTOCOL_GmsvReplyReceiveFullPresentInPage, new GmsvReplyReceiveFullPresentInPage { presentUIDList = got.Select(p => p.presentUID).ToArray(),
 					commodities = got.Select(p => p.commodity).ToArray(), presentTypes = got.Select(p => new PresentType("")).ToArray(),
-					result = (got.Length < found.Length ? (uint)PresentReceiveResult.FilledItemBox : 0) | (found.Length < us.Length ? (uint)PresentReceiveResult.NotFoundPresent : 0) }.Pack());
+					result = (got.Length < rest.Length ? (uint)PresentReceiveResult.FilledItemBox : 0) | (held.Length > 0 ? (uint)PresentReceiveResult.AlreadyHaveRaidKey : 0)
+						| (found.Length < us.Length ? (uint)PresentReceiveResult.NotFoundPresent : 0) }.Pack());
 			}),
 			(P.E_PROTOCOL_GmsvCheckNewPresent, (g, l, a, c, b) =>
 				g.Reply(l, P.E_PROTOCOL_GmsvResultCheckNewPresent, new GmsvResultCheckNewPresent { existence = c != null && c.Presents.Any() }.Pack())),
