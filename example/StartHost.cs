@@ -218,8 +218,26 @@ public static class StartHost
 				"raidDamageReachedNotificationPrefab", Prefab(RaidReached, RaidReached.Name, 2), "raidDamageRewardObtainNotificationPrefab", Prefab(RaidRewardObtained, RaidRewardObtained.Name, 2),
 				"raidTimeoutResultWindowPrefab", Prefab<Raid.RaidTimeoutResultWindow>(),
 				"_screenController", Part<CharaScreenController>(anchor, "ScreenController", "_selectMypageList", Prefab<ShowMypageList>()));
+			AdventureCutscene(s);
 			Fill(s, anchor, 3, f => f.Name is "_waiter" or "_virtualStick" or "_actionButton" or "_combatTextController" or "announcer" or "displayDamageEffect");
 		});
+	}
+
+	// The scene's story cut-in, which its tutorials play: the factory and the cut-in's prefab as it holds them (the background with
+	// its fader, the character's sprite with its tween, the text frame with its line, tap mark and screen collider).
+	public static void AdventureCutscene(MainScene main)
+	{
+		EngineHost.RegisterAsset("Prefab/AdventureCutscene", () =>
+		{
+			var story = Obj(null, "AdventureCutscene", typeof(Adventure.AdventureController));
+			Obj(story, "Background", typeof(UISlicedSprite), typeof(Garvoria.UI.Fader)).GetComponent<Garvoria.UI.Fader>().fadeOutTo = 0f;
+			Obj(Obj(story, "Character", typeof(Adventure.Character)), "Sprite", typeof(UISlicedSprite), typeof(TweenAlpha));
+			var text = Obj(story, "TextFrame", typeof(Adventure.TextFrame), typeof(Garvoria.UI.RecursiveTweenAlpha), typeof(UISysFontLabel));
+			Set(text.GetComponent<Adventure.TextFrame>(), "adventureController", story.GetComponent<Adventure.AdventureController>(), "messageLine", text.GetComponent<UISysFontLabel>(),
+				"tapMark", Obj(text, "TapMark", typeof(UISprite)).GetComponent<UISprite>(), "screenCollider", Obj(text, "ScreenCollider", typeof(BoxCollider)).GetComponent<BoxCollider>());
+			return story;
+		});
+		Set(main, "adventureFactory", Obj(main.gameObject, "AdventureFactory", typeof(Adventure.AdventureFactory)).GetComponent<Adventure.AdventureFactory>());
 	}
 
 	// The main menu as its prefab holds it: the frame's tween and the collider that holds input; the groups, each a button with a

@@ -432,7 +432,7 @@ public class BattleTests : EngineTest
 	{
 		var me = Enter();
 		var main = WindowScene();
-		AdventureCutscene(main);
+		StartHost.AdventureCutscene(main);
 		Handle(main, "GmsvNotifyDyingDemonLordHuman", "ReceiveNotifyDyingDemonLordHuman");
 		Game.DemonLordHumanDies(me);
 		lock (Game.Accounts) Assert.True(me.DemonLordHumanDied);

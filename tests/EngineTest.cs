@@ -261,29 +261,6 @@ public abstract class EngineTest : IDisposable
 		return g.GetComponent<T>() ?? g.AddComponent<T>();
 	}
 
-	// The story cut-in as the game's Resources prefab holds it (background, character and text frame, which fade in and out),
-	// and the main scene's factory that makes it.
-	protected static void AdventureCutscene(MainScene main)
-	{
-		EngineHost.RegisterAsset("Prefab/AdventureCutscene", () =>
-		{
-			var story = new GameObject("AdventureCutscene").AddComponent<Adventure.AdventureController>();
-			var background = new GameObject("Background");
-			background.transform.parent = story.transform;
-			background.AddComponent<UISlicedSprite>();
-			background.AddComponent<Garvoria.UI.Fader>().fadeOutTo = 0f;
-			var character = Build<Adventure.Character>(story, "Character", "Sprite");
-			character.transform.Find("Sprite").gameObject.AddComponent<UISlicedSprite>().gameObject.AddComponent<TweenAlpha>();
-			var text = Build<Adventure.TextFrame>(story, "TextFrame");
-			text.gameObject.AddComponent<Garvoria.UI.RecursiveTweenAlpha>();
-			(text.adventureController, text.messageLine, text.tapMark) = (story, text.gameObject.AddComponent<UISysFontLabel>(), Build<UISprite>(text, "TapMark"));
-			return story.gameObject;
-		});
-		var factory = new GameObject("AdventureFactory");
-		factory.transform.parent = main.transform;
-		Set(main, "adventureFactory", factory.AddComponent<Adventure.AdventureFactory>());
-	}
-
 	// The scene's own handler of a reply (as MainScene.Awake subscribes it).
 	protected static void Handle(MainScene scene, string reply, string handler)
 	{

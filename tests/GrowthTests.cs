@@ -356,7 +356,7 @@ public class GrowthTests : EngineTest
 		Enter();
 		var main = WindowScene();
 		scene = main.gameObject;
-		AdventureCutscene(main);
+		StartHost.AdventureCutscene(main);
 
 		var run = main.AdventureFactory.Create(main.Anchor.gameObject, Vector3.zero).Run(new MessageDataId(1, 4, 200));
 		var waited = run.ToWaitTask();

@@ -263,12 +263,11 @@ public class StartTests : EngineTest
 
 	int reports;
 
-	// The example's town with the story cut-in its tutorials reach (the colliders that the input lock turns off and the chat
-	// system are the example's own). The game server counts the tutorial reports.
+	// The example's town, with the story cut-in its tutorials reach (the cut-in, the colliders that the input lock turns off and
+	// the chat system are the example's own). The game server counts the tutorial reports.
 	MainScene TutorialTown()
 	{
 		var main = Town();
-		AdventureCutscene(main);
 		servers.Game.Log = m => { if (m.EndsWith("TutorialCompletionReport")) Interlocked.Increment(ref reports); };
 		return main;
 	}
