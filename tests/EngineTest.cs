@@ -373,8 +373,8 @@ public abstract class EngineTest : IDisposable
 	// Every loader the main scene reads (the icons aside: the raid row's boss icon has no shipped atlas).
 	protected static readonly Type[] SceneLoaders = typeof(Loader).Assembly.GetTypes().Where(t => t.IsSubclassOf(typeof(Loader)) && !t.IsAbstract && t != typeof(MessageDataLoader) && t != typeof(CommonParameterLoader) && t != typeof(IconDataLoader)).ToArray();
 
-	// What the own player's build reads: its model, status, items, skills and the town map.
-	protected static readonly Type[] OwnPlayerLoaders = { typeof(CharShapeDataLoader), typeof(ModelCache), typeof(MaterialCache), typeof(PlayerStatusLoader), typeof(ItemSrcDataLoader),
+	// What the own player's build reads: its model, status (its class's too), items, skills and the town map.
+	protected static readonly Type[] OwnPlayerLoaders = { typeof(CharShapeDataLoader), typeof(ModelCache), typeof(MaterialCache), typeof(PlayerStatusLoader), typeof(ClassStatusLoader), typeof(ItemSrcDataLoader),
 		typeof(ItemConstSrcDataLoader), typeof(CombinationAttackLoader), typeof(SkillSrcDataLoader), typeof(MagicEffectLoader), typeof(ExpTableLoader), typeof(AreaMapDataLoader) };
 
 	// After Enter(OwnPlayerLoaders): the main scene's town map, name plate and action button, a CharManager under parent;

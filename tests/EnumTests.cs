@@ -23,17 +23,28 @@ public class EnumTests : EngineTest
 		Assert.True(helm.SrcData.IsArmor && !sword.SrcData.IsArmor);
 	}
 
-	// E4: the own player's total status (what the HP/MP gauges and the status window read) puts the class table's HP, MP
-	// and STR (the shipped Fighter's at level 1) in MaxHP/MaxMP/Str, and runs the affect table's magic effects (with
-	// nothing in hand, the unarmed attack's).
+	// E4: the own player's total status, as the inventory's status panel shows it (opened as the inventory opens it), puts
+	// the class table's HP, MP and STR (the shipped Fighter's at level 1) in MaxHP/MaxMP/Str, and runs the affect table's
+	// magic effects (with nothing in hand, the unarmed attack's).
 	[Fact]
 	public void TotalStatusFillsDeclaredStats()
 	{
-		Enter(OwnPlayerLoaders.Append(typeof(ClassStatusLoader)).ToArray());
+		Enter(OwnPlayerLoaders);
 		var main = WindowScene();
 		OwnPlayer(main, main.gameObject);
-		var status = COwnPlayerData.Instance.TotalStatus;
-		Assert.Equal(new[] { 100.0, 50, 10 }, new[] { status.MaxHP, status.MaxMP, status.Str });
+		// The panel as its prefab holds it: a title and a value for each row it lists, the attribute rows' marks, the experience gauge.
+		var panel = Build<StatusStreamspecificInfo>(main, "StatusStreamspecificInfo");
+		var list = (StatusStreamspecificInfoOneUI)Get(panel, "statusList");
+		foreach (string key in ((System.Collections.IDictionary)Get(list, "streamspecificTitleMessageIds")).Keys)
+		{
+			var row = Part<Transform>(list.gameObject, key).gameObject;
+			foreach (var label in new[] { "Title", "Now" }) Part<UISysFontLabel>(row, label);
+			if (key.EndsWith("Attribute")) Part<UIStateSprite>(row, key + "Mark");
+		}
+		Part<UISlider>(Part<Transform>(list.gameObject, "Guage").gameObject, "slider");
+		panel.OpenStreamspecific();
+		Assert.True(panel.gameObject.activeSelf);
+		Assert.Equal(new[] { "100", "50", "10" }, new[] { "Hp", "Mp", "Str" }.Select(k => list.gameObject.FindChildAs<UISysFontLabel>(k, "Now").Text));
 	}
 
 	// A8: the character select lists a Mage with the class icon and colour of the magician family (slot 3, blue), keyed

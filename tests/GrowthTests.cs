@@ -20,7 +20,8 @@ public class GrowthTests : EngineTest
 
 	// K1 (and E4): the quest caches fill from the server, and the main scene's quest window lists the shipped quests by their
 	// names, the first selected; accept, abandon and reward (as QuestWindow sends them) move a quest between the caches (an
-	// accepted quest's list row offers abandoning); accepting over the limit is refused and leaves the caches as they were;
+	// accepted quest's list row offers abandoning); accepting over the limit is refused and leaves the caches as they were; the
+	// window's rows ask accepting and abandoning, and tell the limit, by the quest's name;
 	// the reward's money reaches the own player's status, which keeps the character's experience.
 	[Fact]
 	public void K1_QuestsAcceptAbandonRewardThroughCaches()
@@ -33,6 +34,7 @@ public class GrowthTests : EngineTest
 		var main = WindowScene();
 		scene = main.gameObject;
 		Set(main, "_questWindow", QuestWindowPrefab());
+		Seed();
 		var window = main.OpenQuestWindow();
 		Frames(() => window.GetComponentsInChildren<QuestItem>().Length == 3 && ((UISysFontLabel)Get(window, "m_QuestName")).Text == "スライム退治");
 		Assert.Equal(new[] { "スライム退治", "新人サポート", "宝箱を開けよう" }, window.GetComponentsInChildren<QuestItem>().Select(i => ((UISysFontLabel)Get(i, "m_TitleLabel")).Text));
@@ -50,15 +52,29 @@ public class GrowthTests : EngineTest
 		Assert.True(action.gameObject.activeSelf);
 		Assert.Equal(1, action.State);
 
+		// Quest 3's row accepts through the window's question (by the quest's name); the yes is refused for the limit (the
+		// window's notice). Quest 1's row abandons through its question, and the window's reply handler lifts its darkening.
 		GmsvAcceptQuestReply refused = null;
 		CGmClCli.Instance.OnRecvGmsvAcceptQuestReply += r => refused = r;
-		CGmClCli.Instance.sendGmsvAcceptQuest(new GmsvAcceptQuest { questNo = new QuestNo(3) });
+		Handle(main, "GmsvAcceptQuestReply", "ReceiveAcceptQuestReply");
+		void Ask(ushort no, string text)
+		{
+			QuestItem item = null;
+			CommonWindow ask = null;
+			Frames(() => (item = window.GetComponentsInChildren<QuestItem>().FirstOrDefault(i => i.State.BasicData.questNo.Value == no)) != null);
+			Click((Component)Get(item, "m_ActionButton"));
+			Frames(() => (ask = Dialog(text)) != null);
+			Click(ask.Buttons[0]);
+		}
+		CommonWindow Dialog(string text) { return window.GetComponentsInChildren<CommonWindow>().FirstOrDefault(c => c.GetComponentsInChildren<UISysFontLabel>().Any(l => l.Text == text)); }
+		Ask(3, "「宝箱を開けよう」を受けますか？");
 		Frames(() => refused != null);
 		Assert.Equal(AcceptQuestResult.acceptableMaxNum, refused.result);
+		Frames(() => Dialog("受けられるクエストの数が上限に達したため、「宝箱を開けよう」を受けられません。") != null);
 		Assert.Equal(new ushort[] { 1, 2 }, Nos(accepted.AcceptedQuestList));
 
-		CGmClCli.Instance.sendGmsvAbandonQuest(new GmsvAbandonQuest { questNo = new QuestNo(1) });
-		Frames(() => acceptable.AcceptableQuestList.Count == 2);
+		Ask(1, "「スライム退治」を破棄しますか？");
+		Frames(() => acceptable.AcceptableQuestList.Count == 2 && main.Darken.Count == 0);
 		Assert.Equal(new ushort[] { 2 }, Nos(accepted.AcceptedQuestList));
 
 		lock (Game.Accounts) { me.Quests[2] = QuestState.QuestCleared; me.Exp = 40; }
@@ -69,7 +85,7 @@ public class GrowthTests : EngineTest
 		Assert.Equal(40u, COwnPlayerData.Instance.NowExp);
 	}
 
-	// The quest window as its prefab holds it (an asset: it does not wake): its paged list (five a page) with the parts it finds by name,
+	// The quest window as its prefab holds it (an asset: it does not wake): its tab buttons' backgrounds, its paged list (five a page) with the parts it finds by name,
 	// its rows (their background), its detail's table and reward rows (a label and an item slot with the parts it finds), the rest filled.
 	static QuestWindow QuestWindowPrefab()
 	{
@@ -77,6 +93,7 @@ public class GrowthTests : EngineTest
 		EngineHost.RegisterAsset("QuestWindow", () =>
 		{
 			var w = Build<QuestWindow>(null, "QuestWindow");
+			foreach (var f in new[] { "m_QuestTypeNormal", "m_QuestTypeEvent", "m_QuestTypeDaily" }) Build<UIStateSprite>((Component)Get(w, f), "Background");
 			var list = (UIPageScrollList)Get(w, "m_QuestScrollList");
 			Set(list, "_maxPerPage", 5);
 			foreach (var b in new[] { "PrevButton", "NextButton" }) Build<Transform>(list.GetComponentInChildren<UIPageControlPanel>(), b);

@@ -212,6 +212,10 @@ public static partial class ShippedTables
 		{ ("SYS2", 2, 2, 1), "受けられるクエストはありません。" },
 		{ ("SYS2", 2, 2, 10000), "このクエストは破棄できません。" },
 		{ ("SYS2", 2, 2, 10001), "クエストを受けられませんでした。" },
+		// The quest window's dialogs (QuestMessage.GetQuestMessageBoxStr: 2-3-its QuestMessageBoxType: accept, abandon, the limit), {0} the quest's name.
+		{ ("SYS2", 2, 3, 0), "「{0}」を受けますか？" },
+		{ ("SYS2", 2, 3, 1), "「{0}」を破棄しますか？" },
+		{ ("SYS2", 2, 3, 2), "受けられるクエストの数が上限に達したため、「{0}」を受けられません。" },
 		{ ("SYSM", 10, 10, 10), "{0}の{1}" },
 		{ ("SYSM", 10, 10, 11), "{0}" },
 		// The shipped quests' names and comments (QuestDataLoader: QEST and QESC by the quest's id).

@@ -31,9 +31,9 @@ public static class QuestMessage
         return data == null || data.briefingMessageId.Value == 0 ? string.Empty : GetQuestConditionalStr(data.briefingMessageId);
     }
 
-    /// <summary>ダイアログの本文(対象クエストの名前)</summary>
+    /// <summary>ダイアログの本文。種類ごとの文 (SYS2 2-3-種類) に対象クエストの名前を入れる。</summary>
     public static string GetQuestMessageBoxStr(QuestMessageBoxType type, QuestNo questNo)
     {
-        return QuestDataLoader.Instance.QuestName(questNo);
+        return string.Format(MessageDataLoader.Instance.GetString(MessageDataSheetNames.SYS2, new MessageDataId(2, 3, (uint)type)), QuestDataLoader.Instance.QuestName(questNo));
     }
 }
