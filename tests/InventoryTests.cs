@@ -42,18 +42,19 @@ public class InventoryTests : EngineTest
 	}
 
 	// D1: the main equipment table equips a bag item (the screen darkens); the stand-in wears it and the worn set
-	// is synced back. Equipping a worn item again sends nothing.
+	// is synced back. Equipping a worn item again sends nothing. The new character's left hand holds the transparent
+	// weapon, so a sword from the bag goes where the stand-in puts it: the right hand, beside it.
 	[Fact]
 	public void D1_EquipFromBag()
 	{
-		Enter(Helm);
+		Enter(Helm, ShippedTables.Sword.Value);
 		// Awake only: its slots (the prefab's) are not built, so it stays disabled.
 		var go = new GameObject("MainEquipmentTable");
 		go.SetActive(false);
 		var table = go.AddComponent<MainEquipmentTable>();
 		table.enabled = false;
 		go.SetActive(true);
-		var helm = COwnPlayerData.Instance.HavingItems.HavingItem.Single();
+		var helm = COwnPlayerData.Instance.HavingItems.HavingItem.Single(i => i.SrcId.Value == Helm);
 		table.EquipRequest(helm, e_EquipRequestType.Equip, true, null);
 		Assert.Equal(1, MainScene.Instance.Darken.Count);
 		Frames(() => table.EquippintItemData.Exists(helm.UniqueId));
@@ -61,6 +62,11 @@ public class InventoryTests : EngineTest
 		lock (Game.Accounts) Assert.Equal(5, me.Worn[helm.UniqueId]);
 		table.EquipRequest(helm, e_EquipRequestType.Equip, true, null);
 		Assert.Equal(1, MainScene.Instance.Darken.Count);
+		var sword = COwnPlayerData.Instance.HavingItems.HavingItem.Single(i => i.SrcId.Equals(ShippedTables.Sword));
+		table.EquipRequest(sword, e_EquipRequestType.Equip, true, null);
+		Frames(() => table.EquippintItemData.Exists(sword.UniqueId));
+		Assert.Equal((3, ShippedTables.Deputy), (table.EquippintItemData.Find(sword.UniqueId).SlotNo, table.EquippintItemData.FindByEquippedPosition(e_EquipType.LHand).SrcId));
+		lock (Game.Accounts) Assert.Equal(3, me.Worn[sword.UniqueId]);
 	}
 
 	// D2: the held items arrive by the sync (Enter waits for it) marked new; seeing one sends the confirmation,

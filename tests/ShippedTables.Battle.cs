@@ -7,6 +7,9 @@ public static partial class ShippedTables
 	/// which suits any hand.</summary>
 	public static readonly CombinationAttackId UnarmedAttack = new CombinationAttackId(0, 1, 1);
 	public static readonly SkillId Punch = new SkillId(new MulId(5, 0, 1).Value);
+	/// <summary>The two-hand sword's normal attack: a combination of one two-handed slash, which suits only the two-hand sword.</summary>
+	public static readonly CombinationAttackId TwoHandSwordAttack = new CombinationAttackId(0, 1, 3);
+	public static readonly SkillId TwoHandSlash = new SkillId(new MulId(5, 6, 1).Value);
 
 	/// <summary>The Fighter's status (sheet FIGH), levels 1 to the level cap: 100 HP, 50 MP and 10 each of Str, Dex and Int at
 	/// level 1, each level adding 10 HP, 5 MP and 1 of each.</summary>

@@ -8,6 +8,10 @@ public static partial class ShippedTables
 	public static readonly ItemSrcId Helm = new ItemSrcId(new MulId(3, 2, 1).Value), Ring = new ItemSrcId(new MulId(3, 3, 1).Value),
 		TwoHandSword = new ItemSrcId(new MulId(3, 1, 3).Value), Material = new ItemSrcId(new MulId(3, 4, 1).Value), EvoSword = new ItemSrcId(new MulId(3, 1, 4).Value);
 
+	/// <summary>The transparent weapon a bare hand holds (the deputy weapon: no weapon type, no model), which a new character wears in its
+	/// left hand.</summary>
+	public static readonly ItemSrcId Deputy = new ItemSrcId(new MulId(3, 0, 1).Value);
+
 	/// <summary>The evolving sword's stage from evolution level 0: at the Common grade it takes one synthesis material.</summary>
 	public static readonly EvoRequirementGroupId EvoStage = new EvoRequirementGroupId(1);
 	public static readonly EvoMaterialsGroupId EvoMaterialGroup = new EvoMaterialsGroupId(1);

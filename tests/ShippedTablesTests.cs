@@ -526,6 +526,7 @@ public static partial class ShippedTables
 		{ ("ITEM", 3, 1, 3), "ブロンズグレートソード" },
 		{ ("ITEM", 3, 4, 1), "強化石" },
 		{ ("ITEM", 3, 1, 4), "進化の剣" },
+		{ ("ITEM", 3, 0, 1), "素手" },
 		// The shipped items' category names (ITKI 1, 0, category) and mastery names (ITKI 2, 0, mastery) (ItemConstSrcDataLoader: the detail's type line).
 		{ ("ITKI", 1, 0, (uint)e_ItemCategory.Helm), "兜" },
 		{ ("ITKI", 1, 0, (uint)e_ItemCategory.Ring), "指輪" },
@@ -1535,7 +1536,7 @@ public static partial class ShippedTables
 			Maps = new[] { new PvPScheduleMapSetCli { MapID = new MapId(PvPMapId), Stamina = PvPStamina, RequiredRankMax = PvPRank.SRank, RequiredRankMin = PvPRank.NoneRank } } } } };
 	}
 
-	/// <summary>The sword, one-handed, and its normal attack (a combination of one slash, which the other swords share); the skills, a
+	/// <summary>The sword, one-handed, and its normal attack (a combination of one slash, which the other one-hand swords share); the skills, a
 	/// thrust for swords (10 MP, a 5 s cool time) and a sweep for swords (15 MP, an 8 s cool time).</summary>
 	public static readonly ItemSrcId Sword = new ItemSrcId(new MulId(3, 1, 1).Value);
 	public static readonly CombinationAttackId SwordAttack = new CombinationAttackId(0, 1, 2);
@@ -1546,7 +1547,8 @@ public static partial class ShippedTables
 		return new t_ItemSrcDataHeader { m_aISD = new[] { new t_ItemSrcData { m_id = Sword, m_category = (ushort)e_ItemCategory.OneHandWeapon, m_mastery = (byte)e_MasteryType.Sword, m_weaponType = (byte)e_WeaponType.Sword, m_attackid = SwordAttack, m_atkMin = 10, m_atkMax = 10 },
 			new t_ItemSrcData { m_id = Helm, m_category = (ushort)e_ItemCategory.Helm, m_mastery = (byte)e_MasteryType.Light, m_cost = 1, m_sell = 25 },
 			new t_ItemSrcData { m_id = Ring, m_category = (ushort)e_ItemCategory.Ring },
-			new t_ItemSrcData { m_id = TwoHandSword, m_category = (ushort)e_ItemCategory.TwoHandWeapon, m_mastery = (byte)e_MasteryType.TwoHandSword, m_weaponType = (byte)e_WeaponType.TwoHandSword, m_attackid = SwordAttack, m_atkMin = 15, m_atkMax = 15 },
+			new t_ItemSrcData { m_id = TwoHandSword, m_category = (ushort)e_ItemCategory.TwoHandWeapon, m_mastery = (byte)e_MasteryType.TwoHandSword, m_weaponType = (byte)e_WeaponType.TwoHandSword, m_attackid = TwoHandSwordAttack, m_atkMin = 15, m_atkMax = 15 },
+			new t_ItemSrcData { m_id = Deputy, m_category = (ushort)e_ItemCategory.eITEM_CATEGORY_DEPUTY_WEAPON },
 			new t_ItemSrcData { m_id = Material, m_category = (ushort)e_ItemCategory.SynthesisMaterial, m_sell = 35 },
 			new t_ItemSrcData { m_id = EvoSword, m_category = (ushort)e_ItemCategory.OneHandWeapon, m_mastery = (byte)e_MasteryType.Sword, m_weaponType = (byte)e_WeaponType.Sword, m_attackid = SwordAttack, m_atkMin = 10, m_atkMax = 10, m_constraintLv = 1,
 				m_evoStages = new[] { new EvoStageData { requirementId = EvoStage } } } } };
@@ -1555,7 +1557,9 @@ public static partial class ShippedTables
 	public static t_CombinationAttackHeader Combinations()
 	{
 		return new t_CombinationAttackHeader { m_aData = new[] { new t_CombinationAttack { m_mId = SwordAttack, m_aCombination = new[] { Slash } },
-			new t_CombinationAttack { m_mId = UnarmedAttack, m_aCombination = new[] { Punch } } } };
+			new t_CombinationAttack { m_mId = UnarmedAttack, m_aCombination = new[] { Punch } }, new t_CombinationAttack { m_mId = TwoHandSwordAttack, m_aCombination = new[] { TwoHandSlash } } },
+			// The default set (any right, any left): a sword beside the transparent weapon slashes.
+			m_combinationSet = new t_CombinationSet { swordCombinationAttackId = SwordAttack } };
 	}
 
 	/// <summary>The fighter's skill tree: two active groups, each learnt for a point, their steps' comments in SKIC (group, 0,
@@ -1577,6 +1581,7 @@ public static partial class ShippedTables
 		return new t_SkillSrcDataCliHeader { m_aData = new[] {
 			new t_SkillSrcDataCli { m_id = Slash, m_length = 0.5, m_cancel_timing = 0.3, m_suitableEquipDetail = sword },
 			new t_SkillSrcDataCli { m_id = Punch, m_length = 0.5, m_cancel_timing = 0.3, m_suitableEquipDetail = uint.MaxValue },
+			new t_SkillSrcDataCli { m_id = TwoHandSlash, m_length = 0.5, m_cancel_timing = 0.3, m_suitableEquipDetail = 1u << ((int)e_WeaponType.TwoHandSword - 1) },
 			new t_SkillSrcDataCli { m_id = Thrust, m_commentId = new MessageDataId(Thrust.Value), m_mp = 10, m_coolTime = 5, m_length = 0.5, m_cancel_timing = 0.3, m_combinationPriority = 1, m_suitableEquipDetail = sword },
 			new t_SkillSrcDataCli { m_id = Sweep, m_commentId = new MessageDataId(Sweep.Value), m_mp = 15, m_coolTime = 8, m_length = 0.5, m_cancel_timing = 0.3, m_combinationPriority = 1, m_suitableEquipDetail = sword } } };
 	}

@@ -179,9 +179,8 @@ namespace Servers
 			me.m_volatileStatus = new GmsvVolatileCharStatusChanged { m_uid = me.m_common.m_uid, m_nowHp = c.Hp, m_nowMp = c.Mp, m_maxHp = StatusOf(c).m_hp, m_maxMp = StatusOf(c).m_mana,
 				m_moveSpeed = new t_MoveSpeed { m_walkSpeed = DefaultMoveSpeed.Walk, m_runSpeed = DefaultMoveSpeed.Run, m_lockSpeed = DefaultMoveSpeed.Lock, m_motionSpeed = 1 } };
 			me.m_playerStatus = Status(c);
-			ItemSrcId Hand(int slot) => c.Wearing().FirstOrDefault(i => i.m_slotNo == slot)?.m_srcId ?? new ItemSrcId();
-			me.m_equipments.m_equipments = new t_PlayerMainEquipment { m_rightHandItemSrcId = Hand(3), m_leftHandItemSrcId = Hand(2) };
-			me.m_showingEquipments = new t_PlayerShowingEquipment { m_rightHandItemSrcId = Hand(3), m_leftHandItemSrcId = Hand(2) };
+			me.m_equipments = Hands(c);
+			me.m_showingEquipments = me.m_equipments.m_showingEquipments;
 		}
 
 		// c's attack or skill (its sequence no, the MP it takes) from (x, y): the MP goes; the nearest monster in reach takes a hit

@@ -4,6 +4,8 @@
 // master's category in the item table, as the client's ItemInstance.EquipType reads it. Sub-equipment goes only to unlocked places (the
 // first at the start; UnlockSubSlot opens more), each equip type having its own places (a two-hand weapon the right hand's, as the
 // client's SubEquipmentHolder keeps them); the slot numbers the bag's equipment is sorted in are kept.
+// A bare left hand holds the transparent weapon (the item table's deputy weapon, not held in the bag), which a new character gets:
+// it is worn while nothing is in the left hand and no two-hand weapon is worn. Each equip change is told as the player's main equipments.
 using System.Collections.Generic;
 using System.Linq;
 using SolteRex;
@@ -17,6 +19,8 @@ namespace Servers
 		public readonly List<t_ItemData> Items = new List<t_ItemData>();
 		/// <summary>Worn main equipment: item uid → equip slot no.</summary>
 		public readonly Dictionary<ulong, int> Worn = new Dictionary<ulong, int>();
+		/// <summary>The transparent weapon of a bare left hand (none: a character not made by character creation, or none shipped).</summary>
+		public t_ItemData Deputy;
 		public uint BagCapacity = 50;
 		public ulong Gold;
 		/// <summary>Dress-up items by slot, and sub-equipment by equip type and slot place.</summary>
@@ -37,7 +41,7 @@ namespace Servers
 		public t_ItemData Item(ulong uid) { return Items.FirstOrDefault(i => i.m_uid == uid); }
 		/// <summary>Held items not worn, and worn items with their slot no.</summary>
 		public t_ItemData[] Bag() { return Items.Where(i => !Worn.ContainsKey(i.m_uid)).ToArray(); }
-		public t_ItemData[] Wearing() { return Items.Where(i => Worn.ContainsKey(i.m_uid)).Select(i => { i.m_slotNo = Worn[i.m_uid]; return i; }).ToArray(); }
+		public t_ItemData[] Wearing() { return Items.Append(Deputy).Where(i => i != null && Worn.ContainsKey(i.m_uid)).Select(i => { i.m_slotNo = Worn[i.m_uid]; return i; }).ToArray(); }
 	}
 
 	public sealed partial class GameServer
@@ -68,8 +72,34 @@ namespace Servers
 
 		static int SlotOf(int equipType) { var n = 0; while ((equipType & 1 << n) == 0) n++; return n; }
 
+		/// <summary>Gives a new character the table's transparent weapon, in its bare left hand.</summary>
+		void GiveDeputy(Chara c)
+		{
+			var deputy = ItemTable.Values.FirstOrDefault(s => s.m_category == (ushort)e_ItemCategory.eITEM_CATEGORY_DEPUTY_WEAPON);
+			if (deputy == null) return;
+			c.Items.Remove(c.Deputy = c.Give(deputy.m_id.Value));
+			BareHand(c);
+		}
+
+		// The transparent weapon goes on in the left hand (slot 2) when nothing is there and no two-hand weapon is worn, and off otherwise.
+		void BareHand(Chara c)
+		{
+			if (c.Deputy == null) return;
+			c.Worn.Remove(c.Deputy.m_uid);
+			if (!c.Wearing().Any(i => i.m_slotNo == 2 || EquipType(i) == e_EquipType.TwoHand)) c.Worn[c.Deputy.m_uid] = 2;
+		}
+
+		/// <summary>c's main equipments: the weapons it wears (right hand slot 3, left 2), shown as worn.</summary>
+		static GmsvPlayerMainEquipmentsChanged Hands(Chara c)
+		{
+			ItemSrcId Hand(int slot) => c.Wearing().FirstOrDefault(i => i.m_slotNo == slot)?.m_srcId ?? new ItemSrcId();
+			return new GmsvPlayerMainEquipmentsChanged { m_uid = new CharacterUID(c.Uid), m_equipments = new t_PlayerMainEquipment { m_rightHandItemSrcId = Hand(3), m_leftHandItemSrcId = Hand(2) },
+				m_showingEquipments = new t_PlayerShowingEquipment { m_rightHandItemSrcId = Hand(3), m_leftHandItemSrcId = Hand(2) } };
+		}
+
 		// Without master data the stand-in takes the slot from the request's equip type (its lowest bit, as the client's
-		// EquipType2SlotNo does); with none (-1) a weapon goes to the right hand, anything else to the first free slot from 5.
+		// EquipType2SlotNo does); with none (-1) a weapon goes to the right hand, anything else to the first free slot from 5. The transparent
+		// weapon is not taken to the bag: it comes off or back by the left hand.
 		static readonly int inventoryHandlers = Register(
 			(P.E_PROTOCOL_GmsvRequestEquipItem, (g, l, a, c, b) =>
 			{
@@ -82,14 +112,16 @@ namespace Servers
 				else if (ok)
 				{
 					var slot = r.m_lEquipType > 0 ? SlotOf(r.m_lEquipType) : r.m_lBoxType == (int)e_ItemBoxType.BagWeapon ? 3 : Enumerable.Range(5, 27).First(n => !c.Worn.ContainsValue(n));
-					off.AddRange(c.Worn.Where(w => w.Value == slot).Select(w => w.Key).ToList());
+					off.AddRange(c.Worn.Where(w => w.Value == slot && w.Key != c.Deputy?.m_uid).Select(w => w.Key).ToList());
 					off.ForEach(u => c.Worn.Remove(u));
 					c.Worn[item.m_uid] = slot;
 				}
 				if (ok)
 				{
+					g.BareHand(c);
 					g.Reply(l, P.E_PROTOCOL_GmsvModifyEquipmentsInInventory, new GmsvModifyEquipmentsInInventory { removedEquipments = remove ? new ulong[0] : new[] { item.m_uid }, addedEquipments = off.Select(u => { var i = c.Item(u); i.m_slotNo = -1; return i; }).ToArray() }.Pack());
 					g.Reply(l, P.E_PROTOCOL_GmsvReplySyncEquippingItems, new GmsvReplySyncEquippingItems { itemDataList = c.Wearing() }.Pack());
+					g.Reply(l, P.E_PROTOCOL_GmsvPlayerMainEquipmentsChanged, Hands(c).Pack());
 				}
 				g.Reply(l, P.E_PROTOCOL_GmsvResponseEquipItemResult, new GmsvResponseEquipItemResult { m_lResult = ok ? 0 : 1 }.Pack());
 			}),

@@ -131,7 +131,7 @@ namespace Servers
 					var cc = GmsvCharCreate.Unpack(b);
 					var ok = cc.m_slotNo < a.Slots.Length && a.Slots[cc.m_slotNo] == null && Check(cc.m_name) == CharacterNameValidation.Success && !All().Any(c => c.Name == cc.m_name);
 					var nc = ok ? a.Slots[cc.m_slotNo] = new Chara { Uid = ++lastUid, Name = cc.m_name, Class = cc.m_class, Style = cc.m_style, Map = TownMap } : null;
-					if (ok) (nc.Hp, nc.Mp) = (StatusOf(nc).m_hp, StatusOf(nc).m_mana);
+					if (ok) { (nc.Hp, nc.Mp) = (StatusOf(nc).m_hp, StatusOf(nc).m_mana); GiveDeputy(nc); }
 					Reply(l, P.E_PROTOCOL_GmsvCharCreateRep, new GmsvCharCreateRep { m_success = ok, m_uid = new CharacterUID(ok ? nc.Uid : 0) }.Pack());
 					break;
 				case P.E_PROTOCOL_GmsvCheckToAllowCharDelete:
