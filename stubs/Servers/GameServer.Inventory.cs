@@ -92,9 +92,11 @@ namespace Servers
 		/// <summary>c's main equipments: the weapons it wears (right hand slot 3, left 2), shown as worn.</summary>
 		static GmsvPlayerMainEquipmentsChanged Hands(Chara c)
 		{
-			ItemSrcId Hand(int slot) => c.Wearing().FirstOrDefault(i => i.m_slotNo == slot)?.m_srcId ?? new ItemSrcId();
-			return new GmsvPlayerMainEquipmentsChanged { m_uid = new CharacterUID(c.Uid), m_equipments = new t_PlayerMainEquipment { m_rightHandItemSrcId = Hand(3), m_leftHandItemSrcId = Hand(2) },
-				m_showingEquipments = new t_PlayerShowingEquipment { m_rightHandItemSrcId = Hand(3), m_leftHandItemSrcId = Hand(2) } };
+			var worn = c.Wearing();
+			ItemSrcId Hand(int slot) => worn.FirstOrDefault(i => i.m_slotNo == slot)?.m_srcId ?? new ItemSrcId();
+			var (right, left) = (Hand(3), Hand(2));
+			return new GmsvPlayerMainEquipmentsChanged { m_uid = new CharacterUID(c.Uid), m_equipments = new t_PlayerMainEquipment { m_rightHandItemSrcId = right, m_leftHandItemSrcId = left },
+				m_showingEquipments = new t_PlayerShowingEquipment { m_rightHandItemSrcId = right, m_leftHandItemSrcId = left } };
 		}
 
 		// Without master data the stand-in takes the slot from the request's equip type (its lowest bit, as the client's

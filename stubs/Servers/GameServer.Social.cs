@@ -257,7 +257,7 @@ namespace Servers
 				var u = GmsvRequestReceivePresent.Unpack(b).presentUID;
 				var p = c?.Presents.FirstOrDefault(x => x.presentUID.Equals(u));
 				var result = p == null ? PresentReceiveResult.NotFoundPresent : !Fit(c, new[] { p }) ? PresentReceiveResult.FilledItemBox
-					: p.commodity.category == e_CommodityCategory.RaidKey && c.RaidKeys.Contains(p.commodity.commodityId) ? PresentReceiveResult.AlreadyHaveRaidKey : PresentReceiveResult.Success;
+					: KeyHeld(c, p) ? PresentReceiveResult.AlreadyHaveRaidKey : PresentReceiveResult.Success;
 				if (result == PresentReceiveResult.Success) { c.Presents.Remove(p); g.PayOut(l, c, new[] { p.commodity }); }
 				g.Reply(l, P.E_PROTOCOL_GmsvReplyReceivePresent, new GmsvReplyReceivePresent { presentUID = u, type = new PresentType(""), commodity = p?.commodity ?? new t_Commodity(), result = result }.Pack());
 			}),
@@ -265,7 +265,7 @@ namespace Servers
 			{
 				var us = GmsvRequestReceiveFullPresentInPage.Unpack(b).presentUIDList;
 				var found = us.Select(u => c?.Presents.FirstOrDefault(x => x.presentUID.Equals(u))).Where(p => p != null).ToArray();
-				var held = found.Where(p => p.commodity.category == e_CommodityCategory.RaidKey && c.RaidKeys.Contains(p.commodity.commodityId)).ToArray();
+				var held = found.Where(p => KeyHeld(c, p)).ToArray();
 				var rest = found.Except(held).ToArray();
 				var got = rest.TakeWhile((p, k) => Fit(c, rest.Take(k + 1))).ToArray();
 				foreach (var p in got) c.Presents.Remove(p);
@@ -339,6 +339,9 @@ namespace Servers
 
 		/// <summary>Whether the items these presents hold fit in c's bag beside what it holds.</summary>
 		static bool Fit(Chara c, IEnumerable<PresentData> ps) { return c.Bag().Length + ps.Where(p => p.commodity.category == e_CommodityCategory.Equip).Sum(p => p.commodity.num) <= c.BagCapacity; }
+
+		/// <summary>Whether this present is a raid key c already holds (the keys are a set).</summary>
+		static bool KeyHeld(Chara c, PresentData p) { return p.commodity.category == e_CommodityCategory.RaidKey && c.RaidKeys.Contains(p.commodity.commodityId); }
 
 		/// <summary>c's greeting points, told to the client.</summary>
 		void GreetingPoints(Link l, Chara c) { Reply(l, P.E_PROTOCOL_GmsvGreetingPoint, new GmsvGreetingPoint { point = new GreetingPoint(c == null ? 0 : c.GreetingPointsHeld) }.Pack()); }
