@@ -25,7 +25,7 @@ public class EnumTests : EngineTest
 
 	// E4: the own player's total status, as the inventory's status panel shows it (opened as the inventory opens it), puts
 	// the class table's HP, MP and STR (the shipped Fighter's at level 1) in MaxHP/MaxMP/Str, and runs the affect table's
-	// magic effects (with nothing in hand, the unarmed attack's).
+	// magic effects, read once the worn items (the new character's transparent weapon) have arrived.
 	[Fact]
 	public void TotalStatusFillsDeclaredStats()
 	{
@@ -42,6 +42,7 @@ public class EnumTests : EngineTest
 			if (key.EndsWith("Attribute")) Part<UIStateSprite>(row, key + "Mark");
 		}
 		Part<UISlider>(Part<Transform>(list.gameObject, "Guage").gameObject, "slider");
+		Frames(() => COwnPlayerData.Instance.EquippingItemData.EquippingItems.FindByEquippedPosition(e_EquipType.LHand)?.SrcId.Equals(ShippedTables.Deputy) == true);
 		panel.OpenStreamspecific();
 		Assert.True(panel.gameObject.activeSelf);
 		Assert.Equal(new[] { "100", "50", "10" }, new[] { "Hp", "Mp", "Str" }.Select(k => list.gameObject.FindChildAs<UISysFontLabel>(k, "Now").Text));

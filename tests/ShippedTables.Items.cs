@@ -12,6 +12,9 @@ public static partial class ShippedTables
 	/// left hand.</summary>
 	public static readonly ItemSrcId Deputy = new ItemSrcId(new MulId(3, 0, 1).Value);
 
+	/// <summary>Each item's attribute defences, one for each attribute from Fire to Wind (ItemSrc.GetAttributeDef reads Fire at 0): none.</summary>
+	public static readonly double[] NoAttrDef = new double[(int)e_AttributeKind.Wind];
+
 	/// <summary>The evolving sword's stage from evolution level 0: at the Common grade it takes one synthesis material.</summary>
 	public static readonly EvoRequirementGroupId EvoStage = new EvoRequirementGroupId(1);
 	public static readonly EvoMaterialsGroupId EvoMaterialGroup = new EvoMaterialsGroupId(1);

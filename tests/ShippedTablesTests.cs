@@ -1550,13 +1550,13 @@ public static partial class ShippedTables
 
 	public static t_ItemSrcDataHeader Items()
 	{
-		return new t_ItemSrcDataHeader { m_aISD = new[] { new t_ItemSrcData { m_id = Sword, m_category = (ushort)e_ItemCategory.OneHandWeapon, m_mastery = (byte)e_MasteryType.Sword, m_weaponType = (byte)e_WeaponType.Sword, m_attackid = SwordAttack, m_atkMin = 10, m_atkMax = 10 },
-			new t_ItemSrcData { m_id = Helm, m_category = (ushort)e_ItemCategory.Helm, m_mastery = (byte)e_MasteryType.Light, m_cost = 1, m_sell = 25 },
-			new t_ItemSrcData { m_id = Ring, m_category = (ushort)e_ItemCategory.Ring },
-			new t_ItemSrcData { m_id = TwoHandSword, m_category = (ushort)e_ItemCategory.TwoHandWeapon, m_mastery = (byte)e_MasteryType.TwoHandSword, m_weaponType = (byte)e_WeaponType.TwoHandSword, m_attackid = TwoHandSwordAttack, m_atkMin = 15, m_atkMax = 15 },
-			new t_ItemSrcData { m_id = Deputy, m_category = (ushort)e_ItemCategory.eITEM_CATEGORY_DEPUTY_WEAPON },
-			new t_ItemSrcData { m_id = Material, m_category = (ushort)e_ItemCategory.SynthesisMaterial, m_sell = 35 },
-			new t_ItemSrcData { m_id = EvoSword, m_category = (ushort)e_ItemCategory.OneHandWeapon, m_mastery = (byte)e_MasteryType.Sword, m_weaponType = (byte)e_WeaponType.Sword, m_attackid = SwordAttack, m_atkMin = 10, m_atkMax = 10, m_constraintLv = 1,
+		return new t_ItemSrcDataHeader { m_aISD = new[] { new t_ItemSrcData { m_id = Sword, m_category = (ushort)e_ItemCategory.OneHandWeapon, m_mastery = (byte)e_MasteryType.Sword, m_weaponType = (byte)e_WeaponType.Sword, m_attackid = SwordAttack, m_atkMin = 10, m_atkMax = 10, m_attrDef = NoAttrDef },
+			new t_ItemSrcData { m_id = Helm, m_category = (ushort)e_ItemCategory.Helm, m_mastery = (byte)e_MasteryType.Light, m_cost = 1, m_sell = 25, m_attrDef = NoAttrDef },
+			new t_ItemSrcData { m_id = Ring, m_category = (ushort)e_ItemCategory.Ring, m_attrDef = NoAttrDef },
+			new t_ItemSrcData { m_id = TwoHandSword, m_category = (ushort)e_ItemCategory.TwoHandWeapon, m_mastery = (byte)e_MasteryType.TwoHandSword, m_weaponType = (byte)e_WeaponType.TwoHandSword, m_attackid = TwoHandSwordAttack, m_atkMin = 15, m_atkMax = 15, m_attrDef = NoAttrDef },
+			new t_ItemSrcData { m_id = Deputy, m_category = (ushort)e_ItemCategory.eITEM_CATEGORY_DEPUTY_WEAPON, m_attrDef = NoAttrDef },
+			new t_ItemSrcData { m_id = Material, m_category = (ushort)e_ItemCategory.SynthesisMaterial, m_sell = 35, m_attrDef = NoAttrDef },
+			new t_ItemSrcData { m_id = EvoSword, m_category = (ushort)e_ItemCategory.OneHandWeapon, m_mastery = (byte)e_MasteryType.Sword, m_weaponType = (byte)e_WeaponType.Sword, m_attackid = SwordAttack, m_atkMin = 10, m_atkMax = 10, m_constraintLv = 1, m_attrDef = NoAttrDef,
 				m_evoStages = new[] { new EvoStageData { requirementId = EvoStage } } } } };
 	}
 
