@@ -244,14 +244,14 @@ public static partial class ShippedTables
 		{ ("SYS2", 5, 0, 250), "ボーナス" },
 		{ ("SYS2", 4, 0, 0), "キャラクターにログインできませんでした。" },
 		{ ("SYS2", 4, 1, 0), "キャラクターを作成できませんでした。" },
-		// Inventory operation errors (OperationErrorWindowCreator).
+		// Inventory operation errors (OperationErrorWindowCreator); 5-2-3 also titles synthesis's and evolution's locked-item warnings.
 		{ ("SYS2", 5, 1, 6), "操作できません" },
 		{ ("SYS2", 5, 1, 1), "所持品がいっぱいです。" },
 		{ ("SYS2", 5, 1, 0), "サブ装備がいっぱいです。" },
 		{ ("SYS2", 5, 1, 2), "すべてのスロットがロックされています。" },
 		{ ("SYS2", 5, 2, 4), "所持品がいっぱいです" },
 		{ ("SYS2", 5, 2, 1), "所持品がいっぱいのため、着せ替えを外せません。" },
-		{ ("SYS2", 5, 2, 3), "着せ替え中" },
+		{ ("SYS2", 5, 2, 3), "注意" },
 		{ ("SYS2", 5, 0, 0), "着せ替え中のため、見た目は変わりません。" },
 		{ ("SYS2", 5, 2, 0), "着せ替え装備の見た目に変わりました。" },
 		// Dungeon lists and rooms (DungeonMessageId, DungeonRoomMessageId).
