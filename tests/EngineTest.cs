@@ -282,14 +282,6 @@ public abstract class EngineTest : IDisposable
 		Application.LoadLevel("CharSelect");
 	}
 
-	// The sound table knows the sound effects the views play (each sounds as the shipped town theme).
-	protected static void Sounds()
-	{
-		var all = Garvoria.EffectX.SoundManager.Instance.allSoundData;
-		var theme = all.Values.First();
-		foreach (PlaySeType t in Enum.GetValues(typeof(PlaySeType))) all[AudioLoader.Instance.GetSeId(t)] = theme;
-	}
-
 	// Runs a game task on the main system until it is done; its result.
 	protected static T Run<T>(Task<T> task)
 	{

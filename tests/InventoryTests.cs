@@ -41,7 +41,7 @@ public class InventoryTests : EngineTest
 		lock (Game.Accounts) return c.Give(id.Value);
 	}
 
-	// D1: the main equipment table equips a bag item (the screen darkens); the stand-in wears it and the worn set
+	// D1: the main equipment table equips a bag item (the screen darkens until the reply); the stand-in wears it and the worn set
 	// is synced back. Equipping a worn item again sends nothing. The new character's left hand holds the transparent
 	// weapon, so a sword from the bag goes where the stand-in puts it: the right hand, beside it.
 	[Fact]
@@ -57,11 +57,11 @@ public class InventoryTests : EngineTest
 		var helm = COwnPlayerData.Instance.HavingItems.HavingItem.Single(i => i.SrcId.Value == Helm);
 		table.EquipRequest(helm, e_EquipRequestType.Equip, true, null);
 		Assert.Equal(1, MainScene.Instance.Darken.Count);
-		Frames(() => table.EquippintItemData.Exists(helm.UniqueId));
+		Frames(() => table.EquippintItemData.Exists(helm.UniqueId) && MainScene.Instance.Darken.Count == 0);
 		Assert.Equal(5, table.EquippintItemData.Find(helm.UniqueId).SlotNo);
 		lock (Game.Accounts) Assert.Equal(5, me.Worn[helm.UniqueId]);
 		table.EquipRequest(helm, e_EquipRequestType.Equip, true, null);
-		Assert.Equal(1, MainScene.Instance.Darken.Count);
+		Assert.Equal(0, MainScene.Instance.Darken.Count);
 		var sword = COwnPlayerData.Instance.HavingItems.HavingItem.Single(i => i.SrcId.Equals(ShippedTables.Sword));
 		table.EquipRequest(sword, e_EquipRequestType.Equip, true, null);
 		Frames(() => table.EquippintItemData.Exists(sword.UniqueId));
@@ -229,7 +229,6 @@ public class InventoryTests : EngineTest
 		Set(slot, "item", helm);
 		// UI sounds play at the camera.
 		var camera = new GameObject("Camera").AddComponent<Camera>();
-		Sounds();
 		Call(view, "OnDoubleClickBagIcon", slot);
 		Assert.True(view.NeedSyncEquipments());
 		view.SendSyncEquipments();
@@ -386,7 +385,6 @@ public class InventoryTests : EngineTest
 		Frames(() => COwnPlayerData.Instance.HavingItems.HavingItem.Count() == 2);
 		// UI sounds play at the camera.
 		new GameObject("Camera").AddComponent<Camera>();
-		Sounds();
 		var list = Build<DressingSlotList>(main, "DressingSlotList");
 		list.DarkenStack = main.Darken;
 		Frames(() => true);

@@ -1434,17 +1434,24 @@ public static partial class ShippedTables
 		};
 	}
 
-	/// <summary>The town's theme, the one sound: resident, looping, its clip not shipped.</summary>
+	/// <summary>The town's theme: resident, looping, its clip not shipped.</summary>
 	public static readonly EffectId TownTheme = new EffectId(TownMapId);
 
 	public static t_SoundParamHeader Sounds()
 	{
-		return new t_SoundParamHeader { soundParams = new[] { new t_SoundParam { id = TownTheme, sourceId = TownTheme, resident = true, loop = true, volume = 1, pitch = 1 },
-			ResultSe(new EffectId(1, 7, 4)), ResultSe(new EffectId(1, 3, 1)) } };
+		return new t_SoundParamHeader { soundParams = new[] { new t_SoundParam { id = TownTheme, sourceId = TownTheme, resident = true, loop = true, volume = 1, pitch = 1 } }
+			.Concat(SoundEffects().Select(Se)).ToArray() };
 	}
 
-	// The sounds the result windows play as they open (AudioLoader: ShowResultWindow, ShowResultWindow_add).
-	static t_SoundParam ResultSe(EffectId id)
+	// The sound effects the views play, each id once (AudioLoader's PlaySeTypeList; two types share an id).
+	static IEnumerable<EffectId> SoundEffects()
+	{
+		var list = (System.Collections.IDictionary)typeof(AudioLoader).GetField("PlaySeTypeList", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+		return list.Values.Cast<EffectId>().Distinct().OrderBy(id => id.Value);
+	}
+
+	// A sound effect: resident, its clip not shipped (as the theme's).
+	static t_SoundParam Se(EffectId id)
 	{
 		return new t_SoundParam { id = id, sourceId = id, resident = true, volume = 1, pitch = 1 };
 	}

@@ -93,7 +93,6 @@ public class SynthesisTests : EngineTest
 		t_ItemData b = null, m = null;
 		var me = Enter(c => { b = c.Give(ShippedTables.Helm.Value); m = c.Give(ShippedTables.Helm.Value, 9); }, typeof(ItemSrcDataLoader), typeof(AudioLoader));
 		Dialogs();
-		Sounds();
 		var scene = Scene();
 		var having = COwnPlayerData.Instance.HavingItems;
 		Frames(() => having.HavingItem.Count() == 2);
@@ -134,7 +133,6 @@ public class SynthesisTests : EngineTest
 		var cap = (uint)ShippedTables.CommonParameters().IntParameters[(int)e_CommonParameter_Int.EQUIPMENT_UPPER_LIMIT_LEVEL_COMMON];
 		var me = Enter(c => { b = c.Give(ShippedTables.EvoSword.Value, cap); m = c.Give(ShippedTables.Material.Value); c.Gold = 150; }, typeof(ItemSrcDataLoader), typeof(AudioLoader), Script("EvoFusion.EvoFusionSourceLoader"));
 		Dialogs();
-		Sounds();
 		var scene = Scene();
 		var having = COwnPlayerData.Instance.HavingItems;
 		Frames(() => having.HavingItem.Count() == 2);
@@ -211,7 +209,6 @@ public class SynthesisTests : EngineTest
 		var gem = ShippedTables.Gem1.Value;
 		var me = Enter(c => { sword = c.Give(ShippedTables.Sword.Value); c.Gems[gem] = 1; c.Gold = 30; }, OwnPlayerLoaders.Append(typeof(AudioLoader)).Append(GemSources).ToArray());
 		Dialogs();
-		Sounds();
 		var scene = Scene();
 		OwnPlayer(scene, root);  // the player's gold reaches the client as the player appears
 		// Five bonus slots make it super rare, with one gem socket.
@@ -265,7 +262,6 @@ public class SynthesisTests : EngineTest
 			bonusEffect = new t_MagicEffect { m_uid = 1, m_id = ShippedTables.GemEffects[0] } } }; },
 			typeof(ItemSrcDataLoader), typeof(MagicEffectLoader), typeof(AudioLoader), GemSources);
 		Dialogs();
-		Sounds();
 		var scene = Scene();
 		GemSocket socket;
 		lock (Game.Accounts) socket = helm.m_gemSockets.Single();
@@ -325,7 +321,6 @@ public class SynthesisTests : EngineTest
 	{
 		var me = Enter(c => c.Boxes[Box] = 2, typeof(ItemSrcDataLoader), typeof(AudioLoader), typeof(TreasureBoxDataLoader), Script("CommodityDisplayDataLoader"));
 		Game.TreasureBoxContents[Box] = new[] { new t_Commodity { category = e_CommodityCategory.Equip, commodityId = ShippedTables.Sword.Value, num = 1 }, new t_Commodity { category = e_CommodityCategory.Money, num = 500 } };
-		Sounds();
 		var scene = Scene();
 		var window = OperateWindow(scene);
 		Click((Component)Get(window, "OpenOneBoxButton"));
@@ -349,7 +344,6 @@ public class SynthesisTests : EngineTest
 	{
 		var me = Enter(c => c.Boxes[Box] = 2, typeof(ItemSrcDataLoader), typeof(AudioLoader), typeof(TreasureBoxDataLoader));
 		Game.TreasureBoxContents[Box] = Helm;
-		Sounds();
 		var scene = Scene();
 		var window = OperateWindow(scene);
 		var price = 2ul * Game.ItemTable[ShippedTables.Helm.Value].m_sell;
