@@ -33,7 +33,8 @@ public class BattleTests : EngineTest
 	// B1: after the warp the server's appear builds the own player (its model from the skeleton's bundle, its name plate
 	// on the skeleton's gauge point). It holds only the transparent weapon, as a new character does: holding the attack
 	// button sends the unarmed attack, whose hit (the level's 1) shows in the monster's HP. Then it puts on the two-hand
-	// sword, which the server tells as its main equipments: its attack hits for the sword's 15.
+	// sword, which the server tells as its main equipments: its attack hits for the sword's 15. Then two swords, one in each hand:
+	// the pair attacks too.
 	[Fact]
 	public void B1_OwnPlayerLoads()
 	{
@@ -44,13 +45,25 @@ public class BattleTests : EngineTest
 		UIClickListener.Get(attack).onPress(attack, true);
 		Frames(() => monster.Status.NowHP == 19);
 		UIClickListener.Get(attack).onPress(attack, false);
-		ulong sword;
-		lock (Game.Accounts) sword = me.Give(ShippedTables.TwoHandSword.Value).m_uid;
-		CGmClCli.Instance.sendGmsvRequestEquipItem(new GmsvRequestEquipItem { m_ullItemUID = sword, m_lType = (int)e_EquipRequestType.Equip, m_lBoxType = (int)e_ItemBoxType.BagWeapon, m_lEquipType = -1 });
+		// A new weapon of the shipped id put on, its place left to the server.
+		void Wear(ItemSrcId id)
+		{
+			ulong uid;
+			lock (Game.Accounts) uid = me.Give(id.Value).m_uid;
+			CGmClCli.Instance.sendGmsvRequestEquipItem(new GmsvRequestEquipItem { m_ullItemUID = uid, m_lType = (int)e_EquipRequestType.Equip, m_lBoxType = (int)e_ItemBoxType.BagWeapon, m_lEquipType = -1 });
+		}
+		Wear(ShippedTables.TwoHandSword);
 		Frames(() => player.Equip.m_rightHandItemSrcId.Equals(ShippedTables.TwoHandSword) && player.currentSkill == null);
 		var hp = monster.Status.NowHP;
 		UIClickListener.Get(attack).onPress(attack, true);
 		Frames(() => monster.Status.NowHP == hp - 15);
+		UIClickListener.Get(attack).onPress(attack, false);
+		Wear(ShippedTables.Sword);
+		Wear(ShippedTables.Sword);
+		Frames(() => player.Model.WeaponType == e_WeaponType.BladeX && player.currentSkill == null);
+		hp = monster.Status.NowHP;
+		UIClickListener.Get(attack).onPress(attack, true);
+		Frames(() => monster.Status.NowHP < hp);
 	}
 
 	// A prefab (an asset: it does not wake) of T as Build makes it, filled further.

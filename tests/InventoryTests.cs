@@ -42,31 +42,41 @@ public class InventoryTests : EngineTest
 	}
 
 	// D1: the main equipment table equips a bag item (the screen darkens); the stand-in wears it and the worn set
-	// is synced back. Equipping a worn item again sends nothing. The new character's left hand holds the transparent
-	// weapon, so a sword from the bag goes where the stand-in puts it: the right hand, beside it.
+	// is synced back: a helm in the Head place. Equipping a worn item again sends nothing. The new character's left hand holds the transparent
+	// weapon, so a sword from the bag goes where the stand-in puts it: the right hand, beside it; a second sword the left hand, in the
+	// transparent weapon's place (dual wielding). A third opens the dual-wield dialog, whose left weapon's button equips it at the left hand.
 	[Fact]
 	public void D1_EquipFromBag()
 	{
-		Enter(Helm, ShippedTables.Sword.Value);
+		var sword = ShippedTables.Sword.Value;
+		Enter(Helm, sword, sword, sword);
 		// Awake only: its slots (the prefab's) are not built, so it stays disabled.
 		var go = new GameObject("MainEquipmentTable");
+		go.transform.parent = new GameObject("Inventory").transform;
 		go.SetActive(false);
 		var table = go.AddComponent<MainEquipmentTable>();
 		table.enabled = false;
+		Set(table, "dualWieldingDialog", Build<DualWieldingConfirmDialog>(null, "DualWieldingConfirmDialog"));
 		go.SetActive(true);
 		var helm = COwnPlayerData.Instance.HavingItems.HavingItem.Single(i => i.SrcId.Value == Helm);
 		table.EquipRequest(helm, e_EquipRequestType.Equip, true, null);
 		Assert.Equal(1, MainScene.Instance.Darken.Count);
 		Frames(() => table.EquippintItemData.Exists(helm.UniqueId));
-		Assert.Equal(5, table.EquippintItemData.Find(helm.UniqueId).SlotNo);
-		lock (Game.Accounts) Assert.Equal(5, me.Worn[helm.UniqueId]);
+		Assert.Equal(helm.UniqueId, table.EquippintItemData.FindByEquippedPosition(e_EquipType.Head)?.UniqueId);
 		table.EquipRequest(helm, e_EquipRequestType.Equip, true, null);
 		Assert.Equal(1, MainScene.Instance.Darken.Count);
-		var sword = COwnPlayerData.Instance.HavingItems.HavingItem.Single(i => i.SrcId.Equals(ShippedTables.Sword));
-		table.EquipRequest(sword, e_EquipRequestType.Equip, true, null);
-		Frames(() => table.EquippintItemData.Exists(sword.UniqueId));
-		Assert.Equal((3, ShippedTables.Deputy), (table.EquippintItemData.Find(sword.UniqueId).SlotNo, table.EquippintItemData.FindByEquippedPosition(e_EquipType.LHand).SrcId));
-		lock (Game.Accounts) Assert.Equal(3, me.Worn[sword.UniqueId]);
+		var swords = COwnPlayerData.Instance.HavingItems.HavingItem.Where(i => i.SrcId.Equals(ShippedTables.Sword)).ToArray();
+		table.EquipRequest(swords[0], e_EquipRequestType.Equip, true, null);
+		Frames(() => table.EquippintItemData.Exists(swords[0].UniqueId));
+		Assert.Equal((3, ShippedTables.Deputy), (table.EquippintItemData.Find(swords[0].UniqueId).SlotNo, table.EquippintItemData.FindByEquippedPosition(e_EquipType.LHand).SrcId));
+		lock (Game.Accounts) Assert.Equal(3, me.Worn[swords[0].UniqueId]);
+		table.EquipRequest(swords[1], e_EquipRequestType.Equip, true, null);
+		Frames(() => table.EquippintItemData.Exists(swords[1].UniqueId));
+		Assert.Equal((swords[1].UniqueId, true), (table.EquippintItemData.FindByEquippedPosition(e_EquipType.LHand).UniqueId, table.EquippintItemData.IsDualWielding));
+		table.EquipRequest(swords[2], e_EquipRequestType.Equip, true, null);
+		Click((Component)Get(go.transform.parent.GetComponentInChildren<DualWieldingConfirmDialog>(), "leftWeaponButton"));
+		Frames(() => table.EquippintItemData.Exists(swords[2].UniqueId));
+		Assert.Equal((swords[0].UniqueId, swords[2].UniqueId), (table.EquippintItemData.FindByEquippedPosition(e_EquipType.RHand).UniqueId, table.EquippintItemData.FindByEquippedPosition(e_EquipType.LHand).UniqueId));
 	}
 
 	// D2: the held items arrive by the sync (Enter waits for it) marked new; seeing one sends the confirmation,

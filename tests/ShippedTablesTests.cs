@@ -1542,8 +1542,8 @@ public static partial class ShippedTables
 			Maps = new[] { new PvPScheduleMapSetCli { MapID = new MapId(PvPMapId), Stamina = PvPStamina, RequiredRankMax = PvPRank.SRank, RequiredRankMin = PvPRank.NoneRank } } } } };
 	}
 
-	/// <summary>The sword, one-handed, and its normal attack (a combination of one slash, which the other one-hand swords share); the skills, a
-	/// thrust for swords (10 MP, a 5 s cool time) and a sweep for swords (15 MP, an 8 s cool time).</summary>
+	/// <summary>The sword, one-handed, and its normal attack (a combination of one slash, which the other one-hand swords share, and which suits
+	/// a pair of swords too); the skills, a thrust for swords (10 MP, a 5 s cool time) and a sweep for swords (15 MP, an 8 s cool time).</summary>
 	public static readonly ItemSrcId Sword = new ItemSrcId(new MulId(3, 1, 1).Value);
 	public static readonly CombinationAttackId SwordAttack = new CombinationAttackId(0, 1, 2);
 	public static readonly SkillId Slash = new SkillId(new MulId(5, 1, 1).Value), Thrust = new SkillId(new MulId(5, 1, 2).Value), Sweep = new SkillId(new MulId(5, 1, 3).Value);
@@ -1564,7 +1564,7 @@ public static partial class ShippedTables
 	{
 		return new t_CombinationAttackHeader { m_aData = new[] { new t_CombinationAttack { m_mId = SwordAttack, m_aCombination = new[] { Slash } },
 			new t_CombinationAttack { m_mId = UnarmedAttack, m_aCombination = new[] { Punch } }, new t_CombinationAttack { m_mId = TwoHandSwordAttack, m_aCombination = new[] { TwoHandSlash } } },
-			// The default set (any right, any left): a sword beside the transparent weapon slashes.
+			// The default set (any right, any left): a sword beside the transparent weapon or a second sword slashes.
 			m_combinationSet = new t_CombinationSet { swordCombinationAttackId = SwordAttack } };
 	}
 
@@ -1585,7 +1585,7 @@ public static partial class ShippedTables
 	{
 		var sword = 1u << ((int)e_WeaponType.Sword - 1);
 		return new t_SkillSrcDataCliHeader { m_aData = new[] {
-			new t_SkillSrcDataCli { m_id = Slash, m_length = 0.5, m_cancel_timing = 0.3, m_suitableEquipDetail = sword },
+			new t_SkillSrcDataCli { m_id = Slash, m_length = 0.5, m_cancel_timing = 0.3, m_suitableEquipDetail = sword | 1u << ((int)e_WeaponType.BladeX - 1) },
 			new t_SkillSrcDataCli { m_id = Punch, m_length = 0.5, m_cancel_timing = 0.3, m_suitableEquipDetail = uint.MaxValue },
 			new t_SkillSrcDataCli { m_id = TwoHandSlash, m_length = 0.5, m_cancel_timing = 0.3, m_suitableEquipDetail = 1u << ((int)e_WeaponType.TwoHandSword - 1) },
 			new t_SkillSrcDataCli { m_id = Thrust, m_commentId = new MessageDataId(Thrust.Value), m_mp = 10, m_coolTime = 5, m_length = 0.5, m_cancel_timing = 0.3, m_combinationPriority = 1, m_suitableEquipDetail = sword },

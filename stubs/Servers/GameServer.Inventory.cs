@@ -99,9 +99,17 @@ namespace Servers
 				m_showingEquipments = new t_PlayerShowingEquipment { m_rightHandItemSrcId = right, m_leftHandItemSrcId = left } };
 		}
 
-		// Without master data the stand-in takes the slot from the request's equip type (its lowest bit, as the client's
-		// EquipType2SlotNo does); with none (-1) a weapon goes to the right hand, anything else to the first free slot from 5. The transparent
-		// weapon is not taken to the bag: it comes off or back by the left hand.
+		/// <summary>Where a weapon left to the server goes: the right hand, or the left (the transparent weapon's place) when the right holds a
+		/// one-hand weapon of the same weapon type (dual wielding).</summary>
+		int WeaponSlot(Chara c, t_ItemData item)
+		{
+			var (right, src) = (ItemTable.GetValueOrDefault(c.Item(c.Worn.FirstOrDefault(w => w.Value == 3).Key)?.m_srcId.Value ?? 0), ItemTable.GetValueOrDefault(item.m_srcId.Value));
+			return c.Deputy != null && c.Worn.ContainsKey(c.Deputy.m_uid) && right?.m_category == (ushort)e_ItemCategory.OneHandWeapon && src?.m_category == right.m_category && src.m_weaponType == right.m_weaponType ? 2 : 3;
+		}
+
+		// The stand-in takes the slot from the request's equip type (its lowest bit, as the client's EquipType2SlotNo does); with none (-1)
+		// a weapon goes where WeaponSlot puts it, anything else to the slot of its equip type (one without: the first free slot from 5). The
+		// transparent weapon is not taken to the bag: it comes off or back by the left hand.
 		static readonly int inventoryHandlers = Register(
 			(P.E_PROTOCOL_GmsvRequestEquipItem, (g, l, a, c, b) =>
 			{
@@ -113,7 +121,7 @@ namespace Servers
 				if (ok && remove) { c.Worn.Remove(item.m_uid); off.Add(item.m_uid); }
 				else if (ok)
 				{
-					var slot = r.m_lEquipType > 0 ? SlotOf(r.m_lEquipType) : r.m_lBoxType == (int)e_ItemBoxType.BagWeapon ? 3 : Enumerable.Range(5, 27).First(n => !c.Worn.ContainsValue(n));
+					var slot = r.m_lEquipType > 0 ? SlotOf(r.m_lEquipType) : r.m_lBoxType == (int)e_ItemBoxType.BagWeapon ? g.WeaponSlot(c, item) : g.EquipType(item) is var t && t != 0 ? SlotOf((int)t) : Enumerable.Range(5, 27).First(n => !c.Worn.ContainsValue(n));
 					off.AddRange(c.Worn.Where(w => w.Value == slot && w.Key != c.Deputy?.m_uid).Select(w => w.Key).ToList());
 					off.ForEach(u => c.Worn.Remove(u));
 					c.Worn[item.m_uid] = slot;

@@ -372,8 +372,8 @@ namespace Inventory
                     var dialog = dualWieldingDialog.InstantiateAsChildOf(transform.parent);
                     dialog.transform.localPosition = Vector3.back * 30;
                     dialog.SetUp(
-                        () => Equip(item, requestType, (short)e_EquipType.RHand),
-                        () => Equip(item, requestType, (short)e_EquipType.LHand));
+                        () => Equip(item, requestType, (short)e_EquipType.LHand),
+                        () => Equip(item, requestType, (short)e_EquipType.RHand));
                 }
             }
         }
