@@ -117,15 +117,17 @@ public class ShopTests : EngineTest
 	}
 
 	// J2: the coin shop shows the shipped coins' tabs, each with its icon, and lists the guild coin's prizes with the
-	// character's coins; a prize it cannot pay is off. The other is confirmed and traded: the coins are taken, its gold
-	// reaches the character and the own player's money, and the result's OK lists again with the balance left.
+	// character's coins; a prize it cannot pay is off. One is confirmed and traded: the coins are taken, its gold
+	// reaches the character and the own player's money, and the result's OK lists again with the balance left. The
+	// sword prize is refused with the bag full (the notice names it): the coins and the bag stay.
 	[Fact]
 	public void J2_CoinShopTradesPrize()
 	{
-		var me = Enter(typeof(CoinSourceLoader), typeof(IconDataLoader), typeof(MainScene).Assembly.GetType("CommodityDisplayDataLoader"));
-		lock (Game.Accounts) me.Coins[1] = 50;
-		foreach (var (id, price) in new[] { (1u, 30u), (2u, 80u) })
-			Game.CoinPrizes.Add(new t_CoinPrizeDataOne { prizeId = new PrizeId(id), coinId = new CoinId(1), needCoinNum = price, prizeItem = new t_Commodity { category = e_CommodityCategory.Money, num = 100 } });
+		var me = Enter(typeof(CoinSourceLoader), typeof(IconDataLoader), typeof(ItemSrcDataLoader), typeof(MainScene).Assembly.GetType("CommodityDisplayDataLoader"));
+		lock (Game.Accounts) { me.Coins[1] = 50; me.Give(ShippedTables.Sword.Value); me.BagCapacity = 1; }
+		var sword = new t_Commodity { category = e_CommodityCategory.Equip, commodityId = ShippedTables.Sword.Value, num = 1 };
+		foreach (var (id, price, prize) in new[] { (1u, 30u, (t_Commodity)null), (2u, 80u, null), (3u, 20u, sword) })
+			Game.CoinPrizes.Add(new t_CoinPrizeDataOne { prizeId = new PrizeId(id), coinId = new CoinId(1), needCoinNum = price, prizeItem = prize ?? new t_Commodity { category = e_CommodityCategory.Money, num = 100 } });
 		var main = WindowScene();
 		Seed();
 		EngineHost.RegisterAsset("Prefab/BasicDialog", () =>
@@ -147,7 +149,7 @@ public class ShopTests : EngineTest
 		var scroll = (UIPageScrollList)Get(shop, "pagescroll");
 		foreach (var b in new[] { "PrevButton", "NextButton" }) Part<Transform>(((Component)Get(scroll, "_pageControlPanel")).gameObject, b);
 		Part<Transform>(scroll.gameObject, "VoidArea");
-		Set(scroll, "_maxPerPage", 2);
+		Set(scroll, "_maxPerPage", 3);
 		Part<UIGrid>(((Component)Get(scroll, "_scroll")).gameObject, "Grid");
 		EngineHost.RegisterAsset("CoinShopListItem", () =>
 		{
@@ -166,23 +168,31 @@ public class ShopTests : EngineTest
 
 		UIImageLabelButton Row(int i) => Get(scroll.ScrollListItems[i].GetComponent<CoinShopListItem>(), "m_button") as UIImageLabelButton;
 		var coins = shop.FindChildObject("nowCoins").FindChildAs<UISysFontLabel>("Label");
-		Frames(() => scroll.ScrollListItems.Count == 2 && coins.Text == "50");
+		Frames(() => scroll.ScrollListItems.Count == 3 && coins.Text == "50");
 		string Icon(GameObject g, string name) => g.FindChildAs<UIIconSprite>(name).spriteName;
 		Assert.Equal(ShippedTables.Coins().coinSources.Select(x => new MulId(x.iconId.Value).ToString()),
 			new[] { "0_Guild", "1_Raid", "2_Event" }.Select(n => tabs.gameObject.FindChildObject(n)).Where(t => t.activeSelf).Select(t => Icon(t, "icon")));
 		Assert.Equal(Icon(tabs.gameObject.FindChildObject("0_Guild"), "icon"), Icon(shop.FindChildObject("nowCoins"), "Icon"));
-		Assert.Equal((true, false), (Row(0).isEnabled, Row(1).isEnabled));
-		EngineHost.Frame();  // the rows start
-		Click(Row(0).gameObject);
-		CoinShopConfirmDialog dialog = null;
-		// Open once its buttons answer.
-		Frames(() => (dialog = shop.GetComponentsInChildren<CoinShopConfirmDialog>().FirstOrDefault(d => d != confirm)) != null && UIClickListener.Get(dialog.SubmitButton).onClick.GetInvocationList().Length > 1);
-		Click(dialog.SubmitButton);
-		BasicDialog result = null;
-		Frames(() => (result = main.Anchor.GetComponentInChildren<BasicDialog>()) != null);
+		Assert.Equal((true, false, true), (Row(0).isEnabled, Row(1).isEnabled, Row(2).isEnabled));
+		BasicDialog Trade(int row)
+		{
+			EngineHost.Frame();  // the rows start
+			Click(Row(row).gameObject);
+			CoinShopConfirmDialog dialog = null;
+			// Open once its buttons answer.
+			Frames(() => (dialog = shop.GetComponentsInChildren<CoinShopConfirmDialog>().FirstOrDefault(d => d != confirm)) != null && UIClickListener.Get(dialog.SubmitButton).onClick.GetInvocationList().Length > 1);
+			Click(dialog.SubmitButton);
+			BasicDialog result = null;
+			Frames(() => (result = main.Anchor.GetComponentInChildren<BasicDialog>()) != null);
+			return result;
+		}
+		var traded = Trade(0);
 		lock (Game.Accounts) Assert.Equal((20u, 1u, 100ul), (me.Coins[1], me.Trades[1], me.Gold));
-		Click(((Component)Get(result, "Button")).gameObject);
+		Click(((Component)Get(traded, "Button")).gameObject);
 		Frames(() => coins.Text == "20" && COwnPlayerData.Instance.Money == 100);
+		var refused = Trade(2);
+		Assert.Contains(string.Format(ShippedTables.Messages[("SYS2", 26, 3, 8)], ShippedTables.Messages[("ITEM", 3, 1, 1)]), refused.GetComponentsInChildren<UISysFontLabel>().Select(l => l.Text));
+		lock (Game.Accounts) Assert.Equal((20u, false, 1), (me.Coins[1], me.Trades.ContainsKey(3), me.Bag().Length));
 	}
 
 	// J6: the town's take of the login bonus reaches the scene's handler (subscribed as MainScene.Awake does), which

@@ -3,8 +3,8 @@
 // age; a serial code is 16 characters, used once an account, three wrong tries lock entry; an invitation code is the
 // character's uid in 8 digits, entered once a character, counted up to InvitationLimit an inviter; a coin type's
 // coin is the shipped coin source of that type, a prize is on sale between its times (no end time: always) and traded
-// within its limits (account first) for its coins, and its prize paid out. The review prompt's account flags: the cases the account cleared
-// (set by the caller), the cases whose prompt was shown, whether it reviewed.
+// within its limits (account first) for its coins, and its prize paid out (an item prize only while it fits in the bag).
+// The review prompt's account flags: the cases the account cleared (set by the caller), the cases whose prompt was shown, whether it reviewed.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -142,7 +142,7 @@ namespace Servers
 				var result = p == null || !OnSale(p) ? e_CoinPrizeTradeResult.FailureTimeLimit
 					: p.accountLimit != 0 && Traded(a, c, p) >= p.accountLimit ? e_CoinPrizeTradeResult.FailureAccountLimit
 					: p.accountLimit == 0 && p.characterLimit != 0 && Traded(a, c, p) >= p.characterLimit ? e_CoinPrizeTradeResult.FailureCharacterLimit
-					: have < p.needCoinNum ? e_CoinPrizeTradeResult.FailureCoinLack : e_CoinPrizeTradeResult.Success;
+					: have < p.needCoinNum ? e_CoinPrizeTradeResult.FailureCoinLack : !Fit(c, new[] { p.prizeItem }) ? e_CoinPrizeTradeResult.FailureItemFull : e_CoinPrizeTradeResult.Success;
 				if (result == e_CoinPrizeTradeResult.Success)
 				{
 					have -= p.needCoinNum;

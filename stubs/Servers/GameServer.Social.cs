@@ -256,7 +256,7 @@ namespace Servers
 			{
 				var u = GmsvRequestReceivePresent.Unpack(b).presentUID;
 				var p = c?.Presents.FirstOrDefault(x => x.presentUID.Equals(u));
-				var result = p == null ? PresentReceiveResult.NotFoundPresent : !Fit(c, new[] { p }) ? PresentReceiveResult.FilledItemBox
+				var result = p == null ? PresentReceiveResult.NotFoundPresent : !Fit(c, new[] { p.commodity }) ? PresentReceiveResult.FilledItemBox
 					: KeyHeld(c, p) ? PresentReceiveResult.AlreadyHaveRaidKey : PresentReceiveResult.Success;
 				if (result == PresentReceiveResult.Success) { c.Presents.Remove(p); g.PayOut(l, c, new[] { p.commodity }); }
 				g.Reply(l, P.E_PROTOCOL_GmsvReplyReceivePresent, new GmsvReplyReceivePresent { presentUID = u, type = new PresentType(""), commodity = p?.commodity ?? new t_Commodity(), result = result }.Pack());
@@ -267,7 +267,7 @@ namespace Servers
 				var found = us.Select(u => c?.Presents.FirstOrDefault(x => x.presentUID.Equals(u))).Where(p => p != null).ToArray();
 				var held = found.Where(p => KeyHeld(c, p)).ToArray();
 				var rest = found.Except(held).ToArray();
-				var got = rest.TakeWhile((p, k) => Fit(c, rest.Take(k + 1))).ToArray();
+				var got = rest.TakeWhile((p, k) => Fit(c, rest.Take(k + 1).Select(x => x.commodity))).ToArray();
 				foreach (var p in got) c.Presents.Remove(p);
 				g.PayOut(l, c, got.Select(p => p.commodity).ToArray());
 				g.Reply(l, P.E_PROTOCOL_GmsvReplyReceiveFullPresentInPage, new GmsvReplyReceiveFullPresentInPage { presentUIDList = got.Select(p => p.presentUID).ToArray(),
@@ -337,8 +337,8 @@ namespace Servers
 				foreach (var x in guideClears.Where(x => c != null && GmsvDeleteGuideNotifyInvitationCodeRequest.Unpack(b).type.Contains(x.Clear))) c.GuidesSeen[x.Guide] = GuideCount(c, x.Guide);
 			}));
 
-		/// <summary>Whether the items these presents hold fit in c's bag beside what it holds.</summary>
-		static bool Fit(Chara c, IEnumerable<PresentData> ps) { return c.Bag().Length + ps.Where(p => p.commodity.category == e_CommodityCategory.Equip).Sum(p => p.commodity.num) <= c.BagCapacity; }
+		/// <summary>Whether the items among these goods fit in c's bag beside what it holds.</summary>
+		static bool Fit(Chara c, IEnumerable<t_Commodity> got) { return c.Bag().Length + got.Where(x => x.category == e_CommodityCategory.Equip).Sum(x => x.num) <= c.BagCapacity; }
 
 		/// <summary>Whether this present is a raid key c already holds (the keys are a set).</summary>
 		static bool KeyHeld(Chara c, PresentData p) { return p.commodity.category == e_CommodityCategory.RaidKey && c.RaidKeys.Contains(p.commodity.commodityId); }
