@@ -138,6 +138,7 @@ public class RaidTests : EngineTest
 
 	// I1: the raid menu takes the raid info (status, keys, points) and, once the server says the season is on, shows
 	// the keys page; with the wilderness not cleared, the page says so in yellow and the battle-history tab is off.
+	// I2: the page's use of a key while the character's own battle runs is refused (its notice): the key stays, no battle is made.
 	[Fact]
 	public void I1_RaidMenuOpensOnKeysPage()
 	{
@@ -163,6 +164,11 @@ public class RaidTests : EngineTest
 		Assert.Equal(Color.yellow, ((UISysFontLabel)typeof(RaidMenuWindowKeys).GetField("statusMessage", Any).GetValue(keys)).color);
 		Assert.False(((Component)typeof(RaidMenuWindow).GetField("tabHistory", Any).GetValue(w)).transform.parent.GetComponent<UILabelButton>().isEnabled);
 		Assert.Equal(4u, w._RaidPointBar.GetComponent<CMainMenuGauge>().Value);
+		Seed();
+		lock (Game.Accounts) { c.ClearedWilderness = true; Game.RaidBattles.Add(new RaidBattle { Uid = 1, Requester = c }); }
+		typeof(RaidMenuWindowKeys).GetMethod("SendUseKey", Any).Invoke(keys, new object[] { ShippedTables.NormalRaidKey });
+		Frames(() => scene.Anchor.GetComponentsInChildren<UISysFontLabel>().Any(l => l.Text == ShippedTables.Messages[("RAID", 1, 1, 16)]));
+		lock (Game.Accounts) Assert.Equal((true, 1), (c.RaidKeys.Contains(ShippedTables.NormalRaidKey.Value), Game.RaidBattles.Count));
 	}
 
 	// I5: in a raid battle, on the raid map's main scene as the example holds it, damage short of a step shows nothing; passing one
@@ -211,8 +217,9 @@ public class RaidTests : EngineTest
 		typeof(CharManager).GetProperty("Instance").SetValue(null, m.GetComponent<CharManager>());
 	}
 
-	// I4: the battle-record page lists the character's raid battles, rewards to take; taking all takes the ended
-	// battle's reward (shown in the reward list), not the running one's, and the button goes off.
+	// I4: the battle-record page lists the character's ended raid battles (not the running one), rewards to take; taking all
+	// takes the ended battle's reward (shown in the reward list), and the button goes off; its gold reaches the character and
+	// the own player's money.
 	[Fact]
 	public void I4_RaidBattleRecordsRewardsTaken()
 	{
@@ -238,13 +245,14 @@ public class RaidTests : EngineTest
 			((Component)typeof(BattleRecordPage).GetField("allReceiveButton", Any).GetValue(x)).gameObject.AddComponent<BoxCollider>();
 		});
 		var button = (UIImageLabelButton)typeof(BattleRecordPage).GetField("allReceiveButton", Any).GetValue(records);
-		Frames(() => records.GetComponentsInChildren<BattleRecordItem>().Length == 2 && MainScene.Instance.Darken.Count == 0);
+		Frames(() => records.GetComponentsInChildren<BattleRecordItem>().Length == 1 && MainScene.Instance.Darken.Count == 0);
 		Assert.True(button.isEnabled);
 		UIClickListener.Get(button.gameObject).onClick(button.gameObject);
 		Frames(() => records.GetComponentInChildren<CommodityList>() != null && MainScene.Instance.Darken.Count == 0);
 		Assert.Single(records.GetComponentInChildren<CommodityList>().GetComponentsInChildren<ItemIcon>());
 		Assert.False(button.isEnabled);
-		lock (Game.Accounts) Assert.Equal((true, false), (battles[0].Rewarded.Contains(c), battles[1].Rewarded.Contains(c)));
+		lock (Game.Accounts) Assert.Equal((true, false, 1000ul), (battles[0].Rewarded.Contains(c), battles[1].Rewarded.Contains(c), c.Gold));
+		Frames(() => COwnPlayerData.Instance.Money == 1000);
 	}
 
 	// H4: a contest's ranking window lists the rankers around the viewer (all four) and the viewer's own row: its

@@ -1,10 +1,10 @@
 // Stands in for the game server's PvP and raid requests: the contest schedule, ratings and contest rankings; the raid
 // icon, raid info and keys, the season check, achievements; raid battles (made by a key, of its difficulty), their damage pushes and
-// time-out, battle records and rewards.
+// time-out, battle records (the ended battles entered) and rewards.
 // Its own rules: a contest ranking orders the contest's characters by contest points (rank 1 the most); a key is used once and only after the
-// wilderness is cleared; an achievement reward is receivable once the character's kills reach its count (taking it pays its shipped goods); an entrant
+// wilderness is cleared, while no battle of the character's own runs; an achievement reward is receivable once the character's kills reach its count (taking it pays its shipped goods); an entrant
 // is told each RaidDamageStep of damage it passes (with a damage reward) and its rank by damage; a battle's reward
-// (RaidRewards, by result) is taken once an entrant, after the battle ends, within the reward season; entering a
+// (RaidRewards, by result) is taken (its goods paid out) once an entrant, after the battle ends, within the reward season; entering a
 // running battle spends the RP chosen (RaidPointMax at most) and warps the entrant into the raid's map (RaidMap) with the
 // battle's opening, its floor begun at the battle's begin; short RP is offered for RaidPointPrice account
 // points (unpaid unless a test sets them), which fill it up.
@@ -186,7 +186,7 @@ namespace Servers
 		RaidBattle Running(RaidUID uid) => RaidBattles.FirstOrDefault(r => r.Uid == uid.Value && r.Result == null);
 
 		RaidBattleRecord Record(RaidBattle r, Chara c) => new RaidBattleRecord { raidUID = new RaidUID(r.Uid), raidKeyId = new RaidKeyId(r.KeyId), requestorCUID = new CharacterUID(r.Requester.Uid), beginTime = r.Begin, endTime = r.End,
-			result = r.Result ?? RaidBattleFinalResult.Lose, entryNum = (byte)r.Damage.Count, bossId = new NpcStatusId(r.BossId), rewardState = r.Rewarded.Contains(c) ? RaidResultRewardState.Receive : RaidResultRewardState.Arrive };
+			result = r.Result.Value, entryNum = (byte)r.Damage.Count, bossId = new NpcStatusId(r.BossId), rewardState = r.Rewarded.Contains(c) ? RaidResultRewardState.Receive : RaidResultRewardState.Arrive };
 
 		// Takes the rewards asked for that are receivable and not yet taken.
 		void TakeRaidRewards(Link l, Chara c, IEnumerable<uint> ids)
@@ -206,8 +206,13 @@ namespace Servers
 		/// <summary>Each raid key's difficulty, as the shipped raid keys hold it.</summary>
 		static readonly Dictionary<uint, e_RaidDifficulty> keyDifficulties = Table("001_000_00016/RaidKeySource", RaidKeySourceTable.Unpack)?.raidKeySources.ToDictionary(x => x.keyId.Value, x => x.difficulty) ?? new Dictionary<uint, e_RaidDifficulty>();
 
-		// An ended battle's reward, taken once by an entrant.
-		static bool Take(RaidBattle r, Chara c) => r.Result != null && r.Damage.ContainsKey(c) && r.Rewarded.Add(c);
+		// An ended battle's reward, taken once by an entrant: its goods are paid out.
+		bool Take(Link l, RaidBattle r, Chara c)
+		{
+			if (r.Result == null || !r.Damage.ContainsKey(c) || !r.Rewarded.Add(c)) return false;
+			PayOut(l, c, RewardOf(r).commodities);
+			return true;
+		}
 
 		RaidRewardResult RewardOf(RaidBattle r) => new RaidRewardResult { raidUID = new RaidUID(r.Uid), commodities = new[] { RaidRewards[(int)r.Result] } };
 
@@ -277,7 +282,7 @@ namespace Servers
 			{
 				var q = GmsvReceiveOneRaidRewardRequest.Unpack(b);
 				var r = g.RaidBattles.FirstOrDefault(x => x.Uid == q.raidUID.Value);
-				var result = !g.RaidRewardSeason ? RaidRewardReceiveResult.Failed_OutSeason : r != null && c != null && Take(r, c) ? RaidRewardReceiveResult.Success : RaidRewardReceiveResult.Failed;
+				var result = !g.RaidRewardSeason ? RaidRewardReceiveResult.Failed_OutSeason : r != null && c != null && g.Take(l, r, c) ? RaidRewardReceiveResult.Success : RaidRewardReceiveResult.Failed;
 				if (q.requestor == RaidFinalResultRequestor.RaidMap) g.Reply(l, P.E_PROTOCOL_GmsvReceiveOneRaidRewardResult, new GmsvReceiveOneRaidRewardResult { result = result }.Pack());
 				else g.Reply(l, P.E_PROTOCOL_GmsvReceiveRaidRewardResultForBattleRecord, new GmsvReceiveRaidRewardResultForBattleRecord { bossId = new NpcStatusId(r?.BossId ?? 0), result = result,
 					reward = result == RaidRewardReceiveResult.Success ? g.RewardOf(r) : new RaidRewardResult { raidUID = q.raidUID } }.Pack());
@@ -341,7 +346,7 @@ namespace Servers
 			{
 				var k = GmsvUseRaidKeyRequest.Unpack(b).keyId;
 				var ret = c == null || !c.RaidKeys.Contains(k.Value) ? UseRaidKeyResult.Failed_Not_Contain_Key : !c.ClearedWilderness ? UseRaidKeyResult.Failed_UnclearMap_Wild
-					: !g.RaidRewardSeason ? UseRaidKeyResult.NoOccurrence : UseRaidKeyResult.Success;
+					: !g.RaidRewardSeason ? UseRaidKeyResult.NoOccurrence : g.RaidBattles.Any(r => r.Requester == c && r.Result == null) ? UseRaidKeyResult.Failed_Already_Generated : UseRaidKeyResult.Success;
 				if (ret == UseRaidKeyResult.Success)
 				{
 					c.RaidKeys.Remove(k.Value);
@@ -358,11 +363,11 @@ namespace Servers
 			(P.E_PROTOCOL_GmsvReceiveRaidAchievementReward, (g, l, a, c, b) => g.TakeRaidRewards(l, c, new[] { GmsvReceiveRaidAchievementReward.Unpack(b).receiveRewardId.Value })),
 			(P.E_PROTOCOL_GmsvReceiveRaidAchievementRewards, (g, l, a, c, b) => g.TakeRaidRewards(l, c, g.RaidAchievements.Keys.ToArray())),
 			(P.E_PROTOCOL_GmsvRequestRaidBattleRecords, (g, l, a, c, b) => g.Reply(l, P.E_PROTOCOL_GmsvRaidBattleRecords, new GmsvRaidBattleRecords {
-				battleRecords = g.RaidBattles.Where(r => c != null && r.Damage.ContainsKey(c)).Select(r => g.Record(r, c)).ToArray() }.Pack())),
+				battleRecords = g.RaidBattles.Where(r => c != null && r.Result != null && r.Damage.ContainsKey(c)).Select(r => g.Record(r, c)).ToArray() }.Pack())),
 			(P.E_PROTOCOL_GmsvReceiveRaidRewards, (g, l, a, c, b) =>
 			{
 				var uids = GmsvReceiveRaidRewards.Unpack(b).raidUIDs.Select(u => u.Value).ToList();
-				var taken = !g.RaidRewardSeason || c == null ? new RaidBattle[0] : g.RaidBattles.Where(r => uids.Contains(r.Uid) && Take(r, c)).ToArray();
+				var taken = !g.RaidRewardSeason || c == null ? new RaidBattle[0] : g.RaidBattles.Where(r => uids.Contains(r.Uid) && g.Take(l, r, c)).ToArray();
 				g.Reply(l, P.E_PROTOCOL_GmsvRaidRewardResults, new GmsvRaidRewardResults { result = g.RaidRewardSeason ? RaidRewardReceiveResult.Success : RaidRewardReceiveResult.Failed_OutSeason,
 					rewards = taken.Select(g.RewardOf).ToArray() }.Pack());
 			}),
