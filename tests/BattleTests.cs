@@ -349,8 +349,8 @@ public class BattleTests : EngineTest
 		Assert.NotEqual(Color.clear, ((UISprite)Get(thrust, "useableMask")).color);
 	}
 
-	// E4: the kill's 150 exp (level 1 takes 100) levels the own player up to 2 with 50 of the 200 that level 2 takes, as
-	// the main menu's experience gauge shows; the next kill's 30 exp add to them.
+	// E4: the kill's 150 exp (level 1 takes the shipped experience table's 100) levels the own player up to 2 with the rest
+	// of the table's 200 that level 2 takes, as the main menu's experience gauge shows; the next kill's 30 exp add to them.
 	[Fact]
 	public void E4_KillLevelsUpAndTheExpGaugeShows()
 	{
@@ -364,12 +364,13 @@ public class BattleTests : EngineTest
 		var attack = buttons.transform.Find("AttackButton").gameObject;
 		UIClickListener.Get(attack).onPress(attack, true);
 		Frames(() => CharManager.Instance.Find(monster.Uid) == null && COwnPlayerData.Instance.Lv == 2);
-		Frames(() => gauge.Value == 50);
-		Assert.Equal(200u, gauge.MaxValue);
+		var next = ShippedTables.ExpTable().m_aData.Select(x => x.m_exp).ToArray();  // level n's at n - 1
+		Frames(() => gauge.Value == 150 - next[0]);
+		Assert.Equal(next[1], gauge.MaxValue);
 		// A kill short of the next level adds to the gauge.
 		Game.Spawn(me, ShippedTables.FieldMonster, 1, 0, 10, 30);
-		Frames(() => gauge.Value == 80);
-		lock (Game.Accounts) Assert.Equal((2u, 80u), (me.Level, me.Exp));
+		Frames(() => gauge.Value == 180 - next[0]);
+		lock (Game.Accounts) Assert.Equal((2u, 180 - next[0]), (me.Level, me.Exp));
 	}
 
 	// The stick's knob pushed to its rim in direction (x, y), as a drag leaves it.

@@ -150,8 +150,8 @@ namespace Servers
 		public readonly Dictionary<ulong, (MapId Map, float X, float Y, double Hp, uint Exp)> Monsters = new Dictionary<ulong, (MapId, float, float, double, uint)>();
 		/// <summary>How far from the attacker a hit reaches.</summary>
 		public float Reach = 3;
-		/// <summary>The experience from a level to the next, as the game's experience table holds it.</summary>
-		public Func<uint, uint> NextLevelExp = lv => 100 * lv;
+		/// <summary>The experience from a level to the next, as the shipped experience table holds it (a level it does not hold has no next).</summary>
+		uint NextLevelExp(uint lv) => nextLevelExp.TryGetValue(lv, out var exp) ? exp : uint.MaxValue;
 		ulong lastMonster = 1UL << 32;
 
 		/// <summary>A monster of an NPC id (its name row's) with hp and the experience its kill gives appears at (x, y) in c's map: c is told.</summary>

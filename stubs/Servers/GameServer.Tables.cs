@@ -1,5 +1,5 @@
 // Stands in for the game server's master tables: the shipped ones beside the program (AssetBundles/, as the client's loaders
-// read them): items by master id, evolution's stages, materials and costs, skills by id, the classes' skill trees, the players' status, magic effects, the gems, the common parameters, the raid achievements, the area maps (and the dungeons: GameServer.Dungeon), the treasure boxes' categories. A test may add to them.
+// read them): items by master id, evolution's stages, materials and costs, skills by id, the classes' skill trees, the players' status, the experience to each next level, magic effects, the gems, the common parameters, the raid achievements, the area maps (and the dungeons: GameServer.Dungeon), the treasure boxes' categories. A test may add to them.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -22,6 +22,7 @@ namespace Servers
 		readonly Dictionary<uint, GemData> gems = Table("asset_gem/gem_source_table", GemSourceTable.Unpack)?.gemSources.ToDictionary(x => x.gem.gemId.Value, x => x.gem) ?? new Dictionary<uint, GemData>();
 		readonly t_CommonParameterCli parameters = Table("CommonParameterLoader/CommonParameter", t_CommonParameterCli.Unpack) ?? new t_CommonParameterCli();
 		readonly RaidAchievementSourceTable raidAchievements = Table("SystemSe/RaidAchievementSourceTable", RaidAchievementSourceTable.Unpack) ?? new RaidAchievementSourceTable();
+		readonly Dictionary<uint, uint> nextLevelExp = Table("ExpTableLoader/ExpTable", t_ExpTableHeader.Unpack)?.m_aData.ToDictionary(x => x.m_lv.Value, x => x.m_exp) ?? new Dictionary<uint, uint>();
 		public readonly Dictionary<uint, t_AreaMapData> AreaMaps = Table("AreaMapData/AreaMapDataCli", t_MapInfoConfigDataCli.Unpack)?.areas.ToDictionary(x => x.id.Value) ?? new Dictionary<uint, t_AreaMapData>();
 
 		internal static T Table<T>(string asset, Func<byte[], T> unpack) where T : class
