@@ -435,7 +435,7 @@ public class BattleTests : EngineTest
 		Frames(() => stick.gameObject.activeSelf);
 	}
 
-	// B1: the demon lord human's death is told with its story; once the story ends the server keeps its window closed.
+	// B1: the demon lord human's death is told with its story; once a tap ends the story the server keeps its window closed.
 	[Fact]
 	public void B1_DemonLordHumanDeathToldUntilClosed()
 	{
@@ -445,7 +445,7 @@ public class BattleTests : EngineTest
 		Handle(main, "GmsvNotifyDyingDemonLordHuman", "ReceiveNotifyDyingDemonLordHuman");
 		Game.DemonLordHumanDies(me);
 		lock (Game.Accounts) Assert.True(me.DemonLordHumanDied);
-		Frames(() => { lock (Game.Accounts) return !me.DemonLordHumanDied; });
+		Frames(() => { TapStories(main.Anchor); lock (Game.Accounts) return !me.DemonLordHumanDied; });
 	}
 
 	// B1 HUD: with every loader, a warp into the battle field loads the main scene as the example holds it; its preload builds

@@ -367,6 +367,14 @@ public abstract class EngineTest : IDisposable
 		return CharManager.Instance.OwnPlayer;
 	}
 
+	// Taps each story cut-in under parent as the UI kit does (a press on its screen, while its collider takes them): a line
+	// shown moves on once it takes taps, and after the last the story ends.
+	protected static void TapStories(Component parent)
+	{
+		foreach (var screen in parent.GetComponentsInChildren<Adventure.TextFrame>().Select(f => (BoxCollider)Get(f, "screenCollider")).Where(c => c.enabled))
+			screen.gameObject.SendMessage("OnPress", true);
+	}
+
 	protected static void Frames(Func<bool> until)
 	{
 		// Frames are real time too, so that the stand-in servers on their threads can answer.

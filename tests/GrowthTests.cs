@@ -365,8 +365,8 @@ public class GrowthTests : EngineTest
 	}
 
 	// K3: the main scene's story cut-in (as its Resources prefab holds it) runs a script of the message data: background,
-	// character and text fade in; a script with no lines (the shipped data has none) fades out at once, completes the
-	// task the tutorials wait on and removes itself.
+	// character and text fade in; a script with no lines (the zero id of the tutorials' rows that have no story) fades out
+	// at once, completes the task the tutorials wait on and removes itself.
 	[Fact]
 	public void K3_StoryCutInEndsWhenScriptHasNoLines()
 	{
@@ -375,7 +375,7 @@ public class GrowthTests : EngineTest
 		scene = main.gameObject;
 		StartHost.AdventureCutscene(main);
 
-		var run = main.AdventureFactory.Create(main.Anchor.gameObject, Vector3.zero).Run(new MessageDataId(1, 4, 200));
+		var run = main.AdventureFactory.Create(main.Anchor.gameObject, Vector3.zero).Run(new MessageDataId(0));
 		var waited = run.ToWaitTask();
 		waited.Start(new CoroutineRunner(main));
 		Frames(() => waited.IsDone && run == null);

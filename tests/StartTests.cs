@@ -289,7 +289,7 @@ public class StartTests : EngineTest
 
 	// F9: in the example's town the guide lists what the character has waiting and slides in; once its slide ends the guide button
 	// takes taps again, and (the world guide's flag set by the game server, the town reached) a tap opens the guide window, which
-	// lists each in its grid.
+	// lists each in its grid. Its tutorial's story shows its shipped line, and a tap ends it and reports the tutorial.
 	[Fact]
 	public void F9_GuideButtonOpensGuideInTown()
 	{
@@ -300,23 +300,28 @@ public class StartTests : EngineTest
 		StartHost.Tap(button, "guide");
 		var window = main.Anchor.GetComponentInChildren<GuideWindow>();
 		Assert.Equal(guide.items.Count, window.GetComponentInChildren<UIGrid>().GetComponentsInChildren<UISysFontLabel>().Count(l => l.transform.parent.name == "Button"));
+		var story = main.Anchor.GetComponentInChildren<Adventure.TextFrame>();
+		Frames(() => story.adventureController.IsCompleted || story.messageLine.Text != "");
+		Assert.Equal(ShippedTables.Messages[("WNDW", 1, 2, 3400)], story.messageLine.Text);
+		Frames(() => { TapStories(main.Anchor); return story == null && TutorialFactory.IsPlayerFlag(PlayerFlag.tutorial19_Complete); });
+		Assert.Equal(1, reports);
 	}
 
 	// K2: a tutorial reads its own row of the tutorial table: the dungeon window's locks input (in the example's own town),
-	// plays its story (no lines in the shipped data) and reports the dungeon tutorial, whose flag the server then sets (not
-	// the synthesis window's, the row it read before).
+	// plays its story (a tap ends its line) and reports the dungeon tutorial, whose flag the server then sets (not the
+	// synthesis window's, the row it read before).
 	[Fact]
 	public void DungeonWindowTutorialReportsItsOwnFlag()
 	{
-		TutorialTown();
+		var main = TutorialTown();
 		TutorialFactory.CreateAndRun(TutorialFactory.TutorialID.DUNGEON_WINDOW);
-		Frames(() => TutorialFactory.IsPlayerFlag(PlayerFlag.completeDungeonTutorial));
+		Frames(() => { TapStories(main.Anchor); return TutorialFactory.IsPlayerFlag(PlayerFlag.completeDungeonTutorial); });
 		Assert.Equal(1, reports);
 		Assert.False(TutorialFactory.IsPlayerFlag(PlayerFlag.completeViewingSynthesisWindow));
 	}
 
 	// J1 tutorial: in the town (the gacha tutorial check done as the town's load asks it), the main menu's Gacha opens the
-	// gacha window, which plays its tutorial's story (no lines in the shipped data: it ends and reports) and tells the game
+	// gacha window, which plays its tutorial's story (a tap ends its line, and it reports) and tells the game
 	// server the tutorial has started; the server's flag reaches the client, so the window will not start it again.
 	[Fact]
 	public void J1_GachaWindowStartsItsTutorial()
@@ -328,7 +333,7 @@ public class StartTests : EngineTest
 		main.MainMenu.Show();
 		StartHost.Tap(main.MainMenu.GetGroup(CMainMenu.Group.Gacha).gameObject, "Gacha");
 		var window = main.Anchor.GetComponentInChildren<NewGachaWindow>();
-		Frames(() => !NewGachaWindow.IsTutorial && window.FinishInitialize && reports == 1);
+		Frames(() => { TapStories(main.Anchor); return !NewGachaWindow.IsTutorial && window.FinishInitialize && reports == 1; });
 		lock (servers.Game.Accounts) Assert.True(servers.Game.Accounts.Values.Single().Slots[0].GachaTutorialStarted);
 	}
 
