@@ -475,6 +475,25 @@ public static partial class ShippedTables
 		{ ("SHAP", 0, 3, 1), "剣と盾で前に立ち、仲間を守る近接職です。" },
 		{ ("SHAP", 0, 3, 2), "素早い身のこなしで敵を翻弄する技巧派です。" },
 		{ ("SHAP", 0, 3, 3), "強力な魔法で敵をまとめて攻撃する後衛職です。" },
+		// The higher classes (e_Class Berserk to Summoner, value + 1): names, English names and descriptions (MirrorzExtensions, ClassUpModelItem, ClassUpDetailView).
+		{ ("SHAP", 0, 2, 11), "バーサーク" },
+		{ ("SHAP", 0, 2, 12), "ハンター" },
+		{ ("SHAP", 0, 2, 13), "アークメイジ" },
+		{ ("SHAP", 0, 2, 14), "ナイト" },
+		{ ("SHAP", 0, 2, 15), "アサシン" },
+		{ ("SHAP", 0, 2, 16), "サモナー" },
+		{ ("SHAP", 0, 2, 10011), "Berserk" },
+		{ ("SHAP", 0, 2, 10012), "Hunter" },
+		{ ("SHAP", 0, 2, 10013), "Archmage" },
+		{ ("SHAP", 0, 2, 10014), "Knight" },
+		{ ("SHAP", 0, 2, 10015), "Assassin" },
+		{ ("SHAP", 0, 2, 10016), "Summoner" },
+		{ ("SHAP", 0, 3, 11), "守りを捨て、強力な一撃で敵をなぎ倒す近接職です。" },
+		{ ("SHAP", 0, 3, 12), "素早く動き、離れた敵を狙い撃つ狩人です。" },
+		{ ("SHAP", 0, 3, 13), "より強力な魔法を操り、敵をまとめて焼き払う後衛職です。" },
+		{ ("SHAP", 0, 3, 14), "重い鎧と盾で、仲間を最後まで守り抜く近接職です。" },
+		{ ("SHAP", 0, 3, 15), "影に紛れ、急所を突いて敵を素早く倒す技巧派です。" },
+		{ ("SHAP", 0, 3, 16), "モンスターを呼び出し、共に戦わせる後衛職です。" },
 		// Class change (ClassUpModelItem, ClassChangeDetailView).
 		{ ("SHAP", 71, 0, 2), "{0}を選ぶ" },
 		{ ("SHAP", 72, 0, 1), "{0}にクラスチェンジしますか？" },
@@ -569,6 +588,15 @@ public static partial class ShippedTables
 		{ ("FORM", 200, 0, 18), "チャンネル{0}に移動しました。" },
 		{ ("FORM", 200, 0, 23), "ギルドメンバーが{0}人ログインしています。" },
 		{ ("FORM", 200, 0, 24), "チャンネルを移動できませんでした。" },
+		// The area chat's join and leave notices ({0} the player) and the guild chat's member notices ({0} the member; 13 and 14
+		// about oneself) (ChatTypeExtensions, ChatMessageManager).
+		{ ("FORM", 200, 0, 10), "{0}がエリアにいます。" },
+		{ ("FORM", 200, 0, 0), "{0}がエリアに来ました。" },
+		{ ("FORM", 200, 0, 3), "{0}は町に戻りました。" },
+		{ ("FORM", 200, 0, 11), "{0}がエリアを離れました。" },
+		{ ("FORM", 200, 0, 12), "{0}がギルドチャットに参加しました。" },
+		{ ("FORM", 200, 0, 13), "ギルドチャットに参加しました。" },
+		{ ("FORM", 200, 0, 14), "ギルドチャットに戻りました。" },
 		// Main menu web views (MainScene).
 		{ ("MENU", 10, 0, 0), "ヘルプ" },
 		{ ("MENU", 10, 1, 0), "お問い合わせ" },
@@ -870,6 +898,8 @@ public static partial class ShippedTables
 		{ ("GILD", 1, 8, 17), "ランキングはまだ公開されていません。" },
 		{ ("GILD", 1, 8, 19), "過去のランキングはありません。" },
 		{ ("GILD", 1, 8, 100), "ギルドイベントランキング" },
+		// A guild's rank beyond 999999 (GuildRankingRankListItem).
+		{ ("GILD", 1, 8, 21), "圏外" },
 		// Guild: message board (GuildMessageBoard, GuildMessageBoardItem).
 		{ ("GILD", 1, 11, 5), "ギルド掲示板" },
 		{ ("GILD", 1, 11, 7), "このメッセージは削除されました。" },
@@ -1249,6 +1279,9 @@ public static partial class ShippedTables
 		{ ("SYS2", 8, 2, 1), "武器用ジェムを持っていません。" },
 		{ ("SYS2", 8, 2, 2), "防具用ジェムを持っていません。" },
 		{ ("SYS2", 8, 3, 5001), "ジェムを回収しました。" },
+		// The inventory window's sale and dressing mode captions (InventoryWindow).
+		{ ("SYS2", 5, 3, 0), "売却" },
+		{ ("SYS2", 5, 2, 2), "着せ替え" },
 		// Character search, fixed phrases, the wave reward banner, the profile's ID copy (CharaSearchWindow, EditFixedPhraseWindow, WaveBanner, MypageWindow).
 		{ ("SYS2", 21, 1, 9), "入力した名前を消去しますか？" },
 		{ ("SYS2", 21, 1, 10), "入力したIDを消去しますか？" },
@@ -1320,6 +1353,15 @@ public static partial class ShippedTables
 		{ ("SYS2", 18, 2, 11), "招待できるプレイヤーがいません。" },
 		{ ("SYS2", 18, 2, 13), "パーティに招待" },
 		{ ("SYS2", 18, 2, 14), "招待メッセージを入力してください。" },
+		// The area the automatic invitation names: the shipped maps' (0-0-x) (LobbyCommand.InvitationMessages.FindAreaName).
+		{ ("AREA", 0, 0, 0), "はじまりの地" },
+		// The lobby's refusals: a full lobby ({0} its inviter), the new leader short of stamina ({0} the destination), an NG word in
+		// the invitation, the PvP contest closed, a PvP start refused (PartyInvitationListWindow, LobbyCommand).
+		{ ("SYS2", 18, 3, 4), "{0}のパーティは満員のため参加できません。" },
+		{ ("SYS2", 18, 1, 5), "新しいリーダーのスタミナが足りないため、行き先の{0}を解除します。" },
+		{ ("SYS2", 18, 2, 19), "招待メッセージに使用できない言葉が含まれています。" },
+		{ ("SYS2", 18, 1, 8), "PvPの開催期間は終了しました。" },
+		{ ("PVP_", 1, 5, 0), "現在PvPには出発できません。" },
 		// The dungeon list's level and stamina (DungeonSelectListItem), the latency label (PingDraw), the watch start (PVPMapSelect).
 		{ ("SYSM", 90, 1, 3), "推奨Lv{0}" },
 		{ ("SYSM", 90, 0, 2), "スタミナ{0}" },
