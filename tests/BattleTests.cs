@@ -363,7 +363,8 @@ public class BattleTests : EngineTest
 	}
 
 	// E4: the kill's 150 exp (level 1 takes the shipped experience table's 100) levels the own player up to 2 with the rest
-	// of the table's 200 that level 2 takes, as the main menu's experience gauge shows; the next kill's 30 exp add to them.
+	// of the table's 200 that level 2 takes, as the main menu's experience gauge shows; the next kill's 30 exp add to them. A character
+	// at the level cap stays there.
 	[Fact]
 	public void E4_KillLevelsUpAndTheExpGaugeShows()
 	{
@@ -384,6 +385,12 @@ public class BattleTests : EngineTest
 		Game.Spawn(me, ShippedTables.FieldMonster, 1, 0, 10, 30);
 		Frames(() => gauge.Value == 180 - next[0]);
 		lock (Game.Accounts) Assert.Equal((2u, 180 - next[0]), (me.Level, me.Exp));
+		// At the shipped level cap a kill worth the cap level's row levels nothing.
+		var cap = (uint)ShippedTables.CommonParameters().IntParameters[(int)e_CommonParameter_Int.LEVEL_CAP];
+		lock (Game.Accounts) (me.Level, me.Exp) = (cap, 0);
+		var last = Game.Spawn(me, ShippedTables.FieldMonster, 1, 0, 10, next[cap - 1]);
+		Frames(() => { lock (Game.Accounts) return !Game.Monsters.ContainsKey(last); });
+		lock (Game.Accounts) Assert.Equal(cap, me.Level);
 	}
 
 	// The stick's knob pushed to its rim in direction (x, y), as a drag leaves it.

@@ -45,11 +45,12 @@ public class InventoryTests : EngineTest
 	// is synced back: a helm in the Head place. Equipping a worn item again sends nothing. The new character's left hand holds the transparent
 	// weapon, so a sword from the bag goes where the stand-in puts it: the right hand, beside it; a second sword the left hand, in the
 	// transparent weapon's place (dual wielding). A third opens the dual-wield dialog, whose left weapon's button equips it at the left hand.
+	// A two-hand sword then takes both hands: both swords go back to the bag and nothing stays in the left hand.
 	[Fact]
 	public void D1_EquipFromBag()
 	{
 		var sword = ShippedTables.Sword.Value;
-		Enter(Helm, sword, sword, sword);
+		Enter(Helm, sword, sword, sword, ShippedTables.TwoHandSword.Value);
 		// Awake only: its slots (the prefab's) are not built, so it stays disabled.
 		var go = new GameObject("MainEquipmentTable");
 		go.transform.parent = new GameObject("Inventory").transform;
@@ -77,6 +78,11 @@ public class InventoryTests : EngineTest
 		Click((Component)Get(go.transform.parent.GetComponentInChildren<DualWieldingConfirmDialog>(), "leftWeaponButton"));
 		Frames(() => table.EquippintItemData.Exists(swords[2].UniqueId));
 		Assert.Equal((swords[0].UniqueId, swords[2].UniqueId), (table.EquippintItemData.FindByEquippedPosition(e_EquipType.RHand).UniqueId, table.EquippintItemData.FindByEquippedPosition(e_EquipType.LHand).UniqueId));
+		var two = COwnPlayerData.Instance.HavingItems.HavingItem.Single(i => i.SrcId.Equals(ShippedTables.TwoHandSword));
+		table.EquipRequest(two, e_EquipRequestType.Equip, true, null);
+		Frames(() => table.EquippintItemData.Exists(two.UniqueId));
+		Assert.Null(table.EquippintItemData.FindBySlotNo(2));
+		lock (Game.Accounts) Assert.DoesNotContain(swords, i => me.Worn.ContainsKey(i.UniqueId));
 	}
 
 	// D2: the held items arrive by the sync (Enter waits for it) marked new; seeing one sends the confirmation,

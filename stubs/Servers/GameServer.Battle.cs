@@ -184,7 +184,7 @@ namespace Servers
 		}
 
 		// c's attack or skill (its sequence no, the MP it takes) from (x, y): the MP goes; the nearest monster in reach takes a hit
-		// of the right-hand weapon's attack; at no HP left it disappears and c gets its experience, levelling up at each level's threshold.
+		// of the right-hand weapon's attack; at no HP left it disappears and c gets its experience, levelling up at each level's threshold up to the level cap.
 		void Attack(Link l, Chara c, uint sequence, float x, float y, double mp = 0)
 		{
 			if (c == null) return;
@@ -206,7 +206,7 @@ namespace Servers
 			Reply(l, P.E_PROTOCOL_GmsvDisappear, new GmsvDisappear { m_aUid = new[] { new CharacterUID(uid) } }.Pack());
 			c.Exp += m.Exp;
 			Reply(l, P.E_PROTOCOL_GmsvAddExp, new GmsvAddExp { m_uid = new CharacterUID(c.Uid), m_exp = m.Exp }.Pack());
-			while (c.Exp >= NextLevelExp(c.Level))
+			while (c.Level < Parameter(e_CommonParameter_Int.LEVEL_CAP) && c.Exp >= NextLevelExp(c.Level))
 			{
 				c.Exp -= NextLevelExp(c.Level);
 				c.Level++;

@@ -108,8 +108,8 @@ namespace Servers
 		}
 
 		// The stand-in takes the slot from the request's equip type (its lowest bit, as the client's EquipType2SlotNo does); with none (-1)
-		// a weapon goes where WeaponSlot puts it, anything else to the slot of its equip type (one without: the first free slot from 5). The
-		// transparent weapon is not taken to the bag: it comes off or back by the left hand.
+		// a weapon goes where WeaponSlot puts it, anything else to the slot of its equip type (one without: the first free slot from 5). A
+		// two-hand weapon takes both hands off. The transparent weapon is not taken to the bag: it comes off or back by the left hand.
 		static readonly int inventoryHandlers = Register(
 			(P.E_PROTOCOL_GmsvRequestEquipItem, (g, l, a, c, b) =>
 			{
@@ -122,7 +122,8 @@ namespace Servers
 				else if (ok)
 				{
 					var slot = r.m_lEquipType > 0 ? SlotOf(r.m_lEquipType) : r.m_lBoxType == (int)e_ItemBoxType.BagWeapon ? g.WeaponSlot(c, item) : g.EquipType(item) is var t && t != 0 ? SlotOf((int)t) : Enumerable.Range(5, 27).First(n => !c.Worn.ContainsValue(n));
-					off.AddRange(c.Worn.Where(w => w.Value == slot && w.Key != c.Deputy?.m_uid).Select(w => w.Key).ToList());
+					var hands = g.EquipType(item) == e_EquipType.TwoHand;
+					off.AddRange(c.Worn.Where(w => (w.Value == slot || hands && w.Value is 2 or 3) && w.Key != c.Deputy?.m_uid).Select(w => w.Key).ToList());
 					off.ForEach(u => c.Worn.Remove(u));
 					c.Worn[item.m_uid] = slot;
 				}
