@@ -52,7 +52,7 @@ namespace SolteRex {
             return object.ReferenceEquals(y, null) || y.CompareTo(x) <= 0;
         }
         public override int GetHashCode() {
-            return Value.GetHashCode();
+            return Value == null ? 0 : Value.GetHashCode();
         }
         public override bool Equals(object o) {
             // Only another PuClGooglePlaySignature can match here. A plain string gives false even
@@ -60,7 +60,7 @@ namespace SolteRex {
             return Equals(o as PuClGooglePlaySignature);
         }
         public bool Equals(PuClGooglePlaySignature o) {
-            return !object.ReferenceEquals(o, null) && Value.Equals(o.Value);
+            return !object.ReferenceEquals(o, null) && string.Equals(Value, o.Value);
         }
         public static bool operator ==(PuClGooglePlaySignature x, PuClGooglePlaySignature y) {
             // Two null references are equal, a null and a non-null never are, and values are
@@ -71,7 +71,7 @@ namespace SolteRex {
             return !(x == y);
         }
         public bool Equals(string x) {
-            return Value.Equals(x);
+            return string.Equals(Value, x);
         }
         public static bool operator ==(PuClGooglePlaySignature x, string y) {
             // A null wrapper never equals a string, not even a null string, so here == gives false
@@ -142,13 +142,13 @@ namespace SolteRex {
             return object.ReferenceEquals(y, null) || y.CompareTo(x) <= 0;
         }
         public override int GetHashCode() {
-            return Value.GetHashCode();
+            return Value == null ? 0 : Value.GetHashCode();
         }
         public override bool Equals(object o) {
             return Equals(o as PuClGooglePlayOrder);
         }
         public bool Equals(PuClGooglePlayOrder o) {
-            return !object.ReferenceEquals(o, null) && Value.Equals(o.Value);
+            return !object.ReferenceEquals(o, null) && string.Equals(Value, o.Value);
         }
         public static bool operator ==(PuClGooglePlayOrder x, PuClGooglePlayOrder y) {
             return object.ReferenceEquals(x, y) || !object.ReferenceEquals(x, null) && !object.ReferenceEquals(y, null) && x.Value == y.Value;
@@ -157,7 +157,7 @@ namespace SolteRex {
             return !(x == y);
         }
         public bool Equals(string x) {
-            return Value.Equals(x);
+            return string.Equals(Value, x);
         }
         public static bool operator ==(PuClGooglePlayOrder x, string y) {
             return !object.ReferenceEquals(x, null) && x.Value == y;
