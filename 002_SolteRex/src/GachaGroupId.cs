@@ -179,7 +179,8 @@ namespace SolteRex { /// <summary>
             uint lower;
             if (!StringParser.TryParse(id, 8, 5, out lower)) return false;
 
-            // Masking in the constructor lets an oversized part wrap rather than fail.
+            // An oversized part fails here instead of wrapping in the constructor's masks.
+            if (upper > 0xff || middle > 0xff || lower > 0xffff) return false;
             result = new GachaGroupId(upper, middle, lower);
             return true;
         }
