@@ -179,8 +179,8 @@ namespace SolteRex {
             uint lower;
             if (!StringParser.TryParse(id, 8, 5, out lower)) return false;
 
-            // The constructor masks the parts, so a 3-digit part above 255 wraps instead of
-            // failing.
+            // Parts above 255 (3-digit) or 65535 (5-digit) would be masked, so they fail instead.
+            if (upper > 0xff || middle > 0xff || lower > 0xffff) return false;
             result = new GachaId(upper, middle, lower);
             return true;
         }
