@@ -180,6 +180,7 @@ namespace SolteRex
             UInt32 lower;
             if (!StringParser.TryParse(id, 8, 5, out lower)) return false;
 
+            if (upper > 0xFF || middle > 0xFF || lower > 0xFFFF) return false;
             result = new GemIconId(upper, middle, lower);
             return true;
         }
