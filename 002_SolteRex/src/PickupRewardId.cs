@@ -71,11 +71,11 @@ namespace SolteRex
             // The separators must be underscores at positions 3 and 7 before any digits are read.
             if (id[3] != '_' || id[7] != '_') return false;
             uint upper;
-            if (!StringParser.TryParse(id, 0, 3, out upper)) return false;
+            if (!StringParser.TryParse(id, 0, 3, out upper) || upper > 0xFFu) return false;
             uint middle;
-            if (!StringParser.TryParse(id, 4, 3, out middle)) return false;
+            if (!StringParser.TryParse(id, 4, 3, out middle) || middle > 0xFFu) return false;
             uint lower;
-            if (!StringParser.TryParse(id, 8, 5, out lower)) return false;
+            if (!StringParser.TryParse(id, 8, 5, out lower) || lower > 0xFFFFu) return false;
             result = new PickupRewardId(upper, middle, lower);
             return true;
         }
