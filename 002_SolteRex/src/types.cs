@@ -34,7 +34,12 @@ namespace SolteRex {
 			if (TryCreateFourCCChar(x, out r[0]) && TryCreateFourCCChar(x >> 8, out r[1]) && TryCreateFourCCChar(x >> 16, out r[2]) && TryCreateFourCCChar(x >> 24, out r[3])) {
 				return new string(r);
 			} else {
-				return new string(r);
+				// Only the characters before the first rejected slot go into the text.
+				int n = 0;
+				while (n < 4 && ' ' <= r[n] && r[n] <= '\x7f') {
+					++n;
+				}
+				return new string(r, 0, n);
 			}
 		}
 
