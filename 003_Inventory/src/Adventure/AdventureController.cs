@@ -49,6 +49,7 @@ namespace Adventure
 		public AdventureController Run(MessageDataId messageId)
 		{
 			message = new AdventureMessage(messageId);
+			IsCompleted = false;
 			// Started by name so that StopCoroutine by the same name can reach it.
 			StartCoroutine("FadeInAnimation");
 			return this;
