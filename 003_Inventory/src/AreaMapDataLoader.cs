@@ -47,6 +47,7 @@ public sealed class AreaMapDataLoader : Loader
     {
         MainSystem.Instance.OnBeforeLoadLevel -= StartLoad;
 
+        this.loading = true;
         this.StartBackgroundCoroutine(DoLoad());
     }
 
