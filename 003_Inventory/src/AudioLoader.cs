@@ -69,6 +69,7 @@ public sealed class AudioLoader : Loader
 	private void StartLoad(string a)
 	{
 		MainSystem.Instance.OnBeforeLoadLevel -= StartLoad;
+		this.loading = true;
 		StartBackgroundCoroutine(DoLoad());
 	}
 
