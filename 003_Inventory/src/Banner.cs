@@ -60,6 +60,7 @@ public class Banner : MonoBehaviour
     private ParentObject _panel;
     private ParentObject _inputBlocker;
     private List<string> apiUrlList = new List<string>();
+    private Action _onClose;
 
     public struct BannerListData
     {
@@ -172,8 +173,8 @@ public class Banner : MonoBehaviour
             _back.Reference.GetComponent<UISprite>().enabled = false;
         }
 
-        // Waits until every entry has a texture; an entry whose image download failed never gets
-        // one, so that carousel never starts.
+        // Waits until every entry has a texture; a failed image download closes the banner
+        // instead (GetTexture).
         uint completeCount = 0;
         foreach (KeyValuePair<int, BannerListData> pair in BannerList)
         {
@@ -343,6 +344,7 @@ public class Banner : MonoBehaviour
 
             SetEnabled(true);
             this.Interval = result.Interval;
+            _onClose = onClose;
             // Keys run 0..n-1 in the order the server returned them; every entry is added before
             // any image arrives, so Update waits for all of them.
             int _index = 0;
@@ -365,9 +367,16 @@ public class Banner : MonoBehaviour
         using(WWW www = new WWW(url))
         {
             yield return www;
+            if (!BannerList.ContainsKey(index))
+            {
+                yield break;
+            }
             if (!string.IsNullOrEmpty(www.error))
             {
                 Debug.LogError(www.error);
+                BannerList.Clear();
+                SetEnabled(false);
+                _onClose();
                 yield break;
             }
             BannerListData data = BannerList[index];
