@@ -30,6 +30,7 @@ public class BattleUIDataLoader : Loader
     private void startLoad(string a)
     {
         MainSystem.Instance.OnBeforeLoadLevel -= startLoad;
+        this._loading = true;
         // Unlike the other loaders this runs as an ordinary coroutine on this component.
         StartCoroutine(DoLoad());
     }
