@@ -46,6 +46,7 @@ public sealed class BillboardEffectLoader : Loader
     private void StartLoad(string a)
     {
         MainSystem.Instance.OnBeforeLoadLevel -= StartLoad;
+        this.loading = true;
         StartBackgroundCoroutine(DoLoad());
     }
 
