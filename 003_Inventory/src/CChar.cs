@@ -226,10 +226,10 @@ public abstract class CChar
         // AttackSpeed, have passed.
         while (Model.AnimationId == animationId && CurrentMoveType == e_MoveType.Stop && (elapsedTime < skill.StiffTime / AttackSpeed || elapsedTime <= (fullSpan / AttackSpeed))) {
             // k is the fraction of the move span already covered, scaled by AttackSpeed. Example:
-            // fullSpan 1000 ms, AttackSpeed 2, elapsed 250 ms gives k = 1 - 750/1000*2 = -0.5,
-            // clamped to 0; elapsed 750 ms gives 0.5. A zero span skips the division and keeps k
+            // fullSpan 1000 ms, AttackSpeed 2, elapsed 250 ms gives k = 250*2/1000 = 0.5; elapsed
+            // 500 ms gives 1. A zero span skips the division and keeps k
             // at 0.
-            double k = fullSpan != 0f ? 1.0 - (fullSpan - elapsedTime) / fullSpan * AttackSpeed : 0.0;
+            double k = fullSpan != 0f ? elapsedTime * AttackSpeed / fullSpan : 0.0;
             if (k < 0.0) k = 0.0;
             var pos = k > 1.0 ? posEnd : (posBegin + Angle.LookVector(moveAngle) * moving.GetMovingRate((float)k));
             PositionXZ = pos;
