@@ -147,6 +147,7 @@ public static class CDebugCommandMgr
             catch (Exception ex)
             {
                 result = "Exception:" + string.Format("{0}", ex.Message);
+                Debug.LogException(ex);
             }
         }
         if (!isFound)
