@@ -445,6 +445,11 @@ public class COwnPlayer : CPlayer
 		{
 			foreach (var entity in param.m_aItemSlotNo)
 			{
+				var existing = droppedItems.GetOrDefault(entity);
+				if (existing != null)
+				{
+					UnityEngine.Object.Destroy(existing.gameObject);
+				}
 				droppedItems.Remove(entity);
 			}
 		}
@@ -816,7 +821,7 @@ public class COwnPlayer : CPlayer
 			// Apply a predicted cool time right away, and keep the state it replaced so UseResult
 			// can restore it if the server rejects the skill.
 			SkillCoolTimeCondition replaced = SetCooltime(skill.Id, coolStart, coolStart.AddSeconds(skill.CoolTime), false);
-			self.coolTimeStatesOld[skill.Id] = replaced ?? new SkillCoolTimeCondition(skill.Id, coolStart, coolStart.AddSeconds(skill.CoolTime), false);
+			self.coolTimeStatesOld[skill.Id] = replaced ?? new SkillCoolTimeCondition(skill.Id, coolStart, coolStart, false);
 		}
 
 		private Vector3 CalcAttackDirection()
