@@ -41,7 +41,7 @@ public class CTreasureOpenButton : MonoBehaviour
                 enable = r.Result.CompletedQuestList.Contains(new QuestNo((ushort)QuestDataLoader.e_ID.NewPlayerSupport));
             // Set once the completed quests have loaded, so until then the button keeps the state
             // it had in the scene.
-            Button.isEnabled = enable;
+            Button.isEnabled = (_ButtonEnable && _Visible && enable);
         }).Start(new CoroutineRunner(this));
 
         //宝箱をクリックしたときのイベント
