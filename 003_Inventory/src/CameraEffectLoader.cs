@@ -103,16 +103,17 @@ public sealed class CameraEffectLoader : Loader
 	{
 		var task = AssetBundleLoader.Instance.RequestGlobalLoadTask(new AssetBundleName("GlobalDataInbin"));
 
-		// The global asset is fetched before the bundle task is awaited.
-		var dataList = new [] { CAssetBundle.Instance.GetGlobal("Source/Global/CameraEffectDatas/DungeonDocking") };
 		try
 		{
 			while( this.loading )
 				yield return null;
+			this.loading = true;
 
 			// The asset bundle must finish loading before any buffer is unpacked.
 			yield return task;
 			yield return null;
+			// The global asset is fetched after the bundle task is awaited.
+			var dataList = new [] { CAssetBundle.Instance.GetGlobal("Source/Global/CameraEffectDatas/DungeonDocking") };
 			foreach( var bin in dataList )
 			{
 				var manager = t_CameraEffectDatas.Unpack( bin.m_buffer );
