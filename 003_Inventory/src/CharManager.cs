@@ -599,18 +599,23 @@ public sealed class CharManager : MonoBehaviour
     }
 
     /// <summary>
-    /// Unlike the other handlers, this one does not wait for loading. It reads OwnPlayer directly,
-    /// which is null before the own player finishes loading.
+    /// Like the other own-player handlers, this one is held while the own player is still loading.
     /// </summary>
     private void OnReceiveSubEquipments(GmsvSyncSubEquipments param)
     {
-        OwnPlayer.SubEquipments = new SubEquipmentHolder(param.equipments.ToList());
-        COwnPlayerData.Instance.ChangeSubEquipments();
+        QueueAction<COwnPlayer>(COwnPlayerData.Instance.Uid, ch =>
+        {
+            ch.SubEquipments = new SubEquipmentHolder(param.equipments.ToList());
+            COwnPlayerData.Instance.ChangeSubEquipments();
+        });
     }
 
     private void OnSyncDressingData(GmsvSyncDressingData param)
     {
-        OwnPlayer.DressingEquipments.SetDressings(param.dressings.ToList());
+        QueueAction<COwnPlayer>(COwnPlayerData.Instance.Uid, ch =>
+        {
+            ch.DressingEquipments.SetDressings(param.dressings.ToList());
+        });
     }
 
     private void Update()
