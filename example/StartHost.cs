@@ -462,7 +462,7 @@ public static class StartHost
 /// <summary>Plays the user of the start: taps what the screen waits on, one tap per frame, and prints scene loads.
 /// Round 1: server select → Title (terms of service agreed, new account) → CharSelect (empty) → CharCreate → auto-login → Main → log out → Title.
 /// Round 2: log in again → pick the character → Main → the account logs in elsewhere (Elsewhere) → dialog OK → Title.
-/// Round 3: log in → delete the character → the list comes back empty.</summary>
+/// Round 3: log in → delete the character → the list comes back empty → CharCreate.</summary>
 public sealed class StartRun
 {
 	string scene = "";
@@ -505,10 +505,10 @@ public sealed class StartRun
 			else if (step == 1) { step++; StartHost.Tap(cs.DeleteButton.gameObject, "CharSelect: delete"); }
 			else if (step == 2 && round == 3) { step++; since = Time.frameCount; StartHost.Tap(GameObject.Find("Stage1").transform.Find("OK").gameObject, "delete dialog: OK"); }
 			else if (step == 3 && Time.frameCount - since > 200) { step++; StartHost.Tap(GameObject.Find("Stage2").transform.Find("OK").gameObject, "delete dialog: OK (again)"); }
-			// The list has come back (empty): the run ends.
-			else if (step == 4 && Time.frameCount - since > 260) Done = true;
 			break;
 		case "CharCreate":
+			// The list has come back empty after the delete, and the game goes to creation: the run ends.
+			if (round == 3) { Done = true; break; }
 			var cc = Object.FindObjectOfType<CharaCreateScene>();
 			var state = Get(cc, "_currentSceneState").ToString();
 			var next = ((Component)Get(cc, "_nextButton")).gameObject;

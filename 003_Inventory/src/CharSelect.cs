@@ -399,10 +399,12 @@ public sealed class CharSelect : MonoBehaviour
 			// そのスロットにキャラがいない場合はゼロとして通知が来ている
 			foreach (var l in this.characters.Zip(param.m_playerList))
 			{
-				// A class value of 100 marks an empty slot; such entries leave the slot's uid at
-				// its earlier value rather than resetting it to zero.
+				// A class value of 100 marks an empty slot; such entries reset the slot's uid to
+				// zero.
 				if ((int)l.Item2.m_class != 100) {
 					l.Item1.uid = (l.Item2.m_uid);
+				} else {
+					l.Item1.uid = new CharacterUID(0);
 				}
 			}
 
