@@ -621,8 +621,8 @@ public sealed partial class CharShape: MonoBehaviour
 			{
 				EffectId result;
 				// Effect markers are named "E" followed by a 13-character id; a shorter name
-				// throws here.
-				if (EffectId.TryParse(t.name.Substring(1, 13), out result))
+				// is skipped.
+				if (t.name.Length >= 14 && EffectId.TryParse(t.name.Substring(1, 13), out result))
 				{
 					return new Tuple<Transform, EffectId>(t, result);
 				}
@@ -1018,9 +1018,9 @@ public sealed partial class CharShape: MonoBehaviour
 		// Darkened halves the RGB tint, so (1, 0.8, 0.6) becomes (0.5, 0.4, 0.3); alpha always
 		// comes from lastAlpha.
 		Vector4 vector = ((!Darkened) ? new Vector4(color.x, color.y, color.z, lastAlpha) : new Vector4(color.x / 2f, color.y / 2f, color.z / 2f, lastAlpha));
-		// The stored colour is the already halved one, so SetAlpha re-applying it while Darkened
-		// halves it again.
-		lastAmbientColor = new Vector4(vector.x, vector.y, vector.z, 0f);
+		// The stored colour is the unhalved one, so SetAlpha re-applying it while Darkened
+		// halves it only once.
+		lastAmbientColor = new Vector4(color.x, color.y, color.z, 0f);
 		if (materials != null)
 		{
 			Material material;
