@@ -208,6 +208,7 @@ public sealed class CharShapeDataLoader : Loader
 		{
 			while( this.loading )
 				yield return null;
+			this.loading = true;
 
 			yield return task;
 			
