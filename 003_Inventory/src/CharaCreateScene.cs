@@ -241,7 +241,7 @@ public class CharaCreateScene : MonoBehaviour
         {
             return '\0';
         }
-        return next;
+        return InputValidator(text, next);
     }
 
     private bool WaitFader()
