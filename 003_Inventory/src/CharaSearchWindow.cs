@@ -134,6 +134,7 @@ public sealed class CharaSearchWindow : Window
 
     private List<CharacterUID> uids = new List<CharacterUID>();
     private int totalNum;
+    private int pageGeneration;
 
     private readonly int charaNameCharacterLimit = 8;
     private readonly int charaIdCharacterLimit = 8;
@@ -525,6 +526,7 @@ public sealed class CharaSearchWindow : Window
 
     private void GetOnePageItems()
     {
+        pageGeneration++;
         pagescroll.Clear();
         pagescroll.MaxCount = totalNum;
 
@@ -550,6 +552,7 @@ public sealed class CharaSearchWindow : Window
         // There are three nested async steps: profile, then relations, then the guild cache. If
         // the profile or relations result is null, that item is skipped. Items can finish out of
         // order, so their order in the grid is not guaranteed to follow index.
+        int generation = pageGeneration;
         MyPageData.Instance.FetchMypageDataAsync(characterUID).OnComplete(mr =>
         {
             if (mr.Result == null)
@@ -597,6 +600,10 @@ public sealed class CharaSearchWindow : Window
 
                     // The item is added only after every fetch has completed. The panel is then
                     // reset and the grid repositioned for each item as it arrives.
+                    if (generation != pageGeneration)
+                    {
+                        return;
+                    }
                     UIDragPanelContents temp = pagescroll.AddChild<UIDragPanelContents>(searchResultItemPrefab);
 
                     if (temp == null)
