@@ -79,10 +79,10 @@ namespace Chat
             }
             else
             {
-                // With a sheet id but no arguments, MessageText stays null here and is set to an
-                // empty string below.
+                // With a sheet id but no arguments, MessageText is set to an empty string here.
                 if (!result.message.texts.Any())
                 {
+                    MessageText = string.Empty;
                     return;
                 }
 
