@@ -178,9 +178,6 @@ namespace Chat
 		private void RecvItemChat(GmClItemChatResult result) 
 		{
 			ItemChatLog willAddItemChatLog = new ItemChatLog(result);
-			if (COwnPlayerData.Instance.Uid != result.message.cuid) {
-				OnRecvChat(willAddItemChatLog);
-			}
 			AddChatLog(willAddItemChatLog);
 			OnRecvChat(willAddItemChatLog);
 		}
