@@ -94,9 +94,8 @@ namespace Chat
                     break;
             }
 
-            // This would throw if no case matched before any message was set, because chatMessage
-            // would still be null.
-            return this.chatMessage.labelList.Count;
+            // If no case matched, chatMessage is still null and no lines are counted.
+            return this.chatMessage == null ? 0 : this.chatMessage.labelList.Count;
         }
 
         private void FadeInStart()
