@@ -35,7 +35,7 @@ public class ClassChangeWindow : ClassUpWindow
 		var name = TicketKind.ClassChange;
 		ValueWrapper<int> count = null;
 		// A missing ticket entry is stored as zero so later reads see a count; if the map itself
-		// is null, count stays null and the check below throws.
+		// is null, count stays null and is treated as holding no ticket.
 		if (quantityOwnerMap != null && !quantityOwnerMap.TryGetValue(name, out count))
 		{
 			quantityOwnerMap[name] = new ValueWrapper<int>(0);
@@ -46,7 +46,7 @@ public class ClassChangeWindow : ClassUpWindow
 
 		// The count is read after the base detail view is shown, so the ticket or point view
 		// overwrites what the base set up.
-		if (count.Value != 0)
+		if (!ReferenceEquals(count, null) && count.Value != 0)
 		{
 			// 転職チケットを所持していれば確認画面を更新、モーダル解除
 			_paymentType = PaymentType.Ticket;
