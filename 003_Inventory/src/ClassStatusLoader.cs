@@ -75,15 +75,16 @@ public sealed class ClassStatusLoader : Loader
 	{
 		var task = AssetBundleLoader.Instance.RequestGlobalLoadTask(new AssetBundleName("GlobalDataInbin"));
 
-		var cData = CAssetBundle.Instance.GetGlobal("Source/Global/ClassStatusSrcDatas/ClassStatusSrcDatas");
-
 		try
 		{
 			while( this.loading )
 				yield return null;
+			this.loading = true;
 
 			// Waits for the bundle before reading the component's buffer.
 			yield return task;
+
+			var cData = CAssetBundle.Instance.GetGlobal("Source/Global/ClassStatusSrcDatas/ClassStatusSrcDatas");
 
 			var BinData = cData;
 			var stdHead = t_ClassStatusSrcDataHeader.Unpack(BinData.m_buffer);
