@@ -58,6 +58,7 @@ public class CoinShopWindow : Window
 		if (CGmClCli.Instance != null)
 		{
 			CGmClCli.Instance.OnRecvGmsvCoinShopListResult -= OnRecvGmsvCoinShopListResult;
+			CGmClCli.Instance.OnRecvGmsvTradePrizeResult -= OnRecvGmsvTradePrizeResult;
 		}
 		base.OnDestroy();
 	}
