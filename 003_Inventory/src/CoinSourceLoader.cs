@@ -68,6 +68,7 @@ public class CoinSourceLoader : Loader
 			while( this._loading )
 				yield return null;
 
+			this._loading = true;
 			yield return task;
 
 			CSerializableScript cData = CAssetBundle.Instance.GetGlobal("CoinDatas/GlobalCoinDatas");
