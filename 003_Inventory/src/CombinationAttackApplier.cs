@@ -9,6 +9,8 @@ internal static class CombinationAttackApplier
         ItemInstance rightWeapon, ItemInstance leftWeapon, ItemInstance SelectedWeapon = null)
     {
         var foundAttack = CombinationAttackLoader.Instance.FindByWeapon(rightWeapon, leftWeapon);
+        if (foundAttack == null)
+            return;
 
         // K is a weighted sum of attributes; for example StrK 0.5, DexK 0.2, IntK 0 with STR 40
         // and DEX 30 gives K = 26, added to both ends of a damage range.
