@@ -274,6 +274,7 @@ public sealed class CombinationAttackLoader : Loader
 
     IEnumerator DoLoad()
     {
+        loading = true;
         // 格闘攻撃データ読み込み
         var task = AssetBundleLoader.Instance.EnterGlobalLoadTask(AssetBundleNames.CombinationAttack);
         try
