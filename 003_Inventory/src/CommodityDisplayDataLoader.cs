@@ -62,6 +62,7 @@ internal class CommodityDisplayDataLoader : Loader
 
     private IEnumerator doLoad()
     {
+        loading = true;
         var task = AssetBundleLoader.Instance.EnterGlobalLoadTask(AssetBundleNames.CommodityIcon);
         try
         {
