@@ -795,7 +795,7 @@ public class CommonWindow : FastCacheBehaviour
 
 		RepositionComponents(param.minimumSize,
 			new[] {
-				base.gameObject.FindChildObject(),
+				base.gameObject.FindChildObject(navTextStr),
 				base.gameObject.FindChildObject(buttonsStr)
 			}.DropNull()
 			.ToList()
@@ -1111,7 +1111,7 @@ public class CommonWindow : FastCacheBehaviour
         if (closeButton != null)
         {
             // The close button pivot is TopRight, so this pins its corner 8 inside the top right.
-            closeButton.transform.localPosition = new Vector3(maxwidth / 2 - 8, canvasHeight / 2 - 8, 0);
+            closeButton.transform.localPosition = new Vector3(Mathf.Max(maxwidth, minSize.x) / 2 - 8, canvasHeight / 2 - 8, 0);
         }
 
         {
