@@ -129,8 +129,7 @@ public class CoroutineTaskScheduler : ITaskScheduler
 
     /// <summary>
     /// Must be called periodically by the owner; nothing here polls it. After the timeout it
-    /// force-cancels every task, but clears the set directly, so onShutdown is not invoked from
-    /// this path.
+    /// force-cancels every task, clears the set and completes the shutdown, invoking onShutdown.
     /// </summary>
     public void CheckShutdownTimeout()
     {
@@ -142,11 +141,21 @@ public class CoroutineTaskScheduler : ITaskScheduler
 
             if (elapsed > ShutdownTimeout)
             {
-                foreach(var x in runningTasks.Keys)
+                foreach(var x in new List<Task>(runningTasks.Keys))
                 {
                     x.ForceCancel();
                 }
                 runningTasks.Clear();
+
+                if (state == TaskState.ShuttingDown)
+                {
+                    state = TaskState.ShutDown;
+
+                    if (onShutdown != null)
+                    {
+                        onShutdown();
+                    }
+                }
             }
         }
     }
