@@ -111,12 +111,11 @@ public sealed class DressingHolder
 				return;
 			}
 		} else if (oldRightHand != null && newRightHand != null
-		           && oldRightHand.Item.UniqueId == newRightHand.Item.UniqueId) {
-			if (oldRightHand.Effectively != newRightHand.Effectively
-			    && newRightHand.Effectively == false) {
-				onChangeUneffectivelyForNormalEquip();
-				return;
-			}
+		           && oldRightHand.Item.UniqueId == newRightHand.Item.UniqueId
+		           && oldRightHand.Effectively != newRightHand.Effectively
+		           && newRightHand.Effectively == false) {
+			onChangeUneffectivelyForNormalEquip();
+			return;
 		} else if (oldLeftHand != null && newLeftHand != null
 		           && oldLeftHand.Item.UniqueId == newLeftHand.Item.UniqueId
 		           && oldLeftHand.Effectively  != newLeftHand.Effectively
