@@ -331,31 +331,31 @@ public class DressingSlotList : MonoBehaviour
         types.Add(e_EquipType.LBody);
         types.ForEach(type =>
         {
-            // A slot whose type is missing from the server data is cleared and marked not
-            // effective, so the view matches the holder exactly.
+            // A slot whose type is missing from the server data is cleared and marked
+            // effective, so an empty slot is shown without the not-effective tint.
             if (!equipments.Keys.Any(t => t.Value == type.Value))
             {
                 switch (type.Value)
                 {
                     case e_EquipType.Head:
                         headSlot.Item = null;
-                        headSlot.Effectively = false;
+                        headSlot.Effectively = true;
                         break;
                     case e_EquipType.RHand:
                         rightHandSlot.Item = null;
-                        rightHandSlot.Effectively = false;
+                        rightHandSlot.Effectively = true;
                         break;
                     case e_EquipType.LHand:
                         leftHandSlot.Item = null;
-                        leftHandSlot.Effectively = false;
+                        leftHandSlot.Effectively = true;
                         break;
                     case e_EquipType.UBody:
                         topsSlot.Item = null;
-                        topsSlot.Effectively = false;
+                        topsSlot.Effectively = true;
                         break;
                     case e_EquipType.LBody:
                         bottomsSlot.Item = null;
-                        bottomsSlot.Effectively = false;
+                        bottomsSlot.Effectively = true;
                         break;
                 }
             }
