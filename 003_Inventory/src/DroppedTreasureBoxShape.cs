@@ -70,10 +70,12 @@ public sealed class DroppedTreasureBoxShape : MonoBehaviour
 		var dropBoxCli = TreasureBoxDataLoader.Instance.Find(param.m_TreasureBoxId);
 		if (dropBoxCli == null) {
 			Debug.LogWarning("dropBoxCli is not found.");
+			Destroy(renderer.gameObject);
+			return renderer;
 		}
 		renderer.treasureBoxData = dropBoxCli;
 		
-		// Uses treasureBoxData even when the lookup above warned it was missing.
+		// Uses treasureBoxData, which the lookup above has found.
 		renderer.name = string.Format("{0}-{1}", renderer.boxId, renderer.treasureBoxData.m_CategoryID);
 		
 		// Without a drop position there is no animation: the icon is added straight away and the
