@@ -19,13 +19,13 @@ public class DualWieldingConfirmDialog : MonoBehaviour
     {
         UIClickListener.Get(leftWeaponButton.gameObject).onClick = _ =>
         {
-            left();
+            left?.Invoke();
             Destroy(gameObject);
         };
 
         UIClickListener.Get(rightWeaponButton.gameObject).onClick = _ =>
         {
-            right();
+            right?.Invoke();
             Destroy(gameObject);
         };
 
