@@ -200,6 +200,8 @@ public class DungeonLevelList : MonoBehaviour
         {
             dungeonLevelListItem1.Selected(true);
         }
+        float baseX = ((Component)this.table).transform.position.x;
+        float baseY = ((Component)this.table).transform.localPosition.y;
         this.table.onReposition += (UITable.OnReposition)(() =>
                                                           {
                                                               // Centers the row on every reposition: width = count
@@ -207,7 +209,7 @@ public class DungeonLevelList : MonoBehaviour
                                                               // half. E.g. 3 icons of 100 with padding 10 give
                                                               // -(120 x 3 / 2) = -180.
                                                               float num = -((this.table.padding.x * 2f + iconSize.x) * (float)index / 2f);
-                                                              ((Component)this.table).gameObject.transform.localPosition = new Vector3(num + ((Component)this.table).transform.position.x, ((Component)this.table).transform.localPosition.y - 9f, -60f);
+                                                              ((Component)this.table).gameObject.transform.localPosition = new Vector3(num + baseX, baseY - 9f, -60f);
                                                           });
     }
 
@@ -295,7 +297,7 @@ public class DungeonLevelList : MonoBehaviour
     }
 
     /// <summary>
-    /// Shows a notice only. The darken pushed on submit is not popped here.
+    /// Shows a notice only. The darken pushed on submit is popped by DungeonList's own handler.
     /// </summary>
     private void RecvNotEnoughStamina(GmsvNotEnoughStamina param)
     {
