@@ -52,8 +52,11 @@ namespace DungeonResultWindow
 						});
 					}
 					starIcon.spriteName = text;
-					// Starts at zero scale, so lit stars appear only through their tween.
-					starIcon.transform.localScale = Vector3.zero;
+					// Lit stars start at zero scale, so they appear only through their tween.
+					if (!flag2)
+					{
+						starIcon.transform.localScale = Vector3.zero;
+					}
 					uISprite.color = Color.white;
 					gameObject.transform.parent = base.transform;
 					gameObject.transform.localScale = new Vector3(0.8f, 0.8f, 0.8f);
