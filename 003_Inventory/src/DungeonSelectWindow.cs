@@ -79,9 +79,9 @@ public class DungeonSelectWindow : MonoBehaviour
 		// The close button and the Android back key share this handler.
 		component.SetClickOrAndroidback(delegate
 		{
-			bool flag = false;
-			// Throws if pressed before the first list arrives, because the array is still null.
-			t_DungeonListData[] array = this.m_ToShowDungeonListData;
+			bool flag = this.m_ToShowDungeonListData == null;
+			// Before the first list arrives the array is still null, and the new-dungeon mark is kept.
+			t_DungeonListData[] array = this.m_ToShowDungeonListData ?? new t_DungeonListData[0];
 			for (int i = 0; i < array.Length; i++)
 			{
 				t_DungeonListData t_DungeonListData = array[i];
