@@ -73,7 +73,7 @@ public class EffectsAtSpecifiedTime
             this.RemoveFinished (now);
             // After RemoveFinished, durations[0] ends after now, so whether it is active depends
             // only on its start.
-            if (this.durations.Any () && now < this.durations [0].endTime) {
+            if (this.durations.Any () && this.durations [0].startedTime <= now) {
                 return true;
             }
 
@@ -174,13 +174,13 @@ public class EffectsAtSpecifiedTime
     /// </summary>
     public void SetEffects (EffectId effectId, DateTime started, DateTime end)
     {
-        if (!notStartedEffects.ContainsKey (effectId)) {
+        if (!notStartedEffects.ContainsKey (effectId) && !startedEffects.ContainsKey (effectId)) {
             notStartedEffects.Add (effectId, new SortedDurationList ());
         }
         var dur = new Duration () {
             startedTime = started,
             endTime = end
         };
-        notStartedEffects [effectId].MergeOrInsertOrAdd (dur);
+        (startedEffects.ContainsKey (effectId) ? startedEffects : notStartedEffects) [effectId].MergeOrInsertOrAdd (dur);
     }
 }
