@@ -345,7 +345,7 @@ public static class EnumerableExtensions {
       this IEnumerable<TElem> seq, Func<TElem,bool> takePred) {
     // Each half enumerates seq on its own, so the source is walked twice and must be
     // re-enumerable.
-    return Tuple.Create(seq.TakeWhile(takePred), seq.SkipWhile(x => (false == takePred(x))));
+    return Tuple.Create(seq.TakeWhile(takePred), seq.SkipWhile(takePred));
   }
 
   /// <summary>
