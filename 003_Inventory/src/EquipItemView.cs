@@ -376,6 +376,7 @@ class EquipItemView : MonoBehaviour
     private void SortSlotNo(IEnumerable<ItemInstance> equipments)
     {
         //装備品一覧からEquipTypeを取得してslotNoのリストを作ります
+        slotNoList.Clear();
         List<e_EquipType> slotTypeList = new List<e_EquipType>();
         foreach (var item in equipments)
         {
@@ -412,6 +413,8 @@ class EquipItemView : MonoBehaviour
             //低位アイコンIdを取得して指定
             SetDefaultIcon(slot, IconIdData.FindBlankIconId(pair.Value));
         }
+
+        SortSlotNo(equipments);
 
         int i = 0;
         foreach (var equipment in equipments)
