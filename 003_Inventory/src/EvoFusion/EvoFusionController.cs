@@ -394,7 +394,10 @@ namespace EvoFusion
             }
 
             this.materialsList[toSlot] = this.materialsList[fromSlot];
-            this.materialsList[fromSlot] = null;
+            if (fromSlot != toSlot)
+            {
+                this.materialsList[fromSlot] = null;
+            }
             this.IsSetRecommendedMaterials = false;
             return true;
         }
