@@ -76,9 +76,9 @@ namespace EvoFusion
 
             uint cost = EvoFusionHelper.CalculateEvoFusionCost(item);
             uint ownMoney = COwnPlayerData.Instance.Money;
-            // The button needs strictly more money than the cost; with money equal to the cost it
-            // stays disabled.
-            evoButton.isEnabled = ownMoney > cost;
+            // The button needs at least as much money as the cost; with money equal to the cost it
+            // is enabled.
+            evoButton.isEnabled = ownMoney >= cost;
 
             // Each shown line takes the next Y position, and the index stops at the last entry.
             // With three positions, shown lines use indexes 0, 1 and 2.
