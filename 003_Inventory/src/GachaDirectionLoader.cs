@@ -123,6 +123,7 @@ public sealed class GachaDirectionLoader : Loader
 	private void StartLoad( string a )
 	{
 		MainSystem.Instance.OnBeforeLoadLevel -= StartLoad;
+		loading = true;
 		this.StartBackgroundCoroutine( DoLoad() );
 	}
 	
