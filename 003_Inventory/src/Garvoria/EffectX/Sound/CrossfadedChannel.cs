@@ -8,6 +8,8 @@ namespace Garvoria.EffectX.Sound {
 		private int _crossfadeSteps;
 		private AudioSource _activeAudioSource;
 		private AudioSource _crossfadeAudioSource;
+		private IEnumerator _crossfadeRoutine;
+		private float _crossfadeTargetVolume;
 		
 		public CrossfadedChannel(SoundManager owner, string name)
 			:base(owner, name) {}
@@ -34,10 +36,16 @@ namespace Garvoria.EffectX.Sound {
 		
 		public override void Play(AudioClip clip)
 		{
-			// Each Play starts a new coroutine, and calls made during a fade run alongside it on
-			// the same two sources.
+			// Each Play starts a new coroutine; a fade still running is stopped first and its
+			// incoming clip is replaced.
+			if (_crossfadeRoutine != null)
+			{
+				_owner.StopCoroutine(_crossfadeRoutine);
+				_crossfadeAudioSource.volume = _crossfadeTargetVolume;
+			}
 			_crossfadeAudioSource.clip = clip;
-			_owner.StartCoroutine(Crossfade());
+			_crossfadeRoutine = Crossfade();
+			_owner.StartCoroutine(_crossfadeRoutine);
 		}
 
 		public override void Stop()
@@ -72,6 +80,7 @@ namespace Garvoria.EffectX.Sound {
 			// The incoming target is read before the volume is zeroed, so it fades up to the
 			// volume set in InitWith.
 			var crossFadeThemeChannelDelta = _crossfadeAudioSource.volume / crossfadeSteps;
+			_crossfadeTargetVolume = _crossfadeAudioSource.volume;
 			var timeDelta = crossfadeTime / crossfadeSteps;
 
 			_crossfadeAudioSource.volume = 0;
@@ -90,6 +99,7 @@ namespace Garvoria.EffectX.Sound {
 			var tmp = _activeAudioSource;
 			_activeAudioSource = _crossfadeAudioSource;
 			_crossfadeAudioSource = tmp;
+			_crossfadeRoutine = null;
 		}
 		
 		protected override void OnVolumeChanged()
