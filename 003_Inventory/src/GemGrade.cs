@@ -70,6 +70,11 @@ public class GemGrade : MonoBehaviour, IComparable<GemGrade>
     
     private void OnSelect(bool selected)
     {
+        if (!selected)
+        {
+            return;
+        }
+
         // Every sibling frame with a GemGrade is deselected first, so at most one frame under the
         // parent is shown as selected.
         foreach(Transform grade in transform.parent.Cast<Transform>())
