@@ -39,7 +39,7 @@ public class GemGradeList : MonoBehaviour
 
             if (!x1.gameObject.activeSelf || !y1.gameObject.activeSelf)
             {
-                return 1;
+                return y1.gameObject.activeSelf.CompareTo(x1.gameObject.activeSelf);
             }
             return x1.CompareTo(y1);
         };
