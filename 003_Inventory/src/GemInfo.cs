@@ -21,10 +21,14 @@ public class GemInfo : MonoBehaviour
 		set
 		{
 			this.icon.spriteName = value;
-			// An empty name hides the icon; it is not enabled again afterwards.
+			// An empty name hides the icon; any other name shows it.
 			if (value == string.Empty)
 			{
 				this.icon.enabled = false;
+			}
+			else
+			{
+				this.icon.enabled = true;
 			}
 		}
 	}
