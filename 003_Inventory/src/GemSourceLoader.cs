@@ -62,6 +62,7 @@ internal sealed class GemSourceLoader : Loader
 		MainSystem.Instance.OnBeforeLoadLevel -= new Action<string>(this.StartLoad);
 		// Unlike the other loaders, this runs as a plain coroutine on this component, so it stops
 		// if the component's object is disabled or destroyed.
+		this._loading = true;
 		base.StartCoroutine(this.DoLoad());
 	}
 
