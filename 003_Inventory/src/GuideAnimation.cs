@@ -24,6 +24,10 @@ public class GuideAnimation : MonoBehaviour
     [SerializeField]
     private GameObject blinkNewIcon;
 
+    private List<string> scrollList;
+    private int scrollCount;
+    private bool isScrollHooked;
+
     public bool isPlaying { get; private set; }
     public bool isOpen { get; private set; }
     public bool isBlink { get; private set; }
@@ -129,17 +133,20 @@ public class GuideAnimation : MonoBehaviour
             foreach (var t in scrollMessages) messages.Add(t.Item2);
         }
 
-        int count = 0;
-        info.Message = messages[count];
+        scrollList = messages;
+        scrollCount = 0;
+        info.Message = scrollList[scrollCount];
+        if (isScrollHooked) return;
+        isScrollHooked = true;
 
         // Each finished pass shows the next message and wraps to the first after the last; with
         // three messages the order is 0, 1, 2, 0.
         info.OnFinishMoved += () =>
         {
-            if (messages.Count == 0) return;
-            count++;
-            if (messages.Count <= count) count = 0;
-            info.Message = messages[count];
+            if (scrollList.Count == 0) return;
+            scrollCount++;
+            if (scrollList.Count <= scrollCount) scrollCount = 0;
+            info.Message = scrollList[scrollCount];
         };
     }
 
