@@ -70,6 +70,7 @@ public sealed class GuideDataLoader : Loader
 	private void StartLoad( string a )
 	{
 		MainSystem.Instance.OnBeforeLoadLevel -= StartLoad;
+		loading = true;
 		this.StartBackgroundCoroutine( DoLoad() );
 	}
 	
