@@ -112,9 +112,9 @@ public class GuildCommonParameterByClient : MonoBehaviour
     /// <returns></returns>
     public char GuildNameInputCheck(string currentText, char nextChar)
     {
-        // Rejects the next character once the text already has 10 or more characters. A '\0'
+        // Rejects the next character once the text already has the guild name limit of characters. A '\0'
         // return refuses the typed character.
-        if (currentText.Length > 9)
+        if (currentText.Length >= guildNameCharacterLimit)
         {
             return '\0';
         }
