@@ -103,7 +103,7 @@ public class GuildDetailNewsUI : MonoBehaviour {
             // Members who are not joined show a red label and the deleted-player sprite instead of
             // their name.
             var nameLabel = nameButton.FindChildObject("Label").GetComponent<UISysFontLabel>();
-            nameButton.SetActive(false);
+            nameButton.SetActive(true);
             nameLabel.color = Color.red;
             var nameSprite = nameButton.FindChildObject("Back").GetComponent<UISprite>();
             nameSprite.spriteName = "com_player_delete";
