@@ -190,11 +190,11 @@ public class GuildInvitationMessageOneUI
 
 	void onAssentButton_()
 	{
-		onAssentButton(guildUID, invitationFromPlayerLabel.Text);
+		onAssentButton(guildUID, invitationFromPlayerButton.FindChildObject("Label").GetComponent<UISysFontLabel>().Text);
 	}
 
 	void onRejectButton_()
 	{
-		onRejectButton(guildUID, invitationFromPlayerLabel.Text);
+		onRejectButton(guildUID, invitationFromPlayerButton.FindChildObject("Label").GetComponent<UISysFontLabel>().Text);
 	}
 }
