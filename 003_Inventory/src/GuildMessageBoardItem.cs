@@ -142,6 +142,9 @@ public class GuildMessageBoardItem : MonoBehaviour
 		// ユーザー名を表示するラベル
 		private UISysFontLabel nameLabel;
 
+		// Incremented on each assignment so only the latest lookup updates the labels.
+		private int requestId;
+
 		public UISysFontLabel leaveLabel { get; private set; }
 
 		public PostedUserButton(
@@ -163,6 +166,7 @@ public class GuildMessageBoardItem : MonoBehaviour
 		{
 			set
 			{
+				++this.requestId;
 				if( value == null )
 				{
 					HideCharacterName();
@@ -185,11 +189,17 @@ public class GuildMessageBoardItem : MonoBehaviour
 			// shown.
 			this.CharacterNameButton.isEnabled = false;
 
+			var request = this.requestId;
+
 			MyPageData
 				.Instance
 				.FetchMypageDataAsync(uid)
 				.OnComplete( m =>
 					{
+						if (request != this.requestId)
+						{
+							return;
+						}
 						// A null result means the character no longer exists: the name is hidden
 						// and the leave label is reused with the deleted-character text.
 						if(m.Result == null )
