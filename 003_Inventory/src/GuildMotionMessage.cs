@@ -57,6 +57,7 @@ public class GuildMotionMessage : Window
 	[SerializeField] private UIPageScrollList pagescroll = null;
 	[SerializeField] private MypageWindow mypageWindowPrefab = null;
 	private GuildCache cache;
+	private bool listShrunk = false;
 
 	private MyPageData _mypageData;
 
@@ -163,12 +164,16 @@ public class GuildMotionMessage : Window
 		{
 			NGUITools.SetActive(messageLabel.gameObject, true);
 			// The list area and scroll bar shrink while the guild is full so the member-over
-			// message has room. These offsets are added to the current values each time they run,
-			// not set to fixed values.
-			panel.clipRange += new Vector4(0,-22,0,-50);
-			GameObject scroll = pagescroll.gameObject.FindChildObject("ScrollBar","Background");
-			scroll.transform.localScale -= new Vector3(0, 32, 0);
-			scroll.transform.parent.localPosition -= new Vector3(0, 32, 0);
+			// message has room. These offsets are added to the current values, not set to fixed
+			// values, so they are applied only once.
+			if(!listShrunk)
+			{
+				listShrunk = true;
+				panel.clipRange += new Vector4(0,-22,0,-50);
+				GameObject scroll = pagescroll.gameObject.FindChildObject("ScrollBar","Background");
+				scroll.transform.localScale -= new Vector3(0, 32, 0);
+				scroll.transform.parent.localPosition -= new Vector3(0, 32, 0);
+			}
 			over = true;
 		}
 		else
