@@ -46,6 +46,8 @@ public sealed class GuildSearchWindow : Window
 
     private bool guildSearching = false;
 
+    private int searchGeneration = 0;
+
     public int MaxPerPage = 10;
 
     private bool defaultSearch = true;
@@ -286,6 +288,7 @@ public sealed class GuildSearchWindow : Window
         // not the number of infos in this reply.
         pagescroll.Clear();
         pagescroll.MaxCount = (int)param.totalNum;
+        var generation = ++searchGeneration;
 
         if (param.guildInfos.Length == 0)
         {
@@ -299,6 +302,8 @@ public sealed class GuildSearchWindow : Window
         MyPageData.Instance.FetchRelationsAsync(param.guildInfos.Select(x => x.masterID))
             .OnComplete(t =>
         {
+            if (generation != searchGeneration)
+                return;
             foreach (var g in param.guildInfos)
             {
                 // This colour is looked up per guild but does not depend on the guild.
@@ -352,12 +357,15 @@ public sealed class GuildSearchWindow : Window
         // This counts row fetches still in flight. It goes up before the async fetch and down in
         // its callback, even when the fetch returns no data, so the apply-info wait above always
         // ends.
+        var generation = searchGeneration;
         ++remainSetSearchItem;
         mypageData.FetchMypageDataAsync(x.masterID).OnComplete(mr =>
         {
             // This is decremented before the early returns so a failed fetch or a missing row
             // never leaves the counter above zero.
             --remainSetSearchItem;
+            if (generation != searchGeneration)
+                return;
             if (mr.Result == null)
                 return;
             var sres = pagescroll.AddChild<UIDragPanelContents>(guildSearchResultPrefab);
