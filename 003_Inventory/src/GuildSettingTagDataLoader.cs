@@ -84,6 +84,7 @@ public sealed class GuildSettingTagDataLoader : Loader
 	private void StartLoad( string a )
 	{
 		MainSystem.Instance.OnBeforeLoadLevel -= StartLoad;
+		loading = true;
 		this.StartBackgroundCoroutine( DoLoad() );
 	}
 	
