@@ -11,4 +11,9 @@ public class ID<T> : IEquatable<ID<T>>
     {
         return Value.Equals(h.Value);
     }
+
+    public override int GetHashCode()
+    {
+        return Value.GetHashCode();
+    }
 }
