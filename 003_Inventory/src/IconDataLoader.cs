@@ -237,6 +237,8 @@ public sealed class IconDataLoader : Loader
 					scriptInstance.textureCache.CacheSpriteList = scriptInstance.SpriteList.ToList();
 					IconTextureCache resultUITexture = ScriptableObject.Instantiate(scriptInstance.textureCache) as IconTextureCache;
 					resultUITexture.Material = new Material(getShaderTask.Result);
+					ScriptableObject.Destroy(scriptInstance.textureCache);
+					scriptInstance.textureCache = resultUITexture;
 					resultUITexture.Material.mainTexture = texture;
 					scriptInstance.Material = resultUITexture.Material;
 				}
