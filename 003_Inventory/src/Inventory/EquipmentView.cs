@@ -151,8 +151,8 @@ namespace Inventory {
         #region 初期化
 
         /// <summary>
-        /// Must be called before the view is first refreshed, since Refresh and
-        /// RefreshCharacterView use modelProjector and model without null checks.
+        /// Must be called before RefreshCharacterView first runs, since it uses model without a null
+        /// check; Refresh skips the model parts until then.
         /// </summary>
         public void Initialize(HavingItemSlotTable bagTable, ModelProjector modelProjector) {
             this.modelProjector = modelProjector;
@@ -188,6 +188,7 @@ namespace Inventory {
         /// </summary>
         void RefreshIcon() {
             RightEquipDetailDestroy();
+            if (bagTable == null) { return; }
 
             switch (pager.Now) {
                 case 1: InventoryUtility.SetNoEquipItemRedPanel(bagTable.GetAllIconSlot()); break;
@@ -223,10 +224,12 @@ namespace Inventory {
             if(page != 3) {
                 syncBattlePower.updateBattlePowerForTryEquip(null);
             }
-            var collider = modelProjector.GetComponent<BoxCollider>();
-            // The preview collider is off on page 2, where the model is hidden, so it does not
-            // catch drops meant for the sub slots.
-            collider.enabled = !(page == 2);
+            if (modelProjector != null) {
+                var collider = modelProjector.GetComponent<BoxCollider>();
+                // The preview collider is off on page 2, where the model is hidden, so it does not
+                // catch drops meant for the sub slots.
+                collider.enabled = !(page == 2);
+            }
             RefreshIcon();
             LeftEquipDetailDestroy();
         }
