@@ -51,10 +51,10 @@ namespace Inventory
             iconSlot.SetData(new SlotIconInfo(item.SrcData, afterRarity.Rarity), ItemIconSlot.Parts.RarityFrame);
             uint costMoney = EvoFusionHelper.CalculateEvoFusionCost(item);
             uint nowHaveMoney = COwnPlayerData.Instance.Money;
-            // The button is enabled only when money is strictly greater than the cost. For
-            // example, with a cost of 500, holding exactly 500 keeps it disabled. Even then,
+            // The button is enabled only when money is at least the cost. For
+            // example, with a cost of 500, holding exactly 500 enables it. Even then,
             // buttonEnabled can still force it off.
-            evoButton.isEnabled = (nowHaveMoney > costMoney) ? buttonEnabled : false;
+            evoButton.isEnabled = (nowHaveMoney >= costMoney) ? buttonEnabled : false;
             // Index of the next free Y slot. It stops at the last slot, so with two slots the
             // third visible row reuses slot 1.
             int predictCount = 0;
