@@ -51,11 +51,10 @@ namespace Inventory {
 
             gems = new SortedDictionary<PriorityGemKindId, List<Gem>>(
                 // 量がないやつは省く
-                param.gemNums.Where(x => x.num != 0)
+                param.gemNums.Where(x => x.num != 0 && sources.Any(y => x.gemId == y.Key))
                 // 宝石の設定データと所持数から宝石情報を作る
                 .Select(x => {
-                    // If no source matches the gem id, source.Value here is a default value, and
-                    // reading gemKind from it can throw.
+                    // Gem ids without a matching source were skipped above, so a source is found here.
                     var source = sources.FirstOrDefault(y => x.gemId == y.Key);
                     return new { priority = source.Value.gemKind.priority, gem = new Gem(source.Value, x.num) };
                 })
