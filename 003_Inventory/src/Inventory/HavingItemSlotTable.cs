@@ -211,8 +211,13 @@ namespace Inventory
         /// <returns></returns>
         public bool IsEquippingItem(ulong uid)
         {
-            // Throws if the equipment tab has never been opened, since the table is only created
-            // then.
+            // Returns false if the equipment tab has never been opened, since the table is only
+            // created then.
+            if (this.equipmentTable == null)
+            {
+                return false;
+            }
+
             return this.equipmentTable.Exist(uid);
         }
 
