@@ -229,7 +229,7 @@ namespace Inventory
             // [EN] Function for sales mode specifically
             this.UpdateCursor(slot);
             // Shows a Release detail for an item already listed and a GoUse detail otherwise.
-            DetailType type = (usedItemList.Any(x => x.Item.UniqueId == slot.Item.UniqueId)) ? DetailType.Release : DetailType.GoUse;
+            DetailType type = (slot.Item != null && usedItemList.Any(x => x.Item.UniqueId == slot.Item.UniqueId)) ? DetailType.Release : DetailType.GoUse;
             CreateRightItemDetail(slot, type);
         }
         
@@ -617,11 +617,10 @@ namespace Inventory
             {
                 itemUIDs = list
             });
-            // The storage path pushes the darken stack three times, while
+            // The storage path pushes the darken stack twice, while
             // ReceiveSellInStorageItemResult pops it once and OnPlayerStatusChanged pops it once.
             // Change the pushes and pops only together, or the screen stays darkened or pops past
             // zero.
-            this.darken.Push();
             this.darken.Push();
             this.darken.Push();
         }
