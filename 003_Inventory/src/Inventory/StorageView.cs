@@ -195,7 +195,8 @@ namespace Inventory
 			storageTable.Initialize();
 
 			this.bagTable = bagTable;
-			if (this.bagTable == null) { return; }
+			// While the view is disabled, OnEnable adds these handlers when it is next enabled.
+			if (this.bagTable == null || !(enabled && gameObject.activeInHierarchy)) { return; }
 			this.bagTable.OnClickIcon += OnClickBagIcon;
 			this.bagTable.OnDoubleClickIcon += OnDoubleClickBagIcon;
 			this.bagTable.OnDropIcon += OnDropBagIcon;
@@ -308,6 +309,7 @@ namespace Inventory
 		{
 			// Resets the cursor across both tables' slots, since either table may hold the current
 			// selection.
+			if (bagTable == null) { InventoryUtility.ResetIconSelectCursor(slot, storageTable.GetAllIconSlot()); return; }
 			InventoryUtility.ResetIconSelectCursor(slot, bagTable.GetAllIconSlot().Concat(storageTable.GetAllIconSlot()));
 		}
 
