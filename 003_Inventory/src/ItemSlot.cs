@@ -356,7 +356,9 @@ public class ItemSlot : MonoBehaviour
         }
         else
         {
+            Icon.IconType   = e_IconType.Item;
             Icon.IconId     = Item.SrcData.IconId;
+            RarityIcon.enabled = true;
             RarityIcon.Rarity = (e_ItemGrade)Item.Grade;
             slotFrame.Grade = (e_ItemGrade)Item.Grade;
 
@@ -435,6 +437,7 @@ public class ItemSlot : MonoBehaviour
 
         if (commodity.category == e_CommodityCategory.Equip)
         {
+            RarityIcon.enabled = true;
             RarityIcon.Rarity = commodity.grade;
             slotFrame.Grade = commodity.grade;
             attributeMark.Display(ItemSrcDataLoader.Instance.Find(new ItemSrcId(commodity.commodityId)));
