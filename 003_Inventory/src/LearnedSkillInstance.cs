@@ -187,9 +187,8 @@ public sealed class LearnedSkillInstance
 
     public LearnedSkillInstance GetNextSkillInstance(SkillTree tree)
     {
-        // Compares against the bonus-inclusive level, yet the result raises only the base level by
-        // one.
-        if (MaxLevel <= CurrentLevel)
+        // Compares against the base level, since the result raises only the base level by one.
+        if (MaxLevelWithoutBonus <= CurrentLevelWithoutBonus)
         {
             return null;
         }
