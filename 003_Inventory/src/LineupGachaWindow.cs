@@ -127,7 +127,8 @@ public class LineupGachaWindow : Window {
         CGmClCli.Instance.sendGmsvRequestGreetingPoint(null);
 
         // AllRefresh is the only caller that leads to two pops, one from OnRecvGmsvGachaList and
-        // one from Update, yet it pushes once here.
+        // one from Update, so it pushes twice here.
+        MainScene.Instance.Darken.Push();
         MainScene.Instance.Darken.Push();
     }
 
