@@ -64,6 +64,8 @@ public class LoadingIconJump : MonoBehaviour
         var pos = transform.localPosition;
         pos.y = _basePositionY;
         transform.localPosition = pos;
+        _touchField.enabled = true;
+        _animations.ForEach(x => x.SetDefaultAnimationFramesPerSecond());
     }
 
     IEnumerator proc()
