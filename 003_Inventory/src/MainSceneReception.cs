@@ -337,6 +337,10 @@ public sealed partial class MainScene : MonoBehaviour {
       teleportFader = _fadeOutForTeleportPrefab.InstantiateAsChildOf(Anchor);
     }
     teleportFader.gameObject.SetActive(true);
+    var boxCollider = teleportFader.GetComponent<BoxCollider>();
+    if (boxCollider != null) {
+      boxCollider.enabled = true;
+    }
     var panel = teleportFader.FindChildAs<UIPanelAlphaImmediate>("Panel");
     if (panel != null) {
       panel.Alpha = 0.0f;
@@ -346,8 +350,8 @@ public sealed partial class MainScene : MonoBehaviour {
   }
 
   /// <summary>
-  /// Only the fader's BoxCollider is disabled here. The fader object stays active, and nothing here
-  /// turns the collider back on.
+  /// Only the fader's BoxCollider is disabled here. The fader object stays active, and the disable
+  /// path turns the collider back on.
   /// </summary>
   void ReceiveEnableToControllForTeleport(GmsvEnableToControllForTeleport param)
   {
