@@ -634,7 +634,7 @@ public sealed class MainSystem : MonoBehaviour
         // フレームを跨いでロードする前にタイトルシーンのロードを済ませておく
         Loader[] loaders = GetComponents<Loader>();
         // Waits for all Loader components; on an asset bundle error the whole scene load is
-        // abandoned and IsLoadingScene stays true.
+        // abandoned and IsLoadingScene is cleared.
         while (loaders.Any(x => x.Loading))
         {
             if ( !AssetBundleLoader.Instance.HasError )
@@ -643,6 +643,7 @@ public sealed class MainSystem : MonoBehaviour
             }
             else
             {
+                IsLoadingScene = false;
                 yield break;
             }
         }
@@ -678,7 +679,8 @@ public sealed class MainSystem : MonoBehaviour
                     if ( AssetBundleLoader.Instance.HasError )
                     {
                         // An asset bundle error during the title update also abandons the load
-                        // with IsLoadingScene left set.
+                        // with IsLoadingScene cleared.
+                        IsLoadingScene = false;
                         yield break;
                     }
                     
@@ -1090,7 +1092,7 @@ public sealed class MainSystem : MonoBehaviour
         MainSystem mainSystem = MainSystem.Instance;
         
         // ここから先は戦闘中のエラー処理
-        if (mainSystem == null)
+        if (mainSystem == null || MainScene.Instance == null)
         {
             foreach (RpcoderException error in errors)
             {
@@ -1176,8 +1178,8 @@ public sealed class MainSystem : MonoBehaviour
                     // エラー表示中に追加
                     _errorInProgress.Add(error);
 
-                    // UPDATE errors show no dialog here; they fall through to the end of the
-                    // callback and are handled by the merged CommonErrorAction.
+                    // UPDATE errors show no dialog here; the chain moves on to the next error and
+                    // they are handled by the merged CommonErrorAction.
                     if (error.ErrorType != "UPDATE")
                     {
                         // シーン遷移中は再同期中
@@ -1200,6 +1202,8 @@ public sealed class MainSystem : MonoBehaviour
                         Debug.LogError(error.Message);
                         return;
                     }
+                    callback();
+                    return;
                 }
                 else
                 {
@@ -1220,7 +1224,7 @@ public sealed class MainSystem : MonoBehaviour
                 CommonErrorAction(errors);
             }
 
-            // Reached after the last error or an UPDATE error; the in-progress list is emptied
+            // Reached after the last error or a skipped duplicate; the in-progress list is emptied
             // once the chain ends.
             ClearErrorInProgress();
         };
