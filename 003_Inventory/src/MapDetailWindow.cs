@@ -31,6 +31,7 @@ public class MapDetailWindow : MonoBehaviour
 	t_MissionSrcDataOne m_Rewards;
 	ServerTime m_FirstRewardReceivedTime;
 	MapViewController m_ViewController;
+	bool m_CanWarp;
 
 	public UIEventListener.VoidDelegate OnClickWarp = delegate{};
 	public UIEventListener.VoidDelegate OnCloseWindow = delegate{};
@@ -44,6 +45,7 @@ public class MapDetailWindow : MonoBehaviour
 	public void Initialize(MapViewController controller, MapInfoSrcData mapInfo, ClearedMissionCache cache, MissionResult result, bool canWarp)
 	{
 		m_ViewController = controller;
+		m_CanWarp = canWarp;
 		m_MapInfo = mapInfo;
 		m_WindowTitleLabel.Text = m_MapInfo.Name;
 
@@ -81,8 +83,8 @@ public class MapDetailWindow : MonoBehaviour
             clickListener.onClick += OnClick_WarpButton;
         }
 
-        // While a decision is pending, warp stays off until OnWaitCancelled turns it back on, even
-        // when canWarp is false.
+        // While a decision is pending, warp stays off until OnWaitCancelled restores it to
+        // canWarp.
         if (m_ViewController.IsDecisionWaiting)
         {
             WarpButton.isEnabled = false;
@@ -99,7 +101,7 @@ public class MapDetailWindow : MonoBehaviour
 	// 決定待ち状態だった場合の処理
 	private void OnWaitCancelled(UnityEngine.GameObject go)
 	{
-		WarpButton.isEnabled = true;
+		WarpButton.isEnabled = m_CanWarp;
 	}
 
 	private void SetWarpEnable(bool isEnable)
