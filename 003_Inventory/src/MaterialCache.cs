@@ -133,7 +133,7 @@ public sealed class MaterialCache : Loader
                 yield return loadTask.Current;
             }
 
-            if (loadShaderTask.Result == null || loadAssetTask == null)
+            if (loadShaderTask.Result == null || loadAssetTask.Result == null)
             {
                 yield break;
             }
