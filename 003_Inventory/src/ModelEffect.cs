@@ -281,8 +281,8 @@ public sealed class ModelEffect : MonoBehaviour
 			SolteRex.EffectId id;
 			
 			// Children whose names start with F carry an effect id in the 13 characters after the
-			// F and start that effect; a name that is too short makes Substring throw.
-			if(SolteRex.EffectId.TryParse(t.name.Substring(1, 13), out id))
+			// F and start that effect; a name that is too short is skipped.
+			if(t.name.Length >= 14 && SolteRex.EffectId.TryParse(t.name.Substring(1, 13), out id))
 			{
 				EffectGenerator.Instance.Play(id, t, wrapper.PlayDetail);
 			}
