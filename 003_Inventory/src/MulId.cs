@@ -18,8 +18,8 @@ public class MulId : IComparable, IComparable<MulId>, IEquatable<MulId> {
     }
 
     public MulId(string id) {
-        // Unlike TryParse, this constructor throws on a bad format. A null id fails with a null
-        // reference in TryParseVelue.
+        // Unlike TryParse, this constructor throws on a bad format. A null id fails with the same
+        // format exception.
         if(!TryParseVelue(id, out m_value)) {
             throw new MulIdFormatException("invalid mulid format: " + id);
         }
@@ -175,7 +175,7 @@ public class MulId : IComparable, IComparable<MulId>, IEquatable<MulId> {
     static bool TryParseVelue(string id, out uint result) {
         result = 0;
         // The string must be exactly 13 characters, with underscores at positions 3 and 7.
-        if(id.Length != 13) {
+        if(id == null || id.Length != 13) {
             return false;
         }
         // 000_000_00000
