@@ -130,7 +130,7 @@ public sealed class MyPageData : MonoBehaviour
                 {
                     while (pair.Count > MypageConfig.MaxCache)
                     {
-                        this.m_encounters.Remove(pair[pair.Count - 1].m_cuid);
+                        tmp.x.Remove(pair[pair.Count - 1]);
                         pair.RemoveAt(pair.Count - 1);
                     }
                 }
@@ -278,7 +278,7 @@ public sealed class MyPageData : MonoBehaviour
                 {
                     while (pair.Count > MypageConfig.MaxCache)
                     {
-                        m_greetings.Remove(pair[pair.Count - 1].m_cuid);
+                        tmp.x.Remove(pair[pair.Count - 1]);
                         pair.RemoveAt(pair.Count - 1);
                     }
                 }
