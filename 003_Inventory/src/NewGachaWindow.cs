@@ -502,8 +502,13 @@ public class NewGachaWindow : Window
                 // example 1234 + 100 shows "1,334".
                 haveVCLabel.Text = (VLPoint + GratisVLPoint).Value.ToString("#,0");
                 break;
-            // The ticket tab shows no holdings panel, and its labels are not filled here.
+            // The ticket tab shows the holdings panel with each ticket count.
             case TabKind.Ticket:
+                haveTicket.SetActive(true);
+                haveTicketGoldLabel.Text = GoldTicketCount.ToString();
+                haveTicketSilverLabel.Text = SilverTicketCount.ToString();
+                haveTicketBronzeLabel.Text = BronzeTicketCount.ToString();
+                haveTicketEventLabel.Text = EventTicketCount.ToString();
                 break;
             case TabKind.Normal:
                 haveNormal.SetActive(true);
