@@ -71,9 +71,9 @@ public static class OperationErrorWindowCreator
 
     public static void FilledInventory(GameObject parent, MonoBehaviour context)
     {
-        // This overload ignores parent and context and falls back to the parentless dialog, unlike
+        // This overload uses parent and context in the same way as
         // its siblings.
-        Create(MessageData.OperationError, MessageData.FilledInventory);
+        Create(parent, MessageData.OperationError, MessageData.FilledInventory).Start(new CoroutineRunner(context));
     }
 
     public static void FilledSubEquipment(GameObject parent, MonoBehaviour context)
