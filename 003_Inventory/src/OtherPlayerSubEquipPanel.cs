@@ -113,10 +113,10 @@ public class OtherPlayerSubEquipPanel : MonoBehaviour
             foreach (var item in list)
             {
                 x.Value.AssignEquipment(item.Place, item.Item, false);
-                // Subscribes once per assigned item, so a slot with several items gets the handler
-                // several times; the unhook above removes only one per call.
-                x.Value.onClick += OnClickItemSlot;
             }
+            // Subscribes once per slot list, matching the single unhook above.
+            if (list.Count > 0)
+                x.Value.onClick += OnClickItemSlot;
         });
         pages.First().Value.ShowLockIcon(_unlockedSlotList);
     }
