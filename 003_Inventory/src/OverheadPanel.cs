@@ -402,6 +402,16 @@ public sealed class OverheadPanel : MonoBehaviour
 
     void OnDestroy()
     {
+        if (null != this._guildCache)
+        {
+            this._guildCache.update -= this.EnableChangeRelationStatusFlag;
+            this._guildCache = null;
+        }
+
+        MyPageData.Instance.OnChangedRelationStatus -= this.EnableChangeRelationStatusFlag;
+        if (null != CGmClCli.Instance)
+            CGmClCli.Instance.OnRecvGmsvGuildNameUpdateRequest -= this.OnRecvGuildNameUpdateRequest;
+        ClientDisplaySettingManager.Instance.OnChangeDisplayGuildNameSetting -= this.OnChangeGuildNameDisplaySetting;
         this.StopAllCoroutines();
     }
 
@@ -409,9 +419,10 @@ public sealed class OverheadPanel : MonoBehaviour
     {
         // The plate stays hidden while the model is still loading or when neither the gauge nor
         // the name plate is wanted.
-        var isVisibleMapLoading = (!this.Target.Model.Loading && (this.Target.VisibleGauge || this.Target.VisibleNamePlate));
+        var isVisibleMapLoading = (null != this.Target && !this.Target.Model.Loading && (this.Target.VisibleGauge || this.Target.VisibleNamePlate));
 
         this.Panel.enabled = (null == this.Target || this.Target.IsDead) ? false : isVisibleMapLoading;
+        if (null == this.Target) return;
 
         this.SetVisibleGauge(this.Target.VisibleGauge);
         this.SetVisibleNamePlate(this.Target.VisibleNamePlate);
