@@ -46,9 +46,9 @@ public class PartyInvitationListWindow : Window
 
     protected override void OnDestroy()
     {
-        // Removes only the accept-result handler; the list handler removes itself when its reply
-        // arrives.
+        // Removes the accept-result handler and any list handler still waiting for its reply.
         CGmClCli.Instance.OnRecvGmsvAcceptInvitationResult -= this.ReceiveResultToAcceptInvitation;
+        CGmClCli.Instance.OnRecvGmsvInvitationToMe -= this.ReloadList;
         base.OnDestroy();
     }
 
