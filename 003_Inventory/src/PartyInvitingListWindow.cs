@@ -185,12 +185,13 @@ public class PartyInvitingListWindow : Window
             noDataLabel.gameObject.SetActive(true);
             selectAllButton.isEnabled = false;
             deselectAllButton.isEnabled = false;
+            items = new List<PartyInvitingListItem>();
+            inviteButton.isEnabled = false;
         }
         else
         {
-            // The list is replaced only when there are players. With an empty result the old items
-            // stay in the field, and select-all, deselect-all and Invite still act on them even
-            // though the grid is hidden.
+            // The list is replaced with the new players here; an empty result clears it above and
+            // disables Invite.
             items = new List<PartyInvitingListItem>();
             grid.gameObject.SetActive(true);
             noDataLabel.gameObject.SetActive(false);
@@ -393,7 +394,7 @@ public class PartyInvitingListWindow : Window
     /// </summary>
     private void ClickSelectAll()
     {
-        // items stays null until a non-empty list has been received, so these buttons do nothing
+        // items stays null until the first list has been received, so these buttons do nothing
         // before then.
         if (items != null)
         {
