@@ -40,6 +40,11 @@ public class PersonalGuildRankingRankListContentsSelector : GuildRankingRankList
         }
     }
 
+    private void OnDestroy()
+    {
+        CGmClCli.Instance.OnRecvGmsvPersonalGuildRankingRankers -= RecvGmsvPersonalGuildRankingRankers;
+    }
+
     public override IEnumerator Load(GuildRankingDataForClient rankingData)
     {
         loadCompleted = false;       
