@@ -353,9 +353,19 @@ internal static class PlayerStatusCalculator
                 return new Tuple<bool, bool, bool, bool>(true, true, true, false);
             }
         }
-        // This is reached whenever no case matches, for example when no one-handed or two-handed
-        // weapon is worn. It is also reached when a branch's item is neither shield nor one-handed
-        // weapon.
+        else if (oneHandList.Count<ItemInstance>() == 0)
+        {
+            if (tryEquip.SrcData.IsShield)
+            {
+                return new Tuple<bool, bool, bool, bool>(false, true, false, true);
+            }
+            if (tryEquip.SrcData.IsOneHandedWeapon)
+            {
+                return new Tuple<bool, bool, bool, bool>(true, false, true, false);
+            }
+        }
+        // This is reached whenever no case matches. It is also reached when a branch's item is
+        // neither shield nor one-handed weapon.
         throw new Exception("select item type is illegal.");
     }
 
