@@ -297,7 +297,7 @@ public class PvPBannerController : MonoBehaviour
         // moved back and a scroll is started to refresh the shown banner.
         if(index <= _ActiveDataIndex) {
             if(0 < Datas.Count) {
-                _ActiveDataIndex = PrevIndex(_ActiveDataIndex);
+                _ActiveDataIndex = PrevIndex(_ActiveDataIndex % Datas.Count);
                 _BannerController.BeginMoveNow();
             }else{
                 // Zero with an empty list makes ActiveData log an error and return null, which
@@ -313,6 +313,7 @@ public class PvPBannerController : MonoBehaviour
     /// <param name="o">sender</param>
     private void Forward(object o)
     {
+        _BannerController.MoveDirection = SingleBannerController.Direction.Forward;
         _BannerController.BeginMoveNow();
     }
     
@@ -321,8 +322,8 @@ public class PvPBannerController : MonoBehaviour
     private void Backward(object o)
     {
         _BannerController.BeginMoveNow();
-        // Direction is set after BeginMoveNow; Forward never sets it, so it stays as the last
-        // value assigned.
+        // Direction is set after BeginMoveNow; it stays as the last value assigned until Forward
+        // sets it back.
         _BannerController.MoveDirection = SingleBannerController.Direction.Backward;
     }
     
