@@ -79,12 +79,12 @@ public class PvPBannerInvitationWindow : MonoBehaviour
 
 		_ContestTitle.Text = string.Format(
 			"{0}\n{1}",
-			areaSheet.GetString(new MessageDataId(mapScheduleContest.MapID.Value)),
+			areaSheet.GetString(new MessageDataId(contest.mapID.Value)),
 			string.Format(Sheet.GetString(new MessageDataId(3, 1, 8)), beginDateTime.ToString("HH:mm"), endDateTime.ToString("HH:mm"))
 		);
 
-		// Unlike the body text, this line and the title need a schedule entry for the map.
-		_RequiredAPLabel.Text = mapScheduleContest.Stamina.ToString();
+		// As with the body text, zero stamina is shown when the map has no schedule entry.
+		_RequiredAPLabel.Text = (mapScheduleContest == null) ? "0" : mapScheduleContest.Stamina.ToString();
 
 		return this;
 	}
