@@ -53,6 +53,11 @@ public class PvPRankIcon : MonoBehaviour
             return;
         }
 
+        if (rankToSpriteNames == null)
+        {
+            return;
+        }
+
         var spriteName = rankToSpriteNames.GetOr(rank.Value, null);
         if (string.IsNullOrEmpty(spriteName))
         {
