@@ -69,7 +69,7 @@ public static class PvPSchedule
 		var openedSchedule = OpenNowEnumerable;
 		var OpeningYetScheduleInPreparation = OpenYetEnumerable
 			.Where(s => false == openedSchedule.Any(o=>o.scheduleID == s.scheduleID))
-				.Where(s => 86400 >= (s.beginDateTime - now).Value);
+				.Where(s => 0 <= (s.beginDateTime - now).Value && 86400 >= (s.beginDateTime - now).Value);
 
 		return openedSchedule.Concat(OpeningYetScheduleInPreparation);
 	}
