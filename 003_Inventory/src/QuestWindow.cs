@@ -145,11 +145,15 @@ public sealed class QuestWindow : Window {
     protected override void OnDestroy() {
         MainScene.Instance.MainMenu.GetGuide().GuideCheck(e_GuideKind.ClearedQuest, false);
 
-        // Only acceptedQuestCache is checked, although all three are unsubscribed. The load chain
-        // sets accepted first, then acceptable, then completed.
-        if (acceptedQuestCache) {
+        // Each cache is checked on its own. The load chain sets accepted first, then acceptable,
+        // then completed.
+        if (acceptableQuestCache) {
             acceptableQuestCache.update -= Refresh;
+        }
+        if (acceptedQuestCache) {
             acceptedQuestCache.update -= Refresh;
+        }
+        if (completedQuestCache) {
             completedQuestCache.update -= Refresh;
         }
 
@@ -198,8 +202,8 @@ public sealed class QuestWindow : Window {
 			// Refresh and the Pop are deferred until the completed cache arrives.
 			CompletedQuestCache.Load(CacheReLoad).OnComplete(CompletedQuestCacheUpdate).Start(new CoroutineRunner(this));
 		} else {
-            // The Pop here has no Push of its own. ReceiveAcceptQuestReply and ForceRefresh start
-            // the chain partway through, and Pushes made elsewhere balance it.
+            // ReceiveAcceptQuestReply and ForceRefresh start the chain partway through and Push
+            // before loading, which this Pop balances.
             Refresh();
             m_Darken.Pop();
 		}
@@ -564,6 +568,7 @@ public sealed class QuestWindow : Window {
         CacheReLoad = true;
         CompletedQuestCacheLoad = false;
         CompletedQuestCacheRefreshUpdate = false;
+        m_Darken.Push();
         AcceptableQuestCache.Load(CacheReLoad).OnComplete(AcceptableQuestCacheUpdate).Start(new CoroutineRunner(this));
     }
 
@@ -1161,6 +1166,7 @@ public sealed class QuestWindow : Window {
         CacheReLoad = true;
         CompletedQuestCacheLoad = true;
         CompletedQuestCacheRefreshUpdate = false;
+        m_Darken.Push();
         AcceptableQuestCache.Load(CacheReLoad).OnComplete(AcceptableQuestCacheUpdate).Start(new CoroutineRunner(this));
     }
 
