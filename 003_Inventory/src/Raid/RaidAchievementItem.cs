@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using SolteRex;
 using UnityEngine;
@@ -33,6 +34,10 @@ namespace Raid
         private static readonly Vector3 IconPositionCenter = new Vector3(98, 0);
 
         private RaidAchievementModel achievementModel;
+
+        // アイコンごとに現在の報酬と等級を保持する
+        private readonly Dictionary<ItemIcon, KeyValuePair<t_Commodity, e_ItemGrade>> iconRewards =
+            new Dictionary<ItemIcon, KeyValuePair<t_Commodity, e_ItemGrade>>();
 
         public void Refresh(RaidAchievementModel model)
         {
@@ -123,12 +128,17 @@ namespace Raid
                 icons[i].SetByCommodity(rewardCommodity);
                 icons[i].Rarity = grade;
                 icons[i].SetCollider(true);
-                // Adds a handler on every Refresh without removing the old one, so a reused item
-                // fires OnClickIcon once for each earlier Refresh.
-                UIClickListener.Get(icons[i].gameObject).onClick += _ =>
+                // The handler is added once per icon and reads the reward set by the latest Refresh.
+                var icon = icons[i];
+                if (!iconRewards.ContainsKey(icon))
                 {
-                    OnClickIcon(rewardCommodity, grade);
-                };
+                    UIClickListener.Get(icon.gameObject).onClick += _ =>
+                    {
+                        var current = iconRewards[icon];
+                        OnClickIcon(current.Key, current.Value);
+                    };
+                }
+                iconRewards[icon] = new KeyValuePair<t_Commodity, e_ItemGrade>(rewardCommodity, grade);
             }
 
             // アイコンの数により詳細文とアイコンパネルの位置を調整する
