@@ -62,6 +62,7 @@ namespace Raid
         private void startLoad(string _)
         {
             MainSystem.Instance.OnBeforeLoadLevel -= startLoad;
+            _loading = true;
             StartCoroutine(DoLoad());
         }
 
