@@ -19,12 +19,15 @@ namespace Raid
 
 		private DarkenStack darken;
 
+		private readonly List<System.Action> unsubscribeActions = new List<System.Action>();
+
 		/// <summary>
 		/// Clears the grid before adding items, so calling this again replaces the list rather than
 		/// appending to it.
 		/// </summary>
 		public void SetAchievementModels(List<RaidAchievementModel> achievementModelList)
 		{
+			UnsubscribeAll();
 			grid.transform.DestroyChildren();
 
 			foreach (var model in achievementModelList)
@@ -36,6 +39,7 @@ namespace Raid
 		
 		public void AllClearItem()
 		{
+			UnsubscribeAll();
 			grid.transform.DestroyChildren();
 			grid.Reposition();
 		}
@@ -46,13 +50,28 @@ namespace Raid
 
 			darken = MainScene.Instance.Darken;
 		}
+
+		private void OnDestroy()
+		{
+			UnsubscribeAll();
+		}
+
+		private void UnsubscribeAll()
+		{
+			foreach (var unsubscribe in unsubscribeActions)
+			{
+				unsubscribe();
+			}
+			unsubscribeActions.Clear();
+		}
 		
 		private void CreateAchievementItem(GameObject parent, RaidAchievementModel model)
 		{
-			// Each item subscribes to the model's RefreshEvent and is never unsubscribed here, so
-			// the model keeps destroyed items in its invocation list.
+			// Each item subscribes to the model's RefreshEvent and is unsubscribed when the list
+			// is cleared, rebuilt or destroyed.
 			var page = achievementItemPrefab.InstantiateAsChildOf(grid.gameObject);
 			model.RefreshEvent += page.Refresh;
+			unsubscribeActions.Add(() => model.RefreshEvent -= page.Refresh);
 
 			page.OnClickIcon += OpenDetailWindow;
 
