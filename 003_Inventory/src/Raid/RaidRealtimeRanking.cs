@@ -50,7 +50,7 @@ namespace Raid
 			}
 			
 			// Index 0 is the ones digit, 1 the tens and 2 the hundreds; ranks of four or more
-			// digits would go past this list.
+			// digits show only their lowest three.
 			rankingList = new List<UIStateSprite>()
 			{
 				rankingOneDigit,
@@ -160,10 +160,10 @@ namespace Raid
 		
 		void ChangeRankBack()
 		{
-			if (ranking <= 10)
+			if (ranking >= 1 && ranking <= 10)
 			{
 				rankingBack.GetComponent<UISprite>().enabled = true;
-				// Ranks 1 to 10 use badge states 0 to 9; rank 0 would give state -1.
+				// Ranks 1 to 10 use badge states 0 to 9; rank 0 (no rank) hides the badge.
 				rankingBack.State = (int)ranking - 1;
 			}
 			else
@@ -216,7 +216,7 @@ namespace Raid
 			// 数字を1桁分進める.
 			int tempRank = (int)ranking;
 			Color rankColor = GetColorByRanking(ranking);
-			int digit = ranking.ToString().Length;
+			int digit = System.Math.Min(ranking.ToString().Length, rankingList.Count);
 			for (int i = 0; i < digit; ++i)
 			{
 				// Takes digits from the lowest up, e.g. 127 gives states 7, 2, 1 at indices 0, 1,
