@@ -200,8 +200,7 @@ namespace Raid
             if (selections == null)
                 return;
             
-            // Only the first non-null option starts out selected, matching the window's opening
-            // default of one point.
+            // Only the first non-null option starts out selected, and it becomes the stored choice.
             bool selected = true;
 
             foreach (var selection in selections)
@@ -214,6 +213,8 @@ namespace Raid
                 item.Initialize(selection.usingRP, selection.descriptionMessageId);
                 item.onSelectItem = OnClickSelect;
                 item.Selected = selected;
+                if (selected)
+                    selectingRP = selection.usingRP;
                 item.RemovePanel();
                 items.Add(item);
 
