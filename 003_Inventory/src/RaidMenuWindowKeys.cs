@@ -28,6 +28,8 @@ public class RaidMenuWindowKeys : MonoBehaviour
     private UIScrollBar scrollBar;
     private List<RaidKeyId> holdingRaidKeyList = new List<RaidKeyId>();
     private uint newIconCounter;
+    private RaidSeasonStatus lastStatus;
+    private bool lastIsClearedWilderness;
 
     public RaidMenuWindow Parent { get; private set; }
 
@@ -105,29 +107,32 @@ public class RaidMenuWindowKeys : MonoBehaviour
     }
 
     /// <summary>
-    /// Rebuilds the list only when the set of held key ids differs from the last call; otherwise
+    /// Rebuilds the list only when the set of held key ids, the status or the wilderness flag differs from the last call; otherwise
     /// existing items and their new icons are kept as they are.
     /// </summary>
     public void CreateItems(RaidSeasonStatus status, RaidId withinSeasonRaidId, bool isClearedWilderness, Dictionary<RaidKeyId, SendToClientRaidKeyData> items, RaidMenuWindow parent)
     {
         Parent = parent;
-        statusMessage.Text = string.Empty;
-        statusMessage.color = UnityEngine.Color.white;
-        dungeonButton.SetActive(false);
         // Scroll position is reset on every call, even when the list is not rebuilt.
         scrollBar.scrollValue = 0;
 
-        if (checkNeedToUpdateRaidKeyList(items))
+        if (checkNeedToUpdateRaidKeyList(items) || status != lastStatus || isClearedWilderness != lastIsClearedWilderness)
         {
-            // The cache is updated before the status check, so a later call with the same keys
-            // skips rebuilding even if the season status has changed.
+            // The cache holds the keys, status and wilderness flag of the last rebuild.
             holdingRaidKeyList = items.Keys.ToList();
+            lastStatus = status;
+            lastIsClearedWilderness = isClearedWilderness;
+            statusMessage.Text = string.Empty;
+            statusMessage.color = UnityEngine.Color.white;
+            dungeonButton.SetActive(false);
 
             //Grid以下のオブジェクトを削除
-            foreach (Transform child in grid.transform)
+            foreach (Transform child in grid.transform.Cast<Transform>().ToList())
             {
-                // Destroy is deferred to end of frame, so old children still sit under the grid
-                // during this frame.
+                // Destroy is deferred to end of frame, so old children are hidden and detached
+                // from the grid first.
+                child.gameObject.SetActive(false);
+                child.parent = null;
                 GameObject.Destroy(child.gameObject);
             }
 
