@@ -553,6 +553,10 @@ public class RaidRevivalWindow : MonoBehaviour
             UIClickListener.Get(goActionButton).onClick = x => function();
             UIClickListener.Get(goTownButton).onClick = x => goTown();
         }
+        else if (null != AdmonitionWindow && function != null)
+        {
+            UIClickListener.Get(AdmonitionWindow.FindChildObject("goActionButton")).onClick = x => function();
+        }
 
 
         //制限時間超過で、復活ボタンを無効化して、ボタンの色を変更する
