@@ -42,8 +42,11 @@ public class RankRendererInResultWindow : MonoBehaviour
             }
 
             starIcon.spriteName = resourceName;
-            // Stars start at zero scale so they stay hidden until their tween runs.
-            starIcon.transform.localScale = Vector3.zero;
+            // Lit stars start at zero scale so they stay hidden until their tween runs.
+            if (i < num)
+            {
+                starIcon.transform.localScale = Vector3.zero;
+            }
             growIcon.color = Color.white;
             item.transform.parent = transform;
             item.transform.localScale = new Vector3(0.8f, 0.8f, 0.8f);
