@@ -61,8 +61,9 @@ public static class RequiredExperienceCalculator
 	/// <param name="item">経験値を計算したいアイテム</param>
 	public static uint CalcRequiredExperienceToPrevLevel (ItemInstance item)
 	{
-		// If Level is 0, subtracting 1 from the uint wraps, so the cap makes this sum up to
-		// MaxLevel.
+		// If Level is 0, there is no previous level, so no experience is returned.
+		if (item.Level == 0)
+			return 0;
 		return CalcRequiredExperienceToTargetLevel (item, item.Level - 1);
 	}
 
