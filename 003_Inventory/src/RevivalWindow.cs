@@ -437,9 +437,9 @@ public class RevivalWindow : MonoBehaviour
                             new CommonWindow.ButtonCreateParam {
                     text = MessageDataLoader.Instance.GetString(sheet, messageIdGoBackTown),
                     onButtonClicked = w => {
-                        // The "back to town" button does not close this dialog. A treasure-box
-                        // check or a return to town follows immediately.
-                        goTownOrOpenTreasureBoxWindow();
+                        // The "back to town" button closes this dialog, then a treasure-box
+                        // check or a return to town follows.
+                        w.CloseDestroyDialogAsync().OnComplete(_ => goTownOrOpenTreasureBoxWindow()).Start(new CoroutineRunner(this));
                     },
                 },
             }.ToList(),
