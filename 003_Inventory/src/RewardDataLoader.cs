@@ -127,6 +127,8 @@ public sealed class RewardDataLoader : Loader
         // Unsubscribes first so the tables load only once, even across later level loads.
         MainSystem.Instance.OnBeforeLoadLevel -= this.StartLoad;
 
+        this.loading = true;
+        AssetBundleLoader.Instance.EnterGlobalLoadTask ();
         base.StartCoroutine (this.DoLoad ());
     }
 
