@@ -37,8 +37,8 @@ public sealed class MissileInstanceId : IEquatable<MissileInstanceId>
 	private uint hitIndex;
 	
 	/// <summary>
-	/// This builder is reused on every ToString call and is never cleared here, so each call
-	/// appends to the text that is already there.
+	/// This builder is reused and cleared at the start of every ToString call, so each
+	/// call returns only its own text.
 	/// </summary>
 	private Aiming.Mirrorz.StringBuilder text = new Aiming.Mirrorz.StringBuilder(16384);
 	
@@ -63,6 +63,7 @@ public sealed class MissileInstanceId : IEquatable<MissileInstanceId>
 	
 	public override string ToString()
 	{
+		text.Clear();
 		text.Append((skillInstanceId ?? temporaryIndex).ToString());
 		text.Append("[");
 		text.Append(hitIndex.ToString());
