@@ -60,6 +60,7 @@ public sealed class SkillSrcDataLoader : Loader
     {
         MainSystem.Instance.OnBeforeLoadLevel -= this.StartLoad;
 
+        this.loading = true;
         this.StartBackgroundCoroutine (this.DoLoad ());
     }
 
