@@ -109,7 +109,7 @@ public class SkillTreeExpectedToLearn
 			return;
 		}
 		LearnedSkillInstance prevLevelSkillInstance = GetPrevLevelSkillInstance(currentLevelSkillInstance);
-		if (prevLevelSkillInstance == null)
+		if (prevLevelSkillInstance == null || currentLevelSkillInstance.CurrentLevelWithoutBonus <= GetOriginLearnedSkillInstance(groupId).CurrentLevelWithoutBonus)
 		{
 			return;
 		}
@@ -129,7 +129,7 @@ public class SkillTreeExpectedToLearn
 		// Each tier after the first is paired with the running total of the tiers below it; the
 		// first tier whose threshold exceeds that total is no longer reachable once these points
 		// are taken back.
-		var firstLocked = pairs.Skip(1).Select((KeyValuePair<SkillPoint, SkillPoint> x) => x.Key).Zip(accumulatedPoints).FirstOrDefault((p) => p.Item1 > p.Item2);
+		var firstLocked = pairs.Skip(1).Select((KeyValuePair<SkillPoint, SkillPoint> x) => x.Key).Zip(accumulatedPoints.Skip(1).ToArray()).FirstOrDefault((p) => p.Item1 > p.Item2);
 		if ((object)firstLocked == null)
 		{
 			return;
