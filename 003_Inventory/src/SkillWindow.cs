@@ -1103,8 +1103,8 @@ public sealed class SkillWindow : Window
 			if(learn != null){
 				panel.SetShowSkillLockedInformation(learn.RequiredPointsToUnlock - assignedSkillPoint);
 			}
-			// This line reads learn.Group even when learn is null, unlike the branch above.
-			panel.HasAnyDifferencesFromOriginSkill = skillTreeExpected.SkillLevelDifferenceFromOrigin(learn.Group.Id) > 0;
+			// With no selected skill there is no difference to show.
+			panel.HasAnyDifferencesFromOriginSkill = learn != null && skillTreeExpected.SkillLevelDifferenceFromOrigin(learn.Group.Id) > 0;
 		}
 		else
 		{
@@ -1575,6 +1575,10 @@ public sealed class SkillWindow : Window
 					return DoRefreshSkillLearnWindow(skillTreeExpected.CurrentLearnedSkills); }
 				).ContinueWithTask(() => GrowedAnimationAsync())
 			);
+		}
+		else
+		{
+			waiter.Clear();
 		}
 	}
 	
