@@ -137,7 +137,7 @@ public class SmallBannerWindow : MonoBehaviour
     private void Update()
     {
         // Bannerが空、ロード中ならスルー
-        if (bannerList.Count < 1) { return; }
+        if (bannerList.Count < 1 || iconState.Count < 1) { return; }
         // The timer stops during scene loads; with no banners interval stays 0.
         if (MainSystem.Instance.IsLoadingScene) { return; }
 
