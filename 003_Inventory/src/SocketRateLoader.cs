@@ -58,6 +58,8 @@ public sealed class SocketRateLoader : Loader
         // Unsubscribes first so the table loads only once.
         MainSystem.Instance.OnBeforeLoadLevel -= StartLoad;
 
+        this.loading = true;
+        AssetBundleLoader.Instance.EnterGlobalLoadTask ();
         this.StartBackgroundCoroutine (this.DoLoad ());
     }
 
