@@ -105,6 +105,9 @@ public class SubEquipmentHolder
     /// <returns></returns>
     public bool ExistEmpty(e_EquipType type)
     {
+        // A two-handed item shares the right hand's slots, so it is looked up under RHand.
+        type = (type == e_EquipType.TwoHand) ? e_EquipType.RHand : type;
+
         if (!equipments.ContainsKey(type))
         {
             // A type with no entry counts as having room.
@@ -129,12 +132,14 @@ public class SubEquipmentHolder
             return SubSlotPlace.First;
         }
 
-        // The next free place is taken from the count, assuming slots fill in order; for example,
-        // three held items give index 3, the fourth place.
-        var emptyIndex = equipments.GetOrDefault(type).Count();
-        if (emptyIndex >= 0 && emptyIndex <= 3)
+        // The first place not used by any held item is returned.
+        var held = equipments.GetOrDefault(type);
+        for (var emptyIndex = 0; emptyIndex <= 3; emptyIndex++)
         {
-            return (SubSlotPlace)emptyIndex;
+            if (!held.Any(x => x.Place == (SubSlotPlace)emptyIndex))
+            {
+                return (SubSlotPlace)emptyIndex;
+            }
         }
         // 装備は4つまで
         // (見つからない場合はnull)
