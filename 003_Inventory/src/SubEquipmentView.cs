@@ -464,7 +464,8 @@ public class SubEquipmentView : MonoBehaviour
         // The pager is 1-based and the page keys are 0-based, so key 2 jumps to page 3. If no page
         // matches, FirstOrDefault returns a default pair with a null key.
         var page = pages.Where(x => x.Value.SlotLists.Any(y => (e_EquipType)y.Key == param.type)).FirstOrDefault();
-        this.pager.Jump(page.Key.Value + 1);
+        if (page.Key != null)
+            this.pager.Jump(page.Key.Value + 1);
         ResetBonusEffectList();
 
         // Balances the Push made before the request was sent. Without it, every later drop would
