@@ -80,7 +80,10 @@ public sealed class SuspendForLoadScreen : MonoBehaviour
                 PanelAlpha.Alpha = darkenAlpha * Mathf.Min(1, (Time.time - startTime) / transitionTime);
                 yield return null;
             }
-            PanelAlpha.Alpha = darkenAlpha;
+            if (Darkened)
+            {
+                PanelAlpha.Alpha = darkenAlpha;
+            }
         }
         Fading = false;
     }
@@ -109,7 +112,10 @@ public sealed class SuspendForLoadScreen : MonoBehaviour
                 PanelAlpha.Alpha = darkenAlpha * Mathf.Max(0, 1 - (Time.time - startTime) / transitionTime);
                 yield return null;
             }
-            PanelAlpha.Alpha = 0;
+            if (!Darkened)
+            {
+                PanelAlpha.Alpha = 0;
+            }
         }
         Fading = false;
     }
