@@ -35,6 +35,7 @@ public class SyncBattlePower : MonoBehaviour {
     void OnDisable () {
         // Resets to the current battle power in white so a try-equip preview is not still shown
         // when the panel is opened again.
+        _battlePowerTryEquip = null;
         battlePowerLabel.Text = _battlePowerNow.ToString ();
         battlePowerLabel.color = Color.white;
     }
