@@ -87,6 +87,7 @@ public sealed class TipsDataLoader : Loader
     {
         MainSystem.Instance.OnBeforeLoadLevel -= this.StartLoad;
 
+        this.loading = true;
         base.StartCoroutine (this.DoLoad ());
     }
 
