@@ -17,6 +17,9 @@ public class TreasureBoxContentsListWindow : MonoBehaviour
 
 	private UISysFontLabel choiceButtonLabel;
 
+	/// <summary>中身一覧の応答待ち中か</summary>
+	private bool waitingContentsResult;
+
 	[SerializeField]
 	private UISysFontLabel noContentsLabel;
 
@@ -81,6 +84,16 @@ public class TreasureBoxContentsListWindow : MonoBehaviour
 		Destroy(gameObject);
 	}
 
+	void OnDestroy()
+	{
+		if (waitingContentsResult)
+		{
+			waitingContentsResult = false;
+			CGmClCli.Instance.OnRecvGmsvTreasureBoxContentsResult -= RecvGmsvTreasureBoxContentsResult;
+			MainScene.Instance.Darken.Pop();
+		}
+	}
+
 	public void SetUp(TreasureBoxId boxId, string boxName)
 	{
 		titleLabel.Text = string.Format(MessageDataLoader.Instance.GetString(MessageDataSheetNames.SYS2, titleMessageId), boxName);
@@ -90,6 +103,7 @@ public class TreasureBoxContentsListWindow : MonoBehaviour
 		// The handler removes itself after the first result, so each SetUp call waits for a single
 		// reply.
 		CGmClCli.Instance.OnRecvGmsvTreasureBoxContentsResult += RecvGmsvTreasureBoxContentsResult;
+		waitingContentsResult = true;
 		var info = new GmsvTreasureBoxContentsRequest() {
 			m_boxId = boxId
 		};
@@ -151,6 +165,7 @@ public class TreasureBoxContentsListWindow : MonoBehaviour
 		SetContentsList(initialTab);
 
 		CGmClCli.Instance.OnRecvGmsvTreasureBoxContentsResult -= RecvGmsvTreasureBoxContentsResult;
+		waitingContentsResult = false;
 		MainScene.Instance.Darken.Pop();
 	}
 
