@@ -48,7 +48,7 @@ public static class TreasureBoxIconSorter
         TreasureBoxDataLoader loader = TreasureBoxDataLoader.Instance; // ここから取得してソート用のクラスに入れている
         // データをデータソートに使うためのクラスに変換
         List<TreasureBoxIconCountSortHelper> treaseboxData =
-            treasureboxes.Select(pair => new TreasureBoxIconCountSortHelper(loader.Find(pair.Key), pair.Value)).ToList();
+            treasureboxes.Select(pair => new { Box = loader.Find(pair.Key), Count = pair.Value }).Where(x => x.Box != null).Select(x => new TreasureBoxIconCountSortHelper(x.Box, x.Count)).ToList();
 
         // カテゴリ順に表示するためソートする
         var sortbyCategory = treaseboxData.GroupBy(x => x.CategoryID).OrderBy(x => x.Key);
