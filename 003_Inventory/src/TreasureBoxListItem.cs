@@ -75,6 +75,7 @@ internal class TreasureBoxListItem : MonoBehaviour
 
         nameButton.enabled = true;
         iconButton.GetComponent<Collider>().enabled = true;
+        iconButton.enabled = true;
     }
     
     private void ContentsListWindowOpen(GameObject obj)
