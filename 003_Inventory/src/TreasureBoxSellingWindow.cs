@@ -76,10 +76,14 @@ public class TreasureBoxSellingWindow : MonoBehaviour
 
     private void OnRecvSellTreasureBoxResult(GmsvSellTreasureBoxResult result)
     {
-        // The result is not checked. The callback, the sound and the close all run for every
-        // reply.
+        // The callback, the sound and the close run only for a successful reply.
         CGmClCli.Instance.OnRecvGmsvSellTreasureBoxResult -= OnRecvSellTreasureBoxResult;
         MainScene.Instance.Darken.Pop();
+
+        if (!result.success)
+        {
+            return;
+        }
 
         if (onSelling != null)
         {
