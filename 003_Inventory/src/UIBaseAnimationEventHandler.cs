@@ -65,6 +65,8 @@ public class UIBaseAnimationEventHandler : MonoBehaviour
 
     private UIBaseAnimationEventHandler root;
 
+    private UIBaseAnimationEventHandler spawner;
+
     private List<UIBaseAnimationEventHandler> childEvents = new List<UIBaseAnimationEventHandler>();
 
     public void Play(string animation)
@@ -139,6 +141,7 @@ public class UIBaseAnimationEventHandler : MonoBehaviour
         // Children share this handler's root, so nested spawns report to the top handler and use
         // its delegates.
         component.root = root;
+        component.spawner = this;
         root.OnMakeChild(this, component);
 
     }
@@ -316,14 +319,20 @@ public class UIBaseAnimationEventHandler : MonoBehaviour
             foreach (AnimationState state in Anim)
             {
                 var clip = state.clip;
-                clip.AddEvent(MakeEvent(state, "StartEventFrame", 0));
-                clip.AddEvent(MakeEvent(state, "EndEventFrame", 1));
+                AddEventOnce(clip, MakeEvent(state, "StartEventFrame", 0));
+                AddEventOnce(clip, MakeEvent(state, "EndEventFrame", 1));
                 if (isEnableReceiver(any_eventReceiver, any_callWhenEvent))
                 {
-                    clip.AddEvent(MakeEvent(state, "AnyEventFrame", any_eventNormalizedTime));
+                    AddEventOnce(clip, MakeEvent(state, "AnyEventFrame", any_eventNormalizedTime));
                 }
             }
         }
+    }
+
+    private static void AddEventOnce(AnimationClip clip, AnimationEvent ev)
+    {
+        if (clip.events.Any(e => e.functionName == ev.functionName && e.time == ev.time)) return;
+        clip.AddEvent(ev);
     }
 
     #region ANIMATION EVENT CALLBACK
@@ -331,11 +340,11 @@ public class UIBaseAnimationEventHandler : MonoBehaviour
     {
         Clear();
         // A child sits under its own dummy parent, so destroying that parent removes the wrapper
-        // too; the root is then told to stop tracking the child.
+        // too; the spawner is then told to stop tracking the child.
         if (this != root)
         {
             Destroy(transform.parent.gameObject);
-            root.DestroyedChild(this);
+            (spawner ?? root).DestroyedChild(this);
         }
     }
 

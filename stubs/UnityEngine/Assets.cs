@@ -144,7 +144,7 @@ namespace UnityEngine
 	{
 		/// <summary>Seconds; a placeholder clip has none, a test's model may give its clips one.</summary>
 		public float length { get; set; }
-		internal readonly List<AnimationEvent> events = new List<AnimationEvent>();
+		public readonly List<AnimationEvent> events = new List<AnimationEvent>();
 		public void AddEvent(AnimationEvent evt) { events.Add(evt); }
 	}
 	public class AnimationEvent
