@@ -84,6 +84,7 @@ public class UIPageDots : MonoBehaviour
 		targetGrid.transform.localPosition = new Vector3 (startPos.x - targetGrid.cellWidth * (pages - 1)/2f, startPos.y, startPos.z);
 
 		beingSetup = false;
+		ChangeDotsState (currentPage);
 	}
 
 	private void ChangeDotsState(int current)
