@@ -30,6 +30,8 @@ public class UIPageScrollList : MonoBehaviour
     /// </summary>
     private bool doRefresh;
 
+    private bool refreshPending;
+
     public event Action<PageInformation> OnChangedPage = (_) => { };
 
     private UIDraggablePanel Scroll
@@ -87,6 +89,7 @@ public class UIPageScrollList : MonoBehaviour
             if (value > 0)
             {
                 _maxPerPage = value;
+                _currentPage = Math.Min(_currentPage, MaxPage);
                 Refresh();
             }
         }
@@ -252,6 +255,25 @@ public class UIPageScrollList : MonoBehaviour
         Refresh();
     }
 
+    void OnEnable()
+    {
+        if (refreshPending)
+        {
+            refreshPending = false;
+            Refresh();
+        }
+    }
+
+    void OnDisable()
+    {
+        if (doRefresh)
+        {
+            StopAllCoroutines();
+            doRefresh = false;
+            refreshPending = true;
+        }
+    }
+
     /// <summary>
     /// 子階層から指定オブジェクトを削除
     /// </summary>
@@ -336,10 +358,12 @@ public class UIPageScrollList : MonoBehaviour
     public void ToFirstPage()
     {
         int page = 1;
-        Move(page);
         // Move already set _currentPage when the page changed; this also updates the panel when
-        // Move made no change or returned false.
-        _pageControlPanel.CurrentPage = _currentPage = page;
+        // Move made no change.
+        if (Move(page))
+        {
+            _pageControlPanel.CurrentPage = _currentPage = page;
+        }
     }
 
     /// <summary>
@@ -348,8 +372,10 @@ public class UIPageScrollList : MonoBehaviour
     public void ToLastPage()
     {
         int page = MaxPage;
-        Move(page);
-        _pageControlPanel.CurrentPage = _currentPage = page;
+        if (Move(page))
+        {
+            _pageControlPanel.CurrentPage = _currentPage = page;
+        }
     }
 
     /// <summary>
@@ -363,6 +389,11 @@ public class UIPageScrollList : MonoBehaviour
             Destroy(o);
         }
         scrollListItems.Clear();
+        // An uncached list keeps its page, which the caller is filling in from the server.
+        if (CacheItems)
+        {
+            _currentPage = 1;
+        }
 
         // Resets the reserved count so paging falls back to cached mode.
         MaxCount = 0;
@@ -539,8 +570,8 @@ public class UIPageScrollList : MonoBehaviour
         }
         finally
         {
-            // Reset in finally so an exception or an interrupted coroutine does not leave the list
-            // ignoring all further moves.
+            // Reset in finally so an exception does not leave the list ignoring all further moves;
+            // a refresh interrupted by deactivation is reset in OnDisable.
             doRefresh = false;
         }
     }
