@@ -28,6 +28,7 @@ public class UIPageScrollListTable : MonoBehaviour
     int _currentPage = 1;
 
     bool doRefresh;
+    bool refreshPending;
 
     public event Action<PageInformation> OnChangedPage = (_) => { };
 
@@ -150,6 +151,23 @@ public class UIPageScrollListTable : MonoBehaviour
         Refresh();
     }
 
+    void OnEnable()
+    {
+        if (refreshPending) {
+            refreshPending = false;
+            Refresh();
+        }
+    }
+
+    void OnDisable()
+    {
+        if (doRefresh) {
+            StopAllCoroutines();
+            doRefresh = false;
+            refreshPending = true;
+        }
+    }
+
     public T AddChild<T>(GameObject prefab) where T : Component
     {
         return AddChild(prefab).GetComponent<T>();
@@ -215,6 +233,10 @@ public class UIPageScrollListTable : MonoBehaviour
             Destroy(o);
         }
         scrollListItems.Clear();
+        // An uncached list keeps its page, which the caller is filling in.
+        if (CacheItems) {
+            _currentPage = 1;
+        }
         // Resetting the reserve count puts the list back into caching mode.
         MaxCount = 0;
 
@@ -329,8 +351,7 @@ public class UIPageScrollListTable : MonoBehaviour
             RefreshPageControlPanel();
         }
         finally {
-            // The flag is cleared in finally so that a stopped coroutine or an exception does not
-            // block later refreshes.
+            // The flag is cleared in finally so that an exception does not block later refreshes.
             doRefresh = false;
         }
     }
