@@ -59,8 +59,10 @@ public class UIPanelAlphaImmediate : MonoBehaviour
             mAlpha[i] = mWidgets[i].alpha;
         }
         mLastAlpha_Widget = mLastAlpha_Collider = Mathf.Clamp01(Alpha);
-        // The starting level uses 0.99 and 0.01 thresholds. For example, 0.5 starts at level 1.
-        mLevel_Widget = mLevel_Collider = mLastAlpha_Widget > 0.99f ? 2 : (mLastAlpha_Widget < 0.01f ? 0 : 1);
+        // The widget starting level uses 0.99 and 0.01 thresholds. For example, 0.5 starts at level 1.
+        // The collider level starts at 2 so that colliders are disabled below 0.99.
+        mLevel_Widget = mLastAlpha_Widget > 0.99f ? 2 : (mLastAlpha_Widget < 0.01f ? 0 : 1);
+        mLevel_Collider = 2;
         UpdateAlpha_Collider();
     }
 
