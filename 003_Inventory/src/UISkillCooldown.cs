@@ -40,7 +40,7 @@ public sealed class UISkillCooldown : MonoBehaviour
 	{
 		get
 		{
-			return this.cooldownMask.Rate;
+			return ( this.cooldownMask != null ) ? this.cooldownMask.Rate : 0;
 		}
 
 		set
