@@ -72,6 +72,7 @@ public sealed class UISkillIcon : MonoBehaviour
 			// スキルが無い場合のみスプライトを更新する
 			if( ( value != this.FrameKind ) && ( this.m_SkillId.Value == 0 ) )
 			{
+				this.FrameKind = value;
 				this.m_Sprite.IconId = FRAME_ID;
 			}
 
