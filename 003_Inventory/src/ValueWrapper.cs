@@ -60,12 +60,16 @@ public class ValueWrapper<T> : IComparable, IComparable<ValueWrapper<T>>, IEquat
 
     public static bool operator ==(ValueWrapper<T> x, ValueWrapper<T> y)
     {
+        if (object.ReferenceEquals(x, null) || object.ReferenceEquals(y, null))
+        {
+            return object.ReferenceEquals(x, y);
+        }
         return x.Equals(y);
     }
 
     public static bool operator !=(ValueWrapper<T> x, ValueWrapper<T> y)
     {
-        return !x.Equals(y);
+        return !(x == y);
     }
 
     public static bool operator <(ValueWrapper<T> x, ValueWrapper<T> y)
