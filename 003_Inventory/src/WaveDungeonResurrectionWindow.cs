@@ -87,7 +87,10 @@ public sealed class WaveDungeonResurrectionWindow : MonoBehaviour
 		this.CloseDestroyDialogBackground();
 		closed = true;
 
-		ChatSystem.AdjustPositions();
+		if (ChatSystem != null)
+		{
+			ChatSystem.AdjustPositions();
+		}
 	}
 
 	public void InitWith(GmsvOpenWaveDungeonResurrectionWindow param)
