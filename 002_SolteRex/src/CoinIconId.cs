@@ -242,8 +242,10 @@ namespace SolteRex
             {
                 return false;
             }
-            // The constructor masks each group, so an Upper of 300 parses as 44 instead of
-            // failing.
+            if (upper > 0xFF || middle > 0xFF || lower > 0xFFFF)
+            {
+                return false;
+            }
             result = new CoinIconId(upper, middle, lower);
             return true;
         }
