@@ -230,9 +230,10 @@ namespace SolteRex
             {
                 return false;
             }
-            // Three-digit fields can hold up to 999 and the five-digit field up to 99999. The
-            // packing keeps only 255 and 65535. Larger values are not rejected here; the
-            // constructor masks them. For example an upper of 256 becomes 256 & 255 = 0.
+            if (upper > 0xff || middle > 0xff || lower > 0xffff)
+            {
+                return false;
+            }
             result = new AttackSetTypeId(upper, middle, lower);
             return true;
         }
