@@ -178,9 +178,7 @@ namespace SolteRex { /// <summary>
             if (!StringParser.TryParse(id, 4, 3, out middle)) return false;
             uint lower;
             if (!StringParser.TryParse(id, 8, 5, out lower)) return false;
-
-            // The constructor masks the parts, so a 3-digit part above 255 wraps rather than
-            // failing.
+            if (upper > 0xff || middle > 0xff || lower > 0xffff) return false;
             result = new GachaEffectWeightId(upper, middle, lower);
             return true;
         }
