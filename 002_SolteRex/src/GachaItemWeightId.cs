@@ -180,8 +180,7 @@ namespace SolteRex { /// <summary>
             if (!StringParser.TryParse(id, 4, 3, out middle)) return false;
             uint lower;
             if (!StringParser.TryParse(id, 8, 5, out lower)) return false;
-
-            // Parts above the masked ranges wrap in the constructor instead of failing here.
+            if (upper > 0xff || middle > 0xff || lower > 0xffff) return false;
             result = new GachaItemWeightId(upper, middle, lower);
             return true;
         }
