@@ -178,8 +178,7 @@ namespace SolteRex { /// <summary>
             if (!StringParser.TryParse(id, 4, 3, out middle)) return false;
             uint lower;
             if (!StringParser.TryParse(id, 8, 5, out lower)) return false;
-
-            // Parts above the masked range wrap here, so "256_000_00000" gives Upper 0.
+            if (upper > 0xff || middle > 0xff || lower > 0xffff) return false;
             result = new GachaLineupId(upper, middle, lower);
             return true;
         }
