@@ -178,8 +178,7 @@ namespace SolteRex { /// <summary>
             if (!StringParser.TryParse(id, 4, 3, out middle)) return false;
             uint lower;
             if (!StringParser.TryParse(id, 8, 5, out lower)) return false;
-
-            // The constructor masks the parts, so an oversized part wraps rather than failing.
+            if (upper > 0xff || middle > 0xff || lower > 0xffff) return false;
             result = new GachaPriceId(upper, middle, lower);
             return true;
         }
