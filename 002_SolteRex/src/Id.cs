@@ -125,7 +125,7 @@ namespace SolteRex
 			if(!StringParser.TryParse(id, 4, 3, out b)){ return false; }
 			UInt32 c;
 			if(!StringParser.TryParse(id, 8, 5, out c)){ return false; }
-			// The parsed numbers go through the packing constructor, so its masks apply to them.
+			if(a > 0xFF || b > 0xFF || c > 0xFFFF){ return false; }
 			result = new GeneratorId(a, b, c);
 			return true;
 		}
@@ -210,6 +210,7 @@ namespace SolteRex
 			if(!StringParser.TryParse(id, 4, 3, out b)){ return false; }
 			UInt32 c;
 			if(!StringParser.TryParse(id, 8, 5, out c)){ return false; }
+			if(a > 0xFF || b > 0xFF || c > 0xFFFF){ return false; }
 			result = new ItemSrcId(a, b, c);
 			return true;
 		}
@@ -279,6 +280,7 @@ namespace SolteRex
 			if(!StringParser.TryParse(id, 4, 3, out b)){ return false; }
 			UInt32 c;
 			if(!StringParser.TryParse(id, 8, 5, out c)){ return false; }
+			if(a > 0xFF || b > 0xFF || c > 0xFFFF){ return false; }
 			result = new MagicEffectId(a, b, c);
 			return true;
 		}
@@ -348,6 +350,7 @@ namespace SolteRex
 			if(!StringParser.TryParse(id, 4, 3, out b)){ return false; }
 			UInt32 c;
 			if(!StringParser.TryParse(id, 8, 5, out c)){ return false; }
+			if(a > 0xFF || b > 0xFF || c > 0xFFFF){ return false; }
 			result = new BonusEffectId(a, b, c);
 			return true;
 		}
@@ -417,6 +420,7 @@ namespace SolteRex
 			if(!StringParser.TryParse(id, 4, 3, out b)){ return false; }
 			UInt32 c;
 			if(!StringParser.TryParse(id, 8, 5, out c)){ return false; }
+			if(a > 0xFF || b > 0xFF || c > 0xFFFF){ return false; }
 			result = new PassiveSkillId(a, b, c);
 			return true;
 		}
@@ -486,6 +490,7 @@ namespace SolteRex
 			if(!StringParser.TryParse(id, 4, 3, out b)){ return false; }
 			UInt32 c;
 			if(!StringParser.TryParse(id, 8, 5, out c)){ return false; }
+			if(a > 0xFF || b > 0xFF || c > 0xFFFF){ return false; }
 			result = new AbnormalStateId(a, b, c);
 			return true;
 		}
@@ -551,6 +556,7 @@ namespace SolteRex
 			if(!StringParser.TryParse(id, 4, 3, out b)){ return false; }
 			UInt32 c;
 			if(!StringParser.TryParse(id, 8, 5, out c)){ return false; }
+			if(a > 0xFF || b > 0xFF || c > 0xFFFF){ return false; }
 			result = new CombinationAttackId(a, b, c);
 			return true;
 		}
