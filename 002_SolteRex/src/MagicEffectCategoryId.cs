@@ -228,6 +228,9 @@ namespace SolteRex
 			if (!StringParser.TryParse(id, 8, 5, out c)) {
 				return false;
 			}
+			if (a > 0xff || b > 0xff || c > 0xffff) {
+				return false;
+			}
 			// The constructor masks each part to its field width.
 			result = new MagicEffectCategoryId(a, b, c);
 			return true;
