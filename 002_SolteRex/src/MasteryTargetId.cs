@@ -220,7 +220,9 @@ namespace SolteRex
 			if (!StringParser.TryParse(id, 8, 5, out c)) {
 				return false;
 			}
-			// Parts wider than their field lose their high bits in the constructor.
+			if (a > 0xff || b > 0xff || c > 0xffff) {
+				return false;
+			}
 			result = new MasteryTargetId(a, b, c);
 			return true;
 		}
