@@ -126,10 +126,9 @@ namespace SolteRex
                 return (false);
             uint value0,value1,value2;
             if (!StringParser.TryParse(id,0,3,out value0)) return (false);
-            // The five-digit field can hold up to 99999. Anything StringParser accepts above 65535
-            // is masked by the constructor.
             if (!StringParser.TryParse(id,4,3,out value1)) return (false);
             if (!StringParser.TryParse(id,8,5,out value2)) return (false);
+            if (value0 > 0xFF || value1 > 0xFF || value2 > 0xFFFF) return (false);
             result = (new NpcSkillSetId(value0,value1,value2));
             return (true);
         }
