@@ -75,6 +75,7 @@ namespace SolteRex
             if (!StringParser.TryParse(id, 4, 3, out middle)) return false;
             uint lower;
             if (!StringParser.TryParse(id, 8, 5, out lower)) return false;
+            if (upper > 0xFF || middle > 0xFF || lower > 0xFFFF) return false;
             result = new NpcTargetGroupId(upper, middle, lower);
             return true;
         }
