@@ -153,8 +153,7 @@ namespace SolteRex
             if (!StringParser.TryParse(id,0,3,out value0)) return (false);
             if (!StringParser.TryParse(id,4,3,out value1)) return (false);
             if (!StringParser.TryParse(id,8,5,out value2)) return (false);
-            // Each text field can hold more than its bit width (up to 999, 999 and 99999).
-            // Whatever StringParser accepts passes through the masking constructor.
+            if (value0 > 0xFF || value1 > 0xFF || value2 > 0xFFFF) return (false);
             result = (new PvPMapSetId(value0,value1,value2));
             return (true);
         }
