@@ -144,7 +144,10 @@ namespace SolteRex
             {
                 return false;
             }
-            // The constructor masks each group, so "300_000_00000" still parses, with Upper 44.
+            if (upper > 0xFF || middle > 0xFF || lower > 0xFFFF)
+            {
+                return false;
+            }
             result = new RaidKeyId(upper, middle, lower);
             return true;
         }
