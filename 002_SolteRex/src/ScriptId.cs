@@ -178,7 +178,9 @@ namespace SolteRex
             if (!StringParser.TryParse(id, 8, 5, out lower)) {
                 return false;
             }
-            // No part is checked against its range before this; the constructor masks each one.
+            if (upper > 0xff || middle > 0xff || lower > 0xffff) {
+                return false;
+            }
             result = new ScriptId(upper, middle, lower);
             return true;
         }
