@@ -61,12 +61,12 @@ namespace SolteRex
             if (id.Length != 13) return false;
             if (id[3] != '_' || id[7] != '_') return false;
             uint upper;
-            // Parsed parts pass through the masking constructor.
             if (!StringParser.TryParse(id, 0, 3, out upper)) return false;
             uint middle;
             if (!StringParser.TryParse(id, 4, 3, out middle)) return false;
             uint lower;
             if (!StringParser.TryParse(id, 8, 5, out lower)) return false;
+            if (upper > 0xFF || middle > 0xFF || lower > 0xFFFF) return false;
             result = new SkillGroupId(upper, middle, lower);
             return true;
         }
