@@ -128,6 +128,7 @@ namespace SolteRex
             if (!StringParser.TryParse(id,0,3,out value0)) return (false);
             if (!StringParser.TryParse(id,4,3,out value1)) return (false);
             if (!StringParser.TryParse(id,8,5,out value2)) return (false);
+            if (value0 > 0xFF || value1 > 0xFF || value2 > 0xFFFF) return (false);
             result = (new SkillId(value0,value1,value2));
             return (true);
         }
