@@ -500,9 +500,8 @@ namespace SolteRex {
             uint middle;
             if (!StringParser.TryParse(id, 4, 3, out middle)) return false;
             uint lower;
-            // Five digits can exceed the 16-bit field. The constructor masks such values instead
-            // of refusing them.
             if (!StringParser.TryParse(id, 8, 5, out lower)) return false;
+            if (upper > 0xff || middle > 0xff || lower > 0xffff) return false;
             result = new AreaId(upper, middle, lower);
             return true;
         }
@@ -623,6 +622,7 @@ namespace SolteRex {
             if (!StringParser.TryParse(id, 4, 3, out middle)) return false;
             uint lower;
             if (!StringParser.TryParse(id, 8, 5, out lower)) return false;
+            if (upper > 0xff || middle > 0xff || lower > 0xffff) return false;
             result = new WorldId(upper, middle, lower);
             return true;
         }
@@ -735,6 +735,7 @@ namespace SolteRex {
             if (!StringParser.TryParse(id, 4, 3, out middle)) return false;
             uint lower;
             if (!StringParser.TryParse(id, 8, 5, out lower)) return false;
+            if (upper > 0xff || middle > 0xff || lower > 0xffff) return false;
             result = new MapId(upper, middle, lower);
             return true;
         }
@@ -847,6 +848,7 @@ namespace SolteRex {
             if (!StringParser.TryParse(id, 4, 3, out middle)) return false;
             uint lower;
             if (!StringParser.TryParse(id, 8, 5, out lower)) return false;
+            if (upper > 0xff || middle > 0xff || lower > 0xffff) return false;
             result = new MapDataId(upper, middle, lower);
             return true;
         }
@@ -959,6 +961,7 @@ namespace SolteRex {
             if (!StringParser.TryParse(id, 4, 3, out middle)) return false;
             uint lower;
             if (!StringParser.TryParse(id, 8, 5, out lower)) return false;
+            if (upper > 0xff || middle > 0xff || lower > 0xffff) return false;
             result = new RewardId(upper, middle, lower);
             return true;
         }
