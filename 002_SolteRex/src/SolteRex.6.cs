@@ -298,6 +298,7 @@ namespace SolteRex
 
             uint lower;
             if (!StringParser.TryParse(id, 8, 5, out lower)) return false;
+            if (upper > 0xff || middle > 0xff || lower > 0xffff) return false;
 
             // Goes through the masking constructor, so the packed layout is the same as for
             // directly built values.
@@ -588,6 +589,7 @@ namespace SolteRex
 
             uint lower;
             if (!StringParser.TryParse(id, 8, 5, out lower)) return false;
+            if (upper > 0xff || middle > 0xff || lower > 0xffff) return false;
 
             result = new RaidBossIconId(upper, middle, lower);
             return true;
@@ -780,6 +782,7 @@ namespace SolteRex
 
             uint lower;
             if (!StringParser.TryParse(id, 8, 5, out lower)) return false;
+            if (upper > 0xff || middle > 0xff || lower > 0xffff) return false;
 
             result = new RaidKeyLotteryGroupId(upper, middle, lower);
             return true;
@@ -968,6 +971,7 @@ namespace SolteRex
 
             uint lower;
             if (!StringParser.TryParse(id, 8, 5, out lower)) return false;
+            if (upper > 0xff || middle > 0xff || lower > 0xffff) return false;
 
             result = new RaidAchievementRewardId(upper, middle, lower);
             return true;
@@ -1156,6 +1160,7 @@ namespace SolteRex
 
             uint lower;
             if (!StringParser.TryParse(id, 8, 5, out lower)) return false;
+            if (upper > 0xff || middle > 0xff || lower > 0xffff) return false;
 
             result = new RaidRewardGroupId(upper, middle, lower);
             return true;
@@ -1344,6 +1349,7 @@ namespace SolteRex
 
             uint lower;
             if (!StringParser.TryParse(id, 8, 5, out lower)) return false;
+            if (upper > 0xff || middle > 0xff || lower > 0xffff) return false;
 
             result = new RaidDamageRewardId(upper, middle, lower);
             return true;
