@@ -100,6 +100,7 @@ namespace SolteRex
             if (!StringParser.TryParse(id, 4, 3, out middle)) return false;
             UInt32 lower;
             if (!StringParser.TryParse(id, 8, 5, out lower)) return false;
+            if (upper > 0xFF || middle > 0xFF || lower > 0xFFFF) return false;
 
             result = new SummonCategoryId(upper, middle, lower);
             return true;
