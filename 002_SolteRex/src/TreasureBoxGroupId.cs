@@ -303,9 +303,7 @@ namespace SolteRex { /// <summary>
             if (!StringParser.TryParse(id, 4, 3, out middle)) return false;
             uint lower;
             if (!StringParser.TryParse(id, 8, 5, out lower)) return false;
-
-            // The parsed parts go through the same masking as the constructor, so "999_000_00000"
-            // yields Upper 231 (999 & 0xff), not 999.
+            if (upper > 0xff || middle > 0xff || lower > 0xffff) return false;
             result = new TreasureBoxGroupId(upper, middle, lower);
             return true;
         }
