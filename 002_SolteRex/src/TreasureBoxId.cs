@@ -138,6 +138,7 @@ namespace SolteRex
 			if (!StringParser.TryParse(id, 4, 3, out middle)) { return false; }
 			UInt32 lower;
 			if (!StringParser.TryParse(id, 8, 5, out lower)) { return false; }
+			if (upper > 0xff || middle > 0xff || lower > 0xffff) { return false; }
 			result = new TreasureBoxId(upper, middle, lower);
 			return true;
 		}
