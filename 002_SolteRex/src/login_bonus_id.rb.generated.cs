@@ -179,6 +179,8 @@ namespace SolteRex
 			uint lower;
 			if (!StringParser.TryParse(id, 8, 5, out lower))
 				return false;
+			if (upper > 0xff || middle > 0xff || lower > 0xffff)
+				return false;
 	
 			result = new LoginBonusId(upper, middle, lower);
 			return true;
