@@ -189,6 +189,10 @@ namespace SolteRex
             {
                 return false;
             }
+            if (upper > 0xFF || middle > 0xFF || lower > 0xFFFF)
+            {
+                return false;
+            }
             result = new TeleportOutPointId(upper, middle, lower);
             return true;
         }
@@ -335,6 +339,10 @@ namespace SolteRex
             {
                 return false;
             }
+            if (upper > 0xFF || middle > 0xFF || lower > 0xFFFF)
+            {
+                return false;
+            }
             result = new TeleportInPointId(upper, middle, lower);
             return true;
         }
@@ -464,6 +472,10 @@ namespace SolteRex
             }
             UInt32 lower;
             if (!StringParser.TryParse(id, 8, 5, out lower))
+            {
+                return false;
+            }
+            if (upper > 0xFF || middle > 0xFF || lower > 0xFFFF)
             {
                 return false;
             }
@@ -777,6 +789,10 @@ namespace SolteRex
             {
                 return false;
             }
+            if (upper > 0xFF || middle > 0xFF || lower > 0xFFFF)
+            {
+                return false;
+            }
             result = new BattleUIWidgetId(upper, middle, lower);
             return true;
         }
@@ -906,6 +922,10 @@ namespace SolteRex
             }
             UInt32 lower;
             if (!StringParser.TryParse(id, 8, 5, out lower))
+            {
+                return false;
+            }
+            if (upper > 0xFF || middle > 0xFF || lower > 0xFFFF)
             {
                 return false;
             }
