@@ -1157,6 +1157,9 @@ namespace SolteRex {
 			if (!StringParser.TryParse(id, 8, 5, out lower)) {
 				return false;
 			}
+			if (upper > 0xFF || middle > 0xFF || lower > 0xFFFF) {
+				return false;
+			}
 			result = new GroupId(upper, middle, lower);
 			return true;
 		}
@@ -1336,6 +1339,9 @@ namespace SolteRex {
 				return false;
 			}
 			if (!StringParser.TryParse(id, 8, 5, out lower)) {
+				return false;
+			}
+			if (upper > 0xFF || middle > 0xFF || lower > 0xFFFF) {
 				return false;
 			}
 			result = new GroupsetId(upper, middle, lower);
