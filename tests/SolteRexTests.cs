@@ -31,6 +31,10 @@ public class SolteRexTests
 
 		// the array header announces two fields, only one follows
 		Assert.Throws<FormatException>(() => GmsvChangeItemLockStateRequest.Unpack(new byte[] { 0x92, 0x01 }));
+
+		// an id part too large for its field is refused, not masked; a short sheet name prints back as itself
+		Assert.False(GachaId.TryParse("300_000_00000", out _));
+		Assert.Equal("AB", MessageDataSheetName.Parse(new MessageDataSheetName("AB").ToString()).ToString());
 	}
 
 	// M2: CTcpClientMgr sends a message in the PacketHeader format and receives one via Update.
