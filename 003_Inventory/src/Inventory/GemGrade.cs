@@ -58,6 +58,11 @@ namespace Inventory
         /// <param name="selected">選択状態</param>
         private void OnSelect(bool selected)
         {
+            if (!selected)
+            {
+                return;
+            }
+
             // Deselects every GemGrade sibling under the same parent, skipping children without
             // the component such as the height dummies, so only one grade shows as selected.
             foreach (var trans in transform.parent.Cast<Transform>())
