@@ -153,7 +153,10 @@ namespace EvoFusion
             // The target is set before the source is cleared; clearing first would pass a null
             // item, which SetMaterials ignores, and the item would be lost.
             materialsItemSlots[toSlot].SetMaterials(materialsItemSlots[fromSlot].Slot.Item);
-            materialsItemSlots[fromSlot].RemoveMaterials();
+            if (fromSlot != toSlot)
+            {
+                materialsItemSlots[fromSlot].RemoveMaterials();
+            }
         }
 
         public void RemoveMaterials(uint materialsIndex)
