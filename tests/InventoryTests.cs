@@ -223,6 +223,8 @@ public class InventoryTests : EngineTest
 		Frames(() => { lock (Game.Accounts) return me.Gold == 35; });
 		Frames(() => bag.NowItemCount() == 0);
 		lock (Game.Accounts) Assert.Empty(me.Storage);
+		// The result and the player's status release the darkening.
+		Frames(() => MainScene.Instance.Darken.Count == 0);
 	}
 
 	// D10: the storage view loads the (empty) storage; a double-click on a bag item moves it in, and the layout
