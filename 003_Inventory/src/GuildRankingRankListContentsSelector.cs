@@ -26,6 +26,10 @@ public class GuildRankingRankListContentsSelector : GuildRankingRankListContents
         }
     }
 
+    void OnDestroy() {
+        CGmClCli.Instance.OnRecvGmsvGuildRankingRankers -= RecvGmsvGuildRankingRankers;
+    }
+
     public override IEnumerator Load(GuildRankingDataForClient rankingData) {
         // Once rankers have arrived, later loads return at once with the cached data.
         if (loadCompleted) {
