@@ -385,6 +385,10 @@ public class InventoryTests : EngineTest
 		lock (Game.Accounts) Assert.Equal(new[] { SubSlotPlace.First, SubSlotPlace.Second }, c.Sub.Keys.Where(k => k.Type == e_EquipType.Ring).Select(k => k.Place).OrderBy(p => p));
 		CGmClCli.Instance.sendGmsvCompleteUnlock(null);  // as the sub-equipment view sends it once the unlock animations end
 		Frames(() => { lock (Game.Accounts) return c.UnlockSeen.Count == 2; });
+		// With the First ring taken off, the free place is First again, though the Second stays held.
+		CGmClCli.Instance.sendGmsvRemoveSubEquipment(new GmsvRemoveSubEquipment { type = e_EquipType.Ring, place = SubSlotPlace.First, itemUID = items[0].m_uid });
+		Frames(() => own.SubEquipments.FindEquipment(items[0].m_uid) == null);
+		Assert.Equal(SubSlotPlace.First, own.SubEquipments.GetEmpty(e_EquipType.Ring));
 	}
 
 	// D3: a held helm dropped on the dress-up figure goes on by itself, at the slot of its equip type (the screen
