@@ -143,7 +143,7 @@ public class InventoryTests : EngineTest
 	}
 
 	// D4: the battle power shown comes from the worn items (10 a level, the stand-in's rule); trying on a bag item
-	// shows the power with it.
+	// shows the power with it. Closed and opened again, the panel shows the worn power, not the try-on.
 	[Fact]
 	public void D4_BattlePowerAndTryOn()
 	{
@@ -159,6 +159,13 @@ public class InventoryTests : EngineTest
 		lock (Game.Accounts) other = me.Items[1].m_uid;
 		sync.updateBattlePowerForTryEquip(COwnPlayerData.Instance.HavingItems.HavingItem.Single(i => i.UniqueId == other));
 		Frames(() => label.Text == "20");
+		sync.gameObject.SetActive(false);
+		sync.gameObject.SetActive(true);
+		sync.updateBattlePower();
+		var darken = (DarkenStack)typeof(SyncBattlePower).GetField("battlePowerDarken", Any).GetValue(sync);
+		Assert.Equal(1, darken.Count);
+		Frames(() => darken.Count == 0);
+		Assert.Equal("10", label.Text);
 	}
 
 	// The sale view on a page, over a bag table, with the items listed for sale.
