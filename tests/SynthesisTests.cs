@@ -338,7 +338,8 @@ public class SynthesisTests : EngineTest
 	}
 
 	// D12: the operate window's selling button opens the box sale, which asks the price of the held boxes (two, each
-	// holding the shipped helm, at its price) and sells them all; the operate window closes.
+	// holding the shipped helm, at its price) and sells them all; the operate window closes. A sale the server
+	// refuses (the boxes gone meanwhile) leaves both windows open.
 	[Fact]
 	public void D12_SellHeldTreasureBoxes()
 	{
@@ -352,6 +353,12 @@ public class SynthesisTests : EngineTest
 		Frames(() => scene.Darken.Count == 0);
 		var sale = scene.Anchor.GetComponentsInChildren<TreasureBoxSellingWindow>().Single(x => x.transform.parent == scene.Anchor.transform);
 		Assert.Equal(price.ToString(), ((UISysFontLabel)Get(sale, "TreasureBoxPrice")).Text);
+		lock (Game.Accounts) me.Boxes[Box] = 0;
+		Click((Component)Get(sale, "sellingButton"));
+		Frames(() => scene.Darken.Count == 0);
+		EngineHost.Frame();
+		Assert.True(sale != null && window != null);
+		lock (Game.Accounts) me.Boxes[Box] = 2;
 		Click((Component)Get(sale, "sellingButton"));
 		Frames(() => scene.Darken.Count == 0);
 		lock (Game.Accounts) Assert.Equal((0u, price), (me.Boxes[Box], me.Gold));
