@@ -161,16 +161,16 @@ public class FourCC : IComparable, IComparable<FourCC>, IEquatable<FourCC>
     }
 
     /// <summary>
-    /// Calls Equals on x, so a null left operand throws.
+    /// Two nulls are equal; a null and a code are not.
     /// </summary>
     public static bool operator ==(FourCC x, FourCC y)
     {
-        return x.Equals(y);
+        return ReferenceEquals(x, null) ? ReferenceEquals(y, null) : x.Equals(y);
     }
 
     public static bool operator !=(FourCC x, FourCC y)
     {
-        return !x.Equals(y);
+        return !(x == y);
     }
 
     public static bool operator <(FourCC x, FourCC y)
