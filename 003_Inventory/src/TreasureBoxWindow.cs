@@ -189,7 +189,7 @@ public sealed class TreasureBoxWindow : Window {
             Boolean isAnyUnchecked = havingTreasureBoxCache.havingTreasureBoxes.GetTreasureBoxesContainsConfirmed().Any(y =>
             {
                 var treasureBox = TreasureBoxDataLoader.Instance.Find(y.Key);
-                return categoryId == treasureBox.m_CategoryID && !y.Value.Item2;
+                return treasureBox != null && categoryId == treasureBox.m_CategoryID && !y.Value.Item2;
             });
             UInt32 iconId = TreasureBoxDataLoader.Instance.FindCategorySetting(categoryId).IconID;
             categoryButton.SetTreasureBoxIcon(new MulId(iconId), categoryId, isAnyUnchecked);
