@@ -560,7 +560,10 @@ public class RevivalWindow : MonoBehaviour
     private void closeWindow()
     {
         // Chatの表示位置調整
-        ChatSystem.AdjustPositions();
+        if (ChatSystem != null)
+        {
+            ChatSystem.AdjustPositions();
+        }
         // OnClose is called before Destroy, so listeners run while this object still exists. It is
         // raised both after a successful revival and after a return to town.
         OnClose();
