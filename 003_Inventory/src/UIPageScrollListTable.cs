@@ -72,6 +72,7 @@ public class UIPageScrollListTable : MonoBehaviour
         {
             if (value > 0) {
                 _maxPerPage = value;
+                _currentPage = Math.Min(_currentPage, MaxPage);
                 Refresh();
             }
         }
