@@ -674,11 +674,11 @@ public class COwnPlayer : CPlayer
 				CombinationAttackSrc combination = FindCombinationAttackSrcByWeapon();
 				// Go back to the first attack after the last step of the combo, or when the
 				// weapon's combo is shorter than the current step.
-				if (combination.SkillIds.Count() <= currentCombinationSeq)
+				if (combination != null && combination.SkillIds.Count() <= currentCombinationSeq)
 				{
 					currentCombinationSeq = 0;
 				}
-				SkillSrc skill = SkillSrcDataLoader.Instance.Find(combination.SkillIds[currentCombinationSeq]);
+				SkillSrc skill = combination != null ? SkillSrcDataLoader.Instance.Find(combination.SkillIds[currentCombinationSeq]) : null;
 				if (skill != null)
 				{
 					Push(skill);
