@@ -192,6 +192,9 @@ public class MulId : IComparable, IComparable<MulId>, IEquatable<MulId> {
         if(!StringParser.TryParse(id, 8, 5, out lower)) {
             return false;
         }
+        if(upper > 0xff || middle > 0xff || lower > 0xffff) {
+            return false;
+        }
         result = Concat(upper, middle, lower);
         return true;
     }
