@@ -143,7 +143,7 @@ public class InventoryTests : EngineTest
 	}
 
 	// D4: the battle power shown comes from the worn items (10 a level, the stand-in's rule); trying on a bag item
-	// shows the power with it.
+	// shows the power with it. Closed and opened again, the panel shows the worn power, not the try-on.
 	[Fact]
 	public void D4_BattlePowerAndTryOn()
 	{
@@ -159,6 +159,13 @@ public class InventoryTests : EngineTest
 		lock (Game.Accounts) other = me.Items[1].m_uid;
 		sync.updateBattlePowerForTryEquip(COwnPlayerData.Instance.HavingItems.HavingItem.Single(i => i.UniqueId == other));
 		Frames(() => label.Text == "20");
+		sync.gameObject.SetActive(false);
+		sync.gameObject.SetActive(true);
+		sync.updateBattlePower();
+		var darken = (DarkenStack)typeof(SyncBattlePower).GetField("battlePowerDarken", Any).GetValue(sync);
+		Assert.Equal(1, darken.Count);
+		Frames(() => darken.Count == 0);
+		Assert.Equal("10", label.Text);
 	}
 
 	// The sale view on a page, over a bag table, with the items listed for sale.
@@ -223,6 +230,8 @@ public class InventoryTests : EngineTest
 		Frames(() => { lock (Game.Accounts) return me.Gold == 35; });
 		Frames(() => bag.NowItemCount() == 0);
 		lock (Game.Accounts) Assert.Empty(me.Storage);
+		// The result and the player's status release the darkening.
+		Frames(() => MainScene.Instance.Darken.Count == 0);
 	}
 
 	// D10: the storage view loads the (empty) storage; a double-click on a bag item moves it in, and the layout
@@ -383,6 +392,10 @@ public class InventoryTests : EngineTest
 		lock (Game.Accounts) Assert.Equal(new[] { SubSlotPlace.First, SubSlotPlace.Second }, c.Sub.Keys.Where(k => k.Type == e_EquipType.Ring).Select(k => k.Place).OrderBy(p => p));
 		CGmClCli.Instance.sendGmsvCompleteUnlock(null);  // as the sub-equipment view sends it once the unlock animations end
 		Frames(() => { lock (Game.Accounts) return c.UnlockSeen.Count == 2; });
+		// With the First ring taken off, the free place is First again, though the Second stays held.
+		CGmClCli.Instance.sendGmsvRemoveSubEquipment(new GmsvRemoveSubEquipment { type = e_EquipType.Ring, place = SubSlotPlace.First, itemUID = items[0].m_uid });
+		Frames(() => own.SubEquipments.FindEquipment(items[0].m_uid) == null);
+		Assert.Equal(SubSlotPlace.First, own.SubEquipments.GetEmpty(e_EquipType.Ring));
 	}
 
 	// D3: a held helm dropped on the dress-up figure goes on by itself, at the slot of its equip type (the screen

@@ -34,7 +34,12 @@ namespace SolteRex {
 			if (TryCreateFourCCChar(x, out r[0]) && TryCreateFourCCChar(x >> 8, out r[1]) && TryCreateFourCCChar(x >> 16, out r[2]) && TryCreateFourCCChar(x >> 24, out r[3])) {
 				return new string(r);
 			} else {
-				return new string(r);
+				// Only the characters before the first rejected slot go into the text.
+				int n = 0;
+				while (n < 4 && ' ' <= r[n] && r[n] <= '\x7f') {
+					++n;
+				}
+				return new string(r, 0, n);
 			}
 		}
 
@@ -1152,6 +1157,9 @@ namespace SolteRex {
 			if (!StringParser.TryParse(id, 8, 5, out lower)) {
 				return false;
 			}
+			if (upper > 0xFF || middle > 0xFF || lower > 0xFFFF) {
+				return false;
+			}
 			result = new GroupId(upper, middle, lower);
 			return true;
 		}
@@ -1331,6 +1339,9 @@ namespace SolteRex {
 				return false;
 			}
 			if (!StringParser.TryParse(id, 8, 5, out lower)) {
+				return false;
+			}
+			if (upper > 0xFF || middle > 0xFF || lower > 0xFFFF) {
 				return false;
 			}
 			result = new GroupsetId(upper, middle, lower);

@@ -445,6 +445,11 @@ public class COwnPlayer : CPlayer
 		{
 			foreach (var entity in param.m_aItemSlotNo)
 			{
+				var existing = droppedItems.GetOrDefault(entity);
+				if (existing != null)
+				{
+					UnityEngine.Object.Destroy(existing.gameObject);
+				}
 				droppedItems.Remove(entity);
 			}
 		}
@@ -669,11 +674,11 @@ public class COwnPlayer : CPlayer
 				CombinationAttackSrc combination = FindCombinationAttackSrcByWeapon();
 				// Go back to the first attack after the last step of the combo, or when the
 				// weapon's combo is shorter than the current step.
-				if (combination.SkillIds.Count() <= currentCombinationSeq)
+				if (combination != null && combination.SkillIds.Count() <= currentCombinationSeq)
 				{
 					currentCombinationSeq = 0;
 				}
-				SkillSrc skill = SkillSrcDataLoader.Instance.Find(combination.SkillIds[currentCombinationSeq]);
+				SkillSrc skill = combination != null ? SkillSrcDataLoader.Instance.Find(combination.SkillIds[currentCombinationSeq]) : null;
 				if (skill != null)
 				{
 					Push(skill);
@@ -816,7 +821,7 @@ public class COwnPlayer : CPlayer
 			// Apply a predicted cool time right away, and keep the state it replaced so UseResult
 			// can restore it if the server rejects the skill.
 			SkillCoolTimeCondition replaced = SetCooltime(skill.Id, coolStart, coolStart.AddSeconds(skill.CoolTime), false);
-			self.coolTimeStatesOld[skill.Id] = replaced ?? new SkillCoolTimeCondition(skill.Id, coolStart, coolStart.AddSeconds(skill.CoolTime), false);
+			self.coolTimeStatesOld[skill.Id] = replaced ?? new SkillCoolTimeCondition(skill.Id, coolStart, coolStart, false);
 		}
 
 		private Vector3 CalcAttackDirection()
