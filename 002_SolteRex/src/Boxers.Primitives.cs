@@ -3,7 +3,7 @@ using System.Linq;
 namespace SolteRex
 {
 	/// <summary>
-	/// Boxers of the primitives, in the pattern of Box_short/Box_sbyte/Box_string (Boxers.115.cs): a
+	/// Boxers of the primitives, in the pattern of Box_short/Box_sbyte/Box_string (Boxers.AuthServer.cs): a
 	/// scalar boxes as itself, an array as object[]; Unbox reads one value or one array of values.
 	/// </summary>
 	public static partial class Boxers

@@ -1,5 +1,5 @@
 // Equipment, storage and sale messages and records. Fields are in wire order: the order of each type's Box/Unbox
-// (Boxers.25.cs, Boxers.61.cs, Boxers.62.cs, Boxers.63.cs).
+// (Boxers.RewardsAndBag.cs, Boxers.CharacterStorage.cs, Boxers.AnnouncementAndSubEquip.cs, Boxers.SubEquipment.cs).
 namespace SolteRex
 {
 	public class EquipmentLocation

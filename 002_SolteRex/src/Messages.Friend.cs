@@ -1,5 +1,5 @@
 // Friend and relation messages and records. Fields are in wire order: the order of each type's Box/Unbox
-// (Boxers.2.3.cs, Boxers.3.3.cs, Boxers.4.3.cs, Boxers.5.3.cs, Boxers.6.3.cs, Boxers.7.3.cs, Boxers.8.3.cs, Boxers.9.3.cs, Boxers.10.3.cs, Boxers.11.3.cs, Boxers.59.cs).
+// (Boxers.FriendRegistrationRequest.cs, Boxers.FriendRegistrationResult.cs, Boxers.RemoveFriendRequest.cs, Boxers.RemoveFriendRequestResult.cs, Boxers.RequestRelations.cs, Boxers.SyncRelations.cs, Boxers.RequestFriendRequestList.cs, Boxers.FriendRequestList.cs, Boxers.RequestFriendList.cs, Boxers.FriendList.cs, Boxers.Friends.cs).
 namespace SolteRex
 {
 	public class Friend

@@ -1,5 +1,5 @@
 // Guild messages and records. Fields are in wire order: the order of each type's Box/Unbox
-// (Boxers.62.cs, Boxers.93.cs, Boxers.94.cs, Boxers.95.cs).
+// (Boxers.AnnouncementAndSubEquip.cs, Boxers.GuildInfo.cs, Boxers.GuildSearchAndApply.cs, Boxers.GuildMembers.cs).
 namespace SolteRex
 {
 	public class GmsvApplyGuildRequest

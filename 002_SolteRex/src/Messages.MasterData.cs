@@ -1,5 +1,5 @@
 // Master-data records (t_*). Fields are in wire order: the order of each type's Box/Unbox
-// (Boxers.12.3.cs, Boxers.13.2.cs, Boxers.16.cs, Boxers.26.cs, Boxers.27.cs, Boxers.28.cs, Boxers.29.cs, Boxers.30.cs, Boxers.31.cs, Boxers.32.cs).
+// (Boxers.GuideData.cs, Boxers.GuideDataList.cs, Boxers.EffectData.cs, Boxers.StatusTables.cs, Boxers.SkillSrcData.cs, Boxers.SkillTree.cs, Boxers.MapObjects.cs, Boxers.MapPoints.cs, Boxers.MissionMessageSound.cs, Boxers.WindowAndQuestData.cs).
 namespace SolteRex
 {
 	public class t_AllocatableRectObject

@@ -1,5 +1,5 @@
 // Other game-server messages and records. Fields are in wire order: the order of each type's Box/Unbox
-// (Boxers.14.2.cs, Boxers.29.cs, Boxers.31.cs, Boxers.59.cs, Boxers.61.cs, Boxers.62.cs, Boxers.91.cs, Boxers.92.cs, Boxers.93.cs, Boxers.94.cs, Boxers.102.cs, Boxers.103.cs, Boxers.104.cs, Boxers.105.cs).
+// (Boxers.ToBeFoundInvitationCodeRequest.cs, Boxers.MapObjects.cs, Boxers.MissionMessageSound.cs, Boxers.Friends.cs, Boxers.CharacterStorage.cs, Boxers.AnnouncementAndSubEquip.cs, Boxers.ReturnToTownAndMessages.cs, Boxers.SkillLearning.cs, Boxers.GuildInfo.cs, Boxers.GuildSearchAndApply.cs, Boxers.PvPMatch.cs, Boxers.PrologueAndBirthday.cs, Boxers.StagingAndBattlePower.cs, Boxers.PvPWatchAndAnarchy.cs).
 namespace SolteRex
 {
 	public class AnnouncementSchedule

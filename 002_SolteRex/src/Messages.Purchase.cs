@@ -1,5 +1,5 @@
 // Purchase-server messages. Fields are in wire order: the order of each type's Box/Unbox
-// (_generated.cs).
+// (Boxers.Purchase.cs).
 namespace SolteRex
 {
 	public class PurchaseChargeVLPoint

@@ -1,5 +1,5 @@
 // PvP messages. Fields are in wire order: the order of each type's Box/Unbox
-// (Boxers.59.cs, Boxers.62.cs, Boxers.101.cs, Boxers.102.cs, Boxers.105.cs).
+// (Boxers.Friends.cs, Boxers.AnnouncementAndSubEquip.cs, Boxers.DebugAndPvPBegin.cs, Boxers.PvPMatch.cs, Boxers.PvPWatchAndAnarchy.cs).
 namespace SolteRex
 {
 	public class GmsvEnterToPvPLobby

@@ -1,5 +1,5 @@
 // Skill-learning messages and records. Fields are in wire order: the order of each type's Box/Unbox
-// (Boxers.28.cs, Boxers.92.cs, Boxers.93.cs).
+// (Boxers.SkillTree.cs, Boxers.SkillLearning.cs, Boxers.GuildInfo.cs).
 namespace SolteRex
 {
 	public class GmsvAssignSkillSlotRequest
