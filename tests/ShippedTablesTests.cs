@@ -1319,7 +1319,7 @@ public static partial class ShippedTables
 		{ ("CODE", 10, 5, 4), "ゲームスタート" },
 		{ ("CODE", 10, 6, 0), "登録済み" },
 		{ ("CODE", 10, 6, 1), "招待コードはすでに登録されています。" },
-		// The return-to-town buttons (MainScene.2 for PvP, RevivalWindow), the result window's and the dungeon leader's notices, the name length (CharaCreateScene).
+		// The return-to-town buttons (MainScene.Awake for PvP, RevivalWindow), the result window's and the dungeon leader's notices, the name length (CharaCreateScene).
 		{ ("WNDW", 0, 0, 4), "はい" },
 		{ ("WNDW", 0, 0, 5), "いいえ" },
 		{ ("SYSM", 50, 0, 13), "町に戻りますか？" },
