@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using __ = System.Object;
 
 
 namespace SolteRex {
@@ -10,7 +9,7 @@ namespace SolteRex {
 		/// array. This must stay identical to Box_CQuestDataHeaderCli so that both entry points
 		/// produce the same layout.
 		/// </summary>
-		public static __ Box(CQuestDataHeaderCli x) {
+		public static object Box(CQuestDataHeaderCli x) {
 			return new object[]{
 				Box_uint(x.magicNo) , 
 				Box_CQuestDataCli(x.questData) , 
@@ -22,7 +21,7 @@ namespace SolteRex {
 		/// length equals input length, an empty input gives an empty array, and a null array throws
 		/// ArgumentNullException from Select.
 		/// </summary>
-		public static __ Box(CQuestDataHeaderCli[] x) {
+		public static object Box(CQuestDataHeaderCli[] x) {
 			return x.Select(y =>
 			Box_CQuestDataHeaderCli(y)
 			).ToArray();
@@ -32,14 +31,14 @@ namespace SolteRex {
 		/// Same body as Box(CQuestDataHeaderCli). Callers that name the type explicitly go through
 		/// this form, so any layout change has to be made in both places.
 		/// </summary>
-		public static __ Box_CQuestDataHeaderCli(CQuestDataHeaderCli x) {
+		public static object Box_CQuestDataHeaderCli(CQuestDataHeaderCli x) {
 			return new object[]{
 				Box_uint(x.magicNo) , 
 				Box_CQuestDataCli(x.questData) , 
 			};
 		}
 
-		public static __ Box_CQuestDataHeaderCli(CQuestDataHeaderCli[] x) {
+		public static object Box_CQuestDataHeaderCli(CQuestDataHeaderCli[] x) {
 			return x.Select(y =>
 			Box_CQuestDataHeaderCli(y)
 			).ToArray();
@@ -104,7 +103,7 @@ namespace SolteRex {
 		/// reordering or inserting a field here must be mirrored in both QuestBasicData Unbox
 		/// methods.
 		/// </summary>
-		public static __ Box(QuestBasicData x) {
+		public static object Box(QuestBasicData x) {
 			return new object[]{
 				Box_uint(x.rewardMoney) , 
 				Box_t_Commodity(x.rewardCommodity) , 
@@ -113,13 +112,13 @@ namespace SolteRex {
 			};
 		}
 
-		public static __ Box(QuestBasicData[] x) {
+		public static object Box(QuestBasicData[] x) {
 			return x.Select(y =>
 			Box_QuestBasicData(y)
 			).ToArray();
 		}
 
-		public static __ Box_QuestBasicData(QuestBasicData x) {
+		public static object Box_QuestBasicData(QuestBasicData x) {
 			return new object[]{
 				Box_uint(x.rewardMoney) , 
 				Box_t_Commodity(x.rewardCommodity) , 
@@ -128,7 +127,7 @@ namespace SolteRex {
 			};
 		}
 
-		public static __ Box_QuestBasicData(QuestBasicData[] x) {
+		public static object Box_QuestBasicData(QuestBasicData[] x) {
 			return x.Select(y =>
 			Box_QuestBasicData(y)
 			).ToArray();
@@ -171,23 +170,23 @@ namespace SolteRex {
 		/// A fieldless request boxes to a zero-length array rather than null. The decoder still
 		/// gets an array to unbox, and an array of n such requests becomes n empty arrays.
 		/// </summary>
-		public static __ Box(GmsvAcceptableQuestListRequest x) {
+		public static object Box(GmsvAcceptableQuestListRequest x) {
 			return new object[]{
 			};
 		}
 
-		public static __ Box(GmsvAcceptableQuestListRequest[] x) {
+		public static object Box(GmsvAcceptableQuestListRequest[] x) {
 			return x.Select(y =>
 			Box_GmsvAcceptableQuestListRequest(y)
 			).ToArray();
 		}
 
-		public static __ Box_GmsvAcceptableQuestListRequest(GmsvAcceptableQuestListRequest x) {
+		public static object Box_GmsvAcceptableQuestListRequest(GmsvAcceptableQuestListRequest x) {
 			return new object[]{
 			};
 		}
 
-		public static __ Box_GmsvAcceptableQuestListRequest(GmsvAcceptableQuestListRequest[] x) {
+		public static object Box_GmsvAcceptableQuestListRequest(GmsvAcceptableQuestListRequest[] x) {
 			return x.Select(y =>
 			Box_GmsvAcceptableQuestListRequest(y)
 			).ToArray();
@@ -230,25 +229,25 @@ namespace SolteRex {
 		/// Boxes to a one-element array wrapping the boxed list. Even a single-field message keeps
 		/// the outer array, so the decoder can still index es[0].
 		/// </summary>
-		public static __ Box(GmsvAcceptableQuestListReply x) {
+		public static object Box(GmsvAcceptableQuestListReply x) {
 			return new object[]{
 				Box_QuestBasicData(x.acceptableQuestNoList) , 
 			};
 		}
 
-		public static __ Box(GmsvAcceptableQuestListReply[] x) {
+		public static object Box(GmsvAcceptableQuestListReply[] x) {
 			return x.Select(y =>
 			Box_GmsvAcceptableQuestListReply(y)
 			).ToArray();
 		}
 
-		public static __ Box_GmsvAcceptableQuestListReply(GmsvAcceptableQuestListReply x) {
+		public static object Box_GmsvAcceptableQuestListReply(GmsvAcceptableQuestListReply x) {
 			return new object[]{
 				Box_QuestBasicData(x.acceptableQuestNoList) , 
 			};
 		}
 
-		public static __ Box_GmsvAcceptableQuestListReply(GmsvAcceptableQuestListReply[] x) {
+		public static object Box_GmsvAcceptableQuestListReply(GmsvAcceptableQuestListReply[] x) {
 			return x.Select(y =>
 			Box_GmsvAcceptableQuestListReply(y)
 			).ToArray();
@@ -294,27 +293,27 @@ namespace SolteRex {
 		/// Writes currentStep at 0 and conditionCount at 1, matching the order in which both
 		/// CurrentQuestCondition Unbox methods read them.
 		/// </summary>
-		public static __ Box(CurrentQuestCondition x) {
+		public static object Box(CurrentQuestCondition x) {
 			return new object[]{
 				Box_QuestStep(x.currentStep) , 
 				Box_ushort(x.conditionCount) , 
 			};
 		}
 
-		public static __ Box(CurrentQuestCondition[] x) {
+		public static object Box(CurrentQuestCondition[] x) {
 			return x.Select(y =>
 			Box_CurrentQuestCondition(y)
 			).ToArray();
 		}
 
-		public static __ Box_CurrentQuestCondition(CurrentQuestCondition x) {
+		public static object Box_CurrentQuestCondition(CurrentQuestCondition x) {
 			return new object[]{
 				Box_QuestStep(x.currentStep) , 
 				Box_ushort(x.conditionCount) , 
 			};
 		}
 
-		public static __ Box_CurrentQuestCondition(CurrentQuestCondition[] x) {
+		public static object Box_CurrentQuestCondition(CurrentQuestCondition[] x) {
 			return x.Select(y =>
 			Box_CurrentQuestCondition(y)
 			).ToArray();
@@ -367,7 +366,7 @@ namespace SolteRex {
 		/// itself the four-element QuestBasicData array, element 1 is the state, and element 2 is
 		/// the two-element condition array.
 		/// </summary>
-		public static __ Box(AcceptedQuestInfo x) {
+		public static object Box(AcceptedQuestInfo x) {
 			return new object[]{
 				Box_QuestBasicData(x.data) , 
 				Box_QuestState(x.questState) , 
@@ -375,13 +374,13 @@ namespace SolteRex {
 			};
 		}
 
-		public static __ Box(AcceptedQuestInfo[] x) {
+		public static object Box(AcceptedQuestInfo[] x) {
 			return x.Select(y =>
 			Box_AcceptedQuestInfo(y)
 			).ToArray();
 		}
 
-		public static __ Box_AcceptedQuestInfo(AcceptedQuestInfo x) {
+		public static object Box_AcceptedQuestInfo(AcceptedQuestInfo x) {
 			return new object[]{
 				Box_QuestBasicData(x.data) , 
 				Box_QuestState(x.questState) , 
@@ -389,7 +388,7 @@ namespace SolteRex {
 			};
 		}
 
-		public static __ Box_AcceptedQuestInfo(AcceptedQuestInfo[] x) {
+		public static object Box_AcceptedQuestInfo(AcceptedQuestInfo[] x) {
 			return x.Select(y =>
 			Box_AcceptedQuestInfo(y)
 			).ToArray();
@@ -423,23 +422,23 @@ namespace SolteRex {
 		}
 
 
-		public static __ Box(GmsvAcceptableQuestListRequestForCache x) {
+		public static object Box(GmsvAcceptableQuestListRequestForCache x) {
 			return new object[]{
 			};
 		}
 
-		public static __ Box(GmsvAcceptableQuestListRequestForCache[] x) {
+		public static object Box(GmsvAcceptableQuestListRequestForCache[] x) {
 			return x.Select(y =>
 			Box_GmsvAcceptableQuestListRequestForCache(y)
 			).ToArray();
 		}
 
-		public static __ Box_GmsvAcceptableQuestListRequestForCache(GmsvAcceptableQuestListRequestForCache x) {
+		public static object Box_GmsvAcceptableQuestListRequestForCache(GmsvAcceptableQuestListRequestForCache x) {
 			return new object[]{
 			};
 		}
 
-		public static __ Box_GmsvAcceptableQuestListRequestForCache(GmsvAcceptableQuestListRequestForCache[] x) {
+		public static object Box_GmsvAcceptableQuestListRequestForCache(GmsvAcceptableQuestListRequestForCache[] x) {
 			return x.Select(y =>
 			Box_GmsvAcceptableQuestListRequestForCache(y)
 			).ToArray();
@@ -480,25 +479,25 @@ namespace SolteRex {
 		}
 
 
-		public static __ Box(GmsvAcceptableQuestListForCache x) {
+		public static object Box(GmsvAcceptableQuestListForCache x) {
 			return new object[]{
 				Box_QuestBasicData(x.acceptableQuestNoList) , 
 			};
 		}
 
-		public static __ Box(GmsvAcceptableQuestListForCache[] x) {
+		public static object Box(GmsvAcceptableQuestListForCache[] x) {
 			return x.Select(y =>
 			Box_GmsvAcceptableQuestListForCache(y)
 			).ToArray();
 		}
 
-		public static __ Box_GmsvAcceptableQuestListForCache(GmsvAcceptableQuestListForCache x) {
+		public static object Box_GmsvAcceptableQuestListForCache(GmsvAcceptableQuestListForCache x) {
 			return new object[]{
 				Box_QuestBasicData(x.acceptableQuestNoList) , 
 			};
 		}
 
-		public static __ Box_GmsvAcceptableQuestListForCache(GmsvAcceptableQuestListForCache[] x) {
+		public static object Box_GmsvAcceptableQuestListForCache(GmsvAcceptableQuestListForCache[] x) {
 			return x.Select(y =>
 			Box_GmsvAcceptableQuestListForCache(y)
 			).ToArray();
@@ -532,23 +531,23 @@ namespace SolteRex {
 		}
 
 
-		public static __ Box(GmsvAcceptedQuestListRequest x) {
+		public static object Box(GmsvAcceptedQuestListRequest x) {
 			return new object[]{
 			};
 		}
 
-		public static __ Box(GmsvAcceptedQuestListRequest[] x) {
+		public static object Box(GmsvAcceptedQuestListRequest[] x) {
 			return x.Select(y =>
 			Box_GmsvAcceptedQuestListRequest(y)
 			).ToArray();
 		}
 
-		public static __ Box_GmsvAcceptedQuestListRequest(GmsvAcceptedQuestListRequest x) {
+		public static object Box_GmsvAcceptedQuestListRequest(GmsvAcceptedQuestListRequest x) {
 			return new object[]{
 			};
 		}
 
-		public static __ Box_GmsvAcceptedQuestListRequest(GmsvAcceptedQuestListRequest[] x) {
+		public static object Box_GmsvAcceptedQuestListRequest(GmsvAcceptedQuestListRequest[] x) {
 			return x.Select(y =>
 			Box_GmsvAcceptedQuestListRequest(y)
 			).ToArray();
@@ -588,25 +587,25 @@ namespace SolteRex {
 		}
 
 
-		public static __ Box(GmsvAcceptedQuestList x) {
+		public static object Box(GmsvAcceptedQuestList x) {
 			return new object[]{
 				Box_QuestBasicData(x.AcceptedQuestList) , 
 			};
 		}
 
-		public static __ Box(GmsvAcceptedQuestList[] x) {
+		public static object Box(GmsvAcceptedQuestList[] x) {
 			return x.Select(y =>
 			Box_GmsvAcceptedQuestList(y)
 			).ToArray();
 		}
 
-		public static __ Box_GmsvAcceptedQuestList(GmsvAcceptedQuestList x) {
+		public static object Box_GmsvAcceptedQuestList(GmsvAcceptedQuestList x) {
 			return new object[]{
 				Box_QuestBasicData(x.AcceptedQuestList) , 
 			};
 		}
 
-		public static __ Box_GmsvAcceptedQuestList(GmsvAcceptedQuestList[] x) {
+		public static object Box_GmsvAcceptedQuestList(GmsvAcceptedQuestList[] x) {
 			return x.Select(y =>
 			Box_GmsvAcceptedQuestList(y)
 			).ToArray();
@@ -640,23 +639,23 @@ namespace SolteRex {
 		}
 
 
-		public static __ Box(GmsvAcceptedQuestListRequestForCache x) {
+		public static object Box(GmsvAcceptedQuestListRequestForCache x) {
 			return new object[]{
 			};
 		}
 
-		public static __ Box(GmsvAcceptedQuestListRequestForCache[] x) {
+		public static object Box(GmsvAcceptedQuestListRequestForCache[] x) {
 			return x.Select(y =>
 			Box_GmsvAcceptedQuestListRequestForCache(y)
 			).ToArray();
 		}
 
-		public static __ Box_GmsvAcceptedQuestListRequestForCache(GmsvAcceptedQuestListRequestForCache x) {
+		public static object Box_GmsvAcceptedQuestListRequestForCache(GmsvAcceptedQuestListRequestForCache x) {
 			return new object[]{
 			};
 		}
 
-		public static __ Box_GmsvAcceptedQuestListRequestForCache(GmsvAcceptedQuestListRequestForCache[] x) {
+		public static object Box_GmsvAcceptedQuestListRequestForCache(GmsvAcceptedQuestListRequestForCache[] x) {
 			return x.Select(y =>
 			Box_GmsvAcceptedQuestListRequestForCache(y)
 			).ToArray();
@@ -696,25 +695,25 @@ namespace SolteRex {
 		}
 
 
-		public static __ Box(GmsvAcceptedQuestForCache x) {
+		public static object Box(GmsvAcceptedQuestForCache x) {
 			return new object[]{
 				Box_AcceptedQuestInfo(x.acceptedQuestInfo) , 
 			};
 		}
 
-		public static __ Box(GmsvAcceptedQuestForCache[] x) {
+		public static object Box(GmsvAcceptedQuestForCache[] x) {
 			return x.Select(y =>
 			Box_GmsvAcceptedQuestForCache(y)
 			).ToArray();
 		}
 
-		public static __ Box_GmsvAcceptedQuestForCache(GmsvAcceptedQuestForCache x) {
+		public static object Box_GmsvAcceptedQuestForCache(GmsvAcceptedQuestForCache x) {
 			return new object[]{
 				Box_AcceptedQuestInfo(x.acceptedQuestInfo) , 
 			};
 		}
 
-		public static __ Box_GmsvAcceptedQuestForCache(GmsvAcceptedQuestForCache[] x) {
+		public static object Box_GmsvAcceptedQuestForCache(GmsvAcceptedQuestForCache[] x) {
 			return x.Select(y =>
 			Box_GmsvAcceptedQuestForCache(y)
 			).ToArray();
@@ -754,13 +753,13 @@ namespace SolteRex {
 		}
 
 
-		public static __ Box(GmsvAcceptedQuestListForCache x) {
+		public static object Box(GmsvAcceptedQuestListForCache x) {
 			return new object[]{
 				Box_QuestBasicData(x.AcceptedQuestList) , 
 			};
 		}
 
-		public static __ Box(GmsvAcceptedQuestListForCache[] x) {
+		public static object Box(GmsvAcceptedQuestListForCache[] x) {
 			return x.Select(y =>
 			Box_GmsvAcceptedQuestListForCache(y)
 			).ToArray();
@@ -769,7 +768,7 @@ namespace SolteRex {
 		/// <summary>
 		/// Must match Box(GmsvAcceptedQuestListForCache): one element, the boxed AcceptedQuestList.
 		/// </summary>
-		public static __ Box_GmsvAcceptedQuestListForCache(GmsvAcceptedQuestListForCache x) {
+		public static object Box_GmsvAcceptedQuestListForCache(GmsvAcceptedQuestListForCache x) {
 			return new object[]{
 				Box_QuestBasicData(x.AcceptedQuestList) , 
 			};
