@@ -1,11 +1,3 @@
-using C = System.Collections.Generic;
-using D = System.Diagnostics;
-using P = System.Net.Sockets.Socket;
-using U = System.Text.UTF8Encoding;
-using S = System.String;
-using F = System.Single;
-using O = System.Object;
-using N = System.Collections.Concurrent.ConcurrentQueue<System.ArraySegment<byte>>;
 using System;
 
 namespace SolteRex
@@ -13,7 +5,7 @@ namespace SolteRex
     // ------------------------------------------------------------------------
     // GmsvCSProtocol
     // ------------------------------------------------------------------------
-    public class GmsvInquireCostToExpandStorageRequest : O
+    public class GmsvInquireCostToExpandStorageRequest : object
     {
         /// <summary>
         /// Carries no fields, so there is nothing to reset; the packed form depends only on what
@@ -31,7 +23,7 @@ namespace SolteRex
     /// Reply to the cost inquiry; it carries the points the player can spend and the points an
     /// expansion needs.
     /// </summary>
-    public class GmsvInquireCostToExpandStorageResult : O
+    public class GmsvInquireCostToExpandStorageResult : object
     {
         public VLPoint usablePoint = new VLPoint();
         public VLPoint requirePoint = new VLPoint();
@@ -47,13 +39,13 @@ namespace SolteRex
         public byte[] Pack() { return MsgPackEncoder.Encode(Boxers.Box_GmsvInquireCostToExpandStorageResult(this)); }
         public static GmsvInquireCostToExpandStorageResult Unpack(byte[] bin) { GmsvInquireCostToExpandStorageResult _; Boxers.Unbox_GmsvInquireCostToExpandStorageResult(out _, MsgPackDecoder.Decode(bin)); return _; }
     }
-    public class GmsvExpandStorageCapacityRequest : O
+    public class GmsvExpandStorageCapacityRequest : object
     {
         public void clear() { }
         public byte[] Pack() { return MsgPackEncoder.Encode(Boxers.Box_GmsvExpandStorageCapacityRequest(this)); }
         public static GmsvExpandStorageCapacityRequest Unpack(byte[] bin) { GmsvExpandStorageCapacityRequest _; Boxers.Unbox_GmsvExpandStorageCapacityRequest(out _, MsgPackDecoder.Decode(bin)); return _; }
     }
-    public class GmsvExpandStorageCapacityResult : O
+    public class GmsvExpandStorageCapacityResult : object
     {
         public ExpandStorageCapacityState state;
         public UInt32 capacity;
@@ -67,7 +59,7 @@ namespace SolteRex
         public byte[] Pack() { return MsgPackEncoder.Encode(Boxers.Box_GmsvExpandStorageCapacityResult(this)); }
         public static GmsvExpandStorageCapacityResult Unpack(byte[] bin) { GmsvExpandStorageCapacityResult _; Boxers.Unbox_GmsvExpandStorageCapacityResult(out _, MsgPackDecoder.Decode(bin)); return _; }
     }
-    public class GmsvSellInStorageItemsRequest : O
+    public class GmsvSellInStorageItemsRequest : object
     {
         /// <summary>
         /// Starts as an empty array, not null, so packing a fresh or cleared request sends a valid
@@ -78,7 +70,7 @@ namespace SolteRex
         public byte[] Pack() { return MsgPackEncoder.Encode(Boxers.Box_GmsvSellInStorageItemsRequest(this)); }
         public static GmsvSellInStorageItemsRequest Unpack(byte[] bin) { GmsvSellInStorageItemsRequest _; Boxers.Unbox_GmsvSellInStorageItemsRequest(out _, MsgPackDecoder.Decode(bin)); return _; }
     }
-    public class GmsvSellInStorageItemsResult : O
+    public class GmsvSellInStorageItemsResult : object
     {
         public bool success;
         /// <summary>
