@@ -1,24 +1,5 @@
 using System;
 
-using t_Slot = System.Int32;
-using t_GldData = System.Int32;
-using t_SldData = System.Int32;
-using t_Time = System.Int32;
-using t_WidHash = System.UInt64;
-using t_RandomReward = System.UInt32;
-using t_CrestLevel = System.Int16;
-using t_MaxPeopleNum = System.Int16;
-using t_WidthPosition = System.UInt32;
-using t_HightPosition = System.UInt32;
-using t_DepthPosition = System.UInt32;
-using t_ChallegeLevel = System.UInt32;
-using t_ChallengePoint = System.UInt32;
-using t_MasterHash = System.UInt32;
-using t_Shopstate = System.UInt32;
-using t_RaidBossStat = System.UInt32;
-using t_fsize = System.Int32;
-using t_GuildBbsKind = System.UInt16;
-using t_PlayerKind = System.Int32;
 
 namespace SolteRex
 {
