@@ -1,6 +1,5 @@
 using System;
 
-using MagicCircleId = System.UInt32;
 
 namespace SolteRex
 {
