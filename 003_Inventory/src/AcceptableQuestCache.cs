@@ -5,7 +5,6 @@ using UnityEngine;
 using SolteRex;
 using System;
 using Aiming.IteratorTasks;
-using Iteration = Aiming.IteratorTasks.Task;
 
 /// <summary>
 /// Global singleton holding quests the player can accept, kept in step with server replies.
