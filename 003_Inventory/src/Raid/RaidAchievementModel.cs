@@ -13,7 +13,7 @@ namespace Raid
 		/// <summary>
 		/// Subscribers of RefreshEvent, called after each reward state change.
 		/// </summary>
-		private Action<RaidAchievementModel> dts;
+		private Action<RaidAchievementModel> refreshEvent;
 
 		public RaidAchievementModel(RaidAchievement achievement, RaidAchievementRewardState state)
 		{
@@ -25,11 +25,11 @@ namespace Raid
 		{
 			add
 			{
-				this.dts += value;
+				this.refreshEvent += value;
 			}
 			remove
 			{
-				this.dts -= value;
+				this.refreshEvent -= value;
 			}
 		}
 		public RaidAchievement Achievement
@@ -48,9 +48,9 @@ namespace Raid
 		public void SetRewardState(RaidAchievementRewardState state)
 		{
 			this.rewardState = state;
-			if (this.dts != null)
+			if (this.refreshEvent != null)
 			{
-				this.dts(this);
+				this.refreshEvent(this);
 			}
 		}
 	}
