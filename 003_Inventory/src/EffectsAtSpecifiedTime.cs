@@ -102,8 +102,8 @@ public class EffectsAtSpecifiedTime
     Dictionary<EffectId, SortedDurationList> notStartedEffects = new Dictionary<EffectId, SortedDurationList> ();
     Dictionary<EffectId, SortedDurationList> startedEffects = new Dictionary<EffectId, SortedDurationList> ();
 
-    public List<EffectId> temp1 = new List<EffectId> (32);
-    public List<EffectId> temp2 = new List<EffectId> (32);
+    public List<EffectId> finishedIds = new List<EffectId> (32);
+    public List<EffectId> switchingIds = new List<EffectId> (32);
 
     public void ShowEffects (CChar ch)
     {
@@ -112,58 +112,58 @@ public class EffectsAtSpecifiedTime
 
         // Remove the end effects and refresh the end time of the valid effects
         if (startedEffects.Count > 0) {
-            temp1.Clear ();
-            temp2.Clear ();
+            finishedIds.Clear ();
+            switchingIds.Clear ();
             // Finished effects are stopped and dropped. Effects in a gap between spans are stopped
             // and moved back to notStartedEffects to wait for their next span.
             foreach (var e in this.startedEffects) {
                 if (e.Value.CheckFinished (now)) {
-                    temp1.Add (e.Key);
+                    finishedIds.Add (e.Key);
                     continue;
                 }
 
                 if (!e.Value.CheckValid (now)) {
-                    temp2.Add (e.Key);
+                    switchingIds.Add (e.Key);
                 }
             }
-            if (temp1.Count > 0 || temp2.Count > 0) {
-                ch.StopEffectsAtSpecifiedTime (temp1.Concat (temp2));
+            if (finishedIds.Count > 0 || switchingIds.Count > 0) {
+                ch.StopEffectsAtSpecifiedTime (finishedIds.Concat (switchingIds));
             }
 
-            for (int i = 0; i < temp1.Count; i++) {
-                startedEffects.Remove (temp1 [i]);
+            for (int i = 0; i < finishedIds.Count; i++) {
+                startedEffects.Remove (finishedIds [i]);
             }
-            for (int i = 0; i < temp2.Count; i++) {
-                notStartedEffects [temp2 [i]] = startedEffects [temp2 [i]];
-                startedEffects.Remove (temp2 [i]);
+            for (int i = 0; i < switchingIds.Count; i++) {
+                notStartedEffects [switchingIds [i]] = startedEffects [switchingIds [i]];
+                startedEffects.Remove (switchingIds [i]);
             }
         }
 
         // Remove the end effects and add valid effects
         if (notStartedEffects.Count > 0) {
-            temp1.Clear ();
-            temp2.Clear ();
+            finishedIds.Clear ();
+            switchingIds.Clear ();
             foreach (var e in notStartedEffects) {
                 if (e.Value.CheckFinished (now)) {
-                    temp1.Add (e.Key);
+                    finishedIds.Add (e.Key);
                     continue;
                 }
                 if (e.Value.CheckValid (now)) {
-                    temp2.Add (e.Key);
+                    switchingIds.Add (e.Key);
                 }
             }
 
             // The effect is stopped before the tables are changed, so the lists are read while
             // they still match the maps.
-            if (temp2.Count > 0) {
-                ch.ShowEffectsAtSpecifiedTime (temp2);
+            if (switchingIds.Count > 0) {
+                ch.ShowEffectsAtSpecifiedTime (switchingIds);
             }
-            for (int i = 0; i < temp1.Count; i++) {
-                notStartedEffects.Remove (temp1 [i]);
+            for (int i = 0; i < finishedIds.Count; i++) {
+                notStartedEffects.Remove (finishedIds [i]);
             }
-            for (int i = 0; i < temp2.Count; i++) {
-                startedEffects [temp2 [i]] = notStartedEffects [temp2 [i]];
-                notStartedEffects.Remove (temp2 [i]);
+            for (int i = 0; i < switchingIds.Count; i++) {
+                startedEffects [switchingIds [i]] = notStartedEffects [switchingIds [i]];
+                notStartedEffects.Remove (switchingIds [i]);
             }
         }
     }
