@@ -885,13 +885,13 @@ public class InventoryWindow : Window
 			if (drsn_slot.Item == null)
 				return;
 			
-			var rtn = CGmClCli.Instance;
-			if (rtn == null)
+			var client = CGmClCli.Instance;
+			if (client == null)
 				return;
 			
 			var param = new GmsvRequestToRemoveDressing();
 			param.itemUID = drsn_slot.Item.UniqueId;
-			rtn.sendGmsvRequestToRemoveDressing(param);
+			client.sendGmsvRequestToRemoveDressing(param);
 			
 			darken.Push();
 
