@@ -636,11 +636,11 @@ public class NewGachaWindow : Window
         return (lastPriceList.prices.First().paymentType);
     }
 
-    public static DateTime FromLocalTime(ServerTime jst)
+    public static DateTime FromLocalTime(ServerTime serverTime)
     {
         // ServerTime holds Unix seconds; it is turned into device local time so it compares
         // against ServerClock in the same zone as the other callers expect.
-        return UnixTime.FromUnixTime(jst.Value).ToLocalTime();
+        return UnixTime.FromUnixTime(serverTime.Value).ToLocalTime();
     }
 
     private void SetUIs(GachaForClient data, int index)
