@@ -1,5 +1,4 @@
 using UnityEngine;
-using EvoFusionCalculator = EvoFusion.EvoFusionHelper;
 
 namespace EvoFusion
 {
@@ -55,7 +54,7 @@ namespace EvoFusion
 			sprite.spriteName = evoLevelSpriteList[level];
 			// Hidden for an unevolved item with no materials.
 			sprite.enabled = isEvolutionParent || 0 != item.EvoFusionLevel;
-			sprite.color = EvoFusionCalculator.GetEvoLevelColor(item);
+			sprite.color = EvoFusionHelper.GetEvoLevelColor(item);
 		}
 	}
 }
