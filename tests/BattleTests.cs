@@ -36,7 +36,7 @@ public class BattleTests : EngineTest
 	// sword, which the server tells as its main equipments: its attack hits for the sword's 15. Then two swords, one in each hand:
 	// the pair attacks too.
 	[Fact]
-	public void B1_OwnPlayerLoads()
+	public void OwnPlayerLoads()
 	{
 		var me = Enter(OwnPlayerLoaders);
 		var (player, buttons, monster) = Fight(me, Scene(), false);
@@ -111,7 +111,7 @@ public class BattleTests : EngineTest
 	// confirmation's yes warps there (its stamina taken). Then Yes in the dropped-box dialog asks the game server to return; its reply
 	// warps to town and loads Main again.
 	[Fact]
-	public void B2_BackTownDialogReturnsToTown()
+	public void BackTownDialogReturnsToTown()
 	{
 		var me = Enter(typeof(AreaMapDataLoader), typeof(MissionDataLoader), typeof(IconDataLoader));
 		var main = Scene();
@@ -152,7 +152,7 @@ public class BattleTests : EngineTest
 	// B3: without paid points the revival window offers to buy them (the server answers unpaid). (With points it offers
 	// and pays them: ShopTests' J3, after the charge.)
 	[Fact]
-	public void B3_RevivalWindowUnpaidOffersPurchase()
+	public void RevivalWindowUnpaidOffersPurchase()
 	{
 		Enter();
 		var main = Scene();
@@ -179,7 +179,7 @@ public class BattleTests : EngineTest
 	// it. A banner while the window is open is dropped. The mission's end closes the next fall's window, and its failed effect ends
 	// in the game-over window, whose button opens the wave result window.
 	[Fact]
-	public void B4_WaveDungeonWaveBannerCountdownResurrection()
+	public void WaveDungeonWaveBannerCountdownResurrection()
 	{
 		var me = Enter(SceneLoaders);
 		lock (Game.Accounts) Game.AccountOf(me).VLPoints = 30;
@@ -262,7 +262,7 @@ public class BattleTests : EngineTest
 	// B5: the server ends the mission; its result reaches the main scene's handlers, whose clear effect ends and opens the
 	// normal dungeon result window (clear time, the top player); Next tells the server the window was closed.
 	[Fact]
-	public void B5_MissionResultWindowShowsResultAndCloses()
+	public void MissionResultWindowShowsResultAndCloses()
 	{
 		var me = Enter(typeof(AreaMapDataLoader), typeof(AudioLoader), typeof(GuideDataLoader));
 		var main = Scene();
@@ -328,7 +328,7 @@ public class BattleTests : EngineTest
 	// normal attack; the server's hit shows in the monster's HP and as damage text. The skill button's thrust goes out as
 	// a skill; its hit kills the monster, which disappears. While the thrust cools down its button uses nothing.
 	[Fact]
-	public void B1_AttackAndSkillHitAMonster()
+	public void AttackAndSkillHitAMonster()
 	{
 		var me = Enter(OwnPlayerLoaders);
 		var main = Scene();
@@ -350,7 +350,7 @@ public class BattleTests : EngineTest
 
 	// B1: with less MP than the thrust takes, its button shows the mask and uses nothing.
 	[Fact]
-	public void B1_SkillWithoutEnoughMpIsNotUsed()
+	public void SkillWithoutEnoughMpIsNotUsed()
 	{
 		var me = Enter(OwnPlayerLoaders);
 		lock (Game.Accounts) me.Mp = 5;
@@ -366,7 +366,7 @@ public class BattleTests : EngineTest
 	// of the table's 200 that level 2 takes, as the main menu's experience gauge shows; the next kill's 30 exp add to them. A character
 	// at the level cap stays there.
 	[Fact]
-	public void E4_KillLevelsUpAndTheExpGaugeShows()
+	public void KillLevelsUpAndTheExpGaugeShows()
 	{
 		var me = Enter(OwnPlayerLoaders);
 		var main = Scene();
@@ -398,7 +398,7 @@ public class BattleTests : EngineTest
 
 	// B1: the stick pushed right runs the own player right (on the map's grids), and its moves reach the game server.
 	[Fact]
-	public void B1_StickMovesOwnPlayer()
+	public void StickMovesOwnPlayer()
 	{
 		var me = Enter(OwnPlayerLoaders);
 		Push(Field(Scene()), 1, 0);
@@ -409,7 +409,7 @@ public class BattleTests : EngineTest
 
 	// B1: a barricade ahead stops the run at the last free grid before it, and no further move is sent.
 	[Fact]
-	public void B1_StickStopsBeforeBarricade()
+	public void StickStopsBeforeBarricade()
 	{
 		var me = Enter(OwnPlayerLoaders);
 		Push(Field(Scene(), new Vector3(3, 0, 0)), 1, 0);
@@ -423,7 +423,7 @@ public class BattleTests : EngineTest
 	// B1: an item the server drops ahead of the own player lies on the field until the stick runs the player over it; then
 	// the pick-up puts it into the server's held items, which the inventory's cache then holds.
 	[Fact]
-	public void B1_RunOverDropPicksItUp()
+	public void RunOverDropPicksItUp()
 	{
 		var me = Enter(OwnPlayerLoaders.Concat(new[] { typeof(IconDataLoader), typeof(EffectGenerator) }).ToArray());
 		var stick = Field(Scene());
@@ -444,7 +444,7 @@ public class BattleTests : EngineTest
 	// B1: a confusion walks the own player by itself, its stick off, and the game server follows the places it reports; the
 	// confusion's end gives the stick back.
 	[Fact]
-	public void B1_AnarchyWalksOwnPlayer()
+	public void AnarchyWalksOwnPlayer()
 	{
 		var me = Enter(OwnPlayerLoaders);
 		var stick = Field(Scene());
@@ -458,7 +458,7 @@ public class BattleTests : EngineTest
 
 	// B1: the demon lord human's death is told with its story; once a tap ends the story the server keeps its window closed.
 	[Fact]
-	public void B1_DemonLordHumanDeathToldUntilClosed()
+	public void DemonLordHumanDeathToldUntilClosed()
 	{
 		var me = Enter();
 		var main = WindowScene();
@@ -473,7 +473,7 @@ public class BattleTests : EngineTest
 	// the field's battle UI (its TEXT widget from the game's Resources prefab, hidden until a value comes), and the game
 	// server's push of the monsters left shows in it.
 	[Fact]
-	public void B1_BattleUIShowsServerValue()
+	public void BattleUIShowsServerValue()
 	{
 		var me = Enter(typeof(Loader).Assembly.GetTypes().Where(t => t.IsSubclassOf(typeof(Loader)) && !t.IsAbstract && t != typeof(MessageDataLoader) && t != typeof(CommonParameterLoader)).ToArray());
 		StartHost.Print = _ => { };

@@ -22,7 +22,7 @@ public class CoreTests : EngineTest
 {
 	// M6: the message loader reads the shipped message table when the first scene load begins.
 	[Fact]
-	public void M6_MessageLoaderReadsShippedTable()
+	public void MessageLoaderReadsShippedTable()
 	{
 		var bundles = StartMainSystem("AssetBundles");
 		Assert.Equal("通信がタイムアウトしました。タイトルに戻ります。",
@@ -34,7 +34,7 @@ public class CoreTests : EngineTest
 
 	// M6 error path: with no bundle the loader ends, the bundle loader reports the error, and lookups give the empty text.
 	[Fact]
-	public void M6_MissingTableEndsTheLoadWithTheError()
+	public void MissingTableEndsTheLoadWithTheError()
 	{
 		var bundles = StartMainSystem(Path.Combine(dir, "no-bundles"));
 		Assert.True(bundles.HasError);
@@ -46,7 +46,7 @@ public class CoreTests : EngineTest
 	// M8: the synthesis price rule (level + 1) * required level * coefficient * (1 - guild bonus), rounded up,
 	// times the number of materials, on made-up items and parameters; no base item costs nothing.
 	[Fact]
-	public void M8_SynthesisPrice()
+	public void SynthesisPrice()
 	{
 		var bundles = Path.Combine(dir, "bundles");
 		var common = ShippedTables.CommonParameters();
@@ -81,7 +81,7 @@ public class CoreTests : EngineTest
 	// A4 and M7: the title's login goes through the auth stand-in to the game stand-in and keeps the new token;
 	// then the my-page cache is filled from the game server's reply.
 	[Fact]
-	public void M7_LoginThenMypageCacheFromServer()
+	public void LoginThenMypageCacheFromServer()
 	{
 		LogIn();
 		Assert.False(string.IsNullOrEmpty(LoginToken.Read()));
@@ -96,7 +96,7 @@ public class CoreTests : EngineTest
 
 	// A4 error path: with no auth server the login tries as often as it is told, then gives up.
 	[Fact]
-	public void A4_LoginGivesUpWithoutServer()
+	public void LoginGivesUpWithoutServer()
 	{
 		StartMainSystem("AssetBundles");
 		var listener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
@@ -111,7 +111,7 @@ public class CoreTests : EngineTest
 
 	// M10: setup.def, then setup.local.def over it; comments and lines without one '=' are skipped; missing keys give the default.
 	[Fact]
-	public void M10_ConfigReaderReadsSetupFiles()
+	public void ConfigReaderReadsSetupFiles()
 	{
 		Directory.SetCurrentDirectory(dir);
 		Assert.Equal("fallback", new ClientConfigReader().Get("IP", "fallback"));
@@ -126,7 +126,7 @@ public class CoreTests : EngineTest
 
 	// M10: the login token is written to, read from and deleted from the device's storage plug-in.
 	[Fact]
-	public void M10_LoginTokenWritesReadsDeletes()
+	public void LoginTokenWritesReadsDeletes()
 	{
 		Assert.Equal(string.Empty, LoginToken.Read() ?? string.Empty);
 		LoginToken.Write("persistent-token");
@@ -138,7 +138,7 @@ public class CoreTests : EngineTest
 
 	// M10: the clipboard goes through the Android clipboard plug-in.
 	[Fact]
-	public void M10_Clipboard()
+	public void ClipboardThroughAndroidPlugin()
 	{
 		Clipboard.text = "ABCD-1234";
 		Assert.Equal("ABCD-1234", Clipboard.text);

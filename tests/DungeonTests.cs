@@ -46,7 +46,7 @@ public class DungeonTests : EngineTest
 	// C5: an invitation from another player is listed, accepted through the game server, and taken off the server; the
 	// dialog's yes warps the character into the inviter's party lobby.
 	[Fact]
-	public void C5_InvitationListedAndAccepted()
+	public void InvitationListedAndAccepted()
 	{
 		var me = Enter();
 		var w = Accept(me);
@@ -64,7 +64,7 @@ public class DungeonTests : EngineTest
 
 	// C5: the inviting list's guild tab lists the character's guild mates (not itself, not outsiders), their rows named.
 	[Fact]
-	public void C5_GuildMatesListedForInviting()
+	public void GuildMatesListedForInviting()
 	{
 		var me = Enter();
 		var mate = Other(901, "Mate");
@@ -80,7 +80,7 @@ public class DungeonTests : EngineTest
 	// C2: a completed dungeon asks to go on; the confirmation warps the character to the next stage the server named,
 	// and after the last stage back to town.
 	[Fact]
-	public void C2_CompletedDungeonGoesOnToNextStage()
+	public void CompletedDungeonGoesOnToNextStage()
 	{
 		var me = Enter();
 		Seed();
@@ -98,7 +98,7 @@ public class DungeonTests : EngineTest
 
 	// C5, refused: the invitation was withdrawn before the accept; the warning's button lists again, now empty.
 	[Fact]
-	public void C5_WithdrawnInvitationRefused()
+	public void WithdrawnInvitationRefused()
 	{
 		var me = Enter();
 		var w = Accept(me, true);
@@ -218,7 +218,7 @@ public class DungeonTests : EngineTest
 	// dungeon's); its row opens the level list; OK checks stamina, the confirmation's yes enters: the stamina is taken and the
 	// character warped to the dungeon's lobby.
 	[Fact]
-	public void C1_DungeonChosenAndEntered()
+	public void DungeonChosenAndEntered()
 	{
 		var me = Enter(typeof(AreaMapDataLoader));
 		Dialogs();
@@ -234,7 +234,7 @@ public class DungeonTests : EngineTest
 	// neither potion nor points, paying is offered and yes refused: the wait ends too, a one-button dialog tells of too few
 	// points (the revival window's row), and the list's OK asks again.
 	[Fact]
-	public void C3_PotionRecoversStamina()
+	public void PotionRecoversStamina()
 	{
 		var me = Enter(typeof(AreaMapDataLoader));
 		lock (Game.Accounts) (me.Stamina, me.APPotions) = (0, 1);
@@ -288,7 +288,7 @@ public class DungeonTests : EngineTest
 	// C2: in town the dungeon's row opens its room list, which shows another player's open room; its join button asks,
 	// yes checks and enters the room: the stamina taken, the character among its members, in the dungeon's lobby.
 	[Fact]
-	public void C2_RoomListedAndJoined()
+	public void RoomListedAndJoined()
 	{
 		var room = AllyRoom();
 		var grid = (UIGrid)Get(Rooms(out var me), "grid");
@@ -302,7 +302,7 @@ public class DungeonTests : EngineTest
 	// C2, create: the room list's create button opens the room window, the level selected; OK asks the stamina, yes creates
 	// the room: the character leads it in the dungeon's lobby, its stamina taken.
 	[Fact]
-	public void C2_RoomCreatedAndLed()
+	public void RoomCreatedAndLed()
 	{
 		Click(Rooms(out var me), "roomCreateButton");
 		var window = Object.FindObjectOfType<RoomCreateWindow>();
@@ -316,7 +316,7 @@ public class DungeonTests : EngineTest
 
 	// C2, auto-join: with no room open the room list's auto-join warns; with another player's room it joins that room.
 	[Fact]
-	public void C2_AutoJoinWarnsThenJoins()
+	public void AutoJoinWarnsThenJoins()
 	{
 		var list = Rooms(out var me);
 		Click(list, "autoJoinButton");
@@ -329,7 +329,7 @@ public class DungeonTests : EngineTest
 
 	// C2, pass number: a wrong number is refused with a warning; the room's number opens a room list of that room alone.
 	[Fact]
-	public void C2_PrivateRoomFoundByItsNumber()
+	public void PrivateRoomFoundByItsNumber()
 	{
 		var me = Enter(typeof(AreaMapDataLoader));
 		Dialogs();
@@ -351,7 +351,7 @@ public class DungeonTests : EngineTest
 	// lobby map, and once its warp is done the lobby tells it its members, it leading, not ready. Kicked from a lobby a
 	// moment ago, it is refused with the time left to rest.
 	[Fact]
-	public void C4_GuildLobbyEnteredThenRestingRefused()
+	public void GuildLobbyEnteredThenRestingRefused()
 	{
 		var me = Enter();
 		Scene();
@@ -378,7 +378,7 @@ public class DungeonTests : EngineTest
 	// C4, party lobby: the menu's party lobby (MainScene.TryToEnterPartyLobby) opens a party lobby of the character's own:
 	// warped to the party lobby map, then told it is a party lobby that it leads.
 	[Fact]
-	public void C4_PartyLobbyEntered()
+	public void PartyLobbyEntered()
 	{
 		var me = Enter();
 		Scene();
@@ -397,7 +397,7 @@ public class DungeonTests : EngineTest
 	// in the member's action dialog, the leader change hands the party lobby's lead to the other member, whereupon the
 	// destination button (the leader's) is off.
 	[Fact]
-	public void C4_LobbyReadyThenLeadHandedOn()
+	public void LobbyReadyThenLeadHandedOn()
 	{
 		var me = Enter(typeof(AreaMapDataLoader), typeof(PvPScheduleLoader));
 		// Into a party lobby of its own (whose warp loads the main scene anew), then the main scene as the panel reads it.

@@ -53,7 +53,7 @@ public class GachaTests : EngineTest
 	// greeting points; its prize, a gold gacha ticket, reaches the character and the client's ticket count, and the ticket
 	// tab's gacha (one gold ticket) takes it. A second tap of that confirmation's submit finds no ticket left and is refused.
 	[Fact]
-	public void J1_GachaDrawUnpaidThenPaid()
+	public void GachaDrawUnpaidThenPaid()
 	{
 		var me = Enter(c => (c.GreetingPoints, c.GachaTickets[1]) = (150, 2), typeof(GachaDataLoader), typeof(GachaDirectionLoader), typeof(MainScene).Assembly.GetType("CommodityDisplayDataLoader"), typeof(InAppPurchaseListener));
 		var account = Game.Accounts.Values.First(a => a.Slots.Contains(me));
@@ -192,7 +192,7 @@ public class GachaTests : EngineTest
 	// J1 records: the my-page's records button asks for the character's gacha payments; the record window (as its
 	// prefab holds it) lists each with its rarity and prize, and lifts the darken the button put up.
 	[Fact]
-	public void J1_RecordsListTheCharactersDraws()
+	public void RecordsListTheCharactersDraws()
 	{
 		var me = Enter();
 		var main = WindowScene();

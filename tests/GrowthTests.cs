@@ -24,7 +24,7 @@ public class GrowthTests : EngineTest
 	// window's rows ask accepting and abandoning, and tell the limit, by the quest's name;
 	// the reward's money reaches the own player's status, which keeps the character's experience.
 	[Fact]
-	public void K1_QuestsAcceptAbandonRewardThroughCaches()
+	public void QuestsAcceptAbandonRewardThroughCaches()
 	{
 		var me = Enter(typeof(QuestDataLoader));
 		var acceptable = Run(AcceptableQuestCache.Load());
@@ -119,7 +119,7 @@ public class GrowthTests : EngineTest
 	// name), which reaches the own player's flag memory that the tutorials ask. The treasure tutorial's quest (the shipped
 	// quest 3), accepted on the tutorial's request, reaches the accepted-quest cache.
 	[Fact]
-	public void K2_TutorialReportSetsPairedFlagAndAcceptsQuest()
+	public void TutorialReportSetsPairedFlagAndAcceptsQuest()
 	{
 		Enter();
 		Assert.False(TutorialFactory.IsPlayerFlag(PlayerFlag.completeSellTutorial));
@@ -135,7 +135,7 @@ public class GrowthTests : EngineTest
 
 	// K1: a mission cleared in battle is in the cleared-mission cache (the tutorials and maps read it) with its time.
 	[Fact]
-	public void K1_ClearedMissionCacheLoaded()
+	public void ClearedMissionCacheLoaded()
 	{
 		var me = Enter(typeof(AreaMapDataLoader));  // the cache looks its maps up
 		lock (Game.Accounts) me.Map = TutorialConfig.MissionForest5;
@@ -150,7 +150,7 @@ public class GrowthTests : EngineTest
 	// which the window and the skill cache then show. Its reset is refused for want of paid points (billing answers
 	// unpaid) and offers buying them.
 	[Fact]
-	public void E1_SkillStatusThenUnpaidReset()
+	public void SkillStatusThenUnpaidReset()
 	{
 		var me = Enter(typeof(SkillSrcDataLoader));
 		lock (Game.Accounts) me.Level = 5;
@@ -272,7 +272,7 @@ public class GrowthTests : EngineTest
 	// E2: the class-up window sends the chosen higher class, as its dialog's OK does; the reply sets the own
 	// player's class and closes the window.
 	[Fact]
-	public void E2_ClassUpWindowChangesOwnClass()
+	public void ClassUpWindowChangesOwnClass()
 	{
 		var me = Enter();
 		lock (Game.Accounts) me.Level = 20;
@@ -287,7 +287,7 @@ public class GrowthTests : EngineTest
 	// character's login makes a chosen class take the ticket, and its OK sends the change under the main scene's
 	// darken; the reply sets the own player's class and closes it, and the server's notice leaves no ticket.
 	[Fact]
-	public void E3_ClassChangeWindowByTicket()
+	public void ClassChangeWindowByTicket()
 	{
 		var me = Enter(c => c.ClassChangeTickets = 1);
 		var main = WindowScene();
@@ -340,7 +340,7 @@ public class GrowthTests : EngineTest
 	// (billing unpaid: nothing changes). Once the test's own call pays, closing the shop asks again and the OK
 	// changes the class for the points.
 	[Fact]
-	public void E3_ClassChangeByPointsUnpaidThenPaid()
+	public void ClassChangeByPointsUnpaidThenPaid()
 	{
 		var me = Enter(typeof(InAppPurchaseListener));
 		var main = WindowScene();
@@ -368,7 +368,7 @@ public class GrowthTests : EngineTest
 	// character and text fade in; a script with no lines (the zero id of the tutorials' rows that have no story) fades out
 	// at once, completes the task the tutorials wait on and removes itself.
 	[Fact]
-	public void K3_StoryCutInEndsWhenScriptHasNoLines()
+	public void StoryCutInEndsWhenScriptHasNoLines()
 	{
 		Enter();
 		var main = WindowScene();

@@ -73,7 +73,7 @@ public class GuildTests : EngineTest
 	// and, alone in it, the guide gets the alone-guild item. Before the character is entered the server finds no
 	// guild: the cache logs it and holds no data.
 	[Fact]
-	public void G1_GuildCacheLoadsOwnGuild()
+	public void GuildCacheLoadsOwnGuild()
 	{
 		Enter();
 		var cache = Run(GuildCache.Load(true));
@@ -85,7 +85,7 @@ public class GuildTests : EngineTest
 	}
 
 	[Fact]
-	public void G1_NoGuildBeforeEntering()
+	public void NoGuildBeforeEntering()
 	{
 		Enter(false);
 		string error = null;
@@ -100,7 +100,7 @@ public class GuildTests : EngineTest
 	// G2: one alone in its own guild applies from the apply dialog to another's guild: the server keeps the application
 	// and the window's callback runs. Applying to its own guild is refused (the reply says so, no callback).
 	[Fact]
-	public void G2_ApplyToGuild()
+	public void ApplyToGuild()
 	{
 		var cli = Enter();
 		Common();
@@ -123,7 +123,7 @@ public class GuildTests : EngineTest
 	// G3: the master's new introduction goes out from the introduction dialog, is kept by the server and read back
 	// by the cache; the window's callback runs. One over 30 characters is stopped on the client: nothing is sent.
 	[Fact]
-	public void G3_ChangeIntroduction()
+	public void ChangeIntroduction()
 	{
 		Enter();
 		var waiter = Common();
@@ -163,7 +163,7 @@ public class GuildTests : EngineTest
 	// G4: a member leaves its master's guild through the scene's leave step (the guild cache as the town's preload
 	// holds it); the cache then reads a guild of its own. Alone in its own guild it may not leave: logged, nothing changes.
 	[Fact]
-	public void G4_LeaveGuild()
+	public void LeaveGuild()
 	{
 		Enter();
 		Common();
@@ -195,7 +195,7 @@ public class GuildTests : EngineTest
 	// invitations tab lists the two it has received: one is turned down from its row, the other accepted (joining
 	// that guild), the list being read again each time.
 	[Fact]
-	public void G6_Invitations()
+	public void Invitations()
 	{
 		var cli = Enter();
 		Common();
@@ -245,7 +245,7 @@ public class GuildTests : EngineTest
 	// joining opened, then closed (told). Once another holds the master's seat the server refuses: the search switch goes
 	// back, joinable stays.
 	[Fact]
-	public void G5_Settings()
+	public void Settings()
 	{
 		Enter(true, typeof(GuildSettingTagDataLoader));
 		Common();
@@ -313,7 +313,7 @@ public class GuildTests : EngineTest
 	// rows, the list being read again each time; one whose application is gone meanwhile is not found. The activity
 	// history then lists the join (the member's name live); closing it marks the history read.
 	[Fact]
-	public void G7_ApplicationsAndHistory()
+	public void ApplicationsAndHistory()
 	{
 		var cli = Enter();
 		Common();
@@ -374,7 +374,7 @@ public class GuildTests : EngineTest
 	// G8: the master's message board shows a member's story (only its poster edits it); the master posts one, edits it
 	// and removes the member's, the board being read again each time. An empty post is not sent: its box stays open.
 	[Fact]
-	public void G8_MessageBoard()
+	public void MessageBoard()
 	{
 		Enter();
 		Common();
@@ -433,7 +433,7 @@ public class GuildTests : EngineTest
 	// guild points earned in it (second, behind a guild with more); an ended event ranking is not listed there but in the
 	// history, with its own place (first).
 	[Fact]
-	public void G9_CurrentRanking()
+	public void CurrentRanking()
 	{
 		Enter();
 		Common();
@@ -471,7 +471,7 @@ public class GuildTests : EngineTest
 	// going on. Run again,
 	// the tutorial finds the guild chosen and, the selecting flag unset, ends at once reporting every stage as skipped.
 	[Fact]
-	public void G10_JoiningGuildTutorial()
+	public void JoiningGuildTutorial()
 	{
 		var cli = Enter();
 		Common();
@@ -549,7 +549,7 @@ public class GuildTests : EngineTest
 	// list's dialogs, the list being read again each time; then, no longer master, its rows' buttons are off and the
 	// server refuses an expulsion.
 	[Fact]
-	public void G4_MembersExpelHandOver()
+	public void MembersExpelHandOver()
 	{
 		var cli = Enter();
 		Common();

@@ -47,7 +47,7 @@ public class InventoryTests : EngineTest
 	// transparent weapon's place (dual wielding). A third opens the dual-wield dialog, whose left weapon's button equips it at the left hand.
 	// A two-hand sword then takes both hands: both swords go back to the bag and nothing stays in the left hand.
 	[Fact]
-	public void D1_EquipFromBag()
+	public void EquipFromBag()
 	{
 		var sword = ShippedTables.Sword.Value;
 		Enter(Helm, sword, sword, sword, ShippedTables.TwoHandSword.Value);
@@ -88,7 +88,7 @@ public class InventoryTests : EngineTest
 	// D2: the held items arrive by the sync (Enter waits for it) marked new; seeing one sends the confirmation,
 	// which the stand-in keeps.
 	[Fact]
-	public void D2_SyncedItemConfirmedAsSeen()
+	public void SyncedItemConfirmedAsSeen()
 	{
 		Enter(Helm);
 		var item = COwnPlayerData.Instance.HavingItems.HavingItem.Single();
@@ -100,7 +100,7 @@ public class InventoryTests : EngineTest
 	// D6: the bag table's expand button (the shipped step and limit) opens the dialog (the bag has room: the plain question), which asks the cost; with no paid points
 	// it offers the purchase and expanding is refused. With points (set here) the expansion goes through and the table takes the new capacity.
 	[Fact]
-	public void D6_ExpandBagNeedsPaidPoints()
+	public void ExpandBagNeedsPaidPoints()
 	{
 		Enter();
 		var bag = Bag();
@@ -125,7 +125,7 @@ public class InventoryTests : EngineTest
 	// D2: the inventory view locks a held item (the screen darkens until the answer); the stand-in keeps the lock.
 	// An item it does not hold is refused and the darkening is still released.
 	[Fact]
-	public void D2_LockItemAndRefused()
+	public void LockItemAndRefused()
 	{
 		Enter(Helm);
 		var view = Make<InventoryViewBase>();
@@ -145,7 +145,7 @@ public class InventoryTests : EngineTest
 	// D4: the battle power shown comes from the worn items (10 a level, the stand-in's rule); trying on a bag item
 	// shows the power with it. Closed and opened again, the panel shows the worn power, not the try-on.
 	[Fact]
-	public void D4_BattlePowerAndTryOn()
+	public void BattlePowerAndTryOn()
 	{
 		Enter(Helm, Helm);
 		lock (Game.Accounts) me.Worn[me.Items[0].m_uid] = 5;
@@ -204,7 +204,7 @@ public class InventoryTests : EngineTest
 	// D5: the sale view sells the listed bag helm and synthesis stone (grouped by their box types: armour, material); the stand-in pays
 	// their prices (25 and 35) and answers with the player's status, on which the view takes them from the held ones and releases the darkening.
 	[Fact]
-	public void D5_SellFromBag()
+	public void SellFromBag()
 	{
 		Enter(Helm, Stone);
 		var view = Sale(InventoryRootWindow.PageType.Equip, Bag(), COwnPlayerData.Instance.HavingItems.HavingItem);
@@ -218,7 +218,7 @@ public class InventoryTests : EngineTest
 	// D5 from storage: the table shows the storage's items; the stand-in sells the listed one at its price (35) and the view takes
 	// it from the table on the result.
 	[Fact]
-	public void D5_SellFromStorage()
+	public void SellFromStorage()
 	{
 		Enter();
 		t_ItemData kept;
@@ -238,7 +238,7 @@ public class InventoryTests : EngineTest
 	// sync has the stand-in keep it there and push the bag without it; a double-click on it in storage takes it back. The storage table's expand (the shipped step
 	// and limit) asks the cost: with no paid points it offers the purchase; with points (set here) the expansion goes through and the table takes the new capacity.
 	[Fact]
-	public void D10_DepositAndExpandStorage()
+	public void DepositAndExpandStorage()
 	{
 		Enter(Helm);
 		var bag = Bag();
@@ -281,7 +281,7 @@ public class InventoryTests : EngineTest
 	// D11: a gacha prize that is equipment asks the stand-in for the item's details (the screen darkens until the
 	// answer); the detail window opens under the scene's anchor on that item, its type line naming the helm's mastery and category.
 	[Fact]
-	public void D11_GachaItemDetails()
+	public void GachaItemDetails()
 	{
 		Enter(Helm);
 		Set(MainScene.Instance, "_anchor", new GameObject("Anchor").AddComponent<UIAnchor>());
@@ -303,7 +303,7 @@ public class InventoryTests : EngineTest
 	// D11: a chat link to an item that no longer exists asks its details (the screen darkens); the stand-in answers
 	// no item, on which the chat window shows the not-exist dialog instead of a detail window.
 	[Fact]
-	public void D11_ChatLinkToGoneItemShowsNotExist()
+	public void ChatLinkToGoneItemShowsNotExist()
 	{
 		Enter(Helm);
 		Dialogs();
@@ -319,7 +319,7 @@ public class InventoryTests : EngineTest
 	// L1: the item detail size saved (as on closing the inventory) is read back after a restart (the volume's way from
 	// the settings window to the sound manager, saved and read again, is StartTests' L1).
 	[Fact]
-	public void L1_SavedSettingsReachTheirReaders()
+	public void SavedSettingsReachTheirReaders()
 	{
 		StartMainSystem("AssetBundles");
 		var restart = typeof(ItemDetailDataManager).GetField("instance", BindingFlags.Static | BindingFlags.NonPublic);
@@ -333,7 +333,7 @@ public class InventoryTests : EngineTest
 	// D3: the dress-up table puts a held two-handed weapon on (in the right hand) (the screen darkens until the reply): the stand-in wears it, its sync
 	// reaches the own player and ResultToEquip lifts the darkening; taking it off goes the same way; a helm then shows in the head slot.
 	[Fact]
-	public void D3_DressUpAndRemove()
+	public void DressUpAndRemove()
 	{
 		var c = Enter(OwnPlayerLoaders);
 		var main = WindowScene();
@@ -366,7 +366,7 @@ public class InventoryTests : EngineTest
 	// player holds it there, of its type by its category, its effective rate keyed by the place); the next waits for its place's unlocking, whose animation, once played, the server keeps as seen.
 	// Each equip type has its own places: with both rings on, a helm and a two-hand sword (the right hand's) take their First.
 	[Fact]
-	public void D4_SubEquipmentPlacesUnlockedAndFilled()
+	public void SubEquipmentPlacesUnlockedAndFilled()
 	{
 		var c = Enter(OwnPlayerLoaders);
 		var main = WindowScene();
@@ -401,7 +401,7 @@ public class InventoryTests : EngineTest
 	// D3: a held helm dropped on the dress-up figure goes on by itself, at the slot of its equip type (the screen
 	// darkens until the reply); one the server's item table does not hold puts nothing on, and the darkening still ends.
 	[Fact]
-	public void D3_DressUpByItself()
+	public void DressUpByItself()
 	{
 		var c = Enter(OwnPlayerLoaders.Append(typeof(AudioLoader)).ToArray());
 		var main = WindowScene();

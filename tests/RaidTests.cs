@@ -79,7 +79,7 @@ public class RaidTests : EngineTest
 	// H1: the schedule is pulled from the server's contests: one open now (no end), one starting within the day,
 	// one two days off, which is neither open nor in preparation.
 	[Fact]
-	public void H1_PvPSchedulePulled()
+	public void PvPSchedulePulled()
 	{
 		LogIn();
 		var now = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
@@ -99,7 +99,7 @@ public class RaidTests : EngineTest
 	// by the season's boss and the kills, listed), which then shows as received, and the button goes off; its gold reaches the
 	// character and the own player's money.
 	[Fact]
-	public void I3_RaidAchievementsListedAndTaken()
+	public void RaidAchievementsListedAndTaken()
 	{
 		var c = Enter(typeof(RaidSeasonLoader), AchievementLoader, typeof(MainScene).Assembly.GetType("CommodityDisplayDataLoader"));
 		lock (Game.Accounts) c.RaidKills = 7;
@@ -140,7 +140,7 @@ public class RaidTests : EngineTest
 	// the keys page; with the wilderness not cleared, the page says so in yellow and the battle-history tab is off.
 	// I2: the page's use of a key while the character's own battle runs is refused (its notice): the key stays, no battle is made.
 	[Fact]
-	public void I1_RaidMenuOpensOnKeysPage()
+	public void RaidMenuOpensOnKeysPage()
 	{
 		var c = Enter(typeof(RaidSeasonLoader));
 		lock (Game.Accounts) { Game.RaidStatus = RaidSeasonStatus.Enable; c.RaidKeys.Add(ShippedTables.NormalRaidKey.Value); c.RaidPoint = 4; }
@@ -175,7 +175,7 @@ public class RaidTests : EngineTest
 	// shows the step's digits and the damage reward; the battle's time-out opens the time-out window with the entrants, RP and the
 	// boss HP left.
 	[Fact]
-	public void I5_RaidDamageStepsAndTimeout()
+	public void RaidDamageStepsAndTimeout()
 	{
 		var c = Enter(SceneLoaders);
 		var now = new ServerTime((int)DateTimeOffset.UtcNow.ToUnixTimeSeconds());
@@ -221,7 +221,7 @@ public class RaidTests : EngineTest
 	// takes the ended battle's reward (shown in the reward list), and the button goes off; its gold reaches the character and
 	// the own player's money.
 	[Fact]
-	public void I4_RaidBattleRecordsRewardsTaken()
+	public void RaidBattleRecordsRewardsTaken()
 	{
 		var c = Enter(typeof(RaidSeasonLoader), typeof(RaidSourceLoader), typeof(MainScene).Assembly.GetType("Raid.RaidSettingsLoader"), typeof(MainScene).Assembly.GetType("CommodityDisplayDataLoader"));
 		WindowScene().OpenRaidId = ShippedTables.Raid;
@@ -258,7 +258,7 @@ public class RaidTests : EngineTest
 	// H4: a contest's ranking window lists the rankers around the viewer (all four) and the viewer's own row: its
 	// rank, the third, in yellow, and its contest points.
 	[Fact]
-	public void H4_PvPContestRankingShowsOwnRank()
+	public void PvPContestRankingShowsOwnRank()
 	{
 		var c = Enter(typeof(PvPScheduleLoader));
 		lock (Game.Accounts)
@@ -299,7 +299,7 @@ public class RaidTests : EngineTest
 	// scene (the own player before the shipped door, the background's screen fading in, no error logged), then the raid map's scene
 	// shows the own rank as the server pushes it.
 	[Fact]
-	public void I2_RaidBattleEntered()
+	public void RaidBattleEntered()
 	{
 		var c = Enter(SceneLoaders);
 		var now = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
@@ -391,7 +391,7 @@ public class RaidTests : EngineTest
 	// first, and leaves out the others (the hard key's battle, listed under Hard); a row's ranking button shows the battle's
 	// entrants by damage, the character picked up.
 	[Fact]
-	public void I2_EntryableRaidListAndDamageRanking()
+	public void EntryableRaidListAndDamageRanking()
 	{
 		var settings = typeof(MainScene).Assembly.GetType("Raid.RaidSettingsLoader");
 		var c = Enter(typeof(RaidSourceLoader), settings, typeof(IconDataLoader));
@@ -459,7 +459,7 @@ public class RaidTests : EngineTest
 	// I4: an ended battle's final result (as its battle record asks for it) opens the result window, which waits for the
 	// damage ranking (the character's own damage shown); its reward button takes the battle's reward, once.
 	[Fact]
-	public void I4_RaidFinalResultRewardReceived()
+	public void RaidFinalResultRewardReceived()
 	{
 		var c = Enter(typeof(MainScene).Assembly.GetType("CommodityDisplayDataLoader"));
 		var scene = WindowScene();
@@ -493,7 +493,7 @@ public class RaidTests : EngineTest
 	// opens the invitation, which checks that stamina (short: the offer to pay) and, with enough, enters the contest's
 	// lobby: a party lobby of the character's, bound for the map, which it is warped to.
 	[Fact]
-	public void H1_PvPLobbyEntered()
+	public void PvPLobbyEntered()
 	{
 		var c = Enter(typeof(PvPScheduleLoader));
 		Seed();
@@ -556,7 +556,7 @@ public class RaidTests : EngineTest
 	// dialog, and at 100 reviving by BP closes it; the conclusion offers the result button,
 	// which opens the reward window (a loss); its Next lets the summaries through, and leaving the last returns to town.
 	[Fact]
-	public void H2_PvPMatchResultThenReturnToTown()
+	public void PvPMatchResultThenReturnToTown()
 	{
 		var c = Enter(OwnPlayerLoaders.Append(typeof(MainScene).Assembly.GetType("CommodityDisplayDataLoader")).ToArray());
 		var main = WindowScene();
@@ -633,7 +633,7 @@ public class RaidTests : EngineTest
 	// which the window shows with its own text) in a dialog, and its darkening ends; with one
 	// running, the server warps the watcher into the watch map, where the watching menu's exit returns to town.
 	[Fact]
-	public void H3_PvPWatchRefusedThenWatchedAndLeft()
+	public void PvPWatchRefusedThenWatchedAndLeft()
 	{
 		var c = Enter();
 		Seed();

@@ -34,7 +34,7 @@ public class ServersTests : IDisposable
 
 	// A4: a new account gets a token, then a volatile token; the signed token logs in to the game server.
 	[Fact]
-	public void A4_LogIn()
+	public void LogInNewAccount()
 	{
 		var (gm, _) = LogIn();
 		Assert.NotNull(gm.Got<GmsvAccountLoginOK>(null));
@@ -49,7 +49,7 @@ public class ServersTests : IDisposable
 
 	// A6: the server sends heartbeats (the client answers); a second login of the account ends the first session.
 	[Fact]
-	public void A6_HeartbeatAndForcedLogout()
+	public void HeartbeatAndForcedLogout()
 	{
 		var (gm, token) = LogIn();
 		Pump(gm, () => gm.In.Heartbeats > 0);
@@ -60,7 +60,7 @@ public class ServersTests : IDisposable
 
 	// A9: with no character, creation begins; the name is checked and the character created; a taken name fails.
 	[Fact]
-	public void A9_CreateCharacter()
+	public void CreateCharacter()
 	{
 		var gm = LogIn().Gm;
 		Assert.All(gm.Got<GmsvPlayerList>(() => gm.sendGmsvRequestPlayerList(new GmsvRequestPlayerList())).m_playerList, p => Assert.Equal(e_Class.Opening, p.m_class));
@@ -73,7 +73,7 @@ public class ServersTests : IDisposable
 
 	// A8: the list shows the character, which logs in and is warped to its map; then it is deleted.
 	[Fact]
-	public void A8_PickAndDeleteCharacter()
+	public void PickAndDeleteCharacter()
 	{
 		var gm = LogIn().Gm;
 		var uid = Create(gm, 0, "Bob").m_uid;
@@ -86,7 +86,7 @@ public class ServersTests : IDisposable
 
 	// A10 and A11: after the warp the client asks for preload data and finishes it, its own player appears; it logs out.
 	[Fact]
-	public void A10_A11_EnterTownAndLogOut()
+	public void EnterTownAndLogOut()
 	{
 		var gm = LogIn().Gm;
 		var uid = Create(gm, 0, "Cid").m_uid;

@@ -15,7 +15,7 @@ using Xunit;
 public class ShippedTablesTests
 {
 	[Fact]
-	public void M6_ShippedTablesAreTheseDefinitions()
+	public void ShippedTablesAreTheseDefinitions()
 	{
 		var root = AssetBundlesFolder();
 		var write = Environment.GetEnvironmentVariable("WRITE_TABLES") == "1";

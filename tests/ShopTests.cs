@@ -37,7 +37,7 @@ public class ShopTests : EngineTest
 	// consumed and the view closes; another product charges its own, a receipt for a product not on sale none (M5). A revival (B3) is then paid with those points, and
 	// the server tells the revival.
 	[Fact]
-	public void J3_ChargeViewUnpaidStaysPaidCharges()
+	public void ChargeViewUnpaidStaysPaidCharges()
 	{
 		var pu = new PurchaseServer(0, Game) { Products = new[] {
 			new VLPointProductMaster { ProductId = new PuClProductId("vc100"), Price = new PuClVLPrice(120), Point = new PuClVLPoint(100), GratisPoint = new PuClVLPoint(5), IsExhibition = true, Description = "100" },
@@ -121,7 +121,7 @@ public class ShopTests : EngineTest
 	// reaches the character and the own player's money, and the result's OK lists again with the balance left. The
 	// sword prize is refused with the bag full (the notice names it): the coins and the bag stay.
 	[Fact]
-	public void J2_CoinShopTradesPrize()
+	public void CoinShopTradesPrize()
 	{
 		var me = Enter(typeof(CoinSourceLoader), typeof(IconDataLoader), typeof(ItemSrcDataLoader), typeof(MainScene).Assembly.GetType("CommodityDisplayDataLoader"));
 		lock (Game.Accounts) { me.Coins[1] = 50; me.Give(ShippedTables.Sword.Value); me.BagCapacity = 1; }
@@ -198,7 +198,7 @@ public class ShopTests : EngineTest
 	// J6: the town's take of the login bonus reaches the scene's handler (subscribed as MainScene.Awake does), which
 	// opens the bonus window on the day's item. A second take the same day is not answered: no second window.
 	[Fact]
-	public void J6_LoginBonusOncePerDay()
+	public void LoginBonusOncePerDay()
 	{
 		var me = Enter();
 		var main = WindowScene();
@@ -233,7 +233,7 @@ public class ShopTests : EngineTest
 	// J4: the code window's serial-code button opens the input (entry open); a 16-character code the server does not
 	// know is refused and counted as a failure, a known one is accepted and used on the account.
 	[Fact]
-	public void J4_SerialCodeRefusedThenAccepted()
+	public void SerialCodeRefusedThenAccepted()
 	{
 		var me = Enter();
 		var main = WindowScene();
@@ -260,7 +260,7 @@ public class ShopTests : EngineTest
 	// J5: the code window shows the character's own invitation code; its input button takes a friend's code: one no
 	// character has is refused, the friend's is counted for the friend.
 	[Fact]
-	public void J5_InvitationCodeShownAndEntered()
+	public void InvitationCodeShownAndEntered()
 	{
 		var me = Enter();
 		var friend = new Chara { Uid = 900, Name = "Friend", Class = e_Class.Fighter, Level = 7 };

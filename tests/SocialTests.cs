@@ -33,7 +33,7 @@ public class SocialTests : EngineTest
 	// F4 (+F1 relations): a stranger reads as not a friend; a friend request goes out, the relation cache then reads it
 	// as sent; the same request again is refused (already sending) and only logged.
 	[Fact]
-	public void F4_FriendRequestThenRelation()
+	public void FriendRequestThenRelation()
 	{
 		Enter();
 		var bea = new CharacterUID(Other(900, "Bea").Uid);
@@ -60,7 +60,7 @@ public class SocialTests : EngineTest
 	// F3: the greeting dialog greets a player; the target's greeting log and my recently greeted list then hold it.
 	// A message over 30 characters is stopped on the client and nothing is sent.
 	[Fact]
-	public void F3_GreetThenLogs()
+	public void GreetThenLogs()
 	{
 		Enter();
 		var bea = Other(900, "Bea");
@@ -100,7 +100,7 @@ public class SocialTests : EngineTest
 	// F6: the chat manager logs in to a channel room; area chat comes back from the stand-in to the chat window's event and the Area log.
 	// A move to a room that does not exist is refused: a channel notice, no room, the darkening ends.
 	[Fact]
-	public void F6_ChatLoginSendReceiveThenBadRoom()
+	public void ChatLoginSendReceiveThenBadRoom()
 	{
 		Enter();
 		new GameObject("CharManager").AddComponent<CharManager>();
@@ -138,7 +138,7 @@ public class SocialTests : EngineTest
 	// F5: the search window's first search (all levels, any class) finds both characters and shows the count;
 	// the level boxes, swapped and over the cap, are put in order before the next search, which finds none.
 	[Fact]
-	public void F5_SearchCharacters()
+	public void SearchCharacters()
 	{
 		Enter();
 		lock (Game.Accounts) { Other(900, "Bea").Level = 90; me.Level = 5; }
@@ -163,7 +163,7 @@ public class SocialTests : EngineTest
 	// F7: a mail's row shows the mails' icon (the shipped default) with no error; its detail fills the window and marks it read;
 	// deleting it raises OnMailDeleted; deleting it again is refused and the window stays darkened.
 	[Fact]
-	public void F7_MailDetailThenDelete()
+	public void MailDetailThenDelete()
 	{
 		Enter(typeof(MainScene).Assembly.GetType("CommodityDisplayDataLoader"));
 		MailHeader mail;
@@ -221,7 +221,7 @@ public class SocialTests : EngineTest
 	// F1: my page's self-introduction is sent from the input dialog; the page shows it and my page data then reads it.
 	// A text over 20 characters is stopped on the client: nothing is sent.
 	[Fact]
-	public void F1_SelfIntroductionThenMyPage()
+	public void SelfIntroductionThenMyPage()
 	{
 		Enter();
 		EngineHost.RegisterAsset("Prefab/CommonWindowSeed", () => { var g = new GameObject("CommonWindowSeed"); g.AddComponent<CommonWindow>(); return g; });
@@ -258,7 +258,7 @@ public class SocialTests : EngineTest
 	// again, ends its wait. Open-all receives the page's gold, VC and greeting points, its result window lists them by name,
 	// and the client, asking, is told the points. A raid key already held is refused and kept, by one and by all.
 	[Fact]
-	public void F8_PresentBoxReceive()
+	public void PresentBoxReceive()
 	{
 		Enter(typeof(MainScene).Assembly.GetType("CommodityDisplayDataLoader"), typeof(ItemSrcDataLoader), typeof(RaidSourceLoader));  // the list items' icons (an internal class), the items' and keys' names
 		EngineHost.RegisterAsset("Prefab/CommonWindowSeed", () => { var g = new GameObject("CommonWindowSeed"); g.AddComponent<CommonWindow>(); return g; });
@@ -343,7 +343,7 @@ public class SocialTests : EngineTest
 	// F2: my page's equipment button asks another player's equipment; the four replies turn the page to the equipment view,
 	// which asks the player's learned skills; their reply fills its status and ends its refresh and the page's wait.
 	[Fact]
-	public void F2_OtherPlayersEquipmentAndSkills()
+	public void OtherPlayersEquipmentAndSkills()
 	{
 		Enter(typeof(SkillSrcDataLoader));
 		var bea = Other(900, "Bea");
@@ -370,7 +370,7 @@ public class SocialTests : EngineTest
 	// F6, blocking: my page on Bea asks whether she is blocked (no: the block button); blocking her, confirmed, is kept
 	// on the server and the page, asking again after the result, shows the unblock button; unblocking turns it back.
 	[Fact]
-	public void F6_BlockThenUnblockFromMyPage()
+	public void BlockThenUnblockFromMyPage()
 	{
 		Enter();
 		Dialogs();
@@ -408,7 +408,7 @@ public class SocialTests : EngineTest
 	// F9: the character select scene asks the announcement schedule; the stand-in's announcement, within its dates, is
 	// shown by the scene's announcer.
 	[Fact]
-	public void F9_AnnouncementShown()
+	public void AnnouncementShown()
 	{
 		LogIn();
 		CreateCharacter("Hero");
@@ -423,7 +423,7 @@ public class SocialTests : EngineTest
 	// the present is taken, the same check takes it off. Stamina spent since the login's notify (at capacity), then refilled with an AP potion,
 	// lists the stamina-full guide.
 	[Fact]
-	public void F9_GuideListsWaitingPresent()
+	public void GuideListsWaitingPresent()
 	{
 		Enter(typeof(GuideDataLoader));
 		lock (Game.Accounts) me.Present("Gift", new t_Commodity { category = e_CommodityCategory.Money, num = 100 });
@@ -455,7 +455,7 @@ public class SocialTests : EngineTest
 	// F9, greeting and guild badges: a greeting received, the own guild's board changed and an event ranking running
 	// each list their guide; the greeting log's clearing (as my page sends it on opening the log) takes the greet one off.
 	[Fact]
-	public void F9_GuideListsGreetingAndGuildNews()
+	public void GuideListsGreetingAndGuildNews()
 	{
 		Enter(typeof(GuideDataLoader));
 		var now = (int)System.DateTimeOffset.UtcNow.ToUnixTimeSeconds();
@@ -478,7 +478,7 @@ public class SocialTests : EngineTest
 	// F9, banners: the menu's small banner (as the host builds it) with one banner as its list reads it from the web (the
 	// list's address, BannerCity, is not in the shipped URI list); a tap on the banner shown logs it on the game server.
 	[Fact]
-	public void F9_BannerTapLogged()
+	public void BannerTapLogged()
 	{
 		Enter();
 		cam = new GameObject("Menu");
@@ -495,7 +495,7 @@ public class SocialTests : EngineTest
 	// F3, recently met: a guild member met in a dungeon room is listed by the encountered-players dialog (my encounters,
 	// then the same-guild check), its name in the same-guild colour.
 	[Fact]
-	public void F3_EncounteredGuildMemberListed()
+	public void EncounteredGuildMemberListed()
 	{
 		Enter();
 		var bea = Other(900, "Bea");
@@ -529,7 +529,7 @@ public class SocialTests : EngineTest
 	}
 	// F6, guild chat: Bea, of my guild and logged in on her own client, speaks in guild chat; my chat manager receives it.
 	[Fact]
-	public void F6_GuildChatReachesMember()
+	public void GuildChatReachesMember()
 	{
 		Enter();
 		var bea = Other(900, "Bea");

@@ -14,7 +14,7 @@ public class SolteRexTests
 {
 	// M1: a message packs to MessagePack and unpacks to equal fields; too few bytes fail.
 	[Fact]
-	public void M1_PackUnpackRoundTrip()
+	public void PackUnpackRoundTrip()
 	{
 		var lockReq = new GmsvChangeItemLockStateRequest { itemUID = 300, toLock = true };
 		Assert.Equal(new byte[] { 0x92, 0xcd, 0x01, 0x2c, 0xc3 }, lockReq.Pack());
@@ -39,7 +39,7 @@ public class SolteRexTests
 
 	// M2: CTcpClientMgr sends a message in the PacketHeader format and receives one via Update.
 	[Fact]
-	public void M2_TcpFramingOverLoopback()
+	public void TcpFramingOverLoopback()
 	{
 		using var cli = new CTcpClientMgr();
 		using var srv = new Loop(cli);
@@ -67,7 +67,7 @@ public class SolteRexTests
 
 	// M3: a send method puts its id and body on the wire; Dispatch reaches OnRecv and recv.
 	[Fact]
-	public void M3_GameServerClient()
+	public void GameServerClient()
 	{
 		using var cli = new GmCli();
 		using var srv = new Loop(cli);
@@ -91,7 +91,7 @@ public class SolteRexTests
 
 	// M4: auth client base sends a token refresh and receives a new token.
 	[Fact]
-	public void M4_AuthClient()
+	public void AuthClient()
 	{
 		using var cli = new CMgClCliBase();
 		using var srv = new Loop(cli);
@@ -111,7 +111,7 @@ public class SolteRexTests
 
 	// M5: purchase client base asks for the product master and receives a charge failure.
 	[Fact]
-	public void M5_PurchaseClient()
+	public void PurchaseClient()
 	{
 		using var cli = new CPuClCliBase();
 		using var srv = new Loop(cli);

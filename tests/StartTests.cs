@@ -20,7 +20,7 @@ public class StartTests : EngineTest
 
 	// A1 and A2: the example's scenes and MainSystem prefab; the start scene loads, and with the one shipped address the game goes on to Title by itself.
 	[Fact]
-	public void A1_A2_BootGoesOnToTitle()
+	public void BootGoesOnToTitle()
 	{
 		StartHost.Print = _ => { };
 		StartHost.Register();
@@ -94,7 +94,7 @@ public class StartTests : EngineTest
 	[Theory]
 	[InlineData(false)]
 	[InlineData(true)]
-	public void A3_AgreeingToTermsLogsIn(bool newAccount)
+	public void AgreeingToTermsLogsIn(bool newAccount)
 	{
 		var account = TermsShown(newAccount);
 		StartHost.Tap(Terms("agreeButton"), "terms: agree");
@@ -106,7 +106,7 @@ public class StartTests : EngineTest
 
 	// A3: the terms' inquiries open the inquiries page, as the title menu's do; not agreeing closes the terms, and no login starts.
 	[Fact]
-	public void A3_NotAgreeingToTermsDoesNotLogIn()
+	public void NotAgreeingToTermsDoesNotLogIn()
 	{
 		TermsShown();
 		var asked = 0;
@@ -138,7 +138,7 @@ public class StartTests : EngineTest
 	// A5: after a login and a return to Title (MainSystem.GoToTitle), the account window registers the account with the portal
 	// user; on a new device (no token) it salvages that account, whose uid the next login has.
 	[Fact]
-	public void A5_RegisterThenSalvageOnNewDevice()
+	public void RegisterThenSalvageOnNewDevice()
 	{
 		RunExample(() => Application.loadedLevelName == "CharSelect" && !MainSystem.Instance.IsLoadingScene);
 		var account = servers.Game.Accounts.Values.Single();
@@ -158,7 +158,7 @@ public class StartTests : EngineTest
 
 	// A5: the portal's sign-in fails; the auth server says so and the Title fades back in, with no token on the device.
 	[Fact]
-	public void A5_PortalFailureFadesBackIn()
+	public void PortalFailureFadesBackIn()
 	{
 		RunExample(() => Application.loadedLevelName == "Title" && MainSystem.Instance?.Started == true);
 		TitleReady();
@@ -183,7 +183,7 @@ public class StartTests : EngineTest
 	// A7: an exception in CharSelect takes the player to the Error scene; its confirm button goes on through DestroyMainSystem
 	// to a new Title, which makes its MainSystem again.
 	[Fact]
-	public void A7_ExceptionGoesThroughErrorSceneToTitle()
+	public void ExceptionGoesThroughErrorSceneToTitle()
 	{
 		RunExample(() => Application.loadedLevelName == "CharSelect" && !MainSystem.Instance.IsLoadingScene);
 		Debug.LogException(new InvalidOperationException("test"));
@@ -196,7 +196,7 @@ public class StartTests : EngineTest
 	// K3: a new account's empty slot begins the opening; the server's answer loads CharCreate, and the opening's closing
 	// movie plays as that load destroys the objects of the scene before.
 	[Fact]
-	public void K3_OpeningMoviePlaysAsCharacterCreateLoads()
+	public void OpeningMoviePlaysAsCharacterCreateLoads()
 	{
 		EngineHost.PlayedMovie = null;
 		RunExample(() => Application.loadedLevelName == "CharCreate" && !MainSystem.Instance.IsLoadingScene);
@@ -214,7 +214,7 @@ public class StartTests : EngineTest
 	// L2: in the town, the main menu's Setting, Inquiry opens the web window at the inquiry page; its key is the account's and
 	// the character's ids (Base64 after the salt).
 	[Fact]
-	public void L2_InquiryOpensWebWindow()
+	public void InquiryOpensWebWindow()
 	{
 		var menu = Town().MainMenu;
 		menu.Show();
@@ -232,7 +232,7 @@ public class StartTests : EngineTest
 	// its close button closes it. The next start (on the same saved data) plays the theme at that volume, and the window
 	// shows the values.
 	[Fact]
-	public void L1_SettingsReachTheirReadersAndStay()
+	public void SettingsReachTheirReadersAndStay()
 	{
 		SettingWindow Open(MainScene main)
 		{
@@ -275,7 +275,7 @@ public class StartTests : EngineTest
 	// L2 help: in the town, the main menu's Setting, Help waits on the help tutorial, whose story (its table row has no
 	// lines and no report) ends; then the web window opens at the help page.
 	[Fact]
-	public void L2_HelpOpensWebWindowAfterItsTutorial()
+	public void HelpOpensWebWindowAfterItsTutorial()
 	{
 		var menu = TutorialTown().MainMenu;
 		menu.Show();
@@ -291,7 +291,7 @@ public class StartTests : EngineTest
 	// takes taps again, and (the world guide's flag set by the game server, the town reached) a tap opens the guide window, which
 	// lists each in its grid. Its tutorial's story shows its shipped line, and a tap ends it and reports the tutorial.
 	[Fact]
-	public void F9_GuideButtonOpensGuideInTown()
+	public void GuideButtonOpensGuideInTown()
 	{
 		var main = TutorialTown();
 		var guide = main.MainMenu.GetGuide();
@@ -324,7 +324,7 @@ public class StartTests : EngineTest
 	// gacha window, which plays its tutorial's story (a tap ends its line, and it reports) and tells the game
 	// server the tutorial has started; the server's flag reaches the client, so the window will not start it again.
 	[Fact]
-	public void J1_GachaWindowStartsItsTutorial()
+	public void GachaWindowStartsItsTutorial()
 	{
 		var main = TutorialTown();
 		Set(main, "_newGachaWindowPrefab", GachaTests.Prefab<NewGachaWindow>());
@@ -340,7 +340,7 @@ public class StartTests : EngineTest
 	// L4: the debug console's completion asks the game server once for its command list; the item catalog's "createitem"
 	// gives the character the item, and a command the server lacks is answered as unknown.
 	[Fact]
-	public void L4_ServerDebugCommands()
+	public void ServerDebugCommands()
 	{
 		var cli = Start();
 		CreateCharacter("Hero");
@@ -360,7 +360,7 @@ public class StartTests : EngineTest
 	// (after the gacha tutorial) and its prompt not yet shown, so it shows and the server marks it shown; "review" opens
 	// the store page and the server marks the account reviewed.
 	[Fact]
-	public void L3_ReviewPromptOnTownArrival()
+	public void ReviewPromptOnTownArrival()
 	{
 		Account account = null;
 		RunExample(() =>
@@ -383,7 +383,7 @@ public class StartTests : EngineTest
 
 	// L3's rule: an account that reviewed, or whose cleared case was shown, gets no prompt; the task ends on the reply.
 	[Fact]
-	public void L3_NoReviewPromptOnceReviewedOrShown()
+	public void NoReviewPromptOnceReviewedOrShown()
 	{
 		Enter();
 		var account = Game.Accounts.Values.Single();
@@ -409,7 +409,7 @@ public class StartTests : EngineTest
 	// L4: the ping overlay in the main scene, started as the main menu starts it off town, asks the game server after its
 	// 5 s wait and shows the round trip's band (fast: green).
 	[Fact]
-	public void L4_PingOverlayShowsRoundTrip()
+	public void PingOverlayShowsRoundTrip()
 	{
 		Enter();
 		var ping = Build<PingDraw>(WindowScene(), "Ping");
@@ -423,7 +423,7 @@ public class StartTests : EngineTest
 
 	// A4 again: the stored token gets a volatile token, the game server logs the same account in.
 	[Fact]
-	public void A4_LoginAgainWithStoredToken()
+	public void LoginAgainWithStoredToken()
 	{
 		var first = Start();
 		var token = LoginToken.Read();
@@ -435,7 +435,7 @@ public class StartTests : EngineTest
 
 	// L3: after the login the push plug-in's token is kept by MainSystem and sent to the game server, which keeps it on the account.
 	[Fact]
-	public void L3_DeviceTokenReachesTheAccount()
+	public void DeviceTokenReachesTheAccount()
 	{
 		Start();
 		Frames(() => { lock (Game.Accounts) return Game.Accounts.Values.Single().DeviceToken != null; });
@@ -449,7 +449,7 @@ public class StartTests : EngineTest
 	// the notice's confirm returns to the title, whose load closes it. Back in town, an interserver warp with the auth server
 	// down runs out of tries too: its notice's confirm returns to the title.
 	[Fact]
-	public void A6_DroppedLinkReconnectsThroughDialog()
+	public void DroppedLinkReconnectsThroughDialog()
 	{
 		var before = Town();
 		var account = servers.Game.Accounts.Values.Single();
@@ -482,7 +482,7 @@ public class StartTests : EngineTest
 
 	// A6: the account logs in elsewhere; the server's GmsvKillSessionByOverridden closes this connection.
 	[Fact]
-	public void A6_ForcedLogoutClosesTheSession()
+	public void ForcedLogoutClosesTheSession()
 	{
 		var cli = Start();
 		Assert.True(Game.LogInElsewhere(cli.accoundUID.Value));
@@ -491,7 +491,7 @@ public class StartTests : EngineTest
 
 	// A9 and the mistake: the name check passes, the character is made; the same name again is refused.
 	[Fact]
-	public void A9_CreateCharacterAndTakenName()
+	public void CreateCharacterAndTakenName()
 	{
 		var cli = Start();
 		GmsvCheckCharacterName check = null;
@@ -509,7 +509,7 @@ public class StartTests : EngineTest
 
 	// A8: the list shows the character; the delete check allows it; after the delete the slot is empty.
 	[Fact]
-	public void A8_ListAndDeleteCharacter()
+	public void ListAndDeleteCharacter()
 	{
 		var cli = Start();
 		var uid = CreateCharacter("Hero").m_uid;
@@ -534,7 +534,7 @@ public class StartTests : EngineTest
 	// A10 and A11: the character logs in (its stamina told) and is warped to the town, gets its preload data, appears after the
 	// finished warp; then logs out.
 	[Fact]
-	public void A10_A11_EnterTownThenLogOut()
+	public void EnterTownThenLogOut()
 	{
 		var cli = Start();
 		var uid = CreateCharacter("Hero").m_uid;
@@ -562,7 +562,7 @@ public class StartTests : EngineTest
 
 	// M9: the clock synchronizer asks the stand-in for its clock; the offset is the real one (none here).
 	[Fact]
-	public void M9_ClockSyncAgainstStandIn()
+	public void ClockSyncAgainstStandIn()
 	{
 		Start();
 		var clock = MainSystem.Instance.ClockSynchronizer;

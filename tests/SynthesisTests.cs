@@ -37,7 +37,7 @@ public class SynthesisTests : EngineTest
 	// D12: the held and dropped treasure-box caches fill from the character's boxes. The treasure-box window lists the held
 	// shipped box by name under its category (the shipped 0); once that category is chosen, the box loads confirmed.
 	[Fact]
-	public void D12_TreasureBoxCachesLoadHeldAndDropped()
+	public void TreasureBoxCachesLoadHeldAndDropped()
 	{
 		Enter(c => { c.Boxes[Box] = 3; c.Dropped[ShippedTables.SilverBox.Value] = 1; }, typeof(TreasureBoxDataLoader));
 		Assert.Equal(Tuple.Create(3u, false), Run(HavingTreasureBoxCache.Load(true)).havingTreasureBoxes.GetTreasureBoxesContainsConfirmed()[ShippedTables.WoodenBox]);
@@ -71,7 +71,7 @@ public class SynthesisTests : EngineTest
 	// D9: the gem list comes from the character's gems, each with its shipped source and grouped by kind (both shipped levels of
 	// the one kind under it, by level); the screen's darkening, pushed for the request, is released by the reply.
 	[Fact]
-	public void D9_GemHolderLoadsHeldGems()
+	public void GemHolderLoadsHeldGems()
 	{
 		Enter(c => { c.Gems[ShippedTables.Gem2.Value] = 1; c.Gems[ShippedTables.Gem1.Value] = 2; }, GemSources);
 		var scene = Scene();
@@ -88,7 +88,7 @@ public class SynthesisTests : EngineTest
 	// its 100 exp; the reply releases the darkening and starts the animation that opens the result. Sent again with the used
 	// material, the request is aborted and the darkening still released.
 	[Fact]
-	public void D7_SynthesizeThenAbortedWithUsedMaterial()
+	public void SynthesizeThenAbortedWithUsedMaterial()
 	{
 		t_ItemData b = null, m = null;
 		var me = Enter(c => { b = c.Give(ShippedTables.Helm.Value); m = c.Give(ShippedTables.Helm.Value, 9); }, typeof(ItemSrcDataLoader), typeof(AudioLoader));
@@ -127,7 +127,7 @@ public class SynthesisTests : EngineTest
 	// the reply releases the darkening and opens the result. Sent again with the used material, the stand-in refuses and the view shows its
 	// error dialog.
 	[Fact]
-	public void D8_EvolveThenRefusedWithUsedMaterial()
+	public void EvolveThenRefusedWithUsedMaterial()
 	{
 		t_ItemData b = null, m = null;
 		var cap = (uint)ShippedTables.CommonParameters().IntParameters[(int)e_CommonParameter_Int.EQUIPMENT_UPPER_LIMIT_LEVEL_COMMON];
@@ -203,7 +203,7 @@ public class SynthesisTests : EngineTest
 	// The socket chosen, detaching paid in gold sends the removal; the stand-in takes the effect's removal cost (all the player's 30 gold)
 	// and its reply empties it.
 	[Fact]
-	public void D9_AttachThenDetachGem()
+	public void AttachThenDetachGem()
 	{
 		t_ItemData sword = null;
 		var gem = ShippedTables.Gem1.Value;
@@ -255,7 +255,7 @@ public class SynthesisTests : EngineTest
 	// (a dialog says so, nothing is sent).
 	// Salvaging it for paid points: with none the purchase is offered; with the points (set here) it comes back to the held gems.
 	[Fact]
-	public void D9_DetachNeedsGoldSalvageNeedsPaidPoints()
+	public void DetachNeedsGoldSalvageNeedsPaidPoints()
 	{
 		t_ItemData helm = null;
 		var me = Enter(c => { helm = c.Give(ShippedTables.Helm.Value); helm.m_equipmentSlots = Enumerable.Range(0, 5).Select(_ => new EquipmentSlot()).ToArray(); helm.m_gemSockets = new[] { new GemSocket { itemUid = helm.m_uid, gemId = ShippedTables.Gem1,
@@ -317,7 +317,7 @@ public class SynthesisTests : EngineTest
 	// holds, the sword and 500 gold, whose arrival the client shows; the result lists the sword picked for sale (common, within the
 	// auto-select range); selling and closing sells it at its table price.
 	[Fact]
-	public void D12_OpenTreasureBoxAndSellWhatCameOut()
+	public void OpenTreasureBoxAndSellWhatCameOut()
 	{
 		var me = Enter(c => c.Boxes[Box] = 2, typeof(ItemSrcDataLoader), typeof(AudioLoader), typeof(TreasureBoxDataLoader), Script("CommodityDisplayDataLoader"));
 		Game.TreasureBoxContents[Box] = new[] { new t_Commodity { category = e_CommodityCategory.Equip, commodityId = ShippedTables.Sword.Value, num = 1 }, new t_Commodity { category = e_CommodityCategory.Money, num = 500 } };
@@ -341,7 +341,7 @@ public class SynthesisTests : EngineTest
 	// holding the shipped helm, at its price) and sells them all; the operate window closes. A sale the server
 	// refuses (the boxes gone meanwhile) leaves both windows open.
 	[Fact]
-	public void D12_SellHeldTreasureBoxes()
+	public void SellHeldTreasureBoxes()
 	{
 		var me = Enter(c => c.Boxes[Box] = 2, typeof(ItemSrcDataLoader), typeof(AudioLoader), typeof(TreasureBoxDataLoader));
 		Game.TreasureBoxContents[Box] = Helm;
@@ -369,7 +369,7 @@ public class SynthesisTests : EngineTest
 	// D12: the contents list of a box asks its contents (the screen darkens); the box's one helm is listed on the
 	// equipment tab.
 	[Fact]
-	public void D12_TreasureBoxContentsListed()
+	public void TreasureBoxContentsListed()
 	{
 		Enter(c => { }, typeof(ItemSrcDataLoader), typeof(ItemConstSrcDataLoader));
 		Game.TreasureBoxContents[Box] = Helm;
