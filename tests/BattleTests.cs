@@ -7,7 +7,7 @@ using UnityEngine;
 using Xunit;
 using Object = UnityEngine.Object;
 
-// Jobs B1 to B5 (and E4, after B1's kill) through the game's own windows, opened by the main scene's openers under a main scene that holds
+// The battle jobs (and the level-up after a kill) through the game's own windows, opened by the main scene's openers under a main scene that holds
 // only what they read (its anchor under a UI camera, and its darkening).
 [Collection("Engine")]
 public class BattleTests : EngineTest
@@ -30,7 +30,7 @@ public class BattleTests : EngineTest
 		return main;
 	}
 
-	// B1: after the warp the server's appear builds the own player (its model from the skeleton's bundle, its name plate
+	// After the warp the server's appear builds the own player (its model from the skeleton's bundle, its name plate
 	// on the skeleton's gauge point). It holds only the transparent weapon, as a new character does: holding the attack
 	// button sends the unarmed attack, whose hit (the level's 1) shows in the monster's HP. Then it puts on the two-hand
 	// sword, which the server tells as its main equipments: its attack hits for the sword's 15. Then two swords, one in each hand:
@@ -106,7 +106,7 @@ public class BattleTests : EngineTest
 		}));
 	}
 
-	// B2: the main menu's map (MainScene.OpenWorldMap) shows the world map, which lists the first area (its name and icon); its icon
+	// The main menu's map (MainScene.OpenWorldMap) shows the world map, which lists the first area (its name and icon); its icon
 	// opens the area window, whose field button opens the field's detail, open to warp; the warp checks the stamina, the
 	// confirmation's yes warps there (its stamina taken). Then Yes in the dropped-box dialog asks the game server to return; its reply
 	// warps to town and loads Main again.
@@ -149,8 +149,8 @@ public class BattleTests : EngineTest
 		lock (Game.Accounts) Assert.Equal(Game.TownMap, me.Map);
 	}
 
-	// B3: without paid points the revival window offers to buy them (the server answers unpaid). (With points it offers
-	// and pays them: ShopTests' J3, after the charge.)
+	// Without paid points the revival window offers to buy them (the server answers unpaid). (With points it offers
+	// and pays them: ShopTests' ChargeViewUnpaidStaysPaidCharges, after the charge.)
 	[Fact]
 	public void RevivalWindowUnpaidOffersPurchase()
 	{
@@ -173,7 +173,7 @@ public class BattleTests : EngineTest
 		return ((GameObject)Resources.Load(name)).GetComponent(t);
 	}
 
-	// B4: an entry into the shipped wave dungeon loads the main scene as the example holds it: the dungeon's title shows (the
+	// An entry into the shipped wave dungeon loads the main scene as the example holds it: the dungeon's title shows (the
 	// stage entered of its one: 1/1) and its wave controller listens. The server's next wave counts down and shows its banner; a fall opens the resurrection window
 	// (no ticket: its button is off); paying with points asks the server, whose answer ends the darkening, and the revival closes
 	// it. A banner while the window is open is dropped. The mission's end closes the next fall's window, and its failed effect ends
@@ -259,7 +259,7 @@ public class BattleTests : EngineTest
 		main.gameObject.SetActive(true);
 	}
 
-	// B5: the server ends the mission; its result reaches the main scene's handlers, whose clear effect ends and opens the
+	// The server ends the mission; its result reaches the main scene's handlers, whose clear effect ends and opens the
 	// normal dungeon result window (clear time, the top player); Next tells the server the window was closed.
 	[Fact]
 	public void MissionResultWindowShowsResultAndCloses()
@@ -299,7 +299,7 @@ public class BattleTests : EngineTest
 		return main.VirtualStick;
 	}
 
-	// B1 (entered with OwnPlayerLoaders): the own player (armed: with the sword) and the thrust in its first skill slot, on the
+	// Entered with OwnPlayerLoaders: the own player (armed: with the sword) and the thrust in its first skill slot, on the
 	// town's field, with the main scene's stick, arrows, effects and damage text, and its action buttons awake as the
 	// Main scene holds them (the attack button, the slot toggle, the skill buttons with icon and cooldown); a monster of
 	// 20 HP giving 150 exp beside it.
@@ -324,7 +324,7 @@ public class BattleTests : EngineTest
 		return (player, buttons, CharManager.Instance.Find(monster));
 	}
 
-	// B1: the monster's name plate shows its level and its NPC id's name row. Holding the attack button sends the sword's
+	// The monster's name plate shows its level and its NPC id's name row. Holding the attack button sends the sword's
 	// normal attack; the server's hit shows in the monster's HP and as damage text. The skill button's thrust goes out as
 	// a skill; its hit kills the monster, which disappears. While the thrust cools down its button uses nothing.
 	[Fact]
@@ -348,7 +348,7 @@ public class BattleTests : EngineTest
 		Assert.Null(player.currentSkill);
 	}
 
-	// B1: with less MP than the thrust takes, its button shows the mask and uses nothing.
+	// With less MP than the thrust takes, its button shows the mask and uses nothing.
 	[Fact]
 	public void SkillWithoutEnoughMpIsNotUsed()
 	{
@@ -362,7 +362,7 @@ public class BattleTests : EngineTest
 		Assert.NotEqual(Color.clear, ((UISprite)Get(thrust, "useableMask")).color);
 	}
 
-	// E4: the kill's 150 exp (level 1 takes the shipped experience table's 100) levels the own player up to 2 with the rest
+	// The kill's 150 exp (level 1 takes the shipped experience table's 100) levels the own player up to 2 with the rest
 	// of the table's 200 that level 2 takes, as the main menu's experience gauge shows; the next kill's 30 exp add to them. A character
 	// at the level cap stays there.
 	[Fact]
@@ -396,7 +396,7 @@ public class BattleTests : EngineTest
 	// The stick's knob pushed to its rim in direction (x, y), as a drag leaves it.
 	static void Push(VirtualStick stick, float x, float y) { stick.transform.Find("stick").localPosition = stick.transform.Find("base").localPosition + new Vector3(x, y) * 64; }
 
-	// B1: the stick pushed right runs the own player right (on the map's grids), and its moves reach the game server.
+	// The stick pushed right runs the own player right (on the map's grids), and its moves reach the game server.
 	[Fact]
 	public void StickMovesOwnPlayer()
 	{
@@ -407,7 +407,7 @@ public class BattleTests : EngineTest
 		Frames(() => player.PositionXZ.x > 5 && player.PositionXZ.z == 0);
 	}
 
-	// B1: a barricade ahead stops the run at the last free grid before it, and no further move is sent.
+	// A barricade ahead stops the run at the last free grid before it, and no further move is sent.
 	[Fact]
 	public void StickStopsBeforeBarricade()
 	{
@@ -420,7 +420,7 @@ public class BattleTests : EngineTest
 		Assert.Equal(2.5f, player.PositionXZ.x);
 	}
 
-	// B1: an item the server drops ahead of the own player lies on the field until the stick runs the player over it; then
+	// An item the server drops ahead of the own player lies on the field until the stick runs the player over it; then
 	// the pick-up puts it into the server's held items, which the inventory's cache then holds.
 	[Fact]
 	public void RunOverDropPicksItUp()
@@ -441,7 +441,7 @@ public class BattleTests : EngineTest
 		Frames(() => having.HavingItem.Any(i => i.SrcData.Id.Value == helm));
 	}
 
-	// B1: a confusion walks the own player by itself, its stick off, and the game server follows the places it reports; the
+	// A confusion walks the own player by itself, its stick off, and the game server follows the places it reports; the
 	// confusion's end gives the stick back.
 	[Fact]
 	public void AnarchyWalksOwnPlayer()
@@ -456,7 +456,7 @@ public class BattleTests : EngineTest
 		Frames(() => stick.gameObject.activeSelf);
 	}
 
-	// B1: the demon lord human's death is told with its story; once a tap ends the story the server keeps its window closed.
+	// The demon lord human's death is told with its story; once a tap ends the story the server keeps its window closed.
 	[Fact]
 	public void DemonLordHumanDeathToldUntilClosed()
 	{
@@ -469,7 +469,7 @@ public class BattleTests : EngineTest
 		Frames(() => { TapStories(main.Anchor); lock (Game.Accounts) return !me.DemonLordHumanDied; });
 	}
 
-	// B1 HUD: with every loader, a warp into the battle field loads the main scene as the example holds it; its preload builds
+	// HUD: with every loader, a warp into the battle field loads the main scene as the example holds it; its preload builds
 	// the field's battle UI (its TEXT widget from the game's Resources prefab, hidden until a value comes), and the game
 	// server's push of the monsters left shows in it.
 	[Fact]

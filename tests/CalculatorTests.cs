@@ -4,7 +4,7 @@ using System.Linq;
 using SolteRex;
 using Xunit;
 
-// M8: the calculators on made-up items: a sword (one-handed, sell 510, constraint level 10) and a helm, whose
+// The calculators on made-up items: a sword (one-handed, sell 510, constraint level 10) and a helm, whose
 // bonus slots hold the made-up magic effect 7 (constraint level 3, sell rate 0.5, exp coefficient 2).
 [Collection("Engine")]
 public class CalculatorTests : EngineTest

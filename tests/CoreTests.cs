@@ -13,14 +13,14 @@ using Object = UnityEngine.Object;
 [CollectionDefinition("Engine", DisableParallelization = true)]
 public class EngineCollection { }
 
-// Jobs M6, M7, M8 and M10 (and the title's login, A4) through the game's own code: master-data loaders on the
+// Master data, caches, calculators and local storage (and the title's login) through the game's own code: master-data loaders on the
 // MainSystem object read the shipped tables; a calculator on made-up items; the login through the auth and game
 // server stand-ins, then a cache filled from the game server; local settings, the login token and the clipboard.
 // Each with the error path the code checks.
 [Collection("Engine")]
 public class CoreTests : EngineTest
 {
-	// M6: the message loader reads the shipped message table when the first scene load begins.
+	// The message loader reads the shipped message table when the first scene load begins.
 	[Fact]
 	public void MessageLoaderReadsShippedTable()
 	{
@@ -32,7 +32,7 @@ public class CoreTests : EngineTest
 		Assert.False(bundles.HasError);
 	}
 
-	// M6 error path: with no bundle the loader ends, the bundle loader reports the error, and lookups give the empty text.
+	// Error path: with no bundle the loader ends, the bundle loader reports the error, and lookups give the empty text.
 	[Fact]
 	public void MissingTableEndsTheLoadWithTheError()
 	{
@@ -43,7 +43,7 @@ public class CoreTests : EngineTest
 			MessageDataLoader.Instance.GetString(MessageDataSheetNames.SYSM, new MessageDataId(5, 1, 15)));
 	}
 
-	// M8: the synthesis price rule (level + 1) * required level * coefficient * (1 - guild bonus), rounded up,
+	// The synthesis price rule (level + 1) * required level * coefficient * (1 - guild bonus), rounded up,
 	// times the number of materials, on made-up items and parameters; no base item costs nothing.
 	[Fact]
 	public void SynthesisPrice()
@@ -78,7 +78,7 @@ public class CoreTests : EngineTest
 		File.WriteAllBytes(file, data);
 	}
 
-	// A4 and M7: the title's login goes through the auth stand-in to the game stand-in and keeps the new token;
+	// The title's login goes through the auth stand-in to the game stand-in and keeps the new token;
 	// then the my-page cache is filled from the game server's reply.
 	[Fact]
 	public void LoginThenMypageCacheFromServer()
@@ -94,7 +94,7 @@ public class CoreTests : EngineTest
 		Assert.Equal(e_Class.Fighter, (e_Class)fetch.Result.m_class);
 	}
 
-	// A4 error path: with no auth server the login tries as often as it is told, then gives up.
+	// Login error path: with no auth server the login tries as often as it is told, then gives up.
 	[Fact]
 	public void LoginGivesUpWithoutServer()
 	{
@@ -109,7 +109,7 @@ public class CoreTests : EngineTest
 		Assert.Null(CGmClCli.Instance);
 	}
 
-	// M10: setup.def, then setup.local.def over it; comments and lines without one '=' are skipped; missing keys give the default.
+	// First setup.def, then setup.local.def over it; comments and lines without one '=' are skipped; missing keys give the default.
 	[Fact]
 	public void ConfigReaderReadsSetupFiles()
 	{
@@ -124,7 +124,7 @@ public class CoreTests : EngineTest
 		Assert.Equal("fallback", config.Get("# auth server", "fallback"));
 	}
 
-	// M10: the login token is written to, read from and deleted from the device's storage plug-in.
+	// The login token is written to, read from and deleted from the device's storage plug-in.
 	[Fact]
 	public void LoginTokenWritesReadsDeletes()
 	{
@@ -136,7 +136,7 @@ public class CoreTests : EngineTest
 		Assert.Equal(string.Empty, LoginToken.Read() ?? string.Empty);
 	}
 
-	// M10: the clipboard goes through the Android clipboard plug-in.
+	// The clipboard goes through the Android clipboard plug-in.
 	[Fact]
 	public void ClipboardThroughAndroidPlugin()
 	{

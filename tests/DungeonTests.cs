@@ -7,7 +7,7 @@ using UnityEngine;
 using Xunit;
 using Object = UnityEngine.Object;
 
-// Jobs C1 (choose and enter a dungeon), C3 (potion recovery) and C5 (party invitations received, accepted, refused) through the game's own windows. Windows are built as their
+// Choosing and entering a dungeon, potion recovery and party invitations (received, accepted, refused) through the game's own windows. Windows are built as their
 // prefabs hold them, under a main scene that holds only what the windows read (its anchor, waiter and darkening).
 [Collection("Engine")]
 public class DungeonTests : EngineTest
@@ -43,7 +43,7 @@ public class DungeonTests : EngineTest
 		return w;
 	}
 
-	// C5: an invitation from another player is listed, accepted through the game server, and taken off the server; the
+	// An invitation from another player is listed, accepted through the game server, and taken off the server; the
 	// dialog's yes warps the character into the inviter's party lobby.
 	[Fact]
 	public void InvitationListedAndAccepted()
@@ -62,7 +62,7 @@ public class DungeonTests : EngineTest
 		lock (Game.Accounts) Assert.Equal(new[] { "Ally", "Hero" }, Game.LobbyOf(me).Members.Select(m => m.Name));
 	}
 
-	// C5: the inviting list's guild tab lists the character's guild mates (not itself, not outsiders), their rows named.
+	// The inviting list's guild tab lists the character's guild mates (not itself, not outsiders), their rows named.
 	[Fact]
 	public void GuildMatesListedForInviting()
 	{
@@ -77,7 +77,7 @@ public class DungeonTests : EngineTest
 		Assert.False(((Component)Get(w, "noDataLabel")).gameObject.activeSelf);
 	}
 
-	// C2: a completed dungeon asks to go on; the confirmation warps the character to the next stage the server named,
+	// A completed dungeon asks to go on; the confirmation warps the character to the next stage the server named,
 	// and after the last stage back to town.
 	[Fact]
 	public void CompletedDungeonGoesOnToNextStage()
@@ -96,7 +96,7 @@ public class DungeonTests : EngineTest
 		}
 	}
 
-	// C5, refused: the invitation was withdrawn before the accept; the warning's button lists again, now empty.
+	// Refused: the invitation was withdrawn before the accept; the warning's button lists again, now empty.
 	[Fact]
 	public void WithdrawnInvitationRefused()
 	{
@@ -214,7 +214,7 @@ public class DungeonTests : EngineTest
 		return w;
 	}
 
-	// C1: the list shows the shipped dungeons: the normal tab the wave dungeon's group, named, the challenge tab's button on (the normal
+	// The list shows the shipped dungeons: the normal tab the wave dungeon's group, named, the challenge tab's button on (the normal
 	// dungeon's); its row opens the level list; OK checks stamina, the confirmation's yes enters: the stamina is taken and the
 	// character warped to the dungeon's lobby.
 	[Fact]
@@ -230,7 +230,7 @@ public class DungeonTests : EngineTest
 		lock (Game.Accounts) Assert.Equal(90u, me.Stamina);
 	}
 
-	// C3: too little stamina and a potion: the list asks to use it; yes recovers the stamina, and the wait ends. Then with
+	// Too little stamina and a potion: the list asks to use it; yes recovers the stamina, and the wait ends. Then with
 	// neither potion nor points, paying is offered and yes refused: the wait ends too, a one-button dialog tells of too few
 	// points (the revival window's row), and the list's OK asks again.
 	[Fact]
@@ -285,7 +285,7 @@ public class DungeonTests : EngineTest
 		return Game.OpenRoom(ally, 5, withPass);
 	}
 
-	// C2: in town the dungeon's row opens its room list, which shows another player's open room; its join button asks,
+	// In town the dungeon's row opens its room list, which shows another player's open room; its join button asks,
 	// yes checks and enters the room: the stamina taken, the character among its members, in the dungeon's lobby.
 	[Fact]
 	public void RoomListedAndJoined()
@@ -299,7 +299,7 @@ public class DungeonTests : EngineTest
 		lock (Game.Accounts) Assert.Equal((90u, 2), (me.Stamina, room.Members.Count));
 	}
 
-	// C2, create: the room list's create button opens the room window, the level selected; OK asks the stamina, yes creates
+	// Create: the room list's create button opens the room window, the level selected; OK asks the stamina, yes creates
 	// the room: the character leads it in the dungeon's lobby, its stamina taken.
 	[Fact]
 	public void RoomCreatedAndLed()
@@ -314,7 +314,7 @@ public class DungeonTests : EngineTest
 		lock (Game.Accounts) Assert.Equal((me, 90u), (Game.Rooms.Single().Members.Single(), me.Stamina));
 	}
 
-	// C2, auto-join: with no room open the room list's auto-join warns; with another player's room it joins that room.
+	// Auto-join: with no room open the room list's auto-join warns; with another player's room it joins that room.
 	[Fact]
 	public void AutoJoinWarnsThenJoins()
 	{
@@ -327,7 +327,7 @@ public class DungeonTests : EngineTest
 		lock (Game.Accounts) Assert.Contains(me, room.Members);
 	}
 
-	// C2, pass number: a wrong number is refused with a warning; the room's number opens a room list of that room alone.
+	// Pass number: a wrong number is refused with a warning; the room's number opens a room list of that room alone.
 	[Fact]
 	public void PrivateRoomFoundByItsNumber()
 	{
@@ -347,7 +347,7 @@ public class DungeonTests : EngineTest
 		Assert.Equal(room.Uid, ((MatchingUID)Get(grid.GetComponentInChildren<DungeonRoomListItem>(), "muid")).Value);
 	}
 
-	// C4: lobby 1 of the main menu (MainScene.TryToEnterLobby) enters the guild's first lobby: the character is warped to the
+	// Lobby 1 of the main menu (MainScene.TryToEnterLobby) enters the guild's first lobby: the character is warped to the
 	// lobby map, and once its warp is done the lobby tells it its members, it leading, not ready. Kicked from a lobby a
 	// moment ago, it is refused with the time left to rest.
 	[Fact]
@@ -375,7 +375,7 @@ public class DungeonTests : EngineTest
 		Assert.InRange(refused.m_kickedRemainingTime.Value, 100, 120);
 	}
 
-	// C4, party lobby: the menu's party lobby (MainScene.TryToEnterPartyLobby) opens a party lobby of the character's own:
+	// Party lobby: the menu's party lobby (MainScene.TryToEnterPartyLobby) opens a party lobby of the character's own:
 	// warped to the party lobby map, then told it is a party lobby that it leads.
 	[Fact]
 	public void PartyLobbyEntered()
@@ -392,7 +392,7 @@ public class DungeonTests : EngineTest
 		Assert.Equal(me.Uid, status.m_members.Single(m => m.leader).m_cuid.Value);
 	}
 
-	// C4, the lobby panel (LobbyCommand) as the main scene makes it from the lobby's member status: its departure button
+	// The lobby panel (LobbyCommand) as the main scene makes it from the lobby's member status: its departure button
 	// readies the character through the game server, and the panel then offers the cancel button and locks the main menu;
 	// in the member's action dialog, the leader change hands the party lobby's lead to the other member, whereupon the
 	// destination button (the leader's) is off.

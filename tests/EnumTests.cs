@@ -4,9 +4,9 @@ using UnityEngine;
 using Object = UnityEngine.Object;
 using Xunit;
 
-// Issue 5: values named by the callers' other schemes run through the first commit's own code: an item's grade
+// Values named by the callers' other schemes run through the first commit's own code: an item's grade
 // (from its slot count) keys its max level and open bonus slots; the armour filter starts at Helm.
-// Issue 21: members appended to the enums read as the declared members of the same meaning (stats, classes).
+// Members appended to the enums read as the declared members of the same meaning (stats, classes).
 [Collection("Engine")]
 public class EnumTests : EngineTest
 {
@@ -23,7 +23,7 @@ public class EnumTests : EngineTest
 		Assert.True(helm.SrcData.IsArmor && !sword.SrcData.IsArmor);
 	}
 
-	// E4: the own player's total status, as the inventory's status panel shows it (opened as the inventory opens it), puts
+	// The own player's total status, as the inventory's status panel shows it (opened as the inventory opens it), puts
 	// the class table's HP, MP and STR (the shipped Fighter's at level 1) in MaxHP/MaxMP/Str, and runs the affect table's
 	// magic effects, read once the worn items (the new character's transparent weapon) have arrived.
 	[Fact]
@@ -48,7 +48,7 @@ public class EnumTests : EngineTest
 		Assert.Equal(new[] { "100", "50", "10" }, new[] { "Hp", "Mp", "Str" }.Select(k => list.gameObject.FindChildAs<UISysFontLabel>(k, "Now").Text));
 	}
 
-	// A8: the character select lists a Mage with the class icon and colour of the magician family (slot 3, blue), keyed
+	// The character select lists a Mage with the class icon and colour of the magician family (slot 3, blue), keyed
 	// by the class the server sends.
 	[Fact]
 	public void CharSelectShowsMageFamilyIcon()
@@ -63,7 +63,7 @@ public class EnumTests : EngineTest
 		Assert.Equal(new Color(0, 0.2f, 1, 1), slot.FindChildAs<UISysFontLabel>("ClassLabel").color);
 	}
 
-	// Issue 21: two swords in hand take the swords' dual weapon type (BladeX), the animation table's weapon index.
+	// Two swords in hand take the swords' dual weapon type (BladeX), the animation table's weapon index.
 	[Fact]
 	public void DualSwordsShapeTakesTheirDualType()
 	{

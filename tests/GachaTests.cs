@@ -7,7 +7,7 @@ using UnityEngine;
 using Xunit;
 using Object = UnityEngine.Object;
 
-// Job J1: the gacha window, its lineup, the confirm dialog and the result, against the game-server stand-in.
+// The gacha window, its lineup, the confirm dialog and the result, against the game-server stand-in.
 [Collection("Engine")]
 public class GachaTests : EngineTest
 {
@@ -45,7 +45,7 @@ public class GachaTests : EngineTest
 		foreach (var n in names) { var g = new GameObject(n); g.transform.parent = parent.transform; g.AddComponent<T>(); }
 	}
 
-	// J1: the main scene's gacha opener shows the server's gacha with the account's points; its lineup's draw button,
+	// The main scene's gacha opener shows the server's gacha with the account's points; its lineup's draw button,
 	// with no points, offers the point shop and nothing is drawn (billing unpaid). Once the test's own call pays, the
 	// shop's close refreshes the points, the confirm dialog's submit draws, the points are spent and the result window
 	// shows the prize; the payment records hold it, and the prize (3 AP potions) reaches the character.
@@ -189,7 +189,7 @@ public class GachaTests : EngineTest
 		lock (Game.Accounts) Assert.Equal((50, 0, 3, 6u), (me.Greetings.Count + me.GreetingPoints, me.GachaTickets[0], me.GachaRecords.Count, me.APPotions));
 	}
 
-	// J1 records: the my-page's records button asks for the character's gacha payments; the record window (as its
+	// Records: the my-page's records button asks for the character's gacha payments; the record window (as its
 	// prefab holds it) lists each with its rarity and prize, and lifts the darken the button put up.
 	[Fact]
 	public void RecordsListTheCharactersDraws()

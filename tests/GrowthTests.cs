@@ -5,7 +5,7 @@ using SolteRex;
 using UnityEngine;
 using Xunit;
 
-// Jobs E1, E2, K1, K2 (with E4's player flags) through the game's own caches and senders, against the game-server stand-in.
+// Skills, class-up, quests and tutorials (with the player flags) through the game's own caches and senders, against the game-server stand-in.
 [Collection("Engine")]
 public class GrowthTests : EngineTest
 {
@@ -18,7 +18,7 @@ public class GrowthTests : EngineTest
 
 	static ushort[] Nos(System.Collections.Generic.IEnumerable<QuestNo> list) { return list.Select(q => q.Value).ToArray(); }
 
-	// K1 (and E4): the quest caches fill from the server, and the main scene's quest window lists the shipped quests by their
+	// The quest caches fill from the server, and the main scene's quest window lists the shipped quests by their
 	// names, the first selected; accept, abandon and reward (as QuestWindow sends them) move a quest between the caches (an
 	// accepted quest's list row offers abandoning); accepting over the limit is refused and leaves the caches as they were; the
 	// window's rows ask accepting and abandoning, and tell the limit, by the quest's name;
@@ -115,7 +115,7 @@ public class GrowthTests : EngineTest
 		return ((GameObject)Resources.Load("QuestWindow")).GetComponent<QuestWindow>();
 	}
 
-	// K2 and E4: a tutorial's completion report sets the player flag the tutorials' table pairs with it (of another
+	// A tutorial's completion report sets the player flag the tutorials' table pairs with it (of another
 	// name), which reaches the own player's flag memory that the tutorials ask. The treasure tutorial's quest (the shipped
 	// quest 3), accepted on the tutorial's request, reaches the accepted-quest cache.
 	[Fact]
@@ -133,7 +133,7 @@ public class GrowthTests : EngineTest
 		Assert.Equal(new ushort[] { 3 }, Nos(accepted.AcceptedQuestList));
 	}
 
-	// K1: a mission cleared in battle is in the cleared-mission cache (the tutorials and maps read it) with its time.
+	// A mission cleared in battle is in the cleared-mission cache (the tutorials and maps read it) with its time.
 	[Fact]
 	public void ClearedMissionCacheLoaded()
 	{
@@ -144,7 +144,7 @@ public class GrowthTests : EngineTest
 		Assert.Equal(System.TimeSpan.FromSeconds(90), cache.Results[TutorialConfig.MissionForest5].Time);
 	}
 
-	// E1: the skill cache reads the character's points; the main scene opens the skill window (as its prefab holds it) on
+	// The skill cache reads the character's points; the main scene opens the skill window (as its prefab holds it) on
 	// every group of the class's tree, none learnt; for each group in turn (the second unlocked by the first's point), its
 	// icon shows its skill's name and its step's comment in the information view, and its add, commit and the confirmation's commit learn it,
 	// which the window and the skill cache then show. Its reset is refused for want of paid points (billing answers
@@ -269,7 +269,7 @@ public class GrowthTests : EngineTest
 		return window;
 	}
 
-	// E2: the class-up window sends the chosen higher class, as its dialog's OK does; the reply sets the own
+	// The class-up window sends the chosen higher class, as its dialog's OK does; the reply sets the own
 	// player's class and closes the window.
 	[Fact]
 	public void ClassUpWindowChangesOwnClass()
@@ -283,7 +283,7 @@ public class GrowthTests : EngineTest
 		lock (Game.Accounts) Assert.Equal(e_Class.Berserk, me.Class);
 	}
 
-	// E3: the class-change window refuses a submit before a payment is known; the class-change ticket synced at the
+	// The class-change window refuses a submit before a payment is known; the class-change ticket synced at the
 	// character's login makes a chosen class take the ticket, and its OK sends the change under the main scene's
 	// darken; the reply sets the own player's class and closes it, and the server's notice leaves no ticket.
 	[Fact]
@@ -336,7 +336,7 @@ public class GrowthTests : EngineTest
 		return (window, ok);
 	}
 
-	// E3 paid: with no ticket the chosen class asks the server for points; with none the OK opens the point shop
+	// Paid: with no ticket the chosen class asks the server for points; with none the OK opens the point shop
 	// (billing unpaid: nothing changes). Once the test's own call pays, closing the shop asks again and the OK
 	// changes the class for the points.
 	[Fact]
@@ -364,7 +364,7 @@ public class GrowthTests : EngineTest
 		lock (Game.Accounts) Assert.Equal(100, Game.AccountOf(me).VLPoints);
 	}
 
-	// K3: the main scene's story cut-in (as its Resources prefab holds it) runs a script of the message data: background,
+	// The main scene's story cut-in (as its Resources prefab holds it) runs a script of the message data: background,
 	// character and text fade in; a script with no lines (the zero id of the tutorials' rows that have no story) fades out
 	// at once, completes the task the tutorials wait on and removes itself.
 	[Fact]

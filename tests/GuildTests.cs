@@ -10,7 +10,7 @@ using UnityEngine;
 using Xunit;
 using Object = UnityEngine.Object;
 
-// Guild jobs (G) through the game's own classes and the game-server stand-in, each with a mistake its code checks.
+// The guild jobs through the game's own classes and the game-server stand-in, each with a mistake its code checks.
 [Collection("Engine")]
 public class GuildTests : EngineTest
 {
@@ -69,7 +69,7 @@ public class GuildTests : EngineTest
 		return w;
 	}
 
-	// G1: the cache loads the character's guild (its own, of which it is master); the day's first-login exp is given
+	// The cache loads the character's guild (its own, of which it is master); the day's first-login exp is given
 	// and, alone in it, the guide gets the alone-guild item. Before the character is entered the server finds no
 	// guild: the cache logs it and holds no data.
 	[Fact]
@@ -97,7 +97,7 @@ public class GuildTests : EngineTest
 		Assert.Null(cache.guildData);
 	}
 
-	// G2: one alone in its own guild applies from the apply dialog to another's guild: the server keeps the application
+	// One alone in its own guild applies from the apply dialog to another's guild: the server keeps the application
 	// and the window's callback runs. Applying to its own guild is refused (the reply says so, no callback).
 	[Fact]
 	public void ApplyToGuild()
@@ -120,7 +120,7 @@ public class GuildTests : EngineTest
 		Assert.Equal(1, applied);
 	}
 
-	// G3: the master's new introduction goes out from the introduction dialog, is kept by the server and read back
+	// The master's new introduction goes out from the introduction dialog, is kept by the server and read back
 	// by the cache; the window's callback runs. One over 30 characters is stopped on the client: nothing is sent.
 	[Fact]
 	public void ChangeIntroduction()
@@ -160,7 +160,7 @@ public class GuildTests : EngineTest
 		Assert.Equal(("2", "30.00%"), (shown.FindChildAs<UISysFontLabel>("LevelNum").Text, shown.FindChildAs<UISysFontLabel>("ExpNum").Text));
 	}
 
-	// G4: a member leaves its master's guild through the scene's leave step (the guild cache as the town's preload
+	// A member leaves its master's guild through the scene's leave step (the guild cache as the town's preload
 	// holds it); the cache then reads a guild of its own. Alone in its own guild it may not leave: logged, nothing changes.
 	[Fact]
 	public void LeaveGuild()
@@ -191,7 +191,7 @@ public class GuildTests : EngineTest
 		lock (Game.Accounts) Assert.Equal(new ulong[] { 900 }, bea.Members);
 	}
 
-	// G6: the master invites one alone in its own guild and cancels it (inviting oneself is refused: no callback). The
+	// The master invites one alone in its own guild and cancels it (inviting oneself is refused: no callback). The
 	// invitations tab lists the two it has received: one is turned down from its row, the other accepted (joining
 	// that guild), the list being read again each time.
 	[Fact]
@@ -240,7 +240,7 @@ public class GuildTests : EngineTest
 		lock (Game.Accounts) { Assert.Empty(cy.Invited); Assert.Equal(new ulong[] { 900, me.Uid }, bea.Members); }
 	}
 
-	// G5: the master's settings page shows the guild's four tags, its search flag (on) and joinable (off); the PvP tag's
+	// The master's settings page shows the guild's four tags, its search flag (on) and joinable (off); the PvP tag's
 	// window offers the shipped PvP tags, the first picked and saved is kept with its date, search is turned off and
 	// joining opened, then closed (told). Once another holds the master's seat the server refuses: the search switch goes
 	// back, joinable stays.
@@ -309,7 +309,7 @@ public class GuildTests : EngineTest
 		lock (Game.Accounts) Assert.True(!own.Joinable && !own.Searchable);
 	}
 
-	// G7: the master's applications notice lists three applicants: one is accepted (joining) and one refused from their
+	// The master's applications notice lists three applicants: one is accepted (joining) and one refused from their
 	// rows, the list being read again each time; one whose application is gone meanwhile is not found. The activity
 	// history then lists the join (the member's name live); closing it marks the history read.
 	[Fact]
@@ -371,7 +371,7 @@ public class GuildTests : EngineTest
 		Frames(() => me.HistoryRead == 1);
 	}
 
-	// G8: the master's message board shows a member's story (only its poster edits it); the master posts one, edits it
+	// The master's message board shows a member's story (only its poster edits it); the master posts one, edits it
 	// and removes the member's, the board being read again each time. An empty post is not sent: its box stays open.
 	[Fact]
 	public void MessageBoard()
@@ -429,7 +429,7 @@ public class GuildTests : EngineTest
 		lock (Game.Accounts) Assert.Equal(2, own.Stories.Count);
 	}
 
-	// G9: the running ranking (the stand-in's own) lists its shipped name and the character's guild with its place by the
+	// The running ranking (the stand-in's own) lists its shipped name and the character's guild with its place by the
 	// guild points earned in it (second, behind a guild with more); an ended event ranking is not listed there but in the
 	// history, with its own place (first).
 	[Fact]
@@ -466,7 +466,7 @@ public class GuildTests : EngineTest
 		Assert.Equal("1位", ((UISysFontLabel)Get(rows.GetComponentsInChildren<PastGuildRankingListItem>().Single(), "rankLabel")).Text);
 	}
 
-	// G10: in the tutorial's guild choice, the character (alone in its own guild) picks a guild that takes none: the
+	// In the tutorial's guild choice, the character (alone in its own guild) picks a guild that takes none: the
 	// failure is shown and, once seen, the joinable guilds are offered again; it picks one and joins it, the tutorial
 	// going on. Run again,
 	// the tutorial finds the guild chosen and, the selecting flag unset, ends at once reporting every stage as skipped.
@@ -545,7 +545,7 @@ public class GuildTests : EngineTest
 		UIClickListener.Get(w.Buttons[0]).onClick(w.Buttons[0]);
 	}
 
-	// G4: the master's member list shows it first; it expels one member and hands the master's seat to another from the
+	// The master's member list shows it first; it expels one member and hands the master's seat to another from the
 	// list's dialogs, the list being read again each time; then, no longer master, its rows' buttons are off and the
 	// server refuses an expulsion.
 	[Fact]

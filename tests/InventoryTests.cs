@@ -8,7 +8,7 @@ using UnityEngine;
 using Xunit;
 using Object = UnityEngine.Object;
 
-// Jobs D1–D6, D10, D11 (inventory, storage) and L1 (settings) through the game's own classes and the game-server stand-in, each with a mistake its code checks.
+// The inventory, the storage and the settings through the game's own classes and the game-server stand-in, each with a mistake its code checks.
 [Collection("Engine")]
 public class InventoryTests : EngineTest
 {
@@ -41,7 +41,7 @@ public class InventoryTests : EngineTest
 		lock (Game.Accounts) return c.Give(id.Value);
 	}
 
-	// D1: the main equipment table equips a bag item (the screen darkens until the reply); the stand-in wears it and the worn set
+	// The main equipment table equips a bag item (the screen darkens until the reply); the stand-in wears it and the worn set
 	// is synced back: a helm in the Head place. Equipping a worn item again sends nothing. The new character's left hand holds the transparent
 	// weapon, so a sword from the bag goes where the stand-in puts it: the right hand, beside it; a second sword the left hand, in the
 	// transparent weapon's place (dual wielding). A third opens the dual-wield dialog, whose left weapon's button equips it at the left hand.
@@ -85,7 +85,7 @@ public class InventoryTests : EngineTest
 		lock (Game.Accounts) Assert.DoesNotContain(swords, i => me.Worn.ContainsKey(i.UniqueId));
 	}
 
-	// D2: the held items arrive by the sync (Enter waits for it) marked new; seeing one sends the confirmation,
+	// The held items arrive by the sync (Enter waits for it) marked new; seeing one sends the confirmation,
 	// which the stand-in keeps.
 	[Fact]
 	public void SyncedItemConfirmedAsSeen()
@@ -97,7 +97,7 @@ public class InventoryTests : EngineTest
 		Frames(() => { lock (Game.Accounts) return me.Items[0].confirmed; });
 	}
 
-	// D6: the bag table's expand button (the shipped step and limit) opens the dialog (the bag has room: the plain question), which asks the cost; with no paid points
+	// The bag table's expand button (the shipped step and limit) opens the dialog (the bag has room: the plain question), which asks the cost; with no paid points
 	// it offers the purchase and expanding is refused. With points (set here) the expansion goes through and the table takes the new capacity.
 	[Fact]
 	public void ExpandBagNeedsPaidPoints()
@@ -122,7 +122,7 @@ public class InventoryTests : EngineTest
 		lock (Game.Accounts) Assert.Equal(0, Game.AccountOf(me).VLPoints);
 	}
 
-	// D2: the inventory view locks a held item (the screen darkens until the answer); the stand-in keeps the lock.
+	// The inventory view locks a held item (the screen darkens until the answer); the stand-in keeps the lock.
 	// An item it does not hold is refused and the darkening is still released.
 	[Fact]
 	public void LockItemAndRefused()
@@ -142,7 +142,7 @@ public class InventoryTests : EngineTest
 		lock (Game.Accounts) Assert.True(me.Items[0].locked);
 	}
 
-	// D4: the battle power shown comes from the worn items (10 a level, the stand-in's rule); trying on a bag item
+	// The battle power shown comes from the worn items (10 a level, the stand-in's rule); trying on a bag item
 	// shows the power with it. Closed and opened again, the panel shows the worn power, not the try-on.
 	[Fact]
 	public void BattlePowerAndTryOn()
@@ -201,7 +201,7 @@ public class InventoryTests : EngineTest
 		return table;
 	}
 
-	// D5: the sale view sells the listed bag helm and synthesis stone (grouped by their box types: armour, material); the stand-in pays
+	// The sale view sells the listed bag helm and synthesis stone (grouped by their box types: armour, material); the stand-in pays
 	// their prices (25 and 35) and answers with the player's status, on which the view takes them from the held ones and releases the darkening.
 	[Fact]
 	public void SellFromBag()
@@ -215,7 +215,7 @@ public class InventoryTests : EngineTest
 		Assert.Empty(COwnPlayerData.Instance.HavingItems.HavingItem);
 	}
 
-	// D5 from storage: the table shows the storage's items; the stand-in sells the listed one at its price (35) and the view takes
+	// From storage: the table shows the storage's items; the stand-in sells the listed one at its price (35) and the view takes
 	// it from the table on the result.
 	[Fact]
 	public void SellFromStorage()
@@ -234,7 +234,7 @@ public class InventoryTests : EngineTest
 		Frames(() => MainScene.Instance.Darken.Count == 0);
 	}
 
-	// D10: the storage view loads the (empty) storage; a double-click on a bag item moves it in, and the layout
+	// The storage view loads the (empty) storage; a double-click on a bag item moves it in, and the layout
 	// sync has the stand-in keep it there and push the bag without it; a double-click on it in storage takes it back. The storage table's expand (the shipped step
 	// and limit) asks the cost: with no paid points it offers the purchase; with points (set here) the expansion goes through and the table takes the new capacity.
 	[Fact]
@@ -278,7 +278,7 @@ public class InventoryTests : EngineTest
 		Object.DestroyImmediate(camera.gameObject);
 	}
 
-	// D11: a gacha prize that is equipment asks the stand-in for the item's details (the screen darkens until the
+	// A gacha prize that is equipment asks the stand-in for the item's details (the screen darkens until the
 	// answer); the detail window opens under the scene's anchor on that item, its type line naming the helm's mastery and category.
 	[Fact]
 	public void GachaItemDetails()
@@ -300,7 +300,7 @@ public class InventoryTests : EngineTest
 		Assert.Equal("軽装兜", ((List<GameObject>)Get(Get(detail, "detailList"), "itemInfoList")).First().FindChildAs<UISysFontLabel>("Label").Text);
 	}
 
-	// D11: a chat link to an item that no longer exists asks its details (the screen darkens); the stand-in answers
+	// A chat link to an item that no longer exists asks its details (the screen darkens); the stand-in answers
 	// no item, on which the chat window shows the not-exist dialog instead of a detail window.
 	[Fact]
 	public void ChatLinkToGoneItemShowsNotExist()
@@ -316,8 +316,8 @@ public class InventoryTests : EngineTest
 		Assert.Null(MainScene.Instance.Anchor.GetComponentInChildren<ItemDetailWindow>());
 	}
 
-	// L1: the item detail size saved (as on closing the inventory) is read back after a restart (the volume's way from
-	// the settings window to the sound manager, saved and read again, is StartTests' L1).
+	// The item detail size saved (as on closing the inventory) is read back after a restart (the volume's way from
+	// the settings window to the sound manager, saved and read again, is StartTests' SettingsReachTheirReadersAndStay).
 	[Fact]
 	public void SavedSettingsReachTheirReaders()
 	{
@@ -330,7 +330,7 @@ public class InventoryTests : EngineTest
 		restart.SetValue(null, null);
 	}
 
-	// D3: the dress-up table puts a held two-handed weapon on (in the right hand) (the screen darkens until the reply): the stand-in wears it, its sync
+	// The dress-up table puts a held two-handed weapon on (in the right hand) (the screen darkens until the reply): the stand-in wears it, its sync
 	// reaches the own player and ResultToEquip lifts the darkening; taking it off goes the same way; a helm then shows in the head slot.
 	[Fact]
 	public void DressUpAndRemove()
@@ -362,7 +362,7 @@ public class InventoryTests : EngineTest
 		Object.DestroyImmediate(main.gameObject);
 	}
 
-	// D4: the first sub-equipment place is unlocked from the start, so a held ring goes there by itself (the own
+	// The first sub-equipment place is unlocked from the start, so a held ring goes there by itself (the own
 	// player holds it there, of its type by its category, its effective rate keyed by the place); the next waits for its place's unlocking, whose animation, once played, the server keeps as seen.
 	// Each equip type has its own places: with both rings on, a helm and a two-hand sword (the right hand's) take their First.
 	[Fact]
@@ -398,7 +398,7 @@ public class InventoryTests : EngineTest
 		Assert.Equal(SubSlotPlace.First, own.SubEquipments.GetEmpty(e_EquipType.Ring));
 	}
 
-	// D3: a held helm dropped on the dress-up figure goes on by itself, at the slot of its equip type (the screen
+	// A held helm dropped on the dress-up figure goes on by itself, at the slot of its equip type (the screen
 	// darkens until the reply); one the server's item table does not hold puts nothing on, and the darkening still ends.
 	[Fact]
 	public void DressUpByItself()

@@ -9,7 +9,7 @@ using UnityEngine;
 using Xunit;
 using Object = UnityEngine.Object;
 
-// PvP and raid jobs (H, I) through the game's own classes and the game-server stand-in.
+// PvP and raid jobs through the game's own classes and the game-server stand-in.
 [Collection("Engine")]
 public class RaidTests : EngineTest
 {
@@ -76,7 +76,7 @@ public class RaidTests : EngineTest
 		return c;
 	}
 
-	// H1: the schedule is pulled from the server's contests: one open now (no end), one starting within the day,
+	// The schedule is pulled from the server's contests: one open now (no end), one starting within the day,
 	// one two days off, which is neither open nor in preparation.
 	[Fact]
 	public void PvPSchedulePulled()
@@ -95,7 +95,7 @@ public class RaidTests : EngineTest
 		Assert.Equal(new[] { 1u, 2u }, PvPSchedule.GetOpenedAndInPreparationContests().Select(d => d.scheduleID.Value));
 	}
 
-	// I3: the achievement list marks what the character's kills reach; taking all takes the receivable one (its reward, named
+	// The achievement list marks what the character's kills reach; taking all takes the receivable one (its reward, named
 	// by the season's boss and the kills, listed), which then shows as received, and the button goes off; its gold reaches the
 	// character and the own player's money.
 	[Fact]
@@ -136,9 +136,9 @@ public class RaidTests : EngineTest
 		Frames(() => COwnPlayerData.Instance.Money == 1000);
 	}
 
-	// I1: the raid menu takes the raid info (status, keys, points) and, once the server says the season is on, shows
+	// The raid menu takes the raid info (status, keys, points) and, once the server says the season is on, shows
 	// the keys page; with the wilderness not cleared, the page says so in yellow and the battle-history tab is off.
-	// I2: the page's use of a key while the character's own battle runs is refused (its notice): the key stays, no battle is made.
+	// The page's use of a key while the character's own battle runs is refused (its notice): the key stays, no battle is made.
 	[Fact]
 	public void RaidMenuOpensOnKeysPage()
 	{
@@ -171,7 +171,7 @@ public class RaidTests : EngineTest
 		lock (Game.Accounts) Assert.Equal((true, 1), (c.RaidKeys.Contains(ShippedTables.NormalRaidKey.Value), Game.RaidBattles.Count));
 	}
 
-	// I5: in a raid battle, on the raid map's main scene as the example holds it, damage short of a step shows nothing; passing one
+	// In a raid battle, on the raid map's main scene as the example holds it, damage short of a step shows nothing; passing one
 	// shows the step's digits and the damage reward; the battle's time-out opens the time-out window with the entrants, RP and the
 	// boss HP left.
 	[Fact]
@@ -217,7 +217,7 @@ public class RaidTests : EngineTest
 		typeof(CharManager).GetProperty("Instance").SetValue(null, m.GetComponent<CharManager>());
 	}
 
-	// I4: the battle-record page lists the character's ended raid battles (not the running one), rewards to take; taking all
+	// The battle-record page lists the character's ended raid battles (not the running one), rewards to take; taking all
 	// takes the ended battle's reward (shown in the reward list), and the button goes off; its gold reaches the character and
 	// the own player's money.
 	[Fact]
@@ -255,7 +255,7 @@ public class RaidTests : EngineTest
 		Frames(() => COwnPlayerData.Instance.Money == 1000);
 	}
 
-	// H4: a contest's ranking window lists the rankers around the viewer (all four) and the viewer's own row: its
+	// A contest's ranking window lists the rankers around the viewer (all four) and the viewer's own row: its
 	// rank, the third, in yellow, and its contest points.
 	[Fact]
 	public void PvPContestRankingShowsOwnRank()
@@ -292,7 +292,7 @@ public class RaidTests : EngineTest
 		Assert.False(((UISysFontLabel)typeof(PvPRankingRankList).GetField("nodataLabel", Any).GetValue(shown)).enabled);
 	}
 
-	// I2, I5: entering a running raid battle from the town (the main scene as the example holds it): the row's entry opens the
+	// Entering a running raid battle from the town (the main scene as the example holds it): the row's entry opens the
 	// RP choice (the server's selections), the choice is checked and confirmed; choosing more RP than is left brings the offer
 	// to pay for RP with the account's points, unpaid (none), or, with an RP potion held, the offer to use it, which fills RP
 	// up; an entry spends the RP and the server warps the entrant into the shipped raid map: the opening plays on the town's
@@ -387,7 +387,7 @@ public class RaidTests : EngineTest
 		Assert.Equal(1, digit.State);
 	}
 
-	// I2: the entryable list of a difficulty lists the running battles of it (of a shipped key, its boss's icon shown), the own
+	// The entryable list of a difficulty lists the running battles of it (of a shipped key, its boss's icon shown), the own
 	// first, and leaves out the others (the hard key's battle, listed under Hard); a row's ranking button shows the battle's
 	// entrants by damage, the character picked up.
 	[Fact]
@@ -456,7 +456,7 @@ public class RaidTests : EngineTest
 		foreach (var f in new[] { "frame", "frame_plus" }) new GameObject(f).AddComponent<UISlicedSprite>().transform.parent = icon.transform;
 	}
 
-	// I4: an ended battle's final result (as its battle record asks for it) opens the result window, which waits for the
+	// An ended battle's final result (as its battle record asks for it) opens the result window, which waits for the
 	// damage ranking (the character's own damage shown); its reward button takes the battle's reward, once.
 	[Fact]
 	public void RaidFinalResultRewardReceived()
@@ -488,7 +488,7 @@ public class RaidTests : EngineTest
 		lock (Game.Accounts) Assert.Contains(c, battle.Rewarded);
 	}
 
-	// H1: the town's PvP banner shows the server's contest of the shipped schedule; a tap opens the map select: the
+	// The town's PvP banner shows the server's contest of the shipped schedule; a tap opens the map select: the
 	// contest's name row, its map at the stamina the area map table gives it, open to every rank; the map's play button
 	// opens the invitation, which checks that stamina (short: the offer to pay) and, with enough, enters the contest's
 	// lobby: a party lobby of the character's, bound for the map, which it is warped to.
@@ -550,7 +550,7 @@ public class RaidTests : EngineTest
 		return ((GameObject)Resources.Load(name)).GetComponent<T>();
 	}
 
-	// H2: on a PvP map (king rule) the controller, made as the main scene's preload makes it, shows the match: its begin
+	// On a PvP map (king rule) the controller, made as the main scene's preload makes it, shows the match: its begin
 	// starts the clock and turns team B's camera, a score fills the gauge; the own player dies and the PvP revival window
 	// shows its team's BP (team A's score leaves it); a BP revival refused (the price raised to 150) shows the failure
 	// dialog, and at 100 reviving by BP closes it; the conclusion offers the result button,
@@ -629,7 +629,7 @@ public class RaidTests : EngineTest
 		main.PvPController.Dispose();
 	}
 
-	// H3: with no match running, the map select's watch request is refused (the stand-in answers NoExistGame,
+	// With no match running, the map select's watch request is refused (the stand-in answers NoExistGame,
 	// which the window shows with its own text) in a dialog, and its darkening ends; with one
 	// running, the server warps the watcher into the watch map, where the watching menu's exit returns to town.
 	[Fact]

@@ -11,7 +11,7 @@ using Servers;
 using SolteRex;
 using Xunit;
 
-// Jobs A4, A6, A8-A11 and the purchase answer against the server stand-ins, through the protocol clients of 002_SolteRex.
+// Login, keep-alive, character choice and creation, entering a map, logging out and the purchase answer against the server stand-ins, through the protocol clients of 002_SolteRex.
 public class ServersTests : IDisposable
 {
 	readonly GameServer game = new GameServer(0, 0.2);
@@ -32,7 +32,7 @@ public class ServersTests : IDisposable
 		game.Stop();
 	}
 
-	// A4: a new account gets a token, then a volatile token; the signed token logs in to the game server.
+	// A new account gets a token, then a volatile token; the signed token logs in to the game server.
 	[Fact]
 	public void LogInNewAccount()
 	{
@@ -47,7 +47,7 @@ public class ServersTests : IDisposable
 		Assert.Equal(e_LoginFailedReason.NotFoundAccount, gm.Got<GmsvLoginFailed>(null).reason);
 	}
 
-	// A6: the server sends heartbeats (the client answers); a second login of the account ends the first session.
+	// The server sends heartbeats (the client answers); a second login of the account ends the first session.
 	[Fact]
 	public void HeartbeatAndForcedLogout()
 	{
@@ -58,7 +58,7 @@ public class ServersTests : IDisposable
 		Assert.NotNull(gm.Got<GmsvKillSessionByOverridden>(null));
 	}
 
-	// A9: with no character, creation begins; the name is checked and the character created; a taken name fails.
+	// With no character, creation begins; the name is checked and the character created; a taken name fails.
 	[Fact]
 	public void CreateCharacter()
 	{
@@ -71,7 +71,7 @@ public class ServersTests : IDisposable
 		Assert.False(Create(gm, 1, "Alice").m_success);
 	}
 
-	// A8: the list shows the character, which logs in and is warped to its map; then it is deleted.
+	// The list shows the character, which logs in and is warped to its map; then it is deleted.
 	[Fact]
 	public void PickAndDeleteCharacter()
 	{
@@ -84,7 +84,7 @@ public class ServersTests : IDisposable
 		Assert.Equal(0u, gm.Got<GmsvPlayerList>(() => gm.sendGmsvRequestPlayerList(new GmsvRequestPlayerList())).m_playerList[0].m_uid.Value);
 	}
 
-	// A10 and A11: after the warp the client asks for preload data and finishes it, its own player appears; it logs out.
+	// After the warp the client asks for preload data and finishes it, its own player appears; it logs out.
 	[Fact]
 	public void EnterTownAndLogOut()
 	{

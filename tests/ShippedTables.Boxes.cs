@@ -1,7 +1,7 @@
 using System.Linq;
 using SolteRex;
 
-// The gem table, the gems' magic effects and the treasure-box setting (jobs D9, D12).
+// The gem table, the gems' magic effects and the treasure-box setting.
 public static partial class ShippedTables
 {
 	/// <summary>The gems: levels 1 and 2 of one weapon gem kind (priority 1), named by GEM_ (kind); each gives its one bonus effect.</summary>

@@ -7,7 +7,7 @@ using System.Text;
 using SolteRex;
 using Xunit;
 
-// Job M6: the master-data tables that ship in 003_Inventory/AssetBundles, in the form the loaders
+// The master-data tables that ship in 003_Inventory/AssetBundles, in the form the loaders
 // unpack (one folder a bundle, one file an asset: "<asset>.CSerializableScript" holds the packed
 // table, ".bytes"/".txt"/".json" files are text assets). Most tables are empty; the start reads the
 // messages, the common parameters, the experience table and the town map.

@@ -7,7 +7,7 @@ using UnityEngine;
 using Xunit;
 using Object = UnityEngine.Object;
 
-// Jobs J3-J6: the class that sends, the game or purchase stand-in's
+// Paid points, codes and the login bonus: the class that sends, the game or purchase stand-in's
 // answer, and what the handler leaves.
 [Collection("Engine")]
 public class ShopTests : EngineTest
@@ -31,10 +31,10 @@ public class ShopTests : EngineTest
 
 
 
-	// J3: the shop opens the point view with the purchase server's products on show; a tap asks the store, which
+	// The shop opens the point view with the purchase server's products on show; a tap asks the store, which
 	// answers unpaid (cancelled): nothing charged, the view stays. Once the test's own calls pay (store and server),
 	// the tap charges the product's points (with its gratis) to the game server's account, the store purchase is
-	// consumed and the view closes; another product charges its own, a receipt for a product not on sale none (M5). A revival (B3) is then paid with those points, and
+	// consumed and the view closes; another product charges its own, a receipt for a product not on sale none. A revival is then paid with those points, and
 	// the server tells the revival.
 	[Fact]
 	public void ChargeViewUnpaidStaysPaidCharges()
@@ -96,7 +96,7 @@ public class ShopTests : EngineTest
 			UIClickListener.Get(shown).onClick(shown);
 			Frames(() => view == null);
 			Assert.Equal(330, charged.VaryPoint.Value);
-			// M5: a receipt for a product not on sale is refused, nothing credited.
+			// A receipt for a product not on sale is refused, nothing credited.
 			var refused = false;
 			charged = null;
 			MainSystem.Instance.VLPointCharger.OnRecvPurchaseChargeVLPointForGooglePlayResponseFailure += _ => refused = true;
@@ -116,7 +116,7 @@ public class ShopTests : EngineTest
 		finally { pu.Stop(); }
 	}
 
-	// J2: the coin shop shows the shipped coins' tabs, each with its icon, and lists the guild coin's prizes with the
+	// The coin shop shows the shipped coins' tabs, each with its icon, and lists the guild coin's prizes with the
 	// character's coins; a prize it cannot pay is off. One is confirmed and traded: the coins are taken, its gold
 	// reaches the character and the own player's money, and the result's OK lists again with the balance left. The
 	// sword prize is refused with the bag full (the notice names it): the coins and the bag stay.
@@ -195,7 +195,7 @@ public class ShopTests : EngineTest
 		lock (Game.Accounts) Assert.Equal((20u, false, 1), (me.Coins[1], me.Trades.ContainsKey(3), me.Bag().Length));
 	}
 
-	// J6: the town's take of the login bonus reaches the scene's handler (subscribed as MainScene.Awake does), which
+	// The town's take of the login bonus reaches the scene's handler (subscribed as MainScene.Awake does), which
 	// opens the bonus window on the day's item. A second take the same day is not answered: no second window.
 	[Fact]
 	public void LoginBonusOncePerDay()
@@ -230,7 +230,7 @@ public class ShopTests : EngineTest
 		lock (Game.Accounts) Assert.Equal(1, Game.Accounts.Values.First(a => a.Slots.Contains(me)).LoginBonusStep);
 	}
 
-	// J4: the code window's serial-code button opens the input (entry open); a 16-character code the server does not
+	// The code window's serial-code button opens the input (entry open); a 16-character code the server does not
 	// know is refused and counted as a failure, a known one is accepted and used on the account.
 	[Fact]
 	public void SerialCodeRefusedThenAccepted()
@@ -257,7 +257,7 @@ public class ShopTests : EngineTest
 		lock (Game.Accounts) Assert.Equal((1, true), (account.SerialFailures, account.UsedSerialCodes.Contains("ABCD1234EFGH5678")));
 	}
 
-	// J5: the code window shows the character's own invitation code; its input button takes a friend's code: one no
+	// The code window shows the character's own invitation code; its input button takes a friend's code: one no
 	// character has is refused, the friend's is counted for the friend.
 	[Fact]
 	public void InvitationCodeShownAndEntered()

@@ -9,7 +9,7 @@ using UnityEngine;
 using Xunit;
 using Object = UnityEngine.Object;
 
-// Social jobs (F) through the game's own classes and the game-server stand-in, each with a mistake its code checks.
+// The social jobs through the game's own classes and the game-server stand-in, each with a mistake its code checks.
 [Collection("Engine")]
 public class SocialTests : EngineTest
 {
@@ -30,7 +30,7 @@ public class SocialTests : EngineTest
 		base.Dispose();
 	}
 
-	// F4 (+F1 relations): a stranger reads as not a friend; a friend request goes out, the relation cache then reads it
+	// A stranger reads as not a friend; a friend request goes out, the relation cache then reads it
 	// as sent; the same request again is refused (already sending) and only logged.
 	[Fact]
 	public void FriendRequestThenRelation()
@@ -57,7 +57,7 @@ public class SocialTests : EngineTest
 		Assert.Equal(1, sent);
 	}
 
-	// F3: the greeting dialog greets a player; the target's greeting log and my recently greeted list then hold it.
+	// The greeting dialog greets a player; the target's greeting log and my recently greeted list then hold it.
 	// A message over 30 characters is stopped on the client and nothing is sent.
 	[Fact]
 	public void GreetThenLogs()
@@ -97,7 +97,7 @@ public class SocialTests : EngineTest
 		Assert.Equal("Again!", Run(MyPageData.Instance.FetchGreetDataAsync(new CharacterUID(bea.Uid))).First().m_message);
 	}
 
-	// F6: the chat manager logs in to a channel room; area chat comes back from the stand-in to the chat window's event and the Area log.
+	// The chat manager logs in to a channel room; area chat comes back from the stand-in to the chat window's event and the Area log.
 	// A move to a room that does not exist is refused: a channel notice, no room, the darkening ends.
 	[Fact]
 	public void ChatLoginSendReceiveThenBadRoom()
@@ -135,7 +135,7 @@ public class SocialTests : EngineTest
 		return w;
 	}
 
-	// F5: the search window's first search (all levels, any class) finds both characters and shows the count;
+	// The search window's first search (all levels, any class) finds both characters and shows the count;
 	// the level boxes, swapped and over the cap, are put in order before the next search, which finds none.
 	[Fact]
 	public void SearchCharacters()
@@ -160,7 +160,7 @@ public class SocialTests : EngineTest
 		Assert.Equal(new[] { "91", "100" }, levels.Select(l => l.text));
 	}
 
-	// F7: a mail's row shows the mails' icon (the shipped default) with no error; its detail fills the window and marks it read;
+	// A mail's row shows the mails' icon (the shipped default) with no error; its detail fills the window and marks it read;
 	// deleting it raises OnMailDeleted; deleting it again is refused and the window stays darkened.
 	[Fact]
 	public void MailDetailThenDelete()
@@ -218,7 +218,7 @@ public class SocialTests : EngineTest
 		return page;
 	}
 
-	// F1: my page's self-introduction is sent from the input dialog; the page shows it and my page data then reads it.
+	// My page's self-introduction is sent from the input dialog; the page shows it and my page data then reads it.
 	// A text over 20 characters is stopped on the client: nothing is sent.
 	[Fact]
 	public void SelfIntroductionThenMyPage()
@@ -253,7 +253,7 @@ public class SocialTests : EngineTest
 		Assert.Equal("Hello all", mine.Result.m_comment);
 	}
 
-	// F8: the present box lists the first page; a present opened from it is received and taken out of the box, and its
+	// The present box lists the first page; a present opened from it is received and taken out of the box, and its
 	// gold reaches the character and the own player's money; opening it again is refused (not found), and the box, listed
 	// again, ends its wait. Open-all receives the page's gold, VC and greeting points, its result window lists them by name,
 	// and the client, asking, is told the points. A raid key already held is refused and kept, by one and by all.
@@ -340,7 +340,7 @@ public class SocialTests : EngineTest
 		lock (Game.Accounts) Assert.Equal((2, true), (me.Presents.Count, me.Presents.Contains(gift)));
 	}
 
-	// F2: my page's equipment button asks another player's equipment; the four replies turn the page to the equipment view,
+	// My page's equipment button asks another player's equipment; the four replies turn the page to the equipment view,
 	// which asks the player's learned skills; their reply fills its status and ends its refresh and the page's wait.
 	[Fact]
 	public void OtherPlayersEquipmentAndSkills()
@@ -367,7 +367,7 @@ public class SocialTests : EngineTest
 		Assert.NotNull(((PlayerStatusSeed)Get(view, "_statusSeed")).LearnedSkills);
 	}
 
-	// F6, blocking: my page on Bea asks whether she is blocked (no: the block button); blocking her, confirmed, is kept
+	// Blocking: my page on Bea asks whether she is blocked (no: the block button); blocking her, confirmed, is kept
 	// on the server and the page, asking again after the result, shows the unblock button; unblocking turns it back.
 	[Fact]
 	public void BlockThenUnblockFromMyPage()
@@ -405,7 +405,7 @@ public class SocialTests : EngineTest
 		lock (Game.Accounts) Assert.Empty(me.Blocked);
 	}
 
-	// F9: the character select scene asks the announcement schedule; the stand-in's announcement, within its dates, is
+	// The character select scene asks the announcement schedule; the stand-in's announcement, within its dates, is
 	// shown by the scene's announcer.
 	[Fact]
 	public void AnnouncementShown()
@@ -418,7 +418,7 @@ public class SocialTests : EngineTest
 		Frames(() => Object.FindObjectOfType<Announcer>()?.Current == "Maintenance at five");
 	}
 
-	// F9, guide badges: in town the guide's present check finds the waiting present and lists it, its new mark on; a check
+	// Guide badges: in town the guide's present check finds the waiting present and lists it, its new mark on; a check
 	// on a field map hides the guide button and its count, and back in town the check shows them again. Once
 	// the present is taken, the same check takes it off. Stamina spent since the login's notify (at capacity), then refilled with an AP potion,
 	// lists the stamina-full guide.
@@ -452,7 +452,7 @@ public class SocialTests : EngineTest
 		Frames(() => guide.items.Values.Any(x => x.Item1 == e_GuideKind.APMax));
 	}
 
-	// F9, greeting and guild badges: a greeting received, the own guild's board changed and an event ranking running
+	// Greeting and guild badges: a greeting received, the own guild's board changed and an event ranking running
 	// each list their guide; the greeting log's clearing (as my page sends it on opening the log) takes the greet one off.
 	[Fact]
 	public void GuideListsGreetingAndGuildNews()
@@ -475,7 +475,7 @@ public class SocialTests : EngineTest
 		Assert.DoesNotContain(guide.items.Values, x => x.Item1 == e_GuideKind.Greet);
 	}
 
-	// F9, banners: the menu's small banner (as the host builds it) with one banner as its list reads it from the web (the
+	// Banners: the menu's small banner (as the host builds it) with one banner as its list reads it from the web (the
 	// list's address, BannerCity, is not in the shipped URI list); a tap on the banner shown logs it on the game server.
 	[Fact]
 	public void BannerTapLogged()
@@ -492,7 +492,7 @@ public class SocialTests : EngineTest
 		UIClickListener.Get(shown).onClick(shown);
 		Frames(() => { lock (Game.Accounts) return me.BannerLog.Contains(7u); });
 	}
-	// F3, recently met: a guild member met in a dungeon room is listed by the encountered-players dialog (my encounters,
+	// Recently met: a guild member met in a dungeon room is listed by the encountered-players dialog (my encounters,
 	// then the same-guild check), its name in the same-guild colour.
 	[Fact]
 	public void EncounteredGuildMemberListed()
@@ -527,7 +527,7 @@ public class SocialTests : EngineTest
 		var name = grid.transform.GetChild(0).Find("PlayerNameButton/Label").GetComponent<UISysFontLabel>();
 		Assert.Equal(("Bea", CommonParameterLoader.Instance.getColorData(e_CommonParameter_Color.C_FORMAL_PALADIN)), (name.Text, name.color));
 	}
-	// F6, guild chat: Bea, of my guild and logged in on her own client, speaks in guild chat; my chat manager receives it.
+	// Guild chat: Bea, of my guild and logged in on her own client, speaks in guild chat; my chat manager receives it.
 	[Fact]
 	public void GuildChatReachesMember()
 	{

@@ -8,11 +8,11 @@ using System.Threading;
 using SolteRex;
 using Xunit;
 
-// Jobs of 002_SolteRex: M1 encode/decode, M2 TCP framing, M3 game-server client, M4 auth client,
-// M5 purchase client. Network tests use a listener on 127.0.0.1 (port 0) as the server.
+// Jobs of 002_SolteRex: encode/decode, TCP framing, game-server client, auth client,
+// purchase client. Network tests use a listener on 127.0.0.1 (port 0) as the server.
 public class SolteRexTests
 {
-	// M1: a message packs to MessagePack and unpacks to equal fields; too few bytes fail.
+	// A message packs to MessagePack and unpacks to equal fields; too few bytes fail.
 	[Fact]
 	public void PackUnpackRoundTrip()
 	{
@@ -37,7 +37,7 @@ public class SolteRexTests
 		Assert.Equal("AB", MessageDataSheetName.Parse(new MessageDataSheetName("AB").ToString()).ToString());
 	}
 
-	// M2: CTcpClientMgr sends a message in the PacketHeader format and receives one via Update.
+	// CTcpClientMgr sends a message in the PacketHeader format and receives one via Update.
 	[Fact]
 	public void TcpFramingOverLoopback()
 	{
@@ -65,7 +65,7 @@ public class SolteRexTests
 		protected override int recvGmsvChangeItemLockStateResult(GmsvChangeItemLockStateResult p) { Hook = p; return 0; }
 	}
 
-	// M3: a send method puts its id and body on the wire; Dispatch reaches OnRecv and recv.
+	// A send method puts its id and body on the wire; Dispatch reaches OnRecv and recv.
 	[Fact]
 	public void GameServerClient()
 	{
@@ -89,7 +89,7 @@ public class SolteRexTests
 		Assert.Throws<IllegalMessageIdException>(() => cli.Dispatch(12345, new byte[] { 0x90 }));
 	}
 
-	// M4: auth client base sends a token refresh and receives a new token.
+	// Auth client base sends a token refresh and receives a new token.
 	[Fact]
 	public void AuthClient()
 	{
@@ -109,7 +109,7 @@ public class SolteRexTests
 		Assert.Equal((NewTokenRequestTypeKind.Create, "new"), (got.type, got.persistentToken));
 	}
 
-	// M5: purchase client base asks for the product master and receives a charge failure.
+	// Purchase client base asks for the product master and receives a charge failure.
 	[Fact]
 	public void PurchaseClient()
 	{

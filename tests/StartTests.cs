@@ -9,8 +9,8 @@ using UnityEngine;
 using Xunit;
 using Object = UnityEngine.Object;
 
-// The start jobs (A1-A11), M9, L3's device token and review prompt, L4's debug commands and ping overlay,
-// K3's opening movie, and in the example's town L1's settings, L2's pages, J1's gacha tutorial, the dungeon window's tutorial and F9's guide, through
+// The start jobs, the server clock, the device token and review prompt, the debug commands and ping overlay,
+// the opening movie, and in the example's town the settings, the web pages, the gacha tutorial, the dungeon window's tutorial and the guide, through
 // the game's own client against the stand-ins; one taken-name mistake.
 [Collection("Engine")]
 public class StartTests : EngineTest
@@ -18,7 +18,7 @@ public class StartTests : EngineTest
 	// Registers "Main" as an empty scene: the warp loads it; the town's objects are the example's part.
 	CGmClCli Start() { EngineHost.RegisterScene("Main", () => { }); return LogIn(); }
 
-	// A1 and A2: the example's scenes and MainSystem prefab; the start scene loads, and with the one shipped address the game goes on to Title by itself.
+	// The example's scenes and MainSystem prefab; the start scene loads, and with the one shipped address the game goes on to Title by itself.
 	[Fact]
 	public void BootGoesOnToTitle()
 	{
@@ -89,7 +89,7 @@ public class StartTests : EngineTest
 
 	static GameObject Terms(string button) { return ((Component)Get(Object.FindObjectOfType<TermsOfServiceDialog>(), button)).gameObject; }
 
-	// A3: agreeing to the terms logs in, asking the auth server to update the account's agreement; on a new account (no token
+	// Agreeing to the terms logs in, asking the auth server to update the account's agreement; on a new account (no token
 	// on the device) the account made holds the agreement.
 	[Theory]
 	[InlineData(false)]
@@ -104,7 +104,7 @@ public class StartTests : EngineTest
 		lock (servers.Game.Accounts) Assert.NotNull(account.AgreedToc);
 	}
 
-	// A3: the terms' inquiries open the inquiries page, as the title menu's do; not agreeing closes the terms, and no login starts.
+	// The terms' inquiries open the inquiries page, as the title menu's do; not agreeing closes the terms, and no login starts.
 	[Fact]
 	public void NotAgreeingToTermsDoesNotLogIn()
 	{
@@ -122,7 +122,7 @@ public class StartTests : EngineTest
 		Assert.Null(CGmClCli.Instance);
 	}
 
-	// A5: on the Title, the menu's account window and its button `button`; the portal page the auth server sends the device to
+	// On the Title, the menu's account window and its button `button`; the portal page the auth server sends the device to
 	// is signed in by `user` (null: the sign-in fails) and the device hands the link back to the game.
 	void Transfer(string button, string user)
 	{
@@ -135,7 +135,7 @@ public class StartTests : EngineTest
 		EngineHost.Launch(servers.Auth.Portal.SignIn(EngineHost.OpenedURL, user));
 	}
 
-	// A5: after a login and a return to Title (MainSystem.GoToTitle), the account window registers the account with the portal
+	// After a login and a return to Title (MainSystem.GoToTitle), the account window registers the account with the portal
 	// user; on a new device (no token) it salvages that account, whose uid the next login has.
 	[Fact]
 	public void RegisterThenSalvageOnNewDevice()
@@ -156,7 +156,7 @@ public class StartTests : EngineTest
 		Assert.Equal(account.Uid, CGmClCli.Instance.accoundUID.Value);
 	}
 
-	// A5: the portal's sign-in fails; the auth server says so and the Title fades back in, with no token on the device.
+	// The portal's sign-in fails; the auth server says so and the Title fades back in, with no token on the device.
 	[Fact]
 	public void PortalFailureFadesBackIn()
 	{
@@ -180,7 +180,7 @@ public class StartTests : EngineTest
 		return scenes;
 	}
 
-	// A7: an exception in CharSelect takes the player to the Error scene; its confirm button goes on through DestroyMainSystem
+	// An exception in CharSelect takes the player to the Error scene; its confirm button goes on through DestroyMainSystem
 	// to a new Title, which makes its MainSystem again.
 	[Fact]
 	public void ExceptionGoesThroughErrorSceneToTitle()
@@ -193,7 +193,7 @@ public class StartTests : EngineTest
 		Assert.Equal(new[] { "CharSelect", "Error", "DestroyMainSystem", "Title" }, scenes);
 	}
 
-	// K3: a new account's empty slot begins the opening; the server's answer loads CharCreate, and the opening's closing
+	// A new account's empty slot begins the opening; the server's answer loads CharCreate, and the opening's closing
 	// movie plays as that load destroys the objects of the scene before.
 	[Fact]
 	public void OpeningMoviePlaysAsCharacterCreateLoads()
@@ -211,7 +211,7 @@ public class StartTests : EngineTest
 		return MainScene.Instance;
 	}
 
-	// L2: in the town, the main menu's Setting, Inquiry opens the web window at the inquiry page; its key is the account's and
+	// In the town, the main menu's Setting, Inquiry opens the web window at the inquiry page; its key is the account's and
 	// the character's ids (Base64 after the salt).
 	[Fact]
 	public void InquiryOpensWebWindow()
@@ -227,7 +227,7 @@ public class StartTests : EngineTest
 		Assert.Empty(errors);
 	}
 
-	// L1 settings: in the town, the main menu's Setting opens the settings window; its BGM slider sets the volume of the
+	// Settings: in the town, the main menu's Setting opens the settings window; its BGM slider sets the volume of the
 	// theme that plays, its guild name box the setting the name plates read, its effect slider the level the effects read;
 	// its close button closes it. The next start (on the same saved data) plays the theme at that volume, and the window
 	// shows the values.
@@ -272,7 +272,7 @@ public class StartTests : EngineTest
 		return main;
 	}
 
-	// L2 help: in the town, the main menu's Setting, Help waits on the help tutorial, whose story (its table row has no
+	// Help: in the town, the main menu's Setting, Help waits on the help tutorial, whose story (its table row has no
 	// lines and no report) ends; then the web window opens at the help page.
 	[Fact]
 	public void HelpOpensWebWindowAfterItsTutorial()
@@ -287,7 +287,7 @@ public class StartTests : EngineTest
 		Assert.Equal((new URIResourceLoader().GetURI("HelpURI", null), 0), (page.Uri, reports));
 	}
 
-	// F9: in the example's town the guide lists what the character has waiting and slides in; once its slide ends the guide button
+	// In the example's town the guide lists what the character has waiting and slides in; once its slide ends the guide button
 	// takes taps again, and (the world guide's flag set by the game server, the town reached) a tap opens the guide window, which
 	// lists each in its grid. Its tutorial's story shows its shipped line, and a tap ends it and reports the tutorial.
 	[Fact]
@@ -307,7 +307,7 @@ public class StartTests : EngineTest
 		Assert.Equal(1, reports);
 	}
 
-	// K2: a tutorial reads its own row of the tutorial table: the dungeon window's locks input (in the example's own town),
+	// A tutorial reads its own row of the tutorial table: the dungeon window's locks input (in the example's own town),
 	// plays its story (a tap ends its line) and reports the dungeon tutorial, whose flag the server then sets (not the
 	// synthesis window's, the row it read before).
 	[Fact]
@@ -320,7 +320,7 @@ public class StartTests : EngineTest
 		Assert.False(TutorialFactory.IsPlayerFlag(PlayerFlag.completeViewingSynthesisWindow));
 	}
 
-	// J1 tutorial: in the town (the gacha tutorial check done as the town's load asks it), the main menu's Gacha opens the
+	// Gacha tutorial: in the town (the gacha tutorial check done as the town's load asks it), the main menu's Gacha opens the
 	// gacha window, which plays its tutorial's story (a tap ends its line, and it reports) and tells the game
 	// server the tutorial has started; the server's flag reaches the client, so the window will not start it again.
 	[Fact]
@@ -337,7 +337,7 @@ public class StartTests : EngineTest
 		lock (servers.Game.Accounts) Assert.True(servers.Game.Accounts.Values.Single().Slots[0].GachaTutorialStarted);
 	}
 
-	// L4: the debug console's completion asks the game server once for its command list; the item catalog's "createitem"
+	// The debug console's completion asks the game server once for its command list; the item catalog's "createitem"
 	// gives the character the item, and a command the server lacks is answered as unknown.
 	[Fact]
 	public void ServerDebugCommands()
@@ -356,7 +356,7 @@ public class StartTests : EngineTest
 		Assert.Equal("unknown command: nosuch", replies[1]);
 	}
 
-	// L3: on the town arrival the review prompt asks the game server for the account's review flags; forest 3 is cleared
+	// On the town arrival the review prompt asks the game server for the account's review flags; forest 3 is cleared
 	// (after the gacha tutorial) and its prompt not yet shown, so it shows and the server marks it shown; "review" opens
 	// the store page and the server marks the account reviewed.
 	[Fact]
@@ -381,7 +381,7 @@ public class StartTests : EngineTest
 		Assert.Empty(errors);
 	}
 
-	// L3's rule: an account that reviewed, or whose cleared case was shown, gets no prompt; the task ends on the reply.
+	// The review prompt's rule: an account that reviewed, or whose cleared case was shown, gets no prompt; the task ends on the reply.
 	[Fact]
 	public void NoReviewPromptOnceReviewedOrShown()
 	{
@@ -406,7 +406,7 @@ public class StartTests : EngineTest
 		}
 	}
 
-	// L4: the ping overlay in the main scene, started as the main menu starts it off town, asks the game server after its
+	// The ping overlay in the main scene, started as the main menu starts it off town, asks the game server after its
 	// 5 s wait and shows the round trip's band (fast: green).
 	[Fact]
 	public void PingOverlayShowsRoundTrip()
@@ -421,7 +421,7 @@ public class StartTests : EngineTest
 		Assert.Equal(new Color(50 / 255f, 1, 0, 1), sprite.color);
 	}
 
-	// A4 again: the stored token gets a volatile token, the game server logs the same account in.
+	// Login again: the stored token gets a volatile token, the game server logs the same account in.
 	[Fact]
 	public void LoginAgainWithStoredToken()
 	{
@@ -433,7 +433,7 @@ public class StartTests : EngineTest
 		Assert.Single(Game.Accounts);
 	}
 
-	// L3: after the login the push plug-in's token is kept by MainSystem and sent to the game server, which keeps it on the account.
+	// After the login the push plug-in's token is kept by MainSystem and sent to the game server, which keeps it on the account.
 	[Fact]
 	public void DeviceTokenReachesTheAccount()
 	{
@@ -443,7 +443,7 @@ public class StartTests : EngineTest
 		lock (Game.Accounts) Assert.Equal(MainSystem.Instance.DeviceToken, Game.Accounts.Values.Single().DeviceToken);
 	}
 
-	// A6: in the example's town the game server drops the link; the reconnect dialog logs in again as a continued login,
+	// In the example's town the game server drops the link; the reconnect dialog logs in again as a continued login,
 	// which brings the character back into Main (its stamina told), and closes. An interserver warp then logs in again the same way.
 	// Dropped again with the auth server down, the dialog's tries run out (its limit, a common parameter, set to 1 s):
 	// the notice's confirm returns to the title, whose load closes it. Back in town, an interserver warp with the auth server
@@ -480,7 +480,7 @@ public class StartTests : EngineTest
 		Frames(() => Application.loadedLevelName == "Title");
 	}
 
-	// A6: the account logs in elsewhere; the server's GmsvKillSessionByOverridden closes this connection.
+	// The account logs in elsewhere; the server's GmsvKillSessionByOverridden closes this connection.
 	[Fact]
 	public void ForcedLogoutClosesTheSession()
 	{
@@ -489,7 +489,7 @@ public class StartTests : EngineTest
 		Frames(() => !cli.HasConnected);
 	}
 
-	// A9 and the mistake: the name check passes, the character is made; the same name again is refused.
+	// Character creation and the mistake: the name check passes, the character is made; the same name again is refused.
 	[Fact]
 	public void CreateCharacterAndTakenName()
 	{
@@ -507,7 +507,7 @@ public class StartTests : EngineTest
 		Assert.False(again.m_success);
 	}
 
-	// A8: the list shows the character; the delete check allows it; after the delete the slot is empty.
+	// The list shows the character; the delete check allows it; after the delete the slot is empty.
 	[Fact]
 	public void ListAndDeleteCharacter()
 	{
@@ -531,7 +531,7 @@ public class StartTests : EngineTest
 		Assert.All(Game.Accounts.Values.Single().Slots, Assert.Null);
 	}
 
-	// A10 and A11: the character logs in (its stamina told) and is warped to the town, gets its preload data, appears after the
+	// The character logs in (its stamina told) and is warped to the town, gets its preload data, appears after the
 	// finished warp; then logs out.
 	[Fact]
 	public void EnterTownThenLogOut()
@@ -560,7 +560,7 @@ public class StartTests : EngineTest
 		Assert.Equal(e_LogoutResult.Success, logout.m_result);
 	}
 
-	// M9: the clock synchronizer asks the stand-in for its clock; the offset is the real one (none here).
+	// The clock synchronizer asks the stand-in for its clock; the offset is the real one (none here).
 	[Fact]
 	public void ClockSyncAgainstStandIn()
 	{

@@ -9,7 +9,7 @@ using UnityEngine;
 using Xunit;
 using Object = UnityEngine.Object;
 
-// Jobs D7-D10 and D12 through the game's own code: the class that sends the request, the game server stand-in's
+// Synthesis, evolution, gems and treasure boxes through the game's own code: the class that sends the request, the game server stand-in's
 // answer from the character's state, and what the handler leaves.
 [Collection("Engine")]
 public class SynthesisTests : EngineTest
@@ -34,7 +34,7 @@ public class SynthesisTests : EngineTest
 
 	static readonly uint Box = ShippedTables.WoodenBox.Value;
 
-	// D12: the held and dropped treasure-box caches fill from the character's boxes. The treasure-box window lists the held
+	// The held and dropped treasure-box caches fill from the character's boxes. The treasure-box window lists the held
 	// shipped box by name under its category (the shipped 0); once that category is chosen, the box loads confirmed.
 	[Fact]
 	public void TreasureBoxCachesLoadHeldAndDropped()
@@ -68,7 +68,7 @@ public class SynthesisTests : EngineTest
 		return window;
 	}
 
-	// D9: the gem list comes from the character's gems, each with its shipped source and grouped by kind (both shipped levels of
+	// The gem list comes from the character's gems, each with its shipped source and grouped by kind (both shipped levels of
 	// the one kind under it, by level); the screen's darkening, pushed for the request, is released by the reply.
 	[Fact]
 	public void GemHolderLoadsHeldGems()
@@ -83,7 +83,7 @@ public class SynthesisTests : EngineTest
 		Assert.Equal(0, scene.Darken.Count);
 	}
 
-	// D7: the synthesis view takes the held shipped helm (below its grade's level cap) dropped on its base slot, and sends it and
+	// The synthesis view takes the held shipped helm (below its grade's level cap) dropped on its base slot, and sends it and
 	// the material once its dialog is confirmed (the screen darkens); the stand-in takes the material and levels the base up with
 	// its 100 exp; the reply releases the darkening and starts the animation that opens the result. Sent again with the used
 	// material, the request is aborted and the darkening still released.
@@ -121,7 +121,7 @@ public class SynthesisTests : EngineTest
 		}
 	}
 
-	// D8: the evolution view takes the held evolving sword (the shipped one, its stage's data shipped; synthesized up to its grade's level cap,
+	// The evolution view takes the held evolving sword (the shipped one, its stage's data shipped; synthesized up to its grade's level cap,
 	// as evolution needs) dropped on its base slot and lists the one material the stage needs; with the held synthesis stone there, its evolve
 	// button sends them (the screen darkens). The stand-in takes the material and the cost (100 gold) and raises the base's evolution level;
 	// the reply releases the darkening and opens the result. Sent again with the used material, the stand-in refuses and the view shows its
@@ -197,7 +197,7 @@ public class SynthesisTests : EngineTest
 		return view;
 	}
 
-	// D9: with the sword set in the gem attach view, the socket's attach opens the gem list, which lists the held shipped gem's kind
+	// With the sword set in the gem attach view, the socket's attach opens the gem list, which lists the held shipped gem's kind
 	// by name; its kind and grade chosen, the profile's confirmation (a weapon gem fits the sword), answered yes, sends the gem for
 	// the item's socket (the screen darkens); the stand-in fits it, with the gem's shipped effect, and the reply puts it in the socket.
 	// The socket chosen, detaching paid in gold sends the removal; the stand-in takes the effect's removal cost (all the player's 30 gold)
@@ -251,7 +251,7 @@ public class SynthesisTests : EngineTest
 		return (Inventory.SelectMethodOfPaymentView)Get(Get(view, "detachConfirmDialog"), "selectView");
 	}
 
-	// D9: a gem whose removal costs more gold than the player has (its shipped effect's 30 gold; the player has none) is not detached
+	// A gem whose removal costs more gold than the player has (its shipped effect's 30 gold; the player has none) is not detached
 	// (a dialog says so, nothing is sent).
 	// Salvaging it for paid points: with none the purchase is offered; with the points (set here) it comes back to the held gems.
 	[Fact]
@@ -313,7 +313,7 @@ public class SynthesisTests : EngineTest
 		return window;
 	}
 
-	// D12: the operate window opens one of two held shipped boxes (the screen darkens); the stand-in pays all the box
+	// The operate window opens one of two held shipped boxes (the screen darkens); the stand-in pays all the box
 	// holds, the sword and 500 gold, whose arrival the client shows; the result lists the sword picked for sale (common, within the
 	// auto-select range); selling and closing sells it at its table price.
 	[Fact]
@@ -337,7 +337,7 @@ public class SynthesisTests : EngineTest
 		Frames(() => COwnPlayerData.Instance.Money == gold);
 	}
 
-	// D12: the operate window's selling button opens the box sale, which asks the price of the held boxes (two, each
+	// The operate window's selling button opens the box sale, which asks the price of the held boxes (two, each
 	// holding the shipped helm, at its price) and sells them all; the operate window closes. A sale the server
 	// refuses (the boxes gone meanwhile) leaves both windows open.
 	[Fact]
@@ -366,7 +366,7 @@ public class SynthesisTests : EngineTest
 		Frames(() => window == null);
 	}
 
-	// D12: the contents list of a box asks its contents (the screen darkens); the box's one helm is listed on the
+	// The contents list of a box asks its contents (the screen darkens); the box's one helm is listed on the
 	// equipment tab.
 	[Fact]
 	public void TreasureBoxContentsListed()
