@@ -1,5 +1,5 @@
 // Stands in for the auth server (TLS): creates accounts, issues volatile tokens for the game-server stand-in; binds an account
-// to a user of the sign-in portal and gives a device the token of the account bound to its portal user (A5).
+// to a user of the sign-in portal and gives a device the token of the account bound to its portal user.
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,5 +1,5 @@
-// Stands in for the game server's session answers: the server clock (Unix seconds) and ping (M9), the invitation window's opening, a login elsewhere, an interserver warp and a continued login (A6),
-// the device's push token kept on the account (L3); a continued login's end of warp, done as a warp's.
+// Stands in for the game server's session answers: the server clock (Unix seconds) and ping, the invitation window's opening, a login elsewhere, an interserver warp and a continued login,
+// the device's push token kept on the account; a continued login's end of warp, done as a warp's.
 using System;
 using SolteRex;
 using P = SolteRex.CGmClCliBase.e_Protocol;
@@ -9,7 +9,7 @@ namespace Servers
 	public sealed partial class Account
 	{
 		public string DeviceToken;
-		/// <summary>The character in play when the account's link dropped; a continued login (A6) brings it back.</summary>
+		/// <summary>The character in play when the account's link dropped; a continued login brings it back.</summary>
 		public Chara Dropped;
 	}
 

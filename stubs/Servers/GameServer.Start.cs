@@ -1,4 +1,4 @@
-// Stands in for the game server's debug console (L4): the list of server commands it runs, and running one
+// Stands in for the game server's debug console: the list of server commands it runs, and running one
 // ("createitem <item id>" gives the character that item); any other command is answered as unknown.
 using SolteRex;
 using P = SolteRex.CGmClCliBase.e_Protocol;

@@ -1,4 +1,4 @@
-// Stands in for the sign-in portal of account transfer (A5): the page the auth server sends the device to. A user who signs in
+// Stands in for the sign-in portal of account transfer: the page the auth server sends the device to. A user who signs in
 // there is sent back to the game by its link (the redirect scheme) with a one-time result, which the auth server redeems.
 using System;
 using System.Collections.Generic;
