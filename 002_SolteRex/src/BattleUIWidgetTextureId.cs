@@ -111,9 +111,8 @@ namespace SolteRex
 		public static bool TryParse(string id, out BattleUIWidgetTextureId result)
 		{
 			result = null;
-			// id must be non-null, since Length is read first. Digits are expected at 0-2, 4-6 and
-			// 8-12.
-			if (id.Length != 13) { return false; }
+			// A null id fails. Digits are expected at 0-2, 4-6 and 8-12.
+			if (id == null || id.Length != 13) { return false; }
 			if (id[3] != '_' || id[7] != '_') { return false; }
 			UInt32 upper;
 			if (!StringParser.TryParse(id, 0, 3, out upper)) { return false; }

@@ -170,8 +170,8 @@ namespace SolteRex
 		{
 			result = null;
 			// The layout is 3 digits, '_', 3 digits, '_', 5 digits, 13 characters in all. A null
-			// id throws NullReferenceException here instead of returning false.
-			if (id.Length != 13) {
+			// id returns false here.
+			if (id == null || id.Length != 13) {
 				return false;
 			}
 			if (id[3] != '_' || id[7] != '_') {

@@ -143,7 +143,7 @@ namespace SolteRex
         public static bool TryParse(string id,out CharShapeId result)
         {
             result = null;
-            if (id.Length != 13)
+            if (id == null || id.Length != 13)
                 return (false);
             // Besides these two positions, the length check above is the only structural check.
             // The digit fields are left to StringParser.

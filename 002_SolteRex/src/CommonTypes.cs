@@ -180,8 +180,7 @@ namespace SolteRex
         }
 
         /// <summary>
-        /// Throws FormatException whenever TryParse returns false. It has the same requirement that
-        /// id is not null.
+        /// Throws FormatException whenever TryParse returns false, including for a null id.
         /// </summary>
         public static AttackSetTypeId Parse(string id)
         {
@@ -203,9 +202,8 @@ namespace SolteRex
             // An out parameter must be assigned on every path. Setting it before the checks covers
             // all the early returns.
             result = null;
-            // id must not be null. Its Length is read before anything else, so a null id throws
-            // here instead of returning false.
-            if (id.Length != 13)
+            // A null id returns false here, before its Length is read.
+            if (id == null || id.Length != 13)
             {
                 return false;
             }

@@ -144,9 +144,9 @@ namespace SolteRex
         public static bool TryParse(string id,out EffectId result)
         {
             result = null;
-            // id must not be null, because Length is read before any other check. The layout is
+            // A null id fails before any other check. The layout is
             // digits at 0–2, '_' at 3, digits at 4–6, '_' at 7, and digits at 8–12.
-            if (id.Length != 13)
+            if (id == null || id.Length != 13)
                 return (false);
             if (id[3] != '_' || id[7] != '_')
                 return (false);

@@ -104,7 +104,7 @@ namespace SolteRex {
 			result = null;
 			// Only the 13-character "UUU_MMM_LLLLL" form passes. The separators must sit at
 			// positions 3 and 7.
-			if (id.Length != 13)
+			if (id == null || id.Length != 13)
 				return false;
 			if (id[3] != '_' || id[7] != '_')
 				return false;

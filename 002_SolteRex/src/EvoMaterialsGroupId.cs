@@ -104,7 +104,7 @@ namespace SolteRex {
 			result = null;
 			// Requires exactly "UUU_MMM_LLLLL". Length and separators are checked before any
 			// digits are parsed.
-			if (id.Length != 13)
+			if (id == null || id.Length != 13)
 				return false;
 			if (id[3] != '_' || id[7] != '_')
 				return false;

@@ -57,9 +57,8 @@ namespace SolteRex
         public static bool TryParse(string id, out EvoRequirementGroupId result)
         {
             result = null;
-            // id must be non-null, and its length must equal the 13-character form that ToString
-            // writes.
-            if (id.Length != 13) return false;
+            // A null id fails, and the length must equal the 13-character form that ToString writes.
+            if (id == null || id.Length != 13) return false;
             if (id[3] != '_' || id[7] != '_') return false;
             uint upper;
             if (!StringParser.TryParse(id, 0, 3, out upper)) return false;

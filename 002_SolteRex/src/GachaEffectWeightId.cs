@@ -165,9 +165,8 @@ namespace SolteRex { /// <summary>
         public static bool TryParse(string id, out GachaEffectWeightId result)
         {
             result = null;
-            // id must not be null, because Length is read first. Exactly 13 characters are
-            // required.
-            if (!(id.Length == 3 + 1 + 3 + 1 + 5)) return false;
+            // A null id fails. Exactly 13 characters are required.
+            if (id == null || !(id.Length == 3 + 1 + 3 + 1 + 5)) return false;
             if (id[3] != '_') return false;
             if (id[7] != '_') return false;
 

@@ -166,8 +166,8 @@ namespace SolteRex {
         public static bool TryParse(string id, out GachaId result)
         {
             result = null;
-            // id must not be null; Length is read first. The expected length is 13.
-            if (!(id.Length == 3 + 1 + 3 + 1 + 5)) return false;
+            // A null id fails. The expected length is 13.
+            if (id == null || !(id.Length == 3 + 1 + 3 + 1 + 5)) return false;
             if (id[3] != '_') return false;
             if (id[7] != '_') return false;
 

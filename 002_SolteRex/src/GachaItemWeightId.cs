@@ -167,9 +167,8 @@ namespace SolteRex { /// <summary>
         public static bool TryParse(string id, out GachaItemWeightId result)
         {
             result = null;
-            // id must not be null, since Length is read before the other checks. The length must
-            // be 13.
-            if (!(id.Length == 3 + 1 + 3 + 1 + 5)) return false;
+            // A null id fails. The length must be 13.
+            if (id == null || !(id.Length == 3 + 1 + 3 + 1 + 5)) return false;
             if (id[3] != '_') return false;
             if (id[7] != '_') return false;
 

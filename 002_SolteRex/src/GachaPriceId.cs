@@ -165,9 +165,8 @@ namespace SolteRex { /// <summary>
         public static bool TryParse(string id, out GachaPriceId result)
         {
             result = null;
-            // id must not be null, since Length is read before any other check. Only 13-character
-            // text passes.
-            if (!(id.Length == 3 + 1 + 3 + 1 + 5)) return false;
+            // A null id fails. Only 13-character text passes.
+            if (id == null || !(id.Length == 3 + 1 + 3 + 1 + 5)) return false;
             if (id[3] != '_') return false;
             if (id[7] != '_') return false;
 

@@ -167,9 +167,9 @@ namespace SolteRex
         public static bool TryParse(string id, out GemIconId result)
         {
             result = null;
-            // id must not be null. The length and separator checks run before any digits are
+            // A null id fails. The length and separator checks run before any digits are
             // parsed.
-            if (id.Length != 13) return false;
+            if (id == null || id.Length != 13) return false;
             if (id[3] != '_') return false;
             if (id[7] != '_') return false;
 

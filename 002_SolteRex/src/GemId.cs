@@ -85,9 +85,9 @@ namespace SolteRex
         public static bool TryParse(string id, out GemId result)
         {
             result = null;
-            // id must not be null. The digit groups sit at 0..2, 4..6 and 8..12. The constructor
+            // A null id fails. The digit groups sit at 0..2, 4..6 and 8..12. The constructor
             // truncates three-digit groups above 255 and five-digit groups above 65535.
-            if (id.Length != 13) return false;
+            if (id == null || id.Length != 13) return false;
             if (id[3] != '_') return false;
             if (id[7] != '_') return false;
 

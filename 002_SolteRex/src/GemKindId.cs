@@ -91,9 +91,9 @@ namespace SolteRex
         public static bool TryParse(string id, out GemKindId result)
         {
             result = null;
-            // id must not be null. Only the exact "000_000_00000" shape is accepted, and any other
+            // A null id fails. Only the exact "000_000_00000" shape is accepted, and any other
             // length fails before digits are read.
-            if (id.Length != 13) return false;
+            if (id == null || id.Length != 13) return false;
             if (id[3] != '_') return false;
             if (id[7] != '_') return false;
 

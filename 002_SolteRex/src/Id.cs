@@ -115,7 +115,7 @@ namespace SolteRex
 		public static Boolean TryParse(String id, out GeneratorId result)
 		{
 			result=(GeneratorId)null;
-			if(id.Length!=13){ return false; }
+			if(id==null||id.Length!=13){ return false; }
 			if((id[3] != '_') || (id[7] != '_')){ return false; }
 			UInt32 a;
 			// The three reads take the spans around the separators at indexes 3 and 7: indexes
@@ -202,7 +202,7 @@ namespace SolteRex
 		public static Boolean TryParse(String id, out ItemSrcId result)
 		{
 			result=(ItemSrcId)null;
-			if(id.Length!=13){ return false; }
+			if(id==null||id.Length!=13){ return false; }
 			if((id[3] != '_') || (id[7] != '_')){ return false; }
 			UInt32 a;
 			if(!StringParser.TryParse(id, 0, 3, out a)){ return false; }
@@ -272,7 +272,7 @@ namespace SolteRex
 		public static Boolean TryParse(String id, out MagicEffectId result)
 		{
 			result=(MagicEffectId)null;
-			if(id.Length!=13){ return false; }
+			if(id==null||id.Length!=13){ return false; }
 			if((id[3] != '_') || (id[7] != '_')){ return false; }
 			UInt32 a;
 			if(!StringParser.TryParse(id, 0, 3, out a)){ return false; }
@@ -342,7 +342,7 @@ namespace SolteRex
 		public static Boolean TryParse(String id, out BonusEffectId result)
 		{
 			result=(BonusEffectId)null;
-			if(id.Length!=13){ return false; }
+			if(id==null||id.Length!=13){ return false; }
 			if((id[3] != '_') || (id[7] != '_')){ return false; }
 			UInt32 a;
 			if(!StringParser.TryParse(id, 0, 3, out a)){ return false; }
@@ -412,7 +412,7 @@ namespace SolteRex
 		public static Boolean TryParse(String id, out PassiveSkillId result)
 		{
 			result=(PassiveSkillId)null;
-			if(id.Length!=13){ return false; }
+			if(id==null||id.Length!=13){ return false; }
 			if((id[3] != '_') || (id[7] != '_')){ return false; }
 			UInt32 a;
 			if(!StringParser.TryParse(id, 0, 3, out a)){ return false; }
@@ -482,7 +482,7 @@ namespace SolteRex
 		public static Boolean TryParse(String id, out AbnormalStateId result)
 		{
 			result=(AbnormalStateId)null;
-			if(id.Length!=13){ return false; }
+			if(id==null||id.Length!=13){ return false; }
 			if((id[3] != '_') || (id[7] != '_')){ return false; }
 			UInt32 a;
 			if(!StringParser.TryParse(id, 0, 3, out a)){ return false; }
@@ -548,7 +548,7 @@ namespace SolteRex
 		public static Boolean TryParse(String id, out CombinationAttackId result)
 		{
 			result=(CombinationAttackId)null;
-			if(id.Length!=13){ return false; }
+			if(id==null||id.Length!=13){ return false; }
 			if((id[3] != '_') || (id[7] != '_')){ return false; }
 			UInt32 a;
 			if(!StringParser.TryParse(id, 0, 3, out a)){ return false; }

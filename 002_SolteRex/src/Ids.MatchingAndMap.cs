@@ -480,8 +480,7 @@ namespace SolteRex {
             return result;
         }
         /// <summary>
-        /// Accepts only the exact shape "uuu_mmm_lllll". The id must not be null, because its
-        /// Length is read before anything else.
+        /// Accepts only the exact shape "uuu_mmm_lllll"; a null id fails.
         /// </summary>
         public static bool TryParse(string id, out AreaId result) {
             // The out value must be assigned on every path, so every failed parse leaves result
@@ -489,7 +488,7 @@ namespace SolteRex {
             result = null;
             // The length check comes before the indexing below. Without it, a shorter string would
             // throw at id[7] instead of returning false.
-            if (id.Length!=13) return false;
+            if (id == null || id.Length!=13) return false;
             // The separators sit at indexes 3 and 7, matching the 3-digit, 3-digit and 5-digit
             // widths that ToString writes.
             if (id[3]!='_' || id[7]!='_') return false;
@@ -614,7 +613,7 @@ namespace SolteRex {
         }
         public static bool TryParse(string id, out WorldId result) {
             result = null;
-            if (id.Length!=13) return false;
+            if (id == null || id.Length!=13) return false;
             if (id[3]!='_' || id[7]!='_') return false;
             uint upper;
             if (!StringParser.TryParse(id, 0, 3, out upper)) return false;
@@ -727,7 +726,7 @@ namespace SolteRex {
         }
         public static bool TryParse(string id, out MapId result) {
             result = null;
-            if (id.Length!=13) return false;
+            if (id == null || id.Length!=13) return false;
             if (id[3]!='_' || id[7]!='_') return false;
             uint upper;
             if (!StringParser.TryParse(id, 0, 3, out upper)) return false;
@@ -840,7 +839,7 @@ namespace SolteRex {
         }
         public static bool TryParse(string id, out MapDataId result) {
             result = null;
-            if (id.Length!=13) return false;
+            if (id == null || id.Length!=13) return false;
             if (id[3]!='_' || id[7]!='_') return false;
             uint upper;
             if (!StringParser.TryParse(id, 0, 3, out upper)) return false;
@@ -953,7 +952,7 @@ namespace SolteRex {
         }
         public static bool TryParse(string id, out RewardId result) {
             result = null;
-            if (id.Length!=13) return false;
+            if (id == null || id.Length!=13) return false;
             if (id[3]!='_' || id[7]!='_') return false;
             uint upper;
             if (!StringParser.TryParse(id, 0, 3, out upper)) return false;

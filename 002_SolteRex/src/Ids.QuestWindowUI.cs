@@ -160,10 +160,9 @@ namespace SolteRex
             // Every false return leaves result null.
             result = null;
             // Expects exactly "UUU_MMM_LLLLL": three digits, an underscore at index 3, three
-            // digits, an underscore at index 7, then five digits at indices 8 to 12. id is
-            // dereferenced here, so a null id throws NullReferenceException instead of returning
-            // false.
-            if (id.Length != 13)
+            // digits, an underscore at index 7, then five digits at indices 8 to 12. A null id
+            // returns false here.
+            if (id == null || id.Length != 13)
             {
                 return false;
             }
@@ -316,7 +315,7 @@ namespace SolteRex
         public static bool TryParse(string id, out TeleportInPointId result)
         {
             result = null;
-            if (id.Length != 13)
+            if (id == null || id.Length != 13)
             {
                 return false;
             }
@@ -452,7 +451,7 @@ namespace SolteRex
         public static bool TryParse(string id, out QuestId result)
         {
             result = null;
-            if (id.Length != 13)
+            if (id == null || id.Length != 13)
             {
                 return false;
             }
@@ -766,7 +765,7 @@ namespace SolteRex
         public static bool TryParse(string id, out BattleUIWidgetId result)
         {
             result = null;
-            if (id.Length != 13)
+            if (id == null || id.Length != 13)
             {
                 return false;
             }
@@ -902,7 +901,7 @@ namespace SolteRex
         public static bool TryParse(string id, out BattleUIWidgetSetId result)
         {
             result = null;
-            if (id.Length != 13)
+            if (id == null || id.Length != 13)
             {
                 return false;
             }

@@ -275,8 +275,7 @@ namespace SolteRex
 
         /// <summary>
         /// Expects "UUU_MMM_LLLLL": digit fields at positions 0-2, 4-6 and 8-12, with separators at
-        /// 3 and 7. result is null on every false return. A null id is not checked and throws when
-        /// Length is read.
+        /// 3 and 7. result is null on every false return. A null id returns false.
         /// </summary>
         public static bool TryParse(string id, out RaidKeyIconId result)
         {
@@ -284,7 +283,7 @@ namespace SolteRex
 
             // Checking the length first keeps the indexing at 3 and 7 and the field reads within
             // the string.
-            if (id.Length != 13) return false;
+            if (id == null || id.Length != 13) return false;
 
             if (id[3] != '_') return false;
 
@@ -569,13 +568,13 @@ namespace SolteRex
 
         /// <summary>
         /// Accepts only the 13-character "UUU_MMM_LLLLL" form. result stays null on failure, and a
-        /// null id throws on Length.
+        /// null id returns false.
         /// </summary>
         public static bool TryParse(string id, out RaidBossIconId result)
         {
             result = null;
 
-            if (id.Length != 13) return false;
+            if (id == null || id.Length != 13) return false;
 
             if (id[3] != '_') return false;
 
@@ -762,13 +761,13 @@ namespace SolteRex
 
         /// <summary>
         /// Accepts only the 13-character "UUU_MMM_LLLLL" form. result stays null on failure, and a
-        /// null id throws on Length.
+        /// null id returns false.
         /// </summary>
         public static bool TryParse(string id, out RaidKeyLotteryGroupId result)
         {
             result = null;
 
-            if (id.Length != 13) return false;
+            if (id == null || id.Length != 13) return false;
 
             if (id[3] != '_') return false;
 
@@ -951,13 +950,13 @@ namespace SolteRex
 
         /// <summary>
         /// Accepts only the 13-character "UUU_MMM_LLLLL" form. result stays null on failure, and a
-        /// null id throws on Length.
+        /// null id returns false.
         /// </summary>
         public static bool TryParse(string id, out RaidAchievementRewardId result)
         {
             result = null;
 
-            if (id.Length != 13) return false;
+            if (id == null || id.Length != 13) return false;
 
             if (id[3] != '_') return false;
 
@@ -1140,13 +1139,13 @@ namespace SolteRex
 
         /// <summary>
         /// Accepts only the 13-character "UUU_MMM_LLLLL" form. result stays null on failure, and a
-        /// null id throws on Length.
+        /// null id returns false.
         /// </summary>
         public static bool TryParse(string id, out RaidRewardGroupId result)
         {
             result = null;
 
-            if (id.Length != 13) return false;
+            if (id == null || id.Length != 13) return false;
 
             if (id[3] != '_') return false;
 
@@ -1329,13 +1328,13 @@ namespace SolteRex
 
         /// <summary>
         /// Accepts only the 13-character "UUU_MMM_LLLLL" form. result stays null on failure, and a
-        /// null id throws on Length.
+        /// null id returns false.
         /// </summary>
         public static bool TryParse(string id, out RaidDamageRewardId result)
         {
             result = null;
 
-            if (id.Length != 13) return false;
+            if (id == null || id.Length != 13) return false;
 
             if (id[3] != '_') return false;
 

@@ -109,8 +109,8 @@ namespace SolteRex
 		public static bool TryParse(string id, out LotteryGroupId result)
 		{
 			result = null;
-			// id must not be null, since Length is read first. On any failure result stays null.
-			if (id.Length != 13) { return false; }
+			// A null id fails. On any failure result stays null.
+			if (id == null || id.Length != 13) { return false; }
 			if (id[3] != '_' || id[7] != '_') { return false; }
 			UInt32 upper;
 			if (!StringParser.TryParse(id, 0, 3, out upper)) { return false; }

@@ -208,9 +208,9 @@ namespace SolteRex
 		public static bool TryParse(string id, out MagicEffectCategoryId result)
 		{
 			result = null;
-			// Expected layout: three digits, '_', three digits, '_', five digits. A null id throws
-			// NullReferenceException here.
-			if (id.Length != 13) {
+			// Expected layout: three digits, '_', three digits, '_', five digits. A null id returns
+			// false here.
+			if (id == null || id.Length != 13) {
 				return false;
 			}
 			if (id[3] != '_' || id[7] != '_') {

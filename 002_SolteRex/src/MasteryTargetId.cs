@@ -200,8 +200,8 @@ namespace SolteRex
 		public static bool TryParse(string id, out MasteryTargetId result)
 		{
 			result = null;
-			// A null id throws NullReferenceException here; TryParse does not return false for it.
-			if (id.Length != 13) {
+			// A null id returns false here, like any other bad format.
+			if (id == null || id.Length != 13) {
 				return false;
 			}
 			// The separators must sit at positions 3 and 7.

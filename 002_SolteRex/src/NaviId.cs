@@ -65,7 +65,7 @@ namespace SolteRex
         {
             // result stays null on every false return.
             result = null;
-            if (id.Length != 13) return false;
+            if (id == null || id.Length != 13) return false;
             if (id[3] != '_' || id[7] != '_') return false;
             uint upper;
             if (!StringParser.TryParse(id, 0, 3, out upper)) return false;

@@ -58,7 +58,7 @@ namespace SolteRex
             result = null;
             // The maximum parts 255, 255 and 65535 print to exactly 13 characters, with
             // underscores at 3 and 7.
-            if (id.Length != 13) return false;
+            if (id == null || id.Length != 13) return false;
             if (id[3] != '_' || id[7] != '_') return false;
             uint upper;
             if (!StringParser.TryParse(id, 0, 3, out upper)) return false;

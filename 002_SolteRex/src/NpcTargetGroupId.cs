@@ -67,7 +67,7 @@ namespace SolteRex
         {
             result = null;
             // Reads upper from positions 0-2, middle from 4-6 and lower from 8-12.
-            if (id.Length != 13) return false;
+            if (id == null || id.Length != 13) return false;
             if (id[3] != '_' || id[7] != '_') return false;
             uint upper;
             if (!StringParser.TryParse(id, 0, 3, out upper)) return false;

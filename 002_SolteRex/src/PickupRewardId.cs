@@ -67,7 +67,7 @@ namespace SolteRex
         public static bool TryParse(string id, out PickupRewardId result)
         {
             result = null;
-            if (id.Length != 13) return false;
+            if (id == null || id.Length != 13) return false;
             // The separators must be underscores at positions 3 and 7 before any digits are read.
             if (id[3] != '_' || id[7] != '_') return false;
             uint upper;

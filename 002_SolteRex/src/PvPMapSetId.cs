@@ -145,7 +145,7 @@ namespace SolteRex
         public static bool TryParse(string id,out PvPMapSetId result)
         {
             result = null;
-            if (id.Length != 13)
+            if (id == null || id.Length != 13)
                 return (false);
             if (id[3] != '_' || id[7] != '_')
                 return (false);

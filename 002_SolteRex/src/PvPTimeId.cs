@@ -145,7 +145,7 @@ namespace SolteRex
         public static bool TryParse(string id,out PvPTimeId result)
         {
             result = null;
-            if (id.Length != 13)
+            if (id == null || id.Length != 13)
                 return (false);
             // Separator positions are fixed. Text such as "1_2_3" fails here or at the length
             // check above, rather than being padded.

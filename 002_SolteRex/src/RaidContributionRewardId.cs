@@ -106,7 +106,7 @@ namespace SolteRex {
 			result = null;
 			// Only the fixed "UUU_MMM_LLLLL" shape is accepted. A wrong length or separator fails
 			// before any digits are read.
-			if (id.Length != 13)
+			if (id == null || id.Length != 13)
 				return false;
 			if (id[3] != '_' || id[7] != '_')
 				return false;

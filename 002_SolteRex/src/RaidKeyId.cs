@@ -116,14 +116,13 @@ namespace SolteRex
         }
 
         /// <summary>
-        /// id must not be null, because Length is read first. The text must be exactly 13
-        /// characters, with '_' at indexes 3 and 7 and digit groups at 0, 4 and 8 of lengths 3, 3
-        /// and 5.
+        /// A null id fails. The text must be exactly 13 characters, with '_' at indexes 3 and 7
+        /// and digit groups at 0, 4 and 8 of lengths 3, 3 and 5.
         /// </summary>
         public static bool TryParse(string id, out RaidKeyId result)
         {
             result = null;
-            if (id.Length != 13)
+            if (id == null || id.Length != 13)
             {
                 return false;
             }

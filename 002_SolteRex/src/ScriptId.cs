@@ -159,8 +159,8 @@ namespace SolteRex
         public static bool TryParse(string id, out ScriptId result)
         {
             result = null;
-            // id must not be null. Digits go at 0-2, 4-6 and 8-12, with underscores at 3 and 7.
-            if (id.Length != 13) {
+            // A null id fails. Digits go at 0-2, 4-6 and 8-12, with underscores at 3 and 7.
+            if (id == null || id.Length != 13) {
                 return false;
             }
             if (id[3] != '_' || id[7] != '_') {

@@ -58,7 +58,7 @@ namespace SolteRex
         public static bool TryParse(string id, out SkillGroupId result)
         {
             result = null;
-            if (id.Length != 13) return false;
+            if (id == null || id.Length != 13) return false;
             if (id[3] != '_' || id[7] != '_') return false;
             uint upper;
             if (!StringParser.TryParse(id, 0, 3, out upper)) return false;

@@ -119,8 +119,8 @@ namespace SolteRex
         public static bool TryParse(string id,out SkillId result)
         {
             result = null;
-            // A null id throws, because Length is read first.
-            if (id.Length != 13)
+            // A null id returns false before Length is read.
+            if (id == null || id.Length != 13)
                 return (false);
             if (id[3] != '_' || id[7] != '_')
                 return (false);

@@ -119,9 +119,9 @@ namespace SolteRex
         public static bool TryParse(string id, out SkillSummonId result)
         {
             result = null;
-            // id must not be null. The digit groups sit at 0..2, 4..6 and 8..12, around
+            // A null id fails. The digit groups sit at 0..2, 4..6 and 8..12, around
             // underscores at 3 and 7.
-            if (id.Length != 13) return false;
+            if (id == null || id.Length != 13) return false;
             if (id[3] != '_') return false;
             if (id[7] != '_') return false;
 

@@ -88,9 +88,9 @@ namespace SolteRex
         public static bool TryParse(string id, out SummonCategoryId result)
         {
             result = null;
-            // id must not be null. Only the 13-character form with underscores at 3 and 7 gets as
+            // A null id fails. Only the 13-character form with underscores at 3 and 7 gets as
             // far as digit parsing.
-            if (id.Length != 13) return false;
+            if (id == null || id.Length != 13) return false;
             if (id[3] != '_') return false;
             if (id[7] != '_') return false;
 

@@ -289,9 +289,8 @@ namespace SolteRex { /// <summary>
         public static bool TryParse(string id, out TreasureBoxGroupId result)
         {
             result = null;
-            // id must not be null, because Length is read before any other check. 3 + 1 + 3 + 1 +
-            // 5 is the 13 characters of "000_000_00000".
-            if (!(id.Length == 3 + 1 + 3 + 1 + 5)) return false;
+            // A null id fails. 3 + 1 + 3 + 1 + 5 is the 13 characters of "000_000_00000".
+            if (id == null || !(id.Length == 3 + 1 + 3 + 1 + 5)) return false;
             if (id[3] != '_') return false;
             if (id[7] != '_') return false;
 

@@ -36,7 +36,7 @@ namespace SolteRex
 		{
 			result = null;
 			uint upper, middle, lower;
-			if (id.Length != 13 || id[3] != '_' || id[7] != '_') return false;
+			if (id == null || id.Length != 13 || id[3] != '_' || id[7] != '_') return false;
 			if (!StringParser.TryParse(id, 0, 3, out upper) || !StringParser.TryParse(id, 4, 3, out middle) || !StringParser.TryParse(id, 8, 5, out lower)) return false;
 			if (upper > 0xFF || middle > 0xFF || lower > 0xFFFF) return false;
 			result = new DungeonId(upper, middle, lower);

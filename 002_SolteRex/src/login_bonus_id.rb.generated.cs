@@ -162,9 +162,8 @@ namespace SolteRex
 			// result stays null whenever false is returned.
 			result = null;
 
-			// The id must be non-null, since Length is read before anything else. The length must
-			// be exactly 13 characters: 3 + 1 + 3 + 1 + 5.
-			if (id.Length != 13)
+			// A null id returns false. The length must be exactly 13 characters: 3 + 1 + 3 + 1 + 5.
+			if (id == null || id.Length != 13)
 				return false;
 	
 			if (id[3] != '_' || id[7] != '_')

@@ -1136,8 +1136,8 @@ namespace SolteRex {
 			// Assigned before the first check so that result is null on every false return.
 			result = null;
 			// A length of exactly 13 admits only the 3-digit, 3-digit, 5-digit shape that ToString
-			// writes. A null id throws here instead of returning false.
-			if (id.Length != 13) {
+			// writes. A null id returns false here.
+			if (id == null || id.Length != 13) {
 				return false;
 			}
 			if (id[3] != '_' || id[7] != '_') {
@@ -1320,9 +1320,9 @@ namespace SolteRex {
 		public static bool TryParse(string id, out GroupsetId result) {
 			// Assigned first so that result is null on every false return.
 			result = null;
-			// Uses the same length and underscore rules as GroupId.TryParse. A null id throws here
-			// instead of returning false.
-			if (id.Length != 13) {
+			// Uses the same length and underscore rules as GroupId.TryParse. A null id returns false
+			// here.
+			if (id == null || id.Length != 13) {
 				return false;
 			}
 			if (id[3] != '_' || id[7] != '_') {
