@@ -27,7 +27,8 @@ public class GuildRankingRankListContentsSelector : GuildRankingRankListContents
     }
 
     void OnDestroy() {
-        CGmClCli.Instance.OnRecvGmsvGuildRankingRankers -= RecvGmsvGuildRankingRankers;
+        if (CGmClCli.Instance != null)
+            CGmClCli.Instance.OnRecvGmsvGuildRankingRankers -= RecvGmsvGuildRankingRankers;
     }
 
     public override IEnumerator Load(GuildRankingDataForClient rankingData) {

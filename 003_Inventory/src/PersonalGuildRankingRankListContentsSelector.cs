@@ -42,7 +42,8 @@ public class PersonalGuildRankingRankListContentsSelector : GuildRankingRankList
 
     private void OnDestroy()
     {
-        CGmClCli.Instance.OnRecvGmsvPersonalGuildRankingRankers -= RecvGmsvPersonalGuildRankingRankers;
+        if (CGmClCli.Instance != null)
+            CGmClCli.Instance.OnRecvGmsvPersonalGuildRankingRankers -= RecvGmsvPersonalGuildRankingRankers;
     }
 
     public override IEnumerator Load(GuildRankingDataForClient rankingData)
