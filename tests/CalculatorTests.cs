@@ -93,5 +93,11 @@ public class CalculatorTests : EngineTest
 		Assert.Equal(new[] { e_MagicEffect.EquipDef, e_MagicEffect.EquipDef }, equip.EquipArmorEffects.Select(e => e.Src.Effect));
 		Assert.Equal(new[] { e_MagicEffect.MaxHP, e_MagicEffect.MaxHP }, equip.StatusEffects.Select(e => e.Src.Effect));
 		Assert.Empty(equip.MasteryEffects);
+		// A group term merged into another buffer stays its own: adding to the merged one leaves it as it was.
+		var (total, mastery, group) = (new CMagicEffectBuffer(), new CMagicEffectBuffer(), new NpcTargetGroupId(1));
+		mastery.AddTerm(e_MagicEffect.GroupDamage, group, e_MagicEffectTerm.F0, 5);
+		total.Add(mastery);
+		total.AddTerm(e_MagicEffect.GroupDamage, group, e_MagicEffectTerm.F0, 5);
+		Assert.Equal((110.0, 105.0), (total.CalcGroupDamage(100, group), mastery.CalcGroupDamage(100, group)));
 	}
 }

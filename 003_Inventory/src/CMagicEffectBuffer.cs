@@ -194,9 +194,8 @@ public sealed partial class CMagicEffectBuffer
 			foreach (var other in buffer.groupBuffers[i]) {
 				var groubBufferEffect = this.groupBuffers[i];
 				if (!groubBufferEffect.ContainsKey(other.Key)) {
-					// The other buffer's One is stored by reference, not copied, so later Adds to
-					// this buffer also change the other one.
-					groubBufferEffect.Add(other.Key, other.Value);
+					// A copy of the other buffer's One, so later Adds to either buffer leave the other as it is.
+					groubBufferEffect.Add(other.Key, new One(other.Value.k0, other.Value.f0, other.Value.k1, other.Value.f1));
 				}
 				else {
 					groubBufferEffect[other.Key].Add(other.Value);
