@@ -297,6 +297,8 @@ public class DungeonTests : EngineTest
 		Yes();
 		Frames(() => { lock (Game.Accounts) return me.Map.Value == Game.DungeonLobbyMap.Value; });
 		lock (Game.Accounts) Assert.Equal((90u, 2), (me.Stamina, room.Members.Count));
+		// The room list's second hell difficulty reads its label row, as the other difficulties do.
+		Assert.Equal(DungeonRoomMessageId.GetMessage(DungeonRoomMessageId.MessageID.Difficulty_Hell2), DungeonRoomMessageId.GetMessage(e_DungeonRoomListDifficulty.HELL2));
 	}
 
 	// Create: the room list's create button opens the room window, the level selected; OK asks the stamina, yes creates

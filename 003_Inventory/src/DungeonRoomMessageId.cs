@@ -264,6 +264,10 @@ public class DungeonRoomMessageId
                 Tuple.Create(sheetSYS2, new MessageDataId(33, 1, 54))
             },
             {
+                new ValueWrapper<MessageID>(MessageID.Difficulty_Hell2),
+                Tuple.Create(sheetSYS2, new MessageDataId(33, 1, 55))
+            },
+            {
                 new ValueWrapper<MessageID>(MessageID.CautionMessage),
                 Tuple.Create(sheetSYS2, new MessageDataId(28, 1, 0))
             },
@@ -315,6 +319,9 @@ public class DungeonRoomMessageId
                 break;
             case e_DungeonRoomListDifficulty.HELL1:
                 messageId = MessageID.Difficulty_Hell1;
+                break;
+            case e_DungeonRoomListDifficulty.HELL2:
+                messageId = MessageID.Difficulty_Hell2;
                 break;
             // ALL stands for "no difficulty filter", so it reuses the all button's text
             // rather than having a label of its own.
