@@ -238,6 +238,8 @@ public class GuildTests : EngineTest
 		Yes(MainScene.Instance.Anchor);
 		Frames(() => scroll.GetComponentsInChildren<GuildInviteListItem>().Length == 0);
 		lock (Game.Accounts) { Assert.Empty(cy.Invited); Assert.Equal(new ulong[] { 900, me.Uid }, bea.Members); }
+		// The assent window's title kind reads the confirmation title it shows.
+		Assert.Equal(ShippedTables.Messages[("GILD", 1, 1, 2)], GuildCommonParameterByClient.Instance.GetMessage(GuildUseMessageId.MessageID.InvitationAssentWindowTitle));
 	}
 
 	// The master's settings page shows the guild's four tags, its search flag (on) and joinable (off); the PvP tag's

@@ -135,8 +135,8 @@ public class GuildUseMessageId
         ApplyListMax,
 
         /// <summary>
-        /// InvitationAssentWindowTitle has no entry in messageIds, so requesting it through
-        /// GetMessage(MessageID) throws instead of returning text.
+        /// InvitationAssentWindowTitle maps to (1,1,2), the TextAffirmation entry that the assent
+        /// window shows as its title.
         /// </summary>
         InvitationWindowTitle,
         InvitationWindowMessage,
@@ -282,6 +282,7 @@ public class GuildUseMessageId
         { new ValueWrapper<MessageID>(MessageID.InvitationCancelWindowMessage)	 , Tuple.Create(MessageDataSheetNames.GILD, new MessageDataId(1, 4,1106)) },
         { new ValueWrapper<MessageID>(MessageID.InvitationCancelWindowSuccess)	 , Tuple.Create(MessageDataSheetNames.GILD, new MessageDataId(1, 4,1107)) },
         { new ValueWrapper<MessageID>(MessageID.InvitationListNoData)			 , Tuple.Create(MessageDataSheetNames.GILD, new MessageDataId(1, 6, 9)) },
+        { new ValueWrapper<MessageID>(MessageID.InvitationAssentWindowTitle)	 , Tuple.Create(MessageDataSheetNames.GILD, new MessageDataId(1, 1, 2)) },
         { new ValueWrapper<MessageID>(MessageID.InvitationAssentWindowMessage)	 , Tuple.Create(MessageDataSheetNames.GILD, new MessageDataId(1, 6, 80)) },
         { new ValueWrapper<MessageID>(MessageID.InvitationAssentWindowCautionMessage), Tuple.Create(MessageDataSheetNames.GILD, new MessageDataId(1, 6, 81)) },
         { new ValueWrapper<MessageID>(MessageID.InvitationAssentWindowCautionMessageGuildMaser), Tuple.Create(MessageDataSheetNames.GILD, new MessageDataId(1, 6, 82)) },
