@@ -221,6 +221,13 @@ public class SynthesisTests : EngineTest
 		var list = (Inventory.GemListWindow)Get(view, "gemListWindow");
 		var kind = list.GetComponentInChildren<GemKindName>();
 		Assert.Equal(ShippedTables.Messages[("GEM_", 0, 0, ShippedTables.GemKind.Value)], ((UISysFontLabel)Get(kind, "nameLabel")).Text);
+		// As the armor tab sets it, the entry shows its armor backing instead, which glows when the entry is chosen.
+		var armor = (UISprite)Get(kind, "armorGemIconBack");
+		Set(armor.GetComponent<GemIconBack>(), "glow", "glow");
+		kind.SetCategory(GemCategory.ArmorGem);
+		kind.Set(true);
+		Assert.Equal((true, false, "glow"), (armor.enabled, ((UISprite)Get(kind, "weaponGemIconBack")).enabled, armor.spriteName));
+		kind.SetCategory(GemCategory.WeaponGem);
 		Call(kind, "OnSelect", true);
 		Call(list.GetComponentInChildren<Inventory.GemGrade>(), "OnSelect", true);
 		var profile = (Inventory.GemProfile)Get(list, "gemProfile");

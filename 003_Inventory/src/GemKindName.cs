@@ -49,7 +49,7 @@ public class GemKindName : MonoBehaviour
 			this.weaponGemIconBack.enabled = true;
 			this.armorGemIconBack.enabled = false;
 			break;
-		case GemCategory.Wearing:
+		case GemCategory.ArmorGem:
 			this.armorGemIconBack.enabled = true;
 			this.weaponGemIconBack.enabled = false;
 			break;
@@ -101,7 +101,7 @@ public class GemKindName : MonoBehaviour
 		case GemCategory.WeaponGem:
 			this.weaponGemIconBack.gameObject.GetComponent<GemIconBack>().Glow(enabled);
 			break;
-		case GemCategory.Wearing:
+		case GemCategory.ArmorGem:
 			this.armorGemIconBack.gameObject.GetComponent<GemIconBack>().Glow(enabled);
 			break;
 		}
