@@ -136,7 +136,9 @@ public class GachaTests : EngineTest
 		{
 			Assert.Equal(200, account.VLPoints);
 			Assert.Equal((1, 3u), (me.GachaRecords.Count, me.APPotions));
-			Assert.Equal("AP回復薬3個", Child<UISysFontLabel>(result.GetComponentsInChildren<Component>().First(x => x.GetType() == ResultItem), "itemName").Text);
+			// The potion, not an item, shows no rarity icon.
+			var prize = result.GetComponentsInChildren<Component>().First(x => x.GetType() == ResultItem);
+			Assert.Equal(("AP回復薬3個", false), (Child<UISysFontLabel>(prize, "itemName").Text, Child<RarityIcon>(prize, "itemGradeIcon").gameObject.activeSelf));
 		}
 
 		// A gacha's lineup opened from its row on the shown tab, with the count it is paid from, and its confirmation.

@@ -58,11 +58,10 @@ internal class NewGachaResultListItem : MonoBehaviour
         itemName.color = ItemRarityUtility.itemGradeColor(commodity.grade);
         resultItemIcon.SetByCommodity(commodity);
         resultItemIcon.SetCollider(true);
-        // The rarity icon is only ever shown here and never hidden, so a reused entry that is not
-        // an item keeps its earlier state.
+        // The rarity icon is shown for an item only and hidden for anything else.
+        itemGradeIcon.gameObject.SetActive(commodity.category == e_CommodityCategory.Equip);
         if (commodity.category == e_CommodityCategory.Equip)
         {
-            itemGradeIcon.gameObject.SetActive(true);
             itemGradeIcon.Rarity = commodity.grade;
         }
     }
