@@ -72,8 +72,6 @@ public sealed class InventorySlotTableInSynthesis : IItemSlotTableBase<Synthesis
 		{ (ValueWrapper<int>)18, e_EquipType.TwoHand }
 	};
 
-	private bool isSorted;
-
 	public e_ItemBoxType CurrentType
 	{
 		get
@@ -233,11 +231,7 @@ public sealed class InventorySlotTableInSynthesis : IItemSlotTableBase<Synthesis
 			RefreshIcons(havingItems.Gems);
 			break;
 		case e_ItemBoxType.Equip:
-			if (!isSorted)
-			{
-				SortEquipItemSlotNo(equippingItems.Equipments);
-				isSorted = true;
-			}
+			SortEquipItemSlotNo(equippingItems.Equipments);
 			// The top row is unused on the synthesis view. Its slot objects are hidden, and the
 			// rows below are cleared before the current page fills them.
 			HideTopLine();
@@ -280,6 +274,8 @@ public sealed class InventorySlotTableInSynthesis : IItemSlotTableBase<Synthesis
 
 	private void SortEquipItemSlotNo(Dictionary<ValueWrapper<int>, ItemInstance> items)
 	{
+		// Rebuilt on every refresh, so the list follows the equipment as it is now.
+		slotNoList.Clear();
 		List<e_EquipType> orderedEquipTypeList = new List<e_EquipType>();
 		items.Keys.ForEach(delegate(ValueWrapper<int> key)
 		{
@@ -356,8 +352,7 @@ public sealed class InventorySlotTableInSynthesis : IItemSlotTableBase<Synthesis
 		foreach (KeyValuePair<ValueWrapper<int>, ItemInstance> equipment in equipments)
 		{
 			// This relies on equipments enumerating in the same order as when SortEquipItemSlotNo
-			// filled slotNoList once, behind isSorted. Entries beyond that count throw, because
-			// the list is never rebuilt.
+			// last filled slotNoList, on the refresh that followed the latest equipment change.
 			SynthesisItemSlot synthesisItemSlot = slots[(int)slotNoList[num]];
 			ItemInstance value = equipment.Value;
 			synthesisItemSlot.Item = value;
@@ -365,11 +360,11 @@ public sealed class InventorySlotTableInSynthesis : IItemSlotTableBase<Synthesis
 			synthesisItemSlot.SynthesisItemType = m_SynthesisItemSlotTable.GetSelectState(value);
 			synthesisItemSlot.DontSetItem = DontSetItem(synthesisItemSlot);
 			synthesisItemSlot.isDraggable = !synthesisItemSlot.DontSetItem;
-			// A two-handed weapon is also mirrored into the slot mapped to Equip_Head. Both slots
-			// share the item, the select state and the draggability.
+			// A two-handed weapon is also mirrored into the off-hand slot, the one mapped to LHand.
+			// Both slots share the item, the select state and the draggability.
 			if (value.SrcData.IsTwoHandedWeapon)
 			{
-				ValueWrapper<int> key = slotType.FirstOrDefault((KeyValuePair<ValueWrapper<int>, e_EquipType> x) => x.Value == e_EquipType.Head).Key;
+				ValueWrapper<int> key = slotType.FirstOrDefault((KeyValuePair<ValueWrapper<int>, e_EquipType> x) => x.Value == e_EquipType.LHand).Key;
 				SynthesisItemSlot pairedSlot = slots[(int)key];
 				pairedSlot.Item = value;
 				pairedSlot.Active = true;
