@@ -91,11 +91,12 @@ public sealed class SkillSrcDataLoader : Loader
             Boxers.Unbox_e_Class (out classTrees, MsgPackDecoder.Decode (classListTask.Result.m_buffer));
 
             var resultedTrees = new List<SkillTreeRaw> ();
+            var readTags = new HashSet<string> ();
             foreach (var t in classTrees) {
                 var tag = string.Empty;
                 var oneTree = new SkillTreeRaw ();
-                // Each class tier reads its tree asset under its own tag. A class outside these
-                // nine aborts the whole load.
+                // Each class tier reads its tree asset under its own tag, once: the other classes of
+                // that tier share it. A class outside these nine aborts the whole load.
                 switch (t) {
                 case e_Class.Fighter: case e_Class.Rogue: case e_Class.Mage:
                     tag = "VanilaClassTable"; break;
@@ -106,6 +107,8 @@ public sealed class SkillSrcDataLoader : Loader
                 default:
                     throw new Exception ("unhandled class type : " + t);
                 }
+                if (!readTags.Add (tag))
+                    continue;
 
                 yield return AssetBundleLoader.Instance.LoadAssetSingleAsync<SkillTreeRaw, byte[]>
                     ( centerBundle
