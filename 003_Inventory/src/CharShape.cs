@@ -933,9 +933,15 @@ public sealed partial class CharShape: MonoBehaviour
 			// assigned, which clears it.
 			isPlayingSpecialDeadAnimation = true;
 			animationId = name;
+			animationMotionSpeed = motionSpeed;
 			animationCrossFadeSpeed = crossFadeSpeed;
 			animationSeekTime = 0f;
 			animationEndTime = 0f;
+			// Forcing replays the clip even if it is already current.
+			if (forced)
+			{
+				oldAnimationType = (e_Animation)(-1);
+			}
 		}
 	}
 
