@@ -331,7 +331,7 @@ public class InventoryTests : EngineTest
 	}
 
 	// The dress-up table puts a held two-handed weapon on (in the right hand) (the screen darkens until the reply): the stand-in wears it, its sync
-	// reaches the own player and ResultToEquip lifts the darkening; taking it off goes the same way; a helm then shows in the head slot.
+	// reaches the own player and ResultToEquip lifts the darkening; taking it off goes the same way, even with the panel hidden before the reply; a helm then shows in the head slot.
 	[Fact]
 	public void DressUpAndRemove()
 	{
@@ -350,7 +350,9 @@ public class InventoryTests : EngineTest
 		Frames(() => own.DressingEquipments.GetEquipment(e_EquipType.RHand) != null && main.Darken.Count == 0);
 		lock (Game.Accounts) Assert.Equal(held.m_uid, c.Dressed[e_EquipType.RHand]);
 		table.SendRemoveRequest(item);
+		panel.SetActive(false);  // hidden before the reply: the reply still lifts the darkening
 		Frames(() => own.DressingEquipments.GetEquipment(e_EquipType.RHand) == null && main.Darken.Count == 0);
+		panel.SetActive(true);
 		lock (Game.Accounts) Assert.Empty(c.Dressed);
 		// A helm goes on the head (its equip type is Head); the empty body slot shows its own blank icon.
 		held = Held(c, ShippedTables.Helm);

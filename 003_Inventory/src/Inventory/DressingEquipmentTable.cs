@@ -82,15 +82,15 @@ namespace Inventory
             if (!nowDisplay) ChangeDisplayMode();
 
             dressingHolder.onUpdate -= Refresh;
-            //Gmsvのレスポンスを受け取るデリゲートから抜ける
-            CGmClCli.Instance.OnRecvGmsvResultToEquipDressing -= ResultToEquip;
-            // Drops any pending result handler so a reply arriving while hidden does not pop the
-            // darken stack.
-            CGmClCli.Instance.OnRecvGmsvResultToRemoveDressing -= ResultToRemove;
         }
 
         private void OnDestroy()
         {
+            //Gmsvのレスポンスを受け取るデリゲートから抜ける
+            // A reply arriving while the panel is hidden still pops the darken stack; only a
+            // destroyed panel drops its pending result handler.
+            CGmClCli.Instance.OnRecvGmsvResultToEquipDressing -= ResultToEquip;
+            CGmClCli.Instance.OnRecvGmsvResultToRemoveDressing -= ResultToRemove;
             dressingMap.ForEach(x =>
             {
                 x.Value.OnClickItemSlot -= IconClick;
