@@ -125,7 +125,7 @@ public class SynthesisTests : EngineTest
 	// as evolution needs) dropped on its base slot and lists the one material the stage needs; with the held synthesis stone there, its evolve
 	// button sends them (the screen darkens). The stand-in takes the material and the cost (100 gold) and raises the base's evolution level;
 	// the reply releases the darkening and opens the result. Sent again with the used material, the stand-in refuses and the view shows its
-	// error dialog.
+	// error dialog. Closing the result takes the used material out of the bag.
 	[Fact]
 	public void EvolveThenRefusedWithUsedMaterial()
 	{
@@ -137,7 +137,11 @@ public class SynthesisTests : EngineTest
 		var having = COwnPlayerData.Instance.HavingItems;
 		Frames(() => having.HavingItem.Count() == 2);
 		var view = Build<Inventory.EvolutionView>(root.transform, "Evolution");
-		view.Initialize(Make<Inventory.HavingItemSlotTable>());
+		var bag = Make<Inventory.HavingItemSlotTable>();
+		bag.enabled = false;
+		bag.gameObject.SetActive(true);  // awake, with its tabs' sprites, as the inventory holds it
+		foreach (var tab in bag.GetComponentsInChildren<MonoBehaviour>(true).Where(t => t.GetType() == Script("RadioButton"))) Set(tab, "enableSprite", Build<UISprite>(tab, "Enabled"));
+		view.Initialize(bag);
 		var baseItem = (Inventory.EvolutionBaseItem)Get(view, "baseItem");
 		Call(view, "OnDropEvolutionBaseIcon", baseItem.Icon, Slot(having.HavingItem.Single(i => i.UniqueId == b.m_uid)));
 		Assert.Equal(b.m_uid, baseItem.Item?.UniqueId);
@@ -145,6 +149,7 @@ public class SynthesisTests : EngineTest
 		foreach (var f in material.GetComponentsInChildren<ItemIconSlotFrame>(true)) foreach (var s in new[] { "frameSprite", "framePlusSprite" }) Set(f, s, Build<UISlicedSprite>(f, s));  // the icon's frames, as the prefab holds them
 		material.SetMaterial(having.HavingItem.Single(i => i.UniqueId == m.m_uid));
 		var result = Script("Inventory.EvolutionResultView");
+		new GameObject("Camera").AddComponent<UICamera>();  // the result opens as a dialog, pausing the UI camera of its layer
 		foreach (var used in new[] { false, true })
 		{
 			Call(view, "OnClickEvolutionButton");
@@ -154,6 +159,10 @@ public class SynthesisTests : EngineTest
 		}
 		Frames(() => Object.FindObjectsOfType(result).Length == 2);  // the prefab and the one opened
 		Assert.Single(Object.FindObjectsOfType<BasicDialog>());
+		var opened = Object.FindObjectsOfType(result).Single(r => r != Get(view, "resultViewPrefab"));
+		Frames(() => ((Delegate)Get(opened, "OnCloseWindow")).GetInvocationList().Length == 2);
+		Click((Component)Get(opened, "closeButton"));
+		Assert.DoesNotContain(having.HavingItem, i => i.UniqueId == m.m_uid);
 	}
 
 	static readonly Type GemSources = Script("GemSourceLoader");

@@ -736,11 +736,10 @@ namespace Inventory
                         t.Result.transform.localPosition = new Vector3(0, 0, transform.localPosition.z - 50f);
                         t.Result.OnCloseWindow += () =>
                             {
-                                AllReset();
-                                // The material IDs are read after AllReset, which has already
-                                // emptied the list, so what gets removed depends on what
-                                // GetMaterialUID returns after the reset.
+                                // The consumed materials are removed from the bag before
+                                // AllReset empties the material list.
                                 bagTable.RemoveHavingItems(materialList.GetMaterialUID());
+                                AllReset();
                                 bagTable.Refresh();
                             };
                     })
