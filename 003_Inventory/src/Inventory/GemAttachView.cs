@@ -429,12 +429,13 @@ namespace Inventory
         }
         private void OnReceiveAttachGemResult(GmsvAttachGemResult param)
         {
-            // On a write error the cost-over window opens, but processing still continues with the
-            // returned socket.
+            // On a cost over the window opens and nothing was attached, so the returned socket is
+            // not added.
             if (param.result == e_GemAttachResult.CostOver)
             {
                 darken.Pop();
                 OpenCostOverMessageWindow();
+                return;
             }
             ItemInstance equipment = bagTable.FindEquipment(param.socket.itemUid);
             if (equipment == null)
