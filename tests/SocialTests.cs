@@ -161,7 +161,7 @@ public class SocialTests : EngineTest
 	}
 
 	// A mail's row shows the mails' icon (the shipped default) with no error; its detail fills the window and marks it read;
-	// deleting it raises OnMailDeleted; deleting it again is refused and the window stays darkened.
+	// deleting it raises OnMailDeleted; deleting it again is refused, which lifts the darken and ends the wait for a result.
 	[Fact]
 	public void MailDetailThenDelete()
 	{
@@ -203,7 +203,8 @@ public class SocialTests : EngineTest
 		typeof(MailDetail).GetMethod("SendDeleteRequest", Any).Invoke(Detail(), new object[] { null });
 		Frames(() => again != null);
 		Assert.False(again.success);
-		Assert.Equal(1, MainScene.Instance.Darken.Count);
+		Assert.Equal(0, MainScene.Instance.Darken.Count);
+		Assert.DoesNotContain(CGmClCli.Instance.OnRecvGmsvDeleteMailResult.GetInvocationList(), d => d.Target is MailDetail);
 	}
 
 	// My page, inactive, as its prefab holds it, past its own opening (Awake, Start): its profile panel.

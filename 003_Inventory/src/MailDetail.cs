@@ -112,12 +112,12 @@ public class MailDetail : MonoBehaviour
 
 	private void OnRecvGmsvDeleteMailResult(GmsvDeleteMailResult result)
 	{
-		// On failure the handler stays subscribed and Darken stays pushed, so the next delete
-		// result is still handled here.
+		// One request takes one result: the handler detaches and Darken is popped either way; on
+		// failure the detail stays open.
+		CGmClCli.Instance.OnRecvGmsvDeleteMailResult	-= OnRecvGmsvDeleteMailResult;
+		MainScene.Instance.Darken.Pop();
 		if(result.success)
 		{
-			CGmClCli.Instance.OnRecvGmsvDeleteMailResult	-= OnRecvGmsvDeleteMailResult;
-			MainScene.Instance.Darken.Pop();
 			// OnMailDeleted is invoked without a null check, so a listener must be attached before
 			// the delete succeeds.
 			this.OnMailDeleted(this.mailID);
