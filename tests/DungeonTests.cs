@@ -395,7 +395,7 @@ public class DungeonTests : EngineTest
 	// The lobby panel (LobbyCommand) as the main scene makes it from the lobby's member status: its departure button
 	// readies the character through the game server, and the panel then offers the cancel button and locks the main menu;
 	// in the member's action dialog, the leader change hands the party lobby's lead to the other member, whereupon the
-	// destination button (the leader's) is off.
+	// destination button (the leader's) is off; a start refused for a member not yet arrived names that member.
 	[Fact]
 	public void LobbyReadyThenLeadHandedOn()
 	{
@@ -433,7 +433,7 @@ public class DungeonTests : EngineTest
 		CGmClCli.Instance.sendGmsvFinishWarp(new GmsvFinishWarp { m_success = true });
 		Frames(() => Get(main, "lobbyCommand") != null);
 		var panel = (LobbyCommand)Get(main, "lobbyCommand");
-		var ally = new Chara { Uid = 900, Name = "Ally", Class = e_Class.Fighter, Level = 7 };
+		var ally = new Chara { Uid = 900, Name = "Ally", Class = e_Class.Fighter, Level = 7, Style = new t_PlayerStyle() };
 		lock (Game.Accounts) { Game.NewAccount().Slots[0] = ally; Game.LobbyOf(me).Members.Add(ally); }
 
 		start = (Component)Get(panel, "_panelStart");
@@ -452,5 +452,8 @@ public class DungeonTests : EngineTest
 		UIClickListener.Get(lead).onClick(lead);
 		Frames(() => { lock (Game.Accounts) return Game.LobbyOf(me).Members[0] == ally; });
 		Frames(() => !start.transform.Find("DestinationButton").GetComponent<UILabelButton>().isEnabled);
+
+		Call(panel, "OnRecvStartFailure", new GmsvLobbyStartFailure { m_kind = LobbyStartFailureKind.NotArrivedMembers, m_destination = new t_LobbyDestination(), m_notArrivedMembers = new[] { new CharacterUID(ally.Uid) } });
+		Frames(() => Object.FindObjectsOfType<CommonWindow>().Any(w => w.GetComponentsInChildren<UISysFontLabel>().Any(l => l.Text == "Ally")));
 	}
 }

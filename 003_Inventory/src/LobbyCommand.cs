@@ -1378,40 +1378,44 @@ public class LobbyCommand : MonoBehaviour {
 			CommonWindowMessage(SheetPVP.GetString(new MessageDataId (1, 5, 0)));
 			break;
 		default:
-			var text = param.ToString();
-			var frameText = string.Empty;
-			if( param.m_kind == LobbyStartFailureKind.NotArrivedMembers ) {
-				text = string.Format(SheetSYSM.GetString(new MessageDataId (120, 0, 11)), FindMapName( param.m_destination ) );
-				// Aggregate without a seed throws on an empty list, so these kinds need at least
-				// one listed member.
-				frameText = param.m_notArrivedMembers.Select( x => string.Format("{0}", FindPlayerName(x)) ).Aggregate( (x, y) => x + "\n" + y );
-			} else if( param.m_kind == LobbyStartFailureKind.LobbyStartFailureKind_InvalidPass ) {
-				text = string.Format(SheetSYSM.GetString(new MessageDataId (120, 0, 19)), FindMapName( param.m_destination ) );
-				frameText = param.m_notArrivedMembers.Select( x => string.Format("{0}", FindPlayerName(x)) ).Aggregate( (x, y) => x + "\n" + y );
-			} else {
-				// Unknown kinds are logged and no dialog is shown.
-				Debug.LogError( string.Format( "unknown LobbyStartFailureKind state [{0}]", param.m_kind ) );
-				return;
-			}
+			// The members' names come with their page data, which the server sends later, so the
+			// dialog is made once it is here.
+			_mypageData.FetchMypageDataAsync( param.m_notArrivedMembers ).OnComplete( (Task<Dictionary<CharacterUID, t_MypageData>> mr ) => {
+				var text = param.ToString();
+				var frameText = string.Empty;
+				if( param.m_kind == LobbyStartFailureKind.NotArrivedMembers ) {
+					text = string.Format(SheetSYSM.GetString(new MessageDataId (120, 0, 11)), FindMapName( param.m_destination ) );
+					// Aggregate without a seed throws on an empty list, so these kinds need at least
+					// one listed member.
+					frameText = param.m_notArrivedMembers.Select( x => string.Format("{0}", FindPlayerName(mr.Result, x)) ).Aggregate( (x, y) => x + "\n" + y );
+				} else if( param.m_kind == LobbyStartFailureKind.LobbyStartFailureKind_InvalidPass ) {
+					text = string.Format(SheetSYSM.GetString(new MessageDataId (120, 0, 19)), FindMapName( param.m_destination ) );
+					frameText = param.m_notArrivedMembers.Select( x => string.Format("{0}", FindPlayerName(mr.Result, x)) ).Aggregate( (x, y) => x + "\n" + y );
+				} else {
+					// Unknown kinds are logged and no dialog is shown.
+					Debug.LogError( string.Format( "unknown LobbyStartFailureKind state [{0}]", param.m_kind ) );
+					return;
+				}
 
-			var p = new CommonWindow.FramedTextDialogCreateParam () {
-				parent = gameObject.transform.parent.gameObject,
-				offsetZ = -300,
-				title = SheetSYSM.GetString(new MessageDataId(1,1,0)),
-				mainText = text,
-				framedText = frameText,
-				subFrameType = CommonWindow.WindowFrameType.None,
-				buttons = new List<CommonWindow.ButtonCreateParam>( new CommonWindow.ButtonCreateParam[] {
-					new CommonWindow.ButtonCreateParam{
-						text = SheetSYSM.GetString(new MessageDataId(1,1,0)),
-						onButtonClicked = (CommonWindow w) => {
-							w.CloseDestroyDialogBackground();
+				var p = new CommonWindow.FramedTextDialogCreateParam () {
+					parent = gameObject.transform.parent.gameObject,
+					offsetZ = -300,
+					title = SheetSYSM.GetString(new MessageDataId(1,1,0)),
+					mainText = text,
+					framedText = frameText,
+					subFrameType = CommonWindow.WindowFrameType.None,
+					buttons = new List<CommonWindow.ButtonCreateParam>( new CommonWindow.ButtonCreateParam[] {
+						new CommonWindow.ButtonCreateParam{
+							text = SheetSYSM.GetString(new MessageDataId(1,1,0)),
+							onButtonClicked = (CommonWindow w) => {
+								w.CloseDestroyDialogBackground();
+							},
 						},
-					},
-				} ),
-			};
+					} ),
+				};
 			
-			CommonWindow.CreateAsync( p ).Start(new CoroutineRunner( this ));
+				CommonWindow.CreateAsync( p ).Start(new CoroutineRunner( this ));
+			}).Start( new CoroutineRunner( this ) );
 			break;
 		}
 	}
@@ -1440,20 +1444,16 @@ public class LobbyCommand : MonoBehaviour {
 		return string.Empty;
 	}
 
-	private string FindPlayerName( CharacterUID uid )
+	private string FindPlayerName( Dictionary<CharacterUID, t_MypageData> mypages, CharacterUID uid )
 	{
 		string name = string.Empty;
 
-		// Returns the name captured before the fetch finishes. If the fetch has not completed by
-		// then, the caller gets an empty string.
-		_mypageData.FetchMypageDataAsync( uid ).OnComplete( (Task<t_MypageData> mr ) => {
+		// The name from the fetched page data; a member without page data gets an empty string.
+		var mypage = mypages[ uid ];
 
-			var mypage = mr.Result;
+		if( mypage == null ) return name;
 
-			if( mypage == null ) return;
-
-			name = mypage.m_name;
-		}).Start( new CoroutineRunner( this ) );
+		name = mypage.m_name;
 
 		return name;
 	}
