@@ -197,8 +197,10 @@ public class ItemCatalog : MonoBehaviour
 	private void CreateCatalog()
 	{
 		// Stops a rebuild still in progress so two coroutines never add items at once. This also
-		// stops any other coroutine on this component.
+		// stops any other coroutine on this component. The previous entries are dropped, so only
+		// the new matches are listed.
 		this.StopAllCoroutines();
+		m_ScrollList.Clear();
 		this.StartCoroutine(this.DoCreateCatalog());
 	}
 
