@@ -1378,24 +1378,23 @@ public class LobbyCommand : MonoBehaviour {
 			CommonWindowMessage(SheetPVP.GetString(new MessageDataId (1, 5, 0)));
 			break;
 		default:
+			var text = param.ToString();
+			if( param.m_kind == LobbyStartFailureKind.NotArrivedMembers ) {
+				text = string.Format(SheetSYSM.GetString(new MessageDataId (120, 0, 11)), FindMapName( param.m_destination ) );
+			} else if( param.m_kind == LobbyStartFailureKind.LobbyStartFailureKind_InvalidPass ) {
+				text = string.Format(SheetSYSM.GetString(new MessageDataId (120, 0, 19)), FindMapName( param.m_destination ) );
+			} else {
+				// Unknown kinds are logged and no dialog is shown.
+				Debug.LogError( string.Format( "unknown LobbyStartFailureKind state [{0}]", param.m_kind ) );
+				return;
+			}
+
 			// The members' names come with their page data, which the server sends later, so the
 			// dialog is made once it is here.
 			_mypageData.FetchMypageDataAsync( param.m_notArrivedMembers ).OnComplete( (Task<Dictionary<CharacterUID, t_MypageData>> mr ) => {
-				var text = param.ToString();
-				var frameText = string.Empty;
-				if( param.m_kind == LobbyStartFailureKind.NotArrivedMembers ) {
-					text = string.Format(SheetSYSM.GetString(new MessageDataId (120, 0, 11)), FindMapName( param.m_destination ) );
-					// Aggregate without a seed throws on an empty list, so these kinds need at least
-					// one listed member.
-					frameText = param.m_notArrivedMembers.Select( x => string.Format("{0}", FindPlayerName(mr.Result, x)) ).Aggregate( (x, y) => x + "\n" + y );
-				} else if( param.m_kind == LobbyStartFailureKind.LobbyStartFailureKind_InvalidPass ) {
-					text = string.Format(SheetSYSM.GetString(new MessageDataId (120, 0, 19)), FindMapName( param.m_destination ) );
-					frameText = param.m_notArrivedMembers.Select( x => string.Format("{0}", FindPlayerName(mr.Result, x)) ).Aggregate( (x, y) => x + "\n" + y );
-				} else {
-					// Unknown kinds are logged and no dialog is shown.
-					Debug.LogError( string.Format( "unknown LobbyStartFailureKind state [{0}]", param.m_kind ) );
-					return;
-				}
+				// Aggregate without a seed throws on an empty list, so these kinds need at least
+				// one listed member.
+				var frameText = param.m_notArrivedMembers.Select( x => string.Format("{0}", FindPlayerName(mr.Result, x)) ).Aggregate( (x, y) => x + "\n" + y );
 
 				var p = new CommonWindow.FramedTextDialogCreateParam () {
 					parent = gameObject.transform.parent.gameObject,
