@@ -135,8 +135,14 @@ namespace Servers
 			var s = new StandIns { Game = new GameServer(gamePort) };
 			s.Auth = new AuthServer(int.Parse(f[2]), s.Game);
 			s.Purchase = new PurchaseServer(int.Parse(f[6]), s.Game);
-			foreach (var x in new StubServer[] { s.Game, s.Auth, s.Purchase }) { x.Log = log; x.Start(); }
-			s.Web = WebServer.StartAt(Path.Combine(Path.GetDirectoryName(addressesFile), "URI.txt"));
+			// The fixed ports first: the game server's free port is then none of them. A port taken elsewhere stops
+			// those already started, so the next start finds them free.
+			try
+			{
+				foreach (var x in new StubServer[] { s.Auth, s.Purchase, s.Game }) { x.Log = log; x.Start(); }
+				s.Web = WebServer.StartAt(Path.Combine(Path.GetDirectoryName(addressesFile), "URI.txt"));
+			}
+			catch (Exception) { s.Stop(); throw; }
 			return s;
 		}
 
