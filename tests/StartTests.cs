@@ -307,6 +307,30 @@ public class StartTests : EngineTest
 		Assert.Equal(1, reports);
 	}
 
+	// Past the guild bonus tutorial (its flag and the earlier tutorials' set by the game server, reaching the client with a
+	// report), entering the town (the tutorials' town map) plays the boss battle tutorial's shipped line; a tap ends it and
+	// reports it, and the next entry plays nothing.
+	[Fact]
+	public void BossBattleTutorialPlaysOnce()
+	{
+		var main = TutorialTown();
+		lock (servers.Game.Accounts) servers.Game.Accounts.Values.Single().Slots[0].Flags.UnionWith(new[] { PlayerFlag.flagGuildTutorialComplete, PlayerFlag.tutorial17_Complete, PlayerFlag.completePVPTutorial, PlayerFlag.completeGuildBonusTutorial, PlayerFlag.flagShowRewardWindow });
+		TutorialFactory.sendGmsvTutorialCompletionReport(TutorialCompletionReport.reviveTutorialCompleted);
+		Frames(() => TutorialFactory.IsPlayerFlag(PlayerFlag.completeGuildBonusTutorial));
+		foreach (var plays in new[] { true, false })
+		{
+			var entry = TutorialFactory.CreateOnAdvent(main.Anchor, MapId.Parse(TutorialConfig.Town));
+			entry.Start(new CoroutineRunner(main));
+			if (plays)
+			{
+				Frames(() => main.Anchor.GetComponentsInChildren<Adventure.TextFrame>().Any(f => f.messageLine.Text == ShippedTables.Messages[("WNDW", 1, 2, 6600)]));
+				Frames(() => { TapStories(main.Anchor); return entry.IsCompleted && TutorialFactory.IsPlayerFlag(PlayerFlag.completeBossBattleTutorial); });
+			}
+			Frames(() => entry.IsCompleted);
+			Assert.Equal(2, reports);
+		}
+	}
+
 	// A tutorial reads its own row of the tutorial table: the dungeon window's locks input (in the example's own town),
 	// plays its story (a tap ends its line) and reports the dungeon tutorial, whose flag the server then sets (not the
 	// synthesis window's, the row it read before).

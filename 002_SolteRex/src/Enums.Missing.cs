@@ -224,6 +224,7 @@ namespace SolteRex
 		WINDOW_OPENED = 100,
 		World_Sleipnir = 101,
 		WorldGuide = 102,
+		completeBossBattleTutorial = 103,
 	}
 
 	public enum CheckingToAllowCharDeleteResult

@@ -1815,7 +1815,7 @@ public static class TutorialFactory
 						.OnComplete(_ => sendGmsvTutorialCompletionReport(TutorialCompletionReport.completeGuildSearchWindowTutorial))
 						.Run(new MessageDataId(1, 2, 6100)).ToWaitTask();
 				}
-				else if (IsPlayerFlag(PlayerFlag.completeGuildBonusTutorial)) { // ギルドボーナスウィンドウのチュートリアルが完了したなら
+				else if (!IsPlayerFlag(PlayerFlag.completeBossBattleTutorial) && IsPlayerFlag(PlayerFlag.completeGuildBonusTutorial)) { // ギルドボーナスウィンドウのチュートリアルが完了したなら
 					result = MainScene.Instance.AdventureFactory.Create(anchor.gameObject, new Vector3(0, 0, -400))
 						.OnComplete(_ => sendGmsvTutorialCompletionReport(TutorialCompletionReport.completeBossBattleTutorial))
 						.Run(new MessageDataId(1, 2, 6600)).ToWaitTask();
