@@ -102,11 +102,15 @@ public class SynthesisTests : EngineTest
 		view.transform.parent = root.transform;
 		view.gameObject.SetActive(true);
 		var anim = Make<Inventory.SynthesisAnimation>();
-		view.Initialize(Make<Inventory.HavingItemSlotTable>(), anim);
+		var bag = Make<Inventory.HavingItemSlotTable>();
+		view.Initialize(bag, anim);
 		Set(view, "confirmDialogPrefab", Make<Inventory.SynthesisConfirmDialog>());
 		var baseItem = (Inventory.SynthesisBaseItem)Get(view, "baseItem");
 		Call(view, "OnDroppedSynthesisBaseIcon", baseItem.Icon, Slot(having.HavingItem.Single(i => i.UniqueId == b.m_uid)));
 		Assert.Equal(b.m_uid, baseItem.Item?.UniqueId);
+		// A blank slot (as the bag's equipment tab forwards one) clicked with the base set shows no detail.
+		bag.OnClickIcon(Slot(null));
+		Assert.False(((Component)typeof(Inventory.InventoryViewBase).GetField("rightItemDetail", Fields).GetValue(view)).gameObject.activeSelf);
 		((Inventory.SynthesisMaterialItem)Get(view, "materialItem")).SetMaterial(having.HavingItem.Single(i => i.UniqueId == m.m_uid));
 		foreach (var used in new[] { false, true })
 		{
@@ -225,6 +229,9 @@ public class SynthesisTests : EngineTest
 		var view = GemView(item, scene);
 		view.GetType().GetMethod("RefreshBaseItem", Any).Invoke(view, new object[] { item });
 		EngineHost.Frame();
+		// A blank slot (as the bag's equipment tab forwards one) clicked with the sword set shows no detail.
+		((Inventory.HavingItemSlotTable)Get(view, "bagTable")).OnClickIcon(Slot(null));
+		Assert.False(((Component)typeof(Inventory.InventoryViewBase).GetField("rightItemDetail", Fields).GetValue(view)).gameObject.activeSelf);
 		Click((Component)Get(view.GetComponentInChildren<Inventory.SocketProfile>(), "attacher"));
 		EngineHost.Frame();
 		var list = (Inventory.GemListWindow)Get(view, "gemListWindow");

@@ -202,7 +202,7 @@ namespace Inventory
             {
                 // Reselect when the clicked bag item is already the base item, Confirm when
                 // another item would replace it.
-                type = baseItem.Item.UniqueId == slot.Item.UniqueId ? DetailType.Reselect : DetailType.Confirm;
+                type = (slot.Item != null && baseItem.Item.UniqueId == slot.Item.UniqueId) ? DetailType.Reselect : DetailType.Confirm;
             }
             gemProfile.gameObject.SetActive(false);
             CreateRightItemDetail(slot, type);

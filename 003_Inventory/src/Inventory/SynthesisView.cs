@@ -363,7 +363,7 @@ namespace Inventory
             {
                 // With a base selected, a clicked bag item is either the base itself (already
                 // selected) or a candidate material.
-                type = baseItem.Item.UniqueId != slot.Item.UniqueId ? DetailType.Select_Edit : DetailType.Select_Selected;
+                type = (slot.Item == null || baseItem.Item.UniqueId != slot.Item.UniqueId) ? DetailType.Select_Edit : DetailType.Select_Selected;
             }
             // Reached only with no base yet; materials normally need a base, so this covers the
             // material list not being empty in that state.
