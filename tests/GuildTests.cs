@@ -138,6 +138,7 @@ public class GuildTests : EngineTest
 		Assert.Equal("Come and play", Run(GuildCache.Load(true)).guildData.guildInfo.introduction);
 
 		// The detail, opened on the guild as the menu's Detail does, shows its level and exp as a percentage of the level's span.
+		Frames(() => { lock (Game.Accounts) return me.ExpDay == DateTime.UtcNow.Date; });  // the cache's first-login exp counted first
 		lock (Game.Accounts) Game.GuildOf(me).Point = 13;
 		var prefabs = new GameObject("Prefabs");
 		prefabs.SetActive(false);
