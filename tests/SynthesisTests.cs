@@ -29,6 +29,13 @@ public class SynthesisTests : EngineTest
 
 	ItemInstanceSlot Slot(ItemInstance item) { var s = Make<ItemInstanceSlot>(); Set(s, "item", item); return s; }
 
+	// A blank slot (as the bag's equipment tab forwards one) clicked with the base item set shows no detail.
+	void ClickBlankSlot(Inventory.HavingItemSlotTable bag, Inventory.InventoryViewBase view)
+	{
+		bag.OnClickIcon(Slot(null));
+		Assert.False(((Component)typeof(Inventory.InventoryViewBase).GetField("rightItemDetail", Fields).GetValue(view)).gameObject.activeSelf);
+	}
+
 	// A box on the stand-in holding the shipped helm.
 	static readonly t_Commodity[] Helm = { new t_Commodity { category = e_CommodityCategory.Equip, commodityId = ShippedTables.Helm.Value, num = 1 } };
 
@@ -108,9 +115,7 @@ public class SynthesisTests : EngineTest
 		var baseItem = (Inventory.SynthesisBaseItem)Get(view, "baseItem");
 		Call(view, "OnDroppedSynthesisBaseIcon", baseItem.Icon, Slot(having.HavingItem.Single(i => i.UniqueId == b.m_uid)));
 		Assert.Equal(b.m_uid, baseItem.Item?.UniqueId);
-		// A blank slot (as the bag's equipment tab forwards one) clicked with the base set shows no detail.
-		bag.OnClickIcon(Slot(null));
-		Assert.False(((Component)typeof(Inventory.InventoryViewBase).GetField("rightItemDetail", Fields).GetValue(view)).gameObject.activeSelf);
+		ClickBlankSlot(bag, view);
 		((Inventory.SynthesisMaterialItem)Get(view, "materialItem")).SetMaterial(having.HavingItem.Single(i => i.UniqueId == m.m_uid));
 		foreach (var used in new[] { false, true })
 		{
@@ -229,9 +234,7 @@ public class SynthesisTests : EngineTest
 		var view = GemView(item, scene);
 		view.GetType().GetMethod("RefreshBaseItem", Any).Invoke(view, new object[] { item });
 		EngineHost.Frame();
-		// A blank slot (as the bag's equipment tab forwards one) clicked with the sword set shows no detail.
-		((Inventory.HavingItemSlotTable)Get(view, "bagTable")).OnClickIcon(Slot(null));
-		Assert.False(((Component)typeof(Inventory.InventoryViewBase).GetField("rightItemDetail", Fields).GetValue(view)).gameObject.activeSelf);
+		ClickBlankSlot((Inventory.HavingItemSlotTable)Get(view, "bagTable"), view);
 		Click((Component)Get(view.GetComponentInChildren<Inventory.SocketProfile>(), "attacher"));
 		EngineHost.Frame();
 		var list = (Inventory.GemListWindow)Get(view, "gemListWindow");
